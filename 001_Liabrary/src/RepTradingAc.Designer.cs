@@ -1,0 +1,273 @@
+namespace Liabrary
+{
+    partial class RepTradingAc
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Xceed.Grid.GradientMap gradientMap1 = new Xceed.Grid.GradientMap();
+            Xceed.Grid.GradientStop gradientStop1 = new Xceed.Grid.GradientStop();
+            Xceed.Grid.GradientStop gradientStop2 = new Xceed.Grid.GradientStop();
+            Xceed.Grid.GradientMap gradientMap2 = new Xceed.Grid.GradientMap();
+            Xceed.Grid.GradientStop gradientStop3 = new Xceed.Grid.GradientStop();
+            Xceed.Grid.GradientStop gradientStop4 = new Xceed.Grid.GradientStop();
+            this.ChkGP = new ZalverioCheckBox(this.components);
+            this.ChkIncludeOp = new ZalverioCheckBox(this.components);
+            this.txtTDate = new ZalverioMaskTextBox(this.components);
+            this.zalverioLabel2 = new ZalverioLabel(this.components);
+            this.txtFDate = new ZalverioMaskTextBox(this.components);
+            this.zalverioLabel1 = new ZalverioLabel(this.components);
+            this.ChkNP = new ZalverioCheckBox(this.components);
+            this.chkIncludeZeroBalance = new ZalverioCheckBox(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataRowTemplate1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.columnManagerRow1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnShow
+            // 
+            this.btnShow.TabIndex = 5;
+            this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            // 
+            // btnPreview
+            // 
+            this.btnPreview.TabIndex = 8;
+            // 
+            // btnSettings
+            // 
+            this.btnSettings.TabIndex = 6;
+            // 
+            // btnSaveSettings
+            // 
+            this.btnSaveSettings.TabIndex = 7;
+            // 
+            // btnExcel
+            // 
+            this.btnExcel.TabIndex = 9;
+            // 
+            // btnHelp
+            // 
+            this.btnHelp.TabIndex = 10;
+            // 
+            // chkPrintAddress
+            // 
+            this.chkPrintAddress.Checked = true;
+            this.chkPrintAddress.CheckState = System.Windows.Forms.CheckState.Checked;
+            // 
+            // splitContainer1
+            // 
+            // 
+            // splitContainer1.Panel1
+            // 
+            this.splitContainer1.Panel1.Controls.Add(this.chkIncludeZeroBalance);
+            this.splitContainer1.Panel1.Controls.Add(this.ChkNP);
+            this.splitContainer1.Panel1.Controls.Add(this.ChkGP);
+            this.splitContainer1.Panel1.Controls.Add(this.ChkIncludeOp);
+            this.splitContainer1.Panel1.Controls.Add(this.txtTDate);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel2);
+            this.splitContainer1.Panel1.Controls.Add(this.txtFDate);
+            this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel1);
+            this.splitContainer1.SplitterDistance = 80;
+            // 
+            // dataRowTemplate1
+            // 
+            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
+            this.dataRowTemplate1.Height = 22;
+            this.dataRowTemplate1.VerticalAlignment = Xceed.Grid.VerticalAlignment.Center;
+            // 
+            // groupByRow1
+            // 
+            this.groupByRow1.BackColor = System.Drawing.Color.FromArgb(213, 228, 242);
+            this.groupByRow1.HotVisualStyle.OverrideUIStyle = true;
+            this.groupByRow1.OverrideUIStyle = true;
+            // 
+            // columnManagerRow1
+            // 
+            gradientStop1.Color = System.Drawing.Color.FromArgb(252, 253, 255);
+            gradientStop1.Offset = 0D;
+            gradientStop2.Color = System.Drawing.Color.FromArgb(196, 221, 255);
+            gradientStop2.Offset = 1D;
+            gradientMap1.GradientStops.Add(gradientStop1);
+            gradientMap1.GradientStops.Add(gradientStop2);
+            this.columnManagerRow1.GradientMap = gradientMap1;
+            this.columnManagerRow1.HotVisualStyle.OverrideUIStyle = false;
+            this.columnManagerRow1.OverrideUIStyle = true;
+            // 
+            // visualGridElementStyle1
+            // 
+            this.visualGridElementStyle1.Font = new System.Drawing.Font("Consolas", 11F);
+            this.visualGridElementStyle1.HotVisualStyle.OverrideUIStyle = true;
+            this.visualGridElementStyle1.OverrideUIStyle = false;
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.ClipCurrentCellSelection = true;
+            this.gridControl1.DataRowTemplate = this.dataRowTemplate1;
+            this.gridControl1.DataRowTemplateStyles.Add(this.visualGridElementStyle1);
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.ErrorVisualStyle.OverrideUIStyle = false;
+            this.gridControl1.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridControl1.GridLineColor = System.Drawing.Color.Blue;
+            this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(229, 229, 229);
+            this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
+            this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
+            this.gridControl1.Location = new System.Drawing.Point(0, 0);
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
+            gradientMap2.GradientMode = Xceed.UI.GradientMode.Horizontal;
+            gradientStop3.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            gradientStop3.Offset = 0D;
+            gradientStop4.Color = System.Drawing.Color.FromArgb(175, 210, 255);
+            gradientStop4.Offset = 1D;
+            gradientMap2.GradientStops.Add(gradientStop3);
+            gradientMap2.GradientStops.Add(gradientStop4);
+            this.gridControl1.RowSelectorPane.GradientMap = gradientMap2;
+            this.gridControl1.RowSelectorPane.HotVisualStyle.OverrideUIStyle = true;
+            this.gridControl1.RowSelectorPane.OverrideUIStyle = true;
+            this.gridControl1.SelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(167, 205, 240);
+            this.gridControl1.SelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
+            this.gridControl1.SelectionVisualStyle.OverrideUIStyle = true;
+            this.gridControl1.ShowFocusRectangle = true;
+            this.gridControl1.Size = new System.Drawing.Size(1070, 461);
+            this.gridControl1.TabIndex = 16;
+            this.gridControl1.AddingDataRow += new Xceed.Grid.AddingDataRowEventHandler(this.gridControl1_AddingDataRow);
+            this.gridControl1.GroupAdded += new Xceed.Grid.GroupAddedEventHandler(this.gridControl1_GroupAdded);
+            // 
+            // ChkGP
+            // 
+            this.ChkGP.AutoSize = true;
+            this.ChkGP.Location = new System.Drawing.Point(234, 37);
+            this.ChkGP.Name = "ChkGP";
+            this.ChkGP.Size = new System.Drawing.Size(97, 19);
+            this.ChkGP.TabIndex = 3;
+            this.ChkGP.Text = "Show G.P. %";
+            this.ChkGP.UseVisualStyleBackColor = true;
+            // 
+            // ChkIncludeOp
+            // 
+            this.ChkIncludeOp.AutoSize = true;
+            this.ChkIncludeOp.Location = new System.Drawing.Point(79, 37);
+            this.ChkIncludeOp.Name = "ChkIncludeOp";
+            this.ChkIncludeOp.Size = new System.Drawing.Size(116, 19);
+            this.ChkIncludeOp.TabIndex = 2;
+            this.ChkIncludeOp.Text = "Include Opening";
+            this.ChkIncludeOp.UseVisualStyleBackColor = true;
+            // 
+            // txtTDate
+            // 
+            this.txtTDate.BackColor = System.Drawing.Color.White;
+            this.txtTDate.CurrentDateTime = true;
+            this.txtTDate.DataType = enumDataType.Date;
+            this.txtTDate.DisplayFormat = "";
+            this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtTDate.Location = new System.Drawing.Point(234, 8);
+            this.txtTDate.Mask = "00/00/0000";
+            this.txtTDate.Name = "txtTDate";
+            this.txtTDate.Size = new System.Drawing.Size(92, 23);
+            this.txtTDate.TabIndex = 1;
+            // 
+            // zalverioLabel2
+            // 
+            this.zalverioLabel2.AutoSize = true;
+            this.zalverioLabel2.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel2.Location = new System.Drawing.Point(179, 12);
+            this.zalverioLabel2.Name = "zalverioLabel2";
+            this.zalverioLabel2.Size = new System.Drawing.Size(51, 13);
+            this.zalverioLabel2.TabIndex = 59;
+            this.zalverioLabel2.Text = "To Date";
+            // 
+            // txtFDate
+            // 
+            this.txtFDate.BackColor = System.Drawing.Color.White;
+            this.txtFDate.CurrentDateTime = true;
+            this.txtFDate.DataType = enumDataType.Date;
+            this.txtFDate.DisplayFormat = "";
+            this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtFDate.Location = new System.Drawing.Point(79, 7);
+            this.txtFDate.Mask = "00/00/0000";
+            this.txtFDate.Name = "txtFDate";
+            this.txtFDate.Size = new System.Drawing.Size(94, 23);
+            this.txtFDate.TabIndex = 0;
+            // 
+            // zalverioLabel1
+            // 
+            this.zalverioLabel1.AutoSize = true;
+            this.zalverioLabel1.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel1.Location = new System.Drawing.Point(9, 12);
+            this.zalverioLabel1.Name = "zalverioLabel1";
+            this.zalverioLabel1.Size = new System.Drawing.Size(67, 13);
+            this.zalverioLabel1.TabIndex = 58;
+            this.zalverioLabel1.Text = "From Date";
+            // 
+            // ChkNP
+            // 
+            this.ChkNP.AutoSize = true;
+            this.ChkNP.Location = new System.Drawing.Point(337, 37);
+            this.ChkNP.Name = "ChkNP";
+            this.ChkNP.Size = new System.Drawing.Size(119, 19);
+            this.ChkNP.TabIndex = 4;
+            this.ChkNP.Text = "Include Net Profit";
+            this.ChkNP.UseVisualStyleBackColor = true;
+            // 
+            // chkIncludeZeroBalance
+            // 
+            this.chkIncludeZeroBalance.AutoSize = true;
+            this.chkIncludeZeroBalance.Location = new System.Drawing.Point(476, 37);
+            this.chkIncludeZeroBalance.Name = "chkIncludeZeroBalance";
+            this.chkIncludeZeroBalance.Size = new System.Drawing.Size(142, 19);
+            this.chkIncludeZeroBalance.TabIndex = 60;
+            this.chkIncludeZeroBalance.Text = "Include Zero Balance";
+            this.chkIncludeZeroBalance.UseVisualStyleBackColor = true;
+            // 
+            // RepTradingAc
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1070, 542);
+            this.Name = "RepTradingAc";
+            this.Text = "Trading And Profit Loss Account";
+            this.Load += new System.EventHandler(this.frmGridLedger_Load);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataRowTemplate1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.columnManagerRow1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        private ZalverioCheckBox ChkGP;
+        private ZalverioCheckBox ChkIncludeOp;
+        private ZalverioMaskTextBox txtTDate;
+        private ZalverioLabel zalverioLabel2;
+        private ZalverioMaskTextBox txtFDate;
+        private ZalverioLabel zalverioLabel1;
+        private ZalverioCheckBox ChkNP;
+        private ZalverioCheckBox chkIncludeZeroBalance;
+    }
+}

@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore;
+using System.Windows.Forms;
+using Liabrary;
+using MySql.Data.MySqlClient;
+
+namespace Transaction
+{
+    public partial class frmJobIssMst : frmNavigation
+    {
+
+    }
+}

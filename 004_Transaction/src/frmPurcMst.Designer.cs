@@ -1,0 +1,2602 @@
+namespace Transaction
+{
+    public partial class frmPurcMst : Liabrary.frmNavigation
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPurcMst));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle14 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle15 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle16 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle17 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle18 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle19 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle21 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle22 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle23 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle24 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle25 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle26 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle27 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle28 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle29 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle30 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle31 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle32 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle33 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle34 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle35 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle36 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle37 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle38 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle39 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle40 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.zalverioLabel1 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel2 = new Liabrary.ZalverioLabel(this.components);
+            this.cboAccId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.txtSerialChr = new Liabrary.ZalverioTextBox(this.components);
+            this.txtSerialNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel5 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel6 = new Liabrary.ZalverioLabel(this.components);
+            this.txtSerialDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.txtRemarks = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel3 = new Liabrary.ZalverioLabel(this.components);
+            this.grdPurc = new Liabrary.ZalverioDataGridView(this.components);
+            this.ColSrNo = new Liabrary.ZalverioTextBoxColumn();
+            this.ColChl = new Liabrary.ZalverioTextBoxColumn();
+            this.ColItemCode = new Liabrary.ZalverioComboColumn();
+            this.colItemId = new Liabrary.ZalverioComboColumn();
+            this.ColMillId = new Liabrary.ZalverioComboColumn();
+            this.ColSaleInvNo = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSAccId = new Liabrary.ZalverioComboColumn();
+            this.ColDesignId = new Liabrary.ZalverioComboColumn();
+            this.ColScreenId = new Liabrary.ZalverioComboColumn();
+            this.ColLotId = new Liabrary.ZalverioComboColumn();
+            this.ColExpDt = new Liabrary.ZalverioMaskTextBoxColumn();
+            this.ColPExpDt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColPkgDt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColGradeId = new Liabrary.ZalverioComboColumn();
+            this.colPcs = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCut = new Liabrary.ZalverioTextBoxColumn();
+            this.ColQty = new Liabrary.ZalverioTextBoxColumn();
+            this.ColWeight = new Liabrary.ZalverioTextBoxColumn();
+            this.ColMstRate = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRate = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSaleRate = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRRate = new Liabrary.ZalverioTextBoxColumn();
+            this.ColMrp = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRateApp = new Liabrary.ZalverioComboColumn();
+            this.colAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColAddPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColAddAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDiscPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDiscAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc1Per = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc1Amt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc2Per = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc2Amt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColVatPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColVatAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCessPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCessAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSGstPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSGstAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCGstPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCGstAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColIGstPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColIGstAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColGstGAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColGAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRateDiff = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRateDiffAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColFold = new Liabrary.ZalverioTextBoxColumn();
+            this.ColBale = new Liabrary.ZalverioTextBoxColumn();
+            this.ColMarka = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRemarks = new Liabrary.ZalverioTextBoxColumn();
+            this.ColPurcChlnDetId = new Liabrary.ZalverioTextBoxColumn();
+            this.ColVatGAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColPurcDetId = new Liabrary.ZalverioTextBoxColumn();
+            this.cboAgentId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel4 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel7 = new Liabrary.ZalverioLabel(this.components);
+            this.txtInvDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.txtInvNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel8 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel9 = new Liabrary.ZalverioLabel(this.components);
+            this.cboFromOrdChl = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboBookId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.txtTGAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel13 = new Liabrary.ZalverioLabel(this.components);
+            this.txtNetAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel16 = new Liabrary.ZalverioLabel(this.components);
+            this.txtLrNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel10 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel11 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel17 = new Liabrary.ZalverioLabel(this.components);
+            this.TextAddress = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel12 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel18 = new Liabrary.ZalverioLabel(this.components);
+            this.cboStatus = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel21 = new Liabrary.ZalverioLabel(this.components);
+            this.cboTransportId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboCashCredit = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboLocalOgs = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboCreditAccId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel26 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel28 = new Liabrary.ZalverioLabel(this.components);
+            this.txtLrDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.zalverioLabel40 = new Liabrary.ZalverioLabel(this.components);
+            this.TextCurBal = new Liabrary.ZalverioTextBox(this.components);
+            this.txtCurrencyAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.lblCurrencyAmt = new Liabrary.ZalverioLabel(this.components);
+            this.cboCurrencyId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.lblCurrency = new Liabrary.ZalverioLabel(this.components);
+            this.txtCurrencyRate = new Liabrary.ZalverioTextBox(this.components);
+            this.lblCurrencyRate = new Liabrary.ZalverioLabel(this.components);
+            this.cboTaxType = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel19 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel45 = new Liabrary.ZalverioLabel(this.components);
+            this.cboDriverId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboVehicleId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel14 = new Liabrary.ZalverioLabel(this.components);
+            this.txteBillNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel33 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel32 = new Liabrary.ZalverioLabel(this.components);
+            this.txteBillDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.txtIsRcm = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel15 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel24 = new Liabrary.ZalverioLabel(this.components);
+            this.txtTdsOnNetAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel25 = new Liabrary.ZalverioLabel(this.components);
+            this.txtPaybleAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel22 = new Liabrary.ZalverioLabel(this.components);
+            this.cboStationId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel23 = new Liabrary.ZalverioLabel(this.components);
+            this.txtTCSAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.txtTCSPer = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel48 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel47 = new Liabrary.ZalverioLabel(this.components);
+            this.txtFinalAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel20 = new Liabrary.ZalverioLabel(this.components);
+            this.txtTDSPer = new Liabrary.ZalverioTextBox(this.components);
+            this.txtTDSAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.cboCostProId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.lblProject = new Liabrary.ZalverioLabel(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // zalverioLabel1
+            // 
+            this.zalverioLabel1.AutoSize = true;
+            this.zalverioLabel1.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel1.Location = new System.Drawing.Point(36, 10);
+            this.zalverioLabel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel1.Name = "zalverioLabel1";
+            this.zalverioLabel1.Size = new System.Drawing.Size(71, 20);
+            this.zalverioLabel1.TabIndex = 5;
+            this.zalverioLabel1.Text = "Book  :";
+            // 
+            // zalverioLabel2
+            // 
+            this.zalverioLabel2.AutoSize = true;
+            this.zalverioLabel2.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel2.Location = new System.Drawing.Point(15, 44);
+            this.zalverioLabel2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel2.Name = "zalverioLabel2";
+            this.zalverioLabel2.Size = new System.Drawing.Size(95, 20);
+            this.zalverioLabel2.TabIndex = 7;
+            this.zalverioLabel2.Text = "Supplier :";
+            // 
+            // cboAccId
+            // 
+            this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboAccId.BackColor = System.Drawing.Color.White;
+            this.cboAccId.ColsToDisp = 5;
+            this.cboAccId.DisplayMember = "AccName";
+            this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboAccId.EntityName = "AccMst";
+            this.cboAccId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboAccId.FormattingEnabled = true;
+            this.cboAccId.FormName_WithDll = "Liabrary.frmAccount";
+            this.cboAccId.Location = new System.Drawing.Point(111, 41);
+            this.cboAccId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboAccId.Name = "cboAccId";
+            this.cboAccId.Size = new System.Drawing.Size(340, 30);
+            this.cboAccId.SQLQuery.Add("select  AM.AccName,  AM.BlockNo,AM.Street,AM.LandMark,isnull(AreaMst.AreaName,\'\') " +
+        "AreaName,CM.CityName,");
+            this.cboAccId.SQLQuery.Add("StateMst.StateName,isnull(AM.NewGstNo,\'\') NewGstNo,");
+            this.cboAccId.SQLQuery.Add("isnull(ScheduleMst.SubSchedule,\'\') ScheduleName,");
+            this.cboAccId.SQLQuery.Add("AM.AccId,isnull(AM.BookChr,\'\') BookChr,isnull(AM.TdsRate,0) TdsRate,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.AgentId,0) AgentId,isnull(AM.AcGrpId,0) AcGrpId,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.DiscPer,0) DiscPer,isnull(AM.Interest,0) Interest,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,\'\') CurCrDr,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,\'\') CurCrDr,isnull(AM.MobNo,\'\') MobN" +
+        "o,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.IsDnd,\'\') IsDnd,isnull(AM.TransportId,0) TransportId,isnull(AM.GstNo,\'\') " +
+        "GstNo,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.BlackList,\'\') B" +
+        "lackList,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.AccType,\'\') AccType,isnull(AM.Range,\'\') Range,isnull(TdsTypeMst.TdsTypeName" +
+        ",\'\') TdsTypeName");
+            this.cboAccId.SQLQuery.Add("from CurrDb.AccMst AM");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.CityMst CM on AM.CityId = CM.CityId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.TdsTypeMst on TdsTypeMst.TdsTypeId = AM.TdsTypeId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.ScheduleMst on ScheduleMst.ScheduleId = AM.ScheduleId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.StateMst on StateMst.StateId = AM.StateId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.AreaMst on AreaMst.AreaId = AM.AreaId");
+            this.cboAccId.SQLQuery.Add("where AM.AccType In( \'WEAVER\',\'PURCHASE\',\'COMMON\',\'BANK\',\'AGENT\')");
+            this.cboAccId.SQLQuery.Add("order by AM.AccName");
+            this.cboAccId.TabIndex = 5;
+            this.cboAccId.Tag = "SUPPLIER";
+            this.cboAccId.ValueMember = "AccId";
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
+            this.cboAccId.SelectedIndexChanged += new System.EventHandler(this.cboAccId_SelectedIndexChanged);
+            this.cboAccId.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cboAccId_KeyUp);
+            this.cboAccId.Validating += new System.ComponentModel.CancelEventHandler(this.cboAccId_Validating);
+            this.cboAccId.Validated += new System.EventHandler(this.cboAccId_Validated);
+            // 
+            // txtSerialChr
+            // 
+            this.txtSerialChr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialChr.BackColor = System.Drawing.Color.White;
+            this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.StringType;
+            this.txtSerialChr.DisplayFormat = "";
+            this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSerialChr.Location = new System.Drawing.Point(922, 7);
+            this.txtSerialChr.Margin = new System.Windows.Forms.Padding(4);
+            this.txtSerialChr.MaxLength = 3;
+            this.txtSerialChr.Name = "txtSerialChr";
+            this.txtSerialChr.Size = new System.Drawing.Size(45, 29);
+            this.txtSerialChr.TabIndex = 3;
+            this.txtSerialChr.ToolTip = "";
+            this.txtSerialChr.Validating += new System.ComponentModel.CancelEventHandler(this.txtSerialChr_Validating);
+            // 
+            // txtSerialNo
+            // 
+            this.txtSerialNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialNo.BackColor = System.Drawing.Color.White;
+            this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtSerialNo.DisplayFormat = "N0";
+            this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSerialNo.Location = new System.Drawing.Point(811, 7);
+            this.txtSerialNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtSerialNo.MaxLength = 6;
+            this.txtSerialNo.Name = "txtSerialNo";
+            this.txtSerialNo.Size = new System.Drawing.Size(104, 29);
+            this.txtSerialNo.TabIndex = 2;
+            this.txtSerialNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtSerialNo.ToolTip = "";
+            this.txtSerialNo.Enter += new System.EventHandler(this.txtSerialNo_Enter);
+            this.txtSerialNo.Validated += new System.EventHandler(this.txtSerialNo_Validated);
+            // 
+            // zalverioLabel5
+            // 
+            this.zalverioLabel5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel5.AutoSize = true;
+            this.zalverioLabel5.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel5.Location = new System.Drawing.Point(705, 10);
+            this.zalverioLabel5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel5.Name = "zalverioLabel5";
+            this.zalverioLabel5.Size = new System.Drawing.Size(107, 20);
+            this.zalverioLabel5.TabIndex = 0;
+            this.zalverioLabel5.Text = "Serial No. :";
+            // 
+            // zalverioLabel6
+            // 
+            this.zalverioLabel6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel6.AutoSize = true;
+            this.zalverioLabel6.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel6.Location = new System.Drawing.Point(978, 10);
+            this.zalverioLabel6.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel6.Name = "zalverioLabel6";
+            this.zalverioLabel6.Size = new System.Drawing.Size(63, 20);
+            this.zalverioLabel6.TabIndex = 3;
+            this.zalverioLabel6.Text = "&Date :";
+            // 
+            // txtSerialDt
+            // 
+            this.txtSerialDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialDt.BackColor = System.Drawing.Color.White;
+            this.txtSerialDt.CurrentDateTime = true;
+            this.txtSerialDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
+            this.txtSerialDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSerialDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtSerialDt.Location = new System.Drawing.Point(1045, 7);
+            this.txtSerialDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtSerialDt.Mask = "00/00/0000";
+            this.txtSerialDt.Mendatory = true;
+            this.txtSerialDt.Name = "txtSerialDt";
+            this.txtSerialDt.Size = new System.Drawing.Size(116, 29);
+            this.txtSerialDt.TabIndex = 4;
+            this.txtSerialDt.Validating += new System.ComponentModel.CancelEventHandler(this.txtSerialDt_Validating);
+            this.txtSerialDt.Validated += new System.EventHandler(this.txtSerialDt_Validated);
+            // 
+            // txtRemarks
+            // 
+            this.txtRemarks.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtRemarks.BackColor = System.Drawing.Color.White;
+            this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtRemarks.DataType = Liabrary.enumDataType.StringType;
+            this.txtRemarks.DisplayFormat = "";
+            this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRemarks.Location = new System.Drawing.Point(568, 616);
+            this.txtRemarks.Margin = new System.Windows.Forms.Padding(4);
+            this.txtRemarks.MaxLength = 600;
+            this.txtRemarks.Name = "txtRemarks";
+            this.txtRemarks.Size = new System.Drawing.Size(320, 27);
+            this.txtRemarks.TabIndex = 35;
+            this.txtRemarks.ToolTip = "";
+            this.txtRemarks.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRemarks_KeyDown);
+            // 
+            // zalverioLabel3
+            // 
+            this.zalverioLabel3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel3.AutoSize = true;
+            this.zalverioLabel3.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel3.Location = new System.Drawing.Point(471, 620);
+            this.zalverioLabel3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel3.Name = "zalverioLabel3";
+            this.zalverioLabel3.Size = new System.Drawing.Size(98, 20);
+            this.zalverioLabel3.TabIndex = 26;
+            this.zalverioLabel3.Text = "Remarks :";
+            // 
+            // grdPurc
+            // 
+            dataGridViewCellStyle8.BackColor = System.Drawing.Color.Gainsboro;
+            this.grdPurc.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle8;
+            this.grdPurc.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdPurc.BackgroundColor = System.Drawing.Color.White;
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle9.BackColor = System.Drawing.Color.LightSkyBlue;
+            dataGridViewCellStyle9.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle9.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle9.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle9.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle9.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdPurc.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle9;
+            this.grdPurc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdPurc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ColSrNo,
+            this.ColChl,
+            this.ColItemCode,
+            this.colItemId,
+            this.ColMillId,
+            this.ColSaleInvNo,
+            this.ColSAccId,
+            this.ColDesignId,
+            this.ColScreenId,
+            this.ColLotId,
+            this.ColExpDt,
+            this.ColPExpDt,
+            this.ColPkgDt,
+            this.ColGradeId,
+            this.colPcs,
+            this.ColCut,
+            this.ColQty,
+            this.ColWeight,
+            this.ColMstRate,
+            this.ColRate,
+            this.ColSaleRate,
+            this.ColRRate,
+            this.ColMrp,
+            this.ColRateApp,
+            this.colAmt,
+            this.ColAddPer,
+            this.ColAddAmt,
+            this.ColDiscPer,
+            this.ColDiscAmt,
+            this.ColDisc1Per,
+            this.ColDisc1Amt,
+            this.ColDisc2Per,
+            this.ColDisc2Amt,
+            this.ColVatPer,
+            this.ColVatAmt,
+            this.ColCessPer,
+            this.ColCessAmt,
+            this.ColSGstPer,
+            this.ColSGstAmt,
+            this.ColCGstPer,
+            this.ColCGstAmt,
+            this.ColIGstPer,
+            this.ColIGstAmt,
+            this.ColGstGAmt,
+            this.ColGAmt,
+            this.ColRateDiff,
+            this.ColRateDiffAmt,
+            this.ColFold,
+            this.ColBale,
+            this.ColMarka,
+            this.ColRemarks,
+            this.ColPurcChlnDetId,
+            this.ColVatGAmt,
+            this.ColPurcDetId});
+            this.grdPurc.ColumnToSkip = -1;
+            this.grdPurc.EnableHeadersVisualStyles = false;
+            this.grdPurc.Fields_TO_Display = ((System.Collections.Generic.List<string>)(resources.GetObject("grdPurc.Fields_TO_Display")));
+            this.grdPurc.Fields_TO_SubDisplay = ((System.Collections.Generic.List<string>)(resources.GetObject("grdPurc.Fields_TO_SubDisplay")));
+            this.grdPurc.Fields_TO_Update = ((System.Collections.Generic.List<string>)(resources.GetObject("grdPurc.Fields_TO_Update")));
+            this.grdPurc.FooterTotal = false;
+            this.grdPurc.GridColor = System.Drawing.Color.Blue;
+            this.grdPurc.Location = new System.Drawing.Point(12, 149);
+            this.grdPurc.Margin = new System.Windows.Forms.Padding(4);
+            this.grdPurc.Method_For_List = "";
+            this.grdPurc.Method_For_SubList = "";
+            this.grdPurc.Name = "grdPurc";
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle10.BackColor = System.Drawing.Color.WhiteSmoke;
+            dataGridViewCellStyle10.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle10.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle10.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle10.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle10.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdPurc.RowHeadersDefaultCellStyle = dataGridViewCellStyle10;
+            this.grdPurc.RowHeadersWidth = 51;
+            dataGridViewCellStyle11.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdPurc.RowsDefaultCellStyle = dataGridViewCellStyle11;
+            this.grdPurc.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdPurc.SelectionList_Width = 0;
+            this.grdPurc.Size = new System.Drawing.Size(1151, 221);
+            this.grdPurc.SubParameters = ((System.Collections.Generic.List<object>)(resources.GetObject("grdPurc.SubParameters")));
+            this.grdPurc.TabIndex = 14;
+            this.grdPurc.TabOnEnterKey = true;
+            this.grdPurc.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdPurc_CellEnter);
+            this.grdPurc.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPurc_CellValidated);
+            this.grdPurc.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdPurc_EditingControlShowing);
+            this.grdPurc.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.grdPurcChln_RowsAdded);
+            this.grdPurc.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.grdPurc_UserDeletingRow);
+            this.grdPurc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdPurc_KeyDown);
+            this.grdPurc.Leave += new System.EventHandler(this.GrdPurc_Leave);
+            // 
+            // ColSrNo
+            // 
+            this.ColSrNo.DataPropertyName = "SrNo";
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle1.Format = "N2";
+            this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle1;
+            this.ColSrNo.HeaderText = "SNo";
+            this.ColSrNo.MaxInputLength = 3;
+            this.ColSrNo.MinimumWidth = 6;
+            this.ColSrNo.Name = "ColSrNo";
+            this.ColSrNo.ReadOnly = true;
+            this.ColSrNo.SumThisColumn = false;
+            this.ColSrNo.TabStop = false;
+            this.ColSrNo.Width = 35;
+            // 
+            // ColChl
+            // 
+            this.ColChl.DataType = Liabrary.enumDataType.Boolean;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.ColChl.DefaultCellStyle = dataGridViewCellStyle2;
+            this.ColChl.HeaderText = "Chl";
+            this.ColChl.MinimumWidth = 6;
+            this.ColChl.Name = "ColChl";
+            this.ColChl.ReadOnly = true;
+            this.ColChl.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColChl.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.ColChl.SumThisColumn = false;
+            this.ColChl.TabStop = true;
+            this.ColChl.Width = 60;
+            // 
+            // ColItemCode
+            // 
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
+            this.ColItemCode.DataPropertyName = "ItemId";
+            this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColItemCode.DispMember = "ItemCode";
+            this.ColItemCode.EntityName = "ItemMst";
+            this.ColItemCode.Filter = "";
+            this.ColItemCode.FormName_WithDll = "Liabrary.frmItemMstCloth";
+            this.ColItemCode.HeaderText = "Code";
+            this.ColItemCode.MinimumWidth = 6;
+            this.ColItemCode.Name = "ColItemCode";
+            this.ColItemCode.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColItemCode.SQLQuery")));
+            this.ColItemCode.TabStop = true;
+            this.ColItemCode.ValMember = "ItemId";
+            this.ColItemCode.Width = 125;
+            // 
+            // colItemId
+            // 
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
+            this.colItemId.DataPropertyName = "ItemId";
+            this.colItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.colItemId.DisplayStyleForCurrentCellOnly = true;
+            this.colItemId.DispMember = "ItemName";
+            this.colItemId.EntityName = "ItemMst";
+            this.colItemId.Filter = "";
+            this.colItemId.FormName_WithDll = "Liabrary.frmItemMstCloth";
+            this.colItemId.HeaderText = "Item";
+            this.colItemId.MinimumWidth = 250;
+            this.colItemId.Name = "colItemId";
+            this.colItemId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("colItemId.SQLQuery")));
+            this.colItemId.TabStop = true;
+            this.colItemId.ValMember = "ItemId";
+            this.colItemId.Width = 250;
+            // 
+            // ColMillId
+            // 
+            this.ColMillId.Database = Liabrary.enumDatabase.Current;
+            this.ColMillId.DataPropertyName = "MillId";
+            this.ColMillId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColMillId.DispMember = "MillName";
+            this.ColMillId.EntityName = "AccMst";
+            this.ColMillId.Filter = "";
+            this.ColMillId.FormName_WithDll = "Liabrary.frmAccount";
+            this.ColMillId.HeaderText = "Mill Name";
+            this.ColMillId.MinimumWidth = 6;
+            this.ColMillId.Name = "ColMillId";
+            this.ColMillId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColMillId.SQLQuery")));
+            this.ColMillId.TabStop = true;
+            this.ColMillId.ValMember = "MillId";
+            this.ColMillId.Width = 125;
+            // 
+            // ColSaleInvNo
+            // 
+            this.ColSaleInvNo.DataType = Liabrary.enumDataType.StringType;
+            this.ColSaleInvNo.HeaderText = "Sale InvNo";
+            this.ColSaleInvNo.MinimumWidth = 6;
+            this.ColSaleInvNo.Name = "ColSaleInvNo";
+            this.ColSaleInvNo.ReadOnly = true;
+            this.ColSaleInvNo.SumThisColumn = false;
+            this.ColSaleInvNo.TabStop = false;
+            this.ColSaleInvNo.Width = 70;
+            // 
+            // ColSAccId
+            // 
+            this.ColSAccId.Database = Liabrary.enumDatabase.Current;
+            this.ColSAccId.DataPropertyName = "AccId";
+            this.ColSAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColSAccId.DispMember = "AccName";
+            this.ColSAccId.EntityName = "AccMst";
+            this.ColSAccId.Filter = "";
+            this.ColSAccId.FormName_WithDll = "Liabrary.frmAccount";
+            this.ColSAccId.HeaderText = "Sale Party";
+            this.ColSAccId.MinimumWidth = 6;
+            this.ColSAccId.Name = "ColSAccId";
+            this.ColSAccId.ReadOnly = true;
+            this.ColSAccId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColSAccId.SQLQuery")));
+            this.ColSAccId.TabStop = false;
+            this.ColSAccId.ValMember = "AccId";
+            this.ColSAccId.Width = 150;
+            // 
+            // ColDesignId
+            // 
+            this.ColDesignId.Database = Liabrary.enumDatabase.Current;
+            this.ColDesignId.DataPropertyName = "DesignId";
+            this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColDesignId.DispMember = "DesignName";
+            this.ColDesignId.EntityName = "DesignMst";
+            this.ColDesignId.Filter = "";
+            this.ColDesignId.FormName_WithDll = "Liabrary.frmDesignMst";
+            this.ColDesignId.HeaderText = "Design Name";
+            this.ColDesignId.MinimumWidth = 6;
+            this.ColDesignId.Name = "ColDesignId";
+            this.ColDesignId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColDesignId.SQLQuery")));
+            this.ColDesignId.TabStop = true;
+            this.ColDesignId.ValMember = "DesignId";
+            this.ColDesignId.Width = 125;
+            // 
+            // ColScreenId
+            // 
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
+            this.ColScreenId.DataPropertyName = "ScreenId";
+            this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColScreenId.DispMember = "ScreenName";
+            this.ColScreenId.EntityName = "ScreenMst";
+            this.ColScreenId.Filter = "";
+            this.ColScreenId.FormName_WithDll = "Liabrary.frmScreen";
+            this.ColScreenId.HeaderText = "Screen";
+            this.ColScreenId.MinimumWidth = 6;
+            this.ColScreenId.Name = "ColScreenId";
+            this.ColScreenId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColScreenId.SQLQuery")));
+            this.ColScreenId.TabStop = true;
+            this.ColScreenId.ValMember = "ScreenId";
+            this.ColScreenId.Width = 125;
+            // 
+            // ColLotId
+            // 
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
+            this.ColLotId.DataPropertyName = "LotId";
+            this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColLotId.DispMember = "LotNo";
+            this.ColLotId.EntityName = "LotMst";
+            this.ColLotId.Filter = "";
+            this.ColLotId.FormName_WithDll = "Liabrary.frmLotMst";
+            this.ColLotId.HeaderText = "Lot";
+            this.ColLotId.MinimumWidth = 6;
+            this.ColLotId.Name = "ColLotId";
+            this.ColLotId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColLotId.SQLQuery")));
+            this.ColLotId.TabStop = true;
+            this.ColLotId.ValMember = "LotId";
+            this.ColLotId.Width = 125;
+            // 
+            // ColExpDt
+            // 
+            this.ColExpDt.DataPropertyName = "ExpDt";
+            this.ColExpDt.HeaderText = "ExpDt";
+            this.ColExpDt.MaxInputLength = 10;
+            this.ColExpDt.MinimumWidth = 10;
+            this.ColExpDt.Name = "ColExpDt";
+            this.ColExpDt.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColExpDt.TabStop = true;
+            this.ColExpDt.Width = 125;
+            // 
+            // ColPExpDt
+            // 
+            this.ColPExpDt.DataPropertyName = "PExpDt";
+            this.ColPExpDt.DataType = Liabrary.enumDataType.StringType;
+            this.ColPExpDt.HeaderText = "PExpDt";
+            this.ColPExpDt.MaxInputLength = 5;
+            this.ColPExpDt.MinimumWidth = 6;
+            this.ColPExpDt.Name = "ColPExpDt";
+            this.ColPExpDt.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColPExpDt.SumThisColumn = false;
+            this.ColPExpDt.TabStop = true;
+            this.ColPExpDt.Width = 125;
+            // 
+            // ColPkgDt
+            // 
+            this.ColPkgDt.DataPropertyName = "PkgDt";
+            this.ColPkgDt.DataType = Liabrary.enumDataType.StringType;
+            this.ColPkgDt.HeaderText = "PkgDt";
+            this.ColPkgDt.MaxInputLength = 5;
+            this.ColPkgDt.MinimumWidth = 10;
+            this.ColPkgDt.Name = "ColPkgDt";
+            this.ColPkgDt.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColPkgDt.SumThisColumn = false;
+            this.ColPkgDt.TabStop = true;
+            this.ColPkgDt.Width = 125;
+            // 
+            // ColGradeId
+            // 
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
+            this.ColGradeId.DataPropertyName = "GradeId";
+            this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColGradeId.DispMember = "GradeName";
+            this.ColGradeId.EntityName = "GradeMst";
+            this.ColGradeId.Filter = "";
+            this.ColGradeId.FormName_WithDll = "Liabrary.frmGradeMst";
+            this.ColGradeId.HeaderText = "Grade";
+            this.ColGradeId.MinimumWidth = 6;
+            this.ColGradeId.Name = "ColGradeId";
+            this.ColGradeId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColGradeId.SQLQuery")));
+            this.ColGradeId.TabStop = true;
+            this.ColGradeId.ValMember = "GradeId";
+            this.ColGradeId.Width = 125;
+            // 
+            // colPcs
+            // 
+            this.colPcs.DataPropertyName = "Pcs";
+            this.colPcs.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle3.Format = "N0";
+            dataGridViewCellStyle3.NullValue = "0";
+            this.colPcs.DefaultCellStyle = dataGridViewCellStyle3;
+            this.colPcs.HeaderText = "Pcs";
+            this.colPcs.MaxInputLength = 8;
+            this.colPcs.MinimumWidth = 6;
+            this.colPcs.Name = "colPcs";
+            this.colPcs.SumThisColumn = true;
+            this.colPcs.TabStop = true;
+            this.colPcs.Width = 60;
+            // 
+            // ColCut
+            // 
+            this.ColCut.DataPropertyName = "Cut";
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle4.Format = "N2";
+            this.ColCut.DefaultCellStyle = dataGridViewCellStyle4;
+            this.ColCut.HeaderText = "Cut";
+            this.ColCut.MaxInputLength = 7;
+            this.ColCut.MinimumWidth = 6;
+            this.ColCut.Name = "ColCut";
+            this.ColCut.SumThisColumn = false;
+            this.ColCut.TabStop = true;
+            this.ColCut.Width = 40;
+            // 
+            // ColQty
+            // 
+            this.ColQty.DataPropertyName = "Qty";
+            this.ColQty.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle5.Format = "N3";
+            dataGridViewCellStyle5.NullValue = "0";
+            this.ColQty.DefaultCellStyle = dataGridViewCellStyle5;
+            this.ColQty.HeaderText = "Qty";
+            this.ColQty.MinimumWidth = 6;
+            this.ColQty.Name = "ColQty";
+            this.ColQty.SumThisColumn = true;
+            this.ColQty.TabStop = true;
+            this.ColQty.Width = 70;
+            // 
+            // ColWeight
+            // 
+            this.ColWeight.DataPropertyName = "Weight";
+            this.ColWeight.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle6.Format = "N3";
+            dataGridViewCellStyle6.NullValue = "0";
+            this.ColWeight.DefaultCellStyle = dataGridViewCellStyle6;
+            this.ColWeight.HeaderText = "Weight";
+            this.ColWeight.MinimumWidth = 6;
+            this.ColWeight.Name = "ColWeight";
+            this.ColWeight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColWeight.SumThisColumn = true;
+            this.ColWeight.TabStop = true;
+            this.ColWeight.Width = 70;
+            // 
+            // ColMstRate
+            // 
+            this.ColMstRate.DataPropertyName = "MstRate";
+            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle7.Format = "N3";
+            this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle7;
+            this.ColMstRate.HeaderText = "MstRate";
+            this.ColMstRate.MaxInputLength = 9;
+            this.ColMstRate.MinimumWidth = 6;
+            this.ColMstRate.Name = "ColMstRate";
+            this.ColMstRate.SumThisColumn = false;
+            this.ColMstRate.TabStop = true;
+            this.ColMstRate.Width = 93;
+            // 
+            // ColRate
+            // 
+            this.ColRate.DataPropertyName = "Rate";
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle12.Format = "N2";
+            dataGridViewCellStyle12.NullValue = "0";
+            this.ColRate.DefaultCellStyle = dataGridViewCellStyle12;
+            this.ColRate.HeaderText = "Rate";
+            this.ColRate.MinimumWidth = 6;
+            this.ColRate.Name = "ColRate";
+            this.ColRate.SumThisColumn = false;
+            this.ColRate.TabStop = true;
+            this.ColRate.Width = 60;
+            // 
+            // ColSaleRate
+            // 
+            this.ColSaleRate.DataPropertyName = "SaleRate";
+            this.ColSaleRate.DataType = Liabrary.enumDataType.Numeric;
+            this.ColSaleRate.HeaderText = "SaleRate";
+            this.ColSaleRate.MaxInputLength = 9;
+            this.ColSaleRate.MinimumWidth = 6;
+            this.ColSaleRate.Name = "ColSaleRate";
+            this.ColSaleRate.SumThisColumn = false;
+            this.ColSaleRate.TabStop = true;
+            this.ColSaleRate.Width = 60;
+            // 
+            // ColRRate
+            // 
+            this.ColRRate.DataPropertyName = "RRate";
+            this.ColRRate.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle13.Format = "N2";
+            dataGridViewCellStyle13.NullValue = "0";
+            this.ColRRate.DefaultCellStyle = dataGridViewCellStyle13;
+            this.ColRRate.HeaderText = "RRate";
+            this.ColRRate.MinimumWidth = 6;
+            this.ColRRate.Name = "ColRRate";
+            this.ColRRate.SumThisColumn = false;
+            this.ColRRate.TabStop = true;
+            this.ColRRate.Visible = false;
+            this.ColRRate.Width = 60;
+            // 
+            // ColMrp
+            // 
+            this.ColMrp.DataPropertyName = "Mrp";
+            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle14.Format = "N2";
+            this.ColMrp.DefaultCellStyle = dataGridViewCellStyle14;
+            this.ColMrp.HeaderText = "Mrp";
+            this.ColMrp.MinimumWidth = 6;
+            this.ColMrp.Name = "ColMrp";
+            this.ColMrp.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColMrp.SumThisColumn = false;
+            this.ColMrp.TabStop = true;
+            this.ColMrp.Width = 60;
+            // 
+            // ColRateApp
+            // 
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
+            this.ColRateApp.DataPropertyName = "RateApp";
+            this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            this.ColRateApp.DispMember = "";
+            this.ColRateApp.EntityName = "";
+            this.ColRateApp.Filter = "";
+            this.ColRateApp.FormName_WithDll = "";
+            this.ColRateApp.HeaderText = "RateApp";
+            this.ColRateApp.Items.AddRange(new object[] {
+            "P",
+            "M",
+            "W"});
+            this.ColRateApp.MinimumWidth = 6;
+            this.ColRateApp.Name = "ColRateApp";
+            this.ColRateApp.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColRateApp.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.ColRateApp.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColRateApp.SQLQuery")));
+            this.ColRateApp.TabStop = true;
+            this.ColRateApp.ValMember = "";
+            this.ColRateApp.Width = 125;
+            // 
+            // colAmt
+            // 
+            this.colAmt.DataPropertyName = "Amt";
+            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle15.Format = "N2";
+            dataGridViewCellStyle15.NullValue = "0";
+            this.colAmt.DefaultCellStyle = dataGridViewCellStyle15;
+            this.colAmt.HeaderText = "Amount";
+            this.colAmt.MaxInputLength = 8;
+            this.colAmt.MinimumWidth = 6;
+            this.colAmt.Name = "colAmt";
+            this.colAmt.ReadOnly = true;
+            this.colAmt.SumThisColumn = true;
+            this.colAmt.TabStop = true;
+            this.colAmt.Width = 70;
+            // 
+            // ColAddPer
+            // 
+            this.ColAddPer.DataPropertyName = "AddPer";
+            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle16.Format = "N2";
+            this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle16;
+            this.ColAddPer.HeaderText = "Add %";
+            this.ColAddPer.MaxInputLength = 9;
+            this.ColAddPer.MinimumWidth = 6;
+            this.ColAddPer.Name = "ColAddPer";
+            this.ColAddPer.SumThisColumn = false;
+            this.ColAddPer.TabStop = true;
+            this.ColAddPer.Width = 70;
+            // 
+            // ColAddAmt
+            // 
+            this.ColAddAmt.DataPropertyName = "AddAmt";
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle17.Format = "N2";
+            this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle17;
+            this.ColAddAmt.HeaderText = "AddAmt";
+            this.ColAddAmt.MaxInputLength = 9;
+            this.ColAddAmt.MinimumWidth = 6;
+            this.ColAddAmt.Name = "ColAddAmt";
+            this.ColAddAmt.SumThisColumn = false;
+            this.ColAddAmt.TabStop = true;
+            this.ColAddAmt.Width = 80;
+            // 
+            // ColDiscPer
+            // 
+            this.ColDiscPer.DataPropertyName = "DiscPer";
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle18.Format = "N2";
+            this.ColDiscPer.DefaultCellStyle = dataGridViewCellStyle18;
+            this.ColDiscPer.HeaderText = "Disc%";
+            this.ColDiscPer.MinimumWidth = 6;
+            this.ColDiscPer.Name = "ColDiscPer";
+            this.ColDiscPer.SumThisColumn = false;
+            this.ColDiscPer.TabStop = true;
+            this.ColDiscPer.Width = 125;
+            // 
+            // ColDiscAmt
+            // 
+            this.ColDiscAmt.DataPropertyName = "DiscAmt";
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle19.Format = "N2";
+            this.ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle19;
+            this.ColDiscAmt.HeaderText = "DiscAmt";
+            this.ColDiscAmt.MinimumWidth = 6;
+            this.ColDiscAmt.Name = "ColDiscAmt";
+            this.ColDiscAmt.SumThisColumn = false;
+            this.ColDiscAmt.TabStop = true;
+            this.ColDiscAmt.Width = 125;
+            // 
+            // ColDisc1Per
+            // 
+            this.ColDisc1Per.DataPropertyName = "Disc1Per";
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle20.Format = "N2";
+            this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle20;
+            this.ColDisc1Per.HeaderText = "Disc1%";
+            this.ColDisc1Per.MinimumWidth = 6;
+            this.ColDisc1Per.Name = "ColDisc1Per";
+            this.ColDisc1Per.SumThisColumn = false;
+            this.ColDisc1Per.TabStop = true;
+            this.ColDisc1Per.Width = 125;
+            // 
+            // ColDisc1Amt
+            // 
+            this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle21.Format = "N2";
+            this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle21;
+            this.ColDisc1Amt.HeaderText = "Disc1Amt";
+            this.ColDisc1Amt.MinimumWidth = 6;
+            this.ColDisc1Amt.Name = "ColDisc1Amt";
+            this.ColDisc1Amt.SumThisColumn = false;
+            this.ColDisc1Amt.TabStop = true;
+            this.ColDisc1Amt.Width = 125;
+            // 
+            // ColDisc2Per
+            // 
+            this.ColDisc2Per.DataPropertyName = "Disc2Per";
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle22.Format = "N2";
+            this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle22;
+            this.ColDisc2Per.HeaderText = "Disc2%";
+            this.ColDisc2Per.MinimumWidth = 6;
+            this.ColDisc2Per.Name = "ColDisc2Per";
+            this.ColDisc2Per.SumThisColumn = false;
+            this.ColDisc2Per.TabStop = true;
+            this.ColDisc2Per.Width = 125;
+            // 
+            // ColDisc2Amt
+            // 
+            this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle23.Format = "N2";
+            this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle23;
+            this.ColDisc2Amt.HeaderText = "Disc2Amt";
+            this.ColDisc2Amt.MinimumWidth = 6;
+            this.ColDisc2Amt.Name = "ColDisc2Amt";
+            this.ColDisc2Amt.SumThisColumn = false;
+            this.ColDisc2Amt.TabStop = true;
+            this.ColDisc2Amt.Width = 125;
+            // 
+            // ColVatPer
+            // 
+            this.ColVatPer.DataPropertyName = "VatPer";
+            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle24.Format = "N2";
+            this.ColVatPer.DefaultCellStyle = dataGridViewCellStyle24;
+            this.ColVatPer.HeaderText = "Vat%";
+            this.ColVatPer.MinimumWidth = 6;
+            this.ColVatPer.Name = "ColVatPer";
+            this.ColVatPer.SumThisColumn = false;
+            this.ColVatPer.TabStop = true;
+            this.ColVatPer.Width = 125;
+            // 
+            // ColVatAmt
+            // 
+            this.ColVatAmt.DataPropertyName = "VatAmt";
+            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle25.Format = "N2";
+            this.ColVatAmt.DefaultCellStyle = dataGridViewCellStyle25;
+            this.ColVatAmt.HeaderText = "VatAmt";
+            this.ColVatAmt.MinimumWidth = 6;
+            this.ColVatAmt.Name = "ColVatAmt";
+            this.ColVatAmt.SumThisColumn = false;
+            this.ColVatAmt.TabStop = true;
+            this.ColVatAmt.Width = 125;
+            // 
+            // ColCessPer
+            // 
+            this.ColCessPer.DataPropertyName = "CessPer";
+            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle26.Format = "N2";
+            this.ColCessPer.DefaultCellStyle = dataGridViewCellStyle26;
+            this.ColCessPer.HeaderText = "CessPer";
+            this.ColCessPer.MinimumWidth = 6;
+            this.ColCessPer.Name = "ColCessPer";
+            this.ColCessPer.SumThisColumn = false;
+            this.ColCessPer.TabStop = true;
+            this.ColCessPer.Width = 125;
+            // 
+            // ColCessAmt
+            // 
+            this.ColCessAmt.DataPropertyName = "CessAmt";
+            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle27.Format = "N2";
+            this.ColCessAmt.DefaultCellStyle = dataGridViewCellStyle27;
+            this.ColCessAmt.HeaderText = "CessAmt";
+            this.ColCessAmt.MinimumWidth = 6;
+            this.ColCessAmt.Name = "ColCessAmt";
+            this.ColCessAmt.SumThisColumn = false;
+            this.ColCessAmt.TabStop = true;
+            this.ColCessAmt.Width = 125;
+            // 
+            // ColSGstPer
+            // 
+            this.ColSGstPer.DataPropertyName = "SGstPer";
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle28.Format = "N2";
+            this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle28;
+            this.ColSGstPer.HeaderText = "SGst%";
+            this.ColSGstPer.MaxInputLength = 9;
+            this.ColSGstPer.MinimumWidth = 6;
+            this.ColSGstPer.Name = "ColSGstPer";
+            this.ColSGstPer.SumThisColumn = false;
+            this.ColSGstPer.TabStop = true;
+            this.ColSGstPer.Width = 70;
+            // 
+            // ColSGstAmt
+            // 
+            this.ColSGstAmt.DataPropertyName = "SGstAmt";
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle29.Format = "N2";
+            this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle29;
+            this.ColSGstAmt.HeaderText = "SGst";
+            this.ColSGstAmt.MaxInputLength = 9;
+            this.ColSGstAmt.MinimumWidth = 6;
+            this.ColSGstAmt.Name = "ColSGstAmt";
+            this.ColSGstAmt.SumThisColumn = false;
+            this.ColSGstAmt.TabStop = true;
+            this.ColSGstAmt.Width = 70;
+            // 
+            // ColCGstPer
+            // 
+            this.ColCGstPer.DataPropertyName = "CGstPer";
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle30.Format = "N2";
+            this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle30;
+            this.ColCGstPer.HeaderText = "CGst%";
+            this.ColCGstPer.MaxInputLength = 9;
+            this.ColCGstPer.MinimumWidth = 6;
+            this.ColCGstPer.Name = "ColCGstPer";
+            this.ColCGstPer.SumThisColumn = false;
+            this.ColCGstPer.TabStop = true;
+            this.ColCGstPer.Width = 70;
+            // 
+            // ColCGstAmt
+            // 
+            this.ColCGstAmt.DataPropertyName = "CGstAmt";
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle31.Format = "N2";
+            this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle31;
+            this.ColCGstAmt.HeaderText = "CGstAmt";
+            this.ColCGstAmt.MaxInputLength = 9;
+            this.ColCGstAmt.MinimumWidth = 6;
+            this.ColCGstAmt.Name = "ColCGstAmt";
+            this.ColCGstAmt.SumThisColumn = false;
+            this.ColCGstAmt.TabStop = true;
+            this.ColCGstAmt.Width = 70;
+            // 
+            // ColIGstPer
+            // 
+            this.ColIGstPer.DataPropertyName = "IGstPer";
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle32.Format = "N2";
+            this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle32;
+            this.ColIGstPer.HeaderText = "IGst%";
+            this.ColIGstPer.MaxInputLength = 9;
+            this.ColIGstPer.MinimumWidth = 6;
+            this.ColIGstPer.Name = "ColIGstPer";
+            this.ColIGstPer.SumThisColumn = false;
+            this.ColIGstPer.TabStop = true;
+            this.ColIGstPer.Width = 70;
+            // 
+            // ColIGstAmt
+            // 
+            this.ColIGstAmt.DataPropertyName = "IGstAmt";
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle33.Format = "N2";
+            this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle33;
+            this.ColIGstAmt.HeaderText = "IGst";
+            this.ColIGstAmt.MaxInputLength = 9;
+            this.ColIGstAmt.MinimumWidth = 6;
+            this.ColIGstAmt.Name = "ColIGstAmt";
+            this.ColIGstAmt.SumThisColumn = false;
+            this.ColIGstAmt.TabStop = true;
+            this.ColIGstAmt.Width = 70;
+            // 
+            // ColGstGAmt
+            // 
+            this.ColGstGAmt.DataPropertyName = "GstGAmt";
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle34.Format = "N2";
+            this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle34;
+            this.ColGstGAmt.HeaderText = "GstGAmt";
+            this.ColGstGAmt.MaxInputLength = 9;
+            this.ColGstGAmt.MinimumWidth = 6;
+            this.ColGstGAmt.Name = "ColGstGAmt";
+            this.ColGstGAmt.SumThisColumn = false;
+            this.ColGstGAmt.TabStop = true;
+            this.ColGstGAmt.Width = 70;
+            // 
+            // ColGAmt
+            // 
+            this.ColGAmt.DataPropertyName = "GAmt";
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle35.Format = "N2";
+            this.ColGAmt.DefaultCellStyle = dataGridViewCellStyle35;
+            this.ColGAmt.HeaderText = "GAmt";
+            this.ColGAmt.MinimumWidth = 6;
+            this.ColGAmt.Name = "ColGAmt";
+            this.ColGAmt.SumThisColumn = false;
+            this.ColGAmt.TabStop = true;
+            this.ColGAmt.Width = 125;
+            // 
+            // ColRateDiff
+            // 
+            this.ColRateDiff.DataPropertyName = "RateDiff";
+            this.ColRateDiff.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle36.Format = "N2";
+            this.ColRateDiff.DefaultCellStyle = dataGridViewCellStyle36;
+            this.ColRateDiff.HeaderText = "RateDiff";
+            this.ColRateDiff.MinimumWidth = 6;
+            this.ColRateDiff.Name = "ColRateDiff";
+            this.ColRateDiff.SumThisColumn = false;
+            this.ColRateDiff.TabStop = true;
+            this.ColRateDiff.Width = 70;
+            // 
+            // ColRateDiffAmt
+            // 
+            this.ColRateDiffAmt.DataPropertyName = "RateDiffAmt";
+            this.ColRateDiffAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle37.Format = "N2";
+            this.ColRateDiffAmt.DefaultCellStyle = dataGridViewCellStyle37;
+            this.ColRateDiffAmt.HeaderText = "RDAmt";
+            this.ColRateDiffAmt.MinimumWidth = 6;
+            this.ColRateDiffAmt.Name = "ColRateDiffAmt";
+            this.ColRateDiffAmt.SumThisColumn = false;
+            this.ColRateDiffAmt.TabStop = true;
+            this.ColRateDiffAmt.Width = 70;
+            // 
+            // ColFold
+            // 
+            this.ColFold.DataPropertyName = "Fold";
+            this.ColFold.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle38.Format = "N2";
+            this.ColFold.DefaultCellStyle = dataGridViewCellStyle38;
+            this.ColFold.HeaderText = "Fold";
+            this.ColFold.MaxInputLength = 8;
+            this.ColFold.MinimumWidth = 6;
+            this.ColFold.Name = "ColFold";
+            this.ColFold.SumThisColumn = false;
+            this.ColFold.TabStop = true;
+            this.ColFold.Width = 60;
+            // 
+            // ColBale
+            // 
+            this.ColBale.DataPropertyName = "Bale";
+            this.ColBale.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle39.Format = "N2";
+            this.ColBale.DefaultCellStyle = dataGridViewCellStyle39;
+            this.ColBale.HeaderText = "Bale";
+            this.ColBale.MaxInputLength = 9;
+            this.ColBale.MinimumWidth = 6;
+            this.ColBale.Name = "ColBale";
+            this.ColBale.SumThisColumn = false;
+            this.ColBale.TabStop = true;
+            this.ColBale.Width = 60;
+            // 
+            // ColMarka
+            // 
+            this.ColMarka.DataPropertyName = "Marka";
+            this.ColMarka.DataType = Liabrary.enumDataType.StringType;
+            this.ColMarka.HeaderText = "Marka";
+            this.ColMarka.MaxInputLength = 10;
+            this.ColMarka.MinimumWidth = 6;
+            this.ColMarka.Name = "ColMarka";
+            this.ColMarka.SumThisColumn = false;
+            this.ColMarka.TabStop = true;
+            this.ColMarka.Width = 50;
+            // 
+            // ColRemarks
+            // 
+            this.ColRemarks.DataPropertyName = "Remarks";
+            this.ColRemarks.DataType = Liabrary.enumDataType.StringType;
+            this.ColRemarks.HeaderText = "Remarks";
+            this.ColRemarks.MinimumWidth = 6;
+            this.ColRemarks.Name = "ColRemarks";
+            this.ColRemarks.SumThisColumn = false;
+            this.ColRemarks.TabStop = true;
+            this.ColRemarks.Width = 125;
+            // 
+            // ColPurcChlnDetId
+            // 
+            this.ColPurcChlnDetId.DataPropertyName = "PurcChlnDetId";
+            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.StringType;
+            this.ColPurcChlnDetId.HeaderText = "PurcChlnDetId";
+            this.ColPurcChlnDetId.MinimumWidth = 6;
+            this.ColPurcChlnDetId.Name = "ColPurcChlnDetId";
+            this.ColPurcChlnDetId.SumThisColumn = false;
+            this.ColPurcChlnDetId.TabStop = true;
+            this.ColPurcChlnDetId.Visible = false;
+            this.ColPurcChlnDetId.Width = 125;
+            // 
+            // ColVatGAmt
+            // 
+            this.ColVatGAmt.DataPropertyName = "VatGAmt";
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle40.Format = "N2";
+            this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle40;
+            this.ColVatGAmt.HeaderText = "VatGAmt";
+            this.ColVatGAmt.MinimumWidth = 6;
+            this.ColVatGAmt.Name = "ColVatGAmt";
+            this.ColVatGAmt.ReadOnly = true;
+            this.ColVatGAmt.SumThisColumn = false;
+            this.ColVatGAmt.TabStop = true;
+            this.ColVatGAmt.Visible = false;
+            this.ColVatGAmt.Width = 70;
+            // 
+            // ColPurcDetId
+            // 
+            this.ColPurcDetId.DataPropertyName = "PurcDetId";
+            this.ColPurcDetId.DataType = Liabrary.enumDataType.StringType;
+            this.ColPurcDetId.HeaderText = "PurcDetId";
+            this.ColPurcDetId.MinimumWidth = 6;
+            this.ColPurcDetId.Name = "ColPurcDetId";
+            this.ColPurcDetId.SumThisColumn = false;
+            this.ColPurcDetId.TabStop = true;
+            this.ColPurcDetId.Visible = false;
+            this.ColPurcDetId.Width = 125;
+            // 
+            // cboAgentId
+            // 
+            this.cboAgentId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboAgentId.BackColor = System.Drawing.Color.White;
+            this.cboAgentId.ColsToDisp = 1;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
+            this.cboAgentId.DisplayMember = "AgentName";
+            this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboAgentId.EntityName = "AccMst";
+            this.cboAgentId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboAgentId.FormattingEnabled = true;
+            this.cboAgentId.FormName_WithDll = "Liabrary.frmAgentMst";
+            this.cboAgentId.Location = new System.Drawing.Point(111, 75);
+            this.cboAgentId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboAgentId.Name = "cboAgentId";
+            this.cboAgentId.Size = new System.Drawing.Size(340, 30);
+            this.cboAgentId.SQLQuery.Add("select  AccName as AgentName,  AccId AgentId");
+            this.cboAgentId.SQLQuery.Add("from CurrDb.AccMst");
+            this.cboAgentId.SQLQuery.Add("where AccType = \'AGENT\'");
+            this.cboAgentId.SQLQuery.Add("order by AccName");
+            this.cboAgentId.TabIndex = 6;
+            this.cboAgentId.ValueMember = "AgentId";
+            // 
+            // zalverioLabel4
+            // 
+            this.zalverioLabel4.AutoSize = true;
+            this.zalverioLabel4.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel4.Location = new System.Drawing.Point(32, 78);
+            this.zalverioLabel4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel4.Name = "zalverioLabel4";
+            this.zalverioLabel4.Size = new System.Drawing.Size(74, 20);
+            this.zalverioLabel4.TabIndex = 13;
+            this.zalverioLabel4.Text = "Agent :";
+            // 
+            // zalverioLabel7
+            // 
+            this.zalverioLabel7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel7.AutoSize = true;
+            this.zalverioLabel7.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel7.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel7.Location = new System.Drawing.Point(978, 47);
+            this.zalverioLabel7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel7.Name = "zalverioLabel7";
+            this.zalverioLabel7.Size = new System.Drawing.Size(63, 20);
+            this.zalverioLabel7.TabIndex = 11;
+            this.zalverioLabel7.Text = "&Date :";
+            // 
+            // txtInvDt
+            // 
+            this.txtInvDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtInvDt.BackColor = System.Drawing.Color.White;
+            this.txtInvDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txtInvDt.DisplayFormat = "dd/MM/yyyy";
+            this.txtInvDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtInvDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtInvDt.Location = new System.Drawing.Point(1045, 41);
+            this.txtInvDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtInvDt.Mask = "00/00/0000";
+            this.txtInvDt.Mendatory = true;
+            this.txtInvDt.Name = "txtInvDt";
+            this.txtInvDt.Size = new System.Drawing.Size(116, 29);
+            this.txtInvDt.TabIndex = 10;
+            this.txtInvDt.Validating += new System.ComponentModel.CancelEventHandler(this.txtInvDt_Validating);
+            this.txtInvDt.Validated += new System.EventHandler(this.txtInvDt_Validated);
+            // 
+            // txtInvNo
+            // 
+            this.txtInvNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtInvNo.BackColor = System.Drawing.Color.White;
+            this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtInvNo.DataType = Liabrary.enumDataType.StringType;
+            this.txtInvNo.DisplayFormat = "";
+            this.txtInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtInvNo.Location = new System.Drawing.Point(811, 42);
+            this.txtInvNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtInvNo.MaxLength = 20;
+            this.txtInvNo.Name = "txtInvNo";
+            this.txtInvNo.Size = new System.Drawing.Size(156, 29);
+            this.txtInvNo.TabIndex = 9;
+            this.txtInvNo.ToolTip = "";
+            this.txtInvNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtInvNo_Validating);
+            // 
+            // zalverioLabel8
+            // 
+            this.zalverioLabel8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel8.AutoSize = true;
+            this.zalverioLabel8.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel8.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel8.Location = new System.Drawing.Point(689, 46);
+            this.zalverioLabel8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel8.Name = "zalverioLabel8";
+            this.zalverioLabel8.Size = new System.Drawing.Size(121, 20);
+            this.zalverioLabel8.TabIndex = 9;
+            this.zalverioLabel8.Text = "Invoice No. :";
+            // 
+            // zalverioLabel9
+            // 
+            this.zalverioLabel9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel9.AutoSize = true;
+            this.zalverioLabel9.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel9.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel9.Location = new System.Drawing.Point(968, 114);
+            this.zalverioLabel9.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel9.Name = "zalverioLabel9";
+            this.zalverioLabel9.Size = new System.Drawing.Size(73, 20);
+            this.zalverioLabel9.TabIndex = 15;
+            this.zalverioLabel9.Text = "From  :";
+            // 
+            // cboFromOrdChl
+            // 
+            this.cboFromOrdChl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboFromOrdChl.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
+            this.cboFromOrdChl.ColsToDisp = 1;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
+            this.cboFromOrdChl.DisplayMember = "FromOrdChl";
+            this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboFromOrdChl.EntityName = "";
+            this.cboFromOrdChl.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboFromOrdChl.FormattingEnabled = true;
+            this.cboFromOrdChl.Items.AddRange(new object[] {
+            "Direct",
+            "Order",
+            "Challan"});
+            this.cboFromOrdChl.Location = new System.Drawing.Point(1045, 109);
+            this.cboFromOrdChl.Margin = new System.Windows.Forms.Padding(4);
+            this.cboFromOrdChl.Name = "cboFromOrdChl";
+            this.cboFromOrdChl.Size = new System.Drawing.Size(116, 30);
+            this.cboFromOrdChl.TabIndex = 13;
+            this.cboFromOrdChl.ValueMember = "FromOrder";
+            this.cboFromOrdChl.Leave += new System.EventHandler(this.cboFromOrdChl_Leave);
+            // 
+            // cboBookId
+            // 
+            this.cboBookId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboBookId.BackColor = System.Drawing.Color.White;
+            this.cboBookId.ColsToDisp = 1;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
+            this.cboBookId.DisplayMember = "BookName";
+            this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboBookId.EntityName = "AccMst";
+            this.cboBookId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboBookId.FormattingEnabled = true;
+            this.cboBookId.FormName_WithDll = "Liabrary.frmAccount";
+            this.cboBookId.Location = new System.Drawing.Point(111, 7);
+            this.cboBookId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboBookId.Name = "cboBookId";
+            this.cboBookId.Size = new System.Drawing.Size(340, 30);
+            this.cboBookId.SQLQuery.Add("select  AM.AccName as BookName,AM.AccId as BookId,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,\'\') CurCrDr,isnull(AM.MobNo,\'\') M" +
+        "obNo,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.IsDnd,\'\') IsDnd,isnull(AM.TaxType,\'\') TaxType,isnull(AM.BookChr,\'\') B" +
+        "ookChr,isnull(AM.ApplyRcm,\'\') ApplyRcm,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.BlackList,\'\') B" +
+        "lackList,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.ApplyTcs,\'\') ApplyTcs ");
+            this.cboBookId.SQLQuery.Add("from CurrDb.AccMst AM");
+            this.cboBookId.SQLQuery.Add("where AM.AccType  In( \'PURCHASE BOOK\',\'EXPENSE\',\'COMMON BOOK\')");
+            this.cboBookId.SQLQuery.Add("order by AM.AccName");
+            this.cboBookId.TabIndex = 1;
+            this.cboBookId.Tag = "PURCHASE BOOK";
+            this.cboBookId.ValueMember = "BookId";
+            this.cboBookId.Validated += new System.EventHandler(this.cboBookId_Validated);
+            // 
+            // txtTGAmt
+            // 
+            this.txtTGAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtTGAmt.BackColor = System.Drawing.Color.White;
+            this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTGAmt.DisplayFormat = "N2";
+            this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTGAmt.Location = new System.Drawing.Point(1032, 398);
+            this.txtTGAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTGAmt.MaxLength = 6;
+            this.txtTGAmt.Name = "txtTGAmt";
+            this.txtTGAmt.Size = new System.Drawing.Size(135, 29);
+            this.txtTGAmt.TabIndex = 31;
+            this.txtTGAmt.TabStop = false;
+            this.txtTGAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTGAmt.ToolTip = "";
+            // 
+            // zalverioLabel13
+            // 
+            this.zalverioLabel13.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel13.AutoSize = true;
+            this.zalverioLabel13.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel13.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel13.Location = new System.Drawing.Point(918, 403);
+            this.zalverioLabel13.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel13.Name = "zalverioLabel13";
+            this.zalverioLabel13.Size = new System.Drawing.Size(119, 20);
+            this.zalverioLabel13.TabIndex = 27;
+            this.zalverioLabel13.Text = "Gross Amt. :";
+            // 
+            // txtNetAmt
+            // 
+            this.txtNetAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtNetAmt.BackColor = System.Drawing.Color.White;
+            this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DisplayFormat = "N2";
+            this.txtNetAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtNetAmt.Location = new System.Drawing.Point(674, 481);
+            this.txtNetAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtNetAmt.MaxLength = 6;
+            this.txtNetAmt.Name = "txtNetAmt";
+            this.txtNetAmt.Size = new System.Drawing.Size(131, 27);
+            this.txtNetAmt.TabIndex = 36;
+            this.txtNetAmt.TabStop = false;
+            this.txtNetAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtNetAmt.ToolTip = "";
+            // 
+            // zalverioLabel16
+            // 
+            this.zalverioLabel16.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel16.AutoSize = true;
+            this.zalverioLabel16.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel16.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel16.Location = new System.Drawing.Point(546, 485);
+            this.zalverioLabel16.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel16.Name = "zalverioLabel16";
+            this.zalverioLabel16.Size = new System.Drawing.Size(133, 20);
+            this.zalverioLabel16.TabIndex = 31;
+            this.zalverioLabel16.Text = "Net Amount. :";
+            // 
+            // txtLrNo
+            // 
+            this.txtLrNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtLrNo.BackColor = System.Drawing.Color.White;
+            this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtLrNo.DataType = Liabrary.enumDataType.StringType;
+            this.txtLrNo.DisplayFormat = "";
+            this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtLrNo.Location = new System.Drawing.Point(140, 430);
+            this.txtLrNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtLrNo.MaxLength = 120;
+            this.txtLrNo.Name = "txtLrNo";
+            this.txtLrNo.Size = new System.Drawing.Size(170, 29);
+            this.txtLrNo.TabIndex = 16;
+            this.txtLrNo.ToolTip = "";
+            // 
+            // zalverioLabel10
+            // 
+            this.zalverioLabel10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel10.AutoSize = true;
+            this.zalverioLabel10.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel10.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel10.Location = new System.Drawing.Point(66, 432);
+            this.zalverioLabel10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel10.Name = "zalverioLabel10";
+            this.zalverioLabel10.Size = new System.Drawing.Size(72, 20);
+            this.zalverioLabel10.TabIndex = 20;
+            this.zalverioLabel10.Text = "Lr.No. :";
+            // 
+            // zalverioLabel11
+            // 
+            this.zalverioLabel11.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel11.AutoSize = true;
+            this.zalverioLabel11.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel11.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel11.Location = new System.Drawing.Point(309, 467);
+            this.zalverioLabel11.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel11.Name = "zalverioLabel11";
+            this.zalverioLabel11.Size = new System.Drawing.Size(107, 20);
+            this.zalverioLabel11.TabIndex = 24;
+            this.zalverioLabel11.Text = "Local/Ogs :";
+            // 
+            // zalverioLabel17
+            // 
+            this.zalverioLabel17.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel17.AutoSize = true;
+            this.zalverioLabel17.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel17.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel17.Location = new System.Drawing.Point(32, 404);
+            this.zalverioLabel17.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel17.Name = "zalverioLabel17";
+            this.zalverioLabel17.Size = new System.Drawing.Size(103, 20);
+            this.zalverioLabel17.TabIndex = 18;
+            this.zalverioLabel17.Text = "Transport :";
+            // 
+            // TextAddress
+            // 
+            this.TextAddress.BackColor = System.Drawing.Color.White;
+            this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextAddress.DataType = Liabrary.enumDataType.StringType;
+            this.TextAddress.DisplayFormat = "";
+            this.TextAddress.Enabled = false;
+            this.TextAddress.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TextAddress.Location = new System.Drawing.Point(458, 77);
+            this.TextAddress.Margin = new System.Windows.Forms.Padding(4);
+            this.TextAddress.MaxLength = 10;
+            this.TextAddress.Multiline = true;
+            this.TextAddress.Name = "TextAddress";
+            this.TextAddress.Size = new System.Drawing.Size(277, 58);
+            this.TextAddress.TabIndex = 40;
+            this.TextAddress.TabStop = false;
+            this.TextAddress.ToolTip = "";
+            // 
+            // zalverioLabel12
+            // 
+            this.zalverioLabel12.AutoSize = true;
+            this.zalverioLabel12.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel12.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel12.Location = new System.Drawing.Point(585, 48);
+            this.zalverioLabel12.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel12.Name = "zalverioLabel12";
+            this.zalverioLabel12.Size = new System.Drawing.Size(92, 20);
+            this.zalverioLabel12.TabIndex = 39;
+            this.zalverioLabel12.Text = "Address :";
+            // 
+            // zalverioLabel18
+            // 
+            this.zalverioLabel18.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel18.AutoSize = true;
+            this.zalverioLabel18.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel18.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel18.Location = new System.Drawing.Point(8, 465);
+            this.zalverioLabel18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel18.Name = "zalverioLabel18";
+            this.zalverioLabel18.Size = new System.Drawing.Size(131, 20);
+            this.zalverioLabel18.TabIndex = 22;
+            this.zalverioLabel18.Text = "Cash/Credit  :";
+            // 
+            // cboStatus
+            // 
+            this.cboStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboStatus.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboStatus.BackColor = System.Drawing.Color.White;
+            this.cboStatus.ColsToDisp = 1;
+            this.cboStatus.Database = Liabrary.enumDatabase.Current;
+            this.cboStatus.DisplayMember = "Status";
+            this.cboStatus.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboStatus.EntityName = "";
+            this.cboStatus.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboStatus.FormattingEnabled = true;
+            this.cboStatus.Items.AddRange(new object[] {
+            "P",
+            "C"});
+            this.cboStatus.Location = new System.Drawing.Point(613, 581);
+            this.cboStatus.Margin = new System.Windows.Forms.Padding(4);
+            this.cboStatus.Name = "cboStatus";
+            this.cboStatus.Size = new System.Drawing.Size(49, 30);
+            this.cboStatus.TabIndex = 28;
+            this.cboStatus.ValueMember = "Status";
+            this.cboStatus.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboStatus_KeyDown);
+            // 
+            // zalverioLabel21
+            // 
+            this.zalverioLabel21.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel21.AutoSize = true;
+            this.zalverioLabel21.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel21.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel21.Location = new System.Drawing.Point(550, 587);
+            this.zalverioLabel21.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel21.Name = "zalverioLabel21";
+            this.zalverioLabel21.Size = new System.Drawing.Size(66, 17);
+            this.zalverioLabel21.TabIndex = 55;
+            this.zalverioLabel21.Text = "Status :";
+            // 
+            // cboTransportId
+            // 
+            this.cboTransportId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboTransportId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboTransportId.BackColor = System.Drawing.Color.White;
+            this.cboTransportId.ColsToDisp = 1;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
+            this.cboTransportId.DisplayMember = "TransportName";
+            this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboTransportId.EntityName = "TransportMst";
+            this.cboTransportId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboTransportId.FormattingEnabled = true;
+            this.cboTransportId.FormName_WithDll = "Liabrary.frmTransport";
+            this.cboTransportId.Location = new System.Drawing.Point(140, 398);
+            this.cboTransportId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboTransportId.Name = "cboTransportId";
+            this.cboTransportId.Size = new System.Drawing.Size(400, 30);
+            this.cboTransportId.SQLQuery.Add("select  TransportName,  TransportId ");
+            this.cboTransportId.SQLQuery.Add("from CurrDb.TransportMst");
+            this.cboTransportId.SQLQuery.Add("order by TransportName");
+            this.cboTransportId.TabIndex = 15;
+            this.cboTransportId.ValueMember = "TransportId";
+            // 
+            // cboCashCredit
+            // 
+            this.cboCashCredit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboCashCredit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCashCredit.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboCashCredit.BackColor = System.Drawing.Color.White;
+            this.cboCashCredit.ColsToDisp = 1;
+            this.cboCashCredit.Database = Liabrary.enumDatabase.Current;
+            this.cboCashCredit.DisplayMember = "CashCredit";
+            this.cboCashCredit.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboCashCredit.EntityName = "";
+            this.cboCashCredit.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboCashCredit.FormattingEnabled = true;
+            this.cboCashCredit.Items.AddRange(new object[] {
+            "Credit",
+            "Cash"});
+            this.cboCashCredit.Location = new System.Drawing.Point(140, 460);
+            this.cboCashCredit.Margin = new System.Windows.Forms.Padding(4);
+            this.cboCashCredit.Name = "cboCashCredit";
+            this.cboCashCredit.Size = new System.Drawing.Size(170, 30);
+            this.cboCashCredit.TabIndex = 18;
+            this.cboCashCredit.ValueMember = "CashCredit";
+            this.cboCashCredit.SelectedIndexChanged += new System.EventHandler(this.cboCashCredit_SelectedIndexChanged);
+            // 
+            // cboLocalOgs
+            // 
+            this.cboLocalOgs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboLocalOgs.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboLocalOgs.BackColor = System.Drawing.Color.White;
+            this.cboLocalOgs.ColsToDisp = 1;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.Current;
+            this.cboLocalOgs.DisplayMember = "LocalOgs";
+            this.cboLocalOgs.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboLocalOgs.EntityName = "";
+            this.cboLocalOgs.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboLocalOgs.FormattingEnabled = true;
+            this.cboLocalOgs.Items.AddRange(new object[] {
+            "Local",
+            "Ogs",
+            "Export",
+            "Import"});
+            this.cboLocalOgs.Location = new System.Drawing.Point(422, 461);
+            this.cboLocalOgs.Margin = new System.Windows.Forms.Padding(4);
+            this.cboLocalOgs.Name = "cboLocalOgs";
+            this.cboLocalOgs.Size = new System.Drawing.Size(118, 30);
+            this.cboLocalOgs.TabIndex = 19;
+            this.cboLocalOgs.ValueMember = "LocalOgs";
+            // 
+            // cboCreditAccId
+            // 
+            this.cboCreditAccId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboCreditAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCreditAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboCreditAccId.BackColor = System.Drawing.Color.White;
+            this.cboCreditAccId.ColsToDisp = 1;
+            this.cboCreditAccId.Database = Liabrary.enumDatabase.Current;
+            this.cboCreditAccId.DisplayMember = "CreditName";
+            this.cboCreditAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboCreditAccId.EntityName = "AccMst";
+            this.cboCreditAccId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboCreditAccId.FormattingEnabled = true;
+            this.cboCreditAccId.FormName_WithDll = "Liabrary.frmAccount";
+            this.cboCreditAccId.Location = new System.Drawing.Point(140, 492);
+            this.cboCreditAccId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboCreditAccId.Name = "cboCreditAccId";
+            this.cboCreditAccId.Size = new System.Drawing.Size(400, 30);
+            this.cboCreditAccId.SQLQuery.Add("select  AM.AccName as CreditName,  AM.BlockNo,AM.Street,AM.LandMark,CM.CityName,");
+            this.cboCreditAccId.SQLQuery.Add("isnull(AM.GstNo,\'\') GstNo,AM.AccId as CreditAccId,isnull(AM.DueDays,0) DueDays");
+            this.cboCreditAccId.SQLQuery.Add("from CurrDb.AccMst AM");
+            this.cboCreditAccId.SQLQuery.Add("left join CurrDb.CityMst CM on AM.CityId = CM.CityId");
+            this.cboCreditAccId.SQLQuery.Add("where AM.AccType = \'PURCHASE\'");
+            this.cboCreditAccId.SQLQuery.Add("order by AM.AccName");
+            this.cboCreditAccId.TabIndex = 20;
+            this.cboCreditAccId.Tag = "SUPPLIER";
+            this.cboCreditAccId.ValueMember = "CreditAccId";
+            // 
+            // zalverioLabel26
+            // 
+            this.zalverioLabel26.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel26.AutoSize = true;
+            this.zalverioLabel26.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel26.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel26.Location = new System.Drawing.Point(32, 498);
+            this.zalverioLabel26.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel26.Name = "zalverioLabel26";
+            this.zalverioLabel26.Size = new System.Drawing.Size(99, 17);
+            this.zalverioLabel26.TabIndex = 76;
+            this.zalverioLabel26.Text = "Credited To :";
+            // 
+            // zalverioLabel28
+            // 
+            this.zalverioLabel28.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel28.AutoSize = true;
+            this.zalverioLabel28.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel28.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel28.Location = new System.Drawing.Point(373, 434);
+            this.zalverioLabel28.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel28.Name = "zalverioLabel28";
+            this.zalverioLabel28.Size = new System.Drawing.Size(43, 20);
+            this.zalverioLabel28.TabIndex = 78;
+            this.zalverioLabel28.Text = "Dt.:";
+            // 
+            // txtLrDt
+            // 
+            this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtLrDt.BackColor = System.Drawing.Color.White;
+            this.txtLrDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
+            this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtLrDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtLrDt.Location = new System.Drawing.Point(422, 430);
+            this.txtLrDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtLrDt.Mask = "00/00/0000";
+            this.txtLrDt.Name = "txtLrDt";
+            this.txtLrDt.Size = new System.Drawing.Size(118, 29);
+            this.txtLrDt.TabIndex = 17;
+            // 
+            // zalverioLabel40
+            // 
+            this.zalverioLabel40.AutoSize = true;
+            this.zalverioLabel40.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel40.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel40.Location = new System.Drawing.Point(458, 24);
+            this.zalverioLabel40.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel40.Name = "zalverioLabel40";
+            this.zalverioLabel40.Size = new System.Drawing.Size(62, 17);
+            this.zalverioLabel40.TabIndex = 114;
+            this.zalverioLabel40.Text = "Cur.Bal.";
+            // 
+            // TextCurBal
+            // 
+            this.TextCurBal.BackColor = System.Drawing.Color.White;
+            this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextCurBal.DataType = Liabrary.enumDataType.StringType;
+            this.TextCurBal.DisplayFormat = "";
+            this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TextCurBal.Location = new System.Drawing.Point(458, 46);
+            this.TextCurBal.Margin = new System.Windows.Forms.Padding(4);
+            this.TextCurBal.MaxLength = 6;
+            this.TextCurBal.Name = "TextCurBal";
+            this.TextCurBal.Size = new System.Drawing.Size(122, 29);
+            this.TextCurBal.TabIndex = 113;
+            this.TextCurBal.ToolTip = "";
+            // 
+            // txtCurrencyAmt
+            // 
+            this.txtCurrencyAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
+            this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyAmt.DisplayFormat = "N2";
+            this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCurrencyAmt.Location = new System.Drawing.Point(416, 524);
+            this.txtCurrencyAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtCurrencyAmt.MaxLength = 9;
+            this.txtCurrencyAmt.Name = "txtCurrencyAmt";
+            this.txtCurrencyAmt.Size = new System.Drawing.Size(124, 29);
+            this.txtCurrencyAmt.TabIndex = 23;
+            this.txtCurrencyAmt.TabStop = false;
+            this.txtCurrencyAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCurrencyAmt.ToolTip = "";
+            // 
+            // lblCurrencyAmt
+            // 
+            this.lblCurrencyAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblCurrencyAmt.AutoSize = true;
+            this.lblCurrencyAmt.BackColor = System.Drawing.Color.Transparent;
+            this.lblCurrencyAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrencyAmt.Location = new System.Drawing.Point(312, 528);
+            this.lblCurrencyAmt.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblCurrencyAmt.Name = "lblCurrencyAmt";
+            this.lblCurrencyAmt.Size = new System.Drawing.Size(100, 20);
+            this.lblCurrencyAmt.TabIndex = 19;
+            this.lblCurrencyAmt.Text = "Curr.Amt :";
+            // 
+            // cboCurrencyId
+            // 
+            this.cboCurrencyId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboCurrencyId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboCurrencyId.BackColor = System.Drawing.Color.White;
+            this.cboCurrencyId.ColsToDisp = 1;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.Current;
+            this.cboCurrencyId.DisplayMember = "CurrencyName";
+            this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboCurrencyId.EntityName = "CurrencyMst";
+            this.cboCurrencyId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboCurrencyId.FormattingEnabled = true;
+            this.cboCurrencyId.FormName_WithDll = "Liabrary.frmCurrencyMst";
+            this.cboCurrencyId.Location = new System.Drawing.Point(860, 77);
+            this.cboCurrencyId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboCurrencyId.Name = "cboCurrencyId";
+            this.cboCurrencyId.Size = new System.Drawing.Size(107, 30);
+            this.cboCurrencyId.SQLQuery.Add("select  CurrencyName,  CurrencyId ");
+            this.cboCurrencyId.SQLQuery.Add("from CurrDb.CurrencyMst");
+            this.cboCurrencyId.SQLQuery.Add("order by CurrencyName");
+            this.cboCurrencyId.TabIndex = 11;
+            this.cboCurrencyId.ValueMember = "CurrencyId";
+            // 
+            // lblCurrency
+            // 
+            this.lblCurrency.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblCurrency.AutoSize = true;
+            this.lblCurrency.BackColor = System.Drawing.Color.Transparent;
+            this.lblCurrency.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrency.Location = new System.Drawing.Point(755, 82);
+            this.lblCurrency.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblCurrency.Name = "lblCurrency";
+            this.lblCurrency.Size = new System.Drawing.Size(100, 20);
+            this.lblCurrency.TabIndex = 116;
+            this.lblCurrency.Text = "Currency :";
+            // 
+            // txtCurrencyRate
+            // 
+            this.txtCurrencyRate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
+            this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyRate.DisplayFormat = "N2";
+            this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCurrencyRate.Location = new System.Drawing.Point(1045, 75);
+            this.txtCurrencyRate.Margin = new System.Windows.Forms.Padding(4);
+            this.txtCurrencyRate.MaxLength = 9;
+            this.txtCurrencyRate.Name = "txtCurrencyRate";
+            this.txtCurrencyRate.Size = new System.Drawing.Size(116, 29);
+            this.txtCurrencyRate.TabIndex = 12;
+            this.txtCurrencyRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCurrencyRate.ToolTip = "";
+            this.txtCurrencyRate.Validated += new System.EventHandler(this.txtCurrencyRate_Validated);
+            // 
+            // lblCurrencyRate
+            // 
+            this.lblCurrencyRate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblCurrencyRate.AutoSize = true;
+            this.lblCurrencyRate.BackColor = System.Drawing.Color.Transparent;
+            this.lblCurrencyRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrencyRate.Location = new System.Drawing.Point(978, 81);
+            this.lblCurrencyRate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblCurrencyRate.Name = "lblCurrencyRate";
+            this.lblCurrencyRate.Size = new System.Drawing.Size(62, 20);
+            this.lblCurrencyRate.TabIndex = 118;
+            this.lblCurrencyRate.Text = "Rate :";
+            // 
+            // cboTaxType
+            // 
+            this.cboTaxType.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboTaxType.BackColor = System.Drawing.Color.White;
+            this.cboTaxType.ColsToDisp = 1;
+            this.cboTaxType.Database = Liabrary.enumDatabase.Current;
+            this.cboTaxType.DisplayMember = "TaxType";
+            this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboTaxType.EntityName = "";
+            this.cboTaxType.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboTaxType.FormattingEnabled = true;
+            this.cboTaxType.Items.AddRange(new object[] {
+            "TAX",
+            "RETAIL",
+            "TAX INVOICE",
+            "BILL OF SUPPLY",
+            "BILL OF ENTRY",
+            "CHALLAN",
+            "CREDIT NOTE",
+            "OTHERS"});
+            this.cboTaxType.Location = new System.Drawing.Point(111, 109);
+            this.cboTaxType.Margin = new System.Windows.Forms.Padding(4);
+            this.cboTaxType.Name = "cboTaxType";
+            this.cboTaxType.Size = new System.Drawing.Size(94, 30);
+            this.cboTaxType.TabIndex = 7;
+            this.cboTaxType.ValueMember = "TaxType";
+            // 
+            // zalverioLabel19
+            // 
+            this.zalverioLabel19.AutoSize = true;
+            this.zalverioLabel19.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel19.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel19.Location = new System.Drawing.Point(21, 115);
+            this.zalverioLabel19.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel19.Name = "zalverioLabel19";
+            this.zalverioLabel19.Size = new System.Drawing.Size(81, 17);
+            this.zalverioLabel19.TabIndex = 120;
+            this.zalverioLabel19.Text = "TaxType  :";
+            // 
+            // zalverioLabel45
+            // 
+            this.zalverioLabel45.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel45.AutoSize = true;
+            this.zalverioLabel45.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel45.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel45.Location = new System.Drawing.Point(71, 562);
+            this.zalverioLabel45.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel45.Name = "zalverioLabel45";
+            this.zalverioLabel45.Size = new System.Drawing.Size(61, 17);
+            this.zalverioLabel45.TabIndex = 154;
+            this.zalverioLabel45.Text = "Driver :";
+            // 
+            // cboDriverId
+            // 
+            this.cboDriverId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboDriverId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboDriverId.BackColor = System.Drawing.Color.White;
+            this.cboDriverId.ColsToDisp = 1;
+            this.cboDriverId.Database = Liabrary.enumDatabase.Current;
+            this.cboDriverId.DisplayMember = "DriverName";
+            this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboDriverId.EntityName = "DriverMst";
+            this.cboDriverId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboDriverId.FormattingEnabled = true;
+            this.cboDriverId.FormName_WithDll = "Liabrary.frmDriverMst";
+            this.cboDriverId.Location = new System.Drawing.Point(140, 555);
+            this.cboDriverId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboDriverId.Name = "cboDriverId";
+            this.cboDriverId.Size = new System.Drawing.Size(400, 30);
+            this.cboDriverId.SQLQuery.Add("select  DriverName,  DriverId ");
+            this.cboDriverId.SQLQuery.Add("from CurrDb.DriverMst");
+            this.cboDriverId.SQLQuery.Add("order by DriverName");
+            this.cboDriverId.TabIndex = 24;
+            this.cboDriverId.ValueMember = "DriverId";
+            // 
+            // cboVehicleId
+            // 
+            this.cboVehicleId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboVehicleId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboVehicleId.BackColor = System.Drawing.Color.White;
+            this.cboVehicleId.ColsToDisp = 1;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.Current;
+            this.cboVehicleId.DisplayMember = "VehicleNumber";
+            this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboVehicleId.EntityName = "VehicleMst";
+            this.cboVehicleId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboVehicleId.FormattingEnabled = true;
+            this.cboVehicleId.FormName_WithDll = "Liabrary.frmVehicleMst";
+            this.cboVehicleId.Location = new System.Drawing.Point(140, 523);
+            this.cboVehicleId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboVehicleId.Name = "cboVehicleId";
+            this.cboVehicleId.Size = new System.Drawing.Size(170, 30);
+            this.cboVehicleId.SQLQuery.Add("select  isnull(VehicleMst.VehicleNumber,\'\') VehicleNumber , isnull(VehicleMst.DriverId" +
+        ",0) DriverId, isnull(VehicleMst.VehicleId,0)  VehicleId ");
+            this.cboVehicleId.SQLQuery.Add("from CurrDb.VehicleMst");
+            this.cboVehicleId.SQLQuery.Add("order by isnull(VehicleNumber ,\'\')");
+            this.cboVehicleId.TabIndex = 22;
+            this.cboVehicleId.ValueMember = "VehicleId";
+            // 
+            // zalverioLabel14
+            // 
+            this.zalverioLabel14.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel14.AutoSize = true;
+            this.zalverioLabel14.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel14.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel14.Location = new System.Drawing.Point(54, 527);
+            this.zalverioLabel14.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel14.Name = "zalverioLabel14";
+            this.zalverioLabel14.Size = new System.Drawing.Size(84, 20);
+            this.zalverioLabel14.TabIndex = 153;
+            this.zalverioLabel14.Text = "Vehicle :";
+            // 
+            // txteBillNo
+            // 
+            this.txteBillNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txteBillNo.BackColor = System.Drawing.Color.White;
+            this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txteBillNo.DataType = Liabrary.enumDataType.StringType;
+            this.txteBillNo.DisplayFormat = "";
+            this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txteBillNo.Location = new System.Drawing.Point(140, 587);
+            this.txteBillNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txteBillNo.MaxLength = 20;
+            this.txteBillNo.Name = "txteBillNo";
+            this.txteBillNo.Size = new System.Drawing.Size(115, 27);
+            this.txteBillNo.TabIndex = 25;
+            this.txteBillNo.ToolTip = "";
+            // 
+            // zalverioLabel33
+            // 
+            this.zalverioLabel33.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel33.AutoSize = true;
+            this.zalverioLabel33.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel33.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel33.Location = new System.Drawing.Point(58, 589);
+            this.zalverioLabel33.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel33.Name = "zalverioLabel33";
+            this.zalverioLabel33.Size = new System.Drawing.Size(74, 17);
+            this.zalverioLabel33.TabIndex = 177;
+            this.zalverioLabel33.Text = "eBill_No :";
+            // 
+            // zalverioLabel32
+            // 
+            this.zalverioLabel32.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel32.AutoSize = true;
+            this.zalverioLabel32.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel32.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel32.Location = new System.Drawing.Point(47, 623);
+            this.zalverioLabel32.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel32.Name = "zalverioLabel32";
+            this.zalverioLabel32.Size = new System.Drawing.Size(84, 17);
+            this.zalverioLabel32.TabIndex = 176;
+            this.zalverioLabel32.Text = "eBill.Date :";
+            // 
+            // txteBillDt
+            // 
+            this.txteBillDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txteBillDt.BackColor = System.Drawing.Color.White;
+            this.txteBillDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
+            this.txteBillDt.Enabled = false;
+            this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txteBillDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txteBillDt.Location = new System.Drawing.Point(140, 616);
+            this.txteBillDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txteBillDt.Mask = "00/00/0000";
+            this.txteBillDt.Name = "txteBillDt";
+            this.txteBillDt.Size = new System.Drawing.Size(116, 29);
+            this.txteBillDt.TabIndex = 26;
+            // 
+            // txtIsRcm
+            // 
+            this.txtIsRcm.BackColor = System.Drawing.Color.White;
+            this.txtIsRcm.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtIsRcm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtIsRcm.DataType = Liabrary.enumDataType.StringType;
+            this.txtIsRcm.DisplayFormat = "";
+            this.txtIsRcm.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtIsRcm.Location = new System.Drawing.Point(405, 110);
+            this.txtIsRcm.Margin = new System.Windows.Forms.Padding(4);
+            this.txtIsRcm.MaxLength = 1;
+            this.txtIsRcm.Name = "txtIsRcm";
+            this.txtIsRcm.Size = new System.Drawing.Size(44, 27);
+            this.txtIsRcm.TabIndex = 8;
+            this.txtIsRcm.ToolTip = "";
+            // 
+            // zalverioLabel15
+            // 
+            this.zalverioLabel15.AutoSize = true;
+            this.zalverioLabel15.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel15.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel15.Location = new System.Drawing.Point(321, 116);
+            this.zalverioLabel15.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel15.Name = "zalverioLabel15";
+            this.zalverioLabel15.Size = new System.Drawing.Size(70, 17);
+            this.zalverioLabel15.TabIndex = 185;
+            this.zalverioLabel15.Text = "IS RCM :";
+            // 
+            // zalverioLabel24
+            // 
+            this.zalverioLabel24.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel24.AutoSize = true;
+            this.zalverioLabel24.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel24.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel24.Location = new System.Drawing.Point(771, 586);
+            this.zalverioLabel24.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel24.Name = "zalverioLabel24";
+            this.zalverioLabel24.Size = new System.Drawing.Size(56, 20);
+            this.zalverioLabel24.TabIndex = 191;
+            this.zalverioLabel24.Text = "(Y/N)";
+            // 
+            // txtTdsOnNetAmt
+            // 
+            this.txtTdsOnNetAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
+            this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.StringType;
+            this.txtTdsOnNetAmt.DisplayFormat = "";
+            this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTdsOnNetAmt.Location = new System.Drawing.Point(831, 581);
+            this.txtTdsOnNetAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTdsOnNetAmt.MaxLength = 1;
+            this.txtTdsOnNetAmt.Name = "txtTdsOnNetAmt";
+            this.txtTdsOnNetAmt.Size = new System.Drawing.Size(36, 29);
+            this.txtTdsOnNetAmt.TabIndex = 32;
+            this.txtTdsOnNetAmt.ToolTip = "";
+            // 
+            // zalverioLabel25
+            // 
+            this.zalverioLabel25.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel25.AutoSize = true;
+            this.zalverioLabel25.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel25.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel25.Location = new System.Drawing.Point(671, 586);
+            this.zalverioLabel25.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel25.Name = "zalverioLabel25";
+            this.zalverioLabel25.Size = new System.Drawing.Size(113, 20);
+            this.zalverioLabel25.TabIndex = 190;
+            this.zalverioLabel25.Text = "OnNetAmt :";
+            // 
+            // txtPaybleAmt
+            // 
+            this.txtPaybleAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtPaybleAmt.BackColor = System.Drawing.Color.White;
+            this.txtPaybleAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtPaybleAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtPaybleAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtPaybleAmt.DisplayFormat = "N2";
+            this.txtPaybleAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPaybleAmt.Location = new System.Drawing.Point(1032, 615);
+            this.txtPaybleAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtPaybleAmt.MaxLength = 6;
+            this.txtPaybleAmt.Name = "txtPaybleAmt";
+            this.txtPaybleAmt.Size = new System.Drawing.Size(135, 29);
+            this.txtPaybleAmt.TabIndex = 193;
+            this.txtPaybleAmt.TabStop = false;
+            this.txtPaybleAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtPaybleAmt.ToolTip = "";
+            // 
+            // zalverioLabel22
+            // 
+            this.zalverioLabel22.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel22.AutoSize = true;
+            this.zalverioLabel22.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel22.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel22.Location = new System.Drawing.Point(897, 620);
+            this.zalverioLabel22.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel22.Name = "zalverioLabel22";
+            this.zalverioLabel22.Size = new System.Drawing.Size(137, 20);
+            this.zalverioLabel22.TabIndex = 192;
+            this.zalverioLabel22.Text = "Payable Amt. :";
+            // 
+            // cboStationId
+            // 
+            this.cboStationId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboStationId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboStationId.BackColor = System.Drawing.Color.White;
+            this.cboStationId.ColsToDisp = 1;
+            this.cboStationId.Database = Liabrary.enumDatabase.Current;
+            this.cboStationId.DisplayMember = "CityName";
+            this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboStationId.EntityName = "CityMst";
+            this.cboStationId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboStationId.FormattingEnabled = true;
+            this.cboStationId.FormName_WithDll = "Liabrary.frmCityMst";
+            this.cboStationId.Location = new System.Drawing.Point(634, 445);
+            this.cboStationId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboStationId.Name = "cboStationId";
+            this.cboStationId.Size = new System.Drawing.Size(171, 30);
+            this.cboStationId.SQLQuery.Add("select  CityName ,  isnull(CityId,0)  StationId ");
+            this.cboStationId.SQLQuery.Add("from CurrDb.CityMst");
+            this.cboStationId.SQLQuery.Add("order by CityName ");
+            this.cboStationId.TabIndex = 21;
+            this.cboStationId.ValueMember = "StationId";
+            // 
+            // zalverioLabel23
+            // 
+            this.zalverioLabel23.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel23.AutoSize = true;
+            this.zalverioLabel23.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel23.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel23.Location = new System.Drawing.Point(558, 450);
+            this.zalverioLabel23.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel23.Name = "zalverioLabel23";
+            this.zalverioLabel23.Size = new System.Drawing.Size(71, 20);
+            this.zalverioLabel23.TabIndex = 195;
+            this.zalverioLabel23.Text = "Station";
+            // 
+            // txtTCSAmt
+            // 
+            this.txtTCSAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTCSAmt.BackColor = System.Drawing.Color.White;
+            this.txtTCSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTCSAmt.DisplayFormat = "N2";
+            this.txtTCSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTCSAmt.Location = new System.Drawing.Point(672, 515);
+            this.txtTCSAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTCSAmt.MaxLength = 6;
+            this.txtTCSAmt.Name = "txtTCSAmt";
+            this.txtTCSAmt.Size = new System.Drawing.Size(134, 29);
+            this.txtTCSAmt.TabIndex = 30;
+            this.txtTCSAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTCSAmt.ToolTip = "";
+            this.txtTCSAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTCSAmt_KeyDown);
+            // 
+            // txtTCSPer
+            // 
+            this.txtTCSPer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTCSPer.BackColor = System.Drawing.Color.White;
+            this.txtTCSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSPer.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTCSPer.DisplayFormat = "N3";
+            this.txtTCSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTCSPer.Location = new System.Drawing.Point(597, 515);
+            this.txtTCSPer.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTCSPer.MaxLength = 6;
+            this.txtTCSPer.Name = "txtTCSPer";
+            this.txtTCSPer.Size = new System.Drawing.Size(72, 29);
+            this.txtTCSPer.TabIndex = 29;
+            this.txtTCSPer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTCSPer.ToolTip = "";
+            // 
+            // zalverioLabel48
+            // 
+            this.zalverioLabel48.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel48.AutoSize = true;
+            this.zalverioLabel48.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel48.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel48.Location = new System.Drawing.Point(545, 520);
+            this.zalverioLabel48.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel48.Name = "zalverioLabel48";
+            this.zalverioLabel48.Size = new System.Drawing.Size(51, 20);
+            this.zalverioLabel48.TabIndex = 239;
+            this.zalverioLabel48.Text = "TCS:";
+            // 
+            // zalverioLabel47
+            // 
+            this.zalverioLabel47.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel47.AutoSize = true;
+            this.zalverioLabel47.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel47.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel47.Location = new System.Drawing.Point(589, 556);
+            this.zalverioLabel47.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel47.Name = "zalverioLabel47";
+            this.zalverioLabel47.Size = new System.Drawing.Size(79, 17);
+            this.zalverioLabel47.TabIndex = 244;
+            this.zalverioLabel47.Text = "Final Amt:";
+            // 
+            // txtFinalAmt
+            // 
+            this.txtFinalAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtFinalAmt.BackColor = System.Drawing.Color.White;
+            this.txtFinalAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtFinalAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtFinalAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtFinalAmt.DisplayFormat = "N2";
+            this.txtFinalAmt.Enabled = false;
+            this.txtFinalAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtFinalAmt.Location = new System.Drawing.Point(674, 548);
+            this.txtFinalAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtFinalAmt.MaxLength = 6;
+            this.txtFinalAmt.Name = "txtFinalAmt";
+            this.txtFinalAmt.Size = new System.Drawing.Size(133, 29);
+            this.txtFinalAmt.TabIndex = 243;
+            this.txtFinalAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtFinalAmt.ToolTip = "";
+            // 
+            // zalverioLabel20
+            // 
+            this.zalverioLabel20.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel20.AutoSize = true;
+            this.zalverioLabel20.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel20.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel20.Location = new System.Drawing.Point(870, 587);
+            this.zalverioLabel20.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel20.Name = "zalverioLabel20";
+            this.zalverioLabel20.Size = new System.Drawing.Size(82, 20);
+            this.zalverioLabel20.TabIndex = 189;
+            this.zalverioLabel20.Text = "TDS % :";
+            // 
+            // txtTDSPer
+            // 
+            this.txtTDSPer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtTDSPer.BackColor = System.Drawing.Color.White;
+            this.txtTDSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSPer.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDSPer.DisplayFormat = "N2";
+            this.txtTDSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTDSPer.Location = new System.Drawing.Point(954, 582);
+            this.txtTDSPer.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTDSPer.MaxLength = 6;
+            this.txtTDSPer.Name = "txtTDSPer";
+            this.txtTDSPer.Size = new System.Drawing.Size(59, 29);
+            this.txtTDSPer.TabIndex = 33;
+            this.txtTDSPer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTDSPer.ToolTip = "";
+            this.txtTDSPer.Validated += new System.EventHandler(this.txtTDSPer_Validated);
+            // 
+            // txtTDSAmt
+            // 
+            this.txtTDSAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtTDSAmt.BackColor = System.Drawing.Color.White;
+            this.txtTDSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDSAmt.DisplayFormat = "N2";
+            this.txtTDSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTDSAmt.Location = new System.Drawing.Point(1032, 582);
+            this.txtTDSAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTDSAmt.MaxLength = 8;
+            this.txtTDSAmt.Name = "txtTDSAmt";
+            this.txtTDSAmt.Size = new System.Drawing.Size(135, 29);
+            this.txtTDSAmt.TabIndex = 34;
+            this.txtTDSAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTDSAmt.ToolTip = "";
+            this.txtTDSAmt.Validated += new System.EventHandler(this.txtTDSAmt_Validated);
+            // 
+            // cboCostProId
+            // 
+            this.cboCostProId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboCostProId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboCostProId.BackColor = System.Drawing.Color.White;
+            this.cboCostProId.ColsToDisp = 1;
+            this.cboCostProId.Database = Liabrary.enumDatabase.Current;
+            this.cboCostProId.DisplayMember = "CostProName";
+            this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboCostProId.EntityName = "CostProMst";
+            this.cboCostProId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboCostProId.FormattingEnabled = true;
+            this.cboCostProId.FormName_WithDll = "Liabrary.frmCostProMst";
+            this.cboCostProId.Location = new System.Drawing.Point(264, 613);
+            this.cboCostProId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboCostProId.Name = "cboCostProId";
+            this.cboCostProId.Size = new System.Drawing.Size(205, 30);
+            this.cboCostProId.SQLQuery.Add("select CostProMst.CostProName,CostProMst.CostProId ");
+            this.cboCostProId.SQLQuery.Add("from CurrDb.CostProMst");
+            this.cboCostProId.SQLQuery.Add("order by CostProMst.CostProId");
+            this.cboCostProId.TabIndex = 27;
+            this.cboCostProId.Tag = "";
+            this.cboCostProId.ValueMember = "CostProId";
+            // 
+            // lblProject
+            // 
+            this.lblProject.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblProject.AutoSize = true;
+            this.lblProject.BackColor = System.Drawing.Color.Transparent;
+            this.lblProject.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblProject.Location = new System.Drawing.Point(267, 591);
+            this.lblProject.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblProject.Name = "lblProject";
+            this.lblProject.Size = new System.Drawing.Size(73, 17);
+            this.lblProject.TabIndex = 246;
+            this.lblProject.Text = "Project  :";
+            // 
+            // frmPurcMst
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1169, 681);
+            this.Controls.Add(this.cboCostProId);
+            this.Controls.Add(this.lblProject);
+            this.Controls.Add(this.zalverioLabel47);
+            this.Controls.Add(this.txtFinalAmt);
+            this.Controls.Add(this.txtTCSAmt);
+            this.Controls.Add(this.txtTCSPer);
+            this.Controls.Add(this.zalverioLabel48);
+            this.Controls.Add(this.cboStationId);
+            this.Controls.Add(this.zalverioLabel23);
+            this.Controls.Add(this.txtPaybleAmt);
+            this.Controls.Add(this.zalverioLabel22);
+            this.Controls.Add(this.zalverioLabel24);
+            this.Controls.Add(this.txtTdsOnNetAmt);
+            this.Controls.Add(this.zalverioLabel25);
+            this.Controls.Add(this.txtTDSAmt);
+            this.Controls.Add(this.txtTDSPer);
+            this.Controls.Add(this.zalverioLabel20);
+            this.Controls.Add(this.txtIsRcm);
+            this.Controls.Add(this.zalverioLabel15);
+            this.Controls.Add(this.txteBillNo);
+            this.Controls.Add(this.zalverioLabel33);
+            this.Controls.Add(this.zalverioLabel32);
+            this.Controls.Add(this.txteBillDt);
+            this.Controls.Add(this.zalverioLabel45);
+            this.Controls.Add(this.cboDriverId);
+            this.Controls.Add(this.cboVehicleId);
+            this.Controls.Add(this.zalverioLabel14);
+            this.Controls.Add(this.cboTaxType);
+            this.Controls.Add(this.zalverioLabel19);
+            this.Controls.Add(this.txtCurrencyRate);
+            this.Controls.Add(this.lblCurrencyRate);
+            this.Controls.Add(this.cboCurrencyId);
+            this.Controls.Add(this.lblCurrency);
+            this.Controls.Add(this.txtCurrencyAmt);
+            this.Controls.Add(this.lblCurrencyAmt);
+            this.Controls.Add(this.zalverioLabel40);
+            this.Controls.Add(this.TextCurBal);
+            this.Controls.Add(this.zalverioLabel28);
+            this.Controls.Add(this.txtLrDt);
+            this.Controls.Add(this.cboCreditAccId);
+            this.Controls.Add(this.zalverioLabel26);
+            this.Controls.Add(this.cboLocalOgs);
+            this.Controls.Add(this.cboCashCredit);
+            this.Controls.Add(this.cboTransportId);
+            this.Controls.Add(this.cboStatus);
+            this.Controls.Add(this.zalverioLabel21);
+            this.Controls.Add(this.zalverioLabel18);
+            this.Controls.Add(this.TextAddress);
+            this.Controls.Add(this.zalverioLabel12);
+            this.Controls.Add(this.txtLrNo);
+            this.Controls.Add(this.zalverioLabel10);
+            this.Controls.Add(this.zalverioLabel11);
+            this.Controls.Add(this.zalverioLabel17);
+            this.Controls.Add(this.txtNetAmt);
+            this.Controls.Add(this.zalverioLabel16);
+            this.Controls.Add(this.txtTGAmt);
+            this.Controls.Add(this.zalverioLabel13);
+            this.Controls.Add(this.cboBookId);
+            this.Controls.Add(this.cboFromOrdChl);
+            this.Controls.Add(this.zalverioLabel9);
+            this.Controls.Add(this.zalverioLabel7);
+            this.Controls.Add(this.txtInvDt);
+            this.Controls.Add(this.txtInvNo);
+            this.Controls.Add(this.zalverioLabel8);
+            this.Controls.Add(this.cboAgentId);
+            this.Controls.Add(this.zalverioLabel4);
+            this.Controls.Add(this.grdPurc);
+            this.Controls.Add(this.txtRemarks);
+            this.Controls.Add(this.zalverioLabel3);
+            this.Controls.Add(this.zalverioLabel6);
+            this.Controls.Add(this.txtSerialDt);
+            this.Controls.Add(this.txtSerialChr);
+            this.Controls.Add(this.txtSerialNo);
+            this.Controls.Add(this.zalverioLabel5);
+            this.Controls.Add(this.cboAccId);
+            this.Controls.Add(this.zalverioLabel2);
+            this.Controls.Add(this.zalverioLabel1);
+            this.EntityName = "PurcChlnMst";
+            this.Margin = new System.Windows.Forms.Padding(6, 5, 6, 5);
+            this.MinimumSize = new System.Drawing.Size(881, 204);
+            this.Name = "frmPurcMst";
+            this.Text = "Purchase Invoice Module";
+            this.ViewBoxWidth = 400;
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteAfter_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
+            this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_Detail_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPurcMst_KeyDown);
+            this.Controls.SetChildIndex(this.zalverioLabel1, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel2, 0);
+            this.Controls.SetChildIndex(this.cboAccId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel5, 0);
+            this.Controls.SetChildIndex(this.txtSerialNo, 0);
+            this.Controls.SetChildIndex(this.txtSerialChr, 0);
+            this.Controls.SetChildIndex(this.txtSerialDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel6, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel3, 0);
+            this.Controls.SetChildIndex(this.txtRemarks, 0);
+            this.Controls.SetChildIndex(this.grdPurc, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel4, 0);
+            this.Controls.SetChildIndex(this.cboAgentId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel8, 0);
+            this.Controls.SetChildIndex(this.txtInvNo, 0);
+            this.Controls.SetChildIndex(this.txtInvDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel7, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel9, 0);
+            this.Controls.SetChildIndex(this.cboFromOrdChl, 0);
+            this.Controls.SetChildIndex(this.cboBookId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel13, 0);
+            this.Controls.SetChildIndex(this.txtTGAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel16, 0);
+            this.Controls.SetChildIndex(this.txtNetAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel17, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel11, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel10, 0);
+            this.Controls.SetChildIndex(this.txtLrNo, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel12, 0);
+            this.Controls.SetChildIndex(this.TextAddress, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel18, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel21, 0);
+            this.Controls.SetChildIndex(this.cboStatus, 0);
+            this.Controls.SetChildIndex(this.cboTransportId, 0);
+            this.Controls.SetChildIndex(this.cboCashCredit, 0);
+            this.Controls.SetChildIndex(this.cboLocalOgs, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel26, 0);
+            this.Controls.SetChildIndex(this.cboCreditAccId, 0);
+            this.Controls.SetChildIndex(this.txtLrDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel28, 0);
+            this.Controls.SetChildIndex(this.TextCurBal, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel40, 0);
+            this.Controls.SetChildIndex(this.lblCurrencyAmt, 0);
+            this.Controls.SetChildIndex(this.txtCurrencyAmt, 0);
+            this.Controls.SetChildIndex(this.lblCurrency, 0);
+            this.Controls.SetChildIndex(this.cboCurrencyId, 0);
+            this.Controls.SetChildIndex(this.lblCurrencyRate, 0);
+            this.Controls.SetChildIndex(this.txtCurrencyRate, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel19, 0);
+            this.Controls.SetChildIndex(this.cboTaxType, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel14, 0);
+            this.Controls.SetChildIndex(this.cboVehicleId, 0);
+            this.Controls.SetChildIndex(this.cboDriverId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel45, 0);
+            this.Controls.SetChildIndex(this.txteBillDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel32, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel33, 0);
+            this.Controls.SetChildIndex(this.txteBillNo, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel15, 0);
+            this.Controls.SetChildIndex(this.txtIsRcm, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel20, 0);
+            this.Controls.SetChildIndex(this.txtTDSPer, 0);
+            this.Controls.SetChildIndex(this.txtTDSAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel25, 0);
+            this.Controls.SetChildIndex(this.txtTdsOnNetAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel24, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel22, 0);
+            this.Controls.SetChildIndex(this.txtPaybleAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel23, 0);
+            this.Controls.SetChildIndex(this.cboStationId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel48, 0);
+            this.Controls.SetChildIndex(this.txtTCSPer, 0);
+            this.Controls.SetChildIndex(this.txtTCSAmt, 0);
+            this.Controls.SetChildIndex(this.txtFinalAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel47, 0);
+            this.Controls.SetChildIndex(this.lblProject, 0);
+            this.Controls.SetChildIndex(this.cboCostProId, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

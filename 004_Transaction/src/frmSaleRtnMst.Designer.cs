@@ -1,0 +1,2454 @@
+using Liabrary;
+namespace Transaction
+{
+    partial class frmSaleRtnMst
+    {
+    #region Windows Form Designer generated code
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSaleRtnMst));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle14 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle15 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle16 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle17 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle18 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle19 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle21 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle22 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle23 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle24 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle25 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle26 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle27 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle28 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle29 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle30 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle31 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle32 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle33 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle34 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle35 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle36 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle37 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle38 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle39 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle40 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle41 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle42 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle43 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle44 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle45 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.zalverioLabel1 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel2 = new Liabrary.ZalverioLabel(this.components);
+            this.cboAccId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.txtRemarks = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel3 = new Liabrary.ZalverioLabel(this.components);
+            this.grdPurc = new Liabrary.ZalverioDataGridView(this.components);
+            this.ColSrNo = new Liabrary.ZalverioTextBoxColumn();
+            this.ColItemCode = new Liabrary.ZalverioComboColumn();
+            this.colItemId = new Liabrary.ZalverioComboColumn();
+            this.ColMillId = new Liabrary.ZalverioComboColumn();
+            this.ColPAccId = new Liabrary.ZalverioComboColumn();
+            this.ColDesignId = new Liabrary.ZalverioComboColumn();
+            this.ColPInvNo = new Liabrary.ZalverioTextBoxColumn();
+            this.ColScreenId = new Liabrary.ZalverioComboColumn();
+            this.ColLotId = new Liabrary.ZalverioComboColumn();
+            this.ColExpDt = new Liabrary.ZalverioMaskTextBoxColumn();
+            this.ColPExpDt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColPkgDt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColGradeId = new Liabrary.ZalverioComboColumn();
+            this.colPcs = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCut = new Liabrary.ZalverioTextBoxColumn();
+            this.ColQty = new Liabrary.ZalverioTextBoxColumn();
+            this.ColWeight = new Liabrary.ZalverioTextBoxColumn();
+            this.ColMstRate = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRate = new Liabrary.ZalverioTextBoxColumn();
+            this.ColMrp = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRateApp = new Liabrary.ZalverioComboColumn();
+            this.colAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDiscPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDiscAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc1Per = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc1Amt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc2Per = new Liabrary.ZalverioTextBoxColumn();
+            this.ColDisc2Amt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColAddPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColAddAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColVatPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColVatAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCessPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCessAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSGstPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSGstAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCGstPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColCGstAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColIGstPer = new Liabrary.ZalverioTextBoxColumn();
+            this.ColIGstAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColGstGAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColGAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColBale = new Liabrary.ZalverioTextBoxColumn();
+            this.ColFold = new Liabrary.ZalverioTextBoxColumn();
+            this.ColMarka = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRemarks = new Liabrary.ZalverioTextBoxColumn();
+            this.ColVatGAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSaleChlnDetId = new Liabrary.ZalverioTextBoxColumn();
+            this.ColSaleOrdDetId = new Liabrary.ZalverioTextBoxColumn();
+            this.cboAgentId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel4 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel7 = new Liabrary.ZalverioLabel(this.components);
+            this.txtSerialDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.cboBookId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.txtTGAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.txtNetAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel16 = new Liabrary.ZalverioLabel(this.components);
+            this.txtLrNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel10 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel17 = new Liabrary.ZalverioLabel(this.components);
+            this.TextAddress = new Liabrary.ZalverioTextBox(this.components);
+            this.txtSerialNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel5 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel6 = new Liabrary.ZalverioLabel(this.components);
+            this.txtLrDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.zalverioLabel9 = new Liabrary.ZalverioLabel(this.components);
+            this.cboFromOrdChl = new Liabrary.ZalverioMultiCombo(this.components);
+            this.groupingSource1 = new Liabrary.GroupingSource();
+            this.grdAdjBill = new Liabrary.ZalverioDataGridView(this.components);
+            this.ColInvNo = new Liabrary.ZalverioTextBoxColumn();
+            this.ColNetAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColRecAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColAdjAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColBalAmt = new Liabrary.ZalverioTextBoxColumn();
+            this.ColStatus = new Liabrary.ZalverioTextBoxColumn();
+            this.btnAdjust = new Liabrary.ZalverioButton(this.components);
+            this.cboTransportId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel40 = new Liabrary.ZalverioLabel(this.components);
+            this.TextCurBal = new Liabrary.ZalverioTextBox(this.components);
+            this.txtCurrencyRate = new Liabrary.ZalverioTextBox(this.components);
+            this.lblCurrencyRate = new Liabrary.ZalverioLabel(this.components);
+            this.cboCurrencyId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.lblCurrency = new Liabrary.ZalverioLabel(this.components);
+            this.txtCurrencyAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.lblCurrencyAmt = new Liabrary.ZalverioLabel(this.components);
+            this.TextDiffAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel8 = new Liabrary.ZalverioLabel(this.components);
+            this.cboReason = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel15 = new Liabrary.ZalverioLabel(this.components);
+            this.txtDocNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel18 = new Liabrary.ZalverioLabel(this.components);
+            this.txteBillNo = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel33 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel32 = new Liabrary.ZalverioLabel(this.components);
+            this.txteBillDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.cboEntryFor = new Liabrary.ZalverioMultiCombo(this.components);
+            this.lblAgainst = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel11 = new Liabrary.ZalverioLabel(this.components);
+            this.txtDocDt = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.txtPaybleAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel37 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel25 = new Liabrary.ZalverioLabel(this.components);
+            this.txtTdsOnNetAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel26 = new Liabrary.ZalverioLabel(this.components);
+            this.txtTDSAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.txtTDSPer = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel35 = new Liabrary.ZalverioLabel(this.components);
+            this.txtSaleSerial = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel12 = new Liabrary.ZalverioLabel(this.components);
+            this.txtSerialChr = new Liabrary.ZalverioTextBox(this.components);
+            this.txtTCSAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.txtTCSPer = new Liabrary.ZalverioTextBox(this.components);
+            this.zalverioLabel48 = new Liabrary.ZalverioLabel(this.components);
+            this.zalverioLabel47 = new Liabrary.ZalverioLabel(this.components);
+            this.txtFinalAmt = new Liabrary.ZalverioTextBox(this.components);
+            this.cboCostProId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.lblProject = new Liabrary.ZalverioLabel(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupingSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdAdjBill)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // zalverioLabel1
+            // 
+            this.zalverioLabel1.AutoSize = true;
+            this.zalverioLabel1.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel1.Location = new System.Drawing.Point(13, 47);
+            this.zalverioLabel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel1.Name = "zalverioLabel1";
+            this.zalverioLabel1.Size = new System.Drawing.Size(106, 20);
+            this.zalverioLabel1.TabIndex = 5;
+            this.zalverioLabel1.Text = "Customer :";
+            // 
+            // zalverioLabel2
+            // 
+            this.zalverioLabel2.AutoSize = true;
+            this.zalverioLabel2.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel2.Location = new System.Drawing.Point(54, 10);
+            this.zalverioLabel2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel2.Name = "zalverioLabel2";
+            this.zalverioLabel2.Size = new System.Drawing.Size(65, 20);
+            this.zalverioLabel2.TabIndex = 7;
+            this.zalverioLabel2.Text = "Book :";
+            // 
+            // cboAccId
+            // 
+            this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboAccId.BackColor = System.Drawing.Color.White;
+            this.cboAccId.ColsToDisp = 5;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
+            this.cboAccId.DisplayMember = "AccName";
+            this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboAccId.EntityName = "AccMst";
+            this.cboAccId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboAccId.FormattingEnabled = true;
+            this.cboAccId.FormName_WithDll = "Liabrary.frmAccount";
+            this.cboAccId.Location = new System.Drawing.Point(125, 43);
+            this.cboAccId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboAccId.Name = "cboAccId";
+            this.cboAccId.Size = new System.Drawing.Size(381, 30);
+            this.cboAccId.SQLQuery.Add("select  AM.AccName,  AM.BlockNo,AM.Street,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.AdharNo,\'\') AdharNo,isnull(AM.PAN,\'\') PAN,isnull(AM.ApplyTcs,\'\') ApplyTcs," +
+                    "");
+            this.cboAccId.SQLQuery.Add("isnull(AM.LandMark,\'\') LandMark,isnull(AreaMst.AreaName,\'\') AreaName, isnull(CM.CityNa" +
+                    "me,\'\') CityName, ");
+            this.cboAccId.SQLQuery.Add("isnull(StateMst.StateName,\'\') StateName,isnull(AM.NewGstNo,\'\') NewGstNo,isnull(StationM" +
+                    "st.CityName,\'\') StationName,isnull(TransportMst.TransportName,\'\') TransportName," +
+                    "");
+            this.cboAccId.SQLQuery.Add("isnull(ScheduleMst.SubSchedule,\'\') ScheduleName,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.AccId,0) AccId,isnull(AM.DiscPer,0) DiscPer,isnull(AM.DiscPer1,0) DiscPer1" +
+                    ",isnull(AgentMst.AccName,\'\') AgentName,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.StationId,0) StationId, ");
+            this.cboAccId.SQLQuery.Add("isnull(AM.DueDays,0) DueDays,isnull(AM.AcGrpId,0) AcGrpId,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,\'\') CurCrDr,isnull(AM.MobNo,\'\') MobNo,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.IsDnd,\'\') IsDnd,isnull(AM.GstNo,\'\') GstNo,isnull(AM.CategoryType,\'\') Cat" +
+                    "egoryType,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.DrLimit,0) DrLimit,isnull(AM.DrLimitDays,0) DrLimitDays,isnull(AM.CrLimit,0" +
+                    ") CrLimit,isnull(AM.BlackList,\'\') BlackList,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.Range,\'\') Range,isnull(AM.AgentId,0) AgentId,isnull(AM.TransportId,0) Tran" +
+                    "sportId,isnull(TdsTypeMst.TdsTypeName,\'\') TdsTypeName,");
+            this.cboAccId.SQLQuery.Add("isnull(AM.AccType,\'\') AccType");
+            this.cboAccId.SQLQuery.Add("from CurrDb.AccMst AM");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.CityMst CM on AM.CityId = CM.CityId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.ScheduleMst on ScheduleMst.ScheduleId = AM.ScheduleId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.StateMst on StateMst.StateId = AM.StateId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.AreaMst on AreaMst.AreaId = AM.AreaId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.AccMst AgentMst on AgentMst.AccId = AM.AgentId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.CityMst StationMst on StationMst.CityId = AM.StationId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.TdsTypeMst on TdsTypeMst.TdsTypeId = AM.TdsTypeId");
+            this.cboAccId.SQLQuery.Add("left join CurrDb.TransportMst on TransportMst.TransportId = AM.TransportId");
+            this.cboAccId.SQLQuery.Add("where AM.AccType   In(\'COMMON\', \'SALES\',\'PURCHASE\',\'AGENT\',\'TRANSPORT\',\'WEAVER\',\'MILL" +
+                    "\',\'JOBBER\',\'CASH\')");
+            this.cboAccId.SQLQuery.Add("order by AM.AccName");
+            this.cboAccId.TabIndex = 4;
+            this.cboAccId.Tag = "CUSTOMER";
+            this.cboAccId.ValueMember = "AccId";
+            this.cboAccId.SelectedIndexChanged += new System.EventHandler(this.cboAccId_SelectedIndexChanged);
+            this.cboAccId.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cboAccId_KeyUp);
+            this.cboAccId.Validating += new System.ComponentModel.CancelEventHandler(this.cboAccId_Validating);
+            this.cboAccId.Validated += new System.EventHandler(this.cboAccId_Validated);
+            // 
+            // txtRemarks
+            // 
+            this.txtRemarks.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtRemarks.BackColor = System.Drawing.Color.White;
+            this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DisplayFormat = "";
+            this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRemarks.Location = new System.Drawing.Point(757, 518);
+            this.txtRemarks.Margin = new System.Windows.Forms.Padding(4);
+            this.txtRemarks.MaxLength = 600;
+            this.txtRemarks.Name = "txtRemarks";
+            this.txtRemarks.Size = new System.Drawing.Size(435, 29);
+            this.txtRemarks.TabIndex = 22;
+            this.txtRemarks.ToolTip = "";
+            this.txtRemarks.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRemarks_KeyDown);
+            // 
+            // zalverioLabel3
+            // 
+            this.zalverioLabel3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel3.AutoSize = true;
+            this.zalverioLabel3.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel3.Location = new System.Drawing.Point(660, 522);
+            this.zalverioLabel3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel3.Name = "zalverioLabel3";
+            this.zalverioLabel3.Size = new System.Drawing.Size(98, 20);
+            this.zalverioLabel3.TabIndex = 11;
+            this.zalverioLabel3.Text = "Remarks :";
+            // 
+            // grdPurc
+            // 
+            dataGridViewCellStyle.BackColor = System.Drawing.Color.Gainsboro;
+            this.grdPurc.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle;
+            this.grdPurc.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdPurc.BackgroundColor = System.Drawing.Color.White;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.LightSkyBlue;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdPurc.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.grdPurc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdPurc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ColSrNo,
+            this.ColItemCode,
+            this.colItemId,
+            this.ColMillId,
+            this.ColPAccId,
+            this.ColDesignId,
+            this.ColPInvNo,
+            this.ColScreenId,
+            this.ColLotId,
+            this.ColExpDt,
+            this.ColPExpDt,
+            this.ColPkgDt,
+            this.ColGradeId,
+            this.colPcs,
+            this.ColCut,
+            this.ColQty,
+            this.ColWeight,
+            this.ColMstRate,
+            this.ColRate,
+            this.ColMrp,
+            this.ColRateApp,
+            this.colAmt,
+            this.ColDiscPer,
+            this.ColDiscAmt,
+            this.ColDisc1Per,
+            this.ColDisc1Amt,
+            this.ColDisc2Per,
+            this.ColDisc2Amt,
+            this.ColAddPer,
+            this.ColAddAmt,
+            this.ColVatPer,
+            this.ColVatAmt,
+            this.ColCessPer,
+            this.ColCessAmt,
+            this.ColSGstPer,
+            this.ColSGstAmt,
+            this.ColCGstPer,
+            this.ColCGstAmt,
+            this.ColIGstPer,
+            this.ColIGstAmt,
+            this.ColGstGAmt,
+            this.ColGAmt,
+            this.ColBale,
+            this.ColFold,
+            this.ColMarka,
+            this.ColRemarks,
+            this.ColVatGAmt,
+            this.ColSaleChlnDetId,
+            this.ColSaleOrdDetId});
+            this.grdPurc.ColumnToSkip = -1;
+            this.grdPurc.EnableHeadersVisualStyles = false;
+            this.grdPurc.Fields_TO_Display = ((System.Collections.Generic.List<string>)(resources.GetObject("grdPurc.Fields_TO_Display")));
+            this.grdPurc.Fields_TO_SubDisplay = ((System.Collections.Generic.List<string>)(resources.GetObject("grdPurc.Fields_TO_SubDisplay")));
+            this.grdPurc.Fields_TO_Update = ((System.Collections.Generic.List<string>)(resources.GetObject("grdPurc.Fields_TO_Update")));
+            this.grdPurc.FooterTotal = false;
+            this.grdPurc.GridColor = System.Drawing.Color.Blue;
+            this.grdPurc.Location = new System.Drawing.Point(12, 150);
+            this.grdPurc.Margin = new System.Windows.Forms.Padding(4);
+            this.grdPurc.Method_For_List = "";
+            this.grdPurc.Method_For_SubList = "";
+            this.grdPurc.Name = "grdPurc";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.Color.WhiteSmoke;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdPurc.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.grdPurc.RowHeadersWidth = 51;
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdPurc.RowsDefaultCellStyle = dataGridViewCellStyle4;
+            this.grdPurc.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdPurc.SelectionList_Width = 0;
+            this.grdPurc.Size = new System.Drawing.Size(1185, 161);
+            this.grdPurc.SubParameters = ((System.Collections.Generic.List<object>)(resources.GetObject("grdPurc.SubParameters")));
+            this.grdPurc.TabIndex = 12;
+            this.grdPurc.TabOnEnterKey = true;
+            this.grdPurc.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPurc_CellValidated);
+            this.grdPurc.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdPurc_EditingControlShowing);
+            this.grdPurc.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.grdPurcChln_RowsAdded);
+            this.grdPurc.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.grdPurc_UserDeletingRow);
+            this.grdPurc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdPurc_KeyDown);
+            this.grdPurc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.grdPurc_KeyPress);
+            this.grdPurc.Leave += new System.EventHandler(this.grdPurc_Leave);
+            this.grdPurc.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.grdPurc_PreviewKeyDown);
+            // 
+            // ColSrNo
+            // 
+            this.ColSrNo.DataPropertyName = "SrNo";
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
+            this.ColSrNo.HeaderText = "SNo";
+            this.ColSrNo.MaxInputLength = 3;
+            this.ColSrNo.MinimumWidth = 6;
+            this.ColSrNo.Name = "ColSrNo";
+            this.ColSrNo.ReadOnly = true;
+            this.ColSrNo.SumThisColumn = false;
+            this.ColSrNo.TabStop = false;
+            this.ColSrNo.Width = 35;
+            // 
+            // ColItemCode
+            // 
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
+            this.ColItemCode.DataPropertyName = "ItemId";
+            this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColItemCode.DispMember = "ItemCode";
+            this.ColItemCode.EntityName = "ItemMst";
+            this.ColItemCode.Filter = "";
+            this.ColItemCode.FormName_WithDll = "Liabrary.frmItemMstCloth";
+            this.ColItemCode.HeaderText = "Code";
+            this.ColItemCode.MinimumWidth = 6;
+            this.ColItemCode.Name = "ColItemCode";
+            this.ColItemCode.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColItemCode.SQLQuery")));
+            this.ColItemCode.TabStop = true;
+            this.ColItemCode.ValMember = "ItemId";
+            this.ColItemCode.Width = 125;
+            // 
+            // colItemId
+            // 
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
+            this.colItemId.DataPropertyName = "ItemId";
+            this.colItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.colItemId.DisplayStyleForCurrentCellOnly = true;
+            this.colItemId.DispMember = "ItemName";
+            this.colItemId.EntityName = "ItemMst";
+            this.colItemId.Filter = "";
+            this.colItemId.FormName_WithDll = "Liabrary.frmItemMstCloth";
+            this.colItemId.HeaderText = "Item";
+            this.colItemId.MinimumWidth = 250;
+            this.colItemId.Name = "colItemId";
+            this.colItemId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("colItemId.SQLQuery")));
+            this.colItemId.TabStop = true;
+            this.colItemId.ValMember = "ItemId";
+            this.colItemId.Width = 250;
+            // 
+            // ColMillId
+            // 
+            this.ColMillId.Database = Liabrary.enumDatabase.Current;
+            this.ColMillId.DataPropertyName = "MillId";
+            this.ColMillId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColMillId.DispMember = "MillName";
+            this.ColMillId.EntityName = "MillMst";
+            this.ColMillId.Filter = "";
+            this.ColMillId.FormName_WithDll = "Liabrary.frmAccount";
+            this.ColMillId.HeaderText = "Mill Name";
+            this.ColMillId.MinimumWidth = 6;
+            this.ColMillId.Name = "ColMillId";
+            this.ColMillId.ReadOnly = true;
+            this.ColMillId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColMillId.SQLQuery")));
+            this.ColMillId.TabStop = true;
+            this.ColMillId.ValMember = "MillId";
+            this.ColMillId.Width = 125;
+            // 
+            // ColPAccId
+            // 
+            this.ColPAccId.Database = Liabrary.enumDatabase.Current;
+            this.ColPAccId.DataPropertyName = "AccId";
+            this.ColPAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColPAccId.DispMember = "AccName";
+            this.ColPAccId.EntityName = "AccMst";
+            this.ColPAccId.Filter = "";
+            this.ColPAccId.FormName_WithDll = "Liabrary.frmAccount";
+            this.ColPAccId.HeaderText = "Purc. Party";
+            this.ColPAccId.MinimumWidth = 6;
+            this.ColPAccId.Name = "ColPAccId";
+            this.ColPAccId.ReadOnly = true;
+            this.ColPAccId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColPAccId.SQLQuery")));
+            this.ColPAccId.TabStop = true;
+            this.ColPAccId.ValMember = "AccId";
+            this.ColPAccId.Width = 125;
+            // 
+            // ColDesignId
+            // 
+            this.ColDesignId.Database = Liabrary.enumDatabase.Current;
+            this.ColDesignId.DataPropertyName = "DesignId";
+            this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColDesignId.DispMember = "DesignName";
+            this.ColDesignId.EntityName = "DesignMst";
+            this.ColDesignId.Filter = "";
+            this.ColDesignId.FormName_WithDll = "Liabrary.frmDesignMst";
+            this.ColDesignId.HeaderText = "Design";
+            this.ColDesignId.MinimumWidth = 6;
+            this.ColDesignId.Name = "ColDesignId";
+            this.ColDesignId.ReadOnly = true;
+            this.ColDesignId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColDesignId.SQLQuery")));
+            this.ColDesignId.TabStop = true;
+            this.ColDesignId.ValMember = "DesignId";
+            this.ColDesignId.Width = 125;
+            // 
+            // ColPInvNo
+            // 
+            this.ColPInvNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColPInvNo.HeaderText = "PInvNo";
+            this.ColPInvNo.MinimumWidth = 6;
+            this.ColPInvNo.Name = "ColPInvNo";
+            this.ColPInvNo.ReadOnly = true;
+            this.ColPInvNo.SumThisColumn = false;
+            this.ColPInvNo.TabStop = true;
+            this.ColPInvNo.Width = 125;
+            // 
+            // ColScreenId
+            // 
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
+            this.ColScreenId.DataPropertyName = "ScreenId";
+            this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColScreenId.DispMember = "ScreenName";
+            this.ColScreenId.EntityName = "ScreenMst";
+            this.ColScreenId.Filter = "";
+            this.ColScreenId.FormName_WithDll = "Liabrary.frmScreen";
+            this.ColScreenId.HeaderText = "Screen";
+            this.ColScreenId.MinimumWidth = 6;
+            this.ColScreenId.Name = "ColScreenId";
+            this.ColScreenId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColScreenId.SQLQuery")));
+            this.ColScreenId.TabStop = true;
+            this.ColScreenId.ValMember = "ScreenId";
+            this.ColScreenId.Width = 125;
+            // 
+            // ColLotId
+            // 
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
+            this.ColLotId.DataPropertyName = "LotId";
+            this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColLotId.DispMember = "LotNo";
+            this.ColLotId.EntityName = "LotMst";
+            this.ColLotId.Filter = "";
+            this.ColLotId.FormName_WithDll = "Liabrary.frmLotMst";
+            this.ColLotId.HeaderText = "Lot";
+            this.ColLotId.MinimumWidth = 6;
+            this.ColLotId.Name = "ColLotId";
+            this.ColLotId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColLotId.SQLQuery")));
+            this.ColLotId.TabStop = true;
+            this.ColLotId.ValMember = "LotId";
+            this.ColLotId.Width = 125;
+            // 
+            // ColExpDt
+            // 
+            this.ColExpDt.DataPropertyName = "ExpDt";
+            dataGridViewCellStyle6.Format = "00/00";
+            this.ColExpDt.DefaultCellStyle = dataGridViewCellStyle6;
+            this.ColExpDt.HeaderText = "ExpDt";
+            this.ColExpDt.MinimumWidth = 6;
+            this.ColExpDt.Name = "ColExpDt";
+            this.ColExpDt.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColExpDt.TabStop = true;
+            this.ColExpDt.Width = 125;
+            // 
+            // ColPExpDt
+            // 
+            this.ColPExpDt.DataPropertyName = "PExpDt";
+            this.ColPExpDt.DataType = Liabrary.enumDataType.Varchar;
+            this.ColPExpDt.HeaderText = "PExpDt";
+            this.ColPExpDt.MaxInputLength = 5;
+            this.ColPExpDt.MinimumWidth = 6;
+            this.ColPExpDt.Name = "ColPExpDt";
+            this.ColPExpDt.SumThisColumn = false;
+            this.ColPExpDt.TabStop = true;
+            this.ColPExpDt.Width = 125;
+            // 
+            // ColPkgDt
+            // 
+            this.ColPkgDt.DataPropertyName = "PkgDt";
+            this.ColPkgDt.DataType = Liabrary.enumDataType.Varchar;
+            this.ColPkgDt.HeaderText = "PkgDt";
+            this.ColPkgDt.MaxInputLength = 5;
+            this.ColPkgDt.MinimumWidth = 6;
+            this.ColPkgDt.Name = "ColPkgDt";
+            this.ColPkgDt.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColPkgDt.SumThisColumn = false;
+            this.ColPkgDt.TabStop = true;
+            this.ColPkgDt.Width = 125;
+            // 
+            // ColGradeId
+            // 
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
+            this.ColGradeId.DataPropertyName = "GradeId";
+            this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.ColGradeId.DispMember = "GradeName";
+            this.ColGradeId.EntityName = "GradeMst";
+            this.ColGradeId.Filter = "";
+            this.ColGradeId.FormName_WithDll = "Liabrary.frmGradeMst";
+            this.ColGradeId.HeaderText = "Grade";
+            this.ColGradeId.MinimumWidth = 6;
+            this.ColGradeId.Name = "ColGradeId";
+            this.ColGradeId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColGradeId.SQLQuery")));
+            this.ColGradeId.TabStop = true;
+            this.ColGradeId.ValMember = "GradeId";
+            this.ColGradeId.Width = 125;
+            // 
+            // colPcs
+            // 
+            this.colPcs.DataPropertyName = "Pcs";
+            this.colPcs.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle7.Format = "N0";
+            dataGridViewCellStyle7.NullValue = "0";
+            this.colPcs.DefaultCellStyle = dataGridViewCellStyle7;
+            this.colPcs.HeaderText = "Pcs";
+            this.colPcs.MaxInputLength = 8;
+            this.colPcs.MinimumWidth = 6;
+            this.colPcs.Name = "colPcs";
+            this.colPcs.SumThisColumn = true;
+            this.colPcs.TabStop = true;
+            this.colPcs.Width = 60;
+            // 
+            // ColCut
+            // 
+            this.ColCut.DataPropertyName = "Cut";
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle8.Format = "N2";
+            this.ColCut.DefaultCellStyle = dataGridViewCellStyle8;
+            this.ColCut.HeaderText = "Cut";
+            this.ColCut.MaxInputLength = 5;
+            this.ColCut.MinimumWidth = 6;
+            this.ColCut.Name = "ColCut";
+            this.ColCut.SumThisColumn = false;
+            this.ColCut.TabStop = true;
+            this.ColCut.Width = 50;
+            // 
+            // ColQty
+            // 
+            this.ColQty.DataPropertyName = "Qty";
+            this.ColQty.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle9.Format = "N2";
+            dataGridViewCellStyle9.NullValue = "0";
+            this.ColQty.DefaultCellStyle = dataGridViewCellStyle9;
+            this.ColQty.HeaderText = "Qty";
+            this.ColQty.MinimumWidth = 6;
+            this.ColQty.Name = "ColQty";
+            this.ColQty.SumThisColumn = true;
+            this.ColQty.TabStop = true;
+            this.ColQty.Width = 80;
+            // 
+            // ColWeight
+            // 
+            this.ColWeight.DataPropertyName = "Weight";
+            this.ColWeight.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle10.Format = "N3";
+            dataGridViewCellStyle10.NullValue = "0";
+            this.ColWeight.DefaultCellStyle = dataGridViewCellStyle10;
+            this.ColWeight.HeaderText = "Weight";
+            this.ColWeight.MinimumWidth = 6;
+            this.ColWeight.Name = "ColWeight";
+            this.ColWeight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColWeight.SumThisColumn = true;
+            this.ColWeight.TabStop = true;
+            this.ColWeight.Width = 70;
+            // 
+            // ColMstRate
+            // 
+            this.ColMstRate.DataPropertyName = "MstRate";
+            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle11.Format = "N3";
+            this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle11;
+            this.ColMstRate.HeaderText = "MstRate";
+            this.ColMstRate.MaxInputLength = 9;
+            this.ColMstRate.MinimumWidth = 6;
+            this.ColMstRate.Name = "ColMstRate";
+            this.ColMstRate.SumThisColumn = false;
+            this.ColMstRate.TabStop = true;
+            this.ColMstRate.Width = 93;
+            // 
+            // ColRate
+            // 
+            this.ColRate.DataPropertyName = "Rate";
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle12.Format = "N2";
+            dataGridViewCellStyle12.NullValue = "0";
+            this.ColRate.DefaultCellStyle = dataGridViewCellStyle12;
+            this.ColRate.HeaderText = "Rate";
+            this.ColRate.MinimumWidth = 6;
+            this.ColRate.Name = "ColRate";
+            this.ColRate.SumThisColumn = false;
+            this.ColRate.TabStop = true;
+            this.ColRate.Width = 80;
+            // 
+            // ColMrp
+            // 
+            this.ColMrp.DataPropertyName = "Mrp";
+            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle13.Format = "N2";
+            this.ColMrp.DefaultCellStyle = dataGridViewCellStyle13;
+            this.ColMrp.HeaderText = "Mrp";
+            this.ColMrp.MaxInputLength = 9;
+            this.ColMrp.MinimumWidth = 6;
+            this.ColMrp.Name = "ColMrp";
+            this.ColMrp.ReadOnly = true;
+            this.ColMrp.SumThisColumn = false;
+            this.ColMrp.TabStop = true;
+            this.ColMrp.Width = 60;
+            // 
+            // ColRateApp
+            // 
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
+            this.ColRateApp.DataPropertyName = "RateApp";
+            this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            this.ColRateApp.DispMember = "";
+            this.ColRateApp.EntityName = "";
+            this.ColRateApp.Filter = "";
+            this.ColRateApp.FormName_WithDll = "";
+            this.ColRateApp.HeaderText = "RateApp";
+            this.ColRateApp.Items.AddRange(new object[] {
+            "P",
+            "M",
+            "W"});
+            this.ColRateApp.MinimumWidth = 6;
+            this.ColRateApp.Name = "ColRateApp";
+            this.ColRateApp.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColRateApp.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.ColRateApp.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColRateApp.SQLQuery")));
+            this.ColRateApp.TabStop = true;
+            this.ColRateApp.ValMember = "";
+            this.ColRateApp.Width = 125;
+            // 
+            // colAmt
+            // 
+            this.colAmt.DataPropertyName = "Amt";
+            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle14.Format = "N2";
+            dataGridViewCellStyle14.NullValue = "0";
+            this.colAmt.DefaultCellStyle = dataGridViewCellStyle14;
+            this.colAmt.HeaderText = "Amount";
+            this.colAmt.MaxInputLength = 9;
+            this.colAmt.MinimumWidth = 6;
+            this.colAmt.Name = "colAmt";
+            this.colAmt.ReadOnly = true;
+            this.colAmt.SumThisColumn = true;
+            this.colAmt.TabStop = true;
+            this.colAmt.Width = 125;
+            // 
+            // ColDiscPer
+            // 
+            this.ColDiscPer.DataPropertyName = "DiscPer";
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle15.Format = "N2";
+            this.ColDiscPer.DefaultCellStyle = dataGridViewCellStyle15;
+            this.ColDiscPer.HeaderText = "Disc%";
+            this.ColDiscPer.MinimumWidth = 6;
+            this.ColDiscPer.Name = "ColDiscPer";
+            this.ColDiscPer.SumThisColumn = false;
+            this.ColDiscPer.TabStop = true;
+            this.ColDiscPer.Width = 70;
+            // 
+            // ColDiscAmt
+            // 
+            this.ColDiscAmt.DataPropertyName = "DiscAmt";
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle16.Format = "N2";
+            this.ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle16;
+            this.ColDiscAmt.HeaderText = "DiscAmt";
+            this.ColDiscAmt.MinimumWidth = 6;
+            this.ColDiscAmt.Name = "ColDiscAmt";
+            this.ColDiscAmt.SumThisColumn = false;
+            this.ColDiscAmt.TabStop = true;
+            this.ColDiscAmt.Width = 70;
+            // 
+            // ColDisc1Per
+            // 
+            this.ColDisc1Per.DataPropertyName = "Disc1Per";
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle17.Format = "N2";
+            this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle17;
+            this.ColDisc1Per.HeaderText = "Disc1%";
+            this.ColDisc1Per.MinimumWidth = 6;
+            this.ColDisc1Per.Name = "ColDisc1Per";
+            this.ColDisc1Per.SumThisColumn = false;
+            this.ColDisc1Per.TabStop = true;
+            this.ColDisc1Per.Width = 70;
+            // 
+            // ColDisc1Amt
+            // 
+            this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle18.Format = "N2";
+            this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle18;
+            this.ColDisc1Amt.HeaderText = "Disc1Amt";
+            this.ColDisc1Amt.MinimumWidth = 6;
+            this.ColDisc1Amt.Name = "ColDisc1Amt";
+            this.ColDisc1Amt.SumThisColumn = false;
+            this.ColDisc1Amt.TabStop = true;
+            this.ColDisc1Amt.Width = 70;
+            // 
+            // ColDisc2Per
+            // 
+            this.ColDisc2Per.DataPropertyName = "Disc2Per";
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle19.Format = "N2";
+            this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle19;
+            this.ColDisc2Per.HeaderText = "Disc2%";
+            this.ColDisc2Per.MinimumWidth = 6;
+            this.ColDisc2Per.Name = "ColDisc2Per";
+            this.ColDisc2Per.SumThisColumn = false;
+            this.ColDisc2Per.TabStop = true;
+            this.ColDisc2Per.Width = 70;
+            // 
+            // ColDisc2Amt
+            // 
+            this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle20.Format = "N2";
+            this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle20;
+            this.ColDisc2Amt.HeaderText = "Disc2Amt";
+            this.ColDisc2Amt.MinimumWidth = 6;
+            this.ColDisc2Amt.Name = "ColDisc2Amt";
+            this.ColDisc2Amt.SumThisColumn = false;
+            this.ColDisc2Amt.TabStop = true;
+            this.ColDisc2Amt.Width = 70;
+            // 
+            // ColAddPer
+            // 
+            this.ColAddPer.DataPropertyName = "AddPer";
+            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle21.Format = "N2";
+            this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle21;
+            this.ColAddPer.HeaderText = "Add%";
+            this.ColAddPer.MinimumWidth = 6;
+            this.ColAddPer.Name = "ColAddPer";
+            this.ColAddPer.SumThisColumn = false;
+            this.ColAddPer.TabStop = true;
+            this.ColAddPer.Width = 60;
+            // 
+            // ColAddAmt
+            // 
+            this.ColAddAmt.DataPropertyName = "AddAmt";
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle22.Format = "N2";
+            this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle22;
+            this.ColAddAmt.HeaderText = "AddAmt";
+            this.ColAddAmt.MinimumWidth = 6;
+            this.ColAddAmt.Name = "ColAddAmt";
+            this.ColAddAmt.SumThisColumn = false;
+            this.ColAddAmt.TabStop = true;
+            this.ColAddAmt.Width = 70;
+            // 
+            // ColVatPer
+            // 
+            this.ColVatPer.DataPropertyName = "VatPer";
+            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle23.Format = "N2";
+            this.ColVatPer.DefaultCellStyle = dataGridViewCellStyle23;
+            this.ColVatPer.HeaderText = "Vat%";
+            this.ColVatPer.MinimumWidth = 6;
+            this.ColVatPer.Name = "ColVatPer";
+            this.ColVatPer.SumThisColumn = false;
+            this.ColVatPer.TabStop = true;
+            this.ColVatPer.Width = 70;
+            // 
+            // ColVatAmt
+            // 
+            this.ColVatAmt.DataPropertyName = "VatAmt";
+            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle24.Format = "N2";
+            this.ColVatAmt.DefaultCellStyle = dataGridViewCellStyle24;
+            this.ColVatAmt.HeaderText = "VatAmt";
+            this.ColVatAmt.MinimumWidth = 6;
+            this.ColVatAmt.Name = "ColVatAmt";
+            this.ColVatAmt.SumThisColumn = false;
+            this.ColVatAmt.TabStop = true;
+            this.ColVatAmt.Width = 70;
+            // 
+            // ColCessPer
+            // 
+            this.ColCessPer.DataPropertyName = "CessPer";
+            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle25.Format = "N2";
+            this.ColCessPer.DefaultCellStyle = dataGridViewCellStyle25;
+            this.ColCessPer.HeaderText = "Cess%";
+            this.ColCessPer.MinimumWidth = 6;
+            this.ColCessPer.Name = "ColCessPer";
+            this.ColCessPer.SumThisColumn = false;
+            this.ColCessPer.TabStop = true;
+            this.ColCessPer.Width = 70;
+            // 
+            // ColCessAmt
+            // 
+            this.ColCessAmt.DataPropertyName = "CessAmt";
+            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle26.Format = "N2";
+            this.ColCessAmt.DefaultCellStyle = dataGridViewCellStyle26;
+            this.ColCessAmt.HeaderText = "CessAmt";
+            this.ColCessAmt.MinimumWidth = 6;
+            this.ColCessAmt.Name = "ColCessAmt";
+            this.ColCessAmt.SumThisColumn = false;
+            this.ColCessAmt.TabStop = true;
+            this.ColCessAmt.Width = 70;
+            // 
+            // ColSGstPer
+            // 
+            this.ColSGstPer.DataPropertyName = "SGstPer";
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle27.Format = "N2";
+            this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle27;
+            this.ColSGstPer.HeaderText = "SGst%";
+            this.ColSGstPer.MaxInputLength = 9;
+            this.ColSGstPer.MinimumWidth = 6;
+            this.ColSGstPer.Name = "ColSGstPer";
+            this.ColSGstPer.SumThisColumn = false;
+            this.ColSGstPer.TabStop = true;
+            this.ColSGstPer.Width = 70;
+            // 
+            // ColSGstAmt
+            // 
+            this.ColSGstAmt.DataPropertyName = "SGstAmt";
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle28.Format = "N2";
+            this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle28;
+            this.ColSGstAmt.HeaderText = "SGst";
+            this.ColSGstAmt.MaxInputLength = 9;
+            this.ColSGstAmt.MinimumWidth = 6;
+            this.ColSGstAmt.Name = "ColSGstAmt";
+            this.ColSGstAmt.SumThisColumn = false;
+            this.ColSGstAmt.TabStop = true;
+            this.ColSGstAmt.Width = 70;
+            // 
+            // ColCGstPer
+            // 
+            this.ColCGstPer.DataPropertyName = "CGstPer";
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle29.Format = "N2";
+            this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle29;
+            this.ColCGstPer.HeaderText = "CGst%";
+            this.ColCGstPer.MaxInputLength = 9;
+            this.ColCGstPer.MinimumWidth = 6;
+            this.ColCGstPer.Name = "ColCGstPer";
+            this.ColCGstPer.SumThisColumn = false;
+            this.ColCGstPer.TabStop = true;
+            this.ColCGstPer.Width = 70;
+            // 
+            // ColCGstAmt
+            // 
+            this.ColCGstAmt.DataPropertyName = "CGstAmt";
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle30.Format = "N2";
+            this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle30;
+            this.ColCGstAmt.HeaderText = "CGst";
+            this.ColCGstAmt.MaxInputLength = 9;
+            this.ColCGstAmt.MinimumWidth = 6;
+            this.ColCGstAmt.Name = "ColCGstAmt";
+            this.ColCGstAmt.SumThisColumn = false;
+            this.ColCGstAmt.TabStop = true;
+            this.ColCGstAmt.Width = 70;
+            // 
+            // ColIGstPer
+            // 
+            this.ColIGstPer.DataPropertyName = "IGstPer";
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle31.Format = "N2";
+            this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle31;
+            this.ColIGstPer.HeaderText = "IGst%";
+            this.ColIGstPer.MaxInputLength = 9;
+            this.ColIGstPer.MinimumWidth = 6;
+            this.ColIGstPer.Name = "ColIGstPer";
+            this.ColIGstPer.SumThisColumn = false;
+            this.ColIGstPer.TabStop = true;
+            this.ColIGstPer.Width = 70;
+            // 
+            // ColIGstAmt
+            // 
+            this.ColIGstAmt.DataPropertyName = "IGstAmt";
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle32.Format = "N2";
+            this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle32;
+            this.ColIGstAmt.HeaderText = "IGst";
+            this.ColIGstAmt.MaxInputLength = 9;
+            this.ColIGstAmt.MinimumWidth = 6;
+            this.ColIGstAmt.Name = "ColIGstAmt";
+            this.ColIGstAmt.SumThisColumn = false;
+            this.ColIGstAmt.TabStop = true;
+            this.ColIGstAmt.Width = 70;
+            // 
+            // ColGstGAmt
+            // 
+            this.ColGstGAmt.DataPropertyName = "GstGAmt";
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle33.Format = "N2";
+            this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle33;
+            this.ColGstGAmt.HeaderText = "GstGAmt";
+            this.ColGstGAmt.MaxInputLength = 9;
+            this.ColGstGAmt.MinimumWidth = 6;
+            this.ColGstGAmt.Name = "ColGstGAmt";
+            this.ColGstGAmt.SumThisColumn = false;
+            this.ColGstGAmt.TabStop = true;
+            this.ColGstGAmt.Width = 70;
+            // 
+            // ColGAmt
+            // 
+            this.ColGAmt.DataPropertyName = "GAmt";
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle34.Format = "N2";
+            this.ColGAmt.DefaultCellStyle = dataGridViewCellStyle34;
+            this.ColGAmt.HeaderText = "GAmt";
+            this.ColGAmt.MinimumWidth = 6;
+            this.ColGAmt.Name = "ColGAmt";
+            this.ColGAmt.SumThisColumn = false;
+            this.ColGAmt.TabStop = true;
+            this.ColGAmt.Width = 70;
+            // 
+            // ColBale
+            // 
+            this.ColBale.DataPropertyName = "Bale";
+            this.ColBale.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle35.Format = "N0";
+            dataGridViewCellStyle35.NullValue = "0";
+            this.ColBale.DefaultCellStyle = dataGridViewCellStyle35;
+            this.ColBale.HeaderText = "Bale";
+            this.ColBale.MinimumWidth = 6;
+            this.ColBale.Name = "ColBale";
+            this.ColBale.SumThisColumn = false;
+            this.ColBale.TabStop = true;
+            this.ColBale.Width = 40;
+            // 
+            // ColFold
+            // 
+            this.ColFold.DataPropertyName = "Fold";
+            this.ColFold.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle36.Format = "N0";
+            dataGridViewCellStyle36.NullValue = "0";
+            this.ColFold.DefaultCellStyle = dataGridViewCellStyle36;
+            this.ColFold.HeaderText = "Fold";
+            this.ColFold.MinimumWidth = 6;
+            this.ColFold.Name = "ColFold";
+            this.ColFold.SumThisColumn = false;
+            this.ColFold.TabStop = true;
+            this.ColFold.Width = 40;
+            // 
+            // ColMarka
+            // 
+            this.ColMarka.DataPropertyName = "Marka";
+            this.ColMarka.DataType = Liabrary.enumDataType.Varchar;
+            this.ColMarka.HeaderText = "Marka";
+            this.ColMarka.MaxInputLength = 10;
+            this.ColMarka.MinimumWidth = 6;
+            this.ColMarka.Name = "ColMarka";
+            this.ColMarka.SumThisColumn = false;
+            this.ColMarka.TabStop = true;
+            this.ColMarka.Width = 125;
+            // 
+            // ColRemarks
+            // 
+            this.ColRemarks.DataPropertyName = "Remarks";
+            this.ColRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRemarks.HeaderText = "Remarks";
+            this.ColRemarks.MinimumWidth = 6;
+            this.ColRemarks.Name = "ColRemarks";
+            this.ColRemarks.SumThisColumn = false;
+            this.ColRemarks.TabStop = true;
+            this.ColRemarks.Width = 125;
+            // 
+            // ColVatGAmt
+            // 
+            this.ColVatGAmt.DataPropertyName = "VatGAmt";
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle37.Format = "N2";
+            this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle37;
+            this.ColVatGAmt.HeaderText = "VatGAmt";
+            this.ColVatGAmt.MinimumWidth = 6;
+            this.ColVatGAmt.Name = "ColVatGAmt";
+            this.ColVatGAmt.ReadOnly = true;
+            this.ColVatGAmt.SumThisColumn = false;
+            this.ColVatGAmt.TabStop = true;
+            this.ColVatGAmt.Visible = false;
+            this.ColVatGAmt.Width = 70;
+            // 
+            // ColSaleChlnDetId
+            // 
+            this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
+            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
+            this.ColSaleChlnDetId.MinimumWidth = 6;
+            this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
+            this.ColSaleChlnDetId.SumThisColumn = false;
+            this.ColSaleChlnDetId.TabStop = true;
+            this.ColSaleChlnDetId.Visible = false;
+            this.ColSaleChlnDetId.Width = 125;
+            // 
+            // ColSaleOrdDetId
+            // 
+            this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
+            this.ColSaleOrdDetId.MinimumWidth = 6;
+            this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
+            this.ColSaleOrdDetId.SumThisColumn = false;
+            this.ColSaleOrdDetId.TabStop = true;
+            this.ColSaleOrdDetId.Visible = false;
+            this.ColSaleOrdDetId.Width = 125;
+            // 
+            // cboAgentId
+            // 
+            this.cboAgentId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboAgentId.BackColor = System.Drawing.Color.White;
+            this.cboAgentId.ColsToDisp = 1;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
+            this.cboAgentId.DisplayMember = "AgentName";
+            this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboAgentId.EntityName = "AccMst";
+            this.cboAgentId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboAgentId.FormattingEnabled = true;
+            this.cboAgentId.FormName_WithDll = "Liabrary.frmAgentMst";
+            this.cboAgentId.Location = new System.Drawing.Point(125, 78);
+            this.cboAgentId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboAgentId.Name = "cboAgentId";
+            this.cboAgentId.Size = new System.Drawing.Size(316, 30);
+            this.cboAgentId.SQLQuery.Add("select  AccName as AgentName,  AccId AgentId");
+            this.cboAgentId.SQLQuery.Add("from CurrDb.AccMst");
+            this.cboAgentId.SQLQuery.Add("where AccType = \'AGENT\'");
+            this.cboAgentId.SQLQuery.Add("order by AccName");
+            this.cboAgentId.TabIndex = 5;
+            this.cboAgentId.ValueMember = "AgentId";
+            // 
+            // zalverioLabel4
+            // 
+            this.zalverioLabel4.AutoSize = true;
+            this.zalverioLabel4.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel4.Location = new System.Drawing.Point(45, 82);
+            this.zalverioLabel4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel4.Name = "zalverioLabel4";
+            this.zalverioLabel4.Size = new System.Drawing.Size(74, 20);
+            this.zalverioLabel4.TabIndex = 14;
+            this.zalverioLabel4.Text = "Agent :";
+            // 
+            // zalverioLabel7
+            // 
+            this.zalverioLabel7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel7.AutoSize = true;
+            this.zalverioLabel7.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel7.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel7.Location = new System.Drawing.Point(996, 47);
+            this.zalverioLabel7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel7.Name = "zalverioLabel7";
+            this.zalverioLabel7.Size = new System.Drawing.Size(63, 20);
+            this.zalverioLabel7.TabIndex = 8;
+            this.zalverioLabel7.Text = "&Date :";
+            // 
+            // txtSerialDt
+            // 
+            this.txtSerialDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialDt.BackColor = System.Drawing.Color.White;
+            this.txtSerialDt.CurrentDateTime = true;
+            this.txtSerialDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
+            this.txtSerialDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSerialDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtSerialDt.Location = new System.Drawing.Point(1062, 42);
+            this.txtSerialDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtSerialDt.Mask = "00/00/0000";
+            this.txtSerialDt.Mendatory = true;
+            this.txtSerialDt.Name = "txtSerialDt";
+            this.txtSerialDt.Size = new System.Drawing.Size(130, 29);
+            this.txtSerialDt.TabIndex = 2;
+            this.txtSerialDt.Enter += new System.EventHandler(this.txtSerialDt_Enter);
+            this.txtSerialDt.Validating += new System.ComponentModel.CancelEventHandler(this.txtSerialDt_Validating);
+            // 
+            // cboBookId
+            // 
+            this.cboBookId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboBookId.BackColor = System.Drawing.Color.White;
+            this.cboBookId.ColsToDisp = 1;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
+            this.cboBookId.DisplayMember = "BookName";
+            this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboBookId.EntityName = "AccMst";
+            this.cboBookId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboBookId.FormattingEnabled = true;
+            this.cboBookId.FormName_WithDll = "Liabrary.frmAccount";
+            this.cboBookId.Location = new System.Drawing.Point(125, 7);
+            this.cboBookId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboBookId.Name = "cboBookId";
+            this.cboBookId.Size = new System.Drawing.Size(381, 30);
+            this.cboBookId.SQLQuery.Add("select  AM.AccName as BookName,AM.AccId as BookId,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.CurBal,0) CurBal, isnull(Am.CurCrDr,\'\') CurCrDr,isnull(AM.MobNo,\'\') MobNo,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.IsDnd,\'\') IsDnd,isnull(AM.BookChr,\'\') BookChr,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.DrLimit,0) DrLimit,isnull(AM.CrLimit,0) CrLimit,isnull(AM.BlackList,\'\') BlackLi" +
+                    "st,");
+            this.cboBookId.SQLQuery.Add("isnull(AM.ApplyTcs,\'\') ApplyTcs ");
+            this.cboBookId.SQLQuery.Add("from CurrDb.AccMst AM");
+            this.cboBookId.SQLQuery.Add("where ");
+            this.cboBookId.SQLQuery.Add("AM.AccType Not In(\'SALES\',\'PURCHASE\',\'AGENT\',\'TRANSPORT\',\'WEAVER\',\'MILL\',\'JOBBER\'," +
+                    "\'CASH\',\'COMMON BOOK\')");
+            this.cboBookId.SQLQuery.Add("order by AM.AccName");
+            this.cboBookId.TabIndex = 3;
+            this.cboBookId.Tag = "SALES RETURN BOOK";
+            this.cboBookId.ValueMember = "BookId";
+            this.cboBookId.Validated += new System.EventHandler(this.cboBookId_Validated);
+            // 
+            // txtTGAmt
+            // 
+            this.txtTGAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTGAmt.BackColor = System.Drawing.Color.White;
+            this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTGAmt.DisplayFormat = "N2";
+            this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTGAmt.Location = new System.Drawing.Point(522, 345);
+            this.txtTGAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTGAmt.MaxLength = 6;
+            this.txtTGAmt.Name = "txtTGAmt";
+            this.txtTGAmt.Size = new System.Drawing.Size(121, 29);
+            this.txtTGAmt.TabIndex = 24;
+            this.txtTGAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTGAmt.ToolTip = "";
+            // 
+            // txtNetAmt
+            // 
+            this.txtNetAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtNetAmt.BackColor = System.Drawing.Color.White;
+            this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtNetAmt.DisplayFormat = "N2";
+            this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtNetAmt.Location = new System.Drawing.Point(530, 528);
+            this.txtNetAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtNetAmt.MaxLength = 6;
+            this.txtNetAmt.Name = "txtNetAmt";
+            this.txtNetAmt.Size = new System.Drawing.Size(121, 29);
+            this.txtNetAmt.TabIndex = 32;
+            this.txtNetAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtNetAmt.ToolTip = "";
+            // 
+            // zalverioLabel16
+            // 
+            this.zalverioLabel16.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel16.AutoSize = true;
+            this.zalverioLabel16.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel16.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel16.Location = new System.Drawing.Point(426, 534);
+            this.zalverioLabel16.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel16.Name = "zalverioLabel16";
+            this.zalverioLabel16.Size = new System.Drawing.Size(101, 20);
+            this.zalverioLabel16.TabIndex = 31;
+            this.zalverioLabel16.Text = "Net.Amt. :";
+            // 
+            // txtLrNo
+            // 
+            this.txtLrNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtLrNo.BackColor = System.Drawing.Color.White;
+            this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtLrNo.DisplayFormat = "";
+            this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtLrNo.Location = new System.Drawing.Point(33, 461);
+            this.txtLrNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtLrNo.MaxLength = 50;
+            this.txtLrNo.Name = "txtLrNo";
+            this.txtLrNo.Size = new System.Drawing.Size(214, 29);
+            this.txtLrNo.TabIndex = 15;
+            this.txtLrNo.ToolTip = "";
+            this.txtLrNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtLrNo_Validating);
+            // 
+            // zalverioLabel10
+            // 
+            this.zalverioLabel10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel10.AutoSize = true;
+            this.zalverioLabel10.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel10.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel10.Location = new System.Drawing.Point(30, 439);
+            this.zalverioLabel10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel10.Name = "zalverioLabel10";
+            this.zalverioLabel10.Size = new System.Drawing.Size(72, 20);
+            this.zalverioLabel10.TabIndex = 38;
+            this.zalverioLabel10.Text = "Lr.No. :";
+            // 
+            // zalverioLabel17
+            // 
+            this.zalverioLabel17.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel17.AutoSize = true;
+            this.zalverioLabel17.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel17.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel17.Location = new System.Drawing.Point(30, 381);
+            this.zalverioLabel17.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel17.Name = "zalverioLabel17";
+            this.zalverioLabel17.Size = new System.Drawing.Size(103, 20);
+            this.zalverioLabel17.TabIndex = 36;
+            this.zalverioLabel17.Text = "Transport :";
+            // 
+            // TextAddress
+            // 
+            this.TextAddress.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.TextAddress.BackColor = System.Drawing.Color.White;
+            this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DisplayFormat = "";
+            this.TextAddress.Enabled = false;
+            this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TextAddress.Location = new System.Drawing.Point(450, 82);
+            this.TextAddress.Margin = new System.Windows.Forms.Padding(4);
+            this.TextAddress.MaxLength = 10;
+            this.TextAddress.Multiline = true;
+            this.TextAddress.Name = "TextAddress";
+            this.TextAddress.Size = new System.Drawing.Size(323, 56);
+            this.TextAddress.TabIndex = 40;
+            this.TextAddress.TabStop = false;
+            this.TextAddress.ToolTip = "";
+            // 
+            // txtSerialNo
+            // 
+            this.txtSerialNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialNo.BackColor = System.Drawing.Color.White;
+            this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
+            this.txtSerialNo.DisplayFormat = "N0";
+            this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSerialNo.Location = new System.Drawing.Point(1062, 3);
+            this.txtSerialNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtSerialNo.MaxLength = 6;
+            this.txtSerialNo.Name = "txtSerialNo";
+            this.txtSerialNo.Size = new System.Drawing.Size(130, 29);
+            this.txtSerialNo.TabIndex = 1;
+            this.txtSerialNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtSerialNo.ToolTip = "";
+            this.txtSerialNo.Enter += new System.EventHandler(this.txtSerialNo_Enter);
+            this.txtSerialNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtSerialNo_Validating);
+            // 
+            // zalverioLabel5
+            // 
+            this.zalverioLabel5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel5.AutoSize = true;
+            this.zalverioLabel5.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel5.Location = new System.Drawing.Point(910, 8);
+            this.zalverioLabel5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel5.Name = "zalverioLabel5";
+            this.zalverioLabel5.Size = new System.Drawing.Size(107, 20);
+            this.zalverioLabel5.TabIndex = 49;
+            this.zalverioLabel5.Text = "Serial No. :";
+            // 
+            // zalverioLabel6
+            // 
+            this.zalverioLabel6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel6.AutoSize = true;
+            this.zalverioLabel6.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel6.Location = new System.Drawing.Point(34, 504);
+            this.zalverioLabel6.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel6.Name = "zalverioLabel6";
+            this.zalverioLabel6.Size = new System.Drawing.Size(63, 20);
+            this.zalverioLabel6.TabIndex = 51;
+            this.zalverioLabel6.Text = "&Date :";
+            // 
+            // txtLrDt
+            // 
+            this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtLrDt.BackColor = System.Drawing.Color.White;
+            this.txtLrDt.CurrentDateTime = true;
+            this.txtLrDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
+            this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtLrDt.FYValidating = true;
+            this.txtLrDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtLrDt.Location = new System.Drawing.Point(33, 529);
+            this.txtLrDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtLrDt.Mask = "00/00/0000";
+            this.txtLrDt.Mendatory = true;
+            this.txtLrDt.Name = "txtLrDt";
+            this.txtLrDt.Size = new System.Drawing.Size(112, 29);
+            this.txtLrDt.TabIndex = 16;
+            // 
+            // zalverioLabel9
+            // 
+            this.zalverioLabel9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel9.AutoSize = true;
+            this.zalverioLabel9.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel9.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel9.Location = new System.Drawing.Point(986, 119);
+            this.zalverioLabel9.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel9.Name = "zalverioLabel9";
+            this.zalverioLabel9.Size = new System.Drawing.Size(73, 20);
+            this.zalverioLabel9.TabIndex = 16;
+            this.zalverioLabel9.Text = "From  :";
+            // 
+            // cboFromOrdChl
+            // 
+            this.cboFromOrdChl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboFromOrdChl.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
+            this.cboFromOrdChl.ColsToDisp = 1;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
+            this.cboFromOrdChl.DisplayMember = "FromOrdChl";
+            this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboFromOrdChl.EntityName = "";
+            this.cboFromOrdChl.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboFromOrdChl.FormattingEnabled = true;
+            this.cboFromOrdChl.Items.AddRange(new object[] {
+            "Direct",
+            "Invoice"});
+            this.cboFromOrdChl.Location = new System.Drawing.Point(1061, 114);
+            this.cboFromOrdChl.Margin = new System.Windows.Forms.Padding(4);
+            this.cboFromOrdChl.Name = "cboFromOrdChl";
+            this.cboFromOrdChl.Size = new System.Drawing.Size(130, 30);
+            this.cboFromOrdChl.TabIndex = 11;
+            this.cboFromOrdChl.ValueMember = "FromOrder";
+            this.cboFromOrdChl.Leave += new System.EventHandler(this.cboFromOrdChl_Leave);
+            this.cboFromOrdChl.Validating += new System.ComponentModel.CancelEventHandler(this.cboFromOrder_Validating);
+            this.cboFromOrdChl.Validated += new System.EventHandler(this.cboFromOrdChl_Validated);
+            // 
+            // grdAdjBill
+            // 
+            this.grdAdjBill.AllowUserToDeleteRows = false;
+            this.grdAdjBill.AllowUserToOrderColumns = true;
+            this.grdAdjBill.AllowUserToResizeColumns = false;
+            this.grdAdjBill.AllowUserToResizeRows = false;
+            dataGridViewCellStyle38.BackColor = System.Drawing.Color.Gainsboro;
+            this.grdAdjBill.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle38;
+            this.grdAdjBill.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdAdjBill.BackgroundColor = System.Drawing.Color.White;
+            dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle39.BackColor = System.Drawing.Color.LightSkyBlue;
+            dataGridViewCellStyle39.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle39.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle39.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle39.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle39.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdAdjBill.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle39;
+            this.grdAdjBill.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdAdjBill.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ColInvNo,
+            this.ColNetAmt,
+            this.ColRecAmt,
+            this.ColAdjAmt,
+            this.ColBalAmt,
+            this.ColStatus});
+            this.grdAdjBill.ColumnToSkip = -1;
+            this.grdAdjBill.EnableHeadersVisualStyles = false;
+            this.grdAdjBill.Fields_TO_Display = ((System.Collections.Generic.List<string>)(resources.GetObject("grdAdjBill.Fields_TO_Display")));
+            this.grdAdjBill.Fields_TO_SubDisplay = ((System.Collections.Generic.List<string>)(resources.GetObject("grdAdjBill.Fields_TO_SubDisplay")));
+            this.grdAdjBill.Fields_TO_Update = ((System.Collections.Generic.List<string>)(resources.GetObject("grdAdjBill.Fields_TO_Update")));
+            this.grdAdjBill.FooterTotal = false;
+            this.grdAdjBill.GridColor = System.Drawing.Color.Blue;
+            this.grdAdjBill.Location = new System.Drawing.Point(674, 378);
+            this.grdAdjBill.Margin = new System.Windows.Forms.Padding(4);
+            this.grdAdjBill.Method_For_List = "";
+            this.grdAdjBill.Method_For_SubList = "";
+            this.grdAdjBill.Name = "grdAdjBill";
+            dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle40.BackColor = System.Drawing.Color.WhiteSmoke;
+            dataGridViewCellStyle40.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle40.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle40.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle40.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle40.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdAdjBill.RowHeadersDefaultCellStyle = dataGridViewCellStyle40;
+            this.grdAdjBill.RowHeadersVisible = false;
+            this.grdAdjBill.RowHeadersWidth = 51;
+            dataGridViewCellStyle41.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdAdjBill.RowsDefaultCellStyle = dataGridViewCellStyle41;
+            this.grdAdjBill.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.grdAdjBill.SelectionList_Width = 0;
+            this.grdAdjBill.Size = new System.Drawing.Size(521, 137);
+            this.grdAdjBill.SubParameters = ((System.Collections.Generic.List<object>)(resources.GetObject("grdAdjBill.SubParameters")));
+            this.grdAdjBill.TabIndex = 21;
+            this.grdAdjBill.TabOnEnterKey = true;
+            this.grdAdjBill.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdAdjBill_CellEnter);
+            this.grdAdjBill.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdAdjBill_CellValidated);
+            this.grdAdjBill.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grdAdjBill_CellValidating);
+            this.grdAdjBill.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.grdAdjBill_RowsAdded);
+            this.grdAdjBill.Leave += new System.EventHandler(this.grdAdjBill_Leave);
+            this.grdAdjBill.Validating += new System.ComponentModel.CancelEventHandler(this.grdAdjBill_Validating);
+            // 
+            // ColInvNo
+            // 
+            this.ColInvNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColInvNo.HeaderText = "InvNo";
+            this.ColInvNo.MinimumWidth = 6;
+            this.ColInvNo.Name = "ColInvNo";
+            this.ColInvNo.ReadOnly = true;
+            this.ColInvNo.SumThisColumn = false;
+            this.ColInvNo.TabStop = true;
+            this.ColInvNo.Width = 50;
+            // 
+            // ColNetAmt
+            // 
+            this.ColNetAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle42.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle42.Format = "N2";
+            this.ColNetAmt.DefaultCellStyle = dataGridViewCellStyle42;
+            this.ColNetAmt.HeaderText = "NetAmt";
+            this.ColNetAmt.MinimumWidth = 6;
+            this.ColNetAmt.Name = "ColNetAmt";
+            this.ColNetAmt.ReadOnly = true;
+            this.ColNetAmt.SumThisColumn = false;
+            this.ColNetAmt.TabStop = true;
+            this.ColNetAmt.Width = 80;
+            // 
+            // ColRecAmt
+            // 
+            this.ColRecAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle43.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle43.Format = "N2";
+            this.ColRecAmt.DefaultCellStyle = dataGridViewCellStyle43;
+            this.ColRecAmt.HeaderText = "RecAmt";
+            this.ColRecAmt.MinimumWidth = 6;
+            this.ColRecAmt.Name = "ColRecAmt";
+            this.ColRecAmt.ReadOnly = true;
+            this.ColRecAmt.SumThisColumn = false;
+            this.ColRecAmt.TabStop = true;
+            this.ColRecAmt.Width = 80;
+            // 
+            // ColAdjAmt
+            // 
+            this.ColAdjAmt.DataPropertyName = "AdjAmt";
+            this.ColAdjAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle44.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle44.Format = "N2";
+            this.ColAdjAmt.DefaultCellStyle = dataGridViewCellStyle44;
+            this.ColAdjAmt.HeaderText = "AdjAmt";
+            this.ColAdjAmt.MaxInputLength = 9;
+            this.ColAdjAmt.MinimumWidth = 6;
+            this.ColAdjAmt.Name = "ColAdjAmt";
+            this.ColAdjAmt.SumThisColumn = false;
+            this.ColAdjAmt.TabStop = true;
+            this.ColAdjAmt.Width = 80;
+            // 
+            // ColBalAmt
+            // 
+            this.ColBalAmt.DataType = Liabrary.enumDataType.Numeric;
+            dataGridViewCellStyle45.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle45.Format = "N2";
+            this.ColBalAmt.DefaultCellStyle = dataGridViewCellStyle45;
+            this.ColBalAmt.HeaderText = "BalAmt";
+            this.ColBalAmt.MinimumWidth = 6;
+            this.ColBalAmt.Name = "ColBalAmt";
+            this.ColBalAmt.ReadOnly = true;
+            this.ColBalAmt.SumThisColumn = false;
+            this.ColBalAmt.TabStop = true;
+            this.ColBalAmt.Width = 80;
+            // 
+            // ColStatus
+            // 
+            this.ColStatus.DataType = Liabrary.enumDataType.Varchar;
+            this.ColStatus.HeaderText = "St";
+            this.ColStatus.MaxInputLength = 1;
+            this.ColStatus.MinimumWidth = 6;
+            this.ColStatus.Name = "ColStatus";
+            this.ColStatus.ReadOnly = true;
+            this.ColStatus.SumThisColumn = false;
+            this.ColStatus.TabStop = true;
+            this.ColStatus.Width = 30;
+            // 
+            // btnAdjust
+            // 
+            this.btnAdjust.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAdjust.Location = new System.Drawing.Point(674, 345);
+            this.btnAdjust.Margin = new System.Windows.Forms.Padding(4);
+            this.btnAdjust.Name = "btnAdjust";
+            this.btnAdjust.Size = new System.Drawing.Size(96, 30);
+            this.btnAdjust.TabIndex = 20;
+            this.btnAdjust.Text = "Adjust";
+            this.btnAdjust.UseVisualStyleBackColor = true;
+            this.btnAdjust.Click += new System.EventHandler(this.btnAdust_Click);
+            this.btnAdjust.Enter += new System.EventHandler(this.btnAdjust_Enter);
+            // 
+            // cboTransportId
+            // 
+            this.cboTransportId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboTransportId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboTransportId.BackColor = System.Drawing.Color.White;
+            this.cboTransportId.ColsToDisp = 1;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
+            this.cboTransportId.DisplayMember = "TransportName";
+            this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboTransportId.EntityName = "TransportMst";
+            this.cboTransportId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboTransportId.FormattingEnabled = true;
+            this.cboTransportId.FormName_WithDll = "Liabrary.frmTransport";
+            this.cboTransportId.Location = new System.Drawing.Point(33, 405);
+            this.cboTransportId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboTransportId.Name = "cboTransportId";
+            this.cboTransportId.Size = new System.Drawing.Size(214, 30);
+            this.cboTransportId.SQLQuery.Add("select  TransportName,  TransportId ");
+            this.cboTransportId.SQLQuery.Add("from CurrDb.TransportMst");
+            this.cboTransportId.SQLQuery.Add("order by TransportName");
+            this.cboTransportId.TabIndex = 14;
+            this.cboTransportId.ValueMember = "TransportId";
+            // 
+            // zalverioLabel40
+            // 
+            this.zalverioLabel40.AutoSize = true;
+            this.zalverioLabel40.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel40.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel40.Location = new System.Drawing.Point(521, 52);
+            this.zalverioLabel40.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel40.Name = "zalverioLabel40";
+            this.zalverioLabel40.Size = new System.Drawing.Size(62, 17);
+            this.zalverioLabel40.TabIndex = 120;
+            this.zalverioLabel40.Text = "Cur.Bal.";
+            // 
+            // TextCurBal
+            // 
+            this.TextCurBal.BackColor = System.Drawing.Color.White;
+            this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Varchar;
+            this.TextCurBal.DisplayFormat = "";
+            this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TextCurBal.Location = new System.Drawing.Point(595, 44);
+            this.TextCurBal.Margin = new System.Windows.Forms.Padding(4);
+            this.TextCurBal.MaxLength = 6;
+            this.TextCurBal.Name = "TextCurBal";
+            this.TextCurBal.Size = new System.Drawing.Size(122, 29);
+            this.TextCurBal.TabIndex = 119;
+            this.TextCurBal.ToolTip = "";
+            // 
+            // txtCurrencyRate
+            // 
+            this.txtCurrencyRate.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
+            this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyRate.DisplayFormat = "N2";
+            this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCurrencyRate.Location = new System.Drawing.Point(318, 115);
+            this.txtCurrencyRate.Margin = new System.Windows.Forms.Padding(4);
+            this.txtCurrencyRate.MaxLength = 9;
+            this.txtCurrencyRate.Name = "txtCurrencyRate";
+            this.txtCurrencyRate.Size = new System.Drawing.Size(124, 29);
+            this.txtCurrencyRate.TabIndex = 7;
+            this.txtCurrencyRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCurrencyRate.ToolTip = "";
+            this.txtCurrencyRate.Validated += new System.EventHandler(this.txtCurrencyRate_Validated);
+            // 
+            // lblCurrencyRate
+            // 
+            this.lblCurrencyRate.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.lblCurrencyRate.AutoSize = true;
+            this.lblCurrencyRate.BackColor = System.Drawing.Color.Transparent;
+            this.lblCurrencyRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrencyRate.Location = new System.Drawing.Point(249, 119);
+            this.lblCurrencyRate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblCurrencyRate.Name = "lblCurrencyRate";
+            this.lblCurrencyRate.Size = new System.Drawing.Size(62, 20);
+            this.lblCurrencyRate.TabIndex = 124;
+            this.lblCurrencyRate.Text = "Rate :";
+            // 
+            // cboCurrencyId
+            // 
+            this.cboCurrencyId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboCurrencyId.BackColor = System.Drawing.Color.White;
+            this.cboCurrencyId.ColsToDisp = 1;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.Current;
+            this.cboCurrencyId.DisplayMember = "CurrencyName";
+            this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboCurrencyId.EntityName = "CurrencyMst";
+            this.cboCurrencyId.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboCurrencyId.FormattingEnabled = true;
+            this.cboCurrencyId.FormName_WithDll = "Liabrary.frmCurrencyMst";
+            this.cboCurrencyId.Location = new System.Drawing.Point(125, 115);
+            this.cboCurrencyId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboCurrencyId.Name = "cboCurrencyId";
+            this.cboCurrencyId.Size = new System.Drawing.Size(124, 30);
+            this.cboCurrencyId.SQLQuery.Add("select  CurrencyName,  CurrencyId ");
+            this.cboCurrencyId.SQLQuery.Add("from CurrDb.CurrencyMst");
+            this.cboCurrencyId.SQLQuery.Add("order by CurrencyName");
+            this.cboCurrencyId.TabIndex = 6;
+            this.cboCurrencyId.ValueMember = "CurrencyId";
+            // 
+            // lblCurrency
+            // 
+            this.lblCurrency.AutoSize = true;
+            this.lblCurrency.BackColor = System.Drawing.Color.Transparent;
+            this.lblCurrency.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrency.Location = new System.Drawing.Point(19, 118);
+            this.lblCurrency.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblCurrency.Name = "lblCurrency";
+            this.lblCurrency.Size = new System.Drawing.Size(100, 20);
+            this.lblCurrency.TabIndex = 123;
+            this.lblCurrency.Text = "Currency :";
+            // 
+            // txtCurrencyAmt
+            // 
+            this.txtCurrencyAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
+            this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtCurrencyAmt.DisplayFormat = "N2";
+            this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCurrencyAmt.Location = new System.Drawing.Point(1093, 345);
+            this.txtCurrencyAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtCurrencyAmt.MaxLength = 9;
+            this.txtCurrencyAmt.Name = "txtCurrencyAmt";
+            this.txtCurrencyAmt.Size = new System.Drawing.Size(99, 29);
+            this.txtCurrencyAmt.TabIndex = 125;
+            this.txtCurrencyAmt.TabStop = false;
+            this.txtCurrencyAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCurrencyAmt.ToolTip = "";
+            // 
+            // lblCurrencyAmt
+            // 
+            this.lblCurrencyAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblCurrencyAmt.AutoSize = true;
+            this.lblCurrencyAmt.BackColor = System.Drawing.Color.Transparent;
+            this.lblCurrencyAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrencyAmt.Location = new System.Drawing.Point(993, 350);
+            this.lblCurrencyAmt.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblCurrencyAmt.Name = "lblCurrencyAmt";
+            this.lblCurrencyAmt.Size = new System.Drawing.Size(100, 20);
+            this.lblCurrencyAmt.TabIndex = 126;
+            this.lblCurrencyAmt.Text = "Curr.Amt :";
+            // 
+            // TextDiffAmt
+            // 
+            this.TextDiffAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.TextDiffAmt.BackColor = System.Drawing.Color.White;
+            this.TextDiffAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextDiffAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.TextDiffAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.TextDiffAmt.DisplayFormat = "N2";
+            this.TextDiffAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TextDiffAmt.Location = new System.Drawing.Point(873, 345);
+            this.TextDiffAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.TextDiffAmt.MaxLength = 9;
+            this.TextDiffAmt.Name = "TextDiffAmt";
+            this.TextDiffAmt.Size = new System.Drawing.Size(104, 29);
+            this.TextDiffAmt.TabIndex = 133;
+            this.TextDiffAmt.TabStop = false;
+            this.TextDiffAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.TextDiffAmt.ToolTip = "";
+            // 
+            // zalverioLabel8
+            // 
+            this.zalverioLabel8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel8.AutoSize = true;
+            this.zalverioLabel8.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel8.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel8.Location = new System.Drawing.Point(780, 350);
+            this.zalverioLabel8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel8.Name = "zalverioLabel8";
+            this.zalverioLabel8.Size = new System.Drawing.Size(88, 20);
+            this.zalverioLabel8.TabIndex = 134;
+            this.zalverioLabel8.Text = "Diff.Amt:";
+            // 
+            // cboReason
+            // 
+            this.cboReason.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboReason.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboReason.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboReason.BackColor = System.Drawing.Color.White;
+            this.cboReason.ColsToDisp = 1;
+            this.cboReason.Database = Liabrary.enumDatabase.Current;
+            this.cboReason.DisplayMember = "Reason";
+            this.cboReason.EntityName = "";
+            this.cboReason.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboReason.FormattingEnabled = true;
+            this.cboReason.Items.AddRange(new object[] {
+            "01-Sales Return",
+            "02-Post Sale Discount",
+            "03-Deficiency in services",
+            "04-Correction in Invoice",
+            "05-Change in POS",
+            "06-Finalization of Provisional assessment",
+            "07-Others"});
+            this.cboReason.Location = new System.Drawing.Point(109, 345);
+            this.cboReason.Margin = new System.Windows.Forms.Padding(4);
+            this.cboReason.Name = "cboReason";
+            this.cboReason.Size = new System.Drawing.Size(261, 30);
+            this.cboReason.TabIndex = 13;
+            this.cboReason.ValueMember = "Reason";
+            // 
+            // zalverioLabel15
+            // 
+            this.zalverioLabel15.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel15.AutoSize = true;
+            this.zalverioLabel15.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel15.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel15.Location = new System.Drawing.Point(33, 352);
+            this.zalverioLabel15.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel15.Name = "zalverioLabel15";
+            this.zalverioLabel15.Size = new System.Drawing.Size(71, 17);
+            this.zalverioLabel15.TabIndex = 136;
+            this.zalverioLabel15.Text = "Reason :";
+            // 
+            // txtDocNo
+            // 
+            this.txtDocNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtDocNo.BackColor = System.Drawing.Color.White;
+            this.txtDocNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtDocNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtDocNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtDocNo.DisplayFormat = "";
+            this.txtDocNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDocNo.Location = new System.Drawing.Point(1062, 77);
+            this.txtDocNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtDocNo.MaxLength = 20;
+            this.txtDocNo.Name = "txtDocNo";
+            this.txtDocNo.Size = new System.Drawing.Size(130, 29);
+            this.txtDocNo.TabIndex = 10;
+            this.txtDocNo.ToolTip = "";
+            // 
+            // zalverioLabel18
+            // 
+            this.zalverioLabel18.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel18.AutoSize = true;
+            this.zalverioLabel18.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel18.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel18.Location = new System.Drawing.Point(987, 84);
+            this.zalverioLabel18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel18.Name = "zalverioLabel18";
+            this.zalverioLabel18.Size = new System.Drawing.Size(65, 17);
+            this.zalverioLabel18.TabIndex = 137;
+            this.zalverioLabel18.Text = "DocNo :";
+            // 
+            // txteBillNo
+            // 
+            this.txteBillNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txteBillNo.BackColor = System.Drawing.Color.White;
+            this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txteBillNo.DisplayFormat = "";
+            this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txteBillNo.Location = new System.Drawing.Point(34, 588);
+            this.txteBillNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txteBillNo.MaxLength = 20;
+            this.txteBillNo.Name = "txteBillNo";
+            this.txteBillNo.Size = new System.Drawing.Size(115, 27);
+            this.txteBillNo.TabIndex = 18;
+            this.txteBillNo.ToolTip = "";
+            // 
+            // zalverioLabel33
+            // 
+            this.zalverioLabel33.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel33.AutoSize = true;
+            this.zalverioLabel33.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel33.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel33.Location = new System.Drawing.Point(35, 564);
+            this.zalverioLabel33.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel33.Name = "zalverioLabel33";
+            this.zalverioLabel33.Size = new System.Drawing.Size(74, 17);
+            this.zalverioLabel33.TabIndex = 200;
+            this.zalverioLabel33.Text = "eBill_No :";
+            // 
+            // zalverioLabel32
+            // 
+            this.zalverioLabel32.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel32.AutoSize = true;
+            this.zalverioLabel32.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel32.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel32.Location = new System.Drawing.Point(154, 565);
+            this.zalverioLabel32.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel32.Name = "zalverioLabel32";
+            this.zalverioLabel32.Size = new System.Drawing.Size(84, 17);
+            this.zalverioLabel32.TabIndex = 199;
+            this.zalverioLabel32.Text = "eBill.Date :";
+            // 
+            // txteBillDt
+            // 
+            this.txteBillDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txteBillDt.BackColor = System.Drawing.Color.White;
+            this.txteBillDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
+            this.txteBillDt.Enabled = false;
+            this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txteBillDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txteBillDt.Location = new System.Drawing.Point(157, 586);
+            this.txteBillDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txteBillDt.Mask = "00/00/0000";
+            this.txteBillDt.Name = "txteBillDt";
+            this.txteBillDt.Size = new System.Drawing.Size(116, 29);
+            this.txteBillDt.TabIndex = 19;
+            // 
+            // cboEntryFor
+            // 
+            this.cboEntryFor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboEntryFor.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboEntryFor.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboEntryFor.BackColor = System.Drawing.Color.White;
+            this.cboEntryFor.ColsToDisp = 1;
+            this.cboEntryFor.Database = Liabrary.enumDatabase.Current;
+            this.cboEntryFor.DisplayMember = "EntryFor";
+            this.cboEntryFor.EntityName = "";
+            this.cboEntryFor.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboEntryFor.FormattingEnabled = true;
+            this.cboEntryFor.Items.AddRange(new object[] {
+            "SALE",
+            "PURCHASE"});
+            this.cboEntryFor.Location = new System.Drawing.Point(595, 8);
+            this.cboEntryFor.Margin = new System.Windows.Forms.Padding(4);
+            this.cboEntryFor.Name = "cboEntryFor";
+            this.cboEntryFor.Size = new System.Drawing.Size(122, 30);
+            this.cboEntryFor.TabIndex = 8;
+            this.cboEntryFor.ValueMember = "EntryFor";
+            // 
+            // lblAgainst
+            // 
+            this.lblAgainst.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblAgainst.AutoSize = true;
+            this.lblAgainst.BackColor = System.Drawing.Color.Transparent;
+            this.lblAgainst.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAgainst.Location = new System.Drawing.Point(517, 16);
+            this.lblAgainst.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblAgainst.Name = "lblAgainst";
+            this.lblAgainst.Size = new System.Drawing.Size(72, 17);
+            this.lblAgainst.TabIndex = 202;
+            this.lblAgainst.Text = "Against :";
+            // 
+            // zalverioLabel11
+            // 
+            this.zalverioLabel11.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel11.AutoSize = true;
+            this.zalverioLabel11.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel11.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel11.Location = new System.Drawing.Point(784, 84);
+            this.zalverioLabel11.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel11.Name = "zalverioLabel11";
+            this.zalverioLabel11.Size = new System.Drawing.Size(75, 20);
+            this.zalverioLabel11.TabIndex = 204;
+            this.zalverioLabel11.Text = "&DocDt :";
+            // 
+            // txtDocDt
+            // 
+            this.txtDocDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtDocDt.BackColor = System.Drawing.Color.White;
+            this.txtDocDt.CurrentDateTime = true;
+            this.txtDocDt.DataType = Liabrary.enumDataType.Datetime;
+            this.txtDocDt.DisplayFormat = "dd/MM/yyyy";
+            this.txtDocDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDocDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtDocDt.Location = new System.Drawing.Point(864, 78);
+            this.txtDocDt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtDocDt.Mask = "00/00/0000";
+            this.txtDocDt.Mendatory = true;
+            this.txtDocDt.Name = "txtDocDt";
+            this.txtDocDt.Size = new System.Drawing.Size(124, 29);
+            this.txtDocDt.TabIndex = 9;
+            // 
+            // txtPaybleAmt
+            // 
+            this.txtPaybleAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtPaybleAmt.BackColor = System.Drawing.Color.White;
+            this.txtPaybleAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtPaybleAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtPaybleAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtPaybleAmt.DisplayFormat = "N2";
+            this.txtPaybleAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPaybleAmt.Location = new System.Drawing.Point(1063, 591);
+            this.txtPaybleAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtPaybleAmt.MaxLength = 6;
+            this.txtPaybleAmt.Name = "txtPaybleAmt";
+            this.txtPaybleAmt.Size = new System.Drawing.Size(133, 29);
+            this.txtPaybleAmt.TabIndex = 212;
+            this.txtPaybleAmt.TabStop = false;
+            this.txtPaybleAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtPaybleAmt.ToolTip = "";
+            // 
+            // zalverioLabel37
+            // 
+            this.zalverioLabel37.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel37.AutoSize = true;
+            this.zalverioLabel37.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel37.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel37.Location = new System.Drawing.Point(931, 595);
+            this.zalverioLabel37.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel37.Name = "zalverioLabel37";
+            this.zalverioLabel37.Size = new System.Drawing.Size(137, 20);
+            this.zalverioLabel37.TabIndex = 211;
+            this.zalverioLabel37.Text = "Payable Amt. :";
+            // 
+            // zalverioLabel25
+            // 
+            this.zalverioLabel25.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel25.AutoSize = true;
+            this.zalverioLabel25.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel25.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel25.Location = new System.Drawing.Point(344, 591);
+            this.zalverioLabel25.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel25.Name = "zalverioLabel25";
+            this.zalverioLabel25.Size = new System.Drawing.Size(56, 20);
+            this.zalverioLabel25.TabIndex = 210;
+            this.zalverioLabel25.Text = "(Y/N)";
+            // 
+            // txtTdsOnNetAmt
+            // 
+            this.txtTdsOnNetAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
+            this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Varchar;
+            this.txtTdsOnNetAmt.DisplayFormat = "";
+            this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTdsOnNetAmt.Location = new System.Drawing.Point(300, 589);
+            this.txtTdsOnNetAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTdsOnNetAmt.MaxLength = 1;
+            this.txtTdsOnNetAmt.Name = "txtTdsOnNetAmt";
+            this.txtTdsOnNetAmt.Size = new System.Drawing.Size(36, 29);
+            this.txtTdsOnNetAmt.TabIndex = 26;
+            this.txtTdsOnNetAmt.ToolTip = "";
+            // 
+            // zalverioLabel26
+            // 
+            this.zalverioLabel26.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel26.AutoSize = true;
+            this.zalverioLabel26.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel26.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel26.Location = new System.Drawing.Point(293, 565);
+            this.zalverioLabel26.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel26.Name = "zalverioLabel26";
+            this.zalverioLabel26.Size = new System.Drawing.Size(148, 20);
+            this.zalverioLabel26.TabIndex = 209;
+            this.zalverioLabel26.Text = "TDSOnNetAmt :";
+            // 
+            // txtTDSAmt
+            // 
+            this.txtTDSAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTDSAmt.BackColor = System.Drawing.Color.White;
+            this.txtTDSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDSAmt.DisplayFormat = "N2";
+            this.txtTDSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTDSAmt.Location = new System.Drawing.Point(819, 591);
+            this.txtTDSAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTDSAmt.MaxLength = 6;
+            this.txtTDSAmt.Name = "txtTDSAmt";
+            this.txtTDSAmt.Size = new System.Drawing.Size(107, 29);
+            this.txtTDSAmt.TabIndex = 29;
+            this.txtTDSAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTDSAmt.ToolTip = "";
+            this.txtTDSAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTDSAmt_KeyDown);
+            // 
+            // txtTDSPer
+            // 
+            this.txtTDSPer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTDSPer.BackColor = System.Drawing.Color.White;
+            this.txtTDSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTDSPer.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTDSPer.DisplayFormat = "N2";
+            this.txtTDSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTDSPer.Location = new System.Drawing.Point(760, 591);
+            this.txtTDSPer.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTDSPer.MaxLength = 6;
+            this.txtTDSPer.Name = "txtTDSPer";
+            this.txtTDSPer.Size = new System.Drawing.Size(55, 29);
+            this.txtTDSPer.TabIndex = 28;
+            this.txtTDSPer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTDSPer.ToolTip = "";
+            this.txtTDSPer.Validated += new System.EventHandler(this.txtTDSPer_Validated);
+            // 
+            // zalverioLabel35
+            // 
+            this.zalverioLabel35.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel35.AutoSize = true;
+            this.zalverioLabel35.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel35.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel35.Location = new System.Drawing.Point(670, 598);
+            this.zalverioLabel35.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel35.Name = "zalverioLabel35";
+            this.zalverioLabel35.Size = new System.Drawing.Size(82, 20);
+            this.zalverioLabel35.TabIndex = 208;
+            this.zalverioLabel35.Text = "TDS % :";
+            // 
+            // txtSaleSerial
+            // 
+            this.txtSaleSerial.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtSaleSerial.BackColor = System.Drawing.Color.White;
+            this.txtSaleSerial.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSaleSerial.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSaleSerial.DataType = Liabrary.enumDataType.Varchar;
+            this.txtSaleSerial.DisplayFormat = "";
+            this.txtSaleSerial.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSaleSerial.Location = new System.Drawing.Point(226, 528);
+            this.txtSaleSerial.Margin = new System.Windows.Forms.Padding(4);
+            this.txtSaleSerial.MaxLength = 15;
+            this.txtSaleSerial.Name = "txtSaleSerial";
+            this.txtSaleSerial.Size = new System.Drawing.Size(192, 29);
+            this.txtSaleSerial.TabIndex = 17;
+            this.txtSaleSerial.ToolTip = "";
+            // 
+            // zalverioLabel12
+            // 
+            this.zalverioLabel12.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.zalverioLabel12.AutoSize = true;
+            this.zalverioLabel12.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel12.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel12.Location = new System.Drawing.Point(154, 537);
+            this.zalverioLabel12.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel12.Name = "zalverioLabel12";
+            this.zalverioLabel12.Size = new System.Drawing.Size(66, 17);
+            this.zalverioLabel12.TabIndex = 214;
+            this.zalverioLabel12.Text = "ReffNo :";
+            // 
+            // txtSerialChr
+            // 
+            this.txtSerialChr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSerialChr.BackColor = System.Drawing.Color.White;
+            this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Varchar;
+            this.txtSerialChr.DisplayFormat = "";
+            this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSerialChr.Location = new System.Drawing.Point(996, 3);
+            this.txtSerialChr.Margin = new System.Windows.Forms.Padding(4);
+            this.txtSerialChr.MaxLength = 2;
+            this.txtSerialChr.Name = "txtSerialChr";
+            this.txtSerialChr.Size = new System.Drawing.Size(58, 29);
+            this.txtSerialChr.TabIndex = 0;
+            this.txtSerialChr.ToolTip = "";
+            // 
+            // txtTCSAmt
+            // 
+            this.txtTCSAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTCSAmt.BackColor = System.Drawing.Color.White;
+            this.txtTCSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTCSAmt.DisplayFormat = "N2";
+            this.txtTCSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTCSAmt.Location = new System.Drawing.Point(819, 557);
+            this.txtTCSAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTCSAmt.MaxLength = 6;
+            this.txtTCSAmt.Name = "txtTCSAmt";
+            this.txtTCSAmt.Size = new System.Drawing.Size(134, 29);
+            this.txtTCSAmt.TabIndex = 24;
+            this.txtTCSAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTCSAmt.ToolTip = "";
+            this.txtTCSAmt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtTCSAmt_KeyDown);
+            // 
+            // txtTCSPer
+            // 
+            this.txtTCSPer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTCSPer.BackColor = System.Drawing.Color.White;
+            this.txtTCSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTCSPer.DataType = Liabrary.enumDataType.Numeric;
+            this.txtTCSPer.DisplayFormat = "N3";
+            this.txtTCSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTCSPer.Location = new System.Drawing.Point(743, 557);
+            this.txtTCSPer.Margin = new System.Windows.Forms.Padding(4);
+            this.txtTCSPer.MaxLength = 6;
+            this.txtTCSPer.Name = "txtTCSPer";
+            this.txtTCSPer.Size = new System.Drawing.Size(72, 29);
+            this.txtTCSPer.TabIndex = 23;
+            this.txtTCSPer.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTCSPer.ToolTip = "";
+            this.txtTCSPer.Validated += new System.EventHandler(this.txtTCSPer_Validated);
+            // 
+            // zalverioLabel48
+            // 
+            this.zalverioLabel48.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel48.AutoSize = true;
+            this.zalverioLabel48.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel48.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel48.Location = new System.Drawing.Point(692, 562);
+            this.zalverioLabel48.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel48.Name = "zalverioLabel48";
+            this.zalverioLabel48.Size = new System.Drawing.Size(51, 20);
+            this.zalverioLabel48.TabIndex = 242;
+            this.zalverioLabel48.Text = "TCS:";
+            // 
+            // zalverioLabel47
+            // 
+            this.zalverioLabel47.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.zalverioLabel47.AutoSize = true;
+            this.zalverioLabel47.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel47.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel47.Location = new System.Drawing.Point(977, 561);
+            this.zalverioLabel47.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel47.Name = "zalverioLabel47";
+            this.zalverioLabel47.Size = new System.Drawing.Size(79, 17);
+            this.zalverioLabel47.TabIndex = 246;
+            this.zalverioLabel47.Text = "Final Amt:";
+            // 
+            // txtFinalAmt
+            // 
+            this.txtFinalAmt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtFinalAmt.BackColor = System.Drawing.Color.White;
+            this.txtFinalAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtFinalAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtFinalAmt.DataType = Liabrary.enumDataType.Numeric;
+            this.txtFinalAmt.DisplayFormat = "N2";
+            this.txtFinalAmt.Enabled = false;
+            this.txtFinalAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtFinalAmt.Location = new System.Drawing.Point(1062, 553);
+            this.txtFinalAmt.Margin = new System.Windows.Forms.Padding(4);
+            this.txtFinalAmt.MaxLength = 6;
+            this.txtFinalAmt.Name = "txtFinalAmt";
+            this.txtFinalAmt.Size = new System.Drawing.Size(133, 29);
+            this.txtFinalAmt.TabIndex = 25;
+            this.txtFinalAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtFinalAmt.ToolTip = "";
+            // 
+            // cboCostProId
+            // 
+            this.cboCostProId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboCostProId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboCostProId.BackColor = System.Drawing.Color.White;
+            this.cboCostProId.ColsToDisp = 1;
+            this.cboCostProId.Database = Liabrary.enumDatabase.Current;
+            this.cboCostProId.DisplayMember = "CostProName";
+            this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.cboCostProId.EntityName = "CostProMst";
+            this.cboCostProId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboCostProId.FormattingEnabled = true;
+            this.cboCostProId.FormName_WithDll = "Liabrary.frmCostProMst";
+            this.cboCostProId.Location = new System.Drawing.Point(460, 591);
+            this.cboCostProId.Margin = new System.Windows.Forms.Padding(4);
+            this.cboCostProId.Name = "cboCostProId";
+            this.cboCostProId.Size = new System.Drawing.Size(205, 30);
+            this.cboCostProId.SQLQuery.Add("select CostProMst.CostProName,CostProMst.CostProId ");
+            this.cboCostProId.SQLQuery.Add("from CurrDb.CostProMst");
+            this.cboCostProId.SQLQuery.Add("order by CostProMst.CostProId");
+            this.cboCostProId.TabIndex = 27;
+            this.cboCostProId.Tag = "";
+            this.cboCostProId.ValueMember = "CostProId";
+            // 
+            // lblProject
+            // 
+            this.lblProject.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblProject.AutoSize = true;
+            this.lblProject.BackColor = System.Drawing.Color.Transparent;
+            this.lblProject.Font = new System.Drawing.Font("Verdana", 9.25F);
+            this.lblProject.Location = new System.Drawing.Point(464, 568);
+            this.lblProject.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblProject.Name = "lblProject";
+            this.lblProject.Size = new System.Drawing.Size(84, 18);
+            this.lblProject.TabIndex = 248;
+            this.lblProject.Text = "Project  :";
+            // 
+            // frmSaleRtnMst
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1209, 659);
+            this.Controls.Add(this.cboCostProId);
+            this.Controls.Add(this.lblProject);
+            this.Controls.Add(this.zalverioLabel47);
+            this.Controls.Add(this.txtFinalAmt);
+            this.Controls.Add(this.txtTCSAmt);
+            this.Controls.Add(this.txtTCSPer);
+            this.Controls.Add(this.zalverioLabel48);
+            this.Controls.Add(this.txtSerialChr);
+            this.Controls.Add(this.txtSaleSerial);
+            this.Controls.Add(this.zalverioLabel12);
+            this.Controls.Add(this.txtPaybleAmt);
+            this.Controls.Add(this.zalverioLabel37);
+            this.Controls.Add(this.zalverioLabel25);
+            this.Controls.Add(this.txtTdsOnNetAmt);
+            this.Controls.Add(this.zalverioLabel26);
+            this.Controls.Add(this.txtTDSAmt);
+            this.Controls.Add(this.txtTDSPer);
+            this.Controls.Add(this.zalverioLabel35);
+            this.Controls.Add(this.zalverioLabel11);
+            this.Controls.Add(this.txtDocDt);
+            this.Controls.Add(this.cboEntryFor);
+            this.Controls.Add(this.lblAgainst);
+            this.Controls.Add(this.txteBillNo);
+            this.Controls.Add(this.zalverioLabel33);
+            this.Controls.Add(this.zalverioLabel32);
+            this.Controls.Add(this.txteBillDt);
+            this.Controls.Add(this.txtDocNo);
+            this.Controls.Add(this.zalverioLabel18);
+            this.Controls.Add(this.cboReason);
+            this.Controls.Add(this.zalverioLabel15);
+            this.Controls.Add(this.TextDiffAmt);
+            this.Controls.Add(this.zalverioLabel8);
+            this.Controls.Add(this.txtCurrencyAmt);
+            this.Controls.Add(this.lblCurrencyAmt);
+            this.Controls.Add(this.txtCurrencyRate);
+            this.Controls.Add(this.lblCurrencyRate);
+            this.Controls.Add(this.cboCurrencyId);
+            this.Controls.Add(this.lblCurrency);
+            this.Controls.Add(this.zalverioLabel40);
+            this.Controls.Add(this.TextCurBal);
+            this.Controls.Add(this.cboTransportId);
+            this.Controls.Add(this.btnAdjust);
+            this.Controls.Add(this.grdAdjBill);
+            this.Controls.Add(this.zalverioLabel6);
+            this.Controls.Add(this.txtLrDt);
+            this.Controls.Add(this.txtSerialNo);
+            this.Controls.Add(this.zalverioLabel5);
+            this.Controls.Add(this.TextAddress);
+            this.Controls.Add(this.txtLrNo);
+            this.Controls.Add(this.zalverioLabel10);
+            this.Controls.Add(this.zalverioLabel17);
+            this.Controls.Add(this.txtNetAmt);
+            this.Controls.Add(this.zalverioLabel16);
+            this.Controls.Add(this.txtTGAmt);
+            this.Controls.Add(this.cboBookId);
+            this.Controls.Add(this.cboFromOrdChl);
+            this.Controls.Add(this.zalverioLabel9);
+            this.Controls.Add(this.zalverioLabel7);
+            this.Controls.Add(this.txtSerialDt);
+            this.Controls.Add(this.cboAgentId);
+            this.Controls.Add(this.zalverioLabel4);
+            this.Controls.Add(this.grdPurc);
+            this.Controls.Add(this.txtRemarks);
+            this.Controls.Add(this.zalverioLabel3);
+            this.Controls.Add(this.cboAccId);
+            this.Controls.Add(this.zalverioLabel2);
+            this.Controls.Add(this.zalverioLabel1);
+            this.EntityName = "SaleRtnMst";
+            this.Margin = new System.Windows.Forms.Padding(6, 5, 6, 5);
+            this.MinimumSize = new System.Drawing.Size(881, 204);
+            this.Name = "frmSaleRtnMst";
+            this.Text = "Sales Return Module";
+            this.ViewBoxWidth = 400;
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRtnMst_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRtnMst_DeleteAfter_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
+            this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRtnMst_Detail_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSaleRtnMst_KeyDown);
+            this.Controls.SetChildIndex(this.zalverioLabel1, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel2, 0);
+            this.Controls.SetChildIndex(this.cboAccId, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel3, 0);
+            this.Controls.SetChildIndex(this.txtRemarks, 0);
+            this.Controls.SetChildIndex(this.grdPurc, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel4, 0);
+            this.Controls.SetChildIndex(this.cboAgentId, 0);
+            this.Controls.SetChildIndex(this.txtSerialDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel7, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel9, 0);
+            this.Controls.SetChildIndex(this.cboFromOrdChl, 0);
+            this.Controls.SetChildIndex(this.cboBookId, 0);
+            this.Controls.SetChildIndex(this.txtTGAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel16, 0);
+            this.Controls.SetChildIndex(this.txtNetAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel17, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel10, 0);
+            this.Controls.SetChildIndex(this.txtLrNo, 0);
+            this.Controls.SetChildIndex(this.TextAddress, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel5, 0);
+            this.Controls.SetChildIndex(this.txtSerialNo, 0);
+            this.Controls.SetChildIndex(this.txtLrDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel6, 0);
+            this.Controls.SetChildIndex(this.grdAdjBill, 0);
+            this.Controls.SetChildIndex(this.btnAdjust, 0);
+            this.Controls.SetChildIndex(this.cboTransportId, 0);
+            this.Controls.SetChildIndex(this.TextCurBal, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel40, 0);
+            this.Controls.SetChildIndex(this.lblCurrency, 0);
+            this.Controls.SetChildIndex(this.cboCurrencyId, 0);
+            this.Controls.SetChildIndex(this.lblCurrencyRate, 0);
+            this.Controls.SetChildIndex(this.txtCurrencyRate, 0);
+            this.Controls.SetChildIndex(this.lblCurrencyAmt, 0);
+            this.Controls.SetChildIndex(this.txtCurrencyAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel8, 0);
+            this.Controls.SetChildIndex(this.TextDiffAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel15, 0);
+            this.Controls.SetChildIndex(this.cboReason, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel18, 0);
+            this.Controls.SetChildIndex(this.txtDocNo, 0);
+            this.Controls.SetChildIndex(this.txteBillDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel32, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel33, 0);
+            this.Controls.SetChildIndex(this.txteBillNo, 0);
+            this.Controls.SetChildIndex(this.lblAgainst, 0);
+            this.Controls.SetChildIndex(this.cboEntryFor, 0);
+            this.Controls.SetChildIndex(this.txtDocDt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel11, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel35, 0);
+            this.Controls.SetChildIndex(this.txtTDSPer, 0);
+            this.Controls.SetChildIndex(this.txtTDSAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel26, 0);
+            this.Controls.SetChildIndex(this.txtTdsOnNetAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel25, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel37, 0);
+            this.Controls.SetChildIndex(this.txtPaybleAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel12, 0);
+            this.Controls.SetChildIndex(this.txtSaleSerial, 0);
+            this.Controls.SetChildIndex(this.txtSerialChr, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel48, 0);
+            this.Controls.SetChildIndex(this.txtTCSPer, 0);
+            this.Controls.SetChildIndex(this.txtTCSAmt, 0);
+            this.Controls.SetChildIndex(this.txtFinalAmt, 0);
+            this.Controls.SetChildIndex(this.zalverioLabel47, 0);
+            this.Controls.SetChildIndex(this.lblProject, 0);
+            this.Controls.SetChildIndex(this.cboCostProId, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdPurc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupingSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdAdjBill)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion
+    }
+}
