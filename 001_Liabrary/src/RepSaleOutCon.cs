@@ -480,17 +480,17 @@ namespace Liabrary
                 if (chkOpening.Checked)
                 {
                     BillFilter = BillFilter + " And ( isnull(AdjBillMst.Code,'') = 'OPEN' or convert(date,AdjBillMst.Date,106) between " +
-                    FDate.ToString().v2c(SQLDataType.D) + " And " + TDate.ToString().v2c(SQLDataType.D) + ")";
+                    FDate.ToString().v2c("D") + " And " + TDate.ToString().v2c("D") + ")";
                 }
                 else
                 {
                     BillFilter = BillFilter + " And ( convert(date,AdjBillMst.Date,106) between " +
-                    FDate.ToString().v2c(SQLDataType.D) + " And " + TDate.ToString().v2c(SQLDataType.D) + ")";
+                    FDate.ToString().v2c("D") + " And " + TDate.ToString().v2c("D") + ")";
                 }
                 BankFilter = BankFilter + " And ( convert(date,BankMst.Date,106) between " +
-                FDate.ToString().v2c(SQLDataType.D) + " And " + TDate.ToString().v2c(SQLDataType.D) + ")";
+                FDate.ToString().v2c("D") + " And " + TDate.ToString().v2c("D") + ")";
                 RtnFilter = RtnFilter + " And ( convert(date,SaleRtnMst.SerialDt,106) between " +
-                FDate.ToString().v2c(SQLDataType.D) + " And " + TDate.ToString().v2c(SQLDataType.D) + ")";
+                FDate.ToString().v2c("D") + " And " + TDate.ToString().v2c("D") + ")";
             }
             // Only rows ticked in the company list (ColChk = 1) are read.
             List<string[]> companyList = new List<string[]>();
@@ -638,10 +638,10 @@ namespace Liabrary
                                 " isnull(AdjBillMst.Amount,0)  - round( isnull(AsOnBankDet.AsOnRecAmt,0),2)  - Round( isnull(AdjBillMst.PrevRecAmt,0) ,2)  - Round( isnull(AdjBillMst.PrevTotLess,0) ,2) - " +
                                 " Round( isnull(AdjBillMst.PrevReturnAmt,0) + isnull(AdjBillMst.ReturnAmt,0),2)  + Round( isnull(AdjBillMst.PrevTotAdd,0)  ,2) as BalAmt, isnull(AdjBillMst.Status,'') Status," +
                                 " isnull(AdjBillMst.AdjBillId,0) AdjBillId,isnull(SaleMst.TaxType,'') TaxType, isnull(SaleMst.DueDays,0) DueDays, SaleMst.DueDate,isnull(SaleMst.LrNo,'') LrNo, isnull(SaleMst.Remarks,'') Remarks, " +
-                                " isnull(CostProMst.CostProName,'') ProjectName, datediff(d,SaleMst.InvDt,convert(date," + AsonDate.ToString().v2c(SQLDataType.D) + ") ) as Days, " +
-                                " Round(datediff(d,SaleMst.InvDt,convert(date," + AsonDate.ToString().v2c(SQLDataType.D) + ") ) - isnull(SaleMst.DueDays,0),0) DiffDays, " +
-                                " isnull(AccMst.Interest,0) as IntPerc,0 as IntAmt,0 as OsWithIntAmt,isnull(AccMst.DueDays,0) MstDueDays,isnull(AccMst.DrLimit,0) DrLimit," + CompCode.Tostring().v2c(SQLDataType.C) +
-                                " as CompCode ," + CompName.Tostring().v2c(SQLDataType.C) + " As CompName," + SqlConnstr.Tostring().v2c(SQLDataType.C) +
+                                " isnull(CostProMst.CostProName,'') ProjectName, datediff(d,SaleMst.InvDt,convert(date," + AsonDate.ToString().v2c("D") + ") ) as Days, " +
+                                " Round(datediff(d,SaleMst.InvDt,convert(date," + AsonDate.ToString().v2c("D") + ") ) - isnull(SaleMst.DueDays,0),0) DiffDays, " +
+                                " isnull(AccMst.Interest,0) as IntPerc,0 as IntAmt,0 as OsWithIntAmt,isnull(AccMst.DueDays,0) MstDueDays,isnull(AccMst.DrLimit,0) DrLimit," + CompCode.Tostring().v2c("C") +
+                                " as CompCode ," + CompName.Tostring().v2c("C") + " As CompName," + SqlConnstr.Tostring().v2c("C") +
                                 " As DbName, right('00' + convert(nvarchar,case when Month(AdjBillMst.Date) > 3 then (Month(AdjBillMst.Date) - 3) else (Month(AdjBillMst.Date) + 9) end ),2) + '-' + " +
                                 " DateName(month,AdjBillMst.Date) as MonthName, isnull(AdjBillMst.Entry,'') Entry,isnull(AdjBillMst.Code,'') Code,isnull(AdjBillMst.FormName,'') FormName,isnull(AdjBillMst.RecordId,0) RecordId, " +
                                 " 'A_No_DRCT' as DrctEntry,AccMst.AccId,SaleMst.AgentId,isnull(SaleMst.InvNo,0) OrdInvNo,isnull(SaleMst.InvChr,'') OrdInvChr" +
@@ -650,7 +650,7 @@ namespace Liabrary
                                 " isnull(sum(BankDet.AdjAmt),0) AdjAmt " +
                                 " from " + SqlConnstr + ".dbo.BankDet " +
                                 " left join " + SqlConnstr + ".dbo.BankMst on BankMst.BankId = BankDet.BankId " +
-                                " where convert(date,BankMst.Date,106) <= " + AsonDate.ToString().v2c(SQLDataType.D) +
+                                " where convert(date,BankMst.Date,106) <= " + AsonDate.ToString().v2c("D") +
                                 " Group by isnull(BankDet.AdjBillId,0)) " +
                                 " as BankDet " +
                                 " on BankDet.AdjBillId = AdjBillMst.AdjBillId " +
@@ -660,7 +660,7 @@ namespace Liabrary
                                 " AsOnRecAmt " +
                                 " from " + SqlConnstr + ".dbo.BankDet " +
                                 " left join " + SqlConnstr + ".dbo.BankMst on BankMst.BankId = BankDet.BankId " +
-                                " where convert(date,BankMst.Date,106) <= " + AsonDate.ToString().v2c(SQLDataType.D) +
+                                " where convert(date,BankMst.Date,106) <= " + AsonDate.ToString().v2c("D") +
                                 " group by isnull(BankDet.AdjBillId,0) ) " +
                                 " as AsOnBankDet on AsOnBankDet.AdjBillId = AdjBillMst.AdjBillId " +
                                 " left join " + SqlConnstr + ".dbo.ItemMst on ItemMst.ItemId = AdjBillMst.ItemId " +
@@ -701,8 +701,8 @@ namespace Liabrary
                                                 " isnull(CityMst.CityName,'') CityName,isnull(AccMst.CategoryType,'') CategoryType, " +
                                                 " isnull(AccMst.MobNo,'') Mobile, '' ItemName,'' SubName,0.00 Pcs,0.00 Qty,0.00 Mtr,0.00 Wt,0.00 Cheese, " +
                                                 @" Round( isnull(sum(case when isnull(BankMst.Mode,'') In ('BVP','CVP','RRTN') then -1 else 1 end * (BankMst.Amount - (isnull(SumBankDet.AdjAmt,0) + isnull(SumBankDet.TotAdd,0)) )),0),2) as RecAmt, 0 as BalAmt," +
-                                                " ROW_NUMBER() OVER(ORDER BY BankMst.Date DESC) AS  AdjBillId, 0 DueDays," + CompCode.Tostring().v2c(SQLDataType.C) +
-                                                " as CompCode ," + CompName.Tostring().v2c(SQLDataType.C) + " As CompName," + SqlConnstr.Tostring().v2c(SQLDataType.C) +
+                                                " ROW_NUMBER() OVER(ORDER BY BankMst.Date DESC) AS  AdjBillId, 0 DueDays," + CompCode.Tostring().v2c("C") +
+                                                " as CompCode ," + CompName.Tostring().v2c("C") + " As CompName," + SqlConnstr.Tostring().v2c("C") +
                                                 " As DbName, convert(nvarchar,case when Month(BankMst.Date) > 3 then RIGHT(CONCAT('0',(Month(BankMst.Date) - 3)),2) else " +
                                                 @" RIGHT(CONCAT('0',(Month(BankMst.Date) + 9)),2) end ) + '-' + DateName(month,BankMst.Date) as MonthName, " +
                                                 " isnull(BankMst.Entry,'') Entry,isnull(BankMst.Mode,'') Code,'Liabrary.frmBankEntry' FormName,0 RecordId," +
@@ -737,7 +737,7 @@ namespace Liabrary
                                                 " isnull(CityMst.CityName,'') CityName,isnull(AccMst.CategoryType,'') CategoryType, " +
                                                 " isnull(AccMst.MobNo,'') Mobile, '' ItemName,'' SubName,0.00 Pcs,0.00 Qty,0.00 Mtr,0.00 Wt,0.00 Cheese, " +
                                                 "" + @" Round( isnull(SaleRtnMst.PaybleAmt,0),2) as RecAmt, 0 as BalAmt, ROW_NUMBER() OVER(ORDER BY SaleRtnMst.SaleRtnId DESC) AS " +
-                                                " AdjBillId, isnull(SaleRtnMst.DueDays,0) DueDays," + CompCode.Tostring().v2c(SQLDataType.C) + @" as CompCode ," + CompName.Tostring().v2c(SQLDataType.C) + @" As CompName," + SqlConnstr.Tostring().v2c(SQLDataType.C) + @" As DbName, convert(nvarchar,case when " +
+                                                " AdjBillId, isnull(SaleRtnMst.DueDays,0) DueDays," + CompCode.Tostring().v2c("C") + @" as CompCode ," + CompName.Tostring().v2c("C") + @" As CompName," + SqlConnstr.Tostring().v2c("C") + @" As DbName, convert(nvarchar,case when " +
                                                 @" Month(SaleRtnMst.SerialDt) > 3 then RIGHT(CONCAT('0', (Month(SaleRtnMst.SerialDt) - 3)), 2) else RIGHT(CONCAT('0', (Month(SaleRtnMst.SerialDt) + 9)), 2) end ) + '-' + DateName(month, " +
                                                 @" SaleRtnMst.SerialDt) as MonthName,  isnull(SaleRtnMst.Entry,'') Entry,isnull(SaleRtnMst.Code,'') Code,'Transaction.frmSaleRtnMst' FormName,isnull(SaleRtnMst.SaleRtnId,0) RecordId,  " +
                                                 @" 'DRCT' as DrctEntry,AccMst.AccId,AgentMst.AgentId,99999999 as OrdInvNo,'' OrdInvChr From " + SqlConnstr + ".dbo.SaleRtnMst " + 
@@ -1065,8 +1065,8 @@ namespace Liabrary
                             sumRow.Cells["AccName"].Value = dataRow["CompName"].ToString().Trim();
                             // Company names are quoted through v2c so names with quotes still form
                             // a valid filter expression.
-                            double billAmt = Extension.ToDouble(Table.Compute("sum(BillAmt)", "CompName = " + compName.v2c(SQLDataType.C)));
-                            double recAmt = Extension.ToDouble(Table.Compute("sum(RecAmt)", "CompName = " + compName.v2c(SQLDataType.C)));
+                            double billAmt = Extension.ToDouble(Table.Compute("sum(BillAmt)", "CompName = " + compName.v2c("C")));
+                            double recAmt = Extension.ToDouble(Table.Compute("sum(RecAmt)", "CompName = " + compName.v2c("C")));
                             sumRow.Cells["BillAmt"].Value = billAmt;
                             sumRow.Cells["RecAmt"].Value = recAmt;
                         }
@@ -1087,7 +1087,7 @@ namespace Liabrary
                         // ExRCMCNo. That value is the key matched as entryemail on the web side.
                         string cSql = " Select isnull(ExRCMCNo,'') ExRCMCNo,isnull(DbName,'') DbName,isnull(CompName,'') CompName  " +
                             "from " + GlobalVars.gComDatabase + ".dbo.CompMst " +
-                            " where isnull(Dbname,'') = " + GlobalVars.gCurDatabase.v2c(SQLDataType.C) + " and " +
+                            " where isnull(Dbname,'') = " + GlobalVars.gCurDatabase.v2c("C") + " and " +
                             " isnull(EXRCMCNo,'') <> '' ";
                         BaseClass.FillTable(dataTable, cSql);
                         if (dataTable.Rows.Count > 0)
@@ -1161,10 +1161,10 @@ namespace Liabrary
                                             double exRunBalAmt = Extension.ToDouble(dRowView["RunBalAmt"]);
                                             double exBalAmt = Extension.ToDouble(dRowView["BalAmt"]);
                                             double exDays = Extension.ToDouble(dRowView["Days"]);
-                                            cSqlFinal = cSqlFinal + "(" + EntryId.ToString() + "," + entryEmail.v2c(SQLDataType.C) + "," + CompId.ToString() + "," + exBookName.v2c(SQLDataType.C) + "," +
-                                                exAccId.ToString() + "," + exAgentId.ToString() + "," + exCompyName.v2c(SQLDataType.C) + "," + exAgentName.v2c(SQLDataType.C) + "," + exInvNoChr.v2c(SQLDataType.C) + "," +
-                                                exInvDate.ToString().v2c(SQLDataType.D) + "," + exAccName.v2c(SQLDataType.C) + "," + exCityName.v2c(SQLDataType.C) + "," + exAreaName.v2c(SQLDataType.C) + "," +
-                                                exCompCode.v2c(SQLDataType.C) + "," + exMobile.v2c(SQLDataType.C) + "," + exPrevRecAmt.ToString() + "," + exReturnAmt.ToString() + "," + exRecAmt.ToString() + "," +
+                                            cSqlFinal = cSqlFinal + "(" + EntryId.ToString() + "," + entryEmail.v2c("C") + "," + CompId.ToString() + "," + exBookName.v2c("C") + "," +
+                                                exAccId.ToString() + "," + exAgentId.ToString() + "," + exCompyName.v2c("C") + "," + exAgentName.v2c("C") + "," + exInvNoChr.v2c("C") + "," +
+                                                exInvDate.ToString().v2c("D") + "," + exAccName.v2c("C") + "," + exCityName.v2c("C") + "," + exAreaName.v2c("C") + "," +
+                                                exCompCode.v2c("C") + "," + exMobile.v2c("C") + "," + exPrevRecAmt.ToString() + "," + exReturnAmt.ToString() + "," + exRecAmt.ToString() + "," +
                                                 exBillAmt.ToString() + "," + exRunBalAmt.ToString() + "," + exBalAmt.ToString() + "," + exDays.ToString() + "),";
                                         }                                       
                                         // Drops the trailing comma left by the last value group.
@@ -1191,7 +1191,7 @@ namespace Liabrary
                                             {
                                                 string insertQry1 = " Insert into entryupdatemst " +
                                                     " (entryemail,reportname,entrydate) Values" +
-                                                    "(" + entryEmail.v2c(SQLDataType.C) + "," + reportName.v2c(SQLDataType.C) + ",'" + date_.ToString(format_) + "' )";
+                                                    "(" + entryEmail.v2c("C") + "," + reportName.v2c("C") + ",'" + date_.ToString(format_) + "' )";
                                                 ExecutePHPSwift(insertQry1);
                                             }
                                         }

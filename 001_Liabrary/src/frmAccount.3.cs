@@ -32,7 +32,7 @@ namespace Liabrary
                 return;
             // The lookup runs only when the user left this box after typing in it, a record is
             // current, the form is not in view mode, and the value is neither blank nor "URP".
-            if (this.txtNewGstNo.Focused && this.bindingSource.Current != null && this.nAddEditMode != Enum_Liabrary.AddEditMode.VIEW && this.txtNewGstNo.Text.Tostring().Trim() != "" && this.txtNewGstNo.Text.Tostring().Trim() != "URP")
+            if (this.txtNewGstNo.Focused && this.bindingSource.Current != null && this.nAddEditMode != (int)AddEditMode.View && this.txtNewGstNo.Text.Tostring().Trim() != "" && this.txtNewGstNo.Text.Tostring().Trim() != "URP")
             {
                 string str = "";
                 if (OnlineFunc.CheckForInternetConnection())
@@ -137,7 +137,7 @@ namespace Liabrary
                 return;
             // A blank PAN is accepted. Only a non-blank value of the wrong length triggers the
             // warning.
-            if (this.txtPAN.Focused && this.bindingSource.Current != null && this.nAddEditMode != Enum_Liabrary.AddEditMode.VIEW && (this.txtPAN.Text.Tostring().Trim() != "" && this.txtPAN.Text.Tostring().Trim().Length != 10))
+            if (this.txtPAN.Focused && this.bindingSource.Current != null && this.nAddEditMode != (int)AddEditMode.View && (this.txtPAN.Text.Tostring().Trim() != "" && this.txtPAN.Text.Tostring().Trim().Length != 10))
                 MessageBox.Show("PAN must be of 10 characters", "Alert Message!");
         }
 
@@ -147,7 +147,7 @@ namespace Liabrary
                 return;
             // A blank number is accepted. Only a non-blank value that is not 12 characters
             // triggers the warning.
-            if (this.txtAdharNo.Focused && this.bindingSource.Current != null && this.nAddEditMode != Enum_Liabrary.AddEditMode.VIEW && (this.txtAdharNo.Text.Tostring().Trim() != "" && this.txtAdharNo.Text.Tostring().Trim().Length != 12))
+            if (this.txtAdharNo.Focused && this.bindingSource.Current != null && this.nAddEditMode != (int)AddEditMode.View && (this.txtAdharNo.Text.Tostring().Trim() != "" && this.txtAdharNo.Text.Tostring().Trim().Length != 12))
                     MessageBox.Show("Adhar No must be of 12 characters", "Alert Message!");
         }
 
@@ -191,7 +191,7 @@ namespace Liabrary
         {
             // && binds tighter than ||, so this returns when there is no current record or when
             // the mode is neither NEW nor EDIT.
-            if (this.bindingSource.Current == null || this.nAddEditMode != Enum_Liabrary.AddEditMode.NEW && this.nAddEditMode != Enum_Liabrary.AddEditMode.EDIT)
+            if (this.bindingSource.Current == null || this.nAddEditMode != (int)AddEditMode.Add && this.nAddEditMode != (int)AddEditMode.Edit)
                 return;
             ((AccMst)this.bindingSource.Current).DiscPer1 = new double?(this.txtDiscPer1.Text.ToDouble());
         }

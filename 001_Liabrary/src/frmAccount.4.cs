@@ -148,7 +148,7 @@ public partial class frmAccount : frmNavigation
     {
         if (this.bindingSource.Current != null)
         {
-            if (this.nAddEditMode == EITLERPGLOBAL.enumObjectMode.ADDMode || this.nAddEditMode == EITLERPGLOBAL.enumObjectMode.EditMode)
+            if (this.nAddEditMode == (int)AddEditMode.Add || this.nAddEditMode == (int)AddEditMode.Edit)
             {
                 (this.bindingSource.Current as Liabrary.Models.AccMst.AccMst).ApplyTcs = cboApplyTcs.Text.Trim().Tostring();
             }

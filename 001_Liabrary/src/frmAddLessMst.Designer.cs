@@ -83,7 +83,7 @@ namespace Liabrary
             this.cboModule.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboModule.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboModule.BackColor = System.Drawing.Color.LightYellow;
-            this.cboModule.Database = enumDatabase.All;
+            this.cboModule.Database = enumDatabase.NONE;
             this.cboModule.DisplayMember = "Module";
             this.cboModule.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboModule.EntityName = "";

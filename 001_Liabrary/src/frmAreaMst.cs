@@ -371,7 +371,7 @@ namespace Liabrary
             if ((((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true) || (((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true))
             { return; }
 
-            if (nAddEditMode != (char)enumAddEdit.DefaultMode)
+            if (nAddEditMode != (char)AddEditMode.View)
             {
                 string cAreaName = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (cAreaName != "")
@@ -395,7 +395,7 @@ namespace Liabrary
                             }
                             // The cross-firm check runs only when adding. It looks in the company
                             // database without the current-firm restriction.
-                            if (nAddEditMode == (char)enumAddEdit.AddMode)
+                            if (nAddEditMode == (char)AddEditMode.Add)
                             {
                                 cQry = "Select isnull(AreaId,0) AreaId From " + Common.GlobalVars.gComDatabase + ".dbo.AreaMst Where isnull(AreaName,'') = " + Library.BaseClass.v2c(cAreaName, "C");
                                 Library.BaseClass.FillTable(Tbl1, cQry);
@@ -415,7 +415,7 @@ namespace Liabrary
                                             cboAreaName.Text = ((Models.AreaMst.AreaMst)bindingSource.Current).AreaName.Tostring().Trim();
                                         }
                                         Library.BaseClass.UpdateInCurrent("AreaMst", "AreaId", nSearchId);
-                                        nAddEditMode = (char)enumAddEdit.DefaultMode;
+                                        nAddEditMode = (char)AddEditMode.View;
                                         bindingNavigator.Focus();
 
                                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
@@ -466,7 +466,7 @@ namespace Liabrary
 
             // Blank text is not copied into the entity, so the bound name keeps its last valid
             // value.
-            if (nAddEditMode != (char)enumAddEdit.DefaultMode && cboAreaName.Text.Tostring().Trim() != "")
+            if (nAddEditMode != (char)AddEditMode.View && cboAreaName.Text.Tostring().Trim() != "")
             {
                 ((Models.AreaMst.AreaMst)bindingSource.Current).AreaName = cboAreaName.Text.Tostring().Trim();
             }

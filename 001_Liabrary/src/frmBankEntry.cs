@@ -585,7 +585,7 @@ namespace Liabrary
 
                 // Only Normal and Italics set a font here. Other styles leave dgvStyle.Font unset,
                 // and the measuring box then keeps its own font.
-                if (Header.Item5 == enumFontStyle.Normal)
+                if (Header.Item5 == enumFontStyle.Regular)
                 {
                     dgvStyle.Font = new Font(cFontNm, nFontSz, FontStyle.Bold);
                 }

@@ -143,9 +143,9 @@ namespace Liabrary
         private void frmChqBank_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Audit user is stamped before the save so Create or Edit persists it.
-            if (ChqBankmst != null && this.nAddEditMode == (int)EntryMode.Add)
+            if (ChqBankmst != null && this.nAddEditMode == (int)AddEditMode.Add)
                 ChqBankmst.CrtBy = GlobalVars.gnUserID;
-            else if (ChqBankmst != null && this.nAddEditMode == (int)EntryMode.Edit)
+            else if (ChqBankmst != null && this.nAddEditMode == (int)AddEditMode.Edit)
                 ChqBankmst.MdfBy = GlobalVars.gnUserID;
 
             // A zero id means the entity has never been stored; after Create the new id is kept so
@@ -307,7 +307,7 @@ namespace Liabrary
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (this.nAddEditMode == (int)EntryMode.View)
+            if (this.nAddEditMode == (int)AddEditMode.View)
                 return;
             // Names are compared upper-cased and trimmed; empty text cancels validation and keeps
             // focus on the field.
@@ -335,7 +335,7 @@ namespace Liabrary
                             // Only in add mode, a name found in the company database offers to
                             // link that existing bank into this firm instead of creating a second
                             // row.
-                            if (this.nAddEditMode == (int)EntryMode.Add)
+                            if (this.nAddEditMode == (int)AddEditMode.Add)
                             {
                                 SQry = "Select isnull(ChqBankId,0) ChqBankId From " + GlobalVars.gComDatabase + ".dbo.ChqBankMst ";
                                 SQry = SQry + "Where isnull(ChqBankName,'') = " + BaseClass.v2c(SCencodedstr, "C");
@@ -349,7 +349,7 @@ namespace Liabrary
                                         // Linking switches the form to view mode, so Save and
                                         // Validated no longer treat it as a new entry.
                                         BaseClass.UpdateInCurrent("ChqBankMst", "ChqBankId", this.nSearchId);
-                                        this.nAddEditMode = (int)EntryMode.View;
+                                        this.nAddEditMode = (int)AddEditMode.View;
                                         this.bindingNavigator.Focus();
                                         ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Select();
                                         this.FillViewTable();
@@ -377,7 +377,7 @@ namespace Liabrary
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (this.nAddEditMode == (int)EntryMode.View)
+            if (this.nAddEditMode == (int)AddEditMode.View)
                 return;
             if (Extension.Tostring(this.cboChqBankName.Text).Trim() != "")
             ((ChqBankMst)this.bindingSource.Current).ChqBankName = Extension.Tostring(this.cboChqBankName.Text).Trim();

@@ -146,11 +146,11 @@ namespace Liabrary
         }
         private void frmCityMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Citymst != null && nAddEditMode == enumAddEditMode.Add)
+            if (Citymst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Citymst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Citymst != null && nAddEditMode == enumAddEditMode.Edit)
+            else if (Citymst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Citymst.MdfBy = GlobalVars.gnUserID;
             }
@@ -361,7 +361,7 @@ namespace Liabrary
         private void cboCityName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode == enumAddEditMode.None) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
             string sValue = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
             if (sValue != "")
             {
@@ -382,7 +382,7 @@ namespace Liabrary
                             cboCityName.Text = ((CityMst)bindingSource.Current).CityName.Tostring().ToUpper();
                             return;
                         }
-                        if (nAddEditMode == enumAddEditMode.Add)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             sSqlCmd = "Select isnull(CityId,0) CityId From " + GlobalVars.gComDatabase + ".dbo.CityMst Where isnull(CityName,'') = " + BaseClass.v2c(sValue, "C");
                             BaseClass.FillTable(dt1, sSqlCmd);
@@ -401,7 +401,7 @@ namespace Liabrary
                                     // id; leaving Add mode stops the later save from creating a
                                     // second row.
                                     BaseClass.UpdateInCurrent("CityMst", "CityId", nSearchId);
-                                    nAddEditMode = enumAddEditMode.None;
+                                    nAddEditMode = AddEditMode.View;
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                     FillViewTable();
@@ -446,7 +446,7 @@ namespace Liabrary
         private void cboCityName_Validated(object sender, System.EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode == enumAddEditMode.None) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
             string sValue = cboCityName.Text.Tostring().Trim();
             if (sValue != "")
             {

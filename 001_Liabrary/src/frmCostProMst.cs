@@ -180,11 +180,11 @@ namespace Liabrary
         /// </summary>
         private void frmDenierMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (CostPromst != null && nAddEditMode == (int)enumControlMode.INSERT)
+            if (CostPromst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 CostPromst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (CostPromst != null && nAddEditMode == (int)enumControlMode.UPDATE)
+            else if (CostPromst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 CostPromst.MdfBy = GlobalVars.gnUserID;
             }
@@ -386,7 +386,7 @@ namespace Liabrary
                 return;
             }
             string strvalue = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
-            if (nAddEditMode != (int)enumControlMode.VIEW )
+            if (nAddEditMode != (int)AddEditMode.View )
             {
                 if (strvalue != "")
                 {
@@ -412,7 +412,7 @@ namespace Liabrary
                             }
                             else
                             {
-                                if (nAddEditMode == (int)enumControlMode.INSERT)
+                                if (nAddEditMode == (int)AddEditMode.Add)
                                 {
                                     // In insert mode only, a name found in the shared table
                                     // belongs to another firm. Linking it copies that row into
@@ -434,7 +434,7 @@ namespace Liabrary
                                                 cboCostProName.Text = ((CostProMst)bindingSource.Current).CostProName.Tostring().Trim();
                                             }
                                             BaseClass.UpdateInCurrent("CostProMst", "CostProId", nSearchId);
-                                            nAddEditMode = (int)enumControlMode.VIEW;
+                                            nAddEditMode = (int)AddEditMode.View;
                                             bindingNavigator.Focus();
                                             ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                             FillViewTable();
@@ -472,7 +472,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != (int)enumControlMode.VIEW)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (cboCostProName.Text.Tostring().Trim() != "")
                 {

@@ -394,11 +394,11 @@ namespace Liabrary
         /// </summary>
         private void frmItemMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (DesignBankmst != null && nAddEditMode == (int)enumAction.Insert)
+            if (DesignBankmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 DesignBankmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (DesignBankmst != null && nAddEditMode == (int)enumAction.Edit)
+            else if (DesignBankmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 DesignBankmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -595,7 +595,7 @@ namespace Liabrary
                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
             // Only checks while adding or editing. In default mode any text is accepted.
-            if (nAddEditMode != (int)enumAction.Default)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string zalverioDesignBankName = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (zalverioDesignBankName != "")
@@ -621,7 +621,7 @@ namespace Liabrary
                             // The first query already ruled out other ids with this name. The
                             // second query finds a match in insert mode, where the current id is
                             // 0.
-                            if (nAddEditMode == (int)enumAction.Insert)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
 
                                 zalverioSql = "Select isnull(DesignBankId,0) DesignBankId From " + GlobalVars.gComDatabase + ".dbo.DesignBankMst ";
@@ -662,7 +662,7 @@ namespace Liabrary
                                         BaseClass.UpdateInCurrent("DesignBankMst", "DesignBankId", nSearchId);
                                         // Leaves insert mode once the bank has been brought
                                         // across, so the blank record is not saved as well.
-                                        nAddEditMode = (int)enumAction.Default;
+                                        nAddEditMode = (int)AddEditMode.View;
                                         bindingNavigator.Focus();
                                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();
@@ -864,7 +864,7 @@ namespace Liabrary
                 string zalverioDesignBankName = zalverioAccName + "-" + zalverioItemName + "-" + zalverioDesignName + "-" + zalverioColourName;
                 // In add or edit mode, a second record with the same party, item, design and
                 // colour stops the save and restores the previous name.
-                if (nAddEditMode != (int)enumAction.Default)
+                if (nAddEditMode != (int)AddEditMode.View)
                 {
                     using (DataTable tblExist = new DataTable())
                     {
@@ -977,7 +977,7 @@ namespace Liabrary
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked ||
                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (grdWfDet.CurrentRow == null || nAddEditMode == (int)enumAction.Default) return;
+            if (grdWfDet.CurrentRow == null || nAddEditMode == (int)AddEditMode.View) return;
             if (grdWfDet.IsCurrentCellInEditMode == true)
             {
                 double nWt = 0, nDenier = 0; int nWidth = 0, nPick = 0;
@@ -1073,7 +1073,7 @@ namespace Liabrary
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked ||
                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (nAddEditMode == (int)enumAction.Default) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
             if (e == null || txtShortage.Focused)
             {
                 // A shortage of 0 or less leaves the existing ShortWt values unchanged.

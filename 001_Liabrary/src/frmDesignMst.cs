@@ -163,7 +163,7 @@ namespace Liabrary
             {
                 Designmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Designmst != null && nAddEditMode == enumPageStatus._Edit)
+            else if (Designmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Designmst.MdfBy = GlobalVars.gnUserID;
 
@@ -309,7 +309,7 @@ namespace Liabrary
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return; // If the save or Cancel button is checked, don't allow anything below
 
-            if (nAddEditMode != enumPageStatus._None)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 var cName = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (cName != "")
@@ -382,7 +382,7 @@ namespace Liabrary
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return; // If the save or Cancel button is checked, don't allow anything below
 
-            if (nAddEditMode != enumPageStatus._None)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 // A blank box leaves the stored name unchanged; the blank case was already refused
                 // in Validating.

@@ -145,11 +145,11 @@ namespace Liabrary
 
         private void frmItemGrpMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (ItemGrpmst != null && nAddEditMode == (int)enumAddEditMode.INSERT)
+            if (ItemGrpmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 ItemGrpmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (ItemGrpmst != null && nAddEditMode == (int)enumAddEditMode.EDIT)
+            else if (ItemGrpmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 ItemGrpmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -347,7 +347,7 @@ namespace Liabrary
                 return;
             }
             // With no add or edit in progress there is nothing to validate.
-            if (nAddEditMode == (int)enumAddEditMode.DEFAULT)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -375,7 +375,7 @@ namespace Liabrary
                     }
                     else
                     {
-                        if (nAddEditMode == (int)enumAddEditMode.INSERT)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             // Only for new groups: if the name already exists in the common
                             // database, the user is offered the existing group instead of creating
@@ -395,7 +395,7 @@ namespace Liabrary
                                     // Validated handlers return early, and the view table is
                                     // refreshed to include the linked group.
                                     BaseClass.UpdateInCurrent("ItemGrpMst", "ItemGrpId", nSearchId);
-                                    nAddEditMode = (int)enumAddEditMode.DEFAULT;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                     FillViewTable();
@@ -446,11 +446,11 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode == (int)enumAddEditMode.DEFAULT)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
-            if (nAddEditMode != (int)enumAddEditMode.DEFAULT)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (cboItemGrpName.Text.Tostring().Trim() != "")
                 {

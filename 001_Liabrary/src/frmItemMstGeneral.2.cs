@@ -237,7 +237,7 @@ namespace Liabrary
 
             // A new item always gets an IsActive value; when the combo shows nothing it is set to
             // "Y" on both the combo and the bound item.
-            if (nAddEditMode == (int)EnumDeclare.AddEditModeState.ADD)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 string cIsActive = Extension.Tostring(cboIsActive.SelectedText);
                 if (cIsActive != "")
@@ -470,7 +470,7 @@ namespace Liabrary
 
             // This runs only when the user leaves the percent box while editing, and a zero or
             // negative percent leaves the discounted MRP as it is.
-            if (nAddEditMode == (int)EnumDeclare.AddEditModeState.VIEW || !txtNMrpPer.Focused)
+            if (nAddEditMode == (int)AddEditMode.View || !txtNMrpPer.Focused)
                 return;
 
             if (Extension.ToDouble(txtNMrpPer.Text) > 0)

@@ -275,7 +275,7 @@ namespace Liabrary
             this.cboIsService.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboIsService.BackColor = System.Drawing.Color.White;
             this.cboIsService.ColsToDisp = 1;
-            this.cboIsService.Database = LorraNor.enumDatabase.Current;
+            this.cboIsService.Database = Liabrary.enumDatabase.Current;
             this.cboIsService.DisplayMember = "Status";
             this.cboIsService.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboIsService.EntityName = "";
@@ -311,7 +311,7 @@ namespace Liabrary
             this.cboProdTypeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboProdTypeId.BackColor = System.Drawing.Color.White;
             this.cboProdTypeId.ColsToDisp = 1;
-            this.cboProdTypeId.Database = LorraNor.enumDatabase.Current;
+            this.cboProdTypeId.Database = Liabrary.enumDatabase.Current;
             this.cboProdTypeId.DisplayMember = "ProdTypeName";
             this.cboProdTypeId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboProdTypeId.EntityName = "ProdTypeMst";
@@ -424,7 +424,7 @@ namespace Liabrary
             this.cboCommodityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCommodityId.BackColor = System.Drawing.Color.White;
             this.cboCommodityId.ColsToDisp = 1;
-            this.cboCommodityId.Database = LorraNor.enumDatabase.Current;
+            this.cboCommodityId.Database = Liabrary.enumDatabase.Current;
             this.cboCommodityId.DisplayMember = "CommodityName";
             this.cboCommodityId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCommodityId.EntityName = "CommodityMst";
@@ -475,7 +475,7 @@ namespace Liabrary
             this.cboUQC.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboUQC.BackColor = System.Drawing.Color.White;
             this.cboUQC.ColsToDisp = 1;
-            this.cboUQC.Database = LorraNor.enumDatabase.Current;
+            this.cboUQC.Database = Liabrary.enumDatabase.Current;
             this.cboUQC.DisplayMember = "UQC";
             this.cboUQC.Enabled = false;
             this.cboUQC.EntityName = "";
@@ -577,7 +577,7 @@ namespace Liabrary
             this.txtPackPer.BackColor = System.Drawing.Color.White;
             this.txtPackPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPackPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPackPer.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtPackPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPackPer.DisplayFormat = "N3";
             this.txtPackPer.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPackPer.Location = new System.Drawing.Point(138, 422);
@@ -594,7 +594,7 @@ namespace Liabrary
             this.txtHSNCode.BackColor = System.Drawing.Color.White;
             this.txtHSNCode.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtHSNCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtHSNCode.DataType = LorraNor.enumDataType.Normal;
+            this.txtHSNCode.DataType = Liabrary.enumDataType.Normal;
             this.txtHSNCode.DisplayFormat = "";
             this.txtHSNCode.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtHSNCode.Location = new System.Drawing.Point(567, 39);
@@ -623,7 +623,7 @@ namespace Liabrary
             this.txtOpCase.BackColor = System.Drawing.Color.White;
             this.txtOpCase.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOpCase.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOpCase.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtOpCase.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtOpCase.DisplayFormat = "N0";
             this.txtOpCase.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOpCase.Location = new System.Drawing.Point(138, 331);
@@ -663,7 +663,7 @@ namespace Liabrary
             this.TextIGSTPer.BackColor = System.Drawing.Color.White;
             this.TextIGSTPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextIGSTPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextIGSTPer.DataType = LorraNor.enumDataType.NumericOnly;
+            this.TextIGSTPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.TextIGSTPer.DisplayFormat = "N2";
             this.TextIGSTPer.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextIGSTPer.Location = new System.Drawing.Point(603, 107);
@@ -691,7 +691,7 @@ namespace Liabrary
             this.TextCGSTPer.BackColor = System.Drawing.Color.White;
             this.TextCGSTPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCGSTPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCGSTPer.DataType = LorraNor.enumDataType.NumericOnly;
+            this.TextCGSTPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.TextCGSTPer.DisplayFormat = "N2";
             this.TextCGSTPer.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCGSTPer.Location = new System.Drawing.Point(485, 106);
@@ -719,7 +719,7 @@ namespace Liabrary
             this.TextSGSTPer.BackColor = System.Drawing.Color.White;
             this.TextSGSTPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextSGSTPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextSGSTPer.DataType = LorraNor.enumDataType.NumericOnly;
+            this.TextSGSTPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.TextSGSTPer.DisplayFormat = "N2";
             this.TextSGSTPer.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextSGSTPer.Location = new System.Drawing.Point(355, 106);
@@ -735,7 +735,7 @@ namespace Liabrary
             this.txtMaxStkWt.BackColor = System.Drawing.Color.White;
             this.txtMaxStkWt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMaxStkWt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMaxStkWt.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtMaxStkWt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtMaxStkWt.DisplayFormat = "N3";
             this.txtMaxStkWt.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMaxStkWt.Location = new System.Drawing.Point(239, 454);
@@ -764,7 +764,7 @@ namespace Liabrary
             this.txtMinStkWt.BackColor = System.Drawing.Color.White;
             this.txtMinStkWt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMinStkWt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMinStkWt.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtMinStkWt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtMinStkWt.DisplayFormat = "N3";
             this.txtMinStkWt.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMinStkWt.Location = new System.Drawing.Point(136, 454);
@@ -793,7 +793,7 @@ namespace Liabrary
             this.txtPisarPerEnds.BackColor = System.Drawing.Color.White;
             this.txtPisarPerEnds.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPisarPerEnds.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPisarPerEnds.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtPisarPerEnds.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPisarPerEnds.DisplayFormat = "N2";
             this.txtPisarPerEnds.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPisarPerEnds.Location = new System.Drawing.Point(624, 398);
@@ -822,7 +822,7 @@ namespace Liabrary
             this.txtPisarRate.BackColor = System.Drawing.Color.White;
             this.txtPisarRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPisarRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPisarRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtPisarRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPisarRate.DisplayFormat = "N2";
             this.txtPisarRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPisarRate.Location = new System.Drawing.Point(387, 391);
@@ -879,7 +879,7 @@ namespace Liabrary
             this.txtEnds.BackColor = System.Drawing.Color.White;
             this.txtEnds.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtEnds.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtEnds.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtEnds.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtEnds.DisplayFormat = "N3";
             this.txtEnds.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtEnds.Location = new System.Drawing.Point(411, 306);
@@ -896,7 +896,7 @@ namespace Liabrary
             this.cboDeptId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDeptId.BackColor = System.Drawing.Color.White;
             this.cboDeptId.ColsToDisp = 1;
-            this.cboDeptId.Database = LorraNor.enumDatabase.Current;
+            this.cboDeptId.Database = Liabrary.enumDatabase.Current;
             this.cboDeptId.DisplayMember = "DeptName";
             this.cboDeptId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDeptId.EntityName = "DeptMst";
@@ -931,7 +931,7 @@ namespace Liabrary
             this.cboUnitId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboUnitId.BackColor = System.Drawing.Color.White;
             this.cboUnitId.ColsToDisp = 1;
-            this.cboUnitId.Database = LorraNor.enumDatabase.Current;
+            this.cboUnitId.Database = Liabrary.enumDatabase.Current;
             this.cboUnitId.DisplayMember = "UnitName";
             this.cboUnitId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboUnitId.EntityName = "UnitMst";
@@ -954,7 +954,7 @@ namespace Liabrary
             this.cboItemSubGrpID.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemSubGrpID.BackColor = System.Drawing.Color.White;
             this.cboItemSubGrpID.ColsToDisp = 1;
-            this.cboItemSubGrpID.Database = LorraNor.enumDatabase.Current;
+            this.cboItemSubGrpID.Database = Liabrary.enumDatabase.Current;
             this.cboItemSubGrpID.DisplayMember = "ItemSubGrpName";
             this.cboItemSubGrpID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboItemSubGrpID.EntityName = "ItemSubGrpMst";
@@ -977,7 +977,7 @@ namespace Liabrary
             this.cboItemGrpID.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpID.BackColor = System.Drawing.Color.White;
             this.cboItemGrpID.ColsToDisp = 1;
-            this.cboItemGrpID.Database = LorraNor.enumDatabase.Current;
+            this.cboItemGrpID.Database = Liabrary.enumDatabase.Current;
             this.cboItemGrpID.DisplayMember = "ItemGrpName";
             this.cboItemGrpID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboItemGrpID.EntityName = "ItemGrpMst";
@@ -1001,7 +1001,7 @@ namespace Liabrary
             this.cboItemName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemName.BackColor = System.Drawing.SystemColors.Window;
             this.cboItemName.ColsToDisp = 2;
-            this.cboItemName.Database = LorraNor.enumDatabase.Current;
+            this.cboItemName.Database = Liabrary.enumDatabase.Current;
             this.cboItemName.DisplayMember = "ItemName";
             this.cboItemName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboItemName.EntityName = "ItemMst";
@@ -1029,7 +1029,7 @@ namespace Liabrary
             this.cboWfItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboWfItemId.BackColor = System.Drawing.Color.White;
             this.cboWfItemId.ColsToDisp = 1;
-            this.cboWfItemId.Database = LorraNor.enumDatabase.Current;
+            this.cboWfItemId.Database = Liabrary.enumDatabase.Current;
             this.cboWfItemId.DisplayMember = "ItemName";
             this.cboWfItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboWfItemId.EntityName = "ItemMst";
@@ -1053,7 +1053,7 @@ namespace Liabrary
             this.cboWpItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboWpItemId.BackColor = System.Drawing.Color.White;
             this.cboWpItemId.ColsToDisp = 1;
-            this.cboWpItemId.Database = LorraNor.enumDatabase.Current;
+            this.cboWpItemId.Database = Liabrary.enumDatabase.Current;
             this.cboWpItemId.DisplayMember = "ItemName";
             this.cboWpItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboWpItemId.EntityName = "ItemMst";
@@ -1100,7 +1100,7 @@ namespace Liabrary
             this.txtStdWt.BackColor = System.Drawing.Color.White;
             this.txtStdWt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtStdWt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtStdWt.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtStdWt.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtStdWt.DisplayFormat = "N3";
             this.txtStdWt.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtStdWt.Location = new System.Drawing.Point(387, 360);
@@ -1128,7 +1128,7 @@ namespace Liabrary
             this.txtWfFila.BackColor = System.Drawing.Color.White;
             this.txtWfFila.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWfFila.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtWfFila.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtWfFila.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtWfFila.DisplayFormat = "N0";
             this.txtWfFila.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWfFila.Location = new System.Drawing.Point(823, 371);
@@ -1156,7 +1156,7 @@ namespace Liabrary
             this.txtWfDenier.BackColor = System.Drawing.Color.White;
             this.txtWfDenier.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWfDenier.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtWfDenier.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtWfDenier.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtWfDenier.DisplayFormat = "N0";
             this.txtWfDenier.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWfDenier.Location = new System.Drawing.Point(624, 369);
@@ -1172,7 +1172,7 @@ namespace Liabrary
             this.txtWpFila.BackColor = System.Drawing.Color.White;
             this.txtWpFila.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWpFila.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtWpFila.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtWpFila.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtWpFila.DisplayFormat = "N0";
             this.txtWpFila.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWpFila.Location = new System.Drawing.Point(823, 344);
@@ -1200,7 +1200,7 @@ namespace Liabrary
             this.txtWpDenier.BackColor = System.Drawing.Color.White;
             this.txtWpDenier.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWpDenier.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtWpDenier.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtWpDenier.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtWpDenier.DisplayFormat = "N0";
             this.txtWpDenier.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWpDenier.Location = new System.Drawing.Point(624, 340);
@@ -1228,7 +1228,7 @@ namespace Liabrary
             this.txtPick.BackColor = System.Drawing.Color.White;
             this.txtPick.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPick.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPick.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtPick.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPick.DisplayFormat = "N0";
             this.txtPick.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPick.Location = new System.Drawing.Point(624, 311);
@@ -1256,7 +1256,7 @@ namespace Liabrary
             this.txtWidth.BackColor = System.Drawing.Color.White;
             this.txtWidth.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWidth.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtWidth.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtWidth.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtWidth.DisplayFormat = "N2";
             this.txtWidth.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWidth.Location = new System.Drawing.Point(624, 281);
@@ -1284,7 +1284,7 @@ namespace Liabrary
             this.txtBSpreadRate.BackColor = System.Drawing.Color.White;
             this.txtBSpreadRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBSpreadRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBSpreadRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtBSpreadRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtBSpreadRate.DisplayFormat = "N3";
             this.txtBSpreadRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBSpreadRate.Location = new System.Drawing.Point(411, 277);
@@ -1312,7 +1312,7 @@ namespace Liabrary
             this.txtBMakerRate.BackColor = System.Drawing.Color.White;
             this.txtBMakerRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBMakerRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBMakerRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtBMakerRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtBMakerRate.DisplayFormat = "N3";
             this.txtBMakerRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBMakerRate.Location = new System.Drawing.Point(411, 250);
@@ -1340,7 +1340,7 @@ namespace Liabrary
             this.txtMendRate.BackColor = System.Drawing.Color.White;
             this.txtMendRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMendRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMendRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtMendRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtMendRate.DisplayFormat = "N3";
             this.txtMendRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMendRate.Location = new System.Drawing.Point(411, 221);
@@ -1356,7 +1356,7 @@ namespace Liabrary
             this.txtProdRate.BackColor = System.Drawing.Color.White;
             this.txtProdRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtProdRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtProdRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtProdRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtProdRate.DisplayFormat = "N3";
             this.txtProdRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtProdRate.Location = new System.Drawing.Point(411, 194);
@@ -1384,7 +1384,7 @@ namespace Liabrary
             this.txtOpBox.BackColor = System.Drawing.Color.White;
             this.txtOpBox.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOpBox.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOpBox.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtOpBox.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtOpBox.DisplayFormat = "N0";
             this.txtOpBox.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOpBox.Location = new System.Drawing.Point(138, 360);
@@ -1412,7 +1412,7 @@ namespace Liabrary
             this.txtMargin.BackColor = System.Drawing.Color.White;
             this.txtMargin.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMargin.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMargin.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtMargin.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtMargin.DisplayFormat = "N2";
             this.txtMargin.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMargin.Location = new System.Drawing.Point(136, 243);
@@ -1440,7 +1440,7 @@ namespace Liabrary
             this.txtMrp.BackColor = System.Drawing.Color.White;
             this.txtMrp.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMrp.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMrp.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtMrp.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtMrp.DisplayFormat = "N2";
             this.txtMrp.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMrp.Location = new System.Drawing.Point(766, 7);
@@ -1468,7 +1468,7 @@ namespace Liabrary
             this.txtPcsPerBox.BackColor = System.Drawing.Color.White;
             this.txtPcsPerBox.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPcsPerBox.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPcsPerBox.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtPcsPerBox.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPcsPerBox.DisplayFormat = "N3";
             this.txtPcsPerBox.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPcsPerBox.Location = new System.Drawing.Point(138, 391);
@@ -1497,7 +1497,7 @@ namespace Liabrary
             this.txtOpPcs.BackColor = System.Drawing.Color.White;
             this.txtOpPcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOpPcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOpPcs.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtOpPcs.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtOpPcs.DisplayFormat = "N0";
             this.txtOpPcs.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOpPcs.Location = new System.Drawing.Point(136, 301);
@@ -1525,7 +1525,7 @@ namespace Liabrary
             this.txtItemCode.BackColor = System.Drawing.Color.White;
             this.txtItemCode.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtItemCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtItemCode.DataType = LorraNor.enumDataType.Normal;
+            this.txtItemCode.DataType = Liabrary.enumDataType.Normal;
             this.txtItemCode.DisplayFormat = "";
             this.txtItemCode.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtItemCode.Location = new System.Drawing.Point(603, 7);
@@ -1565,7 +1565,7 @@ namespace Liabrary
             this.txtPurchRate.BackColor = System.Drawing.Color.White;
             this.txtPurchRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPurchRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPurchRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtPurchRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtPurchRate.DisplayFormat = "N2";
             this.txtPurchRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPurchRate.Location = new System.Drawing.Point(136, 214);
@@ -1593,7 +1593,7 @@ namespace Liabrary
             this.txtSaleRate.BackColor = System.Drawing.Color.White;
             this.txtSaleRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSaleRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSaleRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtSaleRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtSaleRate.DisplayFormat = "N2";
             this.txtSaleRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSaleRate.Location = new System.Drawing.Point(136, 272);
@@ -1621,7 +1621,7 @@ namespace Liabrary
             this.txtBasicRate.BackColor = System.Drawing.Color.White;
             this.txtBasicRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBasicRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBasicRate.DataType = LorraNor.enumDataType.NumericOnly;
+            this.txtBasicRate.DataType = Liabrary.enumDataType.NumericOnly;
             this.txtBasicRate.DisplayFormat = "N2";
             this.txtBasicRate.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBasicRate.Location = new System.Drawing.Point(136, 186);
@@ -1698,7 +1698,7 @@ namespace Liabrary
             this.cboGstId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboGstId.BackColor = System.Drawing.Color.White;
             this.cboGstId.ColsToDisp = 1;
-            this.cboGstId.Database = LorraNor.enumDatabase.Current;
+            this.cboGstId.Database = Liabrary.enumDatabase.Current;
             this.cboGstId.DisplayMember = "GstName";
             this.cboGstId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboGstId.EntityName = "GstMst";
@@ -1753,7 +1753,7 @@ namespace Liabrary
             this.TextCessPer.BackColor = System.Drawing.Color.White;
             this.TextCessPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCessPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCessPer.DataType = LorraNor.enumDataType.NumericOnly;
+            this.TextCessPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.TextCessPer.DisplayFormat = "N2";
             this.TextCessPer.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCessPer.Location = new System.Drawing.Point(111, 71);
@@ -1770,7 +1770,7 @@ namespace Liabrary
             this.TextVatPer.BackColor = System.Drawing.Color.White;
             this.TextVatPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextVatPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextVatPer.DataType = LorraNor.enumDataType.NumericOnly;
+            this.TextVatPer.DataType = Liabrary.enumDataType.NumericOnly;
             this.TextVatPer.DisplayFormat = "N2";
             this.TextVatPer.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextVatPer.Location = new System.Drawing.Point(111, 42);
@@ -1788,7 +1788,7 @@ namespace Liabrary
             this.cboVatId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVatId.BackColor = System.Drawing.Color.White;
             this.cboVatId.ColsToDisp = 1;
-            this.cboVatId.Database = LorraNor.enumDatabase.Current;
+            this.cboVatId.Database = Liabrary.enumDatabase.Current;
             this.cboVatId.DisplayMember = "VatName";
             this.cboVatId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVatId.EntityName = "VatMst";
@@ -1893,7 +1893,7 @@ namespace Liabrary
             // ColItemId
             // 
             this.ColItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColItemId.Database = LorraNor.enumDatabase.Current;
+            this.ColItemId.Database = Liabrary.enumDatabase.Current;
             this.ColItemId.DataPropertyName = "ConsItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -1910,7 +1910,7 @@ namespace Liabrary
             // ColPerc
             // 
             this.ColPerc.DataPropertyName = "Perc";
-            this.ColPerc.DataType = LorraNor.enumDataType.NumericOnly;
+            this.ColPerc.DataType = Liabrary.enumDataType.NumericOnly;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N2";
             this.ColPerc.DefaultCellStyle = dataGridViewCellStyle5;
@@ -1987,7 +1987,7 @@ namespace Liabrary
             // 
             // ColSrNo
             // 
-            this.ColSrNo.DataType = LorraNor.enumDataType.Normal;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Normal;
             this.ColSrNo.HeaderText = "SrNo";
             this.ColSrNo.MinimumWidth = 6;
             this.ColSrNo.Name = "ColSrNo";
@@ -1998,7 +1998,7 @@ namespace Liabrary
             // ColDesignId
             // 
             this.ColDesignId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColDesignId.Database = LorraNor.enumDatabase.Current;
+            this.ColDesignId.Database = Liabrary.enumDatabase.Current;
             this.ColDesignId.DataPropertyName = "DesignId";
             this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDesignId.DispMember = "DesignName";
@@ -2014,7 +2014,7 @@ namespace Liabrary
             // 
             // ColColourId
             // 
-            this.ColColourId.Database = LorraNor.enumDatabase.Current;
+            this.ColColourId.Database = Liabrary.enumDatabase.Current;
             this.ColColourId.DataPropertyName = "ColourId";
             this.ColColourId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColColourId.DispMember = "ColourName";

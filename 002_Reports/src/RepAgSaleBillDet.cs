@@ -505,7 +505,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.DATETIME;
+            this.txtFDate.DataType = Liabrary.enumDataType.DateTime;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -519,7 +519,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.DATETIME;
+            this.txtTDate.DataType = Liabrary.enumDataType.DateTime;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

@@ -188,7 +188,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.gccon;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -212,7 +212,7 @@ namespace Reports
             this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.gccon;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -226,7 +226,7 @@ namespace Reports
             this.cboBookId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.gccon;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -267,7 +267,7 @@ namespace Reports
             // 
             // txtFDate
             // 
-            this.txtFDate.DataType = Liabrary.enumDataType.TypeDate;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -280,7 +280,7 @@ namespace Reports
             // txtTDate
             // 
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.TypeDate;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

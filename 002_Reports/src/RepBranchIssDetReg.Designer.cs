@@ -169,7 +169,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -188,7 +188,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -207,7 +207,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -226,7 +226,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -338,7 +338,7 @@ namespace Reports
             this.cboLotId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLotId.BackColor = System.Drawing.Color.White;
             this.cboLotId.ColsToDisp = 0;
-            this.cboLotId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLotId.Database = Liabrary.enumDatabase.Current;
             this.cboLotId.EntityName = "";
             this.cboLotId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboLotId.FormattingEnabled = true;
@@ -368,7 +368,7 @@ namespace Reports
             this.cboItemSubGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemSubGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemSubGrpId.ColsToDisp = 0;
-            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemSubGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboItemSubGrpId.EntityName = "";
             this.cboItemSubGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemSubGrpId.FormattingEnabled = true;
@@ -398,7 +398,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -428,7 +428,7 @@ namespace Reports
             this.cboScreenId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboScreenId.BackColor = System.Drawing.Color.White;
             this.cboScreenId.ColsToDisp = 0;
-            this.cboScreenId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboScreenId.Database = Liabrary.enumDatabase.Current;
             this.cboScreenId.EntityName = "";
             this.cboScreenId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboScreenId.FormattingEnabled = true;
@@ -458,7 +458,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -488,7 +488,7 @@ namespace Reports
             this.cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBranchId.BackColor = System.Drawing.Color.White;
             this.cboBranchId.ColsToDisp = 0;
-            this.cboBranchId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBranchId.Database = Liabrary.enumDatabase.Current;
             this.cboBranchId.EntityName = "";
             this.cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBranchId.FormattingEnabled = true;

@@ -671,7 +671,7 @@ namespace Reports
             this.cboCategoryId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCategoryId.BackColor = System.Drawing.Color.White;
             this.cboCategoryId.ColsToDisp = 0;
-            this.cboCategoryId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCategoryId.Database = Liabrary.enumDatabase.Current;
             this.cboCategoryId.EntityName = "";
             this.cboCategoryId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCategoryId.FormattingEnabled = true;
@@ -690,7 +690,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAreaId.Database = Liabrary.enumDatabase.Current;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAreaId.FormattingEnabled = true;
@@ -709,7 +709,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCityId.Database = Liabrary.enumDatabase.Current;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCityId.FormattingEnabled = true;
@@ -728,7 +728,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -747,7 +747,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -766,7 +766,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -785,7 +785,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -930,7 +930,7 @@ namespace Reports
             this.cboPcs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPcs.BackColor = System.Drawing.Color.White;
             this.cboPcs.ColsToDisp = 0;
-            this.cboPcs.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboPcs.Database = Liabrary.enumDatabase.Current;
             this.cboPcs.EntityName = "";
             this.cboPcs.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboPcs.FormattingEnabled = true;
@@ -949,7 +949,7 @@ namespace Reports
             this.cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBranchId.BackColor = System.Drawing.Color.White;
             this.cboBranchId.ColsToDisp = 0;
-            this.cboBranchId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBranchId.Database = Liabrary.enumDatabase.Current;
             this.cboBranchId.EntityName = "";
             this.cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBranchId.FormattingEnabled = true;

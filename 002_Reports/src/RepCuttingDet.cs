@@ -399,7 +399,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.DateTimeYMD;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -445,7 +445,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.DateTimeYMD;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

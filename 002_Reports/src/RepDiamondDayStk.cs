@@ -444,7 +444,7 @@ namespace Reports
 			cboItemId.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 			cboItemId.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboItemId.ColsToDisp = 0;
-			cboItemId.Database = enumDatabase.CurDatabase;
+			cboItemId.Database = enumDatabase.Current;
 			cboItemId.EntityName = "";
 			cboItemId.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			cboItemId.FormattingEnabled = true;
@@ -455,7 +455,7 @@ namespace Reports
 			cboItemGrpId.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 			cboItemGrpId.AutoCompleteSource = AutoCompleteSource.ListItems;
 			cboItemGrpId.ColsToDisp = 0;
-			cboItemGrpId.Database = enumDatabase.CurDatabase;
+			cboItemGrpId.Database = enumDatabase.Current;
 			cboItemGrpId.EntityName = "";
 			cboItemGrpId.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			cboItemGrpId.FormattingEnabled = true;

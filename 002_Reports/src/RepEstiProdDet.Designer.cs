@@ -122,7 +122,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.DateWithNULL;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -172,7 +172,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.DateWithNULL;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

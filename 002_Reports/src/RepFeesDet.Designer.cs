@@ -344,7 +344,7 @@ namespace Reports
             this.cboStandardId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStandardId.BackColor = System.Drawing.Color.White;
             this.cboStandardId.ColsToDisp = 0;
-            this.cboStandardId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStandardId.Database = Liabrary.enumDatabase.Current;
             this.cboStandardId.EntityName = "";
             this.cboStandardId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboStandardId.FormattingEnabled = true;
@@ -363,7 +363,7 @@ namespace Reports
             this.cboStudentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStudentId.BackColor = System.Drawing.Color.White;
             this.cboStudentId.ColsToDisp = 0;
-            this.cboStudentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStudentId.Database = Liabrary.enumDatabase.Current;
             this.cboStudentId.EntityName = "";
             this.cboStudentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboStudentId.FormattingEnabled = true;
@@ -382,7 +382,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;

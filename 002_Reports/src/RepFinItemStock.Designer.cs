@@ -233,7 +233,7 @@ namespace Reports
             this.cboPRate.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboPRate.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPRate.BackColor = System.Drawing.Color.Turquoise;
-            this.cboPRate.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboPRate.Database = Liabrary.enumDatabase.Current;
             this.cboPRate.EntityName = "";
             this.cboPRate.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboPRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -278,7 +278,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -294,7 +294,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -310,7 +310,7 @@ namespace Reports
             this.cboProdTypeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboProdTypeId.BackColor = System.Drawing.Color.White;
             this.cboProdTypeId.ColsToDisp = 0;
-            this.cboProdTypeId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboProdTypeId.Database = Liabrary.enumDatabase.Current;
             this.cboProdTypeId.EntityName = "";
             this.cboProdTypeId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboProdTypeId.FormattingEnabled = true;
@@ -338,7 +338,7 @@ namespace Reports
             this.cboScreenId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboScreenId.BackColor = System.Drawing.Color.White;
             this.cboScreenId.ColsToDisp = 0;
-            this.cboScreenId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboScreenId.Database = Liabrary.enumDatabase.Current;
             this.cboScreenId.EntityName = "";
             this.cboScreenId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboScreenId.FormattingEnabled = true;
@@ -418,7 +418,7 @@ namespace Reports
             this.cboLotId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLotId.BackColor = System.Drawing.Color.White;
             this.cboLotId.ColsToDisp = 0;
-            this.cboLotId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLotId.Database = Liabrary.enumDatabase.Current;
             this.cboLotId.EntityName = "";
             this.cboLotId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboLotId.FormattingEnabled = true;
@@ -481,7 +481,7 @@ namespace Reports
             this.cboCompId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCompId.BackColor = System.Drawing.Color.White;
             this.cboCompId.ColsToDisp = 0;
-            this.cboCompId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCompId.Database = Liabrary.enumDatabase.Current;
             this.cboCompId.EntityName = "";
             this.cboCompId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCompId.FormattingEnabled = true;
@@ -509,7 +509,7 @@ namespace Reports
             this.cboBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBranchId.BackColor = System.Drawing.Color.White;
             this.cboBranchId.ColsToDisp = 0;
-            this.cboBranchId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBranchId.Database = Liabrary.enumDatabase.Current;
             this.cboBranchId.EntityName = "";
             this.cboBranchId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBranchId.FormattingEnabled = true;

@@ -716,7 +716,7 @@ namespace Reports
             this.cboPRate.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboPRate.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPRate.BackColor = System.Drawing.Color.Turquoise;
-            this.cboPRate.Database = Liabrary.enumDatabase.CurrentDb;
+            this.cboPRate.Database = Liabrary.enumDatabase.Current;
             this.cboPRate.EntityName = "";
             this.cboPRate.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboPRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -760,7 +760,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurrentDb;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -776,7 +776,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrentDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -792,7 +792,7 @@ namespace Reports
             this.cboProdTypeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboProdTypeId.BackColor = System.Drawing.Color.White;
             this.cboProdTypeId.ColsToDisp = 0;
-            this.cboProdTypeId.Database = Liabrary.enumDatabase.CurrentDb;
+            this.cboProdTypeId.Database = Liabrary.enumDatabase.Current;
             this.cboProdTypeId.EntityName = "";
             this.cboProdTypeId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboProdTypeId.FormattingEnabled = true;
@@ -830,7 +830,7 @@ namespace Reports
             this.cboScreenId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboScreenId.BackColor = System.Drawing.Color.White;
             this.cboScreenId.ColsToDisp = 0;
-            this.cboScreenId.Database = Liabrary.enumDatabase.CurrentDb;
+            this.cboScreenId.Database = Liabrary.enumDatabase.Current;
             this.cboScreenId.EntityName = "";
             this.cboScreenId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboScreenId.FormattingEnabled = true;

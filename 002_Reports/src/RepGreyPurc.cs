@@ -832,7 +832,7 @@ namespace Reports
             this.txtCommPer.BackColor = System.Drawing.Color.White;
             this.txtCommPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCommPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCommPer.DataType = Liabrary.enumDataType.Decimal;
+            this.txtCommPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtCommPer.DisplayFormat = "N3";
             this.txtCommPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCommPer.Location = new System.Drawing.Point(747, 87);

@@ -166,7 +166,7 @@ namespace Reports
 			this.cboAgentId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboAgentId.ColsToDisp = 0;
-			this.cboAgentId.Database = Liabrary.enumDatabase.CurDatabase;
+			this.cboAgentId.Database = Liabrary.enumDatabase.Current;
 			this.cboAgentId.EntityName = "";
 			this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cboAgentId.FormattingEnabled = true;
@@ -180,7 +180,7 @@ namespace Reports
 			this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboAccId.ColsToDisp = 0;
-			this.cboAccId.Database = Liabrary.enumDatabase.CurDatabase;
+			this.cboAccId.Database = Liabrary.enumDatabase.Current;
 			this.cboAccId.EntityName = "";
 			this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cboAccId.FormattingEnabled = true;
@@ -194,7 +194,7 @@ namespace Reports
 			this.cboAcGrpId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboAcGrpId.ColsToDisp = 0;
-			this.cboAcGrpId.Database = Liabrary.enumDatabase.CurDatabase;
+			this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
 			this.cboAcGrpId.EntityName = "";
 			this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cboAcGrpId.FormattingEnabled = true;
@@ -208,7 +208,7 @@ namespace Reports
 			this.cboBookId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboBookId.ColsToDisp = 0;
-			this.cboBookId.Database = Liabrary.enumDatabase.CurDatabase;
+			this.cboBookId.Database = Liabrary.enumDatabase.Current;
 			this.cboBookId.EntityName = "";
 			this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cboBookId.FormattingEnabled = true;
@@ -329,7 +329,7 @@ namespace Reports
 			this.cboItemId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboItemId.ColsToDisp = 0;
-			this.cboItemId.Database = Liabrary.enumDatabase.CurDatabase;
+			this.cboItemId.Database = Liabrary.enumDatabase.Current;
 			this.cboItemId.EntityName = "";
 			this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cboItemId.FormattingEnabled = true;
@@ -343,7 +343,7 @@ namespace Reports
 			this.cboItemGrpId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboItemGrpId.ColsToDisp = 0;
-			this.cboItemGrpId.Database = Liabrary.enumDatabase.CurDatabase;
+			this.cboItemGrpId.Database = Liabrary.enumDatabase.Current;
 			this.cboItemGrpId.EntityName = "";
 			this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cboItemGrpId.FormattingEnabled = true;

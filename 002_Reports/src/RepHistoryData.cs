@@ -874,7 +874,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Company;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAgentId.FormattingEnabled = true;
@@ -908,7 +908,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = Liabrary.enumDatabase.Company;
+            this.cboCityId.Database = Liabrary.enumDatabase.Current;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboCityId.FormattingEnabled = true;
@@ -942,7 +942,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = Liabrary.enumDatabase.Company;
+            this.cboAreaId.Database = Liabrary.enumDatabase.Current;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAreaId.FormattingEnabled = true;
@@ -976,7 +976,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.Company;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboBookId.FormattingEnabled = true;
@@ -1004,7 +1004,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.Company;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAccId.FormattingEnabled = true;
@@ -1045,7 +1045,7 @@ namespace Reports
             this.cboModule.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboModule.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboModule.BackColor = System.Drawing.Color.Turquoise;
-            this.cboModule.Database = Liabrary.enumDatabase.Company;
+            this.cboModule.Database = Liabrary.enumDatabase.Current;
             this.cboModule.EntityName = "";
             this.cboModule.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboModule.FormattingEnabled = true;

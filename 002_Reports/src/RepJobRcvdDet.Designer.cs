@@ -296,7 +296,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -311,7 +311,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -326,7 +326,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -341,7 +341,7 @@ namespace Reports
             this.cboFItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFItemId.BackColor = System.Drawing.Color.White;
             this.cboFItemId.ColsToDisp = 0;
-            this.cboFItemId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboFItemId.Database = Liabrary.enumDatabase.Current;
             this.cboFItemId.EntityName = "";
             this.cboFItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboFItemId.FormattingEnabled = true;
@@ -356,7 +356,7 @@ namespace Reports
             this.cboGradeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboGradeId.BackColor = System.Drawing.Color.White;
             this.cboGradeId.ColsToDisp = 0;
-            this.cboGradeId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboGradeId.Database = Liabrary.enumDatabase.Current;
             this.cboGradeId.EntityName = "";
             this.cboGradeId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboGradeId.FormattingEnabled = true;
@@ -382,7 +382,7 @@ namespace Reports
             this.cboDesignId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDesignId.BackColor = System.Drawing.Color.White;
             this.cboDesignId.ColsToDisp = 0;
-            this.cboDesignId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboDesignId.Database = Liabrary.enumDatabase.Current;
             this.cboDesignId.EntityName = "";
             this.cboDesignId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboDesignId.FormattingEnabled = true;
@@ -408,7 +408,7 @@ namespace Reports
             this.cboScreenId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboScreenId.BackColor = System.Drawing.Color.White;
             this.cboScreenId.ColsToDisp = 0;
-            this.cboScreenId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboScreenId.Database = Liabrary.enumDatabase.Current;
             this.cboScreenId.EntityName = "";
             this.cboScreenId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboScreenId.FormattingEnabled = true;
@@ -434,7 +434,7 @@ namespace Reports
             this.cboLotId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLotId.BackColor = System.Drawing.Color.White;
             this.cboLotId.ColsToDisp = 0;
-            this.cboLotId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboLotId.Database = Liabrary.enumDatabase.Current;
             this.cboLotId.EntityName = "";
             this.cboLotId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboLotId.FormattingEnabled = true;
@@ -460,7 +460,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;

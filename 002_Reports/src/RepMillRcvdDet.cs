@@ -541,7 +541,7 @@ namespace Reports
             this.cboFItemId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboFItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFItemId.ColsToDisp = 0;
-            this.cboFItemId.Database = Liabrary.enumDatabase.Company;
+            this.cboFItemId.Database = Liabrary.enumDatabase.Current;
             this.cboFItemId.EntityName = "";
             this.cboFItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboFItemId.FormattingEnabled = true;
@@ -555,7 +555,7 @@ namespace Reports
             this.cboItemId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.Company;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -569,7 +569,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Company;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -583,7 +583,7 @@ namespace Reports
             this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.Company;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;

@@ -306,7 +306,7 @@ namespace Reports
             this.cboBookId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -324,7 +324,7 @@ namespace Reports
             this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -342,7 +342,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -360,7 +360,7 @@ namespace Reports
             this.cboSamvatId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboSamvatId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboSamvatId.ColsToDisp = 0;
-            this.cboSamvatId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboSamvatId.Database = Liabrary.enumDatabase.Current;
             this.cboSamvatId.EntityName = "";
             this.cboSamvatId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboSamvatId.FormattingEnabled = true;
@@ -378,7 +378,7 @@ namespace Reports
             this.cboTithiId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboTithiId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTithiId.ColsToDisp = 0;
-            this.cboTithiId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTithiId.Database = Liabrary.enumDatabase.Current;
             this.cboTithiId.EntityName = "";
             this.cboTithiId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboTithiId.FormattingEnabled = true;
@@ -396,7 +396,7 @@ namespace Reports
             this.cboRecTypeId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboRecTypeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRecTypeId.ColsToDisp = 0;
-            this.cboRecTypeId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboRecTypeId.Database = Liabrary.enumDatabase.Current;
             this.cboRecTypeId.EntityName = "";
             this.cboRecTypeId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboRecTypeId.FormattingEnabled = true;

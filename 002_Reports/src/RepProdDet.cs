@@ -575,7 +575,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = enumDatabase.CurDatabase;
+            this.cboItemGrpId.Database = enumDatabase.Current;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -591,7 +591,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = enumDatabase.CurDatabase;
+            this.cboItemId.Database = enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -607,7 +607,7 @@ namespace Reports
             this.cboRecipeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRecipeId.BackColor = System.Drawing.Color.White;
             this.cboRecipeId.ColsToDisp = 0;
-            this.cboRecipeId.Database = enumDatabase.CurDatabase;
+            this.cboRecipeId.Database = enumDatabase.Current;
             this.cboRecipeId.EntityName = "";
             this.cboRecipeId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboRecipeId.FormattingEnabled = true;
@@ -623,7 +623,7 @@ namespace Reports
             this.cboPackingId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPackingId.BackColor = System.Drawing.Color.White;
             this.cboPackingId.ColsToDisp = 0;
-            this.cboPackingId.Database = enumDatabase.CurDatabase;
+            this.cboPackingId.Database = enumDatabase.Current;
             this.cboPackingId.EntityName = "";
             this.cboPackingId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboPackingId.FormattingEnabled = true;
@@ -639,7 +639,7 @@ namespace Reports
             this.cboConsItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboConsItemId.BackColor = System.Drawing.Color.White;
             this.cboConsItemId.ColsToDisp = 0;
-            this.cboConsItemId.Database = enumDatabase.CurDatabase;
+            this.cboConsItemId.Database = enumDatabase.Current;
             this.cboConsItemId.EntityName = "";
             this.cboConsItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboConsItemId.FormattingEnabled = true;
@@ -679,7 +679,7 @@ namespace Reports
             this.cboCompId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCompId.BackColor = System.Drawing.Color.White;
             this.cboCompId.ColsToDisp = 0;
-            this.cboCompId.Database = enumDatabase.CurDatabase;
+            this.cboCompId.Database = enumDatabase.Current;
             this.cboCompId.EntityName = "";
             this.cboCompId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCompId.FormattingEnabled = true;
@@ -707,7 +707,7 @@ namespace Reports
             this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCostProId.BackColor = System.Drawing.Color.White;
             this.cboCostProId.ColsToDisp = 1;
-            this.cboCostProId.Database = enumDatabase.CurDatabase;
+            this.cboCostProId.Database = enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
             this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCostProId.EntityName = "CostProMst";

@@ -440,7 +440,7 @@ namespace Reports
 		    // 
 		    // txtFDate
 		    // 
-		    this.txtFDate.DataType = Liabrary.enumDataType.DateField;
+		    this.txtFDate.DataType = Liabrary.enumDataType.Date;
 		    this.txtFDate.DisplayFormat = "";
 		    this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		    this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -453,7 +453,7 @@ namespace Reports
 		    // txtTDate
 		    // 
 		    this.txtTDate.CurrentDateTime = true;
-		    this.txtTDate.DataType = Liabrary.enumDataType.DateField;
+		    this.txtTDate.DataType = Liabrary.enumDataType.Date;
 		    this.txtTDate.DisplayFormat = "";
 		    this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		    this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

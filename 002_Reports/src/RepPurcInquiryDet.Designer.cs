@@ -200,7 +200,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = enumDatabase.Main;
+            this.cboItemId.Database = enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -216,7 +216,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = enumDatabase.Main;
+            this.cboItemGrpId.Database = enumDatabase.Current;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -256,7 +256,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = enumDatabase.Main;
+            this.cboAgentId.Database = enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -272,7 +272,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = enumDatabase.Main;
+            this.cboAccId.Database = enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -288,7 +288,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = enumDatabase.Main;
+            this.cboAcGrpId.Database = enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -304,7 +304,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = enumDatabase.Main;
+            this.cboBookId.Database = enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -447,7 +447,7 @@ namespace Reports
             this.cboCategoryId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCategoryId.BackColor = System.Drawing.Color.White;
             this.cboCategoryId.ColsToDisp = 0;
-            this.cboCategoryId.Database = enumDatabase.Main;
+            this.cboCategoryId.Database = enumDatabase.Current;
             this.cboCategoryId.EntityName = "";
             this.cboCategoryId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCategoryId.FormattingEnabled = true;
@@ -475,7 +475,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = enumDatabase.Main;
+            this.cboAreaId.Database = enumDatabase.Current;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAreaId.FormattingEnabled = true;
@@ -503,7 +503,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = enumDatabase.Main;
+            this.cboCityId.Database = enumDatabase.Current;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCityId.FormattingEnabled = true;
@@ -543,7 +543,7 @@ namespace Reports
             this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCostProId.BackColor = System.Drawing.Color.White;
             this.cboCostProId.ColsToDisp = 1;
-            this.cboCostProId.Database = enumDatabase.Main;
+            this.cboCostProId.Database = enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
             this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCostProId.EntityName = "CostProMst";

@@ -173,7 +173,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = Liabrary.ColumnsToDisplay.All;
-            this.cboAgentId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAgentId.FormattingEnabled = true;
@@ -189,7 +189,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = Liabrary.ColumnsToDisplay.All;
-            this.cboAccId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAccId.FormattingEnabled = true;
@@ -205,7 +205,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = Liabrary.ColumnsToDisplay.All;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAcGrpId.FormattingEnabled = true;
@@ -221,7 +221,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = Liabrary.ColumnsToDisplay.All;
-            this.cboBookId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboBookId.FormattingEnabled = true;
@@ -338,7 +338,7 @@ namespace Reports
             this.cboCategoryId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCategoryId.BackColor = System.Drawing.Color.White;
             this.cboCategoryId.ColsToDisp = Liabrary.ColumnsToDisplay.All;
-            this.cboCategoryId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboCategoryId.Database = Liabrary.enumDatabase.Current;
             this.cboCategoryId.EntityName = "";
             this.cboCategoryId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboCategoryId.FormattingEnabled = true;
@@ -366,7 +366,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = Liabrary.ColumnsToDisplay.All;
-            this.cboAreaId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboAreaId.Database = Liabrary.enumDatabase.Current;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAreaId.FormattingEnabled = true;
@@ -394,7 +394,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = Liabrary.ColumnsToDisplay.All;
-            this.cboCityId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboCityId.Database = Liabrary.enumDatabase.Current;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboCityId.FormattingEnabled = true;
@@ -447,7 +447,7 @@ namespace Reports
             this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCostProId.BackColor = System.Drawing.Color.White;
             this.cboCostProId.ColsToDisp = Liabrary.ColumnsToDisplay.None;
-            this.cboCostProId.Database = Liabrary.enumDatabase.GlobalVar;
+            this.cboCostProId.Database = Liabrary.enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
             this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCostProId.EntityName = "CostProMst";

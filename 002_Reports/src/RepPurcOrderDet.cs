@@ -782,7 +782,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = enumDatabase.CurDatabase;
+            this.cboItemId.Database = enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -798,7 +798,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = enumDatabase.CurDatabase;
+            this.cboItemGrpId.Database = enumDatabase.Current;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -838,7 +838,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = enumDatabase.CurDatabase;
+            this.cboAgentId.Database = enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -854,7 +854,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = enumDatabase.CurDatabase;
+            this.cboAccId.Database = enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -870,7 +870,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = enumDatabase.CurDatabase;
+            this.cboAcGrpId.Database = enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -886,7 +886,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = enumDatabase.CurDatabase;
+            this.cboBookId.Database = enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -1029,7 +1029,7 @@ namespace Reports
             this.cboCategoryId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboCategoryId.BackColor = Color.White;
             this.cboCategoryId.ColsToDisp = 0;
-            this.cboCategoryId.Database = enumDatabase.CurDatabase;
+            this.cboCategoryId.Database = enumDatabase.Current;
             this.cboCategoryId.EntityName = "";
             this.cboCategoryId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboCategoryId.FormattingEnabled = true;
@@ -1057,7 +1057,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = enumDatabase.CurDatabase;
+            this.cboAreaId.Database = enumDatabase.Current;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboAreaId.FormattingEnabled = true;
@@ -1085,7 +1085,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = enumDatabase.CurDatabase;
+            this.cboCityId.Database = enumDatabase.Current;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.cboCityId.FormattingEnabled = true;
@@ -1125,7 +1125,7 @@ namespace Reports
             this.cboCostProId.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cboCostProId.BackColor = Color.White;
             this.cboCostProId.ColsToDisp = 1;
-            this.cboCostProId.Database = enumDatabase.CurDatabase;
+            this.cboCostProId.Database = enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
             this.cboCostProId.DrawMode = DrawMode.OwnerDrawVariable;
             this.cboCostProId.EntityName = "CostProMst";

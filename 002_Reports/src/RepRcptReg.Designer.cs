@@ -248,7 +248,7 @@ namespace Reports
             this.cboTithiId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTithiId.BackColor = System.Drawing.Color.White;
             this.cboTithiId.ColsToDisp = 0;
-            this.cboTithiId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTithiId.Database = Liabrary.enumDatabase.Current;
             this.cboTithiId.EntityName = "";
             this.cboTithiId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboTithiId.FormattingEnabled = true;
@@ -268,7 +268,7 @@ namespace Reports
             this.cboSamvatId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboSamvatId.BackColor = System.Drawing.Color.White;
             this.cboSamvatId.ColsToDisp = 0;
-            this.cboSamvatId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboSamvatId.Database = Liabrary.enumDatabase.Current;
             this.cboSamvatId.EntityName = "";
             this.cboSamvatId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboSamvatId.FormattingEnabled = true;
@@ -288,7 +288,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAccId.FormattingEnabled = true;
@@ -308,7 +308,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboBookId.FormattingEnabled = true;
@@ -328,7 +328,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboAcGrpId.FormattingEnabled = true;
@@ -368,7 +368,7 @@ namespace Reports
             // 
             this.zalverioTextBox1.BackColor = System.Drawing.Color.White;
             this.zalverioTextBox1.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.zalverioTextBox1.DataType = Liabrary.enumDataType.double_;
+            this.zalverioTextBox1.DataType = Liabrary.enumDataType.Numeric;
             this.zalverioTextBox1.DisplayFormat = "N0";
             this.zalverioTextBox1.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.zalverioTextBox1.Location = new System.Drawing.Point(523, 41);
@@ -383,7 +383,7 @@ namespace Reports
             // 
             this.txtFSrNo.BackColor = System.Drawing.Color.White;
             this.txtFSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.txtFSrNo.DataType = Liabrary.enumDataType.double_;
+            this.txtFSrNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtFSrNo.DisplayFormat = "N0";
             this.txtFSrNo.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFSrNo.Location = new System.Drawing.Point(391, 40);
@@ -463,7 +463,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.dateTime;
+            this.txtFDate.DataType = Liabrary.enumDataType.DateTime;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -477,7 +477,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.dateTime;
+            this.txtTDate.DataType = Liabrary.enumDataType.DateTime;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -504,7 +504,7 @@ namespace Reports
             this.cboStandardId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStandardId.BackColor = System.Drawing.Color.White;
             this.cboStandardId.ColsToDisp = 0;
-            this.cboStandardId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStandardId.Database = Liabrary.enumDatabase.Current;
             this.cboStandardId.EntityName = "";
             this.cboStandardId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboStandardId.FormattingEnabled = true;
@@ -535,7 +535,7 @@ namespace Reports
             this.cboStudentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStudentId.BackColor = System.Drawing.Color.White;
             this.cboStudentId.ColsToDisp = 0;
-            this.cboStudentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStudentId.Database = Liabrary.enumDatabase.Current;
             this.cboStudentId.EntityName = "";
             this.cboStudentId.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.cboStudentId.FormattingEnabled = true;

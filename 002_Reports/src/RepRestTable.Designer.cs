@@ -157,7 +157,7 @@ namespace Reports
             this.cboHotelMenuId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboHotelMenuId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHotelMenuId.ColsToDisp = 0;
-            this.cboHotelMenuId.Database = Liabrary.enumDatabase.Local;
+            this.cboHotelMenuId.Database = Liabrary.enumDatabase.Current;
             this.cboHotelMenuId.EntityName = "";
             this.cboHotelMenuId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboHotelMenuId.FormattingEnabled = true;
@@ -172,7 +172,7 @@ namespace Reports
             this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.Local;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;

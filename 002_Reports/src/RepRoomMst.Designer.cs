@@ -126,7 +126,7 @@ namespace Reports
             this.cboRoomTypeId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboRoomTypeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRoomTypeId.ColsToDisp = 0;
-            this.cboRoomTypeId.Database = Liabrary.enumDatabase.Local;
+            this.cboRoomTypeId.Database = Liabrary.enumDatabase.Current;
             this.cboRoomTypeId.EntityName = "";
             this.cboRoomTypeId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboRoomTypeId.FormattingEnabled = true;

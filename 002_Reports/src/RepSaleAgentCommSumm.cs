@@ -925,7 +925,7 @@ namespace Reports
             this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemGrpId.BackColor = System.Drawing.Color.White;
             this.cboItemGrpId.ColsToDisp = 0;
-            this.cboItemGrpId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboItemGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboItemGrpId.EntityName = "";
             this.cboItemGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemGrpId.FormattingEnabled = true;
@@ -940,7 +940,7 @@ namespace Reports
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 0;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.EntityName = "";
             this.cboItemId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboItemId.FormattingEnabled = true;
@@ -955,7 +955,7 @@ namespace Reports
             this.cboCategoryId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCategoryId.BackColor = System.Drawing.Color.White;
             this.cboCategoryId.ColsToDisp = 0;
-            this.cboCategoryId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboCategoryId.Database = Liabrary.enumDatabase.Current;
             this.cboCategoryId.EntityName = "";
             this.cboCategoryId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCategoryId.FormattingEnabled = true;
@@ -970,7 +970,7 @@ namespace Reports
             this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCityId.BackColor = System.Drawing.Color.White;
             this.cboCityId.ColsToDisp = 0;
-            this.cboCityId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboCityId.Database = Liabrary.enumDatabase.Current;
             this.cboCityId.EntityName = "";
             this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCityId.FormattingEnabled = true;
@@ -985,7 +985,7 @@ namespace Reports
             this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.BackColor = System.Drawing.Color.White;
             this.cboAreaId.ColsToDisp = 0;
-            this.cboAreaId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboAreaId.Database = Liabrary.enumDatabase.Current;
             this.cboAreaId.EntityName = "";
             this.cboAreaId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAreaId.FormattingEnabled = true;
@@ -1000,7 +1000,7 @@ namespace Reports
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 0;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.EntityName = "";
             this.cboAgentId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAgentId.FormattingEnabled = true;
@@ -1015,7 +1015,7 @@ namespace Reports
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 0;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboAcGrpId.EntityName = "";
             this.cboAcGrpId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAcGrpId.FormattingEnabled = true;
@@ -1030,7 +1030,7 @@ namespace Reports
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 0;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.EntityName = "";
             this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboAccId.FormattingEnabled = true;
@@ -1045,7 +1045,7 @@ namespace Reports
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 0;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.EntityName = "";
             this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboBookId.FormattingEnabled = true;
@@ -1060,7 +1060,7 @@ namespace Reports
             this.cboType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboType.BackColor = System.Drawing.Color.White;
             this.cboType.ColsToDisp = 1;
-            this.cboType.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboType.Database = Liabrary.enumDatabase.Current;
             this.cboType.DisplayMember = "Type";
             this.cboType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboType.EntityName = "";
@@ -1136,7 +1136,7 @@ namespace Reports
             this.cboTaxType.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.Turquoise;
-            this.cboTaxType.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboTaxType.Database = Liabrary.enumDatabase.Current;
             this.cboTaxType.EntityName = "";
             this.cboTaxType.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboTaxType.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1177,7 +1177,7 @@ namespace Reports
             this.cboMode.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.Turquoise;
-            this.cboMode.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboMode.Database = Liabrary.enumDatabase.Current;
             this.cboMode.EntityName = "";
             this.cboMode.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboMode.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1398,7 +1398,7 @@ namespace Reports
             this.cboCompId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCompId.BackColor = System.Drawing.Color.White;
             this.cboCompId.ColsToDisp = 0;
-            this.cboCompId.Database = Liabrary.enumDatabase.CurDatabase;
+            this.cboCompId.Database = Liabrary.enumDatabase.Current;
             this.cboCompId.EntityName = "";
             this.cboCompId.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboCompId.FormattingEnabled = true;

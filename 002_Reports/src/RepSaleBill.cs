@@ -1077,7 +1077,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.DATETIME;
+            this.txtFDate.DataType = Liabrary.enumDataType.DateTime;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1092,7 +1092,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.DATETIME;
+            this.txtTDate.DataType = Liabrary.enumDataType.DateTime;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1360,7 +1360,7 @@ namespace Reports
             this.txtTInvNo.BackColor = System.Drawing.Color.White;
             this.txtTInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTInvNo.DataType = Liabrary.enumDataType.DOUBLE;
+            this.txtTInvNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtTInvNo.DisplayFormat = "N0";
             this.txtTInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTInvNo.Location = new System.Drawing.Point(990, 110);
@@ -1378,7 +1378,7 @@ namespace Reports
             this.txtFInvNo.BackColor = System.Drawing.Color.White;
             this.txtFInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFInvNo.DataType = Liabrary.enumDataType.DOUBLE;
+            this.txtFInvNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtFInvNo.DisplayFormat = "N0";
             this.txtFInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtFInvNo.Location = new System.Drawing.Point(889, 109);
@@ -1409,7 +1409,7 @@ namespace Reports
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.STRING;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtInvChr.Location = new System.Drawing.Point(1065, 110);
@@ -1437,7 +1437,7 @@ namespace Reports
             this.txtCommPer.BackColor = System.Drawing.Color.White;
             this.txtCommPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCommPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCommPer.DataType = Liabrary.enumDataType.DOUBLE;
+            this.txtCommPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtCommPer.DisplayFormat = "N3";
             this.txtCommPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtCommPer.Location = new System.Drawing.Point(918, 78);

@@ -672,7 +672,7 @@ namespace Reports
       // txtFDate
       // 
       this.txtFDate.BackColor = System.Drawing.Color.White;
-      this.txtFDate.DataType = Liabrary.enumDataType.DATECON;
+      this.txtFDate.DataType = Liabrary.enumDataType.Date;
       this.txtFDate.DisplayFormat = "";
       this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F);
       this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -686,7 +686,7 @@ namespace Reports
       // 
       this.txtTDate.BackColor = System.Drawing.Color.White;
       this.txtTDate.CurrentDateTime = true;
-      this.txtTDate.DataType = Liabrary.enumDataType.DATECON;
+      this.txtTDate.DataType = Liabrary.enumDataType.Date;
       this.txtTDate.DisplayFormat = "";
       this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F);
       this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -713,7 +713,7 @@ namespace Reports
       this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboAccId.BackColor = System.Drawing.Color.White;
       this.cboAccId.ColsToDisp = 0;
-      this.cboAccId.Database = Liabrary.enumDatabase.GRDB;
+      this.cboAccId.Database = Liabrary.enumDatabase.Current;
       this.cboAccId.EntityName = "";
       this.cboAccId.Font = new System.Drawing.Font("Verdana", 9.75F);
       this.cboAccId.FormattingEnabled = true;
@@ -728,7 +728,7 @@ namespace Reports
       this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboBookId.BackColor = System.Drawing.Color.White;
       this.cboBookId.ColsToDisp = 0;
-      this.cboBookId.Database = Liabrary.enumDatabase.GRDB;
+      this.cboBookId.Database = Liabrary.enumDatabase.Current;
       this.cboBookId.EntityName = "";
       this.cboBookId.Font = new System.Drawing.Font("Verdana", 9.75F);
       this.cboBookId.FormattingEnabled = true;
@@ -765,7 +765,7 @@ namespace Reports
       this.cboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboCityId.BackColor = System.Drawing.Color.White;
       this.cboCityId.ColsToDisp = 0;
-      this.cboCityId.Database = Liabrary.enumDatabase.GRDB;
+      this.cboCityId.Database = Liabrary.enumDatabase.Current;
       this.cboCityId.EntityName = "";
       this.cboCityId.Font = new System.Drawing.Font("Verdana", 9.75F);
       this.cboCityId.FormattingEnabled = true;
@@ -803,7 +803,7 @@ namespace Reports
       this.txtTInvNo.BackColor = System.Drawing.Color.White;
       this.txtTInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtTInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-      this.txtTInvNo.DataType = Liabrary.enumDataType.NUMERIC;
+      this.txtTInvNo.DataType = Liabrary.enumDataType.Numeric;
       this.txtTInvNo.DisplayFormat = "N0";
       this.txtTInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.txtTInvNo.Location = new System.Drawing.Point(831, 92);
@@ -820,7 +820,7 @@ namespace Reports
       this.txtFInvNo.BackColor = System.Drawing.Color.White;
       this.txtFInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtFInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-      this.txtFInvNo.DataType = Liabrary.enumDataType.NUMERIC;
+      this.txtFInvNo.DataType = Liabrary.enumDataType.Numeric;
       this.txtFInvNo.DisplayFormat = "N0";
       this.txtFInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.txtFInvNo.Location = new System.Drawing.Point(719, 91);
@@ -849,7 +849,7 @@ namespace Reports
       this.txtInvChr.BackColor = System.Drawing.Color.White;
       this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-      this.txtInvChr.DataType = Liabrary.enumDataType.STRING;
+      this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
       this.txtInvChr.DisplayFormat = "";
       this.txtInvChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.txtInvChr.Location = new System.Drawing.Point(913, 92);
@@ -866,7 +866,7 @@ namespace Reports
       this.cboCompId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
       this.cboCompId.BackColor = System.Drawing.Color.White;
       this.cboCompId.ColsToDisp = 0;
-      this.cboCompId.Database = Liabrary.enumDatabase.GRDB;
+      this.cboCompId.Database = Liabrary.enumDatabase.Current;
       this.cboCompId.EntityName = "";
       this.cboCompId.Font = new System.Drawing.Font("Verdana", 9.75F);
       this.cboCompId.FormattingEnabled = true;

@@ -932,7 +932,7 @@ namespace Reports
             // txtAsOnDate
             // 
             this.txtAsOnDate.BackColor = System.Drawing.Color.White;
-            this.txtAsOnDate.DataType = Liabrary.enumDataType.DtDate;
+            this.txtAsOnDate.DataType = Liabrary.enumDataType.Date;
             this.txtAsOnDate.DisplayFormat = "";
             this.txtAsOnDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtAsOnDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -994,7 +994,7 @@ namespace Reports
             // txtFDate
             // 
             this.txtFDate.BackColor = System.Drawing.Color.White;
-            this.txtFDate.DataType = Liabrary.enumDataType.DtDate;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1021,7 +1021,7 @@ namespace Reports
             // 
             this.txtTDate.BackColor = System.Drawing.Color.White;
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.DtDate;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

@@ -263,7 +263,7 @@ namespace Reports
             // 
             // txtFDate
             // 
-            this.txtFDate.DataType = Liabrary.enumDataType.Dat;
+            this.txtFDate.DataType = Liabrary.enumDataType.Date;
             this.txtFDate.DisplayFormat = "";
             this.txtFDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -276,7 +276,7 @@ namespace Reports
             // txtTDate
             // 
             this.txtTDate.CurrentDateTime = true;
-            this.txtTDate.DataType = Liabrary.enumDataType.Dat;
+            this.txtTDate.DataType = Liabrary.enumDataType.Date;
             this.txtTDate.DisplayFormat = "";
             this.txtTDate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

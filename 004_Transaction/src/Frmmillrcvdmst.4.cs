@@ -23,7 +23,7 @@ namespace Transaction
                 return;
             }
             // Lines are recalculated only while adding or editing, never in Browse mode.
-            if (bindingSourceDet.Current == null || nAddEditMode == (int)EnumAddEdit.Browse)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

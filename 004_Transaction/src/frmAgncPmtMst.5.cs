@@ -140,7 +140,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.Currency;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -171,7 +171,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(551, 426);
@@ -289,7 +289,7 @@ namespace Transaction
             // 
             // ColSaleSrNo
             // 
-            this.ColSaleSrNo.DataType = Liabrary.enumDataType.String;
+            this.ColSaleSrNo.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.ColSaleSrNo.DefaultCellStyle = dataGridViewCellStyle7;
             this.ColSaleSrNo.HeaderText = "Sale SrNo";
@@ -325,7 +325,7 @@ namespace Transaction
             // 
             // ColBalAmt
             // 
-            this.ColBalAmt.DataType = Liabrary.enumDataType.String;
+            this.ColBalAmt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N2";
             this.ColBalAmt.DefaultCellStyle = dataGridViewCellStyle10;
@@ -558,7 +558,7 @@ namespace Transaction
             // ColStatus
             // 
             this.ColStatus.DataPropertyName = "Status";
-            this.ColStatus.DataType = Liabrary.enumDataType.String;
+            this.ColStatus.DataType = Liabrary.enumDataType.Normal;
             this.ColStatus.HeaderText = "Sts";
             this.ColStatus.MaxInputLength = 1;
             this.ColStatus.Name = "ColStatus";
@@ -569,7 +569,7 @@ namespace Transaction
             // ColSaleId
             // 
             this.ColSaleId.DataPropertyName = "SaleID";
-            this.ColSaleId.DataType = Liabrary.enumDataType.String;
+            this.ColSaleId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleId.HeaderText = "SaleID";
             this.ColSaleId.Name = "ColSaleId";
             this.ColSaleId.SumThisColumn = false;
@@ -582,7 +582,7 @@ namespace Transaction
             this.cboChqBankId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboChqBankId.BackColor = System.Drawing.Color.White;
             this.cboChqBankId.ColsToDisp = 1;
-            this.cboChqBankId.Database = Liabrary.enumDatabase.Currency;
+            this.cboChqBankId.Database = Liabrary.enumDatabase.Current;
             this.cboChqBankId.DisplayMember = "ChqBankName";
             this.cboChqBankId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboChqBankId.EntityName = "ChqBankMst";
@@ -644,7 +644,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.String;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(964, 5);
@@ -661,7 +661,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Currency;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -841,7 +841,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = Liabrary.enumDatabase.Currency;
+            this.cboMode.Database = Liabrary.enumDatabase.Current;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.EntityName = "";
@@ -864,7 +864,7 @@ namespace Transaction
             this.cboType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboType.BackColor = System.Drawing.Color.White;
             this.cboType.ColsToDisp = 1;
-            this.cboType.Database = Liabrary.enumDatabase.Currency;
+            this.cboType.Database = Liabrary.enumDatabase.Current;
             this.cboType.DisplayMember = "Type";
             this.cboType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboType.EntityName = "";
@@ -908,7 +908,7 @@ namespace Transaction
             this.txtTrnsNo.BackColor = System.Drawing.Color.White;
             this.txtTrnsNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTrnsNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTrnsNo.DataType = Liabrary.enumDataType.String;
+            this.txtTrnsNo.DataType = Liabrary.enumDataType.Normal;
             this.txtTrnsNo.DisplayFormat = "";
             this.txtTrnsNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTrnsNo.Location = new System.Drawing.Point(453, 83);
@@ -1031,7 +1031,7 @@ namespace Transaction
             this.cboPayRec.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboPayRec.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPayRec.BackColor = System.Drawing.Color.Turquoise;
-            this.cboPayRec.Database = Liabrary.enumDatabase.Currency;
+            this.cboPayRec.Database = Liabrary.enumDatabase.Current;
             this.cboPayRec.DisplayMember = "PayRec";
             this.cboPayRec.EntityName = "";
             this.cboPayRec.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -1065,7 +1065,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Currency;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -1087,7 +1087,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.String;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(93, 31);
@@ -1124,7 +1124,7 @@ namespace Transaction
             this.TextCurBalSal.BackColor = System.Drawing.Color.White;
             this.TextCurBalSal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBalSal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBalSal.DataType = Liabrary.enumDataType.String;
+            this.TextCurBalSal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBalSal.DisplayFormat = "";
             this.TextCurBalSal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBalSal.Location = new System.Drawing.Point(453, 31);
@@ -1140,7 +1140,7 @@ namespace Transaction
             this.txtCommAcEffect.BackColor = System.Drawing.Color.White;
             this.txtCommAcEffect.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCommAcEffect.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCommAcEffect.DataType = Liabrary.enumDataType.String;
+            this.txtCommAcEffect.DataType = Liabrary.enumDataType.Normal;
             this.txtCommAcEffect.DisplayFormat = "";
             this.txtCommAcEffect.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCommAcEffect.Location = new System.Drawing.Point(740, 348);
@@ -1168,7 +1168,7 @@ namespace Transaction
             this.txtCommOnBasic.BackColor = System.Drawing.Color.White;
             this.txtCommOnBasic.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCommOnBasic.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCommOnBasic.DataType = Liabrary.enumDataType.String;
+            this.txtCommOnBasic.DataType = Liabrary.enumDataType.Normal;
             this.txtCommOnBasic.DisplayFormat = "";
             this.txtCommOnBasic.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCommOnBasic.Location = new System.Drawing.Point(924, 60);

@@ -21,7 +21,7 @@ namespace Transaction
             // recalculating here would write values back into a row that is leaving edit.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (bindingSourceDet.Current == null) { return; }
-            if (nAddEditMode == (int)EditMode.READONLY) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
             if (grdPurc.CurrentRow == null) { return; }
             // A read-only item cell means the item came from the combo, so the row's item data is
             // refreshed; a programmatic call refreshes without forcing a reload.

@@ -202,7 +202,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -244,7 +244,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtRemarks.Location = new System.Drawing.Point(454, 448);
@@ -381,7 +381,7 @@ namespace Transaction
             // ColChlStr
             // 
             this.ColChlStr.DataPropertyName = "ChlStr";
-            this.ColChlStr.DataType = Liabrary.enumDataType.String;
+            this.ColChlStr.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColChlStr.DefaultCellStyle = dataGridViewCellStyle19;
             this.ColChlStr.HeaderText = "Chl/SrNo";
@@ -396,7 +396,7 @@ namespace Transaction
             // ColPurInvNo
             // 
             this.ColPurInvNo.DataPropertyName = "PurInvNo";
-            this.ColPurInvNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColPurInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurInvNo.HeaderText = "BuyerInvNo";
             this.ColPurInvNo.Name = "ColPurInvNo";
             this.ColPurInvNo.SumThisColumn = false;
@@ -404,7 +404,7 @@ namespace Transaction
             // 
             // ColPurcAccId
             // 
-            this.ColPurcAccId.Database = Liabrary.enumDatabase.Current_DB;
+            this.ColPurcAccId.Database = Liabrary.enumDatabase.Current;
             this.ColPurcAccId.DataPropertyName = "AccId";
             this.ColPurcAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColPurcAccId.DispMember = "AccName";
@@ -420,7 +420,7 @@ namespace Transaction
             // ColBillDt
             // 
             this.ColBillDt.DataPropertyName = "BillDt";
-            this.ColBillDt.DataType = Liabrary.enumDataType.Date_time;
+            this.ColBillDt.DataType = Liabrary.enumDataType.DateTime;
             dataGridViewCellStyle20.Format = "dd\'/\'MM\'/\'yyyy";
             this.ColBillDt.DefaultCellStyle = dataGridViewCellStyle20;
             this.ColBillDt.HeaderText = "BillDt";
@@ -432,7 +432,7 @@ namespace Transaction
             // ColMarka
             // 
             this.ColMarka.DataPropertyName = "Marka";
-            this.ColMarka.DataType = Liabrary.enumDataType.Varchar;
+            this.ColMarka.DataType = Liabrary.enumDataType.Normal;
             this.ColMarka.HeaderText = "ChqNo";
             this.ColMarka.MaxInputLength = 10;
             this.ColMarka.Name = "ColMarka";
@@ -494,7 +494,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Current_DB;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -863,7 +863,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.Name = "ColRemarks";
             this.ColRemarks.SumThisColumn = false;
@@ -887,7 +887,7 @@ namespace Transaction
             // ColAgPayRecDetId
             // 
             this.ColAgPayRecDetId.DataPropertyName = "AgPayRecDetId";
-            this.ColAgPayRecDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColAgPayRecDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColAgPayRecDetId.HeaderText = "SaleChlnDetId";
             this.ColAgPayRecDetId.Name = "ColAgPayRecDetId";
             this.ColAgPayRecDetId.SumThisColumn = false;
@@ -897,7 +897,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
             this.ColSaleOrdDetId.SumThisColumn = false;
@@ -919,7 +919,7 @@ namespace Transaction
             // ColPurSerialNo
             // 
             this.ColPurSerialNo.DataPropertyName = "PurSerialNo";
-            this.ColPurSerialNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColPurSerialNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurSerialNo.HeaderText = "PurSerialNo";
             this.ColPurSerialNo.Name = "ColPurSerialNo";
             this.ColPurSerialNo.ReadOnly = true;
@@ -929,7 +929,7 @@ namespace Transaction
             // 
             // colItemId
             // 
-            this.colItemId.Database = Liabrary.enumDatabase.Current_DB;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DispMember = "ItemName";
             this.colItemId.EntityName = "ItemMst";
@@ -948,7 +948,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -995,7 +995,7 @@ namespace Transaction
             this.txtInvDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtInvDt.BackColor = System.Drawing.Color.White;
             this.txtInvDt.CurrentDateTime = true;
-            this.txtInvDt.DataType = Liabrary.enumDataType.Date_time;
+            this.txtInvDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtInvDt.DisplayFormat = "dd/MM/yyyy";
             this.txtInvDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtInvDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1014,7 +1014,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.Varchar;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtInvChr.Location = new System.Drawing.Point(794, 2);
@@ -1075,7 +1075,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -1097,7 +1097,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1188,7 +1188,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLrNo.Location = new System.Drawing.Point(90, 325);
@@ -1228,7 +1228,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -1270,7 +1270,7 @@ namespace Transaction
             this.txtOrderNo.BackColor = System.Drawing.Color.White;
             this.txtOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrderNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrderNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrderNo.DisplayFormat = "";
             this.txtOrderNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtOrderNo.Location = new System.Drawing.Point(744, 77);
@@ -1298,7 +1298,7 @@ namespace Transaction
             this.txtChallanNo.BackColor = System.Drawing.Color.White;
             this.txtChallanNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChallanNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChallanNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtChallanNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChallanNo.DisplayFormat = "";
             this.txtChallanNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtChallanNo.Location = new System.Drawing.Point(744, 100);
@@ -1340,7 +1340,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboStatus.Database = Liabrary.enumDatabase.Current;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStatus.EntityName = "";
@@ -1414,7 +1414,7 @@ namespace Transaction
             // 
             this.txtDueDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtDueDate.BackColor = System.Drawing.Color.White;
-            this.txtDueDate.DataType = Liabrary.enumDataType.Date_time;
+            this.txtDueDate.DataType = Liabrary.enumDataType.DateTime;
             this.txtDueDate.DisplayFormat = "dd/MM/yyyy";
             this.txtDueDate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtDueDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1431,7 +1431,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1455,7 +1455,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.White;
             this.cboStationId.ColsToDisp = 1;
-            this.cboStationId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboStationId.Database = Liabrary.enumDatabase.Current;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStationId.EntityName = "CityMst";
@@ -1478,7 +1478,7 @@ namespace Transaction
             this.cboCashCredit.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCashCredit.BackColor = System.Drawing.Color.White;
             this.cboCashCredit.ColsToDisp = 1;
-            this.cboCashCredit.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboCashCredit.Database = Liabrary.enumDatabase.Current;
             this.cboCashCredit.DisplayMember = "CashCredit";
             this.cboCashCredit.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCashCredit.EntityName = "";
@@ -1500,7 +1500,7 @@ namespace Transaction
             this.cboDAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDAccId.BackColor = System.Drawing.Color.White;
             this.cboDAccId.ColsToDisp = 1;
-            this.cboDAccId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboDAccId.Database = Liabrary.enumDatabase.Current;
             this.cboDAccId.DisplayMember = "DelName";
             this.cboDAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDAccId.EntityName = "AccMst";
@@ -1545,7 +1545,7 @@ namespace Transaction
             this.cboCreditAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCreditAccId.BackColor = System.Drawing.Color.White;
             this.cboCreditAccId.ColsToDisp = 1;
-            this.cboCreditAccId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboCreditAccId.Database = Liabrary.enumDatabase.Current;
             this.cboCreditAccId.DisplayMember = "CreditName";
             this.cboCreditAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCreditAccId.EntityName = "AccMst";
@@ -1594,7 +1594,7 @@ namespace Transaction
             this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtLrDt.BackColor = System.Drawing.Color.White;
             this.txtLrDt.CurrentDateTime = true;
-            this.txtLrDt.DataType = Liabrary.enumDataType.Date_time;
+            this.txtLrDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLrDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1620,7 +1620,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.Varchar;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.TextCurBal.Location = new System.Drawing.Point(454, 27);
@@ -1664,7 +1664,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.Current;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1727,7 +1727,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboHasteId.Database = Liabrary.enumDatabase.Current;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -1773,7 +1773,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboDriverId.Database = Liabrary.enumDatabase.Current;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -1796,7 +1796,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.Current;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -1843,7 +1843,7 @@ namespace Transaction
             this.txtCases.BackColor = System.Drawing.Color.White;
             this.txtCases.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCases.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCases.DataType = Liabrary.enumDataType.Varchar;
+            this.txtCases.DataType = Liabrary.enumDataType.Normal;
             this.txtCases.DisplayFormat = "";
             this.txtCases.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtCases.Location = new System.Drawing.Point(90, 373);
@@ -1871,7 +1871,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.Current_DB;
+            this.cboTaxType.Database = Liabrary.enumDatabase.Current;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.EntityName = "";
@@ -1940,7 +1940,7 @@ namespace Transaction
             this.txtDispDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtDispDt.BackColor = System.Drawing.Color.White;
             this.txtDispDt.CurrentDateTime = true;
-            this.txtDispDt.DataType = Liabrary.enumDataType.Date_time;
+            this.txtDispDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtDispDt.DisplayFormat = "dd/MM/yyyy";
             this.txtDispDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtDispDt.FYValidating = true;
@@ -1958,7 +1958,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txteBillNo.Location = new System.Drawing.Point(90, 449);
@@ -1996,7 +1996,7 @@ namespace Transaction
             // 
             this.txteBillDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txteBillDt.BackColor = System.Drawing.Color.White;
-            this.txteBillDt.DataType = Liabrary.enumDataType.Date_time;
+            this.txteBillDt.DataType = Liabrary.enumDataType.DateTime;
             this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
             this.txteBillDt.Enabled = false;
             this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);

@@ -154,7 +154,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.Curr;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -193,7 +193,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.alphabet;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(302, 522);
@@ -304,7 +304,7 @@ namespace Transaction
             // colItemId
             // 
             this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colItemId.Database = Liabrary.enumDatabase.Curr;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
@@ -321,7 +321,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.Curr;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -338,7 +338,7 @@ namespace Transaction
             // 
             // ColGradeId
             // 
-            this.ColGradeId.Database = Liabrary.enumDatabase.Curr;
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
             this.ColGradeId.DataPropertyName = "GradeId";
             this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGradeId.DispMember = "GradeName";
@@ -387,7 +387,7 @@ namespace Transaction
             // ColWeight
             // 
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType.alphabet;
+            this.ColWeight.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N3";
             dataGridViewCellStyle7.NullValue = "0";
@@ -403,7 +403,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.alphabet;
+            this.ColRate.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             dataGridViewCellStyle8.NullValue = "0";
@@ -417,7 +417,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Curr;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -712,7 +712,7 @@ namespace Transaction
             // ColBale
             // 
             this.ColBale.DataPropertyName = "Bale";
-            this.ColBale.DataType = Liabrary.enumDataType.alphabet;
+            this.ColBale.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N0";
             dataGridViewCellStyle27.NullValue = "0";
@@ -727,7 +727,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.alphabet;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -738,7 +738,7 @@ namespace Transaction
             // ColSaleChlnDetId
             // 
             this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
-            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.alphabet;
+            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
             this.ColSaleChlnDetId.MinimumWidth = 6;
             this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
@@ -750,7 +750,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.alphabet;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.MinimumWidth = 6;
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
@@ -765,7 +765,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Curr;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -813,7 +813,7 @@ namespace Transaction
             this.txtInvDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtInvDt.BackColor = System.Drawing.Color.White;
             this.txtInvDt.CurrentDateTime = true;
-            this.txtInvDt.DataType = Liabrary.enumDataType.date;
+            this.txtInvDt.DataType = Liabrary.enumDataType.Date;
             this.txtInvDt.DisplayFormat = "dd/MM/yyyy";
             this.txtInvDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvDt.FYValidating = true;
@@ -834,7 +834,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.alphabet;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvChr.Location = new System.Drawing.Point(1158, 71);
@@ -898,7 +898,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Curr;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -922,7 +922,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Curr;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1122,7 +1122,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.Turquoise;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.Curr;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.Current;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.EntityName = "";
             this.cboLocalOgs.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -1145,7 +1145,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.alphabet;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(139, 412);
@@ -1200,7 +1200,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.alphabet;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1231,7 +1231,7 @@ namespace Transaction
             this.cboCashCredit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboCashCredit.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCashCredit.BackColor = System.Drawing.Color.Turquoise;
-            this.cboCashCredit.Database = Liabrary.enumDatabase.Curr;
+            this.cboCashCredit.Database = Liabrary.enumDatabase.Current;
             this.cboCashCredit.DisplayMember = "CashCredit";
             this.cboCashCredit.EntityName = "";
             this.cboCashCredit.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -1266,7 +1266,7 @@ namespace Transaction
             this.textAddress1.BackColor = System.Drawing.Color.White;
             this.textAddress1.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textAddress1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.textAddress1.DataType = Liabrary.enumDataType.alphabet;
+            this.textAddress1.DataType = Liabrary.enumDataType.Normal;
             this.textAddress1.DisplayFormat = "";
             this.textAddress1.Enabled = false;
             this.textAddress1.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1329,7 +1329,7 @@ namespace Transaction
             // 
             this.txtLrDt.BackColor = System.Drawing.Color.White;
             this.txtLrDt.CurrentDateTime = true;
-            this.txtLrDt.DataType = Liabrary.enumDataType.date;
+            this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrDt.FYValidating = true;
@@ -1373,7 +1373,7 @@ namespace Transaction
             this.txtSerialDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtSerialDt.BackColor = System.Drawing.Color.White;
             this.txtSerialDt.CurrentDateTime = true;
-            this.txtSerialDt.DataType = Liabrary.enumDataType.date;
+            this.txtSerialDt.DataType = Liabrary.enumDataType.Date;
             this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
             this.txtSerialDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1404,7 +1404,7 @@ namespace Transaction
             this.TextCurBalSal.BackColor = System.Drawing.Color.White;
             this.TextCurBalSal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBalSal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBalSal.DataType = Liabrary.enumDataType.alphabet;
+            this.TextCurBalSal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBalSal.DisplayFormat = "";
             this.TextCurBalSal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBalSal.Location = new System.Drawing.Point(555, 103);
@@ -1432,7 +1432,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.alphabet;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(100, 101);
@@ -1449,7 +1449,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.Curr;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1472,7 +1472,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.White;
             this.cboStationId.ColsToDisp = 1;
-            this.cboStationId.Database = Liabrary.enumDatabase.Curr;
+            this.cboStationId.Database = Liabrary.enumDatabase.Current;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStationId.EntityName = "CityMst";
@@ -1496,7 +1496,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = Liabrary.enumDatabase.Curr;
+            this.cboStatus.Database = Liabrary.enumDatabase.Current;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStatus.EntityName = "";

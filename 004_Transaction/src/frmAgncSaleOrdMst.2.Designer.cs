@@ -139,7 +139,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -172,7 +172,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtRemarks.Location = new System.Drawing.Point(629, 410);
@@ -281,7 +281,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -345,7 +345,7 @@ namespace Transaction
             this.txtOrdChr.BackColor = System.Drawing.Color.White;
             this.txtOrdChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdChr.DataType = Liabrary.enumDataType.Varchar;
+            this.txtOrdChr.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdChr.DisplayFormat = "";
             this.txtOrdChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtOrdChr.Location = new System.Drawing.Point(892, 31);
@@ -362,7 +362,7 @@ namespace Transaction
             this.txtOrdNo.BackColor = System.Drawing.Color.White;
             this.txtOrdNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdNo.DataType = Liabrary.enumDataType.BigInt;
+            this.txtOrdNo.DataType = Liabrary.enumDataType.Integer;
             this.txtOrdNo.DisplayFormat = "N0";
             this.txtOrdNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtOrdNo.Location = new System.Drawing.Point(826, 31);
@@ -393,7 +393,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -427,7 +427,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTGAmt.Location = new System.Drawing.Point(810, 295);
@@ -457,7 +457,7 @@ namespace Transaction
             this.txtLessPer.BackColor = System.Drawing.Color.White;
             this.txtLessPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessPer.DataType = Liabrary.enumDataType.BigInt;
+            this.txtLessPer.DataType = Liabrary.enumDataType.Integer;
             this.txtLessPer.DisplayFormat = "N2";
             this.txtLessPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLessPer.Location = new System.Drawing.Point(751, 323);
@@ -486,7 +486,7 @@ namespace Transaction
             this.txtLessAmt.BackColor = System.Drawing.Color.White;
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtLessAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLessAmt.Location = new System.Drawing.Point(810, 323);
@@ -503,7 +503,7 @@ namespace Transaction
             this.txtAddAmt.BackColor = System.Drawing.Color.White;
             this.txtAddAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtAddAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtAddAmt.Location = new System.Drawing.Point(810, 353);
@@ -521,7 +521,7 @@ namespace Transaction
             this.txtAddPer.BackColor = System.Drawing.Color.White;
             this.txtAddPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddPer.DataType = Liabrary.enumDataType.BigInt;
+            this.txtAddPer.DataType = Liabrary.enumDataType.Integer;
             this.txtAddPer.DisplayFormat = "N2";
             this.txtAddPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtAddPer.Location = new System.Drawing.Point(751, 353);
@@ -550,7 +550,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtNetAmt.Location = new System.Drawing.Point(810, 382);
@@ -578,7 +578,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.Turquoise;
-            this.cboTransportId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.EntityName = "TransportMst";
             this.cboTransportId.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -611,7 +611,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
@@ -640,7 +640,7 @@ namespace Transaction
             this.cboCashCredit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboCashCredit.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCashCredit.BackColor = System.Drawing.Color.Turquoise;
-            this.cboCashCredit.Database = Liabrary.enumDatabase.Currdb;
+            this.cboCashCredit.Database = Liabrary.enumDatabase.Current;
             this.cboCashCredit.DisplayMember = "CashCredit";
             this.cboCashCredit.EntityName = "";
             this.cboCashCredit.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -672,7 +672,7 @@ namespace Transaction
             this.textAddress1.BackColor = System.Drawing.Color.White;
             this.textAddress1.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textAddress1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.textAddress1.DataType = Liabrary.enumDataType.Varchar;
+            this.textAddress1.DataType = Liabrary.enumDataType.Normal;
             this.textAddress1.DisplayFormat = "";
             this.textAddress1.Enabled = false;
             this.textAddress1.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
@@ -691,7 +691,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.BigInt;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Integer;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtSerialNo.Location = new System.Drawing.Point(826, 2);
@@ -721,7 +721,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.Turquoise;
-            this.cboStationId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboStationId.Database = Liabrary.enumDatabase.Current;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.EntityName = "CityMst";
             this.cboStationId.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -753,7 +753,7 @@ namespace Transaction
             this.cboisAdv.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboisAdv.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboisAdv.BackColor = System.Drawing.Color.Turquoise;
-            this.cboisAdv.Database = Liabrary.enumDatabase.Currdb;
+            this.cboisAdv.Database = Liabrary.enumDatabase.Current;
             this.cboisAdv.DisplayMember = "isAdv";
             this.cboisAdv.EntityName = "";
             this.cboisAdv.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -785,7 +785,7 @@ namespace Transaction
             this.cboChqBankId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboChqBankId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboChqBankId.BackColor = System.Drawing.Color.Turquoise;
-            this.cboChqBankId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboChqBankId.Database = Liabrary.enumDatabase.Current;
             this.cboChqBankId.DisplayMember = "ChqBankName";
             this.cboChqBankId.EntityName = "ChqBankMst";
             this.cboChqBankId.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -818,7 +818,7 @@ namespace Transaction
             this.txtChqNo.BackColor = System.Drawing.Color.White;
             this.txtChqNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChqNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChqNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtChqNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChqNo.DisplayFormat = "";
             this.txtChqNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtChqNo.Location = new System.Drawing.Point(107, 407);
@@ -873,7 +873,7 @@ namespace Transaction
             this.txtAdvAmt.BackColor = System.Drawing.Color.White;
             this.txtAdvAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAdvAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAdvAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtAdvAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtAdvAmt.DisplayFormat = "N2";
             this.txtAdvAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtAdvAmt.Location = new System.Drawing.Point(107, 434);
@@ -899,7 +899,7 @@ namespace Transaction
             // colItemId
             // 
             this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colItemId.Database = Liabrary.enumDatabase.Currdb;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
@@ -916,7 +916,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -933,7 +933,7 @@ namespace Transaction
             // 
             // ColGradeId
             // 
-            this.ColGradeId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
             this.ColGradeId.DataPropertyName = "GradeId";
             this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGradeId.DispMember = "GradeName";
@@ -951,7 +951,7 @@ namespace Transaction
             // colPcs
             // 
             this.colPcs.DataPropertyName = "Pcs";
-            this.colPcs.DataType = Liabrary.enumDataType.BigInt;
+            this.colPcs.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle71.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle71.Format = "N0";
             dataGridViewCellStyle71.NullValue = "0";
@@ -966,7 +966,7 @@ namespace Transaction
             // ColQty
             // 
             this.ColQty.DataPropertyName = "Qty";
-            this.ColQty.DataType = Liabrary.enumDataType.BigInt;
+            this.ColQty.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle77.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle77.Format = "N2";
             dataGridViewCellStyle77.NullValue = "0";
@@ -980,7 +980,7 @@ namespace Transaction
             // ColWeight
             // 
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType.Varchar;
+            this.ColWeight.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle78.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle78.Format = "N3";
             dataGridViewCellStyle78.NullValue = "0";
@@ -994,7 +994,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRate.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle79.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle79.Format = "N2";
             dataGridViewCellStyle79.NullValue = "0";
@@ -1007,7 +1007,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Currdb;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -1029,7 +1029,7 @@ namespace Transaction
             // colAmount
             // 
             this.colAmount.DataPropertyName = "Amount";
-            this.colAmount.DataType = Liabrary.enumDataType.BigInt;
+            this.colAmount.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle81.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle81.Format = "N2";
             dataGridViewCellStyle81.NullValue = "0";
@@ -1044,7 +1044,7 @@ namespace Transaction
             // ColAddPer
             // 
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColAddPer.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle82.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle82.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle82;
@@ -1057,7 +1057,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle83.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle83.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle83;
@@ -1070,7 +1070,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle84.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle84.Format = "N2";
             this.ColDiscPer.DefaultCellStyle = dataGridViewCellStyle84;
@@ -1083,7 +1083,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle85.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle85.Format = "N2";
             this.ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle85;
@@ -1096,7 +1096,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle86.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle86.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle86;
@@ -1109,7 +1109,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle87.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle87.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle87;
@@ -1122,7 +1122,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle88.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle88.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle88;
@@ -1135,7 +1135,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle89.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle89.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle89;
@@ -1148,7 +1148,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle90.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle90.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle90;
@@ -1161,7 +1161,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle91.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle91.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle91;
@@ -1174,7 +1174,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle92.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle92.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle92;
@@ -1187,7 +1187,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle93.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle93.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle93;
@@ -1200,7 +1200,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle94.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle94.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle94;
@@ -1213,7 +1213,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle95.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle95.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle95;
@@ -1226,7 +1226,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle96.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle96.Format = "N2";
             this.ColGAmt.DefaultCellStyle = dataGridViewCellStyle96;
@@ -1239,7 +1239,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle97.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle97.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle97;
@@ -1251,7 +1251,7 @@ namespace Transaction
             // 
             // ColBale
             // 
-            this.ColBale.DataType = Liabrary.enumDataType.Varchar;
+            this.ColBale.DataType = Liabrary.enumDataType.Normal;
             this.ColBale.HeaderText = "Bale";
             this.ColBale.Name = "ColBale";
             this.ColBale.SumThisColumn = false;
@@ -1260,7 +1260,7 @@ namespace Transaction
             // 
             // ColRemark
             // 
-            this.ColRemark.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRemark.DataType = Liabrary.enumDataType.Normal;
             this.ColRemark.HeaderText = "Remark";
             this.ColRemark.Name = "ColRemark";
             this.ColRemark.SumThisColumn = false;
@@ -1269,7 +1269,7 @@ namespace Transaction
             // ColSaleChlnDetId
             // 
             this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
-            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
             this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
             this.ColSaleChlnDetId.SumThisColumn = false;
@@ -1279,7 +1279,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
             this.ColSaleOrdDetId.SumThisColumn = false;

@@ -74,7 +74,7 @@ namespace Transaction
                 {
                     // In ADD mode the detail's references are not loaded. Display then relies on
                     // whatever Sale is already attached.
-                    if (nAddEditMode != EnumAddEditMode.ADD)
+                    if (nAddEditMode != (int)AddEditMode.Add)
                     {
                         SaleRtnmstService.Reference((Models.SaleRtnMst.SaleRtnAdjDet)bindingSourceSubDet.Current);
                     }
@@ -90,7 +90,7 @@ namespace Transaction
         }
         private void DisplayUnBindFieldsAdj(int nIndex)
         {
-            if (Extension.ToInt32(((Models.SaleRtnMst.SaleRtnAdjDet)bindingSourceSubDet.Current).SaleId) > 0 && nAddEditMode != EnumAddEditMode.ADD)
+            if (Extension.ToInt32(((Models.SaleRtnMst.SaleRtnAdjDet)bindingSourceSubDet.Current).SaleId) > 0 && nAddEditMode != (int)AddEditMode.Add)
             {
                 SaleRtnmstService.Reference(((Models.SaleRtnMst.SaleRtnAdjDet)bindingSourceSubDet.Current));
             }

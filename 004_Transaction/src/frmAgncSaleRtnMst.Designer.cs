@@ -189,7 +189,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtRemarks.Location = new System.Drawing.Point(524, 426);
@@ -380,7 +380,7 @@ namespace Transaction
             // ColWeight
             // 
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType.Varchar;
+            this.ColWeight.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N3";
             dataGridViewCellStyle9.NullValue = "0";
@@ -395,7 +395,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRate.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N2";
             dataGridViewCellStyle10.NullValue = "0";
@@ -669,7 +669,7 @@ namespace Transaction
             // ColBale
             // 
             this.ColBale.DataPropertyName = "Bale";
-            this.ColBale.DataType = Liabrary.enumDataType.Varchar;
+            this.ColBale.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N0";
             dataGridViewCellStyle28.NullValue = "0";
@@ -683,7 +683,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.Name = "ColRemarks";
             this.ColRemarks.SumThisColumn = false;
@@ -692,7 +692,7 @@ namespace Transaction
             // ColSaleChlnDetId
             // 
             this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
-            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
             this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
             this.ColSaleChlnDetId.SumThisColumn = false;
@@ -702,7 +702,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
             this.ColSaleOrdDetId.SumThisColumn = false;
@@ -993,7 +993,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLrNo.Location = new System.Drawing.Point(26, 329);
@@ -1033,7 +1033,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
@@ -1063,7 +1063,7 @@ namespace Transaction
             this.textAddress1.BackColor = System.Drawing.Color.White;
             this.textAddress1.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textAddress1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.textAddress1.DataType = Liabrary.enumDataType.Varchar;
+            this.textAddress1.DataType = Liabrary.enumDataType.Normal;
             this.textAddress1.DisplayFormat = "";
             this.textAddress1.Enabled = false;
             this.textAddress1.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
@@ -1233,7 +1233,7 @@ namespace Transaction
             // 
             // ColInvNo
             // 
-            this.ColInvNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColInvNo.HeaderText = "InvNo";
             this.ColInvNo.Name = "ColInvNo";
             this.ColInvNo.ReadOnly = true;
@@ -1295,7 +1295,7 @@ namespace Transaction
             // 
             // ColStatus
             // 
-            this.ColStatus.DataType = Liabrary.enumDataType.Varchar;
+            this.ColStatus.DataType = Liabrary.enumDataType.Normal;
             this.ColStatus.HeaderText = "Status";
             this.ColStatus.MaxInputLength = 1;
             this.ColStatus.Name = "ColStatus";
@@ -1333,7 +1333,7 @@ namespace Transaction
             this.TextCurBalSal.BackColor = System.Drawing.Color.White;
             this.TextCurBalSal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBalSal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBalSal.DataType = Liabrary.enumDataType.Varchar;
+            this.TextCurBalSal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBalSal.DisplayFormat = "";
             this.TextCurBalSal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.TextCurBalSal.Location = new System.Drawing.Point(432, 70);
@@ -1359,7 +1359,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.Varchar;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.TextCurBal.Location = new System.Drawing.Point(79, 70);

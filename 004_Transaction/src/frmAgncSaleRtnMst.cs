@@ -192,7 +192,7 @@ namespace Transaction
                         // Each column name becomes a #Name# placeholder, one cell per column along
                         // row 1. For example, three columns fill cells 1 to 3.
                         string nCell = "#" + dc.ColumnName + "#";
-                        ReportSource.addData(nCount, 1, nCell, null, Liabrary.enumAlign.TopLeft, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        ReportSource.addData(nCount, 1, nCell, null, Liabrary.enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         nCount += 1;
                     }
                     // Open

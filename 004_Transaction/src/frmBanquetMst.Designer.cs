@@ -141,7 +141,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.Decimal;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(696, 29);
@@ -204,7 +204,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Char;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(96, 433);
@@ -288,7 +288,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Decimal;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
@@ -352,7 +352,7 @@ namespace Transaction
             // ColMstAmt
             // 
             this.ColMstAmt.DataPropertyName = "MstAmt";
-            this.ColMstAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.ColMstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N2";
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
@@ -367,7 +367,7 @@ namespace Transaction
             // ColOtherCharge
             // 
             this.ColOtherCharge.DataPropertyName = "OtherCharge";
-            this.ColOtherCharge.DataType = Liabrary.enumDataType.Decimal;
+            this.ColOtherCharge.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N2";
             this.ColOtherCharge.DefaultCellStyle = dataGridViewCellStyle7;
@@ -380,7 +380,7 @@ namespace Transaction
             // ColTaxPerc
             // 
             this.ColTaxPerc.DataPropertyName = "TaxPerc";
-            this.ColTaxPerc.DataType = Liabrary.enumDataType.Decimal;
+            this.ColTaxPerc.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.ColTaxPerc.DefaultCellStyle = dataGridViewCellStyle8;
@@ -393,7 +393,7 @@ namespace Transaction
             // ColTaxAmt
             // 
             this.ColTaxAmt.DataPropertyName = "TaxAmt";
-            this.ColTaxAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.ColTaxAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             this.ColTaxAmt.DefaultCellStyle = dataGridViewCellStyle9;
@@ -406,7 +406,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             dataGridViewCellStyle10.Format = "N2";
@@ -423,7 +423,7 @@ namespace Transaction
             // 
             this.ColRemarks.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Char;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 200;
             this.ColRemarks.Name = "ColRemarks";
@@ -436,7 +436,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Enabled = false;
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -477,7 +477,7 @@ namespace Transaction
             this.TextBlockNo.BackColor = System.Drawing.Color.White;
             this.TextBlockNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextBlockNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextBlockNo.DataType = Liabrary.enumDataType.Char;
+            this.TextBlockNo.DataType = Liabrary.enumDataType.Normal;
             this.TextBlockNo.DisplayFormat = "";
             this.TextBlockNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextBlockNo.Location = new System.Drawing.Point(96, 77);
@@ -514,7 +514,7 @@ namespace Transaction
             this.TextLandMark.BackColor = System.Drawing.Color.White;
             this.TextLandMark.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextLandMark.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextLandMark.DataType = Liabrary.enumDataType.Char;
+            this.TextLandMark.DataType = Liabrary.enumDataType.Normal;
             this.TextLandMark.DisplayFormat = "";
             this.TextLandMark.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextLandMark.Location = new System.Drawing.Point(96, 125);
@@ -529,7 +529,7 @@ namespace Transaction
             this.TextStreet.BackColor = System.Drawing.Color.White;
             this.TextStreet.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextStreet.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextStreet.DataType = Liabrary.enumDataType.Char;
+            this.TextStreet.DataType = Liabrary.enumDataType.Normal;
             this.TextStreet.DisplayFormat = "";
             this.TextStreet.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextStreet.Location = new System.Drawing.Point(96, 101);
@@ -566,7 +566,7 @@ namespace Transaction
             this.TextPinCode.BackColor = System.Drawing.Color.White;
             this.TextPinCode.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextPinCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextPinCode.DataType = Liabrary.enumDataType.Char;
+            this.TextPinCode.DataType = Liabrary.enumDataType.Normal;
             this.TextPinCode.DisplayFormat = "";
             this.TextPinCode.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextPinCode.Location = new System.Drawing.Point(293, 173);
@@ -850,7 +850,7 @@ namespace Transaction
             this.txtNoOfPersons.BackColor = System.Drawing.Color.White;
             this.txtNoOfPersons.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNoOfPersons.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNoOfPersons.DataType = Liabrary.enumDataType.Decimal;
+            this.txtNoOfPersons.DataType = Liabrary.enumDataType.Numeric;
             this.txtNoOfPersons.DisplayFormat = "N0";
             this.txtNoOfPersons.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNoOfPersons.Location = new System.Drawing.Point(696, 54);
@@ -883,7 +883,7 @@ namespace Transaction
             this.txtBookBy.BackColor = System.Drawing.Color.White;
             this.txtBookBy.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBookBy.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBookBy.DataType = Liabrary.enumDataType.Char;
+            this.txtBookBy.DataType = Liabrary.enumDataType.Normal;
             this.txtBookBy.DisplayFormat = "";
             this.txtBookBy.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBookBy.Location = new System.Drawing.Point(497, 101);
@@ -910,7 +910,7 @@ namespace Transaction
             this.txtSpIns.BackColor = System.Drawing.Color.White;
             this.txtSpIns.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSpIns.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSpIns.DataType = Liabrary.enumDataType.Char;
+            this.txtSpIns.DataType = Liabrary.enumDataType.Normal;
             this.txtSpIns.DisplayFormat = "";
             this.txtSpIns.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSpIns.Location = new System.Drawing.Point(497, 126);
@@ -951,7 +951,7 @@ namespace Transaction
             this.txtAdvance.BackColor = System.Drawing.Color.White;
             this.txtAdvance.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAdvance.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAdvance.DataType = Liabrary.enumDataType.Decimal;
+            this.txtAdvance.DataType = Liabrary.enumDataType.Numeric;
             this.txtAdvance.DisplayFormat = "N2";
             this.txtAdvance.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAdvance.Location = new System.Drawing.Point(845, 432);
@@ -969,7 +969,7 @@ namespace Transaction
             this.TextAccName.BackColor = System.Drawing.Color.White;
             this.TextAccName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAccName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAccName.DataType = Liabrary.enumDataType.Char;
+            this.TextAccName.DataType = Liabrary.enumDataType.Normal;
             this.TextAccName.DisplayFormat = "";
             this.TextAccName.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextAccName.Location = new System.Drawing.Point(96, 54);
@@ -984,7 +984,7 @@ namespace Transaction
             this.TextMobNo.BackColor = System.Drawing.Color.White;
             this.TextMobNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextMobNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextMobNo.DataType = Liabrary.enumDataType.Char;
+            this.TextMobNo.DataType = Liabrary.enumDataType.Normal;
             this.TextMobNo.DisplayFormat = "";
             this.TextMobNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextMobNo.Location = new System.Drawing.Point(96, 30);
@@ -1067,7 +1067,7 @@ namespace Transaction
             this.txtCreditCardNo.BackColor = System.Drawing.Color.White;
             this.txtCreditCardNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCreditCardNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCreditCardNo.DataType = Liabrary.enumDataType.Char;
+            this.txtCreditCardNo.DataType = Liabrary.enumDataType.Normal;
             this.txtCreditCardNo.DisplayFormat = "";
             this.txtCreditCardNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCreditCardNo.Location = new System.Drawing.Point(270, 360);
@@ -1154,7 +1154,7 @@ namespace Transaction
             this.TexteMail.BackColor = System.Drawing.Color.White;
             this.TexteMail.Charactercasing = System.Windows.Forms.CharacterCasing.Lower;
             this.TexteMail.CharacterCasing = System.Windows.Forms.CharacterCasing.Lower;
-            this.TexteMail.DataType = Liabrary.enumDataType.Char;
+            this.TexteMail.DataType = Liabrary.enumDataType.Normal;
             this.TexteMail.DisplayFormat = "";
             this.TexteMail.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TexteMail.Location = new System.Drawing.Point(497, 197);
@@ -1213,7 +1213,7 @@ namespace Transaction
             this.TextRoomName.BackColor = System.Drawing.Color.White;
             this.TextRoomName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextRoomName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextRoomName.DataType = Liabrary.enumDataType.Decimal;
+            this.TextRoomName.DataType = Liabrary.enumDataType.Numeric;
             this.TextRoomName.DisplayFormat = "N0";
             this.TextRoomName.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextRoomName.Location = new System.Drawing.Point(330, 1);
@@ -1275,7 +1275,7 @@ namespace Transaction
             this.TextInvNo.BackColor = System.Drawing.Color.White;
             this.TextInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextInvNo.DataType = Liabrary.enumDataType.Decimal;
+            this.TextInvNo.DataType = Liabrary.enumDataType.Numeric;
             this.TextInvNo.DisplayFormat = "N0";
             this.TextInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextInvNo.Location = new System.Drawing.Point(270, 459);
@@ -1305,7 +1305,7 @@ namespace Transaction
             this.txtLessAmt.BackColor = System.Drawing.Color.White;
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtLessAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(845, 385);
@@ -1324,7 +1324,7 @@ namespace Transaction
             this.txtLessPerc.BackColor = System.Drawing.Color.White;
             this.txtLessPerc.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessPerc.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessPerc.DataType = Liabrary.enumDataType.Decimal;
+            this.txtLessPerc.DataType = Liabrary.enumDataType.Numeric;
             this.txtLessPerc.DisplayFormat = "N2";
             this.txtLessPerc.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessPerc.Location = new System.Drawing.Point(793, 385);
@@ -1356,7 +1356,7 @@ namespace Transaction
             this.txtLuxAmt.BackColor = System.Drawing.Color.White;
             this.txtLuxAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLuxAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLuxAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtLuxAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtLuxAmt.DisplayFormat = "N2";
             this.txtLuxAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLuxAmt.Location = new System.Drawing.Point(600, 385);
@@ -1375,7 +1375,7 @@ namespace Transaction
             this.txtLuxPerc.BackColor = System.Drawing.Color.White;
             this.txtLuxPerc.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLuxPerc.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLuxPerc.DataType = Liabrary.enumDataType.Decimal;
+            this.txtLuxPerc.DataType = Liabrary.enumDataType.Numeric;
             this.txtLuxPerc.DisplayFormat = "N2";
             this.txtLuxPerc.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLuxPerc.Location = new System.Drawing.Point(548, 385);
@@ -1407,7 +1407,7 @@ namespace Transaction
             this.txtSChargeAmt.BackColor = System.Drawing.Color.White;
             this.txtSChargeAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSChargeAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSChargeAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtSChargeAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtSChargeAmt.DisplayFormat = "N2";
             this.txtSChargeAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSChargeAmt.Location = new System.Drawing.Point(600, 361);
@@ -1426,7 +1426,7 @@ namespace Transaction
             this.txtSChargePerc.BackColor = System.Drawing.Color.White;
             this.txtSChargePerc.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSChargePerc.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSChargePerc.DataType = Liabrary.enumDataType.Decimal;
+            this.txtSChargePerc.DataType = Liabrary.enumDataType.Numeric;
             this.txtSChargePerc.DisplayFormat = "N2";
             this.txtSChargePerc.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSChargePerc.Location = new System.Drawing.Point(548, 361);
@@ -1458,7 +1458,7 @@ namespace Transaction
             this.txtTotGrossAmt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.txtTotGrossAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTotGrossAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTotGrossAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtTotGrossAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTotGrossAmt.DisplayFormat = "N2";
             this.txtTotGrossAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTotGrossAmt.Location = new System.Drawing.Point(845, 408);
@@ -1487,7 +1487,7 @@ namespace Transaction
             this.txtAddAmt.BackColor = System.Drawing.Color.White;
             this.txtAddAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtAddAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddAmt.Location = new System.Drawing.Point(845, 361);
@@ -1506,7 +1506,7 @@ namespace Transaction
             this.txtAddPerc.BackColor = System.Drawing.Color.White;
             this.txtAddPerc.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddPerc.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddPerc.DataType = Liabrary.enumDataType.Decimal;
+            this.txtAddPerc.DataType = Liabrary.enumDataType.Numeric;
             this.txtAddPerc.DisplayFormat = "N2";
             this.txtAddPerc.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddPerc.Location = new System.Drawing.Point(793, 361);
@@ -1538,7 +1538,7 @@ namespace Transaction
             this.txtSGstAmt.BackColor = System.Drawing.Color.White;
             this.txtSGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSGstAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtSGstAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtSGstAmt.DisplayFormat = "N2";
             this.txtSGstAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSGstAmt.Location = new System.Drawing.Point(600, 410);
@@ -1557,7 +1557,7 @@ namespace Transaction
             this.txtSGstPer.BackColor = System.Drawing.Color.White;
             this.txtSGstPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSGstPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSGstPer.DataType = Liabrary.enumDataType.Decimal;
+            this.txtSGstPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtSGstPer.DisplayFormat = "N2";
             this.txtSGstPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSGstPer.Location = new System.Drawing.Point(548, 410);
@@ -1589,7 +1589,7 @@ namespace Transaction
             this.txtIGstAmt.BackColor = System.Drawing.Color.White;
             this.txtIGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIGstAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtIGstAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtIGstAmt.DisplayFormat = "N2";
             this.txtIGstAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIGstAmt.Location = new System.Drawing.Point(600, 459);
@@ -1608,7 +1608,7 @@ namespace Transaction
             this.txtIGstPer.BackColor = System.Drawing.Color.White;
             this.txtIGstPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIGstPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIGstPer.DataType = Liabrary.enumDataType.Decimal;
+            this.txtIGstPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtIGstPer.DisplayFormat = "N2";
             this.txtIGstPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIGstPer.Location = new System.Drawing.Point(548, 459);
@@ -1640,7 +1640,7 @@ namespace Transaction
             this.txtCGstAmt.BackColor = System.Drawing.Color.White;
             this.txtCGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCGstAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtCGstAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtCGstAmt.DisplayFormat = "N2";
             this.txtCGstAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCGstAmt.Location = new System.Drawing.Point(600, 434);
@@ -1659,7 +1659,7 @@ namespace Transaction
             this.txtCGstPer.BackColor = System.Drawing.Color.White;
             this.txtCGstPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCGstPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCGstPer.DataType = Liabrary.enumDataType.Decimal;
+            this.txtCGstPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtCGstPer.DisplayFormat = "N2";
             this.txtCGstPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCGstPer.Location = new System.Drawing.Point(548, 434);
@@ -1736,7 +1736,7 @@ namespace Transaction
             this.txtCheckInTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtCheckInTime.BackColor = System.Drawing.Color.White;
             this.txtCheckInTime.CurrentDateTime = true;
-            this.txtCheckInTime.DataType = Liabrary.enumDataType.DateTinme;
+            this.txtCheckInTime.DataType = Liabrary.enumDataType.Time;
             this.txtCheckInTime.DisplayFormat = "hh:mm tt";
             this.txtCheckInTime.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCheckInTime.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1764,7 +1764,7 @@ namespace Transaction
             this.txtIdProofNo.BackColor = System.Drawing.Color.White;
             this.txtIdProofNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIdProofNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIdProofNo.DataType = Liabrary.enumDataType.Char;
+            this.txtIdProofNo.DataType = Liabrary.enumDataType.Normal;
             this.txtIdProofNo.DisplayFormat = "";
             this.txtIdProofNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIdProofNo.Location = new System.Drawing.Point(783, 197);
@@ -1817,7 +1817,7 @@ namespace Transaction
             this.txtAmtPerPerson.BackColor = System.Drawing.Color.White;
             this.txtAmtPerPerson.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAmtPerPerson.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAmtPerPerson.DataType = Liabrary.enumDataType.Decimal;
+            this.txtAmtPerPerson.DataType = Liabrary.enumDataType.Numeric;
             this.txtAmtPerPerson.DisplayFormat = "N0";
             this.txtAmtPerPerson.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAmtPerPerson.Location = new System.Drawing.Point(696, 78);
@@ -1849,7 +1849,7 @@ namespace Transaction
             this.txtMenuAmt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.txtMenuAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMenuAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMenuAmt.DataType = Liabrary.enumDataType.Decimal;
+            this.txtMenuAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtMenuAmt.DisplayFormat = "N0";
             this.txtMenuAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMenuAmt.Location = new System.Drawing.Point(851, 78);
@@ -1891,7 +1891,7 @@ namespace Transaction
             // 
             this.txtCheckOutTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtCheckOutTime.BackColor = System.Drawing.Color.White;
-            this.txtCheckOutTime.DataType = Liabrary.enumDataType.DateTinme;
+            this.txtCheckOutTime.DataType = Liabrary.enumDataType.Time;
             this.txtCheckOutTime.DisplayFormat = "hh:mm tt";
             this.txtCheckOutTime.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCheckOutTime.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;

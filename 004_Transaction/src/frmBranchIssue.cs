@@ -176,7 +176,7 @@ namespace Transaction
                     foreach (DataColumn aCol in dt.Columns)
                     {
                         string ColName = "#" + aCol.ColumnName + "#";
-                        ExcelReport.addData(nColCnt, 1, ColName, null, Liabrary.enumAlign.AlignDefault, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        ExcelReport.addData(nColCnt, 1, ColName, null, Liabrary.enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         nColCnt += 1;
                     }
                     ExcelReport.Open();

@@ -130,7 +130,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -175,7 +175,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(652, 449);
@@ -289,7 +289,7 @@ namespace Transaction
             this.cboToBranchId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboToBranchId.BackColor = System.Drawing.Color.White;
             this.cboToBranchId.ColsToDisp = 1;
-            this.cboToBranchId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboToBranchId.Database = Liabrary.enumDatabase.Current;
             this.cboToBranchId.DisplayMember = "BranchName";
             this.cboToBranchId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboToBranchId.EntityName = "BranchMst";
@@ -352,7 +352,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtChlNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChlNo.DisplayFormat = "";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(660, 29);
@@ -380,7 +380,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -419,7 +419,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -439,7 +439,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -487,7 +487,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(111, 420);
@@ -516,7 +516,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.Current;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -565,7 +565,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboDriverId.Database = Liabrary.enumDatabase.Current;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -587,7 +587,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.Varchar;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(660, 2);
@@ -663,7 +663,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -707,7 +707,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -724,7 +724,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.ColItemId.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColItemId.Database = Liabrary.enumDatabase.Current;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -741,7 +741,7 @@ namespace Transaction
             // 
             // ColItemSubGrpId
             // 
-            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColItemSubGrpId.Database = Liabrary.enumDatabase.Current;
             this.ColItemSubGrpId.DataPropertyName = "ItemSubGrpId";
             this.ColItemSubGrpId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemSubGrpId.DispMember = "ManufName";
@@ -756,7 +756,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "Batch";
@@ -829,7 +829,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "RateApp";
@@ -933,7 +933,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Varchar;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle18;
@@ -1099,7 +1099,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 200;
             this.ColRemarks.Name = "ColRemarks";
@@ -1123,7 +1123,7 @@ namespace Transaction
             // ColVatGAmt
             // 
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType.Logical;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle31;
@@ -1138,7 +1138,7 @@ namespace Transaction
             // ColItemGrpId
             // 
             this.ColItemGrpId.DataPropertyName = "ItemGrpId";
-            this.ColItemGrpId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColItemGrpId.DataType = Liabrary.enumDataType.Normal;
             this.ColItemGrpId.HeaderText = "ItemGrpId";
             this.ColItemGrpId.Name = "ColItemGrpId";
             this.ColItemGrpId.ReadOnly = true;

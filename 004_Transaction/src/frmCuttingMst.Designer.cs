@@ -100,7 +100,7 @@ namespace Transaction
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 1;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.DisplayMember = "ItemName";
             this.cboItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboItemId.EntityName = "ItemMst";
@@ -187,7 +187,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(99, 392);
@@ -294,7 +294,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -311,7 +311,7 @@ namespace Transaction
             // colItemId
             // 
             this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
             this.colItemId.DispMember = "ItemName";
@@ -327,7 +327,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -342,7 +342,7 @@ namespace Transaction
             // 
             // ColDesignId
             // 
-            this.ColDesignId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColDesignId.Database = Liabrary.enumDatabase.Current;
             this.ColDesignId.DataPropertyName = "DesignId";
             this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDesignId.DispMember = "DesignName";
@@ -357,7 +357,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -461,7 +461,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.Name = "ColRemarks";
             this.ColRemarks.SumThisColumn = false;
@@ -502,7 +502,7 @@ namespace Transaction
             this.cboFromOrder.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrder.BackColor = System.Drawing.Color.White;
             this.cboFromOrder.ColsToDisp = 1;
-            this.cboFromOrder.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboFromOrder.Database = Liabrary.enumDatabase.Current;
             this.cboFromOrder.DisplayMember = "FromOrder";
             this.cboFromOrder.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrder.EntityName = "";
@@ -539,7 +539,7 @@ namespace Transaction
             this.txtLotNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtLotNo.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.txtLotNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.txtLotNo.DataType = Liabrary.enumDataType.Text;
+            this.txtLotNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLotNo.DisplayFormat = "";
             this.txtLotNo.Enabled = false;
             this.txtLotNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -569,7 +569,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -609,7 +609,7 @@ namespace Transaction
             this.txtBatchNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtBatchNo.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.txtBatchNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.txtBatchNo.DataType = Liabrary.enumDataType.Text;
+            this.txtBatchNo.DataType = Liabrary.enumDataType.Normal;
             this.txtBatchNo.DisplayFormat = "";
             this.txtBatchNo.Enabled = false;
             this.txtBatchNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

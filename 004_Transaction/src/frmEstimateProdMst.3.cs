@@ -325,7 +325,7 @@ namespace Transaction
             // is deleted after a selection is made.
             if (nAddEditMode == 2)
             {
-                if (nAddEditMode == GlobalVars.AddMode || nAddEditMode == GlobalVars.EditMode)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     // The default button is No, so pressing Enter clears the existing lines.
                     if ((grdPurcChln.Rows.Count > 0 && grdPurcChln.Rows[0].Cells[ColSrNo.Name].Value.ToInt32() > 0)
@@ -529,7 +529,7 @@ namespace Transaction
             
             if (txtExpDays.Text != "")
             {
-                if (nAddEditMode == GlobalVars.AddMode || nAddEditMode == GlobalVars.EditMode)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
 
                     // The expiry date is the serial date plus the days entered. A serial date of

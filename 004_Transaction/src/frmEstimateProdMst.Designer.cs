@@ -115,7 +115,7 @@ namespace Transaction
         this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
         this.cboItemId.BackColor = System.Drawing.Color.White;
         this.cboItemId.ColsToDisp = 1;
-        this.cboItemId.Database = Liabrary.enumDatabase.Curr;
+        this.cboItemId.Database = Liabrary.enumDatabase.Current;
         this.cboItemId.DisplayMember = "ItemName";
         this.cboItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
         this.cboItemId.EntityName = "ItemMst";
@@ -144,7 +144,7 @@ namespace Transaction
         this.txtSerialNo.BackColor = System.Drawing.Color.White;
         this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtSerialNo.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
         this.txtSerialNo.DisplayFormat = "N0";
         this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtSerialNo.Location = new System.Drawing.Point(661, 5);
@@ -209,7 +209,7 @@ namespace Transaction
         this.txtRemarks.BackColor = System.Drawing.Color.White;
         this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtRemarks.DataType = Liabrary.enumDataType.TextUpper;
+        this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
         this.txtRemarks.DisplayFormat = "";
         this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtRemarks.Location = new System.Drawing.Point(99, 392);
@@ -300,7 +300,7 @@ namespace Transaction
         // ColSrNo
         // 
         this.ColSrNo.DataPropertyName = "SrNo";
-        this.ColSrNo.DataType = Liabrary.enumDataType.NumericExtended;
+        this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
         dataGridViewCellStyle5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
@@ -314,7 +314,7 @@ namespace Transaction
         // 
         // ColItemCode
         // 
-        this.ColItemCode.Database = Liabrary.enumDatabase.Curr;
+        this.ColItemCode.Database = Liabrary.enumDatabase.Current;
         this.ColItemCode.DataPropertyName = "ItemId";
         this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
         this.ColItemCode.DispMember = "ItemCode";
@@ -331,7 +331,7 @@ namespace Transaction
         // colItemId
         // 
         this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-        this.colItemId.Database = Liabrary.enumDatabase.Curr;
+        this.colItemId.Database = Liabrary.enumDatabase.Current;
         this.colItemId.DataPropertyName = "ItemId";
         this.colItemId.DisplayStyleForCurrentCellOnly = true;
         this.colItemId.DispMember = "ItemName";
@@ -348,7 +348,7 @@ namespace Transaction
         // ColQty
         // 
         this.ColQty.DataPropertyName = "Qty";
-        this.ColQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.ColQty.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         dataGridViewCellStyle6.Format = "N3";
         this.ColQty.DefaultCellStyle = dataGridViewCellStyle6;
@@ -362,7 +362,7 @@ namespace Transaction
         // ColWQty
         // 
         this.ColWQty.DataPropertyName = "WQty";
-        this.ColWQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.ColWQty.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         dataGridViewCellStyle7.Format = "N3";
         this.ColWQty.DefaultCellStyle = dataGridViewCellStyle7;
@@ -375,7 +375,7 @@ namespace Transaction
         // 
         // ColLotId
         // 
-        this.ColLotId.Database = Liabrary.enumDatabase.Curr;
+        this.ColLotId.Database = Liabrary.enumDatabase.Current;
         this.ColLotId.DataPropertyName = "LotId";
         this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
         this.ColLotId.DispMember = "LotNo";
@@ -403,7 +403,7 @@ namespace Transaction
         // ColRate
         // 
         this.ColRate.DataPropertyName = "Rate";
-        this.ColRate.DataType = Liabrary.enumDataType.NumericExtended;
+        this.ColRate.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         dataGridViewCellStyle9.Format = "N2";
         this.ColRate.DefaultCellStyle = dataGridViewCellStyle9;
@@ -417,7 +417,7 @@ namespace Transaction
         // colAmount
         // 
         this.colAmount.DataPropertyName = "Amount";
-        this.colAmount.DataType = Liabrary.enumDataType.NumericExtended;
+        this.colAmount.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         dataGridViewCellStyle10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         dataGridViewCellStyle10.Format = "N2";
@@ -434,7 +434,7 @@ namespace Transaction
         // ColKgs
         // 
         this.ColKgs.DataPropertyName = "Kgs";
-        this.ColKgs.DataType = Liabrary.enumDataType.NumericExtended;
+        this.ColKgs.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         dataGridViewCellStyle11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         dataGridViewCellStyle11.Format = "N3";
@@ -449,7 +449,7 @@ namespace Transaction
         // ColBalQty
         // 
         this.ColBalQty.DataPropertyName = "BalQty";
-        this.ColBalQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.ColBalQty.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         dataGridViewCellStyle12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         dataGridViewCellStyle12.Format = "N3";
@@ -465,7 +465,7 @@ namespace Transaction
         // ColDiffQty
         // 
         this.ColDiffQty.DataPropertyName = "DiffQty";
-        this.ColDiffQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.ColDiffQty.DataType = Liabrary.enumDataType.Numeric;
         dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         dataGridViewCellStyle13.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         dataGridViewCellStyle13.Format = "N3";
@@ -481,7 +481,7 @@ namespace Transaction
         // ColRemarks
         // 
         this.ColRemarks.DataPropertyName = "Remarks";
-        this.ColRemarks.DataType = Liabrary.enumDataType.TextUpper;
+        this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
         this.ColRemarks.HeaderText = "Remarks";
         this.ColRemarks.Name = "ColRemarks";
         this.ColRemarks.SumThisColumn = false;
@@ -492,7 +492,7 @@ namespace Transaction
         this.txtRecQty.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.txtRecQty.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.txtRecQty.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-        this.txtRecQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtRecQty.DataType = Liabrary.enumDataType.Numeric;
         this.txtRecQty.DisplayFormat = "N3";
         this.txtRecQty.Enabled = false;
         this.txtRecQty.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -524,7 +524,7 @@ namespace Transaction
         this.txtTotQty.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.txtTotQty.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtTotQty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtTotQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtTotQty.DataType = Liabrary.enumDataType.Numeric;
         this.txtTotQty.DisplayFormat = "N3";
         this.txtTotQty.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtTotQty.Location = new System.Drawing.Point(99, 316);
@@ -554,7 +554,7 @@ namespace Transaction
         this.txtNetQty.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.txtNetQty.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtNetQty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtNetQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtNetQty.DataType = Liabrary.enumDataType.Numeric;
         this.txtNetQty.DisplayFormat = "N3";
         this.txtNetQty.Enabled = false;
         this.txtNetQty.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -585,7 +585,7 @@ namespace Transaction
         this.cboItemGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
         this.cboItemGrpId.BackColor = System.Drawing.Color.White;
         this.cboItemGrpId.ColsToDisp = 1;
-        this.cboItemGrpId.Database = Liabrary.enumDatabase.Curr;
+        this.cboItemGrpId.Database = Liabrary.enumDatabase.Current;
         this.cboItemGrpId.DisplayMember = "ItemGrpName";
         this.cboItemGrpId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
         this.cboItemGrpId.EntityName = "ItemGrpMst";
@@ -619,7 +619,7 @@ namespace Transaction
         this.txtProdQty.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.txtProdQty.BackColor = System.Drawing.Color.White;
         this.txtProdQty.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-        this.txtProdQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtProdQty.DataType = Liabrary.enumDataType.Numeric;
         this.txtProdQty.DisplayFormat = "N3";
         this.txtProdQty.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtProdQty.Location = new System.Drawing.Point(831, 106);
@@ -660,7 +660,7 @@ namespace Transaction
         this.cboPackingId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
         this.cboPackingId.BackColor = System.Drawing.Color.White;
         this.cboPackingId.ColsToDisp = 1;
-        this.cboPackingId.Database = Liabrary.enumDatabase.Curr;
+        this.cboPackingId.Database = Liabrary.enumDatabase.Current;
         this.cboPackingId.DisplayMember = "PackingName";
         this.cboPackingId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
         this.cboPackingId.EntityName = "PackingMst";
@@ -684,7 +684,7 @@ namespace Transaction
         this.cboRecipeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
         this.cboRecipeId.BackColor = System.Drawing.Color.White;
         this.cboRecipeId.ColsToDisp = 1;
-        this.cboRecipeId.Database = Liabrary.enumDatabase.Curr;
+        this.cboRecipeId.Database = Liabrary.enumDatabase.Current;
         this.cboRecipeId.DisplayMember = "RecName";
         this.cboRecipeId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
         this.cboRecipeId.EntityName = "RecipeMst";
@@ -719,7 +719,7 @@ namespace Transaction
         this.txtBatchNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.txtBatchNo.BackColor = System.Drawing.Color.White;
         this.txtBatchNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-        this.txtBatchNo.DataType = Liabrary.enumDataType.TextUpper;
+        this.txtBatchNo.DataType = Liabrary.enumDataType.Normal;
         this.txtBatchNo.DisplayFormat = "";
         this.txtBatchNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtBatchNo.Location = new System.Drawing.Point(277, 78);
@@ -759,7 +759,7 @@ namespace Transaction
         this.txtWastePerc.BackColor = System.Drawing.Color.White;
         this.txtWastePerc.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtWastePerc.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtWastePerc.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtWastePerc.DataType = Liabrary.enumDataType.Numeric;
         this.txtWastePerc.DisplayFormat = "N3";
         this.txtWastePerc.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtWastePerc.Location = new System.Drawing.Point(495, 316);
@@ -789,7 +789,7 @@ namespace Transaction
         this.txtWasteQty.BackColor = System.Drawing.Color.White;
         this.txtWasteQty.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtWasteQty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtWasteQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtWasteQty.DataType = Liabrary.enumDataType.Numeric;
         this.txtWasteQty.DisplayFormat = "N3";
         this.txtWasteQty.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtWasteQty.Location = new System.Drawing.Point(809, 316);
@@ -819,7 +819,7 @@ namespace Transaction
         this.txtAmount.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.txtAmount.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtAmount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtAmount.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtAmount.DataType = Liabrary.enumDataType.Numeric;
         this.txtAmount.DisplayFormat = "N2";
         this.txtAmount.Enabled = false;
         this.txtAmount.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -850,7 +850,7 @@ namespace Transaction
         this.txtNetAmt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtNetAmt.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
         this.txtNetAmt.DisplayFormat = "N2";
         this.txtNetAmt.Enabled = false;
         this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -881,7 +881,7 @@ namespace Transaction
         this.txtPackQty.BackColor = System.Drawing.Color.White;
         this.txtPackQty.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtPackQty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtPackQty.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtPackQty.DataType = Liabrary.enumDataType.Numeric;
         this.txtPackQty.DisplayFormat = "N3";
         this.txtPackQty.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtPackQty.Location = new System.Drawing.Point(281, 341);
@@ -911,7 +911,7 @@ namespace Transaction
         this.txtPackRate.BackColor = System.Drawing.Color.White;
         this.txtPackRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtPackRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtPackRate.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtPackRate.DataType = Liabrary.enumDataType.Numeric;
         this.txtPackRate.DisplayFormat = "N2";
         this.txtPackRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtPackRate.Location = new System.Drawing.Point(495, 342);
@@ -941,7 +941,7 @@ namespace Transaction
         this.txtPackAmt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.txtPackAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtPackAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtPackAmt.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtPackAmt.DataType = Liabrary.enumDataType.Numeric;
         this.txtPackAmt.DisplayFormat = "N2";
         this.txtPackAmt.Enabled = false;
         this.txtPackAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -972,7 +972,7 @@ namespace Transaction
         this.cboFromRecipe.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
         this.cboFromRecipe.BackColor = System.Drawing.Color.White;
         this.cboFromRecipe.ColsToDisp = 1;
-        this.cboFromRecipe.Database = Liabrary.enumDatabase.Curr;
+        this.cboFromRecipe.Database = Liabrary.enumDatabase.Current;
         this.cboFromRecipe.DisplayMember = "FromRecipe";
         this.cboFromRecipe.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
         this.cboFromRecipe.EntityName = "";
@@ -1007,7 +1007,7 @@ namespace Transaction
         this.cboFromOrder.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
         this.cboFromOrder.BackColor = System.Drawing.Color.White;
         this.cboFromOrder.ColsToDisp = 1;
-        this.cboFromOrder.Database = Liabrary.enumDatabase.Curr;
+        this.cboFromOrder.Database = Liabrary.enumDatabase.Current;
         this.cboFromOrder.DisplayMember = "FromOrder";
         this.cboFromOrder.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
         this.cboFromOrder.EntityName = "";
@@ -1040,7 +1040,7 @@ namespace Transaction
         this.TextOrderNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.TextOrderNo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
         this.TextOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-        this.TextOrderNo.DataType = Liabrary.enumDataType.TextUpper;
+        this.TextOrderNo.DataType = Liabrary.enumDataType.Normal;
         this.TextOrderNo.DisplayFormat = "";
         this.TextOrderNo.Enabled = false;
         this.TextOrderNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1070,7 +1070,7 @@ namespace Transaction
         this.cboLotId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
         this.cboLotId.BackColor = System.Drawing.Color.White;
         this.cboLotId.ColsToDisp = 1;
-        this.cboLotId.Database = Liabrary.enumDatabase.Curr;
+        this.cboLotId.Database = Liabrary.enumDatabase.Current;
         this.cboLotId.DisplayMember = "LotNo";
         this.cboLotId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
         this.cboLotId.EntityName = "LotMst";
@@ -1122,7 +1122,7 @@ namespace Transaction
         this.txtExpDays.BackColor = System.Drawing.Color.White;
         this.txtExpDays.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtExpDays.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtExpDays.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtExpDays.DataType = Liabrary.enumDataType.Numeric;
         this.txtExpDays.DisplayFormat = "N0";
         this.txtExpDays.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtExpDays.Location = new System.Drawing.Point(661, 56);
@@ -1153,7 +1153,7 @@ namespace Transaction
         this.txtRate.BackColor = System.Drawing.Color.White;
         this.txtRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
         this.txtRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-        this.txtRate.DataType = Liabrary.enumDataType.NumericExtended;
+        this.txtRate.DataType = Liabrary.enumDataType.Numeric;
         this.txtRate.DisplayFormat = "N2";
         this.txtRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.txtRate.Location = new System.Drawing.Point(495, 367);

@@ -102,7 +102,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -134,7 +134,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.String;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(180, 42);
@@ -205,7 +205,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(117, 189);
@@ -233,7 +233,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -293,7 +293,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.String;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Normal;
             this.txtInvNo.DisplayFormat = "";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(117, 69);
@@ -320,7 +320,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -494,7 +494,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.String;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -523,7 +523,7 @@ namespace Transaction
             this.cboRdUrd.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboRdUrd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRdUrd.BackColor = System.Drawing.Color.Turquoise;
-            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboRdUrd.Database = Liabrary.enumDatabase.Current;
             this.cboRdUrd.DisplayMember = "RdUrd";
             this.cboRdUrd.EntityName = "";
             this.cboRdUrd.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -554,7 +554,7 @@ namespace Transaction
             this.cboCashCredit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboCashCredit.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCashCredit.BackColor = System.Drawing.Color.Turquoise;
-            this.cboCashCredit.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCashCredit.Database = Liabrary.enumDatabase.Current;
             this.cboCashCredit.DisplayMember = "CashCredit";
             this.cboCashCredit.EntityName = "";
             this.cboCashCredit.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -585,7 +585,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.Turquoise;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.Current;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.EntityName = "";
             this.cboLocalOgs.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -618,7 +618,7 @@ namespace Transaction
             this.txtFormNo.BackColor = System.Drawing.Color.White;
             this.txtFormNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFormNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFormNo.DataType = Liabrary.enumDataType.String;
+            this.txtFormNo.DataType = Liabrary.enumDataType.Normal;
             this.txtFormNo.DisplayFormat = "";
             this.txtFormNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFormNo.Location = new System.Drawing.Point(317, 324);
@@ -646,7 +646,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStatus.Database = Liabrary.enumDatabase.Current;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStatus.EntityName = "";
@@ -689,7 +689,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.String;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(550, 98);
@@ -797,7 +797,7 @@ namespace Transaction
             this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
             this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.String;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtTdsOnNetAmt.DisplayFormat = "";
             this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTdsOnNetAmt.Location = new System.Drawing.Point(423, 378);
@@ -825,7 +825,7 @@ namespace Transaction
             this.txtIsRcm.BackColor = System.Drawing.Color.White;
             this.txtIsRcm.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIsRcm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIsRcm.DataType = Liabrary.enumDataType.String;
+            this.txtIsRcm.DataType = Liabrary.enumDataType.Normal;
             this.txtIsRcm.DisplayFormat = "";
             this.txtIsRcm.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIsRcm.Location = new System.Drawing.Point(119, 350);

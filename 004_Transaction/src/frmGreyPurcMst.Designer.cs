@@ -145,7 +145,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -183,7 +183,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.Text;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(885, 5);
@@ -264,7 +264,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(671, 581);
@@ -400,7 +400,7 @@ namespace Transaction
             // ColTakaChr
             // 
             this.ColTakaChr.DataPropertyName = "TakaChr";
-            this.ColTakaChr.DataType = Liabrary.enumDataType.Text;
+            this.ColTakaChr.DataType = Liabrary.enumDataType.Normal;
             this.ColTakaChr.HeaderText = "Chr";
             this.ColTakaChr.MaxInputLength = 2;
             this.ColTakaChr.MinimumWidth = 6;
@@ -442,7 +442,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -510,7 +510,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.Text;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Normal;
             this.txtInvNo.DisplayFormat = "";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(774, 42);
@@ -555,7 +555,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -580,7 +580,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -779,7 +779,7 @@ namespace Transaction
             this.cboLocalOgs.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboLocalOgs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboLocalOgs.BackColor = System.Drawing.Color.Turquoise;
-            this.cboLocalOgs.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboLocalOgs.Database = Liabrary.enumDatabase.Current;
             this.cboLocalOgs.DisplayMember = "LocalOgs";
             this.cboLocalOgs.EntityName = "";
             this.cboLocalOgs.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -804,7 +804,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(121, 483);
@@ -872,7 +872,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -924,7 +924,7 @@ namespace Transaction
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 1;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.DisplayMember = "ItemName";
             this.cboItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboItemId.EntityName = "ItemMst";
@@ -968,7 +968,7 @@ namespace Transaction
             this.txtFormNo.BackColor = System.Drawing.Color.White;
             this.txtFormNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFormNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFormNo.DataType = Liabrary.enumDataType.Text;
+            this.txtFormNo.DataType = Liabrary.enumDataType.Normal;
             this.txtFormNo.DisplayFormat = "";
             this.txtFormNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFormNo.Location = new System.Drawing.Point(121, 582);
@@ -998,7 +998,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
-            this.cboStatus.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStatus.Database = Liabrary.enumDatabase.Current;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.EntityName = "";
             this.cboStatus.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -1185,7 +1185,7 @@ namespace Transaction
             this.cboRateApp.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboRateApp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRateApp.BackColor = System.Drawing.Color.Turquoise;
-            this.cboRateApp.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboRateApp.Database = Liabrary.enumDatabase.Current;
             this.cboRateApp.DisplayMember = "RateApp";
             this.cboRateApp.EntityName = "";
             this.cboRateApp.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -1297,7 +1297,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.Text;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(490, 38);
@@ -1315,7 +1315,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1338,7 +1338,7 @@ namespace Transaction
             this.ComboTakaDet.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboTakaDet.BackColor = System.Drawing.Color.White;
             this.ComboTakaDet.ColsToDisp = 1;
-            this.ComboTakaDet.Database = Liabrary.enumDatabase.CurrDb;
+            this.ComboTakaDet.Database = Liabrary.enumDatabase.Current;
             this.ComboTakaDet.DisplayMember = "FromOrdChl";
             this.ComboTakaDet.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.ComboTakaDet.EntityName = "";
@@ -1387,7 +1387,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Text;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(121, 518);
@@ -1446,7 +1446,7 @@ namespace Transaction
             this.cboIsBilled.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboIsBilled.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboIsBilled.BackColor = System.Drawing.Color.Turquoise;
-            this.cboIsBilled.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboIsBilled.Database = Liabrary.enumDatabase.Current;
             this.cboIsBilled.DisplayMember = "IsBilled";
             this.cboIsBilled.EntityName = "";
             this.cboIsBilled.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -1482,7 +1482,7 @@ namespace Transaction
             this.cboCreditAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCreditAccId.BackColor = System.Drawing.Color.White;
             this.cboCreditAccId.ColsToDisp = 1;
-            this.cboCreditAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboCreditAccId.Database = Liabrary.enumDatabase.Current;
             this.cboCreditAccId.DisplayMember = "AccName";
             this.cboCreditAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCreditAccId.EntityName = "AccMst";

@@ -130,7 +130,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -163,7 +163,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.GEN_STR;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(715, 4);
@@ -180,7 +180,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(629, 4);
@@ -221,7 +221,7 @@ namespace Transaction
             this.txtSerialDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtSerialDt.BackColor = System.Drawing.Color.White;
             this.txtSerialDt.CurrentDateTime = true;
-            this.txtSerialDt.DataType = Liabrary.enumDataType.GEN_DATE;
+            this.txtSerialDt.DataType = Liabrary.enumDataType.Date;
             this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
             this.txtSerialDt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -239,7 +239,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.GEN_STR;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(94, 410);
@@ -323,7 +323,7 @@ namespace Transaction
             // ColMtr
             // 
             this.ColMtr.DataPropertyName = "Mtr";
-            this.ColMtr.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColMtr.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "N3";
             dataGridViewCellStyle5.NullValue = "0";
@@ -338,7 +338,7 @@ namespace Transaction
             // ColWt
             // 
             this.ColWt.DataPropertyName = "Wt";
-            this.ColWt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColWt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N3";
             dataGridViewCellStyle6.NullValue = "0";
@@ -353,7 +353,7 @@ namespace Transaction
             // ColTakaNo
             // 
             this.ColTakaNo.DataPropertyName = "TakaNo";
-            this.ColTakaNo.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColTakaNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N0";
             this.ColTakaNo.DefaultCellStyle = dataGridViewCellStyle7;
@@ -367,7 +367,7 @@ namespace Transaction
             // ColTakaChr
             // 
             this.ColTakaChr.DataPropertyName = "TakaChr";
-            this.ColTakaChr.DataType = Liabrary.enumDataType.GEN_STR;
+            this.ColTakaChr.DataType = Liabrary.enumDataType.Normal;
             this.ColTakaChr.HeaderText = "Chr";
             this.ColTakaChr.MaxInputLength = 2;
             this.ColTakaChr.Name = "ColTakaChr";
@@ -378,7 +378,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N0";
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle8;
@@ -392,7 +392,7 @@ namespace Transaction
             // ColTakaDetId
             // 
             this.ColTakaDetId.DataPropertyName = "TakaDetId";
-            this.ColTakaDetId.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColTakaDetId.DataType = Liabrary.enumDataType.Numeric;
             this.ColTakaDetId.HeaderText = "TakaDetId";
             this.ColTakaDetId.Name = "ColTakaDetId";
             this.ColTakaDetId.SumThisColumn = false;
@@ -405,7 +405,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -452,7 +452,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -476,7 +476,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -505,7 +505,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGAmt.Location = new System.Drawing.Point(408, 258);
@@ -535,7 +535,7 @@ namespace Transaction
             this.txtLessPer.BackColor = System.Drawing.Color.White;
             this.txtLessPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessPer.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtLessPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtLessPer.DisplayFormat = "N2";
             this.txtLessPer.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessPer.Location = new System.Drawing.Point(776, 258);
@@ -565,7 +565,7 @@ namespace Transaction
             this.txtLessAmt.BackColor = System.Drawing.Color.White;
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtLessAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(828, 258);
@@ -583,7 +583,7 @@ namespace Transaction
             this.txtAddAmt.BackColor = System.Drawing.Color.White;
             this.txtAddAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtAddAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddAmt.Location = new System.Drawing.Point(622, 283);
@@ -602,7 +602,7 @@ namespace Transaction
             this.txtAddPer.BackColor = System.Drawing.Color.White;
             this.txtAddPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddPer.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtAddPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtAddPer.DisplayFormat = "N2";
             this.txtAddPer.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddPer.Location = new System.Drawing.Point(570, 283);
@@ -632,7 +632,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(826, 285);
@@ -663,7 +663,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.GEN_STR;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(90, 341);
@@ -712,7 +712,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.GEN_STR;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -732,7 +732,7 @@ namespace Transaction
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 1;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.DisplayMember = "ItemName";
             this.cboItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboItemId.EntityName = "ItemMst";
@@ -770,7 +770,7 @@ namespace Transaction
             this.txtVatavAmt.BackColor = System.Drawing.Color.White;
             this.txtVatavAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVatavAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVatavAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtVatavAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtVatavAmt.DisplayFormat = "N2";
             this.txtVatavAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtVatavAmt.Location = new System.Drawing.Point(622, 258);
@@ -788,7 +788,7 @@ namespace Transaction
             this.txtVatavPer.BackColor = System.Drawing.Color.White;
             this.txtVatavPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVatavPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVatavPer.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtVatavPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtVatavPer.DisplayFormat = "N2";
             this.txtVatavPer.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtVatavPer.Location = new System.Drawing.Point(570, 258);
@@ -818,7 +818,7 @@ namespace Transaction
             this.txtTPcs.BackColor = System.Drawing.Color.White;
             this.txtTPcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTPcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTPcs.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtTPcs.DataType = Liabrary.enumDataType.Numeric;
             this.txtTPcs.DisplayFormat = "N0";
             this.txtTPcs.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTPcs.Location = new System.Drawing.Point(90, 258);
@@ -849,7 +849,7 @@ namespace Transaction
             this.txtTMtr.BackColor = System.Drawing.Color.White;
             this.txtTMtr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTMtr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTMtr.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtTMtr.DataType = Liabrary.enumDataType.Numeric;
             this.txtTMtr.DisplayFormat = "N2";
             this.txtTMtr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTMtr.Location = new System.Drawing.Point(232, 258);
@@ -880,7 +880,7 @@ namespace Transaction
             this.txtTwt.BackColor = System.Drawing.Color.White;
             this.txtTwt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTwt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTwt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtTwt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTwt.DisplayFormat = "N3";
             this.txtTwt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTwt.Location = new System.Drawing.Point(90, 285);
@@ -911,7 +911,7 @@ namespace Transaction
             this.txtRate.BackColor = System.Drawing.Color.White;
             this.txtRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRate.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtRate.DataType = Liabrary.enumDataType.Numeric;
             this.txtRate.DisplayFormat = "N2";
             this.txtRate.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRate.Location = new System.Drawing.Point(232, 285);
@@ -1006,7 +1006,7 @@ namespace Transaction
             // 
             // ColInvNo
             // 
-            this.ColInvNo.DataType = Liabrary.enumDataType.GEN_STR;
+            this.ColInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColInvNo.HeaderText = "InvNo";
             this.ColInvNo.Name = "ColInvNo";
             this.ColInvNo.ReadOnly = true;
@@ -1016,7 +1016,7 @@ namespace Transaction
             // 
             // ColNetAmt
             // 
-            this.ColNetAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColNetAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             this.ColNetAmt.DefaultCellStyle = dataGridViewCellStyle13;
@@ -1029,7 +1029,7 @@ namespace Transaction
             // 
             // ColRecAmt
             // 
-            this.ColRecAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColRecAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             this.ColRecAmt.DefaultCellStyle = dataGridViewCellStyle14;
@@ -1043,7 +1043,7 @@ namespace Transaction
             // ColAdjAmt
             // 
             this.ColAdjAmt.DataPropertyName = "AdjAmt";
-            this.ColAdjAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColAdjAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColAdjAmt.DefaultCellStyle = dataGridViewCellStyle15;
@@ -1056,7 +1056,7 @@ namespace Transaction
             // 
             // ColBalAmt
             // 
-            this.ColBalAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.ColBalAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             this.ColBalAmt.DefaultCellStyle = dataGridViewCellStyle16;
@@ -1069,7 +1069,7 @@ namespace Transaction
             // 
             // ColStatus
             // 
-            this.ColStatus.DataType = Liabrary.enumDataType.GEN_STR;
+            this.ColStatus.DataType = Liabrary.enumDataType.Normal;
             this.ColStatus.HeaderText = "Status";
             this.ColStatus.MaxInputLength = 1;
             this.ColStatus.Name = "ColStatus";
@@ -1083,7 +1083,7 @@ namespace Transaction
             this.cboRateApp.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboRateApp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRateApp.BackColor = System.Drawing.Color.White;
-            this.cboRateApp.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboRateApp.Database = Liabrary.enumDatabase.Current;
             this.cboRateApp.DisplayMember = "RateApp";
             this.cboRateApp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboRateApp.EntityName = "";
@@ -1128,7 +1128,7 @@ namespace Transaction
             // 
             this.txtLrDt.BackColor = System.Drawing.Color.White;
             this.txtLrDt.CurrentDateTime = true;
-            this.txtLrDt.DataType = Liabrary.enumDataType.GEN_DATE;
+            this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrDt.FYValidating = true;
@@ -1156,7 +1156,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.GEN_STR;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(385, 29);
@@ -1172,7 +1172,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1194,7 +1194,7 @@ namespace Transaction
             this.TextDiffAmt.BackColor = System.Drawing.Color.White;
             this.TextDiffAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextDiffAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextDiffAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.TextDiffAmt.DataType = Liabrary.enumDataType.Numeric;
             this.TextDiffAmt.DisplayFormat = "N2";
             this.TextDiffAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextDiffAmt.Location = new System.Drawing.Point(683, 306);
@@ -1224,7 +1224,7 @@ namespace Transaction
             this.ComboTakaDet.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboTakaDet.BackColor = System.Drawing.Color.White;
             this.ComboTakaDet.ColsToDisp = 1;
-            this.ComboTakaDet.Database = Liabrary.enumDatabase.CurrDb;
+            this.ComboTakaDet.Database = Liabrary.enumDatabase.Current;
             this.ComboTakaDet.DisplayMember = "FromOrdChl";
             this.ComboTakaDet.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.ComboTakaDet.EntityName = "";
@@ -1257,7 +1257,7 @@ namespace Transaction
             this.txtTCSAmt.BackColor = System.Drawing.Color.White;
             this.txtTCSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCSAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtTCSAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTCSAmt.DisplayFormat = "N2";
             this.txtTCSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTCSAmt.Location = new System.Drawing.Point(153, 380);
@@ -1275,7 +1275,7 @@ namespace Transaction
             this.txtTCSPer.BackColor = System.Drawing.Color.White;
             this.txtTCSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCSPer.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtTCSPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtTCSPer.DisplayFormat = "N3";
             this.txtTCSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTCSPer.Location = new System.Drawing.Point(94, 380);
@@ -1305,7 +1305,7 @@ namespace Transaction
             this.txtFinalAmt.BackColor = System.Drawing.Color.White;
             this.txtFinalAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFinalAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFinalAmt.DataType = Liabrary.enumDataType.GEN_NUMERIC;
+            this.txtFinalAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtFinalAmt.DisplayFormat = "N2";
             this.txtFinalAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFinalAmt.Location = new System.Drawing.Point(365, 379);

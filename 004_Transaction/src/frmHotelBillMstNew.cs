@@ -1680,7 +1680,7 @@ namespace Transaction
             // 
             this.ColTableNo.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.ColTableNo.DataPropertyName = "TableNo";
-            this.ColTableNo.DataType = Liabrary.enumDataType.Character;
+            this.ColTableNo.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ColTableNo.DefaultCellStyle = dataGridViewCellStyle5;
             this.ColTableNo.HeaderText = "Table No";
@@ -1853,7 +1853,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             dataGridViewCellStyle11.Font = new System.Drawing.Font("Arial Rounded MT Bold", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ColItemCode.DefaultCellStyle = dataGridViewCellStyle11;
@@ -1872,7 +1872,7 @@ namespace Transaction
             // colItemId
             // 
             this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             dataGridViewCellStyle12.Font = new System.Drawing.Font("Arial Rounded MT Bold", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.colItemId.DefaultCellStyle = dataGridViewCellStyle12;
@@ -2190,7 +2190,7 @@ namespace Transaction
             this.cboTableId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTableId.BackColor = System.Drawing.Color.White;
             this.cboTableId.ColsToDisp = 1;
-            this.cboTableId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTableId.Database = Liabrary.enumDatabase.Current;
             this.cboTableId.DisplayMember = "TableNo";
             this.cboTableId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTableId.EntityName = "TabeMst";
@@ -2267,7 +2267,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;

@@ -297,7 +297,7 @@ namespace Transaction
             // both the bound object and the text box so the two stay in step.
             if (((ZalverioMultiCombo)cboAccId).Focused)
             {
-                if (nAddEditMode == (int)ENTRYMODE.ADD || nAddEditMode == (int)ENTRYMODE.EDIT)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     System.Data.DataRowView dataviewrow = ((System.Windows.Forms.ComboBox)cboAccId).SelectedItem as System.Data.DataRowView;
                     if (dataviewrow != null)
@@ -388,7 +388,7 @@ namespace Transaction
                     return;
                 }
 
-                if (nAddEditMode == (int)ENTRYMODE.ADD && bindingSource.Current != null)
+                if (nAddEditMode == (int)AddEditMode.Add && bindingSource.Current != null)
                 {
                     // The year check passes only when the text parses to a real date. When it
                     // does, in add mode the invoice date follows the serial date.
@@ -464,7 +464,7 @@ namespace Transaction
                 
                 // In add mode, any choice other than Cash turns a C status back to P. In edit
                 // mode, the status is left as it is.
-                if (nAddEditMode == (int)ENTRYMODE.ADD &&
+                if (nAddEditMode == (int)AddEditMode.Add &&
                      ((ZalverioMultiCombo)cboStatus).Text.Tostring().Trim().ToUpper() == "C")
                 {
                     ((ZalverioMultiCombo)cboStatus).Text = "P";

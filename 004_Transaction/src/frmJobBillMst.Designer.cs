@@ -236,7 +236,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.Varchar;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(922, 7);
@@ -317,7 +317,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(138, 554);
@@ -1207,7 +1207,7 @@ namespace Transaction
             // ColMillRcvdDetId
             // 
             this.ColMillRcvdDetId.DataPropertyName = "MillRcvdDetId";
-            this.ColMillRcvdDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColMillRcvdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColMillRcvdDetId.HeaderText = "MillRcvdDetId";
             this.ColMillRcvdDetId.MinimumWidth = 6;
             this.ColMillRcvdDetId.Name = "ColMillRcvdDetId";
@@ -1289,7 +1289,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Normal;
             this.txtInvNo.DisplayFormat = "";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(811, 42);
@@ -1386,7 +1386,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(138, 415);
@@ -1428,7 +1428,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1916,7 +1916,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.Varchar;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(477, 42);
@@ -1982,7 +1982,7 @@ namespace Transaction
             this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
             this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Varchar;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtTdsOnNetAmt.DisplayFormat = "";
             this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTdsOnNetAmt.Location = new System.Drawing.Point(976, 496);
@@ -2013,7 +2013,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(138, 486);
@@ -2071,7 +2071,7 @@ namespace Transaction
             this.txtIsRcm.BackColor = System.Drawing.Color.White;
             this.txtIsRcm.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIsRcm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIsRcm.DataType = Liabrary.enumDataType.Varchar;
+            this.txtIsRcm.DataType = Liabrary.enumDataType.Normal;
             this.txtIsRcm.DisplayFormat = "";
             this.txtIsRcm.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIsRcm.Location = new System.Drawing.Point(555, 73);

@@ -116,7 +116,7 @@ namespace Transaction
                     foreach (DataColumn dc in tblQry.Columns)
                     {
                         string coldc = "#" + dc.ColumnName + "#";
-                        excel.addData(col, 1, coldc, null, enumAlign.HLeft, "White", "Black", false, false, 10, "Arial New",false, false,"",false);
+                        excel.addData(col, 1, coldc, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New",false, false,"",false);
                         col++;
                     }
                     excel.Open();

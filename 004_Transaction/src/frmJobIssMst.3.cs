@@ -25,7 +25,7 @@ namespace Transaction
                 ((Models.JobIssMst.JobIssMst)bindingSource.Current).SerialNo = serialno;
             }
 
-            if (nAddEditMode== enAddEditMode.Edit)
+            if (nAddEditMode== (int)AddEditMode.Edit)
             { 
             foreach (DataGridViewRow Row in grdPurc.Rows)
             {
@@ -98,7 +98,7 @@ namespace Transaction
             // is only viewing.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (nAddEditMode == enAddEditMode.EditView || nAddEditMode == enAddEditMode.VIEW)
+            if (nAddEditMode == (int)AddEditMode.View || nAddEditMode == (int)AddEditMode.View)
                 return;
             if (bindingSourceDet.Current == null)
                 return;

@@ -166,7 +166,7 @@ namespace Transaction
                     foreach (DataColumn col in tbl.Columns)
                     {
                         string cField = "#" + col.ColumnName + "#";
-                        obj.addData(n, 1, cField, null, Liabrary.enumAlign.AlignLeft, "White", "Black", false, false, 10, "Arial New", false, false);
+                        obj.addData(n, 1, cField, null, Liabrary.enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false);
 
                         n++;
                     }

@@ -139,7 +139,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.STRING;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(998, 7);
@@ -158,7 +158,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.NUMERIC;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(1049, 7);
@@ -202,7 +202,7 @@ namespace Transaction
             this.txtSerialDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtSerialDt.BackColor = System.Drawing.Color.White;
             this.txtSerialDt.CurrentDateTime = true;
-            this.txtSerialDt.DataType = Liabrary.enumDataType.DATE;
+            this.txtSerialDt.DataType = Liabrary.enumDataType.Date;
             this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
             this.txtSerialDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -223,7 +223,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.STRING;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(141, 451);
@@ -349,7 +349,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.MYSQL;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -384,7 +384,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.STRING;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(141, 417);
@@ -426,7 +426,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.STRING;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -460,7 +460,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.MYSQL;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -495,7 +495,7 @@ namespace Transaction
             this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtLrDt.BackColor = System.Drawing.Color.White;
             this.txtLrDt.CurrentDateTime = true;
-            this.txtLrDt.DataType = Liabrary.enumDataType.DATE;
+            this.txtLrDt.DataType = Liabrary.enumDataType.Date;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrDt.FYValidating = true;
@@ -528,7 +528,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.STRING;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtNetAmt.DisplayFormat = "";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(1023, 443);
@@ -558,7 +558,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.NUMERIC;
+            this.txtChlNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtChlNo.DisplayFormat = "N0";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(770, 4);
@@ -589,7 +589,7 @@ namespace Transaction
             this.txtChlChr.BackColor = System.Drawing.Color.White;
             this.txtChlChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlChr.DataType = Liabrary.enumDataType.STRING;
+            this.txtChlChr.DataType = Liabrary.enumDataType.Normal;
             this.txtChlChr.DisplayFormat = "";
             this.txtChlChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlChr.Location = new System.Drawing.Point(720, 4);
@@ -606,7 +606,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.STRING;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(562, 381);
@@ -647,7 +647,7 @@ namespace Transaction
             // 
             this.txteBillDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txteBillDt.BackColor = System.Drawing.Color.White;
-            this.txteBillDt.DataType = Liabrary.enumDataType.DATE;
+            this.txteBillDt.DataType = Liabrary.enumDataType.Date;
             this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
             this.txteBillDt.Enabled = false;
             this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -666,7 +666,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.MYSQL;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.Current;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -703,7 +703,7 @@ namespace Transaction
             this.cboBookID.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookID.BackColor = System.Drawing.Color.White;
             this.cboBookID.ColsToDisp = 1;
-            this.cboBookID.Database = Liabrary.enumDatabase.MYSQL;
+            this.cboBookID.Database = Liabrary.enumDatabase.Current;
             this.cboBookID.DisplayMember = "AccName";
             this.cboBookID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookID.EntityName = "AccMst";
@@ -745,7 +745,7 @@ namespace Transaction
             // ColChl
             // 
             this.ColChl.DataPropertyName = "RefNo";
-            this.ColChl.DataType = Liabrary.enumDataType.INTEGER;
+            this.ColChl.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColChl.DefaultCellStyle = dataGridViewCellStyle5;
             this.ColChl.HeaderText = "ChlNo";
@@ -761,7 +761,7 @@ namespace Transaction
             // ColPChlNo
             // 
             this.ColPChlNo.DataPropertyName = "PChlNo";
-            this.ColPChlNo.DataType = Liabrary.enumDataType.INTEGER;
+            this.ColPChlNo.DataType = Liabrary.enumDataType.Integer;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColPChlNo.DefaultCellStyle = dataGridViewCellStyle6;
             this.ColPChlNo.HeaderText = "PChlNo";
@@ -776,7 +776,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -793,7 +793,7 @@ namespace Transaction
             // 
             // colItemId
             // 
-            this.colItemId.Database = Liabrary.enumDatabase.MYSQL;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
@@ -813,7 +813,7 @@ namespace Transaction
             // ColLotNo
             // 
             this.ColLotNo.DataPropertyName = "LotNo";
-            this.ColLotNo.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColLotNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             this.ColLotNo.DefaultCellStyle = dataGridViewCellStyle7;
             this.ColLotNo.HeaderText = "LotNo";
@@ -827,7 +827,7 @@ namespace Transaction
             // ColLotChr
             // 
             this.ColLotChr.DataPropertyName = "LotChr";
-            this.ColLotChr.DataType = Liabrary.enumDataType.STRING;
+            this.ColLotChr.DataType = Liabrary.enumDataType.Normal;
             this.ColLotChr.HeaderText = "Chr";
             this.ColLotChr.MaxInputLength = 3;
             this.ColLotChr.MinimumWidth = 6;
@@ -838,7 +838,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -855,7 +855,7 @@ namespace Transaction
             // 
             // ColGradeId
             // 
-            this.ColGradeId.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
             this.ColGradeId.DataPropertyName = "GradeId";
             this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGradeId.DispMember = "GradeName";
@@ -872,7 +872,7 @@ namespace Transaction
             // 
             // ColProcessId
             // 
-            this.ColProcessId.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColProcessId.Database = Liabrary.enumDatabase.Current;
             this.ColProcessId.DataPropertyName = "ProcessId";
             this.ColProcessId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColProcessId.DispMember = "ProcessName";
@@ -889,7 +889,7 @@ namespace Transaction
             // 
             // ColDesignId
             // 
-            this.ColDesignId.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColDesignId.Database = Liabrary.enumDatabase.Current;
             this.ColDesignId.DataPropertyName = "DesignId";
             this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDesignId.DispMember = "DesignName";
@@ -906,7 +906,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -923,7 +923,7 @@ namespace Transaction
             // 
             // ColType
             // 
-            this.ColType.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColType.Database = Liabrary.enumDatabase.Current;
             this.ColType.DataPropertyName = "Type";
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColType.DefaultCellStyle = dataGridViewCellStyle8;
@@ -948,7 +948,7 @@ namespace Transaction
             // colsPcs
             // 
             this.colsPcs.DataPropertyName = "sPcs";
-            this.colsPcs.DataType = Liabrary.enumDataType.NUMERIC;
+            this.colsPcs.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N0";
             dataGridViewCellStyle9.NullValue = "0";
@@ -964,7 +964,7 @@ namespace Transaction
             // ColsMtr
             // 
             this.ColsMtr.DataPropertyName = "sMtr";
-            this.ColsMtr.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColsMtr.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N3";
             dataGridViewCellStyle10.NullValue = "0";
@@ -979,7 +979,7 @@ namespace Transaction
             // ColsWt
             // 
             this.ColsWt.DataPropertyName = "sWt";
-            this.ColsWt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColsWt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N3";
             dataGridViewCellStyle11.NullValue = "0";
@@ -995,7 +995,7 @@ namespace Transaction
             // ColCut
             // 
             this.ColCut.DataPropertyName = "Cut";
-            this.ColCut.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N2";
             dataGridViewCellStyle12.NullValue = "0";
@@ -1010,7 +1010,7 @@ namespace Transaction
             // ColPcs
             // 
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N0";
             dataGridViewCellStyle13.NullValue = "0";
@@ -1025,7 +1025,7 @@ namespace Transaction
             // ColItemRate
             // 
             this.ColItemRate.DataPropertyName = "ItemRate";
-            this.ColItemRate.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColItemRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             dataGridViewCellStyle14.NullValue = "0";
@@ -1039,7 +1039,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.MYSQL;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -1063,7 +1063,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             dataGridViewCellStyle15.NullValue = "0";
@@ -1080,7 +1080,7 @@ namespace Transaction
             // ColAddPer
             // 
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle16;
@@ -1094,7 +1094,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle17;
@@ -1108,7 +1108,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColDiscPer.DefaultCellStyle = dataGridViewCellStyle18;
@@ -1122,7 +1122,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle19;
@@ -1136,7 +1136,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle20;
@@ -1150,7 +1150,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle21;
@@ -1164,7 +1164,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle22;
@@ -1178,7 +1178,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle23;
@@ -1192,7 +1192,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle24;
@@ -1206,7 +1206,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle25;
@@ -1220,7 +1220,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle26;
@@ -1234,7 +1234,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle27;
@@ -1248,7 +1248,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle28;
@@ -1262,7 +1262,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle29;
@@ -1276,7 +1276,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             this.ColGAmt.DefaultCellStyle = dataGridViewCellStyle30;
@@ -1290,7 +1290,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle31;
@@ -1304,7 +1304,7 @@ namespace Transaction
             // ColPRate
             // 
             this.ColPRate.DataPropertyName = "PRate";
-            this.ColPRate.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColPRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             this.ColPRate.DefaultCellStyle = dataGridViewCellStyle32;
@@ -1318,7 +1318,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.STRING;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 100;
             this.ColRemarks.MinimumWidth = 6;
@@ -1330,7 +1330,7 @@ namespace Transaction
             // ColPurcId
             // 
             this.ColPurcId.DataPropertyName = "PurcId";
-            this.ColPurcId.DataType = Liabrary.enumDataType.STRING;
+            this.ColPurcId.DataType = Liabrary.enumDataType.Normal;
             this.ColPurcId.HeaderText = "PurcId";
             this.ColPurcId.MinimumWidth = 6;
             this.ColPurcId.Name = "ColPurcId";
@@ -1351,7 +1351,7 @@ namespace Transaction
             // ColPurcChlnDetId
             // 
             this.ColPurcChlnDetId.DataPropertyName = "PurcChlnDetID";
-            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.STRING;
+            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColPurcChlnDetId.HeaderText = "PurcChlnDetId";
             this.ColPurcChlnDetId.MinimumWidth = 6;
             this.ColPurcChlnDetId.Name = "ColPurcChlnDetId";
@@ -1362,7 +1362,7 @@ namespace Transaction
             // ColPurcDetId
             // 
             this.ColPurcDetId.DataPropertyName = "PurcDetId";
-            this.ColPurcDetId.DataType = Liabrary.enumDataType.NUMERIC;
+            this.ColPurcDetId.DataType = Liabrary.enumDataType.Numeric;
             this.ColPurcDetId.HeaderText = "PurcDetId";
             this.ColPurcDetId.MinimumWidth = 6;
             this.ColPurcDetId.Name = "ColPurcDetId";

@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Liabrary;
-using SubSystemType = Liabrary.GlobalVars.SubSystemType;
-using GlobalReportData = Liabrary.GlobalVars.GlobalReportData;
 
 namespace Transaction
 {

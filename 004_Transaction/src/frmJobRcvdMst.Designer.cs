@@ -199,7 +199,7 @@ namespace Transaction
             this.cboAccID.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccID.BackColor = System.Drawing.Color.White;
             this.cboAccID.ColsToDisp = 1;
-            this.cboAccID.Database = Liabrary.enumDatabase.Currdb;
+            this.cboAccID.Database = Liabrary.enumDatabase.Current;
             this.cboAccID.DisplayMember = "AccName";
             this.cboAccID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccID.EntityName = "AccMst";
@@ -234,7 +234,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.String;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(1018, 20);
@@ -315,7 +315,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(134, 526);
@@ -346,7 +346,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -395,7 +395,7 @@ namespace Transaction
             this.IsBilled.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.IsBilled.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.IsBilled.BackColor = System.Drawing.Color.Turquoise;
-            this.IsBilled.Database = Liabrary.enumDatabase.Currdb;
+            this.IsBilled.Database = Liabrary.enumDatabase.Current;
             this.IsBilled.DisplayMember = "IsBilled";
             this.IsBilled.EntityName = "";
             this.IsBilled.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -419,7 +419,7 @@ namespace Transaction
             this.cboBookID.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookID.BackColor = System.Drawing.Color.White;
             this.cboBookID.ColsToDisp = 1;
-            this.cboBookID.Database = Liabrary.enumDatabase.Currdb;
+            this.cboBookID.Database = Liabrary.enumDatabase.Current;
             this.cboBookID.DisplayMember = "AccName";
             this.cboBookID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookID.EntityName = "AccMst";
@@ -589,7 +589,7 @@ namespace Transaction
             // 
             // ColIssueSrNo
             // 
-            this.ColIssueSrNo.DataType = Liabrary.enumDataType.String;
+            this.ColIssueSrNo.DataType = Liabrary.enumDataType.Normal;
             this.ColIssueSrNo.HeaderText = "Issue SrNo";
             this.ColIssueSrNo.MaxInputLength = 10;
             this.ColIssueSrNo.MinimumWidth = 6;
@@ -617,7 +617,7 @@ namespace Transaction
             // ColLotChr
             // 
             this.ColLotChr.DataPropertyName = "LotChr";
-            this.ColLotChr.DataType = Liabrary.enumDataType.String;
+            this.ColLotChr.DataType = Liabrary.enumDataType.Normal;
             this.ColLotChr.HeaderText = "Chr";
             this.ColLotChr.MaxInputLength = 3;
             this.ColLotChr.MinimumWidth = 6;
@@ -629,7 +629,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.Currdb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -646,7 +646,7 @@ namespace Transaction
             // 
             // colItemId
             // 
-            this.colItemId.Database = Liabrary.enumDatabase.Currdb;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
             this.colItemId.DispMember = "ItemName";
@@ -664,7 +664,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -683,7 +683,7 @@ namespace Transaction
             // 
             // ColGradeId
             // 
-            this.ColGradeId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
             this.ColGradeId.DataPropertyName = "GradeId";
             this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGradeId.DispMember = "GradeName";
@@ -700,7 +700,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -717,7 +717,7 @@ namespace Transaction
             // 
             // ColProcessId
             // 
-            this.ColProcessId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColProcessId.Database = Liabrary.enumDatabase.Current;
             this.ColProcessId.DataPropertyName = "ProcessId";
             this.ColProcessId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColProcessId.DisplayStyleForCurrentCellOnly = true;
@@ -735,7 +735,7 @@ namespace Transaction
             // 
             // ColFItemId
             // 
-            this.ColFItemId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColFItemId.Database = Liabrary.enumDatabase.Current;
             this.ColFItemId.DataPropertyName = "FItemId";
             this.ColFItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColFItemId.DispMember = "ItemName";
@@ -752,7 +752,7 @@ namespace Transaction
             // 
             // ColDesignId
             // 
-            this.ColDesignId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColDesignId.Database = Liabrary.enumDatabase.Current;
             this.ColDesignId.DataPropertyName = "DesignId";
             this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDesignId.DispMember = "DesignName";
@@ -769,7 +769,7 @@ namespace Transaction
             // 
             // ColType
             // 
-            this.ColType.Database = Liabrary.enumDatabase.Currdb;
+            this.ColType.Database = Liabrary.enumDatabase.Current;
             this.ColType.DataPropertyName = "Type";
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColType.DefaultCellStyle = dataGridViewCellStyle14;
@@ -869,7 +869,7 @@ namespace Transaction
             // ColWt
             // 
             this.ColWt.DataPropertyName = "Wt";
-            this.ColWt.DataType = Liabrary.enumDataType.String;
+            this.ColWt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N3";
             dataGridViewCellStyle21.NullValue = "0";
@@ -885,7 +885,7 @@ namespace Transaction
             // ColFPcs
             // 
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = Liabrary.enumDataType.String;
+            this.ColFPcs.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N0";
             this.ColFPcs.DefaultCellStyle = dataGridViewCellStyle22;
@@ -927,7 +927,7 @@ namespace Transaction
             // ColFWt
             // 
             this.ColFWt.DataPropertyName = "FWt";
-            this.ColFWt.DataType = Liabrary.enumDataType.String;
+            this.ColFWt.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N3";
             this.ColFWt.DefaultCellStyle = dataGridViewCellStyle25;
@@ -955,7 +955,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Currdb;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -1397,7 +1397,7 @@ namespace Transaction
             // 
             // ColStatus
             // 
-            this.ColStatus.Database = Liabrary.enumDatabase.Currdb;
+            this.ColStatus.Database = Liabrary.enumDatabase.Current;
             this.ColStatus.DataPropertyName = "Status";
             this.ColStatus.DispMember = "";
             this.ColStatus.EntityName = "";
@@ -1417,7 +1417,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.String;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 100;
             this.ColRemarks.MinimumWidth = 6;
@@ -1495,7 +1495,7 @@ namespace Transaction
             this.txtGpNo.BackColor = System.Drawing.Color.White;
             this.txtGpNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGpNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGpNo.DataType = Liabrary.enumDataType.String;
+            this.txtGpNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGpNo.DisplayFormat = "";
             this.txtGpNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtGpNo.Location = new System.Drawing.Point(892, 58);
@@ -1540,7 +1540,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1563,7 +1563,7 @@ namespace Transaction
             this.cboCashCredit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboCashCredit.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCashCredit.BackColor = System.Drawing.Color.Turquoise;
-            this.cboCashCredit.Database = Liabrary.enumDatabase.Currdb;
+            this.cboCashCredit.Database = Liabrary.enumDatabase.Current;
             this.cboCashCredit.DisplayMember = "CashCredit";
             this.cboCashCredit.EntityName = "";
             this.cboCashCredit.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -1975,7 +1975,7 @@ namespace Transaction
             this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
             this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.String;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtTdsOnNetAmt.DisplayFormat = "";
             this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTdsOnNetAmt.Location = new System.Drawing.Point(1220, 460);
@@ -2005,7 +2005,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.String;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(134, 455);
@@ -2063,7 +2063,7 @@ namespace Transaction
             this.txtIsRcm.BackColor = System.Drawing.Color.White;
             this.txtIsRcm.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIsRcm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIsRcm.DataType = Liabrary.enumDataType.String;
+            this.txtIsRcm.DataType = Liabrary.enumDataType.Normal;
             this.txtIsRcm.DisplayFormat = "";
             this.txtIsRcm.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIsRcm.Location = new System.Drawing.Point(579, 58);
@@ -2092,7 +2092,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.Currdb;
+            this.cboTaxType.Database = Liabrary.enumDatabase.Current;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.EntityName = "";

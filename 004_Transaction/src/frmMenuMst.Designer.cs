@@ -90,7 +90,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(107, 332);
@@ -184,7 +184,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -201,7 +201,7 @@ namespace Transaction
             // 
             // ColItemGrpId
             // 
-            this.ColItemGrpId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemGrpId.Database = Liabrary.enumDatabase.Current;
             this.ColItemGrpId.DataPropertyName = "ItemGrpId";
             this.ColItemGrpId.DisplayStyleForCurrentCellOnly = true;
             this.ColItemGrpId.DispMember = "ItemGrpName";
@@ -221,7 +221,7 @@ namespace Transaction
             // colItemId
             // 
             this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
             this.colItemId.DispMember = "ItemName";
@@ -253,7 +253,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.String;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.Name = "ColRemarks";
             this.ColRemarks.SumThisColumn = false;
@@ -275,7 +275,7 @@ namespace Transaction
             this.txtMenuType.BackColor = System.Drawing.Color.White;
             this.txtMenuType.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMenuType.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMenuType.DataType = Liabrary.enumDataType.String;
+            this.txtMenuType.DataType = Liabrary.enumDataType.Normal;
             this.txtMenuType.DisplayFormat = "";
             this.txtMenuType.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMenuType.Location = new System.Drawing.Point(309, 6);
@@ -438,7 +438,7 @@ namespace Transaction
             this.cboGstId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboGstId.BackColor = System.Drawing.Color.White;
             this.cboGstId.ColsToDisp = 1;
-            this.cboGstId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboGstId.Database = Liabrary.enumDatabase.Current;
             this.cboGstId.DisplayMember = "GstName";
             this.cboGstId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboGstId.EntityName = "GstMst";

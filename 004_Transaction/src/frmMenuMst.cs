@@ -118,7 +118,7 @@ namespace Transaction
                     foreach (DataColumn columns in DT.Columns)
                     {
                         string data = "#" + columns.ColumnName + "#";
-                        XLR.addData(colno, 1, data, null, enumAlign.Default, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        XLR.addData(colno, 1, data, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         colno++;
                     }
                     XLR.Open();

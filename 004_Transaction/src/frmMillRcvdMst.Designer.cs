@@ -154,7 +154,7 @@ namespace Transaction
             this.cboAccID.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccID.BackColor = System.Drawing.Color.White;
             this.cboAccID.ColsToDisp = 1;
-            this.cboAccID.Database = Liabrary.enumDatabase.Currdb;
+            this.cboAccID.Database = Liabrary.enumDatabase.Current;
             this.cboAccID.DisplayMember = "AccName";
             this.cboAccID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccID.EntityName = "AccMst";
@@ -190,7 +190,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.Varchar;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtSerialChr.Location = new System.Drawing.Point(1012, 8);
@@ -208,7 +208,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.BigInt;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Integer;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtSerialNo.Location = new System.Drawing.Point(901, 8);
@@ -271,7 +271,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtRemarks.Location = new System.Drawing.Point(549, 600);
@@ -301,7 +301,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -350,7 +350,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.Turquoise;
-            this.cboStatus.Database = Liabrary.enumDatabase.Currdb;
+            this.cboStatus.Database = Liabrary.enumDatabase.Current;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.EntityName = "";
             this.cboStatus.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
@@ -374,7 +374,7 @@ namespace Transaction
             this.cboBookID.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookID.BackColor = System.Drawing.Color.White;
             this.cboBookID.ColsToDisp = 1;
-            this.cboBookID.Database = Liabrary.enumDatabase.Currdb;
+            this.cboBookID.Database = Liabrary.enumDatabase.Current;
             this.cboBookID.DisplayMember = "AccName";
             this.cboBookID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookID.EntityName = "AccMst";
@@ -506,7 +506,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.BigInt;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Integer;
             ColSrNo_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColSrNo_DefaultCellStyle.Format = "N0";
             this.ColSrNo.DefaultCellStyle = ColSrNo_DefaultCellStyle;
@@ -521,7 +521,7 @@ namespace Transaction
             // ColSentChlNo
             // 
             this.ColSentChlNo.DataPropertyName = "SentChlNo";
-            this.ColSentChlNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSentChlNo.DataType = Liabrary.enumDataType.Normal;
             this.ColSentChlNo.HeaderText = "Issue ChlNo";
             this.ColSentChlNo.MinimumWidth = 6;
             this.ColSentChlNo.Name = "ColSentChlNo";
@@ -532,7 +532,7 @@ namespace Transaction
             // ColSentSrNo
             // 
             this.ColSentSrNo.DataPropertyName = "SentSrNo";
-            this.ColSentSrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSentSrNo.DataType = Liabrary.enumDataType.Normal;
             this.ColSentSrNo.HeaderText = "Issue SrNo";
             this.ColSentSrNo.MinimumWidth = 6;
             this.ColSentSrNo.Name = "ColSentSrNo";
@@ -543,7 +543,7 @@ namespace Transaction
             // ColLotNo
             // 
             this.ColLotNo.DataPropertyName = "LotNo";
-            this.ColLotNo.DataType = Liabrary.enumDataType.BigInt;
+            this.ColLotNo.DataType = Liabrary.enumDataType.Integer;
             ColLotNo_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             this.ColLotNo.DefaultCellStyle = ColLotNo_DefaultCellStyle;
             this.ColLotNo.HeaderText = "LotNo";
@@ -558,7 +558,7 @@ namespace Transaction
             // ColLotChr
             // 
             this.ColLotChr.DataPropertyName = "LotChr";
-            this.ColLotChr.DataType = Liabrary.enumDataType.Varchar;
+            this.ColLotChr.DataType = Liabrary.enumDataType.Normal;
             this.ColLotChr.HeaderText = "Chr";
             this.ColLotChr.MaxInputLength = 3;
             this.ColLotChr.MinimumWidth = 6;
@@ -570,7 +570,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.Currdb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -587,7 +587,7 @@ namespace Transaction
             // 
             // colItemId
             // 
-            this.colItemId.Database = Liabrary.enumDatabase.Currdb;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
             this.colItemId.DispMember = "ItemName";
@@ -605,7 +605,7 @@ namespace Transaction
             // 
             // ColProcessId
             // 
-            this.ColProcessId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColProcessId.Database = Liabrary.enumDatabase.Current;
             this.ColProcessId.DataPropertyName = "ProcessId";
             this.ColProcessId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColProcessId.DisplayStyleForCurrentCellOnly = true;
@@ -623,7 +623,7 @@ namespace Transaction
             // 
             // ColFItemId
             // 
-            this.ColFItemId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColFItemId.Database = Liabrary.enumDatabase.Current;
             this.ColFItemId.DataPropertyName = "FItemId";
             this.ColFItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColFItemId.DispMember = "ItemName";
@@ -640,7 +640,7 @@ namespace Transaction
             // 
             // ColDesignId
             // 
-            this.ColDesignId.Database = Liabrary.enumDatabase.Currdb;
+            this.ColDesignId.Database = Liabrary.enumDatabase.Current;
             this.ColDesignId.DataPropertyName = "DesignId";
             this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColDesignId.DispMember = "DesignName";
@@ -658,7 +658,7 @@ namespace Transaction
             // colPcs
             // 
             this.colPcs.DataPropertyName = "Pcs";
-            this.colPcs.DataType = Liabrary.enumDataType.BigInt;
+            this.colPcs.DataType = Liabrary.enumDataType.Integer;
             ColPcs_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColPcs_DefaultCellStyle.Format = "N0";
             ColPcs_DefaultCellStyle.NullValue = "0";
@@ -674,7 +674,7 @@ namespace Transaction
             // ColMtr
             // 
             this.ColMtr.DataPropertyName = "Mtr";
-            this.ColMtr.DataType = Liabrary.enumDataType.BigInt;
+            this.ColMtr.DataType = Liabrary.enumDataType.Integer;
             ColMtr_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColMtr_DefaultCellStyle.Format = "N2";
             ColMtr_DefaultCellStyle.NullValue = "0";
@@ -689,7 +689,7 @@ namespace Transaction
             // ColWt
             // 
             this.ColWt.DataPropertyName = "Wt";
-            this.ColWt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColWt.DataType = Liabrary.enumDataType.Integer;
             ColWt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColWt_DefaultCellStyle.Format = "N3";
             ColWt_DefaultCellStyle.NullValue = "0";
@@ -705,7 +705,7 @@ namespace Transaction
             // ColFPcs
             // 
             this.ColFPcs.DataPropertyName = "FPcs";
-            this.ColFPcs.DataType = Liabrary.enumDataType.BigInt;
+            this.ColFPcs.DataType = Liabrary.enumDataType.Integer;
             ColFPcs_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColFPcs_DefaultCellStyle.Format = "N0";
             this.ColFPcs.DefaultCellStyle = ColFPcs_DefaultCellStyle;
@@ -719,7 +719,7 @@ namespace Transaction
             // ColFMtr
             // 
             this.ColFMtr.DataPropertyName = "FMtr";
-            this.ColFMtr.DataType = Liabrary.enumDataType.BigInt;
+            this.ColFMtr.DataType = Liabrary.enumDataType.Integer;
             ColFMtr_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColFMtr_DefaultCellStyle.Format = "N2";
             this.ColFMtr.DefaultCellStyle = ColFMtr_DefaultCellStyle;
@@ -733,7 +733,7 @@ namespace Transaction
             // ColFWt
             // 
             this.ColFWt.DataPropertyName = "FWt";
-            this.ColFWt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColFWt.DataType = Liabrary.enumDataType.Integer;
             ColFWt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColFWt_DefaultCellStyle.Format = "N3";
             this.ColFWt.DefaultCellStyle = ColFWt_DefaultCellStyle;
@@ -747,7 +747,7 @@ namespace Transaction
             // ColfShPer
             // 
             this.ColfShPer.DataPropertyName = "fShPer";
-            this.ColfShPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColfShPer.DataType = Liabrary.enumDataType.Integer;
             ColfShPer_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColfShPer_DefaultCellStyle.Format = "N2";
             this.ColfShPer.DefaultCellStyle = ColfShPer_DefaultCellStyle;
@@ -762,7 +762,7 @@ namespace Transaction
             // ColfShMtr
             // 
             this.ColfShMtr.DataPropertyName = "fShMtr";
-            this.ColfShMtr.DataType = Liabrary.enumDataType.BigInt;
+            this.ColfShMtr.DataType = Liabrary.enumDataType.Integer;
             ColfShMtr_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColfShMtr_DefaultCellStyle.Format = "N2";
             this.ColfShMtr.DefaultCellStyle = ColfShMtr_DefaultCellStyle;
@@ -777,7 +777,7 @@ namespace Transaction
             // ColfShWtPer
             // 
             this.ColfShWtPer.DataPropertyName = "fShWtper";
-            this.ColfShWtPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColfShWtPer.DataType = Liabrary.enumDataType.Integer;
             ColfShWtPer_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColfShWtPer_DefaultCellStyle.Format = "N2";
             this.ColfShWtPer.DefaultCellStyle = ColfShWtPer_DefaultCellStyle;
@@ -792,7 +792,7 @@ namespace Transaction
             // ColfShWt
             // 
             this.ColfShWt.DataPropertyName = "fShWt";
-            this.ColfShWt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColfShWt.DataType = Liabrary.enumDataType.Integer;
             ColfShWt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColfShWt_DefaultCellStyle.Format = "N2";
             this.ColfShWt.DefaultCellStyle = ColfShWt_DefaultCellStyle;
@@ -807,7 +807,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.BigInt;
+            this.ColRate.DataType = Liabrary.enumDataType.Integer;
             ColRate_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColRate_DefaultCellStyle.Format = "N2";
             ColRate_DefaultCellStyle.NullValue = "0";
@@ -821,7 +821,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Currdb;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -845,7 +845,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.colAmt.DataType = Liabrary.enumDataType.Integer;
             ColAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColAmt_DefaultCellStyle.Format = "N2";
             ColAmt_DefaultCellStyle.NullValue = "0";
@@ -862,7 +862,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Integer;
             ColDiscPer_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColDiscPer_DefaultCellStyle.Format = "N2";
             this.ColDiscPer.DefaultCellStyle = ColDiscPer_DefaultCellStyle;
@@ -877,7 +877,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Integer;
             ColDiscAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColDiscAmt_DefaultCellStyle.Format = "N2";
             this.ColDiscAmt.DefaultCellStyle = ColDiscAmt_DefaultCellStyle;
@@ -892,7 +892,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Integer;
             ColDisc1Per_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColDisc1Per_DefaultCellStyle.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = ColDisc1Per_DefaultCellStyle;
@@ -907,7 +907,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Integer;
             ColDisc1Amt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColDisc1Amt_DefaultCellStyle.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = ColDisc1Amt_DefaultCellStyle;
@@ -922,7 +922,7 @@ namespace Transaction
             // ColAddPer
             // 
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColAddPer.DataType = Liabrary.enumDataType.Integer;
             ColAddPer_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColAddPer_DefaultCellStyle.Format = "N2";
             this.ColAddPer.DefaultCellStyle = ColAddPer_DefaultCellStyle;
@@ -937,7 +937,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Integer;
             ColAddAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColAddAmt_DefaultCellStyle.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = ColAddAmt_DefaultCellStyle;
@@ -952,7 +952,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Integer;
             ColSGstPer_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColSGstPer_DefaultCellStyle.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = ColSGstPer_DefaultCellStyle;
@@ -966,7 +966,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Integer;
             ColSGstAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColSGstAmt_DefaultCellStyle.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = ColSGstAmt_DefaultCellStyle;
@@ -980,7 +980,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Integer;
             ColCGstPer_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColCGstPer_DefaultCellStyle.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = ColCGstPer_DefaultCellStyle;
@@ -994,7 +994,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Integer;
             ColCGstAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColCGstAmt_DefaultCellStyle.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = ColCGstAmt_DefaultCellStyle;
@@ -1008,7 +1008,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.BigInt;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Integer;
             ColIGstPer_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColIGstPer_DefaultCellStyle.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = ColIGstPer_DefaultCellStyle;
@@ -1022,7 +1022,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Integer;
             ColIGstAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColIGstAmt_DefaultCellStyle.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = ColIGstAmt_DefaultCellStyle;
@@ -1036,7 +1036,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Integer;
             ColGstGAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColGstGAmt_DefaultCellStyle.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = ColGstGAmt_DefaultCellStyle;
@@ -1050,7 +1050,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Integer;
             colGAmt_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             colGAmt_DefaultCellStyle.Format = "N2";
             this.ColGAmt.DefaultCellStyle = colGAmt_DefaultCellStyle;
@@ -1065,7 +1065,7 @@ namespace Transaction
             // ColCostPerMtr
             // 
             this.ColCostPerMtr.DataPropertyName = "CostPerMtr";
-            this.ColCostPerMtr.DataType = Liabrary.enumDataType.BigInt;
+            this.ColCostPerMtr.DataType = Liabrary.enumDataType.Integer;
             ColCostPerMtr_DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             ColCostPerMtr_DefaultCellStyle.Format = "N2";
             this.ColCostPerMtr.DefaultCellStyle = ColCostPerMtr_DefaultCellStyle;
@@ -1079,7 +1079,7 @@ namespace Transaction
             // ColMillRcvdDetId
             // 
             this.ColMillRcvdDetId.DataPropertyName = "MillRcvdDetId";
-            this.ColMillRcvdDetId.DataType = Liabrary.enumDataType.BigInt;
+            this.ColMillRcvdDetId.DataType = Liabrary.enumDataType.Integer;
             this.ColMillRcvdDetId.HeaderText = "MillRcvdDetId";
             this.ColMillRcvdDetId.MinimumWidth = 6;
             this.ColMillRcvdDetId.Name = "ColMillRcvdDetId";
@@ -1091,7 +1091,7 @@ namespace Transaction
             // ColMillSentId
             // 
             this.ColMillSentId.DataPropertyName = "MillSentId";
-            this.ColMillSentId.DataType = Liabrary.enumDataType.BigInt;
+            this.ColMillSentId.DataType = Liabrary.enumDataType.Integer;
             this.ColMillSentId.HeaderText = "MillSentId";
             this.ColMillSentId.MinimumWidth = 6;
             this.ColMillSentId.Name = "ColMillSentId";
@@ -1106,7 +1106,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTGAmt.Location = new System.Drawing.Point(868, 430);
@@ -1138,7 +1138,7 @@ namespace Transaction
             this.txtTDiscAmt.BackColor = System.Drawing.Color.White;
             this.txtTDiscAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDiscAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDiscAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtTDiscAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtTDiscAmt.DisplayFormat = "N2";
             this.txtTDiscAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTDiscAmt.Location = new System.Drawing.Point(868, 464);
@@ -1170,7 +1170,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtNetAmt.Location = new System.Drawing.Point(1219, 430);
@@ -1202,7 +1202,7 @@ namespace Transaction
             this.txtAddAmt.BackColor = System.Drawing.Color.White;
             this.txtAddAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtAddAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtAddAmt.Location = new System.Drawing.Point(868, 566);
@@ -1221,7 +1221,7 @@ namespace Transaction
             this.txtAddPer.BackColor = System.Drawing.Color.White;
             this.txtAddPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddPer.DataType = Liabrary.enumDataType.BigInt;
+            this.txtAddPer.DataType = Liabrary.enumDataType.Integer;
             this.txtAddPer.DisplayFormat = "N2";
             this.txtAddPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtAddPer.Location = new System.Drawing.Point(804, 566);
@@ -1253,7 +1253,7 @@ namespace Transaction
             this.txtLessAmt.BackColor = System.Drawing.Color.White;
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtLessAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLessAmt.Location = new System.Drawing.Point(868, 532);
@@ -1272,7 +1272,7 @@ namespace Transaction
             this.txtLessPer.BackColor = System.Drawing.Color.White;
             this.txtLessPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessPer.DataType = Liabrary.enumDataType.BigInt;
+            this.txtLessPer.DataType = Liabrary.enumDataType.Integer;
             this.txtLessPer.DisplayFormat = "N2";
             this.txtLessPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLessPer.Location = new System.Drawing.Point(804, 532);
@@ -1304,7 +1304,7 @@ namespace Transaction
             this.txtVatavAmt.BackColor = System.Drawing.Color.White;
             this.txtVatavAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVatavAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVatavAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtVatavAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtVatavAmt.DisplayFormat = "N2";
             this.txtVatavAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtVatavAmt.Location = new System.Drawing.Point(868, 498);
@@ -1323,7 +1323,7 @@ namespace Transaction
             this.txtVatavPer.BackColor = System.Drawing.Color.White;
             this.txtVatavPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVatavPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVatavPer.DataType = Liabrary.enumDataType.BigInt;
+            this.txtVatavPer.DataType = Liabrary.enumDataType.Integer;
             this.txtVatavPer.DisplayFormat = "N2";
             this.txtVatavPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtVatavPer.Location = new System.Drawing.Point(804, 498);
@@ -1355,7 +1355,7 @@ namespace Transaction
             this.txtTDSAmt.BackColor = System.Drawing.Color.White;
             this.txtTDSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDSAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtTDSAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtTDSAmt.DisplayFormat = "N2";
             this.txtTDSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTDSAmt.Location = new System.Drawing.Point(1219, 500);
@@ -1374,7 +1374,7 @@ namespace Transaction
             this.txtTDSPer.BackColor = System.Drawing.Color.White;
             this.txtTDSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTDSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTDSPer.DataType = Liabrary.enumDataType.BigInt;
+            this.txtTDSPer.DataType = Liabrary.enumDataType.Integer;
             this.txtTDSPer.DisplayFormat = "N2";
             this.txtTDSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTDSPer.Location = new System.Drawing.Point(1152, 500);
@@ -1406,7 +1406,7 @@ namespace Transaction
             this.txtPaybleAmt.BackColor = System.Drawing.Color.White;
             this.txtPaybleAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPaybleAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPaybleAmt.DataType = Liabrary.enumDataType.BigInt;
+            this.txtPaybleAmt.DataType = Liabrary.enumDataType.Integer;
             this.txtPaybleAmt.DisplayFormat = "N2";
             this.txtPaybleAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtPaybleAmt.Location = new System.Drawing.Point(1219, 596);
@@ -1438,7 +1438,7 @@ namespace Transaction
             this.txtGpNo.BackColor = System.Drawing.Color.White;
             this.txtGpNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGpNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGpNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtGpNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGpNo.DisplayFormat = "";
             this.txtGpNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtGpNo.Location = new System.Drawing.Point(901, 55);
@@ -1483,7 +1483,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.Currdb;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1506,7 +1506,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
@@ -1538,7 +1538,7 @@ namespace Transaction
             this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
             this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Varchar;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtTdsOnNetAmt.DisplayFormat = "";
             this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTdsOnNetAmt.Location = new System.Drawing.Point(1219, 466);
@@ -1581,7 +1581,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txteBillNo.Location = new System.Drawing.Point(109, 602);

@@ -146,7 +146,7 @@ namespace Transaction
 	this.txtSerialChr.BackColor = System.Drawing.Color.White;
 	this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtSerialChr.DataType = Liabrary.enumDataType.NONE;
+	this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
 	this.txtSerialChr.DisplayFormat = "";
 	this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtSerialChr.Location = new System.Drawing.Point(691, 8);
@@ -163,7 +163,7 @@ namespace Transaction
 	this.txtSerialNo.BackColor = System.Drawing.Color.White;
 	this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtSerialNo.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtSerialNo.DataType = Liabrary.enumDataType.Integer;
 	this.txtSerialNo.DisplayFormat = "N0";
 	this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtSerialNo.Location = new System.Drawing.Point(605, 8);
@@ -204,7 +204,7 @@ namespace Transaction
 	this.txtSerialDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 	this.txtSerialDt.BackColor = System.Drawing.Color.White;
 	this.txtSerialDt.CurrentDateTime = true;
-	this.txtSerialDt.DataType = Liabrary.enumDataType.DATETIME;
+	this.txtSerialDt.DataType = Liabrary.enumDataType.DateTime;
 	this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
 	this.txtSerialDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtSerialDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -222,7 +222,7 @@ namespace Transaction
 	this.txtRemarks.BackColor = System.Drawing.Color.White;
 	this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtRemarks.DataType = Liabrary.enumDataType.NONE;
+	this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
 	this.txtRemarks.DisplayFormat = "";
 	this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtRemarks.Location = new System.Drawing.Point(94, 404);
@@ -303,7 +303,7 @@ namespace Transaction
 	// ColSrNo
 	// 
 	this.ColSrNo.DataPropertyName = "SrNo";
-	this.ColSrNo.DataType = Liabrary.enumDataType.INTEGER;
+	this.ColSrNo.DataType = Liabrary.enumDataType.Integer;
 	dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
 	dataGridViewCellStyle5.Format = "N0";
 	dataGridViewCellStyle5.NullValue = null;
@@ -318,7 +318,7 @@ namespace Transaction
 	// ColSMtr
 	// 
 	this.ColSMtr.DataPropertyName = "SMtr";
-	this.ColSMtr.DataType = Liabrary.enumDataType.INTEGER;
+	this.ColSMtr.DataType = Liabrary.enumDataType.Integer;
 	dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
 	dataGridViewCellStyle6.Format = "N2";
 	dataGridViewCellStyle6.NullValue = "0";
@@ -333,7 +333,7 @@ namespace Transaction
 	// ColSWt
 	// 
 	this.ColSWt.DataPropertyName = "SWt";
-	this.ColSWt.DataType = Liabrary.enumDataType.INTEGER;
+	this.ColSWt.DataType = Liabrary.enumDataType.Integer;
 	dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
 	dataGridViewCellStyle7.Format = "N3";
 	dataGridViewCellStyle7.NullValue = "0";
@@ -348,7 +348,7 @@ namespace Transaction
 	// ColTakaNo
 	// 
 	this.ColTakaNo.DataPropertyName = "TakaNo";
-	this.ColTakaNo.DataType = Liabrary.enumDataType.INTEGER;
+	this.ColTakaNo.DataType = Liabrary.enumDataType.Integer;
 	dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
 	dataGridViewCellStyle8.Format = "N0";
 	this.ColTakaNo.DefaultCellStyle = dataGridViewCellStyle8;
@@ -362,7 +362,7 @@ namespace Transaction
 	// ColTakaChr
 	// 
 	this.ColTakaChr.DataPropertyName = "TakaChr";
-	this.ColTakaChr.DataType = Liabrary.enumDataType.NONE;
+	this.ColTakaChr.DataType = Liabrary.enumDataType.Normal;
 	this.ColTakaChr.HeaderText = "Chr";
 	this.ColTakaChr.MaxInputLength = 2;
 	this.ColTakaChr.Name = "ColTakaChr";
@@ -373,7 +373,7 @@ namespace Transaction
 	// ColMillSentDetId
 	// 
 	this.ColMillSentDetId.DataPropertyName = "MillSentDetId";
-	this.ColMillSentDetId.DataType = Liabrary.enumDataType.INTEGER;
+	this.ColMillSentDetId.DataType = Liabrary.enumDataType.Integer;
 	this.ColMillSentDetId.HeaderText = "MillSentDetId";
 	this.ColMillSentDetId.Name = "ColMillSentDetId";
 	this.ColMillSentDetId.SumThisColumn = false;
@@ -383,7 +383,7 @@ namespace Transaction
 	// ColTakaDetId
 	// 
 	this.ColTakaDetId.DataPropertyName = "TakaDetId";
-	this.ColTakaDetId.DataType = Liabrary.enumDataType.INTEGER;
+	this.ColTakaDetId.DataType = Liabrary.enumDataType.Integer;
 	this.ColTakaDetId.HeaderText = "TakaDetId";
 	this.ColTakaDetId.Name = "ColTakaDetId";
 	this.ColTakaDetId.ReadOnly = true;
@@ -471,7 +471,7 @@ namespace Transaction
 	this.txtLrNo.BackColor = System.Drawing.Color.White;
 	this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtLrNo.DataType = Liabrary.enumDataType.NONE;
+	this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
 	this.txtLrNo.DisplayFormat = "";
 	this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtLrNo.Location = new System.Drawing.Point(94, 377);
@@ -522,7 +522,7 @@ namespace Transaction
 	this.TextAddress.BackColor = System.Drawing.Color.White;
 	this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.TextAddress.DataType = Liabrary.enumDataType.NONE;
+	this.TextAddress.DataType = Liabrary.enumDataType.Normal;
 	this.TextAddress.DisplayFormat = "";
 	this.TextAddress.Enabled = false;
 	this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -541,7 +541,7 @@ namespace Transaction
 	this.txtRefNo.BackColor = System.Drawing.Color.White;
 	this.txtRefNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtRefNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtRefNo.DataType = Liabrary.enumDataType.NONE;
+	this.txtRefNo.DataType = Liabrary.enumDataType.Normal;
 	this.txtRefNo.DisplayFormat = "";
 	this.txtRefNo.Enabled = false;
 	this.txtRefNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -647,7 +647,7 @@ namespace Transaction
 	this.txtSPcs.BackColor = System.Drawing.Color.White;
 	this.txtSPcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtSPcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtSPcs.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtSPcs.DataType = Liabrary.enumDataType.Integer;
 	this.txtSPcs.DisplayFormat = "N0";
 	this.txtSPcs.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtSPcs.Location = new System.Drawing.Point(94, 296);
@@ -678,7 +678,7 @@ namespace Transaction
 	this.txtSMtr.BackColor = System.Drawing.Color.White;
 	this.txtSMtr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtSMtr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtSMtr.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtSMtr.DataType = Liabrary.enumDataType.Integer;
 	this.txtSMtr.DisplayFormat = "N2";
 	this.txtSMtr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtSMtr.Location = new System.Drawing.Point(368, 296);
@@ -709,7 +709,7 @@ namespace Transaction
 	this.txtSWt.BackColor = System.Drawing.Color.White;
 	this.txtSWt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtSWt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtSWt.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtSWt.DataType = Liabrary.enumDataType.Integer;
 	this.txtSWt.DisplayFormat = "N3";
 	this.txtSWt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtSWt.Location = new System.Drawing.Point(532, 296);
@@ -752,7 +752,7 @@ namespace Transaction
 	this.txtPRate.BackColor = System.Drawing.Color.White;
 	this.txtPRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtPRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtPRate.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtPRate.DataType = Liabrary.enumDataType.Integer;
 	this.txtPRate.DisplayFormat = "N2";
 	this.txtPRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtPRate.Location = new System.Drawing.Point(94, 323);
@@ -769,7 +769,7 @@ namespace Transaction
 	this.txtLotChr.BackColor = System.Drawing.Color.White;
 	this.txtLotChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtLotChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtLotChr.DataType = Liabrary.enumDataType.NONE;
+	this.txtLotChr.DataType = Liabrary.enumDataType.Normal;
 	this.txtLotChr.DisplayFormat = "";
 	this.txtLotChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtLotChr.Location = new System.Drawing.Point(613, 351);
@@ -797,7 +797,7 @@ namespace Transaction
 	this.txtMarka.BackColor = System.Drawing.Color.White;
 	this.txtMarka.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtMarka.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtMarka.DataType = Liabrary.enumDataType.NONE;
+	this.txtMarka.DataType = Liabrary.enumDataType.Normal;
 	this.txtMarka.DisplayFormat = "";
 	this.txtMarka.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtMarka.Location = new System.Drawing.Point(532, 379);
@@ -825,7 +825,7 @@ namespace Transaction
 	this.txtLotNo.BackColor = System.Drawing.Color.White;
 	this.txtLotNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtLotNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtLotNo.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtLotNo.DataType = Liabrary.enumDataType.Integer;
 	this.txtLotNo.DisplayFormat = "N0";
 	this.txtLotNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtLotNo.Location = new System.Drawing.Point(532, 351);
@@ -853,7 +853,7 @@ namespace Transaction
 	this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 	this.txtLrDt.BackColor = System.Drawing.Color.White;
 	this.txtLrDt.CurrentDateTime = true;
-	this.txtLrDt.DataType = Liabrary.enumDataType.DATETIME;
+	this.txtLrDt.DataType = Liabrary.enumDataType.DateTime;
 	this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
 	this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtLrDt.FYValidating = true;
@@ -929,7 +929,7 @@ namespace Transaction
 	this.txtChlNo.BackColor = System.Drawing.Color.White;
 	this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtChlNo.DataType = Liabrary.enumDataType.NONE;
+	this.txtChlNo.DataType = Liabrary.enumDataType.Normal;
 	this.txtChlNo.DisplayFormat = "";
 	this.txtChlNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtChlNo.Location = new System.Drawing.Point(605, 33);
@@ -969,7 +969,7 @@ namespace Transaction
 	this.txtRefAccName.BackColor = System.Drawing.Color.White;
 	this.txtRefAccName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtRefAccName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtRefAccName.DataType = Liabrary.enumDataType.NONE;
+	this.txtRefAccName.DataType = Liabrary.enumDataType.Normal;
 	this.txtRefAccName.DisplayFormat = "";
 	this.txtRefAccName.Enabled = false;
 	this.txtRefAccName.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -998,7 +998,7 @@ namespace Transaction
 	this.txteBillNo.BackColor = System.Drawing.Color.White;
 	this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txteBillNo.DataType = Liabrary.enumDataType.NONE;
+	this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
 	this.txteBillNo.DisplayFormat = "";
 	this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txteBillNo.Location = new System.Drawing.Point(532, 323);
@@ -1036,7 +1036,7 @@ namespace Transaction
 	// 
 	this.txteBillDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 	this.txteBillDt.BackColor = System.Drawing.Color.White;
-	this.txteBillDt.DataType = Liabrary.enumDataType.DATETIME;
+	this.txteBillDt.DataType = Liabrary.enumDataType.DateTime;
 	this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
 	this.txteBillDt.Enabled = false;
 	this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1053,7 +1053,7 @@ namespace Transaction
 	this.txtAssort.BackColor = System.Drawing.Color.White;
 	this.txtAssort.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtAssort.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtAssort.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtAssort.DataType = Liabrary.enumDataType.Integer;
 	this.txtAssort.DisplayFormat = "N0";
 	this.txtAssort.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtAssort.Location = new System.Drawing.Point(759, 351);
@@ -1083,7 +1083,7 @@ namespace Transaction
 	this.txtAssortCombine.BackColor = System.Drawing.Color.White;
 	this.txtAssortCombine.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtAssortCombine.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtAssortCombine.DataType = Liabrary.enumDataType.NONE;
+	this.txtAssortCombine.DataType = Liabrary.enumDataType.Normal;
 	this.txtAssortCombine.DisplayFormat = "";
 	this.txtAssortCombine.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtAssortCombine.Location = new System.Drawing.Point(865, 351);
@@ -1182,7 +1182,7 @@ namespace Transaction
 	this.txtAmt.BackColor = System.Drawing.Color.White;
 	this.txtAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 	this.txtAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-	this.txtAmt.DataType = Liabrary.enumDataType.INTEGER;
+	this.txtAmt.DataType = Liabrary.enumDataType.Integer;
 	this.txtAmt.DisplayFormat = "N2";
 	this.txtAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 	this.txtAmt.Location = new System.Drawing.Point(368, 322);

@@ -478,7 +478,7 @@ namespace Transaction
 					foreach (DataColumn dtcol in dtPrint.Columns)
 					{
 						var cStr1 = "#" + dtcol.ColumnName + "#";
-						excelReport.addData(nColIndex, 1, cStr1, null, enumAlign.eLeft, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+						excelReport.addData(nColIndex, 1, cStr1, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
 						nColIndex = nColIndex + 1;
 					}
 					excelReport.Open();

@@ -22,7 +22,7 @@ namespace Transaction
         {
             // An invoice whose e-invoice is already generated cannot be edited in this session;
             // the flag keeps that rule until the module is reopened.
-            if (IsEInvGenrated == true && nAddEditMode == (int)EnumAddEditMode.EDITMODE)
+            if (IsEInvGenrated == true && nAddEditMode == (int)AddEditMode.Edit)
             {
                 MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Alert Message!");
                 e.Cancel = true;
@@ -194,7 +194,7 @@ namespace Transaction
                     }
                 }
 
-                if (nDrLimit > 0 && nDrLimit > 0 && dDrAmount > 0 && this.nAddEditMode != (int)EnumAddEditMode.VIEWMODE)
+                if (nDrLimit > 0 && nDrLimit > 0 && dDrAmount > 0 && this.nAddEditMode != (int)AddEditMode.View)
                 {
                     using (DataTable dt = new DataTable())
                     {
@@ -243,7 +243,7 @@ namespace Transaction
                 {
                     double dCurBal = 0;
                     dCurBal = drAcc["CurBal"].ToDouble();
-                    if (this.nAddEditMode == (int)Liabrary.EnumAddEditMode.ADDMODE)
+                    if (this.nAddEditMode == (int)AddEditMode.Add)
                     {
                         dCurBal = dCurBal + txtNetAmt.Text.ToDouble() ;
                     }
@@ -398,7 +398,7 @@ namespace Transaction
                     {
                         if (!grdPurc.Rows[RI].IsNewRow)
                         {
-                            if (nAddEditMode == (int)EnumAddEditMode.EDITMODE)
+                            if (nAddEditMode == (int)AddEditMode.Edit)
                             {
                                 if (((SaleDet)bindingSourceDet.Current).SrNo.ToInt32() == 0)
                                 {

@@ -28,7 +28,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            if (nAddEditMode == (int)Modes.View)
+            if (nAddEditMode == (int)AddEditMode.View)
             { return; }
 
             // Space opens detail entry only on a row that already has an item; the serial number

@@ -26,9 +26,9 @@ namespace Transaction
             // Edit mode, with a first row whose SrNo is above zero, is the user asked whether to
             // keep them.
             bool getKeepExisting = false;
-            if (nAddEditMode == AarkAddEditMode.Edit)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == AarkAddEditMode.Add || nAddEditMode == AarkAddEditMode.Edit)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (grdPurc.Rows.Count > 0 && grdPurc.Rows[0].Cells[ColSrNo.Name].Value.ToInt32() > 0)
                     {

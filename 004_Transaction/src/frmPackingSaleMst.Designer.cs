@@ -307,7 +307,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(554, 604);
@@ -460,7 +460,7 @@ namespace Transaction
             // ColChlStr
             // 
             this.ColChlStr.DataPropertyName = "ChlStr";
-            this.ColChlStr.DataType = Liabrary.enumDataType.Description;
+            this.ColChlStr.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColChlStr.DefaultCellStyle = dataGridViewCellStyle6;
             this.ColChlStr.HeaderText = "Chl/SrNo";
@@ -475,7 +475,7 @@ namespace Transaction
             // ColPurInvNo
             // 
             this.ColPurInvNo.DataPropertyName = "PurInvNo";
-            this.ColPurInvNo.DataType = Liabrary.enumDataType.Text;
+            this.ColPurInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurInvNo.HeaderText = "PurInvNo";
             this.ColPurInvNo.MinimumWidth = 6;
             this.ColPurInvNo.Name = "ColPurInvNo";
@@ -618,7 +618,7 @@ namespace Transaction
             // ColPExpDt
             // 
             this.ColPExpDt.DataPropertyName = "PExpDt";
-            this.ColPExpDt.DataType = Liabrary.enumDataType.Text;
+            this.ColPExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPExpDt.HeaderText = "PExpDt";
             this.ColPExpDt.MinimumWidth = 6;
             this.ColPExpDt.Name = "ColPExpDt";
@@ -629,7 +629,7 @@ namespace Transaction
             // ColPkgDt
             // 
             this.ColPkgDt.DataPropertyName = "PkgDt";
-            this.ColPkgDt.DataType = Liabrary.enumDataType.Text;
+            this.ColPkgDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPkgDt.HeaderText = "Pkg.Dt";
             this.ColPkgDt.MaxInputLength = 5;
             this.ColPkgDt.MinimumWidth = 6;
@@ -1113,7 +1113,7 @@ namespace Transaction
             // ColMarka
             // 
             this.ColMarka.DataPropertyName = "Marka";
-            this.ColMarka.DataType = Liabrary.enumDataType.Text;
+            this.ColMarka.DataType = Liabrary.enumDataType.Normal;
             this.ColMarka.HeaderText = "Marka";
             this.ColMarka.MaxInputLength = 10;
             this.ColMarka.MinimumWidth = 6;
@@ -1169,7 +1169,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1195,7 +1195,7 @@ namespace Transaction
             // ColSaleChlnDetId
             // 
             this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
-            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Text;
+            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
             this.ColSaleChlnDetId.MinimumWidth = 6;
             this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
@@ -1207,7 +1207,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Text;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.MinimumWidth = 6;
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
@@ -1231,7 +1231,7 @@ namespace Transaction
             // ColPurSerialNo
             // 
             this.ColPurSerialNo.DataPropertyName = "PurSerialNo";
-            this.ColPurSerialNo.DataType = Liabrary.enumDataType.Text;
+            this.ColPurSerialNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurSerialNo.HeaderText = "PurSerialNo";
             this.ColPurSerialNo.MinimumWidth = 6;
             this.ColPurSerialNo.Name = "ColPurSerialNo";
@@ -1317,7 +1317,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.Text;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvChr.Location = new System.Drawing.Point(1021, 3);
@@ -1506,7 +1506,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(116, 408);
@@ -1549,7 +1549,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1594,7 +1594,7 @@ namespace Transaction
             this.txtOrderNo.BackColor = System.Drawing.Color.White;
             this.txtOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrderNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrderNo.DataType = Liabrary.enumDataType.Text;
+            this.txtOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrderNo.DisplayFormat = "";
             this.txtOrderNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrderNo.Location = new System.Drawing.Point(957, 101);
@@ -1624,7 +1624,7 @@ namespace Transaction
             this.txtChallanNo.BackColor = System.Drawing.Color.White;
             this.txtChallanNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChallanNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChallanNo.DataType = Liabrary.enumDataType.Text;
+            this.txtChallanNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChallanNo.DisplayFormat = "";
             this.txtChallanNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChallanNo.Location = new System.Drawing.Point(957, 131);
@@ -1967,7 +1967,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.Text;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(584, 35);
@@ -2206,7 +2206,7 @@ namespace Transaction
             this.txtCases.BackColor = System.Drawing.Color.White;
             this.txtCases.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCases.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCases.DataType = Liabrary.enumDataType.Text;
+            this.txtCases.DataType = Liabrary.enumDataType.Normal;
             this.txtCases.DisplayFormat = "";
             this.txtCases.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCases.Location = new System.Drawing.Point(116, 470);
@@ -2335,7 +2335,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Text;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(116, 565);
@@ -2532,7 +2532,7 @@ namespace Transaction
             this.txtGrSrNo.BackColor = System.Drawing.Color.White;
             this.txtGrSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGrSrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGrSrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtGrSrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGrSrNo.DisplayFormat = "";
             this.txtGrSrNo.Enabled = false;
             this.txtGrSrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -444,7 +444,7 @@ namespace Transaction
                         // Each column becomes a "#Name#" placeholder in row 1, one column per
                         // field starting at column 1. For example, a column InvNo produces
                         // "#InvNo#".
-                        excelReport.addData(iCol, 1, stringformat, null, Liabrary.enumAlign.JustifyLeft, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        excelReport.addData(iCol, 1, stringformat, null, Liabrary.enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         iCol++;
                     }
 

@@ -222,7 +222,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.TextBox;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(434, 511);
@@ -504,7 +504,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.TextBox;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -760,7 +760,7 @@ namespace Transaction
             this.txtBatchNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtBatchNo.BackColor = System.Drawing.Color.White;
             this.txtBatchNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.txtBatchNo.DataType = Liabrary.enumDataType.TextBox;
+            this.txtBatchNo.DataType = Liabrary.enumDataType.Normal;
             this.txtBatchNo.DisplayFormat = "";
             this.txtBatchNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBatchNo.Location = new System.Drawing.Point(356, 102);
@@ -1103,7 +1103,7 @@ namespace Transaction
             this.TextOrderNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.TextOrderNo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.TextOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.TextOrderNo.DataType = Liabrary.enumDataType.TextBox;
+            this.TextOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.TextOrderNo.DisplayFormat = "";
             this.TextOrderNo.Enabled = false;
             this.TextOrderNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

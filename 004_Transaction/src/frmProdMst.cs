@@ -186,7 +186,7 @@ namespace Transaction
                     {
                         string sColTxt = "#" + dbrow.ColumnName + "#";
 
-                        Excel.addData(rc, 1, sColTxt, null, enumAlign.mLeft, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        Excel.addData(rc, 1, sColTxt, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         rc++;
                     }
 

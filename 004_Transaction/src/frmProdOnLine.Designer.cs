@@ -53,7 +53,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(80, 494);
@@ -178,7 +178,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -252,7 +252,7 @@ namespace Transaction
             // 
             this.ColItemName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.ColItemName.DataPropertyName = "ItemName";
-            this.ColItemName.DataType = Liabrary.enumDataType.String;
+            this.ColItemName.DataType = Liabrary.enumDataType.Normal;
             this.ColItemName.HeaderText = "ItemName";
             this.ColItemName.MinimumWidth = 250;
             this.ColItemName.Name = "ColItemName";
@@ -325,7 +325,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.DataPropertyName = "ItemId";
-            this.ColItemId.DataType = Liabrary.enumDataType.String;
+            this.ColItemId.DataType = Liabrary.enumDataType.Normal;
             this.ColItemId.HeaderText = "ItemId";
             this.ColItemId.Name = "ColItemId";
             this.ColItemId.ReadOnly = true;

@@ -218,7 +218,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.Text;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtSerialChr.Location = new System.Drawing.Point(919, 5);
@@ -301,7 +301,7 @@ namespace Transaction
             this.txtRemark.BackColor = System.Drawing.Color.White;
             this.txtRemark.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark.DataType = Liabrary.enumDataType.Text;
+            this.txtRemark.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark.DisplayFormat = "";
             this.txtRemark.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtRemark.Location = new System.Drawing.Point(680, 558);
@@ -519,7 +519,7 @@ namespace Transaction
             // ColPExpDt
             // 
             this.ColPExpDt.DataPropertyName = "PExpDt";
-            this.ColPExpDt.DataType = Liabrary.enumDataType.Text;
+            this.ColPExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPExpDt.HeaderText = "PExpDt";
             this.ColPExpDt.MaxInputLength = 5;
             this.ColPExpDt.MinimumWidth = 6;
@@ -531,7 +531,7 @@ namespace Transaction
             // ColPkgDt
             // 
             this.ColPkgDt.DataPropertyName = "PkgDt";
-            this.ColPkgDt.DataType = Liabrary.enumDataType.Text;
+            this.ColPkgDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPkgDt.HeaderText = "PkgDt";
             this.ColPkgDt.MaxInputLength = 5;
             this.ColPkgDt.MinimumWidth = 6;
@@ -847,7 +847,7 @@ namespace Transaction
             // ColMarka
             // 
             this.ColMarka.DataPropertyName = "Marka";
-            this.ColMarka.DataType = Liabrary.enumDataType.Text;
+            this.ColMarka.DataType = Liabrary.enumDataType.Normal;
             this.ColMarka.HeaderText = "Marka";
             this.ColMarka.MaxInputLength = 10;
             this.ColMarka.MinimumWidth = 6;
@@ -1040,7 +1040,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1137,7 +1137,7 @@ namespace Transaction
             this.txtChlChr.BackColor = System.Drawing.Color.White;
             this.txtChlChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlChr.DataType = Liabrary.enumDataType.Text;
+            this.txtChlChr.DataType = Liabrary.enumDataType.Normal;
             this.txtChlChr.DisplayFormat = "";
             this.txtChlChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtChlChr.Location = new System.Drawing.Point(919, 110);
@@ -1230,7 +1230,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
@@ -1277,7 +1277,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLrNo.Location = new System.Drawing.Point(94, 446);
@@ -1422,7 +1422,7 @@ namespace Transaction
             this.txtOrderNo.BackColor = System.Drawing.Color.White;
             this.txtOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrderNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrderNo.DataType = Liabrary.enumDataType.Text;
+            this.txtOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrderNo.DisplayFormat = "";
             this.txtOrderNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtOrderNo.Location = new System.Drawing.Point(522, 120);
@@ -1752,7 +1752,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Text;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txteBillNo.Location = new System.Drawing.Point(94, 557);

@@ -83,7 +83,7 @@ namespace Transaction
                     foreach (System.Data.DataRowView row in _frmselectionlist.Result)
                     {
                         // New lines are appended only in add mode.
-                        if (nAddEditMode == (int)EnumAddEditMode.Add)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             bindingSourceDet.AddNew();
                             if (row["ItemId"].ToInt32() > 0)
@@ -239,7 +239,7 @@ namespace Transaction
                     string OrderNo = "";
                     foreach (System.Data.DataRowView row in _frmselectionlist.Result)
                     {
-                        if (nAddEditMode == (int)EnumAddEditMode.Add)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             bindingSourceDet.AddNew();
                             if (row["ItemId"].ToInt32() > 0)

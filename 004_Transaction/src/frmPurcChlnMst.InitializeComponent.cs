@@ -166,7 +166,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 5;
-            this.cboAccId.Database = Liabrary.enumDatabase.Currant;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -203,7 +203,7 @@ namespace Transaction
             this.txtOrdChr.BackColor = System.Drawing.Color.White;
             this.txtOrdChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdChr.DataType = Liabrary.enumDataType.TextBox;
+            this.txtOrdChr.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdChr.DisplayFormat = "";
             this.txtOrdChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdChr.Location = new System.Drawing.Point(913, 7);
@@ -221,7 +221,7 @@ namespace Transaction
             this.txtOrdNo.BackColor = System.Drawing.Color.White;
             this.txtOrdNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdNo.DataType = Liabrary.enumDataType.Number;
+            this.txtOrdNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtOrdNo.DisplayFormat = "N0";
             this.txtOrdNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdNo.Location = new System.Drawing.Point(800, 7);
@@ -286,7 +286,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.TextBox;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(548, 497);
@@ -405,7 +405,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Number;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle83.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle83;
             this.ColSrNo.HeaderText = "SNo";
@@ -419,7 +419,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.Currant;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -437,7 +437,7 @@ namespace Transaction
             // colItemId
             // 
             this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colItemId.Database = Liabrary.enumDatabase.Currant;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
             this.colItemId.DispMember = "ItemName";
@@ -453,7 +453,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.Currant;
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -470,7 +470,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.Currant;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -498,7 +498,7 @@ namespace Transaction
             // 
             // ColGradeId
             // 
-            this.ColGradeId.Database = Liabrary.enumDatabase.Currant;
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
             this.ColGradeId.DataPropertyName = "GradeId";
             this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGradeId.DispMember = "GradeName";
@@ -516,7 +516,7 @@ namespace Transaction
             // ColPcs
             // 
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.Number;
+            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle84.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle84.Format = "N0";
             this.ColPcs.DefaultCellStyle = dataGridViewCellStyle84;
@@ -531,7 +531,7 @@ namespace Transaction
             // ColCut
             // 
             this.ColCut.DataPropertyName = "Cut";
-            this.ColCut.DataType = Liabrary.enumDataType.Number;
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle85.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle85.Format = "N2";
             this.ColCut.DefaultCellStyle = dataGridViewCellStyle85;
@@ -546,7 +546,7 @@ namespace Transaction
             // colQty
             // 
             this.colQty.DataPropertyName = "Qty";
-            this.colQty.DataType = Liabrary.enumDataType.Number;
+            this.colQty.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle86.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle86.Format = "N2";
             dataGridViewCellStyle86.NullValue = null;
@@ -562,7 +562,7 @@ namespace Transaction
             // ColWeight
             // 
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType.Number;
+            this.ColWeight.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle87.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle87.Format = "N3";
             this.ColWeight.DefaultCellStyle = dataGridViewCellStyle87;
@@ -577,7 +577,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Number;
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle88.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle88.Format = "N2";
             this.ColRate.DefaultCellStyle = dataGridViewCellStyle88;
@@ -592,7 +592,7 @@ namespace Transaction
             // ColBRate
             // 
             this.ColBRate.DataPropertyName = "BRate";
-            this.ColBRate.DataType = Liabrary.enumDataType.Number;
+            this.ColBRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle89.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle89.Format = "N2";
             this.ColBRate.DefaultCellStyle = dataGridViewCellStyle89;
@@ -606,7 +606,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Currant;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             dataGridViewCellStyle90.Format = "N0";
             this.ColRateApp.DefaultCellStyle = dataGridViewCellStyle90;
@@ -630,7 +630,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amount";
-            this.colAmt.DataType = Liabrary.enumDataType.Number;
+            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle91.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle91.Format = "N2";
             dataGridViewCellStyle91.NullValue = null;
@@ -647,7 +647,7 @@ namespace Transaction
             // ColAddPer
             // 
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType.Number;
+            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle92.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle92.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle92;
@@ -661,7 +661,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle93.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle93.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle93;
@@ -675,7 +675,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.Number;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle94.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle94.Format = "N2";
             this.ColDiscPer.DefaultCellStyle = dataGridViewCellStyle94;
@@ -689,7 +689,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle95.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle95.Format = "N2";
             this.ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle95;
@@ -703,7 +703,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.Number;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle96.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle96.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle96;
@@ -717,7 +717,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Number;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle97.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle97.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle97;
@@ -731,7 +731,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.Number;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle98.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle98.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle98;
@@ -745,7 +745,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Number;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle99.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle99.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle99;
@@ -759,7 +759,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.Number;
+            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle100.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle100.Format = "N2";
             this.ColVatPer.DefaultCellStyle = dataGridViewCellStyle100;
@@ -773,7 +773,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle101.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle101.Format = "N2";
             this.ColVatAmt.DefaultCellStyle = dataGridViewCellStyle101;
@@ -787,7 +787,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.Number;
+            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle102.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle102.Format = "N2";
             this.ColCessPer.DefaultCellStyle = dataGridViewCellStyle102;
@@ -801,7 +801,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle103.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle103.Format = "N2";
             this.ColCessAmt.DefaultCellStyle = dataGridViewCellStyle103;
@@ -815,7 +815,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Number;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle104.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle104.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle104;
@@ -829,7 +829,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle105.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle105.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle105;
@@ -843,7 +843,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Number;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle106.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle106.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle106;
@@ -857,7 +857,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle107.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle107.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle107;
@@ -871,7 +871,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Number;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle108.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle108.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle108;
@@ -885,7 +885,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle109.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle109.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle109;
@@ -899,7 +899,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle110.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle110.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle110;
@@ -913,7 +913,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle111.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle111.Format = "N2";
             this.ColGAmt.DefaultCellStyle = dataGridViewCellStyle111;
@@ -927,7 +927,7 @@ namespace Transaction
             // ColVatGAmt
             // 
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle112.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle112.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle112;
@@ -940,7 +940,7 @@ namespace Transaction
             // 
             // ColStatus
             // 
-            this.ColStatus.Database = Liabrary.enumDatabase.Currant;
+            this.ColStatus.Database = Liabrary.enumDatabase.Current;
             this.ColStatus.DataPropertyName = "Status";
             this.ColStatus.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColStatus.DispMember = "";
@@ -973,7 +973,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.TextBox;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -987,7 +987,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Currant;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -1023,7 +1023,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Currant;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1064,7 +1064,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.TextBox;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1112,7 +1112,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.White;
             this.cboStationId.ColsToDisp = 1;
-            this.cboStationId.Database = Liabrary.enumDatabase.Currant;
+            this.cboStationId.Database = Liabrary.enumDatabase.Current;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStationId.EntityName = "CityMst";
@@ -1136,7 +1136,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.Currant;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1159,7 +1159,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Number;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyRate.Location = new System.Drawing.Point(1034, 120);
@@ -1191,7 +1191,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.Currant;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.Current;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1227,7 +1227,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Number;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(1026, 460);
@@ -1272,7 +1272,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Number;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Enabled = false;
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1291,7 +1291,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Number;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Enabled = false;
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1337,7 +1337,7 @@ namespace Transaction
             this.txtRemark1.BackColor = System.Drawing.Color.White;
             this.txtRemark1.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark1.DataType = Liabrary.enumDataType.TextBox;
+            this.txtRemark1.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark1.DisplayFormat = "";
             this.txtRemark1.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark1.Location = new System.Drawing.Point(119, 428);
@@ -1367,7 +1367,7 @@ namespace Transaction
             this.txtRemark2.BackColor = System.Drawing.Color.White;
             this.txtRemark2.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark2.DataType = Liabrary.enumDataType.TextBox;
+            this.txtRemark2.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark2.DisplayFormat = "";
             this.txtRemark2.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark2.Location = new System.Drawing.Point(548, 429);
@@ -1397,7 +1397,7 @@ namespace Transaction
             this.txtRemark4.BackColor = System.Drawing.Color.White;
             this.txtRemark4.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark4.DataType = Liabrary.enumDataType.TextBox;
+            this.txtRemark4.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark4.DisplayFormat = "";
             this.txtRemark4.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark4.Location = new System.Drawing.Point(548, 463);
@@ -1427,7 +1427,7 @@ namespace Transaction
             this.txtRemark3.BackColor = System.Drawing.Color.White;
             this.txtRemark3.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark3.DataType = Liabrary.enumDataType.TextBox;
+            this.txtRemark3.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark3.DisplayFormat = "";
             this.txtRemark3.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark3.Location = new System.Drawing.Point(119, 462);
@@ -1457,7 +1457,7 @@ namespace Transaction
             this.txtRemark5.BackColor = System.Drawing.Color.White;
             this.txtRemark5.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark5.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark5.DataType = Liabrary.enumDataType.TextBox;
+            this.txtRemark5.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark5.DisplayFormat = "";
             this.txtRemark5.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark5.Location = new System.Drawing.Point(119, 496);
@@ -1578,7 +1578,7 @@ namespace Transaction
             this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCostProId.BackColor = System.Drawing.Color.White;
             this.cboCostProId.ColsToDisp = 1;
-            this.cboCostProId.Database = Liabrary.enumDatabase.Currant;
+            this.cboCostProId.Database = Liabrary.enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
             this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCostProId.EntityName = "CostProMst";

@@ -94,7 +94,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(80, 494);
@@ -321,7 +321,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Number;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
@@ -337,7 +337,7 @@ namespace Transaction
             // 
             this.ColAccName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.ColAccName.DataPropertyName = "AccName";
-            this.ColAccName.DataType = Liabrary.enumDataType.Text;
+            this.ColAccName.DataType = Liabrary.enumDataType.Normal;
             this.ColAccName.HeaderText = "Account";
             this.ColAccName.Name = "ColAccName";
             this.ColAccName.SumThisColumn = false;
@@ -346,7 +346,7 @@ namespace Transaction
             // ColItemName
             // 
             this.ColItemName.DataPropertyName = "ItemName";
-            this.ColItemName.DataType = Liabrary.enumDataType.Text;
+            this.ColItemName.DataType = Liabrary.enumDataType.Normal;
             this.ColItemName.HeaderText = "ItemName";
             this.ColItemName.Name = "ColItemName";
             this.ColItemName.ReadOnly = true;
@@ -357,7 +357,7 @@ namespace Transaction
             // ColPcs
             // 
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType.Number;
+            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N0";
             this.ColPcs.DefaultCellStyle = dataGridViewCellStyle6;
@@ -370,7 +370,7 @@ namespace Transaction
             // ColCut
             // 
             this.ColCut.DataPropertyName = "Cut";
-            this.ColCut.DataType = Liabrary.enumDataType.Number;
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N2";
             this.ColCut.DefaultCellStyle = dataGridViewCellStyle7;
@@ -383,7 +383,7 @@ namespace Transaction
             // ColQty
             // 
             this.ColQty.DataPropertyName = "Qty";
-            this.ColQty.DataType = Liabrary.enumDataType.Number;
+            this.ColQty.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N3";
             this.ColQty.DefaultCellStyle = dataGridViewCellStyle8;
@@ -396,7 +396,7 @@ namespace Transaction
             // ColWeight
             // 
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType.Number;
+            this.ColWeight.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N3";
             this.ColWeight.DefaultCellStyle = dataGridViewCellStyle9;
@@ -409,7 +409,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Number;
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N2";
             this.ColRate.DefaultCellStyle = dataGridViewCellStyle10;
@@ -439,7 +439,7 @@ namespace Transaction
             // ColAmt
             // 
             this.ColAmt.DataPropertyName = "Amt";
-            this.ColAmt.DataType = Liabrary.enumDataType.Number;
+            this.ColAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N3";
             this.ColAmt.DefaultCellStyle = dataGridViewCellStyle11;
@@ -451,7 +451,7 @@ namespace Transaction
             // ColPurcChlnDetId
             // 
             this.ColPurcChlnDetId.DataPropertyName = "PurcChlnDetId";
-            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.Number;
+            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.Numeric;
             this.ColPurcChlnDetId.HeaderText = "SaleChlnDetId";
             this.ColPurcChlnDetId.Name = "ColPurcChlnDetId";
             this.ColPurcChlnDetId.SumThisColumn = false;
@@ -461,7 +461,7 @@ namespace Transaction
             // ColPurcChlnId
             // 
             this.ColPurcChlnId.DataPropertyName = "PurcChlnId";
-            this.ColPurcChlnId.DataType = Liabrary.enumDataType.Number;
+            this.ColPurcChlnId.DataType = Liabrary.enumDataType.Numeric;
             this.ColPurcChlnId.HeaderText = "SaleChlnId";
             this.ColPurcChlnId.Name = "ColPurcChlnId";
             this.ColPurcChlnId.SumThisColumn = false;
@@ -471,7 +471,7 @@ namespace Transaction
             // ColAccId
             // 
             this.ColAccId.DataPropertyName = "AccId";
-            this.ColAccId.DataType = Liabrary.enumDataType.Number;
+            this.ColAccId.DataType = Liabrary.enumDataType.Numeric;
             this.ColAccId.HeaderText = "AccId";
             this.ColAccId.Name = "ColAccId";
             this.ColAccId.SumThisColumn = false;
@@ -481,7 +481,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.DataPropertyName = "ItemId";
-            this.ColItemId.DataType = Liabrary.enumDataType.Text;
+            this.ColItemId.DataType = Liabrary.enumDataType.Normal;
             this.ColItemId.HeaderText = "ItemId";
             this.ColItemId.Name = "ColItemId";
             this.ColItemId.ReadOnly = true;

@@ -527,7 +527,7 @@ namespace Transaction
                     cboStatus.Text = "C";
                     ((Transaction.Models.PurcMst.PurcMst)this.bindingSource.Current).Status = "C";
                 }
-                else if (nAddEditMode == (int)nEntryMode.AddMode && Extension.Tostring(cboStatus.Text).Trim().ToUpper() == "C")
+                else if (nAddEditMode == (int)AddEditMode.Add && Extension.Tostring(cboStatus.Text).Trim().ToUpper() == "C")
                 {
                     cboStatus.Text = "P";
                     ((Transaction.Models.PurcMst.PurcMst)this.bindingSource.Current).Status = "P";

@@ -18,9 +18,9 @@ namespace Transaction
             bool lresult = true;
             bool lCont = false;
 
-            if (nAddEditMode == (int)EnumControls.AddMode.Edit)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == (int)EnumControls.AddMode.Add || nAddEditMode == (int)EnumControls.AddMode.Edit)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (grdPurc.Rows.Count > 0 && Extension.ToInt32(grdPurc.Rows[0].Cells[ColSrNo.Name].Value) > 0)
                     {

@@ -30,7 +30,7 @@ namespace Transaction
             // cleared.
             if (nAddEditMode == 2)
             {
-                if (nAddEditMode == (int)frmNavigation.AddEditMode.ADD || nAddEditMode == (int)frmNavigation.AddEditMode.EDIT)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (grdPurc.Rows.Count > 0 && this.grdPurc.Rows[0].Cells[ColSrNo.Name].Value.ToInt32() > 0)
                     {
@@ -141,7 +141,7 @@ isnull(PurcOrdDet.Disc1Per,0) Disc1Per,isnull(PurcOrdDet.Disc1Amt,0) Disc1Amt,is
                     
                             // Lines are added only in ADD mode; in any other mode the selection
                             // changes the header but adds no rows.
-                            if (nAddEditMode == (int)frmNavigation.AddEditMode.ADD)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 bindingSourceDet.AddNew();
                                 if (((DataRowView)drowv)["ItemId"].ToInt32() > 0)

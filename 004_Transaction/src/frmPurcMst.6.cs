@@ -257,7 +257,7 @@ namespace Transaction
                     }
                     // Extra charges are copied only for a new bill. In edit mode the charges
                     // already on the bill are kept.
-                    if (nAddEditMode == (int)ZalverioCatalog.AddEditModeEnum.Add)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         foreach (DataGridViewRow GRw in grdAdLs.Rows)
                         {

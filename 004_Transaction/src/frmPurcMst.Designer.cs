@@ -266,7 +266,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.StringType;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(922, 7);
@@ -329,7 +329,7 @@ namespace Transaction
             this.txtSerialDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtSerialDt.BackColor = System.Drawing.Color.White;
             this.txtSerialDt.CurrentDateTime = true;
-            this.txtSerialDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txtSerialDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtSerialDt.DisplayFormat = "dd/MM/yyyy";
             this.txtSerialDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -349,7 +349,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.StringType;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(568, 616);
@@ -501,7 +501,7 @@ namespace Transaction
             // 
             // ColChl
             // 
-            this.ColChl.DataType = Liabrary.enumDataType.Boolean;
+            this.ColChl.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColChl.DefaultCellStyle = dataGridViewCellStyle2;
             this.ColChl.HeaderText = "Chl";
@@ -568,7 +568,7 @@ namespace Transaction
             // 
             // ColSaleInvNo
             // 
-            this.ColSaleInvNo.DataType = Liabrary.enumDataType.StringType;
+            this.ColSaleInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleInvNo.HeaderText = "Sale InvNo";
             this.ColSaleInvNo.MinimumWidth = 6;
             this.ColSaleInvNo.Name = "ColSaleInvNo";
@@ -660,7 +660,7 @@ namespace Transaction
             // ColPExpDt
             // 
             this.ColPExpDt.DataPropertyName = "PExpDt";
-            this.ColPExpDt.DataType = Liabrary.enumDataType.StringType;
+            this.ColPExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPExpDt.HeaderText = "PExpDt";
             this.ColPExpDt.MaxInputLength = 5;
             this.ColPExpDt.MinimumWidth = 6;
@@ -673,7 +673,7 @@ namespace Transaction
             // ColPkgDt
             // 
             this.ColPkgDt.DataPropertyName = "PkgDt";
-            this.ColPkgDt.DataType = Liabrary.enumDataType.StringType;
+            this.ColPkgDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPkgDt.HeaderText = "PkgDt";
             this.ColPkgDt.MaxInputLength = 5;
             this.ColPkgDt.MinimumWidth = 10;
@@ -1225,7 +1225,7 @@ namespace Transaction
             // ColMarka
             // 
             this.ColMarka.DataPropertyName = "Marka";
-            this.ColMarka.DataType = Liabrary.enumDataType.StringType;
+            this.ColMarka.DataType = Liabrary.enumDataType.Normal;
             this.ColMarka.HeaderText = "Marka";
             this.ColMarka.MaxInputLength = 10;
             this.ColMarka.MinimumWidth = 6;
@@ -1237,7 +1237,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.StringType;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1248,7 +1248,7 @@ namespace Transaction
             // ColPurcChlnDetId
             // 
             this.ColPurcChlnDetId.DataPropertyName = "PurcChlnDetId";
-            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.StringType;
+            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColPurcChlnDetId.HeaderText = "PurcChlnDetId";
             this.ColPurcChlnDetId.MinimumWidth = 6;
             this.ColPurcChlnDetId.Name = "ColPurcChlnDetId";
@@ -1276,7 +1276,7 @@ namespace Transaction
             // ColPurcDetId
             // 
             this.ColPurcDetId.DataPropertyName = "PurcDetId";
-            this.ColPurcDetId.DataType = Liabrary.enumDataType.StringType;
+            this.ColPurcDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColPurcDetId.HeaderText = "PurcDetId";
             this.ColPurcDetId.MinimumWidth = 6;
             this.ColPurcDetId.Name = "ColPurcDetId";
@@ -1338,7 +1338,7 @@ namespace Transaction
             // 
             this.txtInvDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtInvDt.BackColor = System.Drawing.Color.White;
-            this.txtInvDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txtInvDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtInvDt.DisplayFormat = "dd/MM/yyyy";
             this.txtInvDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1358,7 +1358,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.StringType;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Normal;
             this.txtInvNo.DisplayFormat = "";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtInvNo.Location = new System.Drawing.Point(811, 42);
@@ -1524,7 +1524,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.StringType;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(140, 430);
@@ -1579,7 +1579,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.StringType;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1786,7 +1786,7 @@ namespace Transaction
             // 
             this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtLrDt.BackColor = System.Drawing.Color.White;
-            this.txtLrDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txtLrDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1814,7 +1814,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.StringType;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextCurBal.Location = new System.Drawing.Point(458, 46);
@@ -2047,7 +2047,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.StringType;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(140, 587);
@@ -2088,7 +2088,7 @@ namespace Transaction
             // 
             this.txteBillDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txteBillDt.BackColor = System.Drawing.Color.White;
-            this.txteBillDt.DataType = Liabrary.enumDataType.DateTimeType;
+            this.txteBillDt.DataType = Liabrary.enumDataType.DateTime;
             this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
             this.txteBillDt.Enabled = false;
             this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2105,7 +2105,7 @@ namespace Transaction
             this.txtIsRcm.BackColor = System.Drawing.Color.White;
             this.txtIsRcm.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIsRcm.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIsRcm.DataType = Liabrary.enumDataType.StringType;
+            this.txtIsRcm.DataType = Liabrary.enumDataType.Normal;
             this.txtIsRcm.DisplayFormat = "";
             this.txtIsRcm.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIsRcm.Location = new System.Drawing.Point(405, 110);
@@ -2147,7 +2147,7 @@ namespace Transaction
             this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
             this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.StringType;
+            this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
             this.txtTdsOnNetAmt.DisplayFormat = "";
             this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTdsOnNetAmt.Location = new System.Drawing.Point(831, 581);

@@ -341,7 +341,7 @@ namespace Transaction
                         foreach (DataColumn colName in dt.Columns)
                         {
                             string var = "#" + colName.ColumnName + "#";
-                            excel.addData(k, 1, var, null, enumAlign.AlignLeft, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                            excel.addData(k, 1, var, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                             k = k + 1;
                         }
 

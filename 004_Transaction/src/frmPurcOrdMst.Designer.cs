@@ -210,7 +210,7 @@ namespace Transaction
             this.txtOrdChr.BackColor = System.Drawing.Color.White;
             this.txtOrdChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdChr.DataType = Liabrary.enumDataType.Text;
+            this.txtOrdChr.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdChr.DisplayFormat = "";
             this.txtOrdChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdChr.Location = new System.Drawing.Point(913, 7);
@@ -293,7 +293,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(548, 497);
@@ -507,7 +507,7 @@ namespace Transaction
             // ColPExpDt
             // 
             this.ColPExpDt.DataPropertyName = "PExpDt";
-            this.ColPExpDt.DataType = Liabrary.enumDataType.Text;
+            this.ColPExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPExpDt.HeaderText = "PExpDt";
             this.ColPExpDt.MaxInputLength = 5;
             this.ColPExpDt.MinimumWidth = 6;
@@ -519,7 +519,7 @@ namespace Transaction
             // ColPkgDt
             // 
             this.ColPkgDt.DataPropertyName = "PkgDt";
-            this.ColPkgDt.DataType = Liabrary.enumDataType.Text;
+            this.ColPkgDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPkgDt.HeaderText = "PkgDt";
             this.ColPkgDt.MaxInputLength = 5;
             this.ColPkgDt.MinimumWidth = 10;
@@ -991,7 +991,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1084,7 +1084,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1357,7 +1357,7 @@ namespace Transaction
             this.txtRemark1.BackColor = System.Drawing.Color.White;
             this.txtRemark1.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark1.DataType = Liabrary.enumDataType.Text;
+            this.txtRemark1.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark1.DisplayFormat = "";
             this.txtRemark1.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark1.Location = new System.Drawing.Point(119, 428);
@@ -1387,7 +1387,7 @@ namespace Transaction
             this.txtRemark2.BackColor = System.Drawing.Color.White;
             this.txtRemark2.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark2.DataType = Liabrary.enumDataType.Text;
+            this.txtRemark2.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark2.DisplayFormat = "";
             this.txtRemark2.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark2.Location = new System.Drawing.Point(548, 429);
@@ -1417,7 +1417,7 @@ namespace Transaction
             this.txtRemark4.BackColor = System.Drawing.Color.White;
             this.txtRemark4.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark4.DataType = Liabrary.enumDataType.Text;
+            this.txtRemark4.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark4.DisplayFormat = "";
             this.txtRemark4.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark4.Location = new System.Drawing.Point(548, 463);
@@ -1447,7 +1447,7 @@ namespace Transaction
             this.txtRemark3.BackColor = System.Drawing.Color.White;
             this.txtRemark3.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark3.DataType = Liabrary.enumDataType.Text;
+            this.txtRemark3.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark3.DisplayFormat = "";
             this.txtRemark3.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark3.Location = new System.Drawing.Point(119, 462);
@@ -1477,7 +1477,7 @@ namespace Transaction
             this.txtRemark5.BackColor = System.Drawing.Color.White;
             this.txtRemark5.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark5.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark5.DataType = Liabrary.enumDataType.Text;
+            this.txtRemark5.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark5.DisplayFormat = "";
             this.txtRemark5.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark5.Location = new System.Drawing.Point(119, 496);
@@ -1634,7 +1634,7 @@ namespace Transaction
             this.txtOrderNo.BackColor = System.Drawing.Color.White;
             this.txtOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrderNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrderNo.DataType = Liabrary.enumDataType.Text;
+            this.txtOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrderNo.DisplayFormat = "";
             this.txtOrderNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrderNo.Location = new System.Drawing.Point(701, 119);

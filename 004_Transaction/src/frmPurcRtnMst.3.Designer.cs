@@ -221,7 +221,7 @@ namespace Transaction
 			this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboAccId.BackColor = System.Drawing.Color.White;
 			this.cboAccId.ColsToDisp = 5;
-			this.cboAccId.Database = Liabrary.enumDatabase.Curr;
+			this.cboAccId.Database = Liabrary.enumDatabase.Current;
 			this.cboAccId.DisplayMember = "AccName";
 			this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboAccId.EntityName = "AccMst";
@@ -261,7 +261,7 @@ namespace Transaction
 			this.txtRemarks.BackColor = System.Drawing.Color.White;
 			this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+			this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
 			this.txtRemarks.DisplayFormat = "";
 			this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtRemarks.Location = new System.Drawing.Point(738, 518);
@@ -408,7 +408,7 @@ namespace Transaction
 			// 
 			// ColItemCode
 			// 
-			this.ColItemCode.Database = Liabrary.enumDatabase.Curr;
+			this.ColItemCode.Database = Liabrary.enumDatabase.Current;
 			this.ColItemCode.DataPropertyName = "ItemId";
 			this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.ColItemCode.DispMember = "ItemCode";
@@ -428,7 +428,7 @@ namespace Transaction
 			// colItemId
 			// 
 			this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			this.colItemId.Database = Liabrary.enumDatabase.Curr;
+			this.colItemId.Database = Liabrary.enumDatabase.Current;
 			this.colItemId.DataPropertyName = "ItemId";
 			this.colItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.colItemId.DisplayStyleForCurrentCellOnly = true;
@@ -445,7 +445,7 @@ namespace Transaction
 			// 
 			// ColMillId
 			// 
-			this.ColMillId.Database = Liabrary.enumDatabase.Curr;
+			this.ColMillId.Database = Liabrary.enumDatabase.Current;
 			this.ColMillId.DataPropertyName = "MillId";
 			this.ColMillId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.ColMillId.DispMember = "MillName";
@@ -463,7 +463,7 @@ namespace Transaction
 			// 
 			// ColSaleInvNo
 			// 
-			this.ColSaleInvNo.DataType = Liabrary.enumDataType.Text;
+			this.ColSaleInvNo.DataType = Liabrary.enumDataType.Normal;
 			this.ColSaleInvNo.HeaderText = "SaleInvNo";
 			this.ColSaleInvNo.MinimumWidth = 6;
 			this.ColSaleInvNo.Name = "ColSaleInvNo";
@@ -474,7 +474,7 @@ namespace Transaction
 			// 
 			// ColPAccId
 			// 
-			this.ColPAccId.Database = Liabrary.enumDatabase.Curr;
+			this.ColPAccId.Database = Liabrary.enumDatabase.Current;
 			this.ColPAccId.DataPropertyName = "AccId";
 			this.ColPAccId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.ColPAccId.DispMember = "AccName";
@@ -492,7 +492,7 @@ namespace Transaction
 			// 
 			// ColDesignId
 			// 
-			this.ColDesignId.Database = Liabrary.enumDatabase.Curr;
+			this.ColDesignId.Database = Liabrary.enumDatabase.Current;
 			this.ColDesignId.DataPropertyName = "DesignId";
 			this.ColDesignId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.ColDesignId.DispMember = "DesignName";
@@ -510,7 +510,7 @@ namespace Transaction
 			// 
 			// ColScreenId
 			// 
-			this.ColScreenId.Database = Liabrary.enumDatabase.Curr;
+			this.ColScreenId.Database = Liabrary.enumDatabase.Current;
 			this.ColScreenId.DataPropertyName = "ScreenId";
 			this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.ColScreenId.DispMember = "ScreenName";
@@ -527,7 +527,7 @@ namespace Transaction
 			// 
 			// ColLotId
 			// 
-			this.ColLotId.Database = Liabrary.enumDatabase.Curr;
+			this.ColLotId.Database = Liabrary.enumDatabase.Current;
 			this.ColLotId.DataPropertyName = "LotId";
 			this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.ColLotId.DispMember = "LotNo";
@@ -556,7 +556,7 @@ namespace Transaction
 			// ColPExpDt
 			// 
 			this.ColPExpDt.DataPropertyName = "PExpDt";
-			this.ColPExpDt.DataType = Liabrary.enumDataType.Text;
+			this.ColPExpDt.DataType = Liabrary.enumDataType.Normal;
 			this.ColPExpDt.HeaderText = "PExpDt";
 			this.ColPExpDt.MaxInputLength = 5;
 			this.ColPExpDt.MinimumWidth = 6;
@@ -568,7 +568,7 @@ namespace Transaction
 			// ColPkgDt
 			// 
 			this.ColPkgDt.DataPropertyName = "PkgDt";
-			this.ColPkgDt.DataType = Liabrary.enumDataType.Text;
+			this.ColPkgDt.DataType = Liabrary.enumDataType.Normal;
 			this.ColPkgDt.HeaderText = "PkgDt";
 			this.ColPkgDt.MaxInputLength = 5;
 			this.ColPkgDt.MinimumWidth = 6;
@@ -580,7 +580,7 @@ namespace Transaction
 			// 
 			// ColGradeId
 			// 
-			this.ColGradeId.Database = Liabrary.enumDatabase.Curr;
+			this.ColGradeId.Database = Liabrary.enumDatabase.Current;
 			this.ColGradeId.DataPropertyName = "GradeId";
 			this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
 			this.ColGradeId.DispMember = "GradeName";
@@ -689,7 +689,7 @@ namespace Transaction
 			// 
 			// ColRateApp
 			// 
-			this.ColRateApp.Database = Liabrary.enumDatabase.Curr;
+			this.ColRateApp.Database = Liabrary.enumDatabase.Current;
 			this.ColRateApp.DataPropertyName = "RateApp";
 			this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
 			this.ColRateApp.DispMember = "";
@@ -1048,7 +1048,7 @@ namespace Transaction
 			// ColMarka
 			// 
 			this.ColMarka.DataPropertyName = "Marka";
-			this.ColMarka.DataType = Liabrary.enumDataType.Text;
+			this.ColMarka.DataType = Liabrary.enumDataType.Normal;
 			this.ColMarka.FillWeight = 70F;
 			this.ColMarka.HeaderText = "Marka";
 			this.ColMarka.MaxInputLength = 10;
@@ -1061,7 +1061,7 @@ namespace Transaction
 			// ColRemarks
 			// 
 			this.ColRemarks.DataPropertyName = "Remarks";
-			this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+			this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
 			this.ColRemarks.HeaderText = "Remarks";
 			this.ColRemarks.MinimumWidth = 6;
 			this.ColRemarks.Name = "ColRemarks";
@@ -1086,7 +1086,7 @@ namespace Transaction
 			// ColSaleChlnDetId
 			// 
 			this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
-			this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Text;
+			this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Normal;
 			this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
 			this.ColSaleChlnDetId.MinimumWidth = 6;
 			this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
@@ -1098,7 +1098,7 @@ namespace Transaction
 			// ColSaleOrdDetId
 			// 
 			this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-			this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Text;
+			this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
 			this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
 			this.ColSaleOrdDetId.MinimumWidth = 6;
 			this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
@@ -1113,7 +1113,7 @@ namespace Transaction
 			this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboAgentId.BackColor = System.Drawing.Color.White;
 			this.cboAgentId.ColsToDisp = 1;
-			this.cboAgentId.Database = Liabrary.enumDatabase.Curr;
+			this.cboAgentId.Database = Liabrary.enumDatabase.Current;
 			this.cboAgentId.DisplayMember = "AgentName";
 			this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboAgentId.EntityName = "AccMst";
@@ -1181,7 +1181,7 @@ namespace Transaction
 			this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboBookId.BackColor = System.Drawing.Color.White;
 			this.cboBookId.ColsToDisp = 1;
-			this.cboBookId.Database = Liabrary.enumDatabase.Curr;
+			this.cboBookId.Database = Liabrary.enumDatabase.Current;
 			this.cboBookId.DisplayMember = "BookName";
 			this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboBookId.EntityName = "AccMst";
@@ -1274,7 +1274,7 @@ namespace Transaction
 			this.txtLrNo.BackColor = System.Drawing.Color.White;
 			this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.txtLrNo.DataType = Liabrary.enumDataType.Text;
+			this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
 			this.txtLrNo.DisplayFormat = "";
 			this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtLrNo.Location = new System.Drawing.Point(118, 397);
@@ -1317,7 +1317,7 @@ namespace Transaction
 			this.TextAddress.BackColor = System.Drawing.Color.White;
 			this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.TextAddress.DataType = Liabrary.enumDataType.Text;
+			this.TextAddress.DataType = Liabrary.enumDataType.Normal;
 			this.TextAddress.DisplayFormat = "";
 			this.TextAddress.Enabled = false;
 			this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
@@ -1415,7 +1415,7 @@ namespace Transaction
 			this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
 			this.cboFromOrdChl.ColsToDisp = 1;
-			this.cboFromOrdChl.Database = Liabrary.enumDatabase.Curr;
+			this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
 			this.cboFromOrdChl.DisplayMember = "FromOrdChl";
 			this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboFromOrdChl.EntityName = "";
@@ -1498,7 +1498,7 @@ namespace Transaction
 			// 
 			// ColInvNo
 			// 
-			this.ColInvNo.DataType = Liabrary.enumDataType.Text;
+			this.ColInvNo.DataType = Liabrary.enumDataType.Normal;
 			this.ColInvNo.HeaderText = "InvNo";
 			this.ColInvNo.MinimumWidth = 6;
 			this.ColInvNo.Name = "ColInvNo";
@@ -1566,7 +1566,7 @@ namespace Transaction
 			// 
 			// ColStatus
 			// 
-			this.ColStatus.DataType = Liabrary.enumDataType.Text;
+			this.ColStatus.DataType = Liabrary.enumDataType.Normal;
 			this.ColStatus.HeaderText = "Status";
 			this.ColStatus.MaxInputLength = 1;
 			this.ColStatus.MinimumWidth = 6;
@@ -1596,7 +1596,7 @@ namespace Transaction
 			this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboTransportId.BackColor = System.Drawing.Color.White;
 			this.cboTransportId.ColsToDisp = 1;
-			this.cboTransportId.Database = Liabrary.enumDatabase.Curr;
+			this.cboTransportId.Database = Liabrary.enumDatabase.Current;
 			this.cboTransportId.DisplayMember = "TransportName";
 			this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboTransportId.EntityName = "TransportMst";
@@ -1630,7 +1630,7 @@ namespace Transaction
 			this.TextCurBal.BackColor = System.Drawing.Color.White;
 			this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.TextCurBal.DataType = Liabrary.enumDataType.Text;
+			this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
 			this.TextCurBal.DisplayFormat = "";
 			this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.TextCurBal.Location = new System.Drawing.Point(446, 44);
@@ -1679,7 +1679,7 @@ namespace Transaction
 			this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboCurrencyId.BackColor = System.Drawing.Color.White;
 			this.cboCurrencyId.ColsToDisp = 1;
-			this.cboCurrencyId.Database = Liabrary.enumDatabase.Curr;
+			this.cboCurrencyId.Database = Liabrary.enumDatabase.Current;
 			this.cboCurrencyId.DisplayMember = "CurrencyName";
 			this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1779,7 +1779,7 @@ namespace Transaction
 			this.cboReason.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboReason.BackColor = System.Drawing.Color.White;
 			this.cboReason.ColsToDisp = 1;
-			this.cboReason.Database = Liabrary.enumDatabase.Curr;
+			this.cboReason.Database = Liabrary.enumDatabase.Current;
 			this.cboReason.DisplayMember = "Reason";
 			this.cboReason.EntityName = "";
 			this.cboReason.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);
@@ -1818,7 +1818,7 @@ namespace Transaction
 			this.txtDocNo.BackColor = System.Drawing.Color.White;
 			this.txtDocNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.txtDocNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.txtDocNo.DataType = Liabrary.enumDataType.Text;
+			this.txtDocNo.DataType = Liabrary.enumDataType.Normal;
 			this.txtDocNo.DisplayFormat = "";
 			this.txtDocNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);
 			this.txtDocNo.Location = new System.Drawing.Point(1062, 77);
@@ -1848,7 +1848,7 @@ namespace Transaction
 			this.txteBillNo.BackColor = System.Drawing.Color.White;
 			this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.txteBillNo.DataType = Liabrary.enumDataType.Text;
+			this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
 			this.txteBillNo.DisplayFormat = "";
 			this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F);
 			this.txteBillNo.Location = new System.Drawing.Point(118, 429);
@@ -1908,7 +1908,7 @@ namespace Transaction
 			this.cboEntryFor.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboEntryFor.BackColor = System.Drawing.Color.White;
 			this.cboEntryFor.ColsToDisp = 1;
-			this.cboEntryFor.Database = Liabrary.enumDatabase.Curr;
+			this.cboEntryFor.Database = Liabrary.enumDatabase.Current;
 			this.cboEntryFor.DisplayMember = "EntryFor";
 			this.cboEntryFor.EntityName = "";
 			this.cboEntryFor.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);
@@ -2017,7 +2017,7 @@ namespace Transaction
 			this.txtTdsOnNetAmt.BackColor = System.Drawing.Color.White;
 			this.txtTdsOnNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.txtTdsOnNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Text;
+			this.txtTdsOnNetAmt.DataType = Liabrary.enumDataType.Normal;
 			this.txtTdsOnNetAmt.DisplayFormat = "";
 			this.txtTdsOnNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
 			this.txtTdsOnNetAmt.Location = new System.Drawing.Point(511, 556);
@@ -2098,7 +2098,7 @@ namespace Transaction
 			this.txtPurcSerial.BackColor = System.Drawing.Color.White;
 			this.txtPurcSerial.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.txtPurcSerial.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-			this.txtPurcSerial.DataType = Liabrary.enumDataType.Text;
+			this.txtPurcSerial.DataType = Liabrary.enumDataType.Normal;
 			this.txtPurcSerial.DisplayFormat = "";
 			this.txtPurcSerial.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);
 			this.txtPurcSerial.Location = new System.Drawing.Point(118, 588);
@@ -2129,7 +2129,7 @@ namespace Transaction
 			this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboStationId.BackColor = System.Drawing.Color.White;
 			this.cboStationId.ColsToDisp = 1;
-			this.cboStationId.Database = Liabrary.enumDatabase.Curr;
+			this.cboStationId.Database = Liabrary.enumDatabase.Current;
 			this.cboStationId.DisplayMember = "CityName";
 			this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboStationId.EntityName = "CityMst";
@@ -2260,7 +2260,7 @@ namespace Transaction
 			this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboVehicleId.BackColor = System.Drawing.Color.White;
 			this.cboVehicleId.ColsToDisp = 1;
-			this.cboVehicleId.Database = Liabrary.enumDatabase.Curr;
+			this.cboVehicleId.Database = Liabrary.enumDatabase.Current;
 			this.cboVehicleId.DisplayMember = "VehicleNumber";
 			this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboVehicleId.Enabled = false;
@@ -2284,7 +2284,7 @@ namespace Transaction
 			this.cboDAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboDAccId.BackColor = System.Drawing.Color.White;
 			this.cboDAccId.ColsToDisp = 1;
-			this.cboDAccId.Database = Liabrary.enumDatabase.Curr;
+			this.cboDAccId.Database = Liabrary.enumDatabase.Current;
 			this.cboDAccId.DisplayMember = "DelName";
 			this.cboDAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboDAccId.Enabled = false;
@@ -2334,7 +2334,7 @@ namespace Transaction
 			this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboTaxType.BackColor = System.Drawing.Color.White;
 			this.cboTaxType.ColsToDisp = 1;
-			this.cboTaxType.Database = Liabrary.enumDatabase.Curr;
+			this.cboTaxType.Database = Liabrary.enumDatabase.Current;
 			this.cboTaxType.DisplayMember = "TaxType";
 			this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboTaxType.EntityName = "";
@@ -2373,7 +2373,7 @@ namespace Transaction
 			this.cboFAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboFAccId.BackColor = System.Drawing.Color.White;
 			this.cboFAccId.ColsToDisp = 1;
-			this.cboFAccId.Database = Liabrary.enumDatabase.Curr;
+			this.cboFAccId.Database = Liabrary.enumDatabase.Current;
 			this.cboFAccId.DisplayMember = "DelName";
 			this.cboFAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboFAccId.EntityName = "AccMst";
@@ -2417,7 +2417,7 @@ namespace Transaction
 			this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			this.cboCostProId.BackColor = System.Drawing.Color.White;
 			this.cboCostProId.ColsToDisp = 1;
-			this.cboCostProId.Database = Liabrary.enumDatabase.Curr;
+			this.cboCostProId.Database = Liabrary.enumDatabase.Current;
 			this.cboCostProId.DisplayMember = "CostProName";
 			this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
 			this.cboCostProId.EntityName = "CostProMst";

@@ -20,7 +20,7 @@ namespace Transaction
             // Nothing is recalculated while a save or cancel is in progress, or when the screen is
             // only being browsed.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.eBrowse) return;
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) return;
 
             if (grdPurc.CurrentRow == null) return;
 

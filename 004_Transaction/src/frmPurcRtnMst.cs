@@ -373,7 +373,7 @@ namespace Transaction
                     foreach (System.Data.DataColumn dataCol in tbl.Columns)
                     {
                         string sColName = "#" + dataCol.ColumnName + "#";
-                        rpt.addData(scol, 1, sColName, null, enumAlign.alNone, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        rpt.addData(scol, 1, sColName, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         scol += 1;
                     }
 

@@ -790,7 +790,7 @@ namespace Transaction
             this.cboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboItemId.BackColor = System.Drawing.Color.White;
             this.cboItemId.ColsToDisp = 1;
-            this.cboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboItemId.Database = Liabrary.enumDatabase.Current;
             this.cboItemId.DisplayMember = "ItemName";
             this.cboItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboItemId.EntityName = "ItemMst";
@@ -814,7 +814,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.Double;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(602, 7);
@@ -880,7 +880,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(138, 434);
@@ -964,7 +964,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Double;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
@@ -979,7 +979,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -997,7 +997,7 @@ namespace Transaction
             // colItemId
             // 
             this.colItemId.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
             this.colItemId.DispMember = "ItemName";
@@ -1014,7 +1014,7 @@ namespace Transaction
             // ColQty
             // 
             this.ColQty.DataPropertyName = "Qty";
-            this.ColQty.DataType = Liabrary.enumDataType.Double;
+            this.ColQty.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N3";
             this.ColQty.DefaultCellStyle = dataGridViewCellStyle6;
@@ -1029,7 +1029,7 @@ namespace Transaction
             // ColWQty
             // 
             this.ColWQty.DataPropertyName = "WQty";
-            this.ColWQty.DataType = Liabrary.enumDataType.Double;
+            this.ColWQty.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N3";
             this.ColWQty.DefaultCellStyle = dataGridViewCellStyle7;
@@ -1044,7 +1044,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Double;
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.ColRate.DefaultCellStyle = dataGridViewCellStyle8;
@@ -1059,7 +1059,7 @@ namespace Transaction
             // colAmount
             // 
             this.colAmount.DataPropertyName = "Amount";
-            this.colAmount.DataType = Liabrary.enumDataType.Double;
+            this.colAmount.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             dataGridViewCellStyle9.Format = "N2";
@@ -1077,7 +1077,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.String;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1089,7 +1089,7 @@ namespace Transaction
             // 
             this.txtRecQty.BackColor = System.Drawing.Color.White;
             this.txtRecQty.Charactercasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.txtRecQty.DataType = Liabrary.enumDataType.Double;
+            this.txtRecQty.DataType = Liabrary.enumDataType.Numeric;
             this.txtRecQty.DisplayFormat = "N3";
             this.txtRecQty.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRecQty.Location = new System.Drawing.Point(138, 81);
@@ -1119,7 +1119,7 @@ namespace Transaction
             this.txtCostAmt.BackColor = System.Drawing.Color.White;
             this.txtCostAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCostAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCostAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtCostAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtCostAmt.DisplayFormat = "N2";
             this.txtCostAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCostAmt.Location = new System.Drawing.Point(138, 395);
@@ -1149,7 +1149,7 @@ namespace Transaction
             this.txtRecName.BackColor = System.Drawing.Color.White;
             this.txtRecName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRecName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRecName.DataType = Liabrary.enumDataType.String;
+            this.txtRecName.DataType = Liabrary.enumDataType.Normal;
             this.txtRecName.DisplayFormat = "";
             this.txtRecName.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRecName.Location = new System.Drawing.Point(138, 7);
@@ -1178,7 +1178,7 @@ namespace Transaction
             this.txtCostRate.BackColor = System.Drawing.Color.White;
             this.txtCostRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCostRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCostRate.DataType = Liabrary.enumDataType.Double;
+            this.txtCostRate.DataType = Liabrary.enumDataType.Numeric;
             this.txtCostRate.DisplayFormat = "N2";
             this.txtCostRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCostRate.Location = new System.Drawing.Point(379, 395);

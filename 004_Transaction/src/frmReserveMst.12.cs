@@ -253,7 +253,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.VarChar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(123, 585);
@@ -371,7 +371,7 @@ namespace Transaction
             // 
             // ColRoomId
             // 
-            this.ColRoomId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.ColRoomId.Database = Liabrary.enumDatabase.Current;
             this.ColRoomId.DataPropertyName = "RoomId";
             this.ColRoomId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColRoomId.DispMember = "RoomName";
@@ -389,7 +389,7 @@ namespace Transaction
             // 
             // colRoomTypeId
             // 
-            this.colRoomTypeId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.colRoomTypeId.Database = Liabrary.enumDatabase.Current;
             this.colRoomTypeId.DataPropertyName = "RoomTypeId";
             this.colRoomTypeId.DisplayStyleForCurrentCellOnly = true;
             this.colRoomTypeId.DispMember = "RoomTypeName";
@@ -720,7 +720,7 @@ namespace Transaction
             this.TextBlockNo.BackColor = System.Drawing.Color.White;
             this.TextBlockNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextBlockNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextBlockNo.DataType = Liabrary.enumDataType.VarChar;
+            this.TextBlockNo.DataType = Liabrary.enumDataType.Normal;
             this.TextBlockNo.DisplayFormat = "";
             this.TextBlockNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextBlockNo.Location = new System.Drawing.Point(114, 128);
@@ -760,7 +760,7 @@ namespace Transaction
             this.TextLandMark.BackColor = System.Drawing.Color.White;
             this.TextLandMark.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextLandMark.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextLandMark.DataType = Liabrary.enumDataType.VarChar;
+            this.TextLandMark.DataType = Liabrary.enumDataType.Normal;
             this.TextLandMark.DisplayFormat = "";
             this.TextLandMark.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextLandMark.Location = new System.Drawing.Point(114, 188);
@@ -776,7 +776,7 @@ namespace Transaction
             this.TextStreet.BackColor = System.Drawing.Color.White;
             this.TextStreet.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextStreet.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextStreet.DataType = Liabrary.enumDataType.VarChar;
+            this.TextStreet.DataType = Liabrary.enumDataType.Normal;
             this.TextStreet.DisplayFormat = "";
             this.TextStreet.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextStreet.Location = new System.Drawing.Point(114, 158);
@@ -816,7 +816,7 @@ namespace Transaction
             this.TextPinCode.BackColor = System.Drawing.Color.White;
             this.TextPinCode.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextPinCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextPinCode.DataType = Liabrary.enumDataType.VarChar;
+            this.TextPinCode.DataType = Liabrary.enumDataType.Normal;
             this.TextPinCode.DisplayFormat = "";
             this.TextPinCode.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextPinCode.Location = new System.Drawing.Point(377, 259);
@@ -845,7 +845,7 @@ namespace Transaction
             this.ComboCityId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboCityId.BackColor = System.Drawing.Color.White;
             this.ComboCityId.ColsToDisp = 1;
-            this.ComboCityId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.ComboCityId.Database = Liabrary.enumDatabase.Current;
             this.ComboCityId.DisplayMember = "CityName";
             this.ComboCityId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.ComboCityId.EntityName = "CityMst";
@@ -871,7 +871,7 @@ namespace Transaction
             this.ComboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboAreaId.BackColor = System.Drawing.Color.White;
             this.ComboAreaId.ColsToDisp = 1;
-            this.ComboAreaId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.ComboAreaId.Database = Liabrary.enumDatabase.Current;
             this.ComboAreaId.DisplayMember = "AreaName";
             this.ComboAreaId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.ComboAreaId.EntityName = "AreaMst";
@@ -919,7 +919,7 @@ namespace Transaction
             this.ComboCountryId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboCountryId.BackColor = System.Drawing.Color.White;
             this.ComboCountryId.ColsToDisp = 1;
-            this.ComboCountryId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.ComboCountryId.Database = Liabrary.enumDatabase.Current;
             this.ComboCountryId.DisplayMember = "CountryName";
             this.ComboCountryId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.ComboCountryId.EntityName = "CountryMst";
@@ -956,7 +956,7 @@ namespace Transaction
             this.ComboStateId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboStateId.BackColor = System.Drawing.Color.White;
             this.ComboStateId.ColsToDisp = 1;
-            this.ComboStateId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.ComboStateId.Database = Liabrary.enumDatabase.Current;
             this.ComboStateId.DisplayMember = "StateName";
             this.ComboStateId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.ComboStateId.EntityName = "StateMst";
@@ -994,7 +994,7 @@ namespace Transaction
             this.ComboGender.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboGender.BackColor = System.Drawing.Color.White;
             this.ComboGender.ColsToDisp = 1;
-            this.ComboGender.Database = Liabrary.enumDatabase.CurrentDB;
+            this.ComboGender.Database = Liabrary.enumDatabase.Current;
             this.ComboGender.DisplayMember = "Gender";
             this.ComboGender.EntityName = "";
             this.ComboGender.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1246,7 +1246,7 @@ namespace Transaction
             this.txtBookBy.BackColor = System.Drawing.Color.White;
             this.txtBookBy.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBookBy.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtBookBy.DataType = Liabrary.enumDataType.VarChar;
+            this.txtBookBy.DataType = Liabrary.enumDataType.Normal;
             this.txtBookBy.DisplayFormat = "";
             this.txtBookBy.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtBookBy.Location = new System.Drawing.Point(639, 129);
@@ -1347,7 +1347,7 @@ namespace Transaction
             this.cboCollId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCollId.BackColor = System.Drawing.Color.White;
             this.cboCollId.ColsToDisp = 1;
-            this.cboCollId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboCollId.Database = Liabrary.enumDatabase.Current;
             this.cboCollId.DisplayMember = "CollName";
             this.cboCollId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCollId.EntityName = "CollMst";
@@ -1384,7 +1384,7 @@ namespace Transaction
             this.cboSalesManId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboSalesManId.BackColor = System.Drawing.Color.White;
             this.cboSalesManId.ColsToDisp = 1;
-            this.cboSalesManId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboSalesManId.Database = Liabrary.enumDatabase.Current;
             this.cboSalesManId.DisplayMember = "SalesManName";
             this.cboSalesManId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboSalesManId.EntityName = "SalesManMst";
@@ -1407,7 +1407,7 @@ namespace Transaction
             this.txtSpIns.BackColor = System.Drawing.Color.White;
             this.txtSpIns.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSpIns.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSpIns.DataType = Liabrary.enumDataType.VarChar;
+            this.txtSpIns.DataType = Liabrary.enumDataType.Normal;
             this.txtSpIns.DisplayFormat = "";
             this.txtSpIns.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSpIns.Location = new System.Drawing.Point(639, 224);
@@ -1468,7 +1468,7 @@ namespace Transaction
             this.TextMobNo.BackColor = System.Drawing.Color.White;
             this.TextMobNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextMobNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextMobNo.DataType = Liabrary.enumDataType.VarChar;
+            this.TextMobNo.DataType = Liabrary.enumDataType.Normal;
             this.TextMobNo.DisplayFormat = "";
             this.TextMobNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextMobNo.Location = new System.Drawing.Point(114, 38);
@@ -1487,7 +1487,7 @@ namespace Transaction
             this.cboPayType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPayType.BackColor = System.Drawing.Color.White;
             this.cboPayType.ColsToDisp = 1;
-            this.cboPayType.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboPayType.Database = Liabrary.enumDatabase.Current;
             this.cboPayType.DisplayMember = "PayType";
             this.cboPayType.EntityName = "";
             this.cboPayType.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1522,7 +1522,7 @@ namespace Transaction
             this.cboBankId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBankId.BackColor = System.Drawing.Color.White;
             this.cboBankId.ColsToDisp = 1;
-            this.cboBankId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboBankId.Database = Liabrary.enumDatabase.Current;
             this.cboBankId.DisplayMember = "BankName";
             this.cboBankId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBankId.EntityName = "AccMst";
@@ -1560,7 +1560,7 @@ namespace Transaction
             this.txtCreditCardNo.BackColor = System.Drawing.Color.White;
             this.txtCreditCardNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCreditCardNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCreditCardNo.DataType = Liabrary.enumDataType.VarChar;
+            this.txtCreditCardNo.DataType = Liabrary.enumDataType.Normal;
             this.txtCreditCardNo.DisplayFormat = "";
             this.txtCreditCardNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCreditCardNo.Location = new System.Drawing.Point(409, 488);
@@ -1619,7 +1619,7 @@ namespace Transaction
             this.cboChqBankId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboChqBankId.BackColor = System.Drawing.Color.White;
             this.cboChqBankId.ColsToDisp = 1;
-            this.cboChqBankId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboChqBankId.Database = Liabrary.enumDatabase.Current;
             this.cboChqBankId.DisplayMember = "ChqBankName";
             this.cboChqBankId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboChqBankId.EntityName = "ChqBankMst";
@@ -1658,7 +1658,7 @@ namespace Transaction
             this.TexteMail.BackColor = System.Drawing.Color.White;
             this.TexteMail.Charactercasing = System.Windows.Forms.CharacterCasing.Lower;
             this.TexteMail.CharacterCasing = System.Windows.Forms.CharacterCasing.Lower;
-            this.TexteMail.DataType = Liabrary.enumDataType.VarChar;
+            this.TexteMail.DataType = Liabrary.enumDataType.Normal;
             this.TexteMail.DisplayFormat = "";
             this.TexteMail.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TexteMail.Location = new System.Drawing.Point(639, 254);
@@ -1688,7 +1688,7 @@ namespace Transaction
             this.cboIsBilled.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboIsBilled.BackColor = System.Drawing.Color.White;
             this.cboIsBilled.ColsToDisp = 1;
-            this.cboIsBilled.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboIsBilled.Database = Liabrary.enumDatabase.Current;
             this.cboIsBilled.DisplayMember = "IsBilled";
             this.cboIsBilled.EntityName = "";
             this.cboIsBilled.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1756,7 +1756,7 @@ namespace Transaction
             this.cboEType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboEType.BackColor = System.Drawing.Color.White;
             this.cboEType.ColsToDisp = 1;
-            this.cboEType.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboEType.Database = Liabrary.enumDatabase.Current;
             this.cboEType.DisplayMember = "EType";
             this.cboEType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboEType.EntityName = "";
@@ -2213,7 +2213,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -2289,7 +2289,7 @@ namespace Transaction
             this.txtIdProofNo.BackColor = System.Drawing.Color.White;
             this.txtIdProofNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtIdProofNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtIdProofNo.DataType = Liabrary.enumDataType.VarChar;
+            this.txtIdProofNo.DataType = Liabrary.enumDataType.Normal;
             this.txtIdProofNo.DisplayFormat = "";
             this.txtIdProofNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtIdProofNo.Location = new System.Drawing.Point(1007, 258);
@@ -2320,7 +2320,7 @@ namespace Transaction
             this.cboIdProof.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboIdProof.BackColor = System.Drawing.Color.White;
             this.cboIdProof.ColsToDisp = 1;
-            this.cboIdProof.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboIdProof.Database = Liabrary.enumDatabase.Current;
             this.cboIdProof.DisplayMember = "IdProof";
             this.cboIdProof.EntityName = "";
             this.cboIdProof.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2379,7 +2379,7 @@ namespace Transaction
             this.cboPaidBy.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboPaidBy.BackColor = System.Drawing.Color.White;
             this.cboPaidBy.ColsToDisp = 1;
-            this.cboPaidBy.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboPaidBy.Database = Liabrary.enumDatabase.Current;
             this.cboPaidBy.DisplayMember = "PaidBy";
             this.cboPaidBy.EntityName = "";
             this.cboPaidBy.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2425,7 +2425,7 @@ namespace Transaction
             this.TextAccName.BackColor = System.Drawing.Color.White;
             this.TextAccName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAccName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAccName.DataType = Liabrary.enumDataType.VarChar;
+            this.TextAccName.DataType = Liabrary.enumDataType.Normal;
             this.TextAccName.DisplayFormat = "";
             this.TextAccName.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextAccName.Location = new System.Drawing.Point(114, 68);
@@ -2442,7 +2442,7 @@ namespace Transaction
             this.cboCompAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCompAccId.BackColor = System.Drawing.Color.White;
             this.cboCompAccId.ColsToDisp = 5;
-            this.cboCompAccId.Database = Liabrary.enumDatabase.CurrentDB;
+            this.cboCompAccId.Database = Liabrary.enumDatabase.Current;
             this.cboCompAccId.DisplayMember = "AccName";
             this.cboCompAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCompAccId.EntityName = "AccMst";
@@ -2478,7 +2478,7 @@ namespace Transaction
             this.txtRegNo.BackColor = System.Drawing.Color.White;
             this.txtRegNo.Charactercasing = System.Windows.Forms.CharacterCasing.Lower;
             this.txtRegNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Lower;
-            this.txtRegNo.DataType = Liabrary.enumDataType.VarChar;
+            this.txtRegNo.DataType = Liabrary.enumDataType.Normal;
             this.txtRegNo.DisplayFormat = "";
             this.txtRegNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRegNo.Location = new System.Drawing.Point(639, 290);

@@ -594,7 +594,7 @@ namespace Transaction
                         // row starting at row 1, so the sheet can be used as a field map for the
                         // print layout.
                         string rTag = "#" + cll.ColumnName + "#";
-                        rptExcel.addData(cntr, 1, rTag, null, Liabrary.enumAlign.MiddleRight, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        rptExcel.addData(cntr, 1, rTag, null, Liabrary.enumAlign.Right, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         cntr = (cntr + 1);
                     }
 

@@ -95,7 +95,7 @@ namespace Transaction
                this.cboRoomName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                this.cboRoomName.BackColor = System.Drawing.Color.White;
                this.cboRoomName.ColsToDisp = 1;
-               this.cboRoomName.Database = Liabrary.enumDatabase.Company;
+               this.cboRoomName.Database = Liabrary.enumDatabase.Current;
                this.cboRoomName.DisplayMember = "RoomName";
                this.cboRoomName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                this.cboRoomName.EntityName = "RoomMst";
@@ -117,7 +117,7 @@ namespace Transaction
                this.cboRoomTypeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                this.cboRoomTypeId.BackColor = System.Drawing.Color.White;
                this.cboRoomTypeId.ColsToDisp = 1;
-               this.cboRoomTypeId.Database = Liabrary.enumDatabase.Company;
+               this.cboRoomTypeId.Database = Liabrary.enumDatabase.Current;
                this.cboRoomTypeId.DisplayMember = "RoomTypeName";
                this.cboRoomTypeId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                this.cboRoomTypeId.EntityName = "RoomTypeMst";
@@ -404,7 +404,7 @@ namespace Transaction
                this.cboGstId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                this.cboGstId.BackColor = System.Drawing.Color.White;
                this.cboGstId.ColsToDisp = 1;
-               this.cboGstId.Database = Liabrary.enumDatabase.Company;
+               this.cboGstId.Database = Liabrary.enumDatabase.Current;
                this.cboGstId.DisplayMember = "GstName";
                this.cboGstId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                this.cboGstId.EntityName = "GstMst";
@@ -548,7 +548,7 @@ namespace Transaction
                this.cboLGstId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                this.cboLGstId.BackColor = System.Drawing.Color.White;
                this.cboLGstId.ColsToDisp = 1;
-               this.cboLGstId.Database = Liabrary.enumDatabase.Company;
+               this.cboLGstId.Database = Liabrary.enumDatabase.Current;
                this.cboLGstId.DisplayMember = "GstName";
                this.cboLGstId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                this.cboLGstId.EntityName = "GstMst";
@@ -598,7 +598,7 @@ namespace Transaction
                this.TextRemarks.BackColor = System.Drawing.Color.White;
                this.TextRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                this.TextRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-               this.TextRemarks.DataType = Liabrary.enumDataType.TextBox;
+               this.TextRemarks.DataType = Liabrary.enumDataType.Normal;
                this.TextRemarks.DisplayFormat = "";
                this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                this.TextRemarks.Location = new System.Drawing.Point(127, 280);
@@ -627,7 +627,7 @@ namespace Transaction
                this.txtHsnCode.BackColor = System.Drawing.Color.White;
                this.txtHsnCode.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
                this.txtHsnCode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-               this.txtHsnCode.DataType = Liabrary.enumDataType.TextBox;
+               this.txtHsnCode.DataType = Liabrary.enumDataType.Normal;
                this.txtHsnCode.DisplayFormat = "";
                this.txtHsnCode.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                this.txtHsnCode.Location = new System.Drawing.Point(127, 238);
@@ -644,7 +644,7 @@ namespace Transaction
                this.cboIsActive.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                this.cboIsActive.BackColor = System.Drawing.Color.White;
                this.cboIsActive.ColsToDisp = 1;
-               this.cboIsActive.Database = Liabrary.enumDatabase.Company;
+               this.cboIsActive.Database = Liabrary.enumDatabase.Current;
                this.cboIsActive.DisplayMember = "IsActive";
                this.cboIsActive.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                this.cboIsActive.EntityName = "";
@@ -707,7 +707,7 @@ namespace Transaction
                this.cboIsReserved.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
                this.cboIsReserved.BackColor = System.Drawing.Color.White;
                this.cboIsReserved.ColsToDisp = 1;
-               this.cboIsReserved.Database = Liabrary.enumDatabase.Company;
+               this.cboIsReserved.Database = Liabrary.enumDatabase.Current;
                this.cboIsReserved.DisplayMember = "IsActive";
                this.cboIsReserved.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
                this.cboIsReserved.EntityName = "";

@@ -103,7 +103,7 @@ namespace Transaction
             this.cboRoomTypeId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRoomTypeId.BackColor = System.Drawing.Color.White;
             this.cboRoomTypeId.ColsToDisp = 1;
-            this.cboRoomTypeId.Database = Liabrary.enumDatabase.Curr_Database;
+            this.cboRoomTypeId.Database = Liabrary.enumDatabase.Current;
             this.cboRoomTypeId.DisplayMember = "RoomTypeName";
             this.cboRoomTypeId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboRoomTypeId.EntityName = "RoomTypeMst";
@@ -200,7 +200,7 @@ namespace Transaction
             // 
             // Column1
             // 
-            this.Column1.DataType = enumDataType.String;
+            this.Column1.DataType = enumDataType.Normal;
             this.Column1.HeaderText = "Column1";
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
@@ -209,7 +209,7 @@ namespace Transaction
             // 
             // Column2
             // 
-            this.Column2.DataType = enumDataType.String;
+            this.Column2.DataType = enumDataType.Normal;
             this.Column2.HeaderText = "Column2";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
@@ -218,7 +218,7 @@ namespace Transaction
             // 
             // Column3
             // 
-            this.Column3.DataType = enumDataType.String;
+            this.Column3.DataType = enumDataType.Normal;
             this.Column3.HeaderText = "Column3";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
@@ -227,7 +227,7 @@ namespace Transaction
             // 
             // Column4
             // 
-            this.Column4.DataType = enumDataType.String;
+            this.Column4.DataType = enumDataType.Normal;
             this.Column4.HeaderText = "Column4";
             this.Column4.Name = "Column4";
             this.Column4.ReadOnly = true;
@@ -236,7 +236,7 @@ namespace Transaction
             // 
             // Column5
             // 
-            this.Column5.DataType = enumDataType.String;
+            this.Column5.DataType = enumDataType.Normal;
             this.Column5.HeaderText = "Column5";
             this.Column5.Name = "Column5";
             this.Column5.ReadOnly = true;
@@ -245,7 +245,7 @@ namespace Transaction
             // 
             // Column6
             // 
-            this.Column6.DataType = enumDataType.String;
+            this.Column6.DataType = enumDataType.Normal;
             this.Column6.HeaderText = "Column6";
             this.Column6.Name = "Column6";
             this.Column6.ReadOnly = true;
@@ -254,7 +254,7 @@ namespace Transaction
             // 
             // Column7
             // 
-            this.Column7.DataType = enumDataType.String;
+            this.Column7.DataType = enumDataType.Normal;
             this.Column7.HeaderText = "Column7";
             this.Column7.Name = "Column7";
             this.Column7.ReadOnly = true;
@@ -263,7 +263,7 @@ namespace Transaction
             // 
             // Column8
             // 
-            this.Column8.DataType = enumDataType.String;
+            this.Column8.DataType = enumDataType.Normal;
             this.Column8.HeaderText = "Column8";
             this.Column8.Name = "Column8";
             this.Column8.ReadOnly = true;
@@ -272,7 +272,7 @@ namespace Transaction
             // 
             // Column9
             // 
-            this.Column9.DataType = enumDataType.String;
+            this.Column9.DataType = enumDataType.Normal;
             this.Column9.HeaderText = "Column9";
             this.Column9.Name = "Column9";
             this.Column9.ReadOnly = true;
@@ -281,7 +281,7 @@ namespace Transaction
             // 
             // Column10
             // 
-            this.Column10.DataType = enumDataType.String;
+            this.Column10.DataType = enumDataType.Normal;
             this.Column10.HeaderText = "Column10";
             this.Column10.Name = "Column10";
             this.Column10.ReadOnly = true;
@@ -573,7 +573,7 @@ namespace Transaction
             // ColCheckInTime
             // 
             this.ColCheckInTime.DataPropertyName = "CheckInTime";
-            this.ColCheckInTime.DataType = enumDataType.String;
+            this.ColCheckInTime.DataType = enumDataType.Normal;
             this.ColCheckInTime.HeaderText = "CheckInTime";
             this.ColCheckInTime.Name = "ColCheckInTime";
             this.ColCheckInTime.SumThisColumn = false;
@@ -593,7 +593,7 @@ namespace Transaction
             // ColCheckOutTime
             // 
             this.ColCheckOutTime.DataPropertyName = "CheckOutTime";
-            this.ColCheckOutTime.DataType = enumDataType.String;
+            this.ColCheckOutTime.DataType = enumDataType.Normal;
             this.ColCheckOutTime.HeaderText = "CheckOutTime";
             this.ColCheckOutTime.Name = "ColCheckOutTime";
             this.ColCheckOutTime.SumThisColumn = false;
@@ -603,7 +603,7 @@ namespace Transaction
             // 
             this.ColAccName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.ColAccName.DataPropertyName = "AccName";
-            this.ColAccName.DataType = enumDataType.String;
+            this.ColAccName.DataType = enumDataType.Normal;
             this.ColAccName.HeaderText = "AccName";
             this.ColAccName.Name = "ColAccName";
             this.ColAccName.ReadOnly = true;
@@ -613,7 +613,7 @@ namespace Transaction
             // ColMobNo
             // 
             this.ColMobNo.DataPropertyName = "MobNo";
-            this.ColMobNo.DataType = enumDataType.String;
+            this.ColMobNo.DataType = enumDataType.Normal;
             this.ColMobNo.HeaderText = "MobNo";
             this.ColMobNo.Name = "ColMobNo";
             this.ColMobNo.ReadOnly = true;
@@ -648,7 +648,7 @@ namespace Transaction
             this.cboAll.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAll.BackColor = System.Drawing.Color.White;
             this.cboAll.ColsToDisp = 1;
-            this.cboAll.Database = Liabrary.enumDatabase.Curr_Database;
+            this.cboAll.Database = Liabrary.enumDatabase.Current;
             this.cboAll.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAll.EntityName = "";
             this.cboAll.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -81,7 +81,7 @@ namespace Transaction
             this.TextRemarks.BackColor = System.Drawing.Color.White;
             this.TextRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextRemarks.DataType = Liabrary.enumDataType.Character;
+            this.TextRemarks.DataType = Liabrary.enumDataType.Normal;
             this.TextRemarks.DisplayFormat = "";
             this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.TextRemarks.Location = new System.Drawing.Point(100, 76);

@@ -176,7 +176,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType._Char;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(337, 647);
@@ -286,7 +286,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType._Float;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
             this.ColSrNo.HeaderText = "SNo";
@@ -301,7 +301,7 @@ namespace Transaction
             // ColPurcSubDetId
             // 
             this.ColPurcSubDetId.DataPropertyName = "PurcSubDetId";
-            this.ColPurcSubDetId.DataType = Liabrary.enumDataType._Float;
+            this.ColPurcSubDetId.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N0";
             this.ColPurcSubDetId.DefaultCellStyle = dataGridViewCellStyle6;
@@ -314,7 +314,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -332,7 +332,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.AutoComplete = false;
-            this.ColItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColItemId.Database = Liabrary.enumDatabase.Current;
             this.ColItemId.DataPropertyName = "ItemId";
             this.ColItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemId.DispMember = "ItemName";
@@ -349,7 +349,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -368,7 +368,7 @@ namespace Transaction
             // 
             this.ColPcs.AllowNegative = true;
             this.ColPcs.DataPropertyName = "Pcs";
-            this.ColPcs.DataType = Liabrary.enumDataType._Float;
+            this.ColPcs.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N0";
             dataGridViewCellStyle7.NullValue = "0";
@@ -384,7 +384,7 @@ namespace Transaction
             // ColCut
             // 
             this.ColCut.DataPropertyName = "Cut";
-            this.ColCut.DataType = Liabrary.enumDataType._Float;
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.ColCut.DefaultCellStyle = dataGridViewCellStyle8;
@@ -400,7 +400,7 @@ namespace Transaction
             // 
             this.colQty.AllowNegative = true;
             this.colQty.DataPropertyName = "Qty";
-            this.colQty.DataType = Liabrary.enumDataType._Float;
+            this.colQty.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             dataGridViewCellStyle9.NullValue = "0";
@@ -418,7 +418,7 @@ namespace Transaction
             // 
             this.ColWeight.AllowNegative = true;
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType._Float;
+            this.ColWeight.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle10.Format = "N3";
             dataGridViewCellStyle10.NullValue = "0";
@@ -434,7 +434,7 @@ namespace Transaction
             // ColMstRate
             // 
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = Liabrary.enumDataType._Float;
+            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N3";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle11;
@@ -449,7 +449,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType._Float;
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N2";
             dataGridViewCellStyle12.NullValue = "0";
@@ -463,7 +463,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -487,7 +487,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType._Float;
+            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             dataGridViewCellStyle13.NullValue = "0";
@@ -503,7 +503,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType._Float;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             dataGridViewCellStyle14.NullValue = "0";
@@ -519,7 +519,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             dataGridViewCellStyle15.NullValue = "0";
@@ -535,7 +535,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType._Float;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle16;
@@ -551,7 +551,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType._Float;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle17;
@@ -567,7 +567,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType._Float;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle18;
@@ -582,7 +582,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType._Float;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle19;
@@ -597,7 +597,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType._Float;
+            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             dataGridViewCellStyle20.NullValue = "0";
@@ -614,7 +614,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             dataGridViewCellStyle21.NullValue = "0";
@@ -631,7 +631,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType._Float;
+            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             dataGridViewCellStyle22.NullValue = "0";
@@ -648,7 +648,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             dataGridViewCellStyle23.NullValue = "0";
@@ -665,7 +665,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType._Float;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle24;
@@ -680,7 +680,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle25;
@@ -695,7 +695,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType._Float;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle26;
@@ -710,7 +710,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle27;
@@ -725,7 +725,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType._Float;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle28;
@@ -740,7 +740,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle29;
@@ -755,7 +755,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle30;
@@ -770,7 +770,7 @@ namespace Transaction
             // ColPRate
             // 
             this.ColPRate.DataPropertyName = "PRate";
-            this.ColPRate.DataType = Liabrary.enumDataType._Float;
+            this.ColPRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             dataGridViewCellStyle31.NullValue = "0";
@@ -785,7 +785,7 @@ namespace Transaction
             // ColMstAmt
             // 
             this.ColMstAmt.DataPropertyName = "MstAmt";
-            this.ColMstAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColMstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             dataGridViewCellStyle32.NullValue = "0";
@@ -800,7 +800,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "gAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle33.Format = "N2";
             dataGridViewCellStyle33.NullValue = "0";
@@ -817,7 +817,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType._Char;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MaxInputLength = 200;
             this.ColRemarks.MinimumWidth = 6;
@@ -830,7 +830,7 @@ namespace Transaction
             // ColVatGAmt
             // 
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle34.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle34;
@@ -846,7 +846,7 @@ namespace Transaction
             // ColRatePerUnit
             // 
             this.ColRatePerUnit.DataPropertyName = "RatePerUnit";
-            this.ColRatePerUnit.DataType = Liabrary.enumDataType._Float;
+            this.ColRatePerUnit.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle35.Format = "N2";
             this.ColRatePerUnit.DefaultCellStyle = dataGridViewCellStyle35;
@@ -862,7 +862,7 @@ namespace Transaction
             // ColMrp
             // 
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType._Float;
+            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle36.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle36;
@@ -879,7 +879,7 @@ namespace Transaction
             // ColAddPer
             // 
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType._Float;
+            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle37.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle37;
@@ -895,7 +895,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType._Float;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle38.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle38;
@@ -926,7 +926,7 @@ namespace Transaction
             this.txtInvDt.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.txtInvDt.BackColor = System.Drawing.Color.White;
             this.txtInvDt.CurrentDateTime = true;
-            this.txtInvDt.DataType = Liabrary.enumDataType._Date;
+            this.txtInvDt.DataType = Liabrary.enumDataType.Date;
             this.txtInvDt.DisplayFormat = "dd/MM/yyyy";
             this.txtInvDt.Enabled = false;
             this.txtInvDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -947,7 +947,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType._Float;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtInvNo.DisplayFormat = "N0";
             this.txtInvNo.Enabled = false;
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -994,7 +994,7 @@ namespace Transaction
             this.cboMode.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboMode.BackColor = System.Drawing.Color.White;
             this.cboMode.ColsToDisp = 1;
-            this.cboMode.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboMode.Database = Liabrary.enumDatabase.Current;
             this.cboMode.DisplayMember = "Mode";
             this.cboMode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboMode.Enabled = false;
@@ -1021,7 +1021,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
@@ -1052,7 +1052,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType._Float;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Enabled = false;
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1071,7 +1071,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType._Float;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Enabled = false;
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1131,7 +1131,7 @@ namespace Transaction
             this.cboStatus.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStatus.BackColor = System.Drawing.Color.White;
             this.cboStatus.ColsToDisp = 1;
-            this.cboStatus.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboStatus.Database = Liabrary.enumDatabase.Current;
             this.cboStatus.DisplayMember = "Status";
             this.cboStatus.Enabled = false;
             this.cboStatus.EntityName = "";
@@ -1167,7 +1167,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType._Char;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Enabled = false;
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1186,7 +1186,7 @@ namespace Transaction
             this.TextPurcSubDetId.BackColor = System.Drawing.Color.White;
             this.TextPurcSubDetId.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextPurcSubDetId.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextPurcSubDetId.DataType = Liabrary.enumDataType._Char;
+            this.TextPurcSubDetId.DataType = Liabrary.enumDataType.Normal;
             this.TextPurcSubDetId.DisplayFormat = "";
             this.TextPurcSubDetId.Enabled = false;
             this.TextPurcSubDetId.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1230,7 +1230,7 @@ namespace Transaction
             // 
             this.txtInvTime.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.txtInvTime.BackColor = System.Drawing.Color.White;
-            this.txtInvTime.DataType = Liabrary.enumDataType._Time;
+            this.txtInvTime.DataType = Liabrary.enumDataType.Time;
             this.txtInvTime.DisplayFormat = "hh:mm tt";
             this.txtInvTime.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,                                                ((byte)(0)));
             this.txtInvTime.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1250,7 +1250,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboTaxType.Database = Liabrary.enumDatabase.Current;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.Enabled = false;
@@ -1305,7 +1305,7 @@ namespace Transaction
             this.TextAmt.BackColor = System.Drawing.Color.White;
             this.TextAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAmt.DataType = Liabrary.enumDataType._Float;
+            this.TextAmt.DataType = Liabrary.enumDataType.Numeric;
             this.TextAmt.DisplayFormat = "N0";
             this.TextAmt.Enabled = false;
             this.TextAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1338,7 +1338,7 @@ namespace Transaction
             this.TextDiscPer.BackColor = System.Drawing.Color.White;
             this.TextDiscPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextDiscPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextDiscPer.DataType = Liabrary.enumDataType._Float;
+            this.TextDiscPer.DataType = Liabrary.enumDataType.Numeric;
             this.TextDiscPer.DisplayFormat = "N0";
             this.TextDiscPer.Enabled = false;
             this.TextDiscPer.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1371,7 +1371,7 @@ namespace Transaction
             this.TextDiscAmt.BackColor = System.Drawing.Color.White;
             this.TextDiscAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextDiscAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextDiscAmt.DataType = Liabrary.enumDataType._Float;
+            this.TextDiscAmt.DataType = Liabrary.enumDataType.Numeric;
             this.TextDiscAmt.DisplayFormat = "N0";
             this.TextDiscAmt.Enabled = false;
             this.TextDiscAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1404,7 +1404,7 @@ namespace Transaction
             this.TextGstAmt.BackColor = System.Drawing.Color.White;
             this.TextGstAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextGstAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextGstAmt.DataType = Liabrary.enumDataType._Float;
+            this.TextGstAmt.DataType = Liabrary.enumDataType.Numeric;
             this.TextGstAmt.DisplayFormat = "N2";
             this.TextGstAmt.Enabled = false;
             this.TextGstAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1437,7 +1437,7 @@ namespace Transaction
             this.TextGstPer.BackColor = System.Drawing.Color.White;
             this.TextGstPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextGstPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextGstPer.DataType = Liabrary.enumDataType._Float;
+            this.TextGstPer.DataType = Liabrary.enumDataType.Numeric;
             this.TextGstPer.DisplayFormat = "N2";
             this.TextGstPer.Enabled = false;
             this.TextGstPer.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1470,7 +1470,7 @@ namespace Transaction
             this.TextGAmt.BackColor = System.Drawing.Color.White;
             this.TextGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextGAmt.DataType = Liabrary.enumDataType._Float;
+            this.TextGAmt.DataType = Liabrary.enumDataType.Numeric;
             this.TextGAmt.DisplayFormat = "N2";
             this.TextGAmt.Enabled = false;
             this.TextGAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1504,7 +1504,7 @@ namespace Transaction
             this.ComboItemId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.ComboItemId.BackColor = System.Drawing.Color.White;
             this.ComboItemId.ColsToDisp = 4;
-            this.ComboItemId.Database = Liabrary.enumDatabase.CurrDb;
+            this.ComboItemId.Database = Liabrary.enumDatabase.Current;
             this.ComboItemId.DisplayMember = "ItemName";
             this.ComboItemId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.ComboItemId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.Simple;
@@ -1595,7 +1595,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.Enabled = false;
@@ -1623,7 +1623,7 @@ namespace Transaction
             this.txtRefName.BackColor = System.Drawing.Color.White;
             this.txtRefName.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRefName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRefName.DataType = Liabrary.enumDataType._Char;
+            this.txtRefName.DataType = Liabrary.enumDataType.Normal;
             this.txtRefName.DisplayFormat = "";
             this.txtRefName.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRefName.Location = new System.Drawing.Point(789, 89);
@@ -1643,7 +1643,7 @@ namespace Transaction
             this.txtMobNo.BackColor = System.Drawing.Color.White;
             this.txtMobNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMobNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMobNo.DataType = Liabrary.enumDataType._Char;
+            this.txtMobNo.DataType = Liabrary.enumDataType.Normal;
             this.txtMobNo.DisplayFormat = "";
             this.txtMobNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMobNo.Location = new System.Drawing.Point(678, 89);
@@ -1676,7 +1676,7 @@ namespace Transaction
             this.TextBalCredit.BackColor = System.Drawing.Color.White;
             this.TextBalCredit.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextBalCredit.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextBalCredit.DataType = Liabrary.enumDataType._Char;
+            this.TextBalCredit.DataType = Liabrary.enumDataType.Normal;
             this.TextBalCredit.DisplayFormat = "";
             this.TextBalCredit.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextBalCredit.Location = new System.Drawing.Point(494, 89);
@@ -1694,7 +1694,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 1;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "BankName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.Enabled = false;
@@ -1738,7 +1738,7 @@ namespace Transaction
             this.TextPcs.BackColor = System.Drawing.Color.White;
             this.TextPcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextPcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextPcs.DataType = Liabrary.enumDataType._Float;
+            this.TextPcs.DataType = Liabrary.enumDataType.Numeric;
             this.TextPcs.DisplayFormat = "N0";
             this.TextPcs.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextPcs.Location = new System.Drawing.Point(327, 89);

@@ -185,7 +185,7 @@ namespace Transaction
                     foreach (DataColumn dataColumn in dt.Columns)
                     {
                         string cDisp = "#" + dataColumn.ColumnName + "#";
-                        excelOp.addData(nSRowIndex, 1, cDisp, null, enumAlign.Near, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        excelOp.addData(nSRowIndex, 1, cDisp, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         nSRowIndex++;
                     }
                     excelOp.Open();

@@ -233,7 +233,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 5;
-            this.cboAccId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -274,7 +274,7 @@ namespace Transaction
             this.txtRemark.BackColor = System.Drawing.Color.White;
             this.txtRemark.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemark.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemark.DataType = Liabrary.enumDataType.VarChar;
+            this.txtRemark.DataType = Liabrary.enumDataType.Normal;
             this.txtRemark.DisplayFormat = "";
             this.txtRemark.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemark.Location = new System.Drawing.Point(643, 568);
@@ -404,7 +404,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Double;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle5;
             this.ColSrNo.HeaderText = "SNo";
@@ -434,7 +434,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -451,7 +451,7 @@ namespace Transaction
             // 
             // colItemId
             // 
-            this.colItemId.Database = Liabrary.enumDatabase.CurrDB;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
@@ -469,7 +469,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -486,7 +486,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -514,7 +514,7 @@ namespace Transaction
             // ColPExpDt
             // 
             this.ColPExpDt.DataPropertyName = "PExpDt";
-            this.ColPExpDt.DataType = Liabrary.enumDataType.VarChar;
+            this.ColPExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPExpDt.HeaderText = "PExpDt";
             this.ColPExpDt.MaxInputLength = 5;
             this.ColPExpDt.MinimumWidth = 6;
@@ -526,7 +526,7 @@ namespace Transaction
             // ColPkgDt
             // 
             this.ColPkgDt.DataPropertyName = "PkgDt";
-            this.ColPkgDt.DataType = Liabrary.enumDataType.VarChar;
+            this.ColPkgDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPkgDt.HeaderText = "PkgDt";
             this.ColPkgDt.MaxInputLength = 5;
             this.ColPkgDt.MinimumWidth = 6;
@@ -538,7 +538,7 @@ namespace Transaction
             // 
             // ColGradeId
             // 
-            this.ColGradeId.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
             this.ColGradeId.DataPropertyName = "GradeId";
             this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGradeId.DispMember = "GradeName";
@@ -557,7 +557,7 @@ namespace Transaction
             // 
             this.colPcs.AllowNegative = true;
             this.colPcs.DataPropertyName = "Pcs";
-            this.colPcs.DataType = Liabrary.enumDataType.Double;
+            this.colPcs.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N0";
             dataGridViewCellStyle7.NullValue = "0";
@@ -574,7 +574,7 @@ namespace Transaction
             // 
             this.ColCut.AllowNegative = true;
             this.ColCut.DataPropertyName = "Cut";
-            this.ColCut.DataType = Liabrary.enumDataType.Double;
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.ColCut.DefaultCellStyle = dataGridViewCellStyle8;
@@ -590,7 +590,7 @@ namespace Transaction
             // 
             this.ColQty.AllowNegative = true;
             this.ColQty.DataPropertyName = "Qty";
-            this.ColQty.DataType = Liabrary.enumDataType.Double;
+            this.ColQty.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             dataGridViewCellStyle9.NullValue = "0";
@@ -606,7 +606,7 @@ namespace Transaction
             // 
             this.ColWeight.AllowNegative = true;
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType.Double;
+            this.ColWeight.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N3";
             dataGridViewCellStyle10.NullValue = "0";
@@ -622,7 +622,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Double;
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N2";
             this.ColRate.DefaultCellStyle = dataGridViewCellStyle11;
@@ -636,7 +636,7 @@ namespace Transaction
             // ColMrp
             // 
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType.Double;
+            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N2";
             this.ColMrp.DefaultCellStyle = dataGridViewCellStyle12;
@@ -651,7 +651,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.CurrDB;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.ColRateApp.DispMember = "";
@@ -676,7 +676,7 @@ namespace Transaction
             // 
             this.colAmt.AllowNegative = true;
             this.colAmt.DataPropertyName = "Amount";
-            this.colAmt.DataType = Liabrary.enumDataType.Double;
+            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             dataGridViewCellStyle13.NullValue = "0";
@@ -692,7 +692,7 @@ namespace Transaction
             // 
             // ColAddPer
             // 
-            this.ColAddPer.DataType = Liabrary.enumDataType.Double;
+            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle14;
@@ -707,7 +707,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle15;
@@ -722,7 +722,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.Double;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             this.ColDiscPer.DefaultCellStyle = dataGridViewCellStyle16;
@@ -737,7 +737,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle17;
@@ -752,7 +752,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle18;
@@ -767,7 +767,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle19;
@@ -782,7 +782,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle20;
@@ -797,7 +797,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle21;
@@ -811,7 +811,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.Double;
+            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             this.ColVatPer.DefaultCellStyle = dataGridViewCellStyle22;
@@ -825,7 +825,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             this.ColVatAmt.DefaultCellStyle = dataGridViewCellStyle23;
@@ -839,7 +839,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.Double;
+            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColCessPer.DefaultCellStyle = dataGridViewCellStyle24;
@@ -853,7 +853,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             this.ColCessAmt.DefaultCellStyle = dataGridViewCellStyle25;
@@ -867,7 +867,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Double;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle26;
@@ -882,7 +882,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle27;
@@ -897,7 +897,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Double;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle28;
@@ -912,7 +912,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle29;
@@ -927,7 +927,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Double;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle30;
@@ -942,7 +942,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle31;
@@ -957,7 +957,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle32;
@@ -972,7 +972,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle33.Format = "N2";
             this.ColGAmt.DefaultCellStyle = dataGridViewCellStyle33;
@@ -986,7 +986,7 @@ namespace Transaction
             // ColMarka
             // 
             this.ColMarka.DataPropertyName = "Marka";
-            this.ColMarka.DataType = Liabrary.enumDataType.VarChar;
+            this.ColMarka.DataType = Liabrary.enumDataType.Normal;
             this.ColMarka.HeaderText = "Marka";
             this.ColMarka.MaxInputLength = 10;
             this.ColMarka.MinimumWidth = 6;
@@ -998,7 +998,7 @@ namespace Transaction
             // ColFold
             // 
             this.ColFold.DataPropertyName = "Fold";
-            this.ColFold.DataType = Liabrary.enumDataType.Double;
+            this.ColFold.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle34.Format = "N2";
             this.ColFold.DefaultCellStyle = dataGridViewCellStyle34;
@@ -1013,7 +1013,7 @@ namespace Transaction
             // ColBale
             // 
             this.ColBale.DataPropertyName = "Bale";
-            this.ColBale.DataType = Liabrary.enumDataType.Double;
+            this.ColBale.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle35.Format = "N0";
             this.ColBale.DefaultCellStyle = dataGridViewCellStyle35;
@@ -1028,7 +1028,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.VarChar;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1039,7 +1039,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.VarChar;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.MinimumWidth = 6;
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
@@ -1051,7 +1051,7 @@ namespace Transaction
             // ColPurcChlnDetId
             // 
             this.ColPurcChlnDetId.DataPropertyName = "PurcChlnDetId";
-            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.VarChar;
+            this.ColPurcChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColPurcChlnDetId.HeaderText = "PurcChlnDetId";
             this.ColPurcChlnDetId.MinimumWidth = 6;
             this.ColPurcChlnDetId.Name = "ColPurcChlnDetId";
@@ -1062,7 +1062,7 @@ namespace Transaction
             // ColMillRcvdDetId
             // 
             this.ColMillRcvdDetId.DataPropertyName = "MillRcvdDetId";
-            this.ColMillRcvdDetId.DataType = Liabrary.enumDataType.VarChar;
+            this.ColMillRcvdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColMillRcvdDetId.HeaderText = "MillRcvdDetId";
             this.ColMillRcvdDetId.MinimumWidth = 6;
             this.ColMillRcvdDetId.Name = "ColMillRcvdDetId";
@@ -1073,7 +1073,7 @@ namespace Transaction
             // ColVatGAmt
             // 
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle36.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle36;
@@ -1092,7 +1092,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -1142,7 +1142,7 @@ namespace Transaction
             this.txtChlDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtChlDt.BackColor = System.Drawing.Color.White;
             this.txtChlDt.CurrentDateTime = true;
-            this.txtChlDt.DataType = Liabrary.enumDataType.SmallDateTime;
+            this.txtChlDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtChlDt.DisplayFormat = "dd/MM/yyyy";
             this.txtChlDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1162,7 +1162,7 @@ namespace Transaction
             this.txtChlChr.BackColor = System.Drawing.Color.White;
             this.txtChlChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlChr.DataType = Liabrary.enumDataType.VarChar;
+            this.txtChlChr.DataType = Liabrary.enumDataType.Normal;
             this.txtChlChr.DisplayFormat = "";
             this.txtChlChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlChr.Location = new System.Drawing.Point(950, 4);
@@ -1180,7 +1180,7 @@ namespace Transaction
             this.txtChlNo.BackColor = System.Drawing.Color.White;
             this.txtChlNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChlNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChlNo.DataType = Liabrary.enumDataType.Double;
+            this.txtChlNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtChlNo.DisplayFormat = "N0";
             this.txtChlNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtChlNo.Location = new System.Drawing.Point(834, 4);
@@ -1226,7 +1226,7 @@ namespace Transaction
             this.cboFromOrdChl.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFromOrdChl.BackColor = System.Drawing.Color.White;
             this.cboFromOrdChl.ColsToDisp = 1;
-            this.cboFromOrdChl.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboFromOrdChl.Database = Liabrary.enumDatabase.Current;
             this.cboFromOrdChl.DisplayMember = "FromOrdChl";
             this.cboFromOrdChl.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFromOrdChl.EntityName = "";
@@ -1250,7 +1250,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1279,7 +1279,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.VarChar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrNo.Location = new System.Drawing.Point(147, 433);
@@ -1335,7 +1335,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.VarChar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1356,7 +1356,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.White;
             this.cboStationId.ColsToDisp = 1;
-            this.cboStationId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboStationId.Database = Liabrary.enumDatabase.Current;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStationId.EntityName = "CityMst";
@@ -1380,7 +1380,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1403,7 +1403,7 @@ namespace Transaction
             this.cboDAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDAccId.BackColor = System.Drawing.Color.White;
             this.cboDAccId.ColsToDisp = 5;
-            this.cboDAccId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboDAccId.Database = Liabrary.enumDatabase.Current;
             this.cboDAccId.DisplayMember = "DelName";
             this.cboDAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDAccId.EntityName = "AccMst";
@@ -1461,7 +1461,7 @@ namespace Transaction
             // 
             this.txtLrDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtLrDt.BackColor = System.Drawing.Color.White;
-            this.txtLrDt.DataType = Liabrary.enumDataType.SmallDateTime;
+            this.txtLrDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtLrDt.DisplayFormat = "dd/MM/yyyy";
             this.txtLrDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLrDt.FYValidating = true;
@@ -1480,7 +1480,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Double;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyRate.Location = new System.Drawing.Point(834, 38);
@@ -1511,7 +1511,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.Current;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1546,7 +1546,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtCurrencyAmt.Location = new System.Drawing.Point(643, 435);
@@ -1592,7 +1592,7 @@ namespace Transaction
             this.cboDriverId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboDriverId.BackColor = System.Drawing.Color.White;
             this.cboDriverId.ColsToDisp = 1;
-            this.cboDriverId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboDriverId.Database = Liabrary.enumDatabase.Current;
             this.cboDriverId.DisplayMember = "DriverName";
             this.cboDriverId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboDriverId.EntityName = "DriverMst";
@@ -1616,7 +1616,7 @@ namespace Transaction
             this.cboVehicleId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboVehicleId.BackColor = System.Drawing.Color.White;
             this.cboVehicleId.ColsToDisp = 1;
-            this.cboVehicleId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboVehicleId.Database = Liabrary.enumDatabase.Current;
             this.cboVehicleId.DisplayMember = "VehicleNumber";
             this.cboVehicleId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboVehicleId.EntityName = "VehicleMst";
@@ -1653,7 +1653,7 @@ namespace Transaction
             this.txtOrdNo.BackColor = System.Drawing.Color.White;
             this.txtOrdNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdNo.DataType = Liabrary.enumDataType.VarChar;
+            this.txtOrdNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdNo.DisplayFormat = "";
             this.txtOrdNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdNo.Location = new System.Drawing.Point(1072, 71);
@@ -1694,7 +1694,7 @@ namespace Transaction
             // 
             this.txtOrdDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtOrdDt.BackColor = System.Drawing.Color.White;
-            this.txtOrdDt.DataType = Liabrary.enumDataType.SmallDateTime;
+            this.txtOrdDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtOrdDt.DisplayFormat = "dd/MM/yyyy";
             this.txtOrdDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1711,7 +1711,7 @@ namespace Transaction
             this.cboTaxType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTaxType.BackColor = System.Drawing.Color.White;
             this.cboTaxType.ColsToDisp = 1;
-            this.cboTaxType.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboTaxType.Database = Liabrary.enumDatabase.Current;
             this.cboTaxType.DisplayMember = "TaxType";
             this.cboTaxType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTaxType.EntityName = "";
@@ -1761,7 +1761,7 @@ namespace Transaction
             this.txtDispDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtDispDt.BackColor = System.Drawing.Color.White;
             this.txtDispDt.CurrentDateTime = true;
-            this.txtDispDt.DataType = Liabrary.enumDataType.SmallDateTime;
+            this.txtDispDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtDispDt.DisplayFormat = "dd/MM/yyyy";
             this.txtDispDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDispDt.FYValidating = true;
@@ -1808,7 +1808,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(1084, 570);
@@ -1839,7 +1839,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGAmt.Location = new System.Drawing.Point(643, 402);
@@ -1881,7 +1881,7 @@ namespace Transaction
             // 
             this.txtPayDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.txtPayDt.BackColor = System.Drawing.Color.White;
-            this.txtPayDt.DataType = Liabrary.enumDataType.SmallDateTime;
+            this.txtPayDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtPayDt.DisplayFormat = "dd/MM/yyyy";
             this.txtPayDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPayDt.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
@@ -1898,7 +1898,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.VarChar;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txteBillNo.Location = new System.Drawing.Point(147, 527);
@@ -1939,7 +1939,7 @@ namespace Transaction
             // 
             this.txteBillDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txteBillDt.BackColor = System.Drawing.Color.White;
-            this.txteBillDt.DataType = Liabrary.enumDataType.SmallDateTime;
+            this.txteBillDt.DataType = Liabrary.enumDataType.DateTime;
             this.txteBillDt.DisplayFormat = "dd/MM/yyyy";
             this.txteBillDt.Enabled = false;
             this.txteBillDt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1958,7 +1958,7 @@ namespace Transaction
             this.cboRdUrd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboRdUrd.BackColor = System.Drawing.Color.White;
             this.cboRdUrd.ColsToDisp = 1;
-            this.cboRdUrd.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboRdUrd.Database = Liabrary.enumDatabase.Current;
             this.cboRdUrd.DisplayMember = "RdUrd";
             this.cboRdUrd.Enabled = false;
             this.cboRdUrd.EntityName = "";
@@ -2000,7 +2000,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboHasteId.Database = Liabrary.enumDatabase.Current;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -2046,7 +2046,7 @@ namespace Transaction
             // 
             this.txtApprovalDt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.txtApprovalDt.BackColor = System.Drawing.Color.White;
-            this.txtApprovalDt.DataType = Liabrary.enumDataType.SmallDateTime;
+            this.txtApprovalDt.DataType = Liabrary.enumDataType.DateTime;
             this.txtApprovalDt.DisplayFormat = "dd/MM/yyyy";
             this.txtApprovalDt.Enabled = false;
             this.txtApprovalDt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2065,7 +2065,7 @@ namespace Transaction
             this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCostProId.BackColor = System.Drawing.Color.White;
             this.cboCostProId.ColsToDisp = 1;
-            this.cboCostProId.Database = Liabrary.enumDatabase.CurrDB;
+            this.cboCostProId.Database = Liabrary.enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
             this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCostProId.EntityName = "CostProMst";

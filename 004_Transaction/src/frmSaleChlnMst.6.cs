@@ -316,7 +316,7 @@ namespace Transaction
 
                         using (var tb1 = new DataTable())
                         {
-                            if (dr != null && nAddEditMode == (int)EnumZalverioMenuToolBar.Add)
+                            if (dr != null && nAddEditMode == (int)AddEditMode.Add)
                             {
                                 // Takes the customer's most recent note by SaleChlnId and returns
                                 // the amount of the first add/less field whose caption contains

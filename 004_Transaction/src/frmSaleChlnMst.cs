@@ -434,7 +434,7 @@ namespace Transaction
                     foreach (DataColumn dc in dtPointer.Columns)
                     {
                         string sColTag = "#" + dc.ColumnName + "#";
-                        Ex.addData(Row, 1, sColTag, null, enumAlign.AlignDefault, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
+                        Ex.addData(Row, 1, sColTag, null, enumAlign.Left, "White", "Black", false, false, 10, "Arial New", false, false, "", false);
                         Row += 1;
                     }
                     Ex.Open();

@@ -70,7 +70,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(103, 682);
@@ -181,7 +181,7 @@ namespace Transaction
             // 
             this.ColAccName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.ColAccName.DataPropertyName = "AccName";
-            this.ColAccName.DataType = Liabrary.enumDataType.String;
+            this.ColAccName.DataType = Liabrary.enumDataType.Normal;
             this.ColAccName.HeaderText = "Account";
             this.ColAccName.MinimumWidth = 6;
             this.ColAccName.Name = "ColAccName";
@@ -191,7 +191,7 @@ namespace Transaction
             // ColItemName
             // 
             this.ColItemName.DataPropertyName = "ItemName";
-            this.ColItemName.DataType = Liabrary.enumDataType.String;
+            this.ColItemName.DataType = Liabrary.enumDataType.Normal;
             this.ColItemName.HeaderText = "ItemName";
             this.ColItemName.MinimumWidth = 6;
             this.ColItemName.Name = "ColItemName";
@@ -273,7 +273,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.CurrDb;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             this.ColRateApp.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColRateApp.DispMember = "";
@@ -341,7 +341,7 @@ namespace Transaction
             // ColItemId
             // 
             this.ColItemId.DataPropertyName = "ItemId";
-            this.ColItemId.DataType = Liabrary.enumDataType.String;
+            this.ColItemId.DataType = Liabrary.enumDataType.Normal;
             this.ColItemId.HeaderText = "ItemId";
             this.ColItemId.MinimumWidth = 6;
             this.ColItemId.Name = "ColItemId";
@@ -370,7 +370,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -438,7 +438,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -529,7 +529,7 @@ namespace Transaction
             this.cboModule.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboModule.BackColor = System.Drawing.Color.White;
             this.cboModule.ColsToDisp = 0;
-            this.cboModule.Database = Liabrary.enumDatabase.CurrDb;
+            this.cboModule.Database = Liabrary.enumDatabase.Current;
             this.cboModule.EntityName = "";
             this.cboModule.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cboModule.FormattingEnabled = true;

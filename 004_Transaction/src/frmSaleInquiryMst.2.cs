@@ -121,7 +121,7 @@ namespace Transaction
             }
             // The date is remembered only for new entries, while the book, account, agent and
             // transport are remembered on every save.
-            if (nAddEditMode == NavigationDelegates.eMode.Append)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 LastDate = (txtOrdDt.Text).ToDateTime();
             }

@@ -166,7 +166,7 @@ namespace Transaction
             this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.BackColor = System.Drawing.Color.White;
             this.cboAccId.ColsToDisp = 5;
-            this.cboAccId.Database = Liabrary.enumDatabase.Curr;
+            this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
             this.cboAccId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAccId.EntityName = "AccMst";
@@ -201,7 +201,7 @@ namespace Transaction
             this.txtOrdChr.BackColor = System.Drawing.Color.White;
             this.txtOrdChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrdChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrdChr.DataType = Liabrary.enumDataType.Text;
+            this.txtOrdChr.DataType = Liabrary.enumDataType.Normal;
             this.txtOrdChr.DisplayFormat = "";
             this.txtOrdChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOrdChr.Location = new System.Drawing.Point(913, 7);
@@ -283,7 +283,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Text;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(570, 525);
@@ -416,7 +416,7 @@ namespace Transaction
             // 
             // ColItemCode
             // 
-            this.ColItemCode.Database = Liabrary.enumDatabase.Curr;
+            this.ColItemCode.Database = Liabrary.enumDatabase.Current;
             this.ColItemCode.DataPropertyName = "ItemId";
             this.ColItemCode.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColItemCode.DispMember = "ItemCode";
@@ -433,7 +433,7 @@ namespace Transaction
             // 
             // colItemId
             // 
-            this.colItemId.Database = Liabrary.enumDatabase.Curr;
+            this.colItemId.Database = Liabrary.enumDatabase.Current;
             this.colItemId.DataPropertyName = "ItemId";
             this.colItemId.DisplayStyleForCurrentCellOnly = true;
             this.colItemId.DispMember = "ItemName";
@@ -450,7 +450,7 @@ namespace Transaction
             // 
             // ColScreenId
             // 
-            this.ColScreenId.Database = Liabrary.enumDatabase.Curr;
+            this.ColScreenId.Database = Liabrary.enumDatabase.Current;
             this.ColScreenId.DataPropertyName = "ScreenId";
             this.ColScreenId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColScreenId.DispMember = "ScreenName";
@@ -467,7 +467,7 @@ namespace Transaction
             // 
             // ColLotId
             // 
-            this.ColLotId.Database = Liabrary.enumDatabase.Curr;
+            this.ColLotId.Database = Liabrary.enumDatabase.Current;
             this.ColLotId.DataPropertyName = "LotId";
             this.ColLotId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColLotId.DispMember = "LotNo";
@@ -494,7 +494,7 @@ namespace Transaction
             // 
             // ColGradeId
             // 
-            this.ColGradeId.Database = Liabrary.enumDatabase.Curr;
+            this.ColGradeId.Database = Liabrary.enumDatabase.Current;
             this.ColGradeId.DataPropertyName = "GradeId";
             this.ColGradeId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColGradeId.DispMember = "GradeName";
@@ -603,7 +603,7 @@ namespace Transaction
             // 
             // ColRateApp
             // 
-            this.ColRateApp.Database = Liabrary.enumDatabase.Curr;
+            this.ColRateApp.Database = Liabrary.enumDatabase.Current;
             this.ColRateApp.DataPropertyName = "RateApp";
             dataGridViewCellStyle16.Format = "N0";
             this.ColRateApp.DefaultCellStyle = dataGridViewCellStyle16;
@@ -944,7 +944,7 @@ namespace Transaction
             // 
             // ColStatus
             // 
-            this.ColStatus.Database = Liabrary.enumDatabase.Curr;
+            this.ColStatus.Database = Liabrary.enumDatabase.Current;
             this.ColStatus.DataPropertyName = "Status";
             this.ColStatus.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.ColStatus.DispMember = "";
@@ -977,7 +977,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Text;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -991,7 +991,7 @@ namespace Transaction
             this.cboAgentId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAgentId.BackColor = System.Drawing.Color.White;
             this.cboAgentId.ColsToDisp = 1;
-            this.cboAgentId.Database = Liabrary.enumDatabase.Curr;
+            this.cboAgentId.Database = Liabrary.enumDatabase.Current;
             this.cboAgentId.DisplayMember = "AgentName";
             this.cboAgentId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAgentId.EntityName = "AccMst";
@@ -1027,7 +1027,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.Curr;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";
@@ -1068,7 +1068,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Text;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1115,7 +1115,7 @@ namespace Transaction
             this.cboStationId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboStationId.BackColor = System.Drawing.Color.White;
             this.cboStationId.ColsToDisp = 1;
-            this.cboStationId.Database = Liabrary.enumDatabase.Curr;
+            this.cboStationId.Database = Liabrary.enumDatabase.Current;
             this.cboStationId.DisplayMember = "CityName";
             this.cboStationId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboStationId.EntityName = "CityMst";
@@ -1139,7 +1139,7 @@ namespace Transaction
             this.cboTransportId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTransportId.BackColor = System.Drawing.Color.White;
             this.cboTransportId.ColsToDisp = 1;
-            this.cboTransportId.Database = Liabrary.enumDatabase.Curr;
+            this.cboTransportId.Database = Liabrary.enumDatabase.Current;
             this.cboTransportId.DisplayMember = "TransportName";
             this.cboTransportId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTransportId.EntityName = "TransportMst";
@@ -1194,7 +1194,7 @@ namespace Transaction
             this.cboCurrencyId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCurrencyId.BackColor = System.Drawing.Color.White;
             this.cboCurrencyId.ColsToDisp = 1;
-            this.cboCurrencyId.Database = Liabrary.enumDatabase.Curr;
+            this.cboCurrencyId.Database = Liabrary.enumDatabase.Current;
             this.cboCurrencyId.DisplayMember = "CurrencyName";
             this.cboCurrencyId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCurrencyId.EntityName = "CurrencyMst";
@@ -1275,7 +1275,7 @@ namespace Transaction
             this.cboHasteId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHasteId.BackColor = System.Drawing.Color.White;
             this.cboHasteId.ColsToDisp = 1;
-            this.cboHasteId.Database = Liabrary.enumDatabase.Curr;
+            this.cboHasteId.Database = Liabrary.enumDatabase.Current;
             this.cboHasteId.DisplayMember = "HasteName";
             this.cboHasteId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHasteId.EntityName = "HasteMst";
@@ -1369,7 +1369,7 @@ namespace Transaction
             this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCostProId.BackColor = System.Drawing.Color.White;
             this.cboCostProId.ColsToDisp = 1;
-            this.cboCostProId.Database = Liabrary.enumDatabase.Curr;
+            this.cboCostProId.Database = Liabrary.enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
             this.cboCostProId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboCostProId.EntityName = "CostProMst";

@@ -17,7 +17,7 @@ namespace Transaction
       if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true ||
           ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
         return;
-      if (bindingSourceDet.Current == null || nAddEditMode == ZalverioEnums.AddEditMode.NONE)
+      if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
         return;
 
       if (grdPurcChln.CurrentRow == null) return;

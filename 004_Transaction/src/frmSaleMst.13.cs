@@ -21,12 +21,12 @@ namespace Transaction
             // Pushes the form's values into Salemst before the audit stamps are set and the record
             // is written.
             UpdateValues();
-            if (Salemst != null && nAddEditMode == (int) nAddEditModeConst.Add)
+            if (Salemst != null && nAddEditMode == (int) AddEditMode.Add)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
                 Salemst.CrtDate = DateTime.Now;
             }
-            else if (Salemst != null && nAddEditMode == (int) nAddEditModeConst.Edit)
+            else if (Salemst != null && nAddEditMode == (int) AddEditMode.Edit)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
                 Salemst.MdfDate = DateTime.Now;
@@ -588,7 +588,7 @@ namespace Transaction
                     lblBillOpBal.Text = nTmpBal.ToString() + " Dr";
                     // In add mode the value goes on the entity. In edit mode it is written
                     // straight to the table.
-                    if (nAddEditMode == (int)nAddEditModeConst.Add)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         ((SaleMst)bindingSource.Current).BillOpBal = nTmpBal.ToDouble();
                     }
@@ -636,7 +636,7 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await OnlineFunc.SendSMS(Msg, MobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)nAddEditModeConst.Add ? "Add" : "Edit", nAddEditMode == (int)nAddEditModeConst.Add ? SmsTemplateAdd : SmsTemplateModify, "");
+                        await OnlineFunc.SendSMS(Msg, MobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                     }
                 }
             }
@@ -681,7 +681,7 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "Send SMS To Agent ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)nAddEditModeConst.Add ? "Add" : "Edit", nAddEditMode == (int)nAddEditModeConst.Add ? SmsTemplateAdd : SmsTemplateModify, "");
+                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                     }
                 }
                 // This early return also skips every step below it, as in the customer block.

@@ -286,7 +286,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.NVarChar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtRemarks.Location = new System.Drawing.Point(554, 604);
@@ -425,7 +425,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Double;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColSrNo.DefaultCellStyle = dataGridViewCellStyle4;
             this.ColSrNo.HeaderText = "SNo";
@@ -454,7 +454,7 @@ namespace Transaction
             // ColPurInvNo
             // 
             this.ColPurInvNo.DataPropertyName = "PurInvNo";
-            this.ColPurInvNo.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColPurInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurInvNo.HeaderText = "PurInvNo";
             this.ColPurInvNo.MinimumWidth = 6;
             this.ColPurInvNo.Name = "ColPurInvNo";
@@ -597,7 +597,7 @@ namespace Transaction
             // ColPExpDt
             // 
             this.ColPExpDt.DataPropertyName = "PExpDt";
-            this.ColPExpDt.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColPExpDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPExpDt.HeaderText = "PExpDt";
             this.ColPExpDt.MinimumWidth = 6;
             this.ColPExpDt.Name = "ColPExpDt";
@@ -608,7 +608,7 @@ namespace Transaction
             // ColPkgDt
             // 
             this.ColPkgDt.DataPropertyName = "PkgDt";
-            this.ColPkgDt.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColPkgDt.DataType = Liabrary.enumDataType.Normal;
             this.ColPkgDt.HeaderText = "Pkg.Dt";
             this.ColPkgDt.MaxInputLength = 5;
             this.ColPkgDt.MinimumWidth = 6;
@@ -638,7 +638,7 @@ namespace Transaction
             // colPcs
             // 
             this.colPcs.DataPropertyName = "Pcs";
-            this.colPcs.DataType = Liabrary.enumDataType.Double;
+            this.colPcs.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle7.Format = "N0";
             dataGridViewCellStyle7.NullValue = "0";
@@ -654,7 +654,7 @@ namespace Transaction
             // ColCut
             // 
             this.ColCut.DataPropertyName = "Cut";
-            this.ColCut.DataType = Liabrary.enumDataType.Double;
+            this.ColCut.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             dataGridViewCellStyle8.NullValue = "0";
@@ -670,7 +670,7 @@ namespace Transaction
             // ColQty
             // 
             this.ColQty.DataPropertyName = "Qty";
-            this.ColQty.DataType = Liabrary.enumDataType.Double;
+            this.ColQty.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             dataGridViewCellStyle9.NullValue = "0";
@@ -685,7 +685,7 @@ namespace Transaction
             // ColWeight
             // 
             this.ColWeight.DataPropertyName = "Weight";
-            this.ColWeight.DataType = Liabrary.enumDataType.Double;
+            this.ColWeight.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N3";
             dataGridViewCellStyle10.NullValue = "0";
@@ -701,7 +701,7 @@ namespace Transaction
             // ColMstRate
             // 
             this.ColMstRate.DataPropertyName = "MstRate";
-            this.ColMstRate.DataType = Liabrary.enumDataType.Double;
+            this.ColMstRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N3";
             this.ColMstRate.DefaultCellStyle = dataGridViewCellStyle11;
@@ -716,7 +716,7 @@ namespace Transaction
             // ColRate
             // 
             this.ColRate.DataPropertyName = "Rate";
-            this.ColRate.DataType = Liabrary.enumDataType.Double;
+            this.ColRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N2";
             dataGridViewCellStyle12.NullValue = "0";
@@ -731,7 +731,7 @@ namespace Transaction
             // ColMrp
             // 
             this.ColMrp.DataPropertyName = "Mrp";
-            this.ColMrp.DataType = Liabrary.enumDataType.Double;
+            this.ColMrp.DataType = Liabrary.enumDataType.Numeric;
             this.ColMrp.HeaderText = "Mrp";
             this.ColMrp.MaxInputLength = 9;
             this.ColMrp.MinimumWidth = 6;
@@ -766,7 +766,7 @@ namespace Transaction
             // colAmt
             // 
             this.colAmt.DataPropertyName = "Amt";
-            this.colAmt.DataType = Liabrary.enumDataType.Double;
+            this.colAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             dataGridViewCellStyle13.NullValue = "0";
@@ -782,7 +782,7 @@ namespace Transaction
             // ColAddPer
             // 
             this.ColAddPer.DataPropertyName = "AddPer";
-            this.ColAddPer.DataType = Liabrary.enumDataType.Double;
+            this.ColAddPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.Format = "N2";
             this.ColAddPer.DefaultCellStyle = dataGridViewCellStyle14;
@@ -797,7 +797,7 @@ namespace Transaction
             // ColAddAmt
             // 
             this.ColAddAmt.DataPropertyName = "AddAmt";
-            this.ColAddAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColAddAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "N2";
             this.ColAddAmt.DefaultCellStyle = dataGridViewCellStyle15;
@@ -812,7 +812,7 @@ namespace Transaction
             // ColDiscPer
             // 
             this.ColDiscPer.DataPropertyName = "DiscPer";
-            this.ColDiscPer.DataType = Liabrary.enumDataType.Double;
+            this.ColDiscPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.Format = "N2";
             this.ColDiscPer.DefaultCellStyle = dataGridViewCellStyle16;
@@ -826,7 +826,7 @@ namespace Transaction
             // ColDiscAmt
             // 
             this.ColDiscAmt.DataPropertyName = "DiscAmt";
-            this.ColDiscAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColDiscAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.Format = "N2";
             this.ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle17;
@@ -840,7 +840,7 @@ namespace Transaction
             // ColDisc1Per
             // 
             this.ColDisc1Per.DataPropertyName = "Disc1Per";
-            this.ColDisc1Per.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc1Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColDisc1Per.DefaultCellStyle = dataGridViewCellStyle18;
@@ -854,7 +854,7 @@ namespace Transaction
             // ColDisc1Amt
             // 
             this.ColDisc1Amt.DataPropertyName = "Disc1Amt";
-            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc1Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N2";
             this.ColDisc1Amt.DefaultCellStyle = dataGridViewCellStyle19;
@@ -868,7 +868,7 @@ namespace Transaction
             // ColDisc2Per
             // 
             this.ColDisc2Per.DataPropertyName = "Disc2Per";
-            this.ColDisc2Per.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc2Per.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.Format = "N2";
             this.ColDisc2Per.DefaultCellStyle = dataGridViewCellStyle20;
@@ -882,7 +882,7 @@ namespace Transaction
             // ColDisc2Amt
             // 
             this.ColDisc2Amt.DataPropertyName = "Disc2Amt";
-            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Double;
+            this.ColDisc2Amt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.Format = "N2";
             this.ColDisc2Amt.DefaultCellStyle = dataGridViewCellStyle21;
@@ -896,7 +896,7 @@ namespace Transaction
             // ColVatPer
             // 
             this.ColVatPer.DataPropertyName = "VatPer";
-            this.ColVatPer.DataType = Liabrary.enumDataType.Double;
+            this.ColVatPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle22.Format = "N2";
             this.ColVatPer.DefaultCellStyle = dataGridViewCellStyle22;
@@ -910,7 +910,7 @@ namespace Transaction
             // ColVatAmt
             // 
             this.ColVatAmt.DataPropertyName = "VatAmt";
-            this.ColVatAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColVatAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle23.Format = "N2";
             this.ColVatAmt.DefaultCellStyle = dataGridViewCellStyle23;
@@ -924,7 +924,7 @@ namespace Transaction
             // ColCessPer
             // 
             this.ColCessPer.DataPropertyName = "CessPer";
-            this.ColCessPer.DataType = Liabrary.enumDataType.Double;
+            this.ColCessPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle24.Format = "N2";
             this.ColCessPer.DefaultCellStyle = dataGridViewCellStyle24;
@@ -938,7 +938,7 @@ namespace Transaction
             // ColCessAmt
             // 
             this.ColCessAmt.DataPropertyName = "CessAmt";
-            this.ColCessAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColCessAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle25.Format = "N2";
             this.ColCessAmt.DefaultCellStyle = dataGridViewCellStyle25;
@@ -952,7 +952,7 @@ namespace Transaction
             // ColSGstPer
             // 
             this.ColSGstPer.DataPropertyName = "SGstPer";
-            this.ColSGstPer.DataType = Liabrary.enumDataType.Double;
+            this.ColSGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle26.Format = "N2";
             this.ColSGstPer.DefaultCellStyle = dataGridViewCellStyle26;
@@ -966,7 +966,7 @@ namespace Transaction
             // ColSGstAmt
             // 
             this.ColSGstAmt.DataPropertyName = "SGstAmt";
-            this.ColSGstAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColSGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle27.Format = "N2";
             this.ColSGstAmt.DefaultCellStyle = dataGridViewCellStyle27;
@@ -980,7 +980,7 @@ namespace Transaction
             // ColCGstPer
             // 
             this.ColCGstPer.DataPropertyName = "CGstPer";
-            this.ColCGstPer.DataType = Liabrary.enumDataType.Double;
+            this.ColCGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle28.Format = "N2";
             this.ColCGstPer.DefaultCellStyle = dataGridViewCellStyle28;
@@ -994,7 +994,7 @@ namespace Transaction
             // ColCGstAmt
             // 
             this.ColCGstAmt.DataPropertyName = "CGstAmt";
-            this.ColCGstAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColCGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle29.Format = "N2";
             this.ColCGstAmt.DefaultCellStyle = dataGridViewCellStyle29;
@@ -1008,7 +1008,7 @@ namespace Transaction
             // ColIGstPer
             // 
             this.ColIGstPer.DataPropertyName = "IGstPer";
-            this.ColIGstPer.DataType = Liabrary.enumDataType.Double;
+            this.ColIGstPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle30.Format = "N2";
             this.ColIGstPer.DefaultCellStyle = dataGridViewCellStyle30;
@@ -1022,7 +1022,7 @@ namespace Transaction
             // ColIGstAmt
             // 
             this.ColIGstAmt.DataPropertyName = "IGstAmt";
-            this.ColIGstAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColIGstAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle31.Format = "N2";
             this.ColIGstAmt.DefaultCellStyle = dataGridViewCellStyle31;
@@ -1036,7 +1036,7 @@ namespace Transaction
             // ColGstGAmt
             // 
             this.ColGstGAmt.DataPropertyName = "GstGAmt";
-            this.ColGstGAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColGstGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle32.Format = "N2";
             this.ColGstGAmt.DefaultCellStyle = dataGridViewCellStyle32;
@@ -1050,7 +1050,7 @@ namespace Transaction
             // ColRateDiff
             // 
             this.ColRateDiff.DataPropertyName = "RateDiff";
-            this.ColRateDiff.DataType = Liabrary.enumDataType.Double;
+            this.ColRateDiff.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle33.Format = "N2";
             this.ColRateDiff.DefaultCellStyle = dataGridViewCellStyle33;
@@ -1064,7 +1064,7 @@ namespace Transaction
             // ColRateDiffAmt
             // 
             this.ColRateDiffAmt.DataPropertyName = "RateDiffAmt";
-            this.ColRateDiffAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColRateDiffAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle34.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle34.Format = "N2";
             this.ColRateDiffAmt.DefaultCellStyle = dataGridViewCellStyle34;
@@ -1078,7 +1078,7 @@ namespace Transaction
             // ColGAmt
             // 
             this.ColGAmt.DataPropertyName = "GAmt";
-            this.ColGAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle35.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle35.Format = "N2";
             this.ColGAmt.DefaultCellStyle = dataGridViewCellStyle35;
@@ -1092,7 +1092,7 @@ namespace Transaction
             // ColMarka
             // 
             this.ColMarka.DataPropertyName = "Marka";
-            this.ColMarka.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColMarka.DataType = Liabrary.enumDataType.Normal;
             this.ColMarka.HeaderText = "Marka";
             this.ColMarka.MaxInputLength = 10;
             this.ColMarka.MinimumWidth = 6;
@@ -1104,7 +1104,7 @@ namespace Transaction
             // ColFold
             // 
             this.ColFold.DataPropertyName = "Fold";
-            this.ColFold.DataType = Liabrary.enumDataType.Double;
+            this.ColFold.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle36.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle36.Format = "N2";
             this.ColFold.DefaultCellStyle = dataGridViewCellStyle36;
@@ -1119,7 +1119,7 @@ namespace Transaction
             // ColBale
             // 
             this.ColBale.DataPropertyName = "Bale";
-            this.ColBale.DataType = Liabrary.enumDataType.Double;
+            this.ColBale.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle37.Format = "N0";
             this.ColBale.DefaultCellStyle = dataGridViewCellStyle37;
@@ -1134,7 +1134,7 @@ namespace Transaction
             // ColPRate
             // 
             this.ColPRate.DataPropertyName = "PRate";
-            this.ColPRate.DataType = Liabrary.enumDataType.Double;
+            this.ColPRate.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle38.Format = "N2";
             this.ColPRate.DefaultCellStyle = dataGridViewCellStyle38;
@@ -1148,7 +1148,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1159,7 +1159,7 @@ namespace Transaction
             // ColVatGAmt
             // 
             this.ColVatGAmt.DataPropertyName = "VatGAmt";
-            this.ColVatGAmt.DataType = Liabrary.enumDataType.Double;
+            this.ColVatGAmt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle39.Format = "N2";
             this.ColVatGAmt.DefaultCellStyle = dataGridViewCellStyle39;
@@ -1174,7 +1174,7 @@ namespace Transaction
             // ColSaleChlnDetId
             // 
             this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
-            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
             this.ColSaleChlnDetId.MinimumWidth = 6;
             this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
@@ -1186,7 +1186,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.MinimumWidth = 6;
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
@@ -1198,7 +1198,7 @@ namespace Transaction
             // ColPurcDetId
             // 
             this.ColPurcDetId.DataPropertyName = "PurcDetId";
-            this.ColPurcDetId.DataType = Liabrary.enumDataType.Double;
+            this.ColPurcDetId.DataType = Liabrary.enumDataType.Numeric;
             this.ColPurcDetId.HeaderText = "PurcDetId";
             this.ColPurcDetId.MinimumWidth = 6;
             this.ColPurcDetId.Name = "ColPurcDetId";
@@ -1210,7 +1210,7 @@ namespace Transaction
             // ColPurSerialNo
             // 
             this.ColPurSerialNo.DataPropertyName = "PurSerialNo";
-            this.ColPurSerialNo.DataType = Liabrary.enumDataType.NVarChar;
+            this.ColPurSerialNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurSerialNo.HeaderText = "PurSerialNo";
             this.ColPurSerialNo.MinimumWidth = 6;
             this.ColPurSerialNo.Name = "ColPurSerialNo";
@@ -1295,7 +1295,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.NVarChar;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtInvChr.Location = new System.Drawing.Point(1021, 3);
@@ -1314,7 +1314,7 @@ namespace Transaction
             this.txtInvNo.BackColor = System.Drawing.Color.White;
             this.txtInvNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvNo.DataType = Liabrary.enumDataType.Double;
+            this.txtInvNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtInvNo.DisplayFormat = "N0";
             this.txtInvNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtInvNo.Location = new System.Drawing.Point(1075, 3);
@@ -1418,7 +1418,7 @@ namespace Transaction
             this.txtTGAmt.BackColor = System.Drawing.Color.White;
             this.txtTGAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTGAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTGAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtTGAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTGAmt.Location = new System.Drawing.Point(555, 344);
@@ -1451,7 +1451,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtNetAmt.Location = new System.Drawing.Point(756, 539);
@@ -1484,7 +1484,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.NVarChar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLrNo.Location = new System.Drawing.Point(116, 408);
@@ -1527,7 +1527,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.NVarChar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -1572,7 +1572,7 @@ namespace Transaction
             this.txtOrderNo.BackColor = System.Drawing.Color.White;
             this.txtOrderNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtOrderNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtOrderNo.DataType = Liabrary.enumDataType.NVarChar;
+            this.txtOrderNo.DataType = Liabrary.enumDataType.Normal;
             this.txtOrderNo.DisplayFormat = "";
             this.txtOrderNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtOrderNo.Location = new System.Drawing.Point(957, 101);
@@ -1602,7 +1602,7 @@ namespace Transaction
             this.txtChallanNo.BackColor = System.Drawing.Color.White;
             this.txtChallanNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtChallanNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtChallanNo.DataType = Liabrary.enumDataType.NVarChar;
+            this.txtChallanNo.DataType = Liabrary.enumDataType.Normal;
             this.txtChallanNo.DisplayFormat = "";
             this.txtChallanNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtChallanNo.Location = new System.Drawing.Point(957, 131);
@@ -1683,7 +1683,7 @@ namespace Transaction
             this.txtDueDays.BackColor = System.Drawing.Color.White;
             this.txtDueDays.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtDueDays.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtDueDays.DataType = Liabrary.enumDataType.Double;
+            this.txtDueDays.DataType = Liabrary.enumDataType.Numeric;
             this.txtDueDays.DisplayFormat = "N0";
             this.txtDueDays.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtDueDays.Location = new System.Drawing.Point(116, 345);
@@ -1944,7 +1944,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.NVarChar;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.TextCurBal.Location = new System.Drawing.Point(584, 35);
@@ -1960,7 +1960,7 @@ namespace Transaction
             this.txtCurrencyRate.BackColor = System.Drawing.Color.White;
             this.txtCurrencyRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Double;
+            this.txtCurrencyRate.DataType = Liabrary.enumDataType.Numeric;
             this.txtCurrencyRate.DisplayFormat = "N2";
             this.txtCurrencyRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtCurrencyRate.Location = new System.Drawing.Point(784, 67);
@@ -2026,7 +2026,7 @@ namespace Transaction
             this.txtCurrencyAmt.BackColor = System.Drawing.Color.White;
             this.txtCurrencyAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCurrencyAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtCurrencyAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtCurrencyAmt.DisplayFormat = "N2";
             this.txtCurrencyAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtCurrencyAmt.Location = new System.Drawing.Point(555, 408);
@@ -2182,7 +2182,7 @@ namespace Transaction
             this.txtCases.BackColor = System.Drawing.Color.White;
             this.txtCases.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCases.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCases.DataType = Liabrary.enumDataType.NVarChar;
+            this.txtCases.DataType = Liabrary.enumDataType.Normal;
             this.txtCases.DisplayFormat = "";
             this.txtCases.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtCases.Location = new System.Drawing.Point(116, 470);
@@ -2311,7 +2311,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.NVarChar;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txteBillNo.Location = new System.Drawing.Point(116, 565);
@@ -2415,7 +2415,7 @@ namespace Transaction
             this.txtTCSAmt.BackColor = System.Drawing.Color.White;
             this.txtTCSAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCSAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCSAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtTCSAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtTCSAmt.DisplayFormat = "N2";
             this.txtTCSAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTCSAmt.Location = new System.Drawing.Point(1026, 538);
@@ -2437,7 +2437,7 @@ namespace Transaction
             this.txtTCSPer.BackColor = System.Drawing.Color.White;
             this.txtTCSPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtTCSPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtTCSPer.DataType = Liabrary.enumDataType.Double;
+            this.txtTCSPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtTCSPer.DisplayFormat = "N3";
             this.txtTCSPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtTCSPer.Location = new System.Drawing.Point(948, 539);
@@ -2487,7 +2487,7 @@ namespace Transaction
             this.txtFinalAmt.BackColor = System.Drawing.Color.White;
             this.txtFinalAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFinalAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFinalAmt.DataType = Liabrary.enumDataType.Double;
+            this.txtFinalAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtFinalAmt.DisplayFormat = "N2";
             this.txtFinalAmt.Enabled = false;
             this.txtFinalAmt.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);
@@ -2508,7 +2508,7 @@ namespace Transaction
             this.txtGrSrNo.BackColor = System.Drawing.Color.White;
             this.txtGrSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGrSrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGrSrNo.DataType = Liabrary.enumDataType.NVarChar;
+            this.txtGrSrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGrSrNo.DisplayFormat = "";
             this.txtGrSrNo.Enabled = false;
             this.txtGrSrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);

@@ -38,11 +38,11 @@ namespace Transaction
             // When false, every existing detail row is deleted before the picked lines are added,
             // so the invoice holds only the pulled order lines.
             bool IsKeep = false;
-            if (nAddEditMode == NavigationAddEditMode.Edit)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 // Always true here because the outer test already requires Edit mode, so the keep
                 // prompt is only offered while editing and Add mode always replaces.
-                if (nAddEditMode == NavigationAddEditMode.Add || nAddEditMode == NavigationAddEditMode.Edit)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     // The prompt is shown only when the first row has a serial number above zero,
                     // and No is the default button, so an unanswered or careless Enter discards

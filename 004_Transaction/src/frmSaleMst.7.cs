@@ -32,7 +32,7 @@ namespace Transaction
             // In edit mode the challan lines already billed on this invoice are added, so they
             // stay listable and show as checked through ColChk. Lines billed on other invoices
             // never match the IN list and are hidden.
-            if (nAddEditMode == (int)EnumAddEditMode.Edit && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (var dtb = new DataTable())
                 {
@@ -288,7 +288,7 @@ namespace Transaction
                 ((SaleMst)bindingSource.Current).ChallanNo = strChlTag;
                 // Add/less charges are filled from the challans only for new invoices; in edit
                 // mode the existing values are kept.
-                if (nAddEditMode == (int)EnumAddEditMode.AddNew)
+                if (nAddEditMode == (int)AddEditMode.Add)
                 {
                     foreach (DataGridViewRow iRow in grdAdLs.Rows)
                     {

@@ -26,7 +26,7 @@ namespace Transaction
             // (isnull gives 0), i.e. lines not yet ordered. It also keeps the list non-empty in
             // add mode.
             string InqIds = "0,";
-            if (nAddEditMode == (int)AddEditMode.EDIT && bindingSource.Current!=null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current!=null)
             {
                 using (DataTable Tbl = new DataTable())
                 {
@@ -137,7 +137,7 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
                 {
                     // Lines are only added in add mode; in edit mode the old lines are removed
                     // above but none are added back.
-                    if (nAddEditMode == (int)AddEditMode.ADD)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         bindingSourceDet.AddNew();
                         if (dr["ItemId"].ToInt32() > 0)
@@ -417,7 +417,7 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
 
             // The date is remembered only from new orders; the other last-used values are
             // remembered on every save. LastStationId is not updated here.
-            if (nAddEditMode == (int)AddEditMode.ADD)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 LastDate = txtOrdDt.Text.ToDateTime();
             }

@@ -196,7 +196,7 @@ namespace Transaction
       {
          // F10 opens attachments only in read-only mode with a current record and the attach alert
          // turned on.
-         if (lAttachDocAlert == true && nAddEditMode == (int)AddEditModes.ReadOnlyMode && e.KeyCode == Keys.F10 && bindingSource.Current != null)
+         if (lAttachDocAlert == true && nAddEditMode == (int)AddEditMode.View && e.KeyCode == Keys.F10 && bindingSource.Current != null)
          {
             dynamic Model = (bindingSource.Current) as SaleOrdMst;
 

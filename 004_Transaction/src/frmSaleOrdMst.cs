@@ -296,7 +296,7 @@ namespace Transaction
                         // column per cell starting at column 1, so the sheet holds a header row of
                         // placeholders and no data rows.
                         var cName = "#" + dc.ColumnName + "#";
-                        ExcelFile.addData(xCol, 1, cName, null, enumAlign.AlignLeft);
+                        ExcelFile.addData(xCol, 1, cName, null, enumAlign.Left);
                         xCol++;
                     }
                     ExcelFile.Open();

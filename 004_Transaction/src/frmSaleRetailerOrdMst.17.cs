@@ -17,7 +17,7 @@ namespace Transaction
                 return;
             }
 
-            if (nAddEditMode == (int)Liabrary.Enums.nAddEditMode.nNone)
+            if (nAddEditMode == (int)AddEditMode.View)
                 return;
 
             // Space opens a sub-grid only on a row that already has an item and is not in the

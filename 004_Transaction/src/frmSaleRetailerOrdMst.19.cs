@@ -23,7 +23,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode == (int)EnumNavigationMode.Display)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -253,13 +253,13 @@ namespace Transaction
 
                         // The default transport and station from the delivery account are only
                         // filled in on new records, and only when the account has a positive id.
-                        if ((bindingSource.Current as Models.SaleMst.SaleMst).TransportId.ToInt32() != drDAcc["TransportId"].ToInt32() && drDAcc["TransportId"].ToInt32() > 0 && nAddEditMode == (int)EnumNavigationMode.Add)
+                        if ((bindingSource.Current as Models.SaleMst.SaleMst).TransportId.ToInt32() != drDAcc["TransportId"].ToInt32() && drDAcc["TransportId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                         {
                             cboTransportId.SelectedValue = drDAcc["TransportId"].ToInt32();
                             (bindingSource.Current as Models.SaleMst.SaleMst).TransportId = drDAcc["TransportId"].ToInt32();
                         }
 
-                        if ((bindingSource.Current as Models.SaleMst.SaleMst).StationId.ToInt32() != drDAcc["StationId"].ToInt32() && drDAcc["StationId"].ToInt32() > 0 && nAddEditMode == (int)EnumNavigationMode.Add)
+                        if ((bindingSource.Current as Models.SaleMst.SaleMst).StationId.ToInt32() != drDAcc["StationId"].ToInt32() && drDAcc["StationId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                         {
                             cboStationId.SelectedValue = drDAcc["StationId"].ToInt32();
                             (bindingSource.Current as Models.SaleMst.SaleMst).StationId = drDAcc["StationId"].ToInt32();

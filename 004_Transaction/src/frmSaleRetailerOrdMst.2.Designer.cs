@@ -280,7 +280,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtRemarks.Location = new System.Drawing.Point(554, 604);
@@ -430,7 +430,7 @@ namespace Transaction
             // ColChlStr
             // 
             this.ColChlStr.DataPropertyName = "ChlStr";
-            this.ColChlStr.DataType = Liabrary.enumDataType.Char;
+            this.ColChlStr.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.ColChlStr.DefaultCellStyle = dataGridViewCellStyle6;
             this.ColChlStr.HeaderText = "Chl/SrNo";
@@ -445,7 +445,7 @@ namespace Transaction
             // ColPurInvNo
             // 
             this.ColPurInvNo.DataPropertyName = "PurInvNo";
-            this.ColPurInvNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColPurInvNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurInvNo.HeaderText = "PurInvNo";
             this.ColPurInvNo.MinimumWidth = 6;
             this.ColPurInvNo.Name = "ColPurInvNo";
@@ -1059,7 +1059,7 @@ namespace Transaction
             // ColMarka
             // 
             this.ColMarka.DataPropertyName = "Marka";
-            this.ColMarka.DataType = Liabrary.enumDataType.Varchar;
+            this.ColMarka.DataType = Liabrary.enumDataType.Normal;
             this.ColMarka.HeaderText = "Marka";
             this.ColMarka.MaxInputLength = 10;
             this.ColMarka.MinimumWidth = 6;
@@ -1115,7 +1115,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.Varchar;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Remarks";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1141,7 +1141,7 @@ namespace Transaction
             // ColSaleChlnDetId
             // 
             this.ColSaleChlnDetId.DataPropertyName = "SaleChlnDetId";
-            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleChlnDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleChlnDetId.HeaderText = "SaleChlnDetId";
             this.ColSaleChlnDetId.MinimumWidth = 6;
             this.ColSaleChlnDetId.Name = "ColSaleChlnDetId";
@@ -1153,7 +1153,7 @@ namespace Transaction
             // ColSaleOrdDetId
             // 
             this.ColSaleOrdDetId.DataPropertyName = "SaleOrdDetId";
-            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Varchar;
+            this.ColSaleOrdDetId.DataType = Liabrary.enumDataType.Normal;
             this.ColSaleOrdDetId.HeaderText = "SaleOrdDetId";
             this.ColSaleOrdDetId.MinimumWidth = 6;
             this.ColSaleOrdDetId.Name = "ColSaleOrdDetId";
@@ -1177,7 +1177,7 @@ namespace Transaction
             // ColPurSerialNo
             // 
             this.ColPurSerialNo.DataPropertyName = "PurSerialNo";
-            this.ColPurSerialNo.DataType = Liabrary.enumDataType.Varchar;
+            this.ColPurSerialNo.DataType = Liabrary.enumDataType.Normal;
             this.ColPurSerialNo.HeaderText = "PurSerialNo";
             this.ColPurSerialNo.MinimumWidth = 6;
             this.ColPurSerialNo.Name = "ColPurSerialNo";
@@ -1262,7 +1262,7 @@ namespace Transaction
             this.txtInvChr.BackColor = System.Drawing.Color.White;
             this.txtInvChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtInvChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtInvChr.DataType = Liabrary.enumDataType.Varchar;
+            this.txtInvChr.DataType = Liabrary.enumDataType.Normal;
             this.txtInvChr.DisplayFormat = "";
             this.txtInvChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtInvChr.Location = new System.Drawing.Point(1021, 3);
@@ -1451,7 +1451,7 @@ namespace Transaction
             this.txtLrNo.BackColor = System.Drawing.Color.White;
             this.txtLrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtLrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtLrNo.DisplayFormat = "";
             this.txtLrNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtLrNo.Location = new System.Drawing.Point(116, 408);
@@ -1494,7 +1494,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.Varchar;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Arial", 9.75F);
@@ -1850,7 +1850,7 @@ namespace Transaction
             this.TextCurBal.BackColor = System.Drawing.Color.White;
             this.TextCurBal.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextCurBal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextCurBal.DataType = Liabrary.enumDataType.Varchar;
+            this.TextCurBal.DataType = Liabrary.enumDataType.Normal;
             this.TextCurBal.DisplayFormat = "";
             this.TextCurBal.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.TextCurBal.Location = new System.Drawing.Point(584, 35);
@@ -2089,7 +2089,7 @@ namespace Transaction
             this.txtCases.BackColor = System.Drawing.Color.White;
             this.txtCases.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCases.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtCases.DataType = Liabrary.enumDataType.Varchar;
+            this.txtCases.DataType = Liabrary.enumDataType.Normal;
             this.txtCases.DisplayFormat = "";
             this.txtCases.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold);
             this.txtCases.Location = new System.Drawing.Point(116, 470);
@@ -2218,7 +2218,7 @@ namespace Transaction
             this.txteBillNo.BackColor = System.Drawing.Color.White;
             this.txteBillNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txteBillNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txteBillNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txteBillNo.DataType = Liabrary.enumDataType.Normal;
             this.txteBillNo.DisplayFormat = "";
             this.txteBillNo.Font = new System.Drawing.Font("Verdana", 9.75F);
             this.txteBillNo.Location = new System.Drawing.Point(116, 565);
@@ -2415,7 +2415,7 @@ namespace Transaction
             this.txtGrSrNo.BackColor = System.Drawing.Color.White;
             this.txtGrSrNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtGrSrNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtGrSrNo.DataType = Liabrary.enumDataType.Varchar;
+            this.txtGrSrNo.DataType = Liabrary.enumDataType.Normal;
             this.txtGrSrNo.DisplayFormat = "";
             this.txtGrSrNo.Enabled = false;
             this.txtGrSrNo.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold);

@@ -28,9 +28,9 @@ namespace Transaction
             // The "keep existing records" prompt is only reached in edit mode. In add mode
             // lConfirmed stays false, so any lines already in the grid are deleted before the
             // selected order lines are added.
-            if (nAddEditMode == (int)ModeType.EditMode)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == (int)ModeType.AddMode || nAddEditMode == (int)ModeType.EditMode)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     // Asks only when the first grid row carries a serial number above zero. An
                     // empty grid, or one holding only the new-row placeholder, is cleared without

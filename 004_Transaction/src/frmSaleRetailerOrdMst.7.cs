@@ -27,7 +27,7 @@ namespace Transaction
             string vSaleDetId = "0,";
             // In edit mode the ids already linked by this order are added, so its own invoices are
             // listed as well as untaken ones.
-            if (nAddEditMode == FormMode.Edit && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (var tabExMst = new DataTable())
                 {

@@ -215,7 +215,7 @@ namespace Transaction
                     double CurBal = SelItem["CurBal"].ToDouble();
                     // Only new invoices add the net amount to the balance. On edit, CurBal is used
                     // as it stands.
-                    if (nAddEditMode == (int)Liabrary.Constants.AddEditMode.AddNew) CurBal = CurBal + txtNetAmt.Text.ToDouble();
+                    if (nAddEditMode == (int)AddEditMode.Add) CurBal = CurBal + txtNetAmt.Text.ToDouble();
                     // If the limit is exceeded, non-admin users are blocked. Admin users are asked
                     // whether to continue.
                     if (SelItem["DrLimit"].ToDouble() < CurBal)
@@ -284,7 +284,7 @@ namespace Transaction
 
                 // The last-used values are stored so they can be reused as defaults. The date is
                 // only stored for new entries.
-                if (nAddEditMode == (int)Liabrary.Constants.AddEditMode.AddNew)
+                if (nAddEditMode == (int)AddEditMode.Add)
                 {
                     LastDate = txtInvDt.Text.ToDateTime();
                 }
@@ -348,7 +348,7 @@ namespace Transaction
                     {
                         // In edit mode only, lines without a serial number get one from their grid
                         // position, starting at 1.
-                        if (nAddEditMode == (int)Liabrary.Constants.AddEditMode.Edit && ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SrNo.ToInt32() == 0)
+                        if (nAddEditMode == (int)AddEditMode.Edit && ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SrNo.ToInt32() == 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SrNo = i + 1;
                         }

@@ -18,7 +18,7 @@ namespace Transaction
 		{
 			// Non-short-circuit & evaluates both sides; the edit block applies only in modify mode
 			// once an e-invoice exists.
-			if (IsEInvGenrated == true & nAddEditMode == (int) EAddMode.mdModif)
+			if (IsEInvGenrated == true & nAddEditMode == (int) AddEditMode.Edit)
 			{
 				_ = MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Alert Message!");
 				e.Cancel = true;
@@ -128,7 +128,7 @@ namespace Transaction
 			}
 			// In modify mode an empty grid result keeps the previously stored list instead of
 			// wiping it.
-			if ((oAdjBills ?? "") == "" & nAddEditMode == (int) EAddMode.mdModif)
+			if ((oAdjBills ?? "") == "" & nAddEditMode == (int) AddEditMode.Edit)
 			{
 				oAdjBills = ((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).AdjBills;
 			}
@@ -217,7 +217,7 @@ namespace Transaction
 				{
 					// Outside add mode the adjustment's related bill must be loaded before its
 					// unbound columns can be shown.
-					if (nAddEditMode != (int) EAddMode.mdAdd)
+					if (nAddEditMode != (int) AddEditMode.Add)
 					{
 						SaleRtnmstService.Reference((Models.SaleRtnMst.SaleRtnAdjDet)bindingSourceSubDet.Current);
 					}

@@ -61,7 +61,7 @@ namespace Transaction
             this.cboTableNo.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboTableNo.BackColor = System.Drawing.Color.White;
             this.cboTableNo.ColsToDisp = 1;
-            this.cboTableNo.Database = Liabrary.enumDatabase.CURRENT;
+            this.cboTableNo.Database = Liabrary.enumDatabase.Current;
             this.cboTableNo.DisplayMember = "TableNo";
             this.cboTableNo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboTableNo.EntityName = "TableMst";
@@ -92,7 +92,7 @@ namespace Transaction
             this.TextRemarks.BackColor = System.Drawing.Color.White;
             this.TextRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextRemarks.DataType = Liabrary.enumDataType.Char;
+            this.TextRemarks.DataType = Liabrary.enumDataType.Normal;
             this.TextRemarks.DisplayFormat = "";
             this.TextRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextRemarks.Location = new System.Drawing.Point(115, 126);
@@ -107,7 +107,7 @@ namespace Transaction
             this.cboHotelMenuId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboHotelMenuId.BackColor = System.Drawing.Color.White;
             this.cboHotelMenuId.ColsToDisp = 2;
-            this.cboHotelMenuId.Database = Liabrary.enumDatabase.CURRENT;
+            this.cboHotelMenuId.Database = Liabrary.enumDatabase.Current;
             this.cboHotelMenuId.DisplayMember = "SerialNo";
             this.cboHotelMenuId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboHotelMenuId.EntityName = "HotelMenuMst";
@@ -151,7 +151,7 @@ namespace Transaction
             this.TextMenuType.BackColor = System.Drawing.Color.White;
             this.TextMenuType.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextMenuType.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextMenuType.DataType = Liabrary.enumDataType.Char;
+            this.TextMenuType.DataType = Liabrary.enumDataType.Normal;
             this.TextMenuType.DisplayFormat = "";
             this.TextMenuType.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextMenuType.Location = new System.Drawing.Point(115, 98);
@@ -179,7 +179,7 @@ namespace Transaction
             this.cboIsActive.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboIsActive.BackColor = System.Drawing.Color.White;
             this.cboIsActive.ColsToDisp = 1;
-            this.cboIsActive.Database = Liabrary.enumDatabase.CURRENT;
+            this.cboIsActive.Database = Liabrary.enumDatabase.Current;
             this.cboIsActive.DisplayMember = "IsActive";
             this.cboIsActive.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboIsActive.EntityName = "";
@@ -200,7 +200,7 @@ namespace Transaction
             this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.BackColor = System.Drawing.Color.White;
             this.cboBookId.ColsToDisp = 1;
-            this.cboBookId.Database = Liabrary.enumDatabase.CURRENT;
+            this.cboBookId.Database = Liabrary.enumDatabase.Current;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboBookId.EntityName = "AccMst";

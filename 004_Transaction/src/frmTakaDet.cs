@@ -509,7 +509,7 @@ namespace Transaction
             this.textFPcs.BackColor = System.Drawing.Color.White;
             this.textFPcs.Charactercasing = CharacterCasing.Upper;
             this.textFPcs.CharacterCasing = CharacterCasing.Upper;
-            this.textFPcs.DataType = Liabrary.enumDataType.Decimal;
+            this.textFPcs.DataType = Liabrary.enumDataType.Numeric;
             this.textFPcs.DisplayFormat = "N2";
             this.textFPcs.Enabled = false;
             this.textFPcs.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -529,7 +529,7 @@ namespace Transaction
             this.textMtr.BackColor = System.Drawing.Color.White;
             this.textMtr.Charactercasing = CharacterCasing.Upper;
             this.textMtr.CharacterCasing = CharacterCasing.Upper;
-            this.textMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.textMtr.DataType = Liabrary.enumDataType.Numeric;
             this.textMtr.DisplayFormat = "N2";
             this.textMtr.Enabled = false;
             this.textMtr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -549,7 +549,7 @@ namespace Transaction
             this.textWt.BackColor = System.Drawing.Color.White;
             this.textWt.Charactercasing = CharacterCasing.Upper;
             this.textWt.CharacterCasing = CharacterCasing.Upper;
-            this.textWt.DataType = Liabrary.enumDataType.Decimal;
+            this.textWt.DataType = Liabrary.enumDataType.Numeric;
             this.textWt.DisplayFormat = "N2";
             this.textWt.Enabled = false;
             this.textWt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -569,7 +569,7 @@ namespace Transaction
             this.textFWt.BackColor = System.Drawing.Color.White;
             this.textFWt.Charactercasing = CharacterCasing.Upper;
             this.textFWt.CharacterCasing = CharacterCasing.Upper;
-            this.textFWt.DataType = Liabrary.enumDataType.Decimal;
+            this.textFWt.DataType = Liabrary.enumDataType.Numeric;
             this.textFWt.DisplayFormat = "N2";
             this.textFWt.Enabled = false;
             this.textFWt.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -589,7 +589,7 @@ namespace Transaction
             this.textFMtr.BackColor = System.Drawing.Color.White;
             this.textFMtr.Charactercasing = CharacterCasing.Upper;
             this.textFMtr.CharacterCasing = CharacterCasing.Upper;
-            this.textFMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.textFMtr.DataType = Liabrary.enumDataType.Numeric;
             this.textFMtr.DisplayFormat = "N2";
             this.textFMtr.Enabled = false;
             this.textFMtr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -609,7 +609,7 @@ namespace Transaction
             this.textFShMtr.BackColor = System.Drawing.Color.White;
             this.textFShMtr.Charactercasing = CharacterCasing.Upper;
             this.textFShMtr.CharacterCasing = CharacterCasing.Upper;
-            this.textFShMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.textFShMtr.DataType = Liabrary.enumDataType.Numeric;
             this.textFShMtr.DisplayFormat = "N2";
             this.textFShMtr.Enabled = false;
             this.textFShMtr.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -629,7 +629,7 @@ namespace Transaction
             this.textFShPer.BackColor = System.Drawing.Color.White;
             this.textFShPer.Charactercasing = CharacterCasing.Upper;
             this.textFShPer.CharacterCasing = CharacterCasing.Upper;
-            this.textFShPer.DataType = Liabrary.enumDataType.Decimal;
+            this.textFShPer.DataType = Liabrary.enumDataType.Numeric;
             this.textFShPer.DisplayFormat = "N2";
             this.textFShPer.Enabled = false;
             this.textFShPer.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -649,7 +649,7 @@ namespace Transaction
             this.textPcs.BackColor = System.Drawing.Color.White;
             this.textPcs.Charactercasing = CharacterCasing.Upper;
             this.textPcs.CharacterCasing = CharacterCasing.Upper;
-            this.textPcs.DataType = Liabrary.enumDataType.Decimal;
+            this.textPcs.DataType = Liabrary.enumDataType.Numeric;
             this.textPcs.DisplayFormat = "N2";
             this.textPcs.Enabled = false;
             this.textPcs.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -759,7 +759,7 @@ namespace Transaction
             // ColgMtr
             // 
             this.ColgMtr.DataPropertyName = "gMtr";
-            this.ColgMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.ColgMtr.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle9.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle9.Format = "N2";
             this.ColgMtr.DefaultCellStyle = dataGridViewCellStyle9;
@@ -774,7 +774,7 @@ namespace Transaction
             // ColFinishMtr
             // 
             this.ColFinishMtr.DataPropertyName = "fMtr";
-            this.ColFinishMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.ColFinishMtr.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle10.Format = "N2";
             this.ColFinishMtr.DefaultCellStyle = dataGridViewCellStyle10;
@@ -789,7 +789,7 @@ namespace Transaction
             // ColgWt
             // 
             this.ColgWt.DataPropertyName = "gWt";
-            this.ColgWt.DataType = Liabrary.enumDataType.Decimal;
+            this.ColgWt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle11.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "N3";
             this.ColgWt.DefaultCellStyle = dataGridViewCellStyle11;
@@ -805,7 +805,7 @@ namespace Transaction
             // ColFinishWt
             // 
             this.ColFinishWt.DataPropertyName = "fWt";
-            this.ColFinishWt.DataType = Liabrary.enumDataType.Decimal;
+            this.ColFinishWt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle12.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N3";
             this.ColFinishWt.DefaultCellStyle = dataGridViewCellStyle12;
@@ -820,7 +820,7 @@ namespace Transaction
             // ColMillRcvdSubDetId
             // 
             this.ColMillRcvdSubDetId.DataPropertyName = "MillRcvdSubDetId";
-            this.ColMillRcvdSubDetId.DataType = Liabrary.enumDataType.Decimal;
+            this.ColMillRcvdSubDetId.DataType = Liabrary.enumDataType.Numeric;
             this.ColMillRcvdSubDetId.HeaderText = "MillRcvdSubDetId";
             this.ColMillRcvdSubDetId.MinimumWidth = 6;
             this.ColMillRcvdSubDetId.Name = "ColMillRcvdSubDetId";
@@ -832,7 +832,7 @@ namespace Transaction
             // ColSrNo
             // 
             this.ColSrNo.DataPropertyName = "SrNo";
-            this.ColSrNo.DataType = Liabrary.enumDataType.Decimal;
+            this.ColSrNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle13.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             dataGridViewCellStyle13.Format = "N0";
@@ -848,7 +848,7 @@ namespace Transaction
             // 
             // ColTakaNo
             // 
-            this.ColTakaNo.DataType = Liabrary.enumDataType.Decimal;
+            this.ColTakaNo.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle14.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle14.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             dataGridViewCellStyle14.Format = "N0";
@@ -865,7 +865,7 @@ namespace Transaction
             // 
             // ColTakaChr
             // 
-            this.ColTakaChr.DataType = Liabrary.enumDataType.String;
+            this.ColTakaChr.DataType = Liabrary.enumDataType.Normal;
             dataGridViewCellStyle15.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle15.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.ColTakaChr.DefaultCellStyle = dataGridViewCellStyle15;
@@ -880,7 +880,7 @@ namespace Transaction
             // 
             // ColMtr
             // 
-            this.ColMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.ColMtr.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle16.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle16.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             dataGridViewCellStyle16.Format = "N2";
@@ -897,7 +897,7 @@ namespace Transaction
             // 
             // ColWt
             // 
-            this.ColWt.DataType = Liabrary.enumDataType.Decimal;
+            this.ColWt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle17.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle17.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             dataGridViewCellStyle17.Format = "N3";
@@ -916,7 +916,7 @@ namespace Transaction
             // ColfMtr
             // 
             this.ColfMtr.DataPropertyName = "fMtr";
-            this.ColfMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.ColfMtr.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle18.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle18.Format = "N2";
             this.ColfMtr.DefaultCellStyle = dataGridViewCellStyle18;
@@ -931,7 +931,7 @@ namespace Transaction
             // ColfWt
             // 
             this.ColfWt.DataPropertyName = "fWt";
-            this.ColfWt.DataType = Liabrary.enumDataType.Decimal;
+            this.ColfWt.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle19.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle19.Format = "N3";
             this.ColfWt.DefaultCellStyle = dataGridViewCellStyle19;
@@ -946,7 +946,7 @@ namespace Transaction
             // ColfShMtr
             // 
             this.ColfShMtr.DataPropertyName = "fShMtr";
-            this.ColfShMtr.DataType = Liabrary.enumDataType.Decimal;
+            this.ColfShMtr.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle20.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle20.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             dataGridViewCellStyle20.Format = "N2";
@@ -964,7 +964,7 @@ namespace Transaction
             // ColfShPer
             // 
             this.ColfShPer.DataPropertyName = "fShPer";
-            this.ColfShPer.DataType = Liabrary.enumDataType.Decimal;
+            this.ColfShPer.DataType = Liabrary.enumDataType.Numeric;
             dataGridViewCellStyle21.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle21.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             dataGridViewCellStyle21.Format = "N2";
@@ -981,7 +981,7 @@ namespace Transaction
             // ColfShWtPer
             // 
             this.ColfShWtPer.DataPropertyName = "fShWtPer";
-            this.ColfShWtPer.DataType = Liabrary.enumDataType.String;
+            this.ColfShWtPer.DataType = Liabrary.enumDataType.Normal;
             this.ColfShWtPer.HeaderText = "fShWt %";
             this.ColfShWtPer.MinimumWidth = 6;
             this.ColfShWtPer.Name = "ColfShWtPer";
@@ -992,7 +992,7 @@ namespace Transaction
             // ColFShWt
             // 
             this.ColFShWt.DataPropertyName = "fShWt";
-            this.ColFShWt.DataType = Liabrary.enumDataType.String;
+            this.ColFShWt.DataType = Liabrary.enumDataType.Normal;
             this.ColFShWt.HeaderText = "ShWt";
             this.ColFShWt.MinimumWidth = 6;
             this.ColFShWt.Name = "ColFShWt";
@@ -1003,7 +1003,7 @@ namespace Transaction
             // ColRemarks
             // 
             this.ColRemarks.DataPropertyName = "Remarks";
-            this.ColRemarks.DataType = Liabrary.enumDataType.String;
+            this.ColRemarks.DataType = Liabrary.enumDataType.Normal;
             this.ColRemarks.HeaderText = "Tp.Detail";
             this.ColRemarks.MinimumWidth = 6;
             this.ColRemarks.Name = "ColRemarks";
@@ -1015,7 +1015,7 @@ namespace Transaction
             // ColMillSentDetId
             // 
             this.ColMillSentDetId.DataPropertyName = "MillSentDetId";
-            this.ColMillSentDetId.DataType = Liabrary.enumDataType.Decimal;
+            this.ColMillSentDetId.DataType = Liabrary.enumDataType.Numeric;
             this.ColMillSentDetId.HeaderText = "MillSentDetId";
             this.ColMillSentDetId.MinimumWidth = 6;
             this.ColMillSentDetId.Name = "ColMillSentDetId";

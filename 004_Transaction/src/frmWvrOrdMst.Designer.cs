@@ -81,7 +81,7 @@ namespace Transaction
             this.txtRemarks.BackColor = System.Drawing.Color.White;
             this.txtRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRemarks.DataType = Liabrary.enumDataType.String;
+            this.txtRemarks.DataType = Liabrary.enumDataType.Normal;
             this.txtRemarks.DisplayFormat = "";
             this.txtRemarks.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRemarks.Location = new System.Drawing.Point(120, 431);
@@ -174,7 +174,7 @@ namespace Transaction
             this.txtSerialNo.BackColor = System.Drawing.Color.White;
             this.txtSerialNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialNo.DataType = Liabrary.enumDataType.Number;
+            this.txtSerialNo.DataType = Liabrary.enumDataType.Numeric;
             this.txtSerialNo.DisplayFormat = "N0";
             this.txtSerialNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialNo.Location = new System.Drawing.Point(120, 51);
@@ -204,7 +204,7 @@ namespace Transaction
             this.txtAmount.BackColor = System.Drawing.Color.White;
             this.txtAmount.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAmount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAmount.DataType = Liabrary.enumDataType.Number;
+            this.txtAmount.DataType = Liabrary.enumDataType.Numeric;
             this.txtAmount.DisplayFormat = "N2";
             this.txtAmount.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAmount.Location = new System.Drawing.Point(407, 233);
@@ -232,7 +232,7 @@ namespace Transaction
             this.txtLessPer.BackColor = System.Drawing.Color.White;
             this.txtLessPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessPer.DataType = Liabrary.enumDataType.Number;
+            this.txtLessPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtLessPer.DisplayFormat = "N2";
             this.txtLessPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessPer.Location = new System.Drawing.Point(350, 330);
@@ -261,7 +261,7 @@ namespace Transaction
             this.txtLessAmt.BackColor = System.Drawing.Color.White;
             this.txtLessAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtLessAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtLessAmt.DataType = Liabrary.enumDataType.Number;
+            this.txtLessAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(407, 331);
@@ -279,7 +279,7 @@ namespace Transaction
             this.txtAddAmt.BackColor = System.Drawing.Color.White;
             this.txtAddAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddAmt.DataType = Liabrary.enumDataType.Number;
+            this.txtAddAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddAmt.Location = new System.Drawing.Point(407, 366);
@@ -298,7 +298,7 @@ namespace Transaction
             this.txtAddPer.BackColor = System.Drawing.Color.White;
             this.txtAddPer.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtAddPer.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtAddPer.DataType = Liabrary.enumDataType.Number;
+            this.txtAddPer.DataType = Liabrary.enumDataType.Numeric;
             this.txtAddPer.DisplayFormat = "N2";
             this.txtAddPer.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddPer.Location = new System.Drawing.Point(351, 366);
@@ -327,7 +327,7 @@ namespace Transaction
             this.txtNetAmt.BackColor = System.Drawing.Color.White;
             this.txtNetAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtNetAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtNetAmt.DataType = Liabrary.enumDataType.Number;
+            this.txtNetAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtNetAmt.DisplayFormat = "N2";
             this.txtNetAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNetAmt.Location = new System.Drawing.Point(407, 398);
@@ -355,7 +355,7 @@ namespace Transaction
             this.TextAddress.BackColor = System.Drawing.Color.White;
             this.TextAddress.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextAddress.DataType = Liabrary.enumDataType.String;
+            this.TextAddress.DataType = Liabrary.enumDataType.Normal;
             this.TextAddress.DisplayFormat = "";
             this.TextAddress.Enabled = false;
             this.TextAddress.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -385,7 +385,7 @@ namespace Transaction
             this.txtSerialChr.BackColor = System.Drawing.Color.White;
             this.txtSerialChr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtSerialChr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtSerialChr.DataType = Liabrary.enumDataType.Character;
+            this.txtSerialChr.DataType = Liabrary.enumDataType.Normal;
             this.txtSerialChr.DisplayFormat = "";
             this.txtSerialChr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerialChr.Location = new System.Drawing.Point(213, 51);
@@ -436,7 +436,7 @@ namespace Transaction
             this.txtRefNo.BackColor = System.Drawing.Color.White;
             this.txtRefNo.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRefNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRefNo.DataType = Liabrary.enumDataType.Character;
+            this.txtRefNo.DataType = Liabrary.enumDataType.Normal;
             this.txtRefNo.DisplayFormat = "";
             this.txtRefNo.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRefNo.Location = new System.Drawing.Point(120, 18);
@@ -498,7 +498,7 @@ namespace Transaction
             this.txtPcs.BackColor = System.Drawing.Color.White;
             this.txtPcs.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtPcs.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtPcs.DataType = Liabrary.enumDataType.Number;
+            this.txtPcs.DataType = Liabrary.enumDataType.Numeric;
             this.txtPcs.DisplayFormat = "N0";
             this.txtPcs.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtPcs.Location = new System.Drawing.Point(120, 231);
@@ -527,7 +527,7 @@ namespace Transaction
             this.txtMtr.BackColor = System.Drawing.Color.White;
             this.txtMtr.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtMtr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtMtr.DataType = Liabrary.enumDataType.Number;
+            this.txtMtr.DataType = Liabrary.enumDataType.Numeric;
             this.txtMtr.DisplayFormat = "N2";
             this.txtMtr.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMtr.Location = new System.Drawing.Point(120, 264);
@@ -556,7 +556,7 @@ namespace Transaction
             this.txtWt.BackColor = System.Drawing.Color.White;
             this.txtWt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtWt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtWt.DataType = Liabrary.enumDataType.Number;
+            this.txtWt.DataType = Liabrary.enumDataType.Numeric;
             this.txtWt.DisplayFormat = "N3";
             this.txtWt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtWt.Location = new System.Drawing.Point(120, 297);
@@ -585,7 +585,7 @@ namespace Transaction
             this.txtRate.BackColor = System.Drawing.Color.White;
             this.txtRate.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtRate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtRate.DataType = Liabrary.enumDataType.Number;
+            this.txtRate.DataType = Liabrary.enumDataType.Numeric;
             this.txtRate.DisplayFormat = "N2";
             this.txtRate.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtRate.Location = new System.Drawing.Point(120, 330);
@@ -649,7 +649,7 @@ namespace Transaction
             this.txtVatavAmt.BackColor = System.Drawing.Color.White;
             this.txtVatavAmt.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVatavAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVatavAmt.DataType = Liabrary.enumDataType.Number;
+            this.txtVatavAmt.DataType = Liabrary.enumDataType.Numeric;
             this.txtVatavAmt.DisplayFormat = "N2";
             this.txtVatavAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtVatavAmt.Location = new System.Drawing.Point(407, 264);
@@ -667,7 +667,7 @@ namespace Transaction
             this.txtVatav.BackColor = System.Drawing.Color.White;
             this.txtVatav.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtVatav.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtVatav.DataType = Liabrary.enumDataType.Number;
+            this.txtVatav.DataType = Liabrary.enumDataType.Numeric;
             this.txtVatav.DisplayFormat = "N2";
             this.txtVatav.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtVatav.Location = new System.Drawing.Point(350, 264);
@@ -697,7 +697,7 @@ namespace Transaction
             this.txtFreight.BackColor = System.Drawing.Color.White;
             this.txtFreight.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtFreight.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.txtFreight.DataType = Liabrary.enumDataType.Number;
+            this.txtFreight.DataType = Liabrary.enumDataType.Numeric;
             this.txtFreight.DisplayFormat = "N2";
             this.txtFreight.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFreight.Location = new System.Drawing.Point(407, 297);
@@ -727,7 +727,7 @@ namespace Transaction
             this.cboAcGrpId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAcGrpId.BackColor = System.Drawing.Color.White;
             this.cboAcGrpId.ColsToDisp = 1;
-            this.cboAcGrpId.Database = Liabrary.enumDatabase.Master;
+            this.cboAcGrpId.Database = Liabrary.enumDatabase.Current;
             this.cboAcGrpId.DisplayMember = "AcGrpName";
             this.cboAcGrpId.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboAcGrpId.EntityName = "AcGrpMst";

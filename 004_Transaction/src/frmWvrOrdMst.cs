@@ -299,11 +299,11 @@ namespace Transaction
         private void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The creator is set only in add mode and the modifier only in edit mode.
-            if (WvrOrdmst != null && this.nAddEditMode == ModEntry.ADD)
+            if (WvrOrdmst != null && this.nAddEditMode == (int)AddEditMode.Add)
             {
                 WvrOrdmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (WvrOrdmst != null && this.nAddEditMode == ModEntry.EDIT)
+            else if (WvrOrdmst != null && this.nAddEditMode == (int)AddEditMode.Edit)
             {
                 WvrOrdmst.MdfBy = GlobalVars.gnUserID;
             }
