@@ -315,7 +315,7 @@ namespace Liabrary
 			Xceed.Grid.GradientMap gradientMap1 = new Xceed.Grid.GradientMap();
 			Xceed.Grid.GradientStop gradientStop1 = new Xceed.Grid.GradientStop();
 			Xceed.Grid.GradientStop gradientStop2 = new Xceed.Grid.GradientStop();
-			gradientMap1.GradientMode = Xceed.UI.GradientMode.ForwardDiagVertical;
+			gradientMap1.GradientMode = Xceed.UI.GradientMode.Vertical;
 			gradientStop1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
 			gradientStop1.Offset = 0D;
 			gradientStop2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(175)))), ((int)(((byte)(210)))), ((int)(((byte)(255)))));

@@ -117,7 +117,7 @@ namespace Liabrary
                 bal = Math.Abs(bal);
                 // Each account adds three rows in this order: debit, credit, and a narration row
                 // with no amounts. Only the debit row carries the date.
-                DataRow drow = m_dt.NewRow();
+                System.Data.DataRow drow = m_dt.NewRow();
                 drow["GrpRow"] = 0;
                 drow["Date"] = TDate;
                 drow["Description"] = mdramt;
@@ -138,7 +138,7 @@ namespace Liabrary
 
             // This summary pair moves the accumulated trading amount to Profit & Loss. GrpRow 2
             // makes the grid paint it Khaki.
-            DataRow m_dr = m_dt.NewRow();
+            System.Data.DataRow m_dr = m_dt.NewRow();
             m_dr["GrpRow"] = 2;
             m_dr["Date"] = TDate;
             m_dr["Description"] = "Trading A/c";
@@ -175,7 +175,7 @@ namespace Liabrary
                     mdramt = transfer_acc;
                 }
                 bal = Math.Abs(bal);
-                DataRow drow = m_dt.NewRow();
+                System.Data.DataRow drow = m_dt.NewRow();
                 drow["GrpRow"] = 0;
                 drow["Date"] = TDate;
                 drow["Description"] = mdramt;
@@ -229,7 +229,7 @@ namespace Liabrary
             }
 
             bool isAppro = true;
-            foreach (DataRow dr2 in dt2.Rows)
+            foreach (System.Data.DataRow dr2 in dt2.Rows)
             {
                 string mAccName = "";
                 bool isDr = true;
@@ -394,10 +394,10 @@ namespace Liabrary
             ((Xceed.Grid.GridElementStyle)(this.gridControl1.InactiveSelectionVisualStyle)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
             ((Xceed.Grid.GridElementStyle)(this.gridControl1.InactiveSelectionVisualStyle)).ForeColor = System.Drawing.Color.Black;
             ((Xceed.Grid.GridElementStyle)(this.gridControl1.InactiveSelectionVisualStyle)).OverrideUIStyle = true;
-            ((Xceed.Grid.Reporting.GridReportStyle)(this.gridControl1.ReportStyle)).ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Multiline;
-            ((Xceed.Grid.Reporting.GridReportStyle)(this.gridControl1.ReportStyle)).FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Multiline;
-            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Multiline;
-            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Multiline;
+            ((Xceed.Grid.Reporting.GridReportStyle)(this.gridControl1.ReportStyle)).ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            ((Xceed.Grid.Reporting.GridReportStyle)(this.gridControl1.ReportStyle)).FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
             gradientMap1.GradientMode = Xceed.UI.GradientMode.Vertical;
             Xceed.Grid.GradientStop tmpGradientStop3 = gradientStop3;
             tmpGradientStop3.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
@@ -435,7 +435,7 @@ namespace Liabrary
             this.cboStyle.Location = new System.Drawing.Point(874, 48);
             this.cboStyle.Size = new System.Drawing.Size(191, 24);
             this.btnExcel.TabIndex = 6;
-            ((Xceed.Grid.Row)(this.dataRowTemplate1)).AutoHeightMode = Xceed.Grid.AutoHeightMode.Word;
+            ((Xceed.Grid.Row)(this.dataRowTemplate1)).AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
             ((Xceed.Grid.Row)(this.dataRowTemplate1)).Height = 22;
             ((Xceed.Grid.GridElementStyle)((Xceed.Grid.VisualGridElement)this.groupByRow1).HotVisualStyle).OverrideUIStyle = true;
             ((Xceed.Grid.GridElementStyle)((Xceed.Grid.VisualGridElement)this.columnManagerRow1).HotVisualStyle).OverrideUIStyle = false;

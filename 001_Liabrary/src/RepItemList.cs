@@ -5,9 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Xceed.Grid;
-using Xceed.Grid.Persistence;
-using Xceed.Grid.Reporting;
 using MySql.Data.MySqlClient;
 
 namespace Liabrary

@@ -300,8 +300,8 @@ namespace Liabrary {
                 FontStyle CurrentStyle = FontStyle.Bold;
                 dr.Font = new Font("Times New Roman", 10, CurrentStyle);
                 dr.ReportStyle.Font = new Font("Times New Roman", 10, CurrentStyle);
-                dr.ReportStyle.BottomBorder.Thickness = Xceed.Grid.Reporting.ReportLineThickness.Double;
-                dr.ReportStyle.TopBorder.Thickness = Xceed.Grid.Reporting.ReportLineThickness.Double;
+                dr.ReportStyle.BottomBorder.Thickness = Xceed.Grid.Reporting.ReportLineThickness.Thick;
+                dr.ReportStyle.TopBorder.Thickness = Xceed.Grid.Reporting.ReportLineThickness.Thick;
             } else if (((Xceed.Grid.CellRow)e.DataRow).Cells["GrpRow"].Value.ToInt32() == 2) {
                 Xceed.Grid.Row dr = e.DataRow;
                 dr.BackColor = Color.DarkKhaki;

@@ -1054,7 +1054,7 @@ namespace Liabrary
                 ((Xceed.Grid.CellRow)e.DataRow).Cells["BalAmt"].Font = new Font("Arial New", 10, FontStyle.Bold);
             }
 
-            ((Xceed.Grid.CellRow)e.DataRow).ReportStyle.PageBreak = Xceed.Grid.Reporting.PageBreak.Unspecified;
+            ((Xceed.Grid.CellRow)e.DataRow).ReportStyle.PageBreak = Xceed.Grid.Reporting.PageBreak.None;
         }
 
         private void txtDay2_Validating(object sender, CancelEventArgs e)

@@ -3,19 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Xceed.Grid;
-using Xceed.Grid.Reporting;
 using System.ComponentModel;
 using System.Drawing;
-using Xceed.Compression.Formats;
-using Xceed.Email;
-using Xceed.Zip;
-using Xceed.Zip.Licenser;
-using Xceed.Pdf.Api;
-using Xceed.Pdf.Layout;
-using Xceed.Pdf.Shading;
-using Xceed.Pdf;
-using Xceed.Pdf.Barcodes;
-using Xceed.Pdf.Content;
 using System.Linq;
 
 namespace Liabrary
@@ -215,7 +204,7 @@ namespace Liabrary
             // Ticked companies have ColChk set to 1. Each entry holds the database name, fiscal
             // start and company symbol.
             List<string[]> tComp = new List<string[]>();
-            foreach (DataRow dr in ((DataTable)cboCompId.DataSource).Rows)
+            foreach (System.Data.DataRow dr in ((DataTable)cboCompId.DataSource).Rows)
             {
                 if (Extension.ToInt32(dr["ColChk"]) == 1)
                 {
@@ -256,7 +245,7 @@ namespace Liabrary
             string tAmtCols1 = "";
             List<string> lstCols = new List<string>();
             List<string> lstlstCols = new List<string>();
-            foreach (DataRow dr in dt.Rows)
+            foreach (System.Data.DataRow dr in dt.Rows)
             {
                 foreach (DataColumn Col in dt.Columns)
                 {
@@ -534,7 +523,7 @@ namespace Liabrary
                 double tPrevRecAmt = 0;
                 double tRecAmt = 0;
                 double tBalAmt = 0;
-                DataRow dr1 = dt1.NewRow();
+                System.Data.DataRow dr1 = dt1.NewRow();
                 dr1["AccId"] = Extension.Tostring(dtTemp.DefaultView[i]["AccId"]).Trim();
                 dr1["AccName"] = Extension.Tostring(dtTemp.DefaultView[i]["AccName"]).Trim();
                 dr1["GSTType"] = Extension.Tostring(dtTemp.DefaultView[i]["GSTType"]).Trim();
@@ -590,7 +579,7 @@ namespace Liabrary
             SumRowFieldNames.Add(new string[] { "RecAmt", "Sum", "0.00" });
             // Caption columns are totalled under their caption text, which is the name the outer
             // select gave them.
-            foreach (DataRow dr in dt.Rows)
+            foreach (System.Data.DataRow dr in dt.Rows)
             {
                 foreach (DataColumn Col in dt.Columns)
                 {

@@ -99,9 +99,9 @@ namespace Liabrary
         private void gridControl1_GroupAdded(object sender, GroupAddedEventArgs e)
         {
             if (e.Group.GroupBy.Trim().ToUpper() == "ACGRPNAME" && AcWisePageBreak)
-                e.Group.ReportStyle.PageBreak = PageBreak.After;
+                e.Group.ReportStyle.PageBreak = PageBreak.AfterSection;
             else if (e.Group.GroupBy.Trim().ToUpper() == "ACCNAME" && AcWisePageBreak)
-                e.Group.ReportStyle.PageBreak = PageBreak.After;
+                e.Group.ReportStyle.PageBreak = PageBreak.AfterSection;
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace Liabrary
             // Collects the database, start date and symbol of each ticked company. If none is
             // ticked, the current company is used so the query always has at least one part.
             List<string[]> CompDt = new List<string[]>();
-            foreach (DataRow dr in (cboCompId.DataSource as DataTable).Rows)
+            foreach (System.Data.DataRow dr in (cboCompId.DataSource as DataTable).Rows)
             {
                 if (dr["ColChk"].ToInt32() == 1)
                 {
@@ -384,7 +384,7 @@ namespace Liabrary
 
             string ColHead = "", ColChk = "";
             List<string> ColName = new List<string>();
-            foreach (DataRow dr in dt1.Rows)
+            foreach (System.Data.DataRow dr in dt1.Rows)
             {
                 foreach (DataColumn dc in dt1.Columns)
                 {
@@ -667,7 +667,7 @@ namespace Liabrary
                 // no bill rows, AccIds stays empty and no account limit is applied.
                 string AccIds = "";
                 List<string> AccName = new List<string>();
-                foreach (DataRow dr1 in dt.Rows)
+                foreach (System.Data.DataRow dr1 in dt.Rows)
                 {
                     if (!AccName.FindInList(dr1["AccId"].Tostring()))
                     {
@@ -683,11 +683,11 @@ namespace Liabrary
                     if (AccIds != "")
                         cQry2 = cQry2 + " Where A.AccId In ( " + AccIds + ")";
                     BaseClass.FillTable(dt2, cQry2);
-                    foreach (DataRow dr in dt2.Rows)
+                    foreach (System.Data.DataRow dr in dt2.Rows)
                     {
                         // On-account rows are copied into the bill table column by column. Any
                         // column not set here stays null.
-                        DataRow dr1 = dt.NewRow();
+                        System.Data.DataRow dr1 = dt.NewRow();
                         dr1["BookName"] = dr["BookName"].Tostring().Trim();
                         dr1["BookCode"] = dr["BookCode"].Tostring().Trim();
                         dr1["SerialNo"] = dr["SerialNo"].ToInt32();
@@ -871,7 +871,7 @@ namespace Liabrary
             // ColName is cleared and rebuilt so each caption column gets exactly one sum row,
             // named by its caption text as aliased in ColHead.
             ColName.Clear();
-            foreach (DataRow dr in dt1.Rows)
+            foreach (System.Data.DataRow dr in dt1.Rows)
             {
                 foreach (DataColumn dc in dt1.Columns)
                 {

@@ -112,7 +112,7 @@ namespace Liabrary
                     r.ReportStyle.BackColor = Color.FromName(SumRowColorName);
                     var fontStyle = SumRowBold ? FontStyle.Bold : FontStyle.Regular;
                     r.ReportStyle.Font = new Font(SumRowGroupFontName, SumRowGroupFontSize, fontStyle);
-                    r.ReportStyle.RowHeightExpansion = RowHeightExpansion.AutoSelectedPages;
+                    r.ReportStyle.RowHeightExpansion = RowHeightExpansion.Disabled;
                     r.ReportStyle.TopBorder.Thickness = Xceed.Grid.Reporting.ReportLineThickness.Medium;
                     r.ReportStyle.BottomBorder.Thickness = Xceed.Grid.Reporting.ReportLineThickness.Medium;
                     // This assignment replaces the back colour set from SumRowColorName above.

@@ -5,12 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Security;
-using Xceed.Grid.Reporting;
 using Xceed.Grid;
-using Xceed.Pdf;
 using M2Grid;
 using System.Drawing.Printing;
-using Xceed.Pdf.Data;
 
 
 namespace Liabrary

@@ -84,11 +84,11 @@ namespace Liabrary
             // its own page.
             if (e.Group.GroupBy.Trim().ToUpper() == "ACGRPNAME" && AcWisePageBreak)
             {
-                e.Group.ReportStyle.PageBreak = PageBreak.AfterDetails;
+                e.Group.ReportStyle.PageBreak = PageBreak.AfterSection;
             }
             else if (e.Group.GroupBy.Trim().ToUpper() == "ACCNAME" && AcWisePageBreak)
             {
-                e.Group.ReportStyle.PageBreak = PageBreak.AfterDetails;
+                e.Group.ReportStyle.PageBreak = PageBreak.AfterSection;
             }
         }
         private void btnPivot_Click(object sender, EventArgs e)
@@ -123,7 +123,7 @@ namespace Liabrary
             if (dataView.Count > 0)
             {
                 DataTable dataTable = new DataTable();
-                Dictionary<string, DataRow> acRows = new Dictionary<string, DataRow>();
+                Dictionary<string, System.Data.DataRow> acRows = new Dictionary<string, System.Data.DataRow>();
                 dataTable.Columns.Add("AccName", typeof(string));
                 for (int i = 0; i < dataView.Count; i++)
                 {
@@ -144,7 +144,7 @@ namespace Liabrary
 
                     if (!dataTable.Columns.Contains(columnName)) { dataTable.Columns.Add(columnName, typeof(double)); }
 
-                    DataRow dataRow;
+                    System.Data.DataRow dataRow;
                     if (acRows.ContainsKey(accName))
                     {
                         acRows[accName][columnName] = Extension.ToDouble(acRows[accName][columnName]) + balAmt;
@@ -161,7 +161,7 @@ namespace Liabrary
                 if (dataTable.Rows.Count > 0)
                 {
                     dataTable.Columns.Add("Total", typeof(double));
-                    foreach (DataRow dataRow in dataTable.Rows)
+                    foreach (System.Data.DataRow dataRow in dataTable.Rows)
                     {
                         double total = 0;
                         foreach (DataColumn dataColumn in dataTable.Columns)
@@ -494,7 +494,7 @@ namespace Liabrary
             }
             // Only rows ticked in the company list (ColChk = 1) are read.
             List<string[]> companyList = new List<string[]>();
-            foreach (DataRow dataRow in ((DataTable)cboCompId.DataSource).Rows)
+            foreach (System.Data.DataRow dataRow in ((DataTable)cboCompId.DataSource).Rows)
             {
                 if (dataRow["ColChk"].ToInt32() == 1)
                 {
@@ -529,7 +529,7 @@ namespace Liabrary
             // Each BankDet field FldN becomes a report column named by its caption. colCheckList
             // keeps the first non-empty caption found, so each field is added once even when
             // several caption sets exist.
-            foreach (DataRow dataRow in bankDefTable.Rows)
+            foreach (System.Data.DataRow dataRow in bankDefTable.Rows)
             {
                 foreach (DataColumn dataColumn in bankDefTable.Columns)
                 {
@@ -773,7 +773,7 @@ namespace Liabrary
             {
                 string accIds = "";
                 List<string> accList = new List<string>();
-                foreach (DataRow dRow in Table.Rows)
+                foreach (System.Data.DataRow dRow in Table.Rows)
                 {
                     if (!accList.FindInList(Extension.Tostring(dRow["AccId"])))
                     {
@@ -792,9 +792,9 @@ namespace Liabrary
                         OnAccSql = OnAccSql + " Where A.AccId In ( " + accIds + ")";
                     }
                     BaseClass.FillTable(Table2, OnAccSql);
-                    foreach (DataRow dRow in Table2.Rows)
+                    foreach (System.Data.DataRow dRow in Table2.Rows)
                     {
-                        DataRow dataRow = Table.NewRow();
+                        System.Data.DataRow dataRow = Table.NewRow();
                         dataRow["BookName"] = Extension.Tostring(dRow["BookName"]).Trim();
                         dataRow["BookCode"] = Extension.Tostring(dRow["BookCode"]).Trim();
                         dataRow["SerialNo"] = Extension.ToInt32(dRow["SerialNo"]);
@@ -966,7 +966,7 @@ namespace Liabrary
             SumRowFieldNames.Add(new string[] { "Cheese", "Sum", "0.00" });
             SumRowFieldNames.Add(new string[] { "OsWithIntAmt", "Sum", "0.00" });
             colCheckList.Clear();
-            foreach (DataRow dataRow in bankDefTable.Rows)
+            foreach (System.Data.DataRow dataRow in bankDefTable.Rows)
             {
                 foreach (DataColumn dataColumn in bankDefTable.Columns)
                 {

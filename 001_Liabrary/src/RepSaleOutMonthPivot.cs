@@ -108,7 +108,7 @@ namespace Liabrary
             // 
             // dataRowTemplate1
             // 
-            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AutoHeightAndWidth;
+            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
             this.dataRowTemplate1.Height = 22;
             this.dataRowTemplate1.VerticalAlignment = Xceed.Grid.VerticalAlignment.Top;
             // 
@@ -160,10 +160,10 @@ namespace Liabrary
             // 
             // 
             // 
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.TextOnly;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.TextOnly;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.TextOnly;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.TextOnly;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
             Xceed.Grid.GradientStop gradientStop3 = new Xceed.Grid.GradientStop();
             gradientStop3.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop3.Offset = 0D;

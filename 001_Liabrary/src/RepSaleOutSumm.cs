@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xceed.Grid;
-using Xceed.Grid.Reporting;
 namespace Liabrary
 {
     public partial class RepSaleOutSumm : RepOptions
@@ -230,7 +229,7 @@ namespace Liabrary
                 BIllFilStr = BIllFilStr + " And ( convert(date,AdjBillMst.Date,106) between " + FDate.ToString().v2c("D") + " And " + TDate.ToString().v2c("D") + ")";
             }
             List<string[]> CmpDbAr = new List<string[]>();
-            foreach (DataRow dr in (cboCompId.DataSource as DataTable).Rows)
+            foreach (System.Data.DataRow dr in (cboCompId.DataSource as DataTable).Rows)
             {
                 if (Convert.ToInt32(dr["ColChk"]) == 1)
                 {
@@ -288,7 +287,7 @@ namespace Liabrary
             // column. QStr1 aliases the inner FldN column to the caption text, and QStr2 sums FldN
             // per bill. DayColumnNames makes sure each FldN column is added only once, even when
             // many caption rows exist.
-            foreach (DataRow dr11 in dtb.Rows)
+            foreach (System.Data.DataRow dr11 in dtb.Rows)
             {
                 foreach (DataColumn dc in dtb.Columns)
                 {
@@ -573,7 +572,7 @@ namespace Liabrary
                 double PrevRecAmt = 0;
                 double RecAmt = 0;
                 double BalAmt = 0;
-                DataRow dRow1 = dtaging1.NewRow();
+                System.Data.DataRow dRow1 = dtaging1.NewRow();
                 dRow1["AccId"] = dtaging.DefaultView[i]["AccId"].ToString().Trim();
                 dRow1["AccName"] = dtaging.DefaultView[i]["AccName"].ToString().Trim();
                 dRow1["GSTType"] = dtaging.DefaultView[i]["GSTType"].ToString().Trim();
@@ -638,7 +637,7 @@ namespace Liabrary
             SumRowFieldNames.Add(new string[] { "ReturnAmt", "Sum", "0.00" });
             SumRowFieldNames.Add(new string[] { "PrevRecAmt", "Sum", "0.00" });
             SumRowFieldNames.Add(new string[] { "RecAmt", "Sum", "0.00" });
-            foreach (DataRow dr11 in dtb.Rows)
+            foreach (System.Data.DataRow dr11 in dtb.Rows)
             {
                 foreach (DataColumn dc in dtb.Columns)
                 {

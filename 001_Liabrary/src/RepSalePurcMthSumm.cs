@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Xceed.Grid;
-using Xceed.Grid.Editors;
-using Xceed.Grid.Reporting;
 using Microsoft.Win32;
 using System.Drawing;
 
@@ -410,10 +407,10 @@ namespace Liabrary
             this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
             this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
             gradientmap1.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientstop1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientstop1.Offset = 0;
@@ -451,7 +448,7 @@ namespace Liabrary
             this.splitContainer1.Panel1.Controls.Add(this.rboAll);
             this.splitContainer1.SplitterDistance = 100;
 
-            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.WordWrap;
+            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
             this.dataRowTemplate1.Height = 22;
             this.dataRowTemplate1.VerticalAlignment = Xceed.Grid.VerticalAlignment.Center;
             this.groupByRow1.HotVisualStyle.OverrideUIStyle = true;

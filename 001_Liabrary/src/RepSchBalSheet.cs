@@ -111,7 +111,7 @@ namespace Liabrary
                 // exactly zero after rounding appears on neither side.
                 if (_Amt < 0.0)
                 {
-                    DataRow _TblRow = this.TblReport.NewRow();
+                    System.Data.DataRow _TblRow = this.TblReport.NewRow();
                     if (this.TblReport.Columns["Schedule"] != null)
                     {
                         _TblRow["Schedule"] = _dr["Schedule"];
@@ -151,7 +151,7 @@ namespace Liabrary
                 // each account lands on exactly one side, chosen by its sign.
                 if (_Amt > 0.0)
                 {
-                    DataRow _TblRow = this.TblReport.NewRow();
+                    System.Data.DataRow _TblRow = this.TblReport.NewRow();
                     if (this.TblReport.Columns["Schedule"] != null)
                     {
                         _TblRow["Schedule"] = _dr["Schedule"];
@@ -183,7 +183,7 @@ namespace Liabrary
                 }
             }
 
-            DataRow _TblRow1 = this.TblReport.NewRow();
+            System.Data.DataRow _TblRow1 = this.TblReport.NewRow();
            // PrintOrd 3 keeps the totals below every account row once the view is sorted by
            // PrintOrd.
            _TblRow1["PrintOrd"] = 3;
@@ -489,10 +489,10 @@ namespace Liabrary
             this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
             this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AllContent;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
             gradientMap1.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientStop1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop1.Offset = 0D;

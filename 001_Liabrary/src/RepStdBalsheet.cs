@@ -10,8 +10,6 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
-using Xceed.Editors;
-using Xceed.Grid;
 using Xceed.Grid.Reporting;
 using DataRow = System.Data.DataRow;
 using static Liabrary.Cls_Main;
@@ -229,8 +227,8 @@ namespace Liabrary
             {
                 e.DataRow.Font = new System.Drawing.Font("Times New Roman", 10F, FontStyle.Bold);
                 e.DataRow.ReportStyle.Font = new System.Drawing.Font("Times New Roman", 10F, FontStyle.Bold);
-                e.DataRow.ReportStyle.BottomBorder.Thickness = ReportLineThickness.VeryThin;
-                e.DataRow.ReportStyle.TopBorder.Thickness = ReportLineThickness.ExtraThick;
+                e.DataRow.ReportStyle.BottomBorder.Thickness = ReportLineThickness.Thin;
+                e.DataRow.ReportStyle.TopBorder.Thickness = ReportLineThickness.Thick;
             }
 
         }

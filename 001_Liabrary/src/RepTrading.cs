@@ -82,7 +82,7 @@ namespace Liabrary
             var Dt0 = new DataTable();
             BaseClass.FillTable(Dt0, SqM);
 
-            foreach (DataRow dr in Dt0.Rows)
+            foreach (System.Data.DataRow dr in Dt0.Rows)
             {
                 // The net is brought forward plus debits minus credits, each rounded to 2 places.
                 // For example, 1000 + 250.50 - 400 = 850.50, which is a debit. A net of exactly
@@ -138,7 +138,7 @@ namespace Liabrary
             Dt1.Columns.Add("DrAcId", typeof(int));
             Dt1.Columns.Add("GrpRow", typeof(int));
             // This row is never added to Dt1. It is overwritten by the first row the loops create.
-            DataRow dR = Dt1.NewRow();
+            System.Data.DataRow dR = Dt1.NewRow();
 
             // Credit rows are added first. Tr ends up equal to their count, and the debit loop
             // below uses that count to decide whether to fill an existing row or add a new one.
@@ -240,7 +240,7 @@ namespace Liabrary
                     string cmd = " Select isnull(AccId,0) AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst " +
                                   " where AccMst.AccType in ('SALES BOOK','JOBWORK','PROCESS')";
                     BaseClass.FillTable(DtGrp, cmd);
-                    foreach (DataRow drG in DtGrp.Rows)
+                    foreach (System.Data.DataRow drG in DtGrp.Rows)
                     {
                         // This total is each sales-type account's balance as at TDate, not sales
                         // within FDate–TDate alone. Which account types count as sales is fixed by
@@ -308,8 +308,8 @@ namespace Liabrary
                 FontStyle f = System.Drawing.FontStyle.Bold;
                 row.Font = new Font("Times New Roman", 10, f);
                 row.ReportStyle.Font = new Font("Times New Roman", 10, f);
-                row.ReportStyle.BottomBorder.Thickness = ReportLineThickness.Large;
-                row.ReportStyle.TopBorder.Thickness = ReportLineThickness.Large;
+                row.ReportStyle.BottomBorder.Thickness = ReportLineThickness.Thick;
+                row.ReportStyle.TopBorder.Thickness = ReportLineThickness.Thick;
             }
             else if ((e.DataRow.Cells["GrpRow"].Value).ToInt32() == 2)
             {
@@ -318,8 +318,8 @@ namespace Liabrary
                 FontStyle f = System.Drawing.FontStyle.Bold;
                 row.Font = new Font("Times New Roman", 10, f);
                 row.ReportStyle.Font = new Font("Times New Roman", 10, f);
-                row.ReportStyle.BottomBorder.Thickness = ReportLineThickness.Hair;
-                row.ReportStyle.TopBorder.Thickness = ReportLineThickness.Hair;
+                row.ReportStyle.BottomBorder.Thickness = ReportLineThickness.Thin;
+                row.ReportStyle.TopBorder.Thickness = ReportLineThickness.Thin;
             }
         }
         private System.ComponentModel.IContainer components;
@@ -359,10 +359,10 @@ namespace Liabrary
             this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
             this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Page;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Page;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Page;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Page;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
             gradientStopLocal2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStopLocal2.Offset = 0D;
             gradientStopLocal3.Color = System.Drawing.Color.FromArgb(((int)(((byte)(175)))), ((int)(((byte)(210)))), ((int)(((byte)(255)))));
@@ -392,7 +392,7 @@ namespace Liabrary
             // 
             // dataRowTemplate1
             // 
-            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.WrapCells;
+            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
             this.dataRowTemplate1.Height = 22;
             // 
             // groupByRow1

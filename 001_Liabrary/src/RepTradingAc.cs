@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WinForm = System.Windows.Forms;
-using Xceed.Editors;
 using Xceed.Grid;
-using Xceed.Grid.GroupBy;
 using Xceed.Grid.Reporting;
-using Xceed.UI;
 
 namespace Liabrary
 {
@@ -111,13 +108,13 @@ namespace Liabrary
             int vCount = 0;
             int i = 0;
 
-            DataRow vRow;
+            System.Data.DataRow vRow;
 
             // Each account is collapsed to a single side. BalAmt 100, DrAmt 50 and CrAmt 200 give
             // v1 = -50, so the row becomes CrAmt 50 and DrAmt 0. A net of exactly zero takes the
             // credit branch with CrAmt 0. After this loop, BalAmt is always 0 and at most one of
             // DrAmt or CrAmt is nonzero.
-            foreach (DataRow vR in vTb.Rows)
+            foreach (System.Data.DataRow vR in vTb.Rows)
             {
                 double v1 = Math.Round((vR["BalAmt"].ToDouble() + vR["DrAmt"].ToDouble()) - vR["CrAmt"].ToDouble(), 2);
                 vR["BalAmt"] = 0;
@@ -584,7 +581,7 @@ namespace Liabrary
                 using (var vPartnerDt = new DataTable())
                 {
                     BaseClass.FillTable(vPartnerDt, vPrtQry);
-                    foreach (DataRow vDtR in vPartnerDt.Rows)
+                    foreach (System.Data.DataRow vDtR in vPartnerDt.Rows)
                     {
                         double vPartAmt = Math.Round(vNPAmt * vDtR["Share"].ToDouble() / 100, 2);
                         vRow = vDr.NewRow();
@@ -608,7 +605,7 @@ namespace Liabrary
                     string vgCommand = " Select isnull(AccId,0) AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst  " +
                      " where AccMst.AccType in ('SALES BOOK','JOBWORK','PROCESS')";
                     BaseClass.FillTable(vgTb, vgCommand);
-                    foreach (DataRow vR in vgTb.Rows)
+                    foreach (System.Data.DataRow vR in vgTb.Rows)
                     {
                         // Turnover is the sum of the TDate balances of accounts with AccType SALES
                         // BOOK, JOBWORK or PROCESS. Its absolute value is taken below. For
@@ -672,7 +669,7 @@ namespace Liabrary
                     vDr.DefaultView.RowFilter = "isnull(GrpRow,0) = 0 And isnull(DrAmt,0) = 0 And isnull(CrAmt,0) = 0 And isnull(SubDrAmt,0) = 0 And isnull(SubCrAmt,0) = 0";
                     if (vDr.DefaultView.Count > 0)
                     {
-                        DataRow vDtr = vDr.DefaultView[0].Row;
+                        System.Data.DataRow vDtr = vDr.DefaultView[0].Row;
                         vDr.Rows.Remove(vDtr);
                         continue;
                     }

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Xceed.Grid;
-using Xceed.Grid.Editors;
 using Liabrary.Models.Services;
 using CityMst = Liabrary.Models.CityMst.CityMst;
 

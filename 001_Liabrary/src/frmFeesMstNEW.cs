@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Xceed.Ftp;
 
 namespace Liabrary
 {
@@ -44,14 +43,14 @@ namespace Liabrary
             InitializeComponent();
         }
 
-        public frmFeesMstNEW(Xceed.Ftp.ZalverioCombo COMBO)
+        public frmFeesMstNEW(Liabrary.ZalverioCombo COMBO)
         {
             lEntityCore = lIsMaster = true;
             InitializeComponent();
             combo = COMBO;
         }
 
-        public frmFeesMstNEW(Xceed.Ftp.ZalverioMultiCombo MULTICOMBO)
+        public frmFeesMstNEW(Liabrary.ZalverioMultiCombo MULTICOMBO)
         {
             lEntityCore = lIsMaster = true;
             InitializeComponent();
@@ -542,7 +541,7 @@ namespace Liabrary
         {
             this.components = new System.ComponentModel.Container();
             this.lblName = new ZalverioNavigation.ZalverioLabel(this.components);
-            this.cboFeesName = new Xceed.Ftp.ZalverioMultiCombo(this.components);
+            this.cboFeesName = new Liabrary.ZalverioMultiCombo(this.components);
             this.zalverioLabel3 = new ZalverioNavigation.ZalverioLabel(this.components);
             this.TextRemarks = new ZalverioNavigation.ZalverioTextBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
@@ -565,7 +564,7 @@ namespace Liabrary
             this.cboFeesName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFeesName.BackColor = System.Drawing.Color.White;
             this.cboFeesName.ColsToDisp = 1;
-            this.cboFeesName.Database = Xceed.Ftp.enumDatabase.Current;
+            this.cboFeesName.Database = Liabrary.enumDatabase.Current;
             this.cboFeesName.DisplayMember = "FeesName";
             this.cboFeesName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFeesName.EntityName = "FeesMst";
@@ -595,7 +594,7 @@ namespace Liabrary
             this.TextRemarks.BackColor = System.Drawing.Color.White;
             this.TextRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextRemarks.DataType = Xceed.Ftp.enumDataType.Normal;
+            this.TextRemarks.DataType = Liabrary.enumDataType.Normal;
             this.TextRemarks.DisplayFormat = "";
             this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextRemarks.Location = new System.Drawing.Point(115, 57);

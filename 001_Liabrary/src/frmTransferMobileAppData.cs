@@ -14,7 +14,6 @@ using System.Web.Security;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Xceed.Pdf;
 using MySql.Data.MySqlClient;
 #endregion
 namespace Liabrary

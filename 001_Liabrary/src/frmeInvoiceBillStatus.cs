@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Printing;
 using Newtonsoft.Json.Linq;
-using Xceed.Pdf.Display.Interop;
-using Xceed.Pdf;
 using AForge.Video.DirectShow;
 using AForge.Video;
 

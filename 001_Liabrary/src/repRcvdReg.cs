@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Xceed.Grid.Reporting;
 
 namespace Liabrary
 {

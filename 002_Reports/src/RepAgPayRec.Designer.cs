@@ -58,12 +58,12 @@ namespace Reports
             this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
             this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
-            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
-            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            ((Xceed.Grid.Reporting.GroupReportStyle)(this.gridControl1.ReportStyle)).RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
             
-            gradientMap1.GradientMode = Xceed.UI.GradientMode.Linear;
+            gradientMap1.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientStop1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop1.Offset = 0D;
             gradientStop2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(175)))), ((int)(((byte)(210)))), ((int)(((byte)(255)))));
@@ -128,7 +128,7 @@ namespace Reports
             // 
             // dataRowTemplate1
             // 
-            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.MaxLines;
+            this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
             this.dataRowTemplate1.Height = 22;
             this.groupByRow1.HotVisualStyle.OverrideUIStyle = true;
             this.columnManagerRow1.HotVisualStyle.OverrideUIStyle = false;

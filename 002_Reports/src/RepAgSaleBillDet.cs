@@ -1,7 +1,3 @@
-using Xceed.Grid;
-using Xceed.Grid.Collections;
-using Xceed.Grid.Editors;
-using Xceed.Grid.Reporting;
 using System;
 using System.Data;
 using System.Data.Sql;
@@ -387,15 +383,15 @@ namespace Reports
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
             this.gridControl1.Location = new System.Drawing.Point(0, 0);
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AccommodateImage;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AccommodateImage;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AccommodateImage;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AccommodateImage;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
             gradientStop3.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop3.Offset = 0D;
             gradientStop4.Color = System.Drawing.Color.FromArgb(((int)(((byte)(175)))), ((int)(((byte)(210)))), ((int)(((byte)(255)))));
             gradientStop4.Offset = 1D;
-            gradientMap2.GradientMode = Xceed.UI.GradientMode.Linear;
+            gradientMap2.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientMap2.GradientStops.Add(gradientStop3);
             gradientMap2.GradientStops.Add(gradientStop4);
             this.gridControl1.RowSelectorPane.GradientMap = gradientMap2;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Liabrary;
 using System.Linq;
-using Xceed.Grid;
 
 namespace Reports
 {

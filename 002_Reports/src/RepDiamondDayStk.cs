@@ -344,10 +344,10 @@ namespace Reports
 			gridControl1.InactiveSelectionVisualStyle.BackColor = Color.FromArgb(229, 229, 229);
 			gridControl1.InactiveSelectionVisualStyle.ForeColor = Color.Black;
 			gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-			gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Full;
-			gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Full;
-			gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Full;
-			gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Full;
+			gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
 			gradientMap1.GradientMode = Xceed.UI.GradientMode.Horizontal;
 			gradientStop1.Color = Color.FromArgb(227, 239, 255);
 			gradientStop1.Offset = 0.0;

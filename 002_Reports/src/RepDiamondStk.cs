@@ -236,7 +236,7 @@ namespace Reports
             BaseClass.FillTable(TblData, Sql);
             GetCustomFields(TblData);
 
-            foreach (DataRow Rw in TblData.Rows)
+            foreach (System.Data.DataRow Rw in TblData.Rows)
             {
                 if (Rw["Code"].Tostring().Trim().ToUpper() == "FOPN")
                 {
@@ -345,7 +345,7 @@ namespace Reports
                 return;
             }
 
-            foreach (DataRow Rw in TblData.Rows)
+            foreach (System.Data.DataRow Rw in TblData.Rows)
             {
                 int PurcId = Rw["PurcId"].ToInt32();
                 double StockCrt = Rw["StockCrt"].ToDouble();

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using Xceed.Grid;
-using Xceed.Grid.Printing;
 
 namespace Reports
 {

@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Liabrary;
 using System.Data.SqlClient;
-using Xceed.Grid;
 using System.Data;
 using System.Diagnostics.Eventing.Reader;
-using Xceed.Editors;
 
 namespace Reports
 {

@@ -3,10 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Xceed.Grid.Editors;
-using Xceed.Editors;
-using Xceed.Grid;
-using Xceed.Grid.Reporting;
 using Liabrary;
 
 namespace Reports

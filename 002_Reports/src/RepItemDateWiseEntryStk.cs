@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Liabrary;
-using Xceed.Grid.Printing;
-using Xceed.Grid.Editors;
 
 
 namespace Reports

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using Xceed.Grid;
-using Xceed.UI;
 
 namespace Reports
 {

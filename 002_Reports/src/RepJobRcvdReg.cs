@@ -2,9 +2,7 @@ using System;
 using Liabrary;
 using System.Linq;
 using System.Data;
-using Xceed.Grid;
 using System.Windows.Forms;
-using Xceed.Grid.Editors;
 
 namespace Reports
 {

@@ -3,19 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Xceed.Grid;
 using System.Diagnostics;
-using Xceed.Editors;
-using Xceed.Grid.Editors;
-using Xceed.Grid.DataCards;
 using System.Drawing.Imaging;
-using Xceed.Grid.LicenseProviders;
 using System.ComponentModel;
 using Liabrary;
-using Xceed.Grid.Collections;
 using System.Drawing.Design;
 using System.Linq.Expressions;
-using Xceed;
 using System.Dynamic;
 
 
@@ -435,10 +428,10 @@ namespace Reports
             this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(229, 229, 229);
             this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Fixed;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Fixed;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Fixed;
-            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Fixed;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Disabled;
             gradientMap1.GradientMode = Xceed.UI.GradientMode.Horizontal;
             gradientStop1.Color = System.Drawing.Color.FromArgb(227, 239, 255);
             gradientStop1.Offset = 0D;

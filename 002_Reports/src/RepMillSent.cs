@@ -5,9 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Xceed.Grid;
-using Xceed.Grid.Reporting;
-using Xceed.UI;
 
 namespace Reports
 {

@@ -2,7 +2,6 @@ using Liabrary;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Xceed.Grid;
 
 namespace Reports
 {

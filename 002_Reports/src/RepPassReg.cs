@@ -2,8 +2,6 @@ using Liabrary;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Xceed.Grid;
-using Xceed.UI;
 
 namespace Reports
 {

@@ -220,10 +220,10 @@ namespace Reports
 			this.gridControl1.InactiveSelectionVisualStyle.BackColor = Color.FromArgb(229, 229, 229);
 			this.gridControl1.InactiveSelectionVisualStyle.ForeColor = Color.Black;
 			this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-			this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
-			this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
-			this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
-			this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.AutoHeight;
+			this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+			this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
 			gradientMap1.GradientMode = Xceed.UI.GradientMode.Vertical;
 			gradientStop1.Color = Color.FromArgb(227, 239, 255);
 			gradientStop1.Offset = 0;
@@ -257,7 +257,7 @@ namespace Reports
 			// 
 			// dataRowTemplate1
 			// 
-			this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.All;
+			this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
 			this.dataRowTemplate1.Height = 22;
 			this.dataRowTemplate1.VerticalAlignment = Xceed.Grid.VerticalAlignment.Top;
 			this.groupByRow1.HotVisualStyle.OverrideUIStyle = true;

@@ -1,15 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using Xceed.Grid;
-using Xceed.Grid.Reporting;
 using System.Windows.Forms;
 using System.Drawing;
-using Xceed.UI;
 using System.Data.SqlClient;
 using Liabrary;
 using System.Drawing.Drawing2D;
-using Xceed.Editors;
 using System.ComponentModel.Design;
 using System.Drawing.Imaging;
 
@@ -248,10 +244,10 @@ namespace Reports
 		    this.gridControl1.InactiveSelectionVisualStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(229)))));
 		    this.gridControl1.InactiveSelectionVisualStyle.ForeColor = System.Drawing.Color.Black;
 		    this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
-		    this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
-		    this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
-		    this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
-		    this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Automatic;
+		    this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+		    this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+		    this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
+		    this.gridControl1.ReportStyle.RowHeightExpansion = Xceed.Grid.Reporting.RowHeightExpansion.Enabled;
 		    gradientMap1.GradientMode = Xceed.UI.GradientMode.Horizontal;
 		    gradientStop1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
 		    gradientStop1.Offset = 0D;
@@ -318,7 +314,7 @@ namespace Reports
 		    // 
 		    // dataRowTemplate1
 		    // 
-		    this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.Automatic;
+		    this.dataRowTemplate1.AutoHeightMode = Xceed.Grid.AutoHeightMode.AllContent;
 		    this.dataRowTemplate1.Height = 22;
 		    // 
 		    // groupByRow1

@@ -117,7 +117,7 @@ namespace Reports
             // 
             // dataRowTemplate1
             // 
-            this.dataRowTemplate1.AutoHeightMode = AutoHeightMode.DisplayedLines;
+            this.dataRowTemplate1.AutoHeightMode = AutoHeightMode.Minimum;
             this.dataRowTemplate1.Height = 22;
             this.dataRowTemplate1.VerticalAlignment = VerticalAlignment.Top;
             // 
@@ -160,11 +160,11 @@ namespace Reports
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
             this.gridControl1.Location = new System.Drawing.Point(0, 0);
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = RowHeightExpansion.DisplayedLines;
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = RowHeightExpansion.DisplayedLines;
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = RowHeightExpansion.DisplayedLines;
-            this.gridControl1.ReportStyle.RowHeightExpansion = RowHeightExpansion.DisplayedLines;
-            gradientMap2.GradientMode = GradientMode.LeftToRight;
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = RowHeightExpansion.Disabled;
+            this.gridControl1.ReportStyle.RowHeightExpansion = RowHeightExpansion.Disabled;
+            gradientMap2.GradientMode = GradientMode.Horizontal;
             gradientStop3.Color = Color.FromArgb(227, ((int)(239)), ((int)(255)));
             gradientStop3.Offset = 0D;
             gradientStop4.Color = Color.FromArgb(175, ((int)(210)), ((int)(255)));

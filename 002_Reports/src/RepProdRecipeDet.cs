@@ -3,9 +3,6 @@ namespace Reports
     using System;
     using System.Data;
     using Liabrary;
-    using Xceed.Grid;
-    using Xceed.Grid.Reporting;
-    using Xceed.UI;
 
     public partial class RepProdRecipeDet : Liabrary.RepOptions
     {

@@ -1,6 +1,3 @@
-using Xceed.Grid;
-using Xceed.Grid.Reporting;
-using Xceed.UI;
 using Liabrary;
 using System;
 using System.Collections.Generic;

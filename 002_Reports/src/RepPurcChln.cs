@@ -3,9 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using Xceed.Grid;
-using Xceed.Grid.Printing;
-using Xceed.Grid.Viewing;
 
 namespace Reports
 {

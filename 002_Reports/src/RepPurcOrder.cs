@@ -2,10 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Xceed.Grid;
-using Xceed.Grid.Persistence;
-using Xceed.Grid.Printing;
-using Xceed.Grid.Export;
 
 using Reports;
 using Liabrary;

@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Xceed.Grid;
-using Xceed.Grid.Editors;
-using Xceed.Grid.Viewers;
-using Xceed.Editors;
 using Liabrary;
 
 namespace Reports

@@ -1,4 +1,3 @@
-using Xceed.Grid;
 
 namespace Reports
 {
@@ -138,8 +137,8 @@ namespace Reports
             // 
             // dataRowTemplate1
             // 
-            this.dataRowTemplate1.AutoHeightMode = ((Xceed.Grid.AutoHeightMode)(((Xceed.Grid.AutoHeightMode.AutoFitRow | Xceed.Grid.AutoHeightMode.AutoSizeCell) 
-            | Xceed.Grid.AutoHeightMode.AutoFitCell)));
+            this.dataRowTemplate1.AutoHeightMode = ((Xceed.Grid.AutoHeightMode)(((Xceed.Grid.AutoHeightMode.AllContent | Xceed.Grid.AutoHeightMode.AllContent) 
+            | Xceed.Grid.AutoHeightMode.AllContent)));
             this.dataRowTemplate1.Height = 22;
             this.dataRowTemplate1.VerticalAlignment = Xceed.Grid.VerticalAlignment.Top;
             // 
@@ -181,14 +180,14 @@ namespace Reports
             this.gridControl1.InactiveSelectionVisualStyle.OverrideUIStyle = true;
             this.gridControl1.Location = new System.Drawing.Point(0, 0);
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.SizeToFitMultiLine | Xceed.Grid.Reporting.RowHeightExpansion.CellMarginForceCalculatedHeight) 
-            | Xceed.Grid.Reporting.RowHeightExpansion.AddHeightToSize)));
-            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.SizeToFitMultiLine | Xceed.Grid.Reporting.RowHeightExpansion.CellMarginForceCalculatedHeight) 
-            | Xceed.Grid.Reporting.RowHeightExpansion.AddHeightToSize)));
-            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.SizeToFitMultiLine | Xceed.Grid.Reporting.RowHeightExpansion.CellMarginForceCalculatedHeight) 
-            | Xceed.Grid.Reporting.RowHeightExpansion.AddHeightToSize)));
-            this.gridControl1.ReportStyle.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.SizeToFitMultiLine | Xceed.Grid.Reporting.RowHeightExpansion.CellMarginForceCalculatedHeight) 
-            | Xceed.Grid.Reporting.RowHeightExpansion.AddHeightToSize)));
+            this.gridControl1.ReportStyle.ColumnManagerRow.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.Enabled | Xceed.Grid.Reporting.RowHeightExpansion.Enabled) 
+            | Xceed.Grid.Reporting.RowHeightExpansion.Enabled)));
+            this.gridControl1.ReportStyle.FixedHeaderRow.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.Enabled | Xceed.Grid.Reporting.RowHeightExpansion.Enabled) 
+            | Xceed.Grid.Reporting.RowHeightExpansion.Enabled)));
+            this.gridControl1.ReportStyle.GroupManagerRow.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.Enabled | Xceed.Grid.Reporting.RowHeightExpansion.Enabled) 
+            | Xceed.Grid.Reporting.RowHeightExpansion.Enabled)));
+            this.gridControl1.ReportStyle.RowHeightExpansion = ((Xceed.Grid.Reporting.RowHeightExpansion)(((Xceed.Grid.Reporting.RowHeightExpansion.Enabled | Xceed.Grid.Reporting.RowHeightExpansion.Enabled) 
+            | Xceed.Grid.Reporting.RowHeightExpansion.Enabled)));
             gradientMap4.GradientMode = Xceed.UI.GradientMode.Vertical;
             gradientStop7.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
             gradientStop7.Offset = 0D;

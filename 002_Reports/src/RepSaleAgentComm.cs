@@ -8,9 +8,6 @@ using System.Windows.Forms;
 
 using Liabrary;
 
-using Xceed.Grid;
-using Xceed.Grid.Export;
-using Xceed.Editors;
 
 namespace Reports
 {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Liabrary;
 using Xceed.Grid;
-using Xceed.Grid.Editors;
 using System.Collections.Generic;
 
 namespace Reports
@@ -323,7 +322,7 @@ namespace Reports
             // Each ticked company (ColChk = 1) contributes its database name, start date and
             // symbol. Each one becomes a branch of the UNION ALL below.
             List<string[]> databases = new List<string[]>();
-            foreach (DataRow row in ((DataTable)cboCompId.DataSource).Rows)
+            foreach (System.Data.DataRow row in ((DataTable)cboCompId.DataSource).Rows)
             {
                 if( row["ColChk"].ToInt32() == 1)
                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using Xceed.Grid;
 using System.Windows.Forms;
 using Liabrary;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using Xceed.Grid;
 
 using Liabrary;
 namespace Reports

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using Liabrary;
-using Xceed.Grid;
-using Xceed.Grid.Reporting;
-using Xceed.UI;
 
 namespace Reports
 {

@@ -9,7 +9,6 @@ using Liabrary;
 using Transaction.Models.ReserveMst;
 using Transaction.Models;
 using Transaction.Models.Services;
-using Xceed.Pdf;
 
 namespace Transaction
 {

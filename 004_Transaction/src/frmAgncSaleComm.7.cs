@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
 
-using Xceed.Pdf;
 
 using Transaction.Models;
 using Transaction.Models.Services;

@@ -14,7 +14,6 @@ using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 using System.Runtime.Remoting;
 using System.Runtime.InteropServices;
-using Xceed.Pdf;
 
 
 

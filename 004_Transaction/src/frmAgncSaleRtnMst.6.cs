@@ -5,8 +5,6 @@ using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Transaction.Lib;
-using Xceed.Pdf.Display.Interop;
-using Xceed.Pdf.Printing;
 using Transaction.Data;
 using System.Linq;
 using Transaction.Models.Repository;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Liabrary;
-using Xceed.Pdf;
 #endregion
 
 namespace Transaction

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Xceed.Pdf;
 using System.Linq;
 using Liabrary;
 using System.Threading.Tasks;

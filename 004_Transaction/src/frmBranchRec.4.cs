@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Xceed.Pdf;
 using Transaction.Models.Services;
 using Transaction.Models.RcvdMst;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Transaction.Models.Services;
 using Transaction.Models.ProdMst;
-using Xceed.Pdf;
 using System.Collections.Generic;
 using System.Drawing.Text;
 using System.Linq;

@@ -12,7 +12,6 @@ using Transaction.Models;
 using Transaction.Models.PurcRtnMst;
 using Transaction.Models.Services;
 using static Liabrary.BaseClass;
-using Xceed.Pdf;
 
 namespace Transaction
 {

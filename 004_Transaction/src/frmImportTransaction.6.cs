@@ -14,8 +14,6 @@ using Transaction.Models.YarnSaleMst;
 using Transaction.Models.AccountTransaction;
 using Transaction.Models.JobMaterialReceiptMst;
 using Transaction.Models.JobMaterialIssueMst;
-using Xceed.Pdf;
-using Xceed;
 
 
 

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Transaction.Models;
 using Transaction.Models.Services;
-using Xceed.Pdf;
 using System.IO;
 using System.Xml.Serialization;
 

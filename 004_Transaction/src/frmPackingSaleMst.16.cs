@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Xceed.Pdf.Layout;
 using Liabrary;
 using Transaction;
 using Transaction.Models.SaleMst;

@@ -8,7 +8,6 @@ using Liabrary.Keys;
 using Transaction.Models.SaleMst;
 using System.Transactions;
 using System.Data.SqlClient;
-using Xceed.Pdf;
 using Transaction.Models.SalesBillMst;
 using System.Drawing.Drawing2D;
 using System.Data.Entity;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Xceed.Pdf;
 using Liabrary;
 using Transaction.Models.Services;
 

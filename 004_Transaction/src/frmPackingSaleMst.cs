@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Xceed.Pdf;
 using Liabrary; 
 using Transaction.Models;
 using Transaction.Models.Services;

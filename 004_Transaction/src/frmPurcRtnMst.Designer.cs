@@ -25,7 +25,6 @@ using Transaction.Models.Province;
 using Transaction.Models.Nationality;
 using Transaction.Models.SalesMangMst;
 using Transaction.datasets;
-using Xceed.Pdf;
 
 namespace Transaction{
 	public partial class frmPurcRtnMst : Liabrary.frmNavigation{

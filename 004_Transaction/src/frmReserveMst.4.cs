@@ -6,8 +6,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Transaction.Models;
-using Xceed.Pdf;
-using Xceed.Pdf.Display;
 using System.IO.Compression;
 using Transaction.Models.ReserveMst;
 using Microsoft.Data.SqlClient;

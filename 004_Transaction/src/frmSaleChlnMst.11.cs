@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
 using System.Reflection;
-using Xceed.Pdf.Barcode;
 
 namespace Transaction
 {

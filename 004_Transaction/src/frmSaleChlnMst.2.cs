@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using Transaction.Models.Services;
 using Transaction.Models.SaleChlnMst;
 using Transaction.Reports;
-using Xceed.Pdf;
 
 namespace Transaction
 {

@@ -6,8 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Liabrary;
-using Xceed.Pdf;
-using Xceed.Pdf.Printing;
 using System.Diagnostics.Eventing;
 using Transaction.DbContexts;
 using Transaction.Models.SaleChlnMst;

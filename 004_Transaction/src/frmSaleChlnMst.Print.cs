@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Xceed.Pdf;
 using System.Data;
 using Liabrary;
 using System.Linq;

@@ -11,7 +11,6 @@ using Transaction.Models.SaleMst;
 using Transaction.Models;
 using Microsoft.EntityFrameworkCore;
 using System.Security.Policy;
-using Xceed.Pdf;
 
 namespace Transaction
 {

@@ -10,7 +10,6 @@ using Transaction.Models;
 using Transaction.Models.SaleMst;
 using Transaction;
 using Transaction.Repositories;
-using Xceed.Pdf;
 
 namespace Transaction
 {

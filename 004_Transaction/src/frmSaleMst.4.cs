@@ -8,9 +8,6 @@ using Transaction.Models.Services;
 using Transaction.SalesMain;
 using Transaction.Models.General;
 using Microsoft.EntityFrameworkCore;
-using Xceed.Pdf;
-using Xceed.Pdf.Layout;
-using Xceed.Drawing;
 using MySql.Data.MySqlClient;
 using SaleMst = Transaction.Models.SaleMst;
 

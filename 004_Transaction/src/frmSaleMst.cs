@@ -14,7 +14,6 @@ using Transaction.Models.SaleMst;
 using Transaction.Models.Temp;
 using Transaction.Models.Services;
 using Transaction.Models.Ecommarce;
-using Xceed.Pdf;
 using Transaction.Models.PaymentMst;
 #endregion
 

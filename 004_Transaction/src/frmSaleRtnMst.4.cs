@@ -13,7 +13,6 @@ using Transaction.Models.AgentMst;
 using Transaction.Models.ItemMst;
 using Transaction.Models.UnitMst;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using Xceed.Pdf;
 
 namespace Transaction
 {
