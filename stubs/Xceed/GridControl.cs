@@ -742,8 +742,20 @@ namespace Xceed.Grid
 
         private void View_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            GroupHeaderRow header = DisplayRow(e.RowIndex) as GroupHeaderRow;
-            if (header == null || e.ColumnIndex < 0)
+            if (e.ColumnIndex < 0)
+            {
+                return;
+            }
+            Row row = DisplayRow(e.RowIndex);
+            if (row is CellRow && !(row is DataRow) && oView.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && !(e.Value is bool))
+            {
+                // A footer row shows no check box where it holds no value.
+                e.PaintBackground(e.ClipBounds, false);
+                e.Handled = true;
+                return;
+            }
+            GroupHeaderRow header = row as GroupHeaderRow;
+            if (header == null)
             {
                 return;
             }
@@ -819,7 +831,7 @@ namespace Xceed.Grid
             (e.Column.Tag as Column)?.SetWidth(e.Column.Width);
         }
 
-        /// <summary>The DataGridView that shows the rows. Enter goes to the grid's KeyDown.</summary>
+        /// <summary>The DataGridView that shows the rows. Enter goes only to the cell and grid KeyDown.</summary>
         private class GridView : DataGridView
         {
             private readonly GridControl oGrid;
@@ -838,7 +850,7 @@ namespace Xceed.Grid
                     {
                         EndEdit();
                     }
-                    OnKeyDown(new KeyEventArgs(keyData));
+                    oGrid.View_KeyDown(this, new KeyEventArgs(keyData));
                     return true;
                 }
                 return base.ProcessDialogKey(keyData);

@@ -67,9 +67,10 @@ namespace Xceed.Grid
         internal void SyncCells(ColumnList columns)
         {
             List<Cell> cells = new List<Cell>();
+            bool lNew = Cells.Count == 0;
             foreach (Column col in columns)
             {
-                Cell cell = Cells[col.FieldName];
+                Cell cell = lNew ? null : Cells[col.FieldName];
                 if (cell == null || cell.ParentColumn != col)
                 {
                     Cell old = cell;
