@@ -16,6 +16,8 @@ namespace Liabrary
         public static string ApplicationPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
         public static string connectionString = "";
         public static string WebconnectionString = "";
+        /// <summary>The Excel that shows the workbooks the reports fill.</summary>
+        public static Microsoft.Office.Interop.Excel.Application ExcelApp = new Microsoft.Office.Interop.Excel.Application();
 
         // Databases of the current company-year
         public static string gCurDatabase = "";
