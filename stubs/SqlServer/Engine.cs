@@ -50,6 +50,9 @@ partial class Engine : IDisposable
         conn = new SqliteConnection("Data Source=:memory:");
         conn.Open();
         conn.DefaultTimeout = 60;
+        // Double-quoted names are identifiers only, never string literals.
+        SQLitePCL.raw.sqlite3_db_config(conn.Handle, 1013, 0, out int _);
+        SQLitePCL.raw.sqlite3_db_config(conn.Handle, 1014, 0, out int _);
         Fn.Register(conn, this);
         CurDb = loginDb = db;
         Schema(db, null);
@@ -461,7 +464,7 @@ partial class Engine : IDisposable
             string msg = mm.Success ? mm.Groups[1].Value : m;
             Match x;
             if ((x = Regex.Match(msg, @"no such table: (.*)")).Success) return new SqlError(208, "Invalid object name '" + Regex.Replace(x.Groups[1].Value, @"^d_", "") + "'.");
-            if ((x = Regex.Match(msg, @"no such column: (.*)")).Success) return new SqlError(207, "Invalid column name '" + x.Groups[1].Value + "'.");
+            if ((x = Regex.Match(msg, @"no such column: ""?([^"" ]*)")).Success) return new SqlError(207, "Invalid column name '" + x.Groups[1].Value + "'.");
             if ((x = Regex.Match(msg, @"ambiguous column name: (.*)")).Success) return new SqlError(209, "Ambiguous column name '" + x.Groups[1].Value + "'.");
             if ((x = Regex.Match(msg, @"UNIQUE constraint failed: (.*)")).Success) return new SqlError(2627, "Violation of PRIMARY KEY or UNIQUE KEY constraint. Cannot insert duplicate key (" + x.Groups[1].Value + ").");
             if ((x = Regex.Match(msg, @"NOT NULL constraint failed: (.*)")).Success) return new SqlError(515, "Cannot insert the value NULL into column '" + x.Groups[1].Value + "'; column does not allow nulls. INSERT fails.");

@@ -20,7 +20,7 @@ class SqlError : Exception
 static class Fn
 {
     public static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
-    public static readonly CultureInfo En = new CultureInfo("en-US");
+    public static readonly CultureInfo En = CultureInfo.InvariantCulture;
     public const string DtFmt = "yyyy-MM-dd HH:mm:ss.fff";
     static readonly string[] Mon = { "jan", "feb", "mar", "apr", "may", "jun", "jul", "aug", "sep", "oct", "nov", "dec" };
     static readonly string[] MonthNames = CultureInfo.InvariantCulture.DateTimeFormat.MonthNames;

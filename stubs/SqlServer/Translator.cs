@@ -642,7 +642,9 @@ partial class Tx
     {
         if (e is ColumnReferenceExpression c && c.MultiPartIdentifier != null) return c.MultiPartIdentifier.Identifiers.Last().Value.ToLowerInvariant();
         if (e is StringLiteral s) return s.Value.ToLowerInvariant();
-        return "day";
+        var sb = new System.Text.StringBuilder();
+        for (int i = e.FirstTokenIndex; i <= e.LastTokenIndex; i++) sb.Append(e.ScriptTokenStream[i].Text);
+        return sb.ToString().Trim().ToLowerInvariant();
     }
 
     X Func(FunctionCall fc, Scope sc)
