@@ -56,6 +56,11 @@ partial class Engine : IDisposable
         Fn.Register(conn, this);
         CurDb = loginDb = db;
         Schema(db, null);
+        // Attach the other databases now, while no transaction is open (ATTACH cannot run inside one).
+        int max = SQLitePCL.raw.sqlite3_limit(conn.Handle, 7, -1);
+        foreach (var d in SqlServerStub.Catalog.Databases())
+            if (attached.Count < max - 1 && !attached.ContainsKey(d)) Schema(d, null);
+        if (Program.Trace) Console.Error.WriteLine("attach limit " + max);
     }
 
     public void Dispose() => conn.Dispose();

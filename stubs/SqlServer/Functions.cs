@@ -162,6 +162,8 @@ static class Fn
             case string s:
                 {
                     var r = ParseDate(s, order);
+                    if (r == null && Regex.IsMatch(s.Trim(), @"^\d{1,4}[/\-.]\d{1,2}[/\-.]\d{1,4}"))
+                        throw new SqlError(242, "The conversion of a varchar data type to a datetime data type resulted in an out-of-range value.");
                     if (r == null) throw new SqlError(241, "Conversion failed when converting date and/or time from character string.");
                     return r;
                 }
@@ -691,6 +693,8 @@ static class Fn
     static DateTime? ParseStyled(string s, long style, string order)
     {
         var d = ParseDate(s, style == 0 ? order : StyleOrder(style));
+        if (d == null && Regex.IsMatch(s.Trim(), @"^\d{1,4}[/\-.]\d{1,2}[/\-.]\d{1,4}"))
+            throw new SqlError(242, "The conversion of a varchar data type to a datetime data type resulted in an out-of-range value.");
         if (d == null) throw new SqlError(241, "Conversion failed when converting date and/or time from character string.");
         return d;
     }
