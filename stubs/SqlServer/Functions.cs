@@ -370,6 +370,15 @@ static class Fn
             if (a is long la && b is long lb) return la + lb;
             return (object)((AsDouble(a) ?? 0) + (AsDouble(b) ?? 0));
         }, true);
+        c.CreateFunction("tsql_div", (object a, object b) => Div(N(a), N(b), false), true);
+        c.CreateFunction("tsql_mod", (object a, object b) => Div(N(a), N(b), true), true);
+        c.CreateFunction("tsql_like", (object v, object p) =>
+        {
+            string s = N(v) as string ?? (N(v) == null ? null : ToText(N(v), TT.Unknown));
+            string pat = N(p) as string;
+            if (s == null || pat == null) return null;
+            return (object)(LikeRegex(pat).IsMatch(s) ? 1L : 0L);
+        }, true);
         c.CreateFunction("tsql_str", (object v, string src) => ToText(N(v), TypeOf(src)), true);
         c.CreateFunction("tsql_concat", (object[] args) =>
         {
@@ -558,6 +567,46 @@ static class Fn
         c.CreateFunction("tsql_db_name", (object id) => eng.DbName(AsDouble(N(id))), false);
         c.CreateFunction("tsql_ident_current", (object name) => eng.IdentCurrent(N(name) as string), false);
     }
+
+    static object Div(object a, object b, bool mod)
+    {
+        if (a == null || b == null) return null;
+        if (a is long la && b is long lb)
+        {
+            if (lb == 0) throw new SqlError(8134, "Divide by zero error encountered.");
+            return mod ? la % lb : la / lb;
+        }
+        double x = AsDouble(a) ?? 0, y = AsDouble(b) ?? 0;
+        if (y == 0) throw new SqlError(8134, "Divide by zero error encountered.");
+        return mod ? x % y : x / y;
+    }
+
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Regex> likeCache = new System.Collections.Concurrent.ConcurrentDictionary<string, Regex>();
+
+    /// <summary>A T-SQL LIKE pattern (%, _, [set], [^set]) as a case-insensitive regex.</summary>
+    static Regex LikeRegex(string pat) => likeCache.GetOrAdd(pat, p =>
+    {
+        var sb = new StringBuilder("^");
+        for (int i = 0; i < p.Length; i++)
+        {
+            char ch = p[i];
+            if (ch == '%') sb.Append(".*");
+            else if (ch == '_') sb.Append('.');
+            else if (ch == '[')
+            {
+                int j = p.IndexOf(']', i + 1);
+                if (j < 0) { sb.Append("\\["); continue; }
+                string set = p.Substring(i + 1, j - i - 1);
+                bool neg = set.StartsWith("^");
+                if (neg) set = set.Substring(1);
+                sb.Append('[').Append(neg ? "^" : "").Append(set.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']');
+                i = j;
+            }
+            else sb.Append(Regex.Escape(ch.ToString()));
+        }
+        sb.Append('$');
+        return new Regex(sb.ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+    });
 
     static string Part(string p)
     {

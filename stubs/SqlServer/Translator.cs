@@ -606,13 +606,22 @@ partial class Tx
                     return Arith(l, r, " - ");
                 }
             case BinaryExpressionType.Multiply: return Arith(l, r, " * ");
-            case BinaryExpressionType.Divide: return Arith(l, r, " / ");
-            case BinaryExpressionType.Modulo: return Arith(l, r, " % ");
+            case BinaryExpressionType.Divide: return Div(l, r, be.SecondExpression, "tsql_div");
+            case BinaryExpressionType.Modulo: return Div(l, r, be.SecondExpression, "tsql_mod");
             case BinaryExpressionType.BitwiseAnd: return new X("(" + l.S + " & " + r.S + ")", Fn.Merge(l.T, r.T));
             case BinaryExpressionType.BitwiseOr: return new X("(" + l.S + " | " + r.S + ")", Fn.Merge(l.T, r.T));
             case BinaryExpressionType.BitwiseXor: return new X("((" + l.S + " | " + r.S + ") - (" + l.S + " & " + r.S + "))", Fn.Merge(l.T, r.T));
         }
         throw new SqlError(102, "Unsupported operator.");
+    }
+
+    /// <summary>Division and modulo raise "Divide by zero" as SQL Server does, unless the divisor is a non-zero literal.</summary>
+    X Div(X l, X r, ScalarExpression divisor, string fn)
+    {
+        if ((divisor is IntegerLiteral || divisor is NumericLiteral || divisor is RealLiteral) && double.TryParse(((Literal)divisor).Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double dv) && dv != 0)
+            return Arith(l, r, fn == "tsql_div" ? " / " : " % ");
+        var x = Arith(l, r, ", ");
+        return new X(fn + x.S, x.T);
     }
 
     X Arith(X l, X r, string op)
@@ -791,6 +800,8 @@ partial class Tx
     {
         if (Fn.IsDate(l.T) && !Fn.IsDate(r.T)) return (l.S, Coerce(r, l.T == TT.Date ? TT.DateTime : l.T));
         if (Fn.IsDate(r.T) && !Fn.IsDate(l.T)) return (Coerce(l, r.T == TT.Date ? TT.DateTime : r.T), r.S);
+        if (l.T == TT.Bit && r.T == TT.String) return (l.S, Coerce(r, TT.Bit));
+        if (r.T == TT.Bit && l.T == TT.String) return (Coerce(l, TT.Bit), r.S);
         if (Fn.IsNum(l.T) && r.T == TT.String) return (l.S, Coerce(r, TT.Float));
         if (Fn.IsNum(r.T) && l.T == TT.String) return (Coerce(l, TT.Float), r.S);
         bool text = (l.T == TT.String || l.T == TT.Unknown) && (r.T == TT.String || r.T == TT.Unknown || r.T == TT.Null);
@@ -839,6 +850,8 @@ partial class Tx
                 {
                     var x = X(lp.FirstExpression, sc);
                     var p = X(lp.SecondExpression, sc);
+                    if (lp.EscapeExpression == null && !(lp.SecondExpression is StringLiteral sl2 && !sl2.Value.Contains('[')))
+                        return (lp.NotDefined ? "NOT " : "") + "tsql_like(" + Str(x) + ", " + Str(p) + ")";
                     string s = Str(x) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + p.S;
                     if (lp.EscapeExpression != null) s += " ESCAPE " + X(lp.EscapeExpression, sc).S;
                     return s;
