@@ -1,7 +1,8 @@
 // Stand-in for Microsoft SQL Server (not the real product): listens on 127.0.0.1:<port>, speaks enough TDS 7.4
 // for System.Data.SqlClient (Mono) and Microsoft.Data.SqlClient, parses each batch with ScriptDom (T-SQL) and
 // runs it on SQLite through Microsoft.Data.Sqlite, one <name>.db file per database in the data folder.
-// Usage: dotnet SqlServer.dll <port> <datafolder>
+// Usage: dotnet run --project stubs/SqlServer -- <port> <datafolder>   (or: dotnet SqlServer.dll <port> <datafolder>)
+// Any login/password is accepted; SQLSTUB_TRACE=1 logs each batch and the SQLite it runs.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
