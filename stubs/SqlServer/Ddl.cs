@@ -58,15 +58,57 @@ partial class Engine
         if (File.Exists(path)) File.Delete(path);
         string alias = Schema(db, null);
         Run("VACUUM " + Tx.Q(alias) + " INTO @p", ("@p", path));
+        using (var bc = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + path + ";Pooling=False"))
+        {
+            bc.Open();
+            using var cmd = bc.CreateCommand();
+            cmd.CommandText = "CREATE TABLE __tsql_backup (name TEXT, created TEXT); INSERT INTO __tsql_backup VALUES (@n, @c)";
+            cmd.Parameters.AddWithValue("@n", db);
+            cmd.Parameters.AddWithValue("@c", Fn.Fmt(DateTime.Now));
+            cmd.ExecuteNonQuery();
+        }
         Done(0, 0, false);
     }
 
     void Restore(RestoreStatement s)
     {
-        if (s.Kind != RestoreStatementKind.Database) throw new SqlError(3201, "Only RESTORE DATABASE is supported by the stand-in.");
-        string name = IdOrValue(s.DatabaseName);
         string path = DiskPath(DeviceName(s.Devices));
         if (!File.Exists(path)) throw new SqlError(3201, "Cannot open backup device '" + path + "'. Operating system error 2(The system cannot find the file specified.).");
+        string kind = s.Kind.ToString();
+        if (kind != "Database")
+        {
+            // FILELISTONLY / HEADERONLY / VERIFYONLY: describe the backup file.
+            string src = "", created = Fn.Fmt(File.GetLastWriteTime(path));
+            try
+            {
+                using var bc = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + path + ";Mode=ReadOnly;Pooling=False");
+                bc.Open();
+                using var cmd = bc.CreateCommand();
+                cmd.CommandText = "SELECT name, created FROM __tsql_backup";
+                using var r = cmd.ExecuteReader();
+                if (r.Read()) { src = r.GetString(0); created = r.GetString(1); }
+            }
+            catch (Microsoft.Data.Sqlite.SqliteException) { throw new SqlError(3241, "The media family on device '" + path + "' is incorrectly formed."); }
+            if (kind.StartsWith("FileList", StringComparison.OrdinalIgnoreCase))
+            {
+                long size = new FileInfo(path).Length;
+                SendRows(new List<string> { "LogicalName", "PhysicalName", "Type", "FileGroupName", "Size", "MaxSize", "FileId" },
+                    new List<TT> { TT.String, TT.String, TT.String, TT.String, TT.Decimal, TT.Decimal, TT.BigInt },
+                    new List<object[]> { new object[] { src, SqlServerStub.Catalog.PathOf(src).Replace(".db", ".mdf"), "D", "PRIMARY", (long)size, 35184372080640L, 1L },
+                                         new object[] { src + "_log", SqlServerStub.Catalog.PathOf(src).Replace(".db", "_log.ldf"), "L", null, 0L, 2199023255552L, 2L } });
+                Done(0xC1, 2, true);
+            }
+            else if (kind.StartsWith("Header", StringComparison.OrdinalIgnoreCase))
+            {
+                SendRows(new List<string> { "BackupName", "DatabaseName", "BackupType", "Position", "BackupStartDate", "BackupFinishDate", "ServerName" },
+                    new List<TT> { TT.String, TT.String, TT.Int, TT.Int, TT.DateTime, TT.DateTime, TT.String },
+                    new List<object[]> { new object[] { src, src, 1L, 1L, created, created, "SQLSTUB" } });
+                Done(0xC1, 1, true);
+            }
+            else Done(0, 0, false);
+            return;
+        }
+        string name = IdOrValue(s.DatabaseName);
         if (TranCount > 0) throw new SqlError(3021, "Cannot perform a backup or restore operation within a transaction.");
         var real = SqlServerStub.Catalog.FindDatabase(name) ?? name;
         if (real.Equals(CurDb, StringComparison.OrdinalIgnoreCase) && !real.Equals(loginDb, StringComparison.OrdinalIgnoreCase)) CurDb = loginDb;
@@ -74,6 +116,13 @@ partial class Engine
         string p = SqlServerStub.Catalog.PathOf(real);
         foreach (var f in new[] { p + "-wal", p + "-shm" }) if (File.Exists(f)) File.Delete(f);
         File.Copy(path, p, true);
+        using (var rc = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + p + ";Pooling=False"))
+        {
+            rc.Open();
+            using var cmd = rc.CreateCommand();
+            cmd.CommandText = "DROP TABLE IF EXISTS __tsql_backup";
+            cmd.ExecuteNonQuery();
+        }
         generation.AddOrUpdate(real, 1, (_, g) => g + 1);
         SqlServerStub.Catalog.Invalidate(real);
         Done(0, 0, false);

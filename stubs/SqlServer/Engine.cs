@@ -313,6 +313,8 @@ partial class Engine : IDisposable
     {
         var cmd = conn.CreateCommand();
         cmd.CommandText = sql;
+        // Internal queries bring their own parameters and never read the session's variables.
+        if (extra.Length == 0)
         foreach (var kv in vars)
         {
             string pn = Param(kv.Key);
@@ -320,7 +322,7 @@ partial class Engine : IDisposable
                 cmd.Parameters.AddWithValue(pn, kv.Value.Value ?? DBNull.Value);
         }
         foreach (var (n, v) in extra) cmd.Parameters.AddWithValue(n, v ?? DBNull.Value);
-        if (Program.Trace) Console.Error.WriteLine("  sqlite: " + sql);
+        if (Program.Trace) Console.Error.WriteLine("  sqlite: " + sql + (cmd.Parameters.Count > 0 ? "  [" + string.Join(", ", cmd.Parameters.Cast<SqliteParameter>().Select(p => p.ParameterName + "=" + p.Value)) + "]" : ""));
         return cmd;
     }
 
@@ -591,8 +593,56 @@ partial class Engine : IDisposable
             case DropTriggerStatement s: DropTrigger(s); break;
             case DbccStatement s: Dbcc(s); break;
             case MergeStatement s: ExecMerge(s); break;
+            case ExecuteStatement s: ExecExecute(s); break;
+            case AlterDatabaseStatement: break;
             default:
                 throw new SqlError(102, "The stand-in does not support " + st.GetType().Name + ".");
+        }
+    }
+
+    /// <summary>EXEC ('sql') and EXEC sp_executesql: dynamic SQL with its own variables and database context.</summary>
+    void ExecExecute(ExecuteStatement s)
+    {
+        var ent = s.ExecuteSpecification.ExecutableEntity;
+        string sql;
+        var inner = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
+        if (ent is ExecutableStringList sl)
+            sql = string.Concat(sl.Strings.Select(v => Convert.ToString(Eval(v, null), Fn.Inv)));
+        else if (ent is ExecutableProcedureReference pr && pr.ProcedureReference?.ProcedureReference != null)
+        {
+            string name = pr.ProcedureReference.ProcedureReference.Name.BaseIdentifier.Value;
+            if (!name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+                throw new SqlError(2812, "Could not find stored procedure '" + name + "'.");
+            var ps = ent.Parameters;
+            sql = Convert.ToString(Eval(ps[0].ParameterValue, null), Fn.Inv) ?? "";
+            var decl = ps.Count > 1 ? Convert.ToString(Eval(ps[1].ParameterValue, null), Fn.Inv) ?? "" : "";
+            var types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (Match m in Regex.Matches(decl, @"(@\w+)\s+([A-Za-z0-9_]+(?:\s*\([^)]*\))?)"))
+                types[m.Groups[1].Value] = m.Groups[2].Value;
+            var names = types.Keys.ToList();
+            for (int i = 2; i < ps.Count; i++)
+            {
+                string n = ps[i].Variable?.Name ?? (i - 2 < names.Count ? names[i - 2] : "@p" + i);
+                string tn = types.TryGetValue(n, out var t0) ? t0 : "";
+                var v = new Var { Type = Fn.TypeOf(tn), Len = StrLen(tn.ToLowerInvariant()) };
+                v.Value = Eval(ps[i].ParameterValue, v.Type == TT.Unknown ? null : v);
+                inner[n] = v;
+            }
+        }
+        else throw new SqlError(102, "Unsupported EXEC form.");
+        var frag = Parse(sql);
+        var saveVars = vars; var saveDb = CurDb;
+        vars = inner;
+        try
+        {
+            foreach (var b in ((TSqlScript)frag).Batches)
+                foreach (var st in b.Statements) Exec(st, sql);
+        }
+        finally
+        {
+            vars = saveVars;
+            if (!CurDb.Equals(saveDb) && !Quiet) w.EnvChange(1, saveDb, CurDb);
+            CurDb = saveDb;
         }
     }
 
