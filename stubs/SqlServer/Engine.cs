@@ -294,7 +294,7 @@ partial class Engine : IDisposable
     // ---------------- variables and SQLite helpers ----------------
 
     public Var GetVar(string name) => vars.TryGetValue(name, out var v) ? v : null;
-    public string Param(string name) => "@" + Regex.Replace(name.TrimStart('@'), @"[^A-Za-z0-9_]", "_");
+    public string Param(string name) => "@" + Regex.Replace(name.TrimStart('@'), @"[^A-Za-z0-9_]", "_").ToLowerInvariant();
 
     public static object FromClr(object v) => v switch
     {
