@@ -24,6 +24,8 @@ namespace Liabrary
                 builder.UserID = GlobalVars.gSqlUserName;
                 builder.Password = GlobalVars.gSqlUserPassword;
             }
+            // British: the dates the screens splice into SQL are dd/MM/yyyy.
+            builder.CurrentLanguage = "British";
             builder.Pooling = false;
             return builder.ConnectionString;
         }

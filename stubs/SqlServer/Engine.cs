@@ -34,6 +34,7 @@ partial class Engine : IDisposable
     public int TranCount;
     bool noCount;
     public string DateFormat = "mdy";
+    public string LoginDateFormat = "mdy";
     readonly Stack<TrigCtx> trig = new Stack<TrigCtx>();
     public TrigCtx Trig => trig.Count > 0 ? trig.Peek() : null;
     public int TriggerLevel => trig.Count;
@@ -70,7 +71,7 @@ partial class Engine : IDisposable
         if (TranCount > 0) { try { Run("ROLLBACK"); } catch { } TranCount = 0; }
         CurDb = loginDb;
         vars.Clear();
-        DateFormat = "mdy";
+        DateFormat = LoginDateFormat;
         noCount = false;
         resetAck = true;
     }

@@ -123,6 +123,7 @@ class Connection
         string user = Str(40);
         string db = Str(68);
         string app = Str(48);
+        string language = Str(64);
         if (string.IsNullOrEmpty(db)) db = "master";
         var w = new TokenWriter();
         if (Catalog.FindDatabase(db) == null)
@@ -135,9 +136,12 @@ class Connection
         }
         if (packetSize < 512 || packetSize > 32767) packetSize = 4096;
         engine = new Engine(Catalog.FindDatabase(db), Interlocked.Increment(ref nextSpid));
+        // As on SQL Server, the login's language sets the date order: British reads 13/12/2026 as day/month/year.
+        bool british = string.Equals(language, "British", StringComparison.OrdinalIgnoreCase);
+        engine.LoginDateFormat = engine.DateFormat = british ? "dmy" : "mdy";
         w.EnvChange(1, engine.CurDb, "master");
         w.EnvChangeBytes(7, TokenWriter.Collation, Array.Empty<byte>());
-        w.EnvChange(2, "us_english", "");
+        w.EnvChange(2, british ? "British" : "us_english", "");
         w.EnvChange(4, packetSize.ToString(), "4096");
         w.LoginAck();
         w.Done(0, 0, 0);
