@@ -28,6 +28,16 @@ namespace Liabrary
             return element == null ? "" : element.Value;
         }
 
+        /// <summary>The web MySQL server (setting WEBSERVER), this machine when it is not set.</summary>
+        public static string WebServer
+        {
+            get
+            {
+                string cServer = GetXMLValue("WEBSERVER").Trim();
+                return cServer == "" ? "127.0.0.1" : cServer;
+            }
+        }
+
         public static void SetXMLValue(string cKey, string cValue)
         {
             XDocument doc = Load();

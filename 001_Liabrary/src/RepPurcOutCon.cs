@@ -57,7 +57,7 @@ namespace Liabrary
 
             MySqlConnectionStringBuilder dbbuilder = new MySqlConnectionStringBuilder();
 
-            dbbuilder.Server = "203.0.113.10";
+            dbbuilder.Server = FileManagement.WebServer;
             dbbuilder.Port = 3306;
             dbbuilder.UserID = "<db-user>";
             dbbuilder.Password = "<db-password>";

@@ -204,7 +204,7 @@ namespace Liabrary
             // The report runs before the web connection string is built below.
             if (ParamCombo != null) { btnShow.PerformClick(); }
             MySqlConnectionStringBuilder m_MyDataSource = new MySqlConnectionStringBuilder();
-            m_MyDataSource.Server = "203.0.113.10";
+            m_MyDataSource.Server = FileManagement.WebServer;
             m_MyDataSource.Port = Convert.ToUInt32(3306);
             m_MyDataSource.UserID = "<DB_ACCOUNT>";
             m_MyDataSource.Password = "<DB_PASSWORD>";

@@ -925,7 +925,7 @@ namespace Liabrary
             btnImport.Enabled = btnUnusedAccount.Enabled = btnUploadonWeb.Enabled = true;
 
             MySqlConnectionStringBuilder sqlStrBuilder = new MySqlConnectionStringBuilder();
-            sqlStrBuilder.Server = "203.0.113.10";
+            sqlStrBuilder.Server = FileManagement.WebServer;
             sqlStrBuilder.Port = 3306;
             sqlStrBuilder.UserID = "<db-user>";
             sqlStrBuilder.Password = "<db-password>";

@@ -90,7 +90,7 @@ namespace Liabrary
             if (nAddEditMode == 1) { cboItemGrpID.SelectedIndex = cboItemSubGrpID.SelectedIndex = -1; }
             btnImport.Enabled = true;
             MySqlConnectionStringBuilder Builder = new MySqlConnectionStringBuilder();
-            Builder.Server = "203.0.113.10";
+            Builder.Server = FileManagement.WebServer;
             Builder.Port = 3306;
             Builder.UserID = "shop_web";
             Builder.Password = "<db-password>";

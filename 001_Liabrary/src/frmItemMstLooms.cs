@@ -239,7 +239,7 @@ namespace Liabrary
 
             MySqlConnectionStringBuilder myBuilder = new MySqlConnectionStringBuilder();
 
-            myBuilder.Server = "203.0.113.10";
+            myBuilder.Server = FileManagement.WebServer;
             myBuilder.Port = 3306;
             myBuilder.UserID = "<db-user>";
             myBuilder.Password = "<db-password>";

@@ -56,7 +56,7 @@ namespace Liabrary
                 strNewDbNm = strNewDbNmTest;
             }
 
-            oCn.Server = "203.0.113.10";
+            oCn.Server = FileManagement.WebServer;
             oCn.Port = (uint)3306;
             oCn.UserID = "root";
             oCn.Password = "<db-password>";

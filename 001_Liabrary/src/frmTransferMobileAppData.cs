@@ -81,7 +81,7 @@ namespace Liabrary
             // login.
             var builder = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder()
             {
-                Server = "203.0.113.10",
+                Server = FileManagement.WebServer,
                 Port = 3306,
                 UserID = "DB_USER",
                 Password = "DB_PASSWORD",
@@ -125,7 +125,7 @@ namespace Liabrary
                                 webclientuserdbpwd = "DB_CLIENT_PASSWORD";
                                 builder = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder()
                                 {
-                                    Server = "203.0.113.10",
+                                    Server = FileManagement.WebServer,
                                     Port = 3306,
                                     UserID = webcompmaindb,
                                     Password = webclientuserdbpwd,

@@ -114,7 +114,7 @@ namespace Transaction
             // zero MySQL dates as DateTime.MinValue instead of throwing on read.
             MySqlConnectionStringBuilder mySqlConnectionStringBuilder = new MySqlConnectionStringBuilder()
             {
-                Server = "203.0.113.10",
+                Server = FileManagement.WebServer,
                 Port = 3306,
                 UserID = "DB_USER_PLACEHOLDER",
                 Password = "DB_PASSWORD_PLACEHOLDER",
@@ -159,7 +159,7 @@ namespace Transaction
                             // connString keeps the first connection built above.
                             string str = string.Concat("DB_USER_PREFIX_", dataTable1.Rows[0]["compmaindb"].ToString());
                             string str1 = "DB_PASSWORD_PLACEHOLDER";
-                            mySqlConnectionStringBuilder.Server = "203.0.113.10";
+                            mySqlConnectionStringBuilder.Server = FileManagement.WebServer;
                             mySqlConnectionStringBuilder.Port = 3306;
                             mySqlConnectionStringBuilder.UserID = str;
                             mySqlConnectionStringBuilder.Password = str1;

@@ -491,7 +491,7 @@ namespace Transaction
                 return;
             }
             MySqlConnectionStringBuilder mysqlCSB = new MySqlConnectionStringBuilder();
-            mysqlCSB.Server = "203.0.113.10";
+            mysqlCSB.Server = FileManagement.WebServer;
             mysqlCSB.UserID = "<DB_USER>";
             mysqlCSB.Password = "<DB_PASSWORD>";
             mysqlCSB.Database = "<DB_NAME>";
@@ -637,7 +637,7 @@ namespace Transaction
             }
             string SQLQuery = "Select * from customer_booking";
             MySqlConnectionStringBuilder mysqlCSB = new MySqlConnectionStringBuilder();
-            mysqlCSB.Server = "203.0.113.10";
+            mysqlCSB.Server = FileManagement.WebServer;
             mysqlCSB.UserID = "<DB_USER>";
             mysqlCSB.Password = "<DB_PASSWORD>";
             mysqlCSB.Database = "<DB_NAME>";

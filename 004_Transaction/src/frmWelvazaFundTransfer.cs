@@ -25,7 +25,7 @@ namespace Transaction {
         private void frmAllocation_Load(object sender, EventArgs e) {
             Product_Name = Application.ProductName.Tostring().Trim().ToUpper();
             MySqlConnectionStringBuilder builderConnection = new MySqlConnectionStringBuilder();
-            builderConnection.Server = "203.0.113.10";
+            builderConnection.Server = FileManagement.WebServer;
             builderConnection.Port = 3306;
             builderConnection.UserID = "example_user";
             builderConnection.Password = "<password>";
