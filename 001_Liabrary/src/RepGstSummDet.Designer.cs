@@ -1,4 +1,3 @@
-using ZalverioPlugins;
 
 namespace Liabrary
 {

@@ -1,5 +1,4 @@
 #region Tables
-using ICSharpCode.SharpZipLib.Zip;
 using Liabrary;
 using System;
 using System.Data;

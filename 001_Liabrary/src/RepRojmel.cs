@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Security;
 using Xceed.Grid;
-using M2Grid;
 using System.Drawing.Printing;
 
 

@@ -12,7 +12,6 @@ using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using Xceed.Grid.Reporting;
 using DataRow = System.Data.DataRow;
-using static Liabrary.Cls_Main;
 
 namespace Liabrary
 {

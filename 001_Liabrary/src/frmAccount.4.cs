@@ -1,4 +1,3 @@
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
 using System.Data;
 using System.Data.Common;

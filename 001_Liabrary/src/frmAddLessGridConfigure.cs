@@ -1,4 +1,3 @@
-using AgLibrary;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -109,7 +109,7 @@ namespace Liabrary
                 // prefilled text.
                 SendKeys.Send("{Tab}");
             }
-            Library.BaseClass.SetFormFromXML(this.Name, this);
+            Liabrary.BaseClass.SetFormFromXML(this.Name, this);
         }
 
         private void FillViewTable()
@@ -118,11 +118,11 @@ namespace Liabrary
 
             //Company /FY   databse masters
             string cQryLocal = "Select isnull(AreaMst.AreaName,'') AreaName,isnull(AreaMst.AreaId,0) AreaId, ROW_NUMBER() OVER (ORDER BY AreaMst.AreaName) RecordNo " +
-                " From " + Common.GlobalVars.gComDatabase + ".dbo.AreaMst " +
-                 " where isnull(AreaMst.AreaId,0) In ( select isnull(AreaId,0) from " + Common.GlobalVars.gCurDatabase + ".dbo.AreaMst)" +
+                " From " + Liabrary.GlobalVars.gComDatabase + ".dbo.AreaMst " +
+                 " where isnull(AreaMst.AreaId,0) In ( select isnull(AreaId,0) from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AreaMst)" +
                cQry +
                " Order By isnull(AreaMst.AreaName,'')";
-            Library.BaseClass.FillTable(TblAreaMst, cQryLocal);
+            Liabrary.BaseClass.FillTable(TblAreaMst, cQryLocal);
 
             // nSearchId ends as the AreaId of the last row in name order, or 0 when the table is
             // empty. FilterAreaMst then reads 0 as "show the last record".
@@ -186,11 +186,11 @@ namespace Liabrary
         {
             if ((Areamst != null) && (nAddEditMode == 1))
             {
-                Areamst.CrtBy = Common.GlobalVars.gnUserID;
+                Areamst.CrtBy = Liabrary.GlobalVars.gnUserID;
             }
             else if ((Areamst != null) && (nAddEditMode == 2))
             {
-                Areamst.MdfBy = Common.GlobalVars.gnUserID;
+                Areamst.MdfBy = Liabrary.GlobalVars.gnUserID;
             }
 
             // AreaId 0 means the record has never been stored, so it is created. Otherwise the
@@ -250,9 +250,9 @@ namespace Liabrary
             // The dropdown offers areas that exist in the company database but are not yet linked
             // into the current firm. Picking one can then be turned into a link instead of a new
             // row.
-            string cQry = "select isnull(AreaMst.AreaName,'') AreaName,isnull(AreaMst.AreaId,0) AreaId from " + Common.GlobalVars.gComDatabase + ".dbo.AreaMst " +
-                  "where isnull(AreaMst.AreaId,0) not in ( select isnull(AreaMst.AreaId,0) From  " + Common.GlobalVars.gCurDatabase + ".dbo.AreaMst)";
-            Library.BaseClass.FillTable(TblAreaName, cQry);
+            string cQry = "select isnull(AreaMst.AreaName,'') AreaName,isnull(AreaMst.AreaId,0) AreaId from " + Liabrary.GlobalVars.gComDatabase + ".dbo.AreaMst " +
+                  "where isnull(AreaMst.AreaId,0) not in ( select isnull(AreaMst.AreaId,0) From  " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AreaMst)";
+            Liabrary.BaseClass.FillTable(TblAreaName, cQry);
 
             cboAreaName.DataSource = TblAreaName;
             cboAreaName.DisplayMember = "AreaName";
@@ -383,9 +383,9 @@ namespace Liabrary
                             // The current AreaId is excluded so that saving an edit without
                             // changing the name does not count the record as its own duplicate.
                             // For a new record the id is 0, so every match counts.
-                            string cQry = "Select isnull(AreaId,0) AreaId From " + Common.GlobalVars.gCurDatabase + ".dbo.AreaMst Where isnull(AreaName,'') = " + Library.BaseClass.v2c(cAreaName.Trim(), "C") +
+                            string cQry = "Select isnull(AreaId,0) AreaId From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AreaMst Where isnull(AreaName,'') = " + Liabrary.BaseClass.v2c(cAreaName.Trim(), "C") +
                                           " And isnull(AreaId,0) <> " + ((Models.AreaMst.AreaMst)bindingSource.Current).AreaId.ToInt32().ToString();
-                            Library.BaseClass.FillTable(Tbl, cQry);
+                            Liabrary.BaseClass.FillTable(Tbl, cQry);
                             if (Tbl.Rows.Count > 0)
                             {
                                 MessageBox.Show("Type Name already exists", "Alert Message!");
@@ -397,8 +397,8 @@ namespace Liabrary
                             // database without the current-firm restriction.
                             if (nAddEditMode == (char)AddEditMode.Add)
                             {
-                                cQry = "Select isnull(AreaId,0) AreaId From " + Common.GlobalVars.gComDatabase + ".dbo.AreaMst Where isnull(AreaName,'') = " + Library.BaseClass.v2c(cAreaName, "C");
-                                Library.BaseClass.FillTable(Tbl1, cQry);
+                                cQry = "Select isnull(AreaId,0) AreaId From " + Liabrary.GlobalVars.gComDatabase + ".dbo.AreaMst Where isnull(AreaName,'') = " + Liabrary.BaseClass.v2c(cAreaName, "C");
+                                Liabrary.BaseClass.FillTable(Tbl1, cQry);
                                 if (Tbl1.Rows.Count > 0)
                                 {
                                     ((ToolStripButton)bindingNavigator.Items["btnSave"]).Visible = false;
@@ -414,7 +414,7 @@ namespace Liabrary
                                         {
                                             cboAreaName.Text = ((Models.AreaMst.AreaMst)bindingSource.Current).AreaName.Tostring().Trim();
                                         }
-                                        Library.BaseClass.UpdateInCurrent("AreaMst", "AreaId", nSearchId);
+                                        Liabrary.BaseClass.UpdateInCurrent("AreaMst", "AreaId", nSearchId);
                                         nAddEditMode = (char)AddEditMode.View;
                                         bindingNavigator.Focus();
 
@@ -448,8 +448,8 @@ namespace Liabrary
                 {
                     // Any account in the company database that uses this AreaId blocks the delete.
                     // The first such account name is shown to the user.
-                    string cQry = "Select top 1 isnull(AccName,'') AccName from " + Common.GlobalVars.gComDatabase + ".dbo.AccMst where isnull( AreaId,0) = " + ((Models.AreaMst.AreaMst)bindingSource.Current).AreaId.ToInt32().ToString();
-                    Library.BaseClass.FillTable(TblData, cQry);
+                    string cQry = "Select top 1 isnull(AccName,'') AccName from " + Liabrary.GlobalVars.gComDatabase + ".dbo.AccMst where isnull( AreaId,0) = " + ((Models.AreaMst.AreaMst)bindingSource.Current).AreaId.ToInt32().ToString();
+                    Liabrary.BaseClass.FillTable(TblData, cQry);
                     if (TblData.Rows.Count > 0)
                     {
                         System.Windows.Forms.MessageBox.Show("This Area found in " + TblData.Rows[0]["AccName"].Tostring() + "\n Deletion not possible", "Alert Message!");

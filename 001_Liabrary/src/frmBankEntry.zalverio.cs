@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary.Models.BankMst;
 using Liabrary.Models.Services;
-using static Liabrary.ClsMain;
 
 namespace Liabrary
 {

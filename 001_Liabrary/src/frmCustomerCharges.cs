@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
-using Microsoft.SqlServer.Server;
 
 namespace Liabrary
 {

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
-using System.Data.Entity.Validation;
 using System.Data.SqlClient;
 using System.IO;
 using System.Security.Cryptography;

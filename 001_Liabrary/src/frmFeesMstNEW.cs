@@ -1,4 +1,3 @@
-using ZalverioNavigation;
 using Liabrary.Models.AccMst;
 using Liabrary.Models.Services;
 using System;
@@ -540,10 +539,10 @@ namespace Liabrary
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.lblName = new ZalverioNavigation.ZalverioLabel(this.components);
+            this.lblName = new Liabrary.ZalverioLabel(this.components);
             this.cboFeesName = new Liabrary.ZalverioMultiCombo(this.components);
-            this.zalverioLabel3 = new ZalverioNavigation.ZalverioLabel(this.components);
-            this.TextRemarks = new ZalverioNavigation.ZalverioTextBox(this.components);
+            this.zalverioLabel3 = new Liabrary.ZalverioLabel(this.components);
+            this.TextRemarks = new Liabrary.ZalverioTextBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -617,14 +616,14 @@ namespace Liabrary
             this.msgInsertAfterSave = false;
             this.Name = "frmFeesMstNEW";
             this.Text = "Fees Master";
-            this.InsertAfter_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_InsertAfter_Click);
-            this.DeleteBefore_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteBefore_Click);
-            this.DeleteAfter_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteAfter_Click);
-            this.SaveBefore_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveBefore_Click);
-            this.SaveAfter_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveAfter_Click);
-            this.CancelBefore_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_CancelBefore_Click);
-            this.View_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_View_Click);
-            this.OnLoadNav += new ZalverioNavigation.frmNavigation.LoadDelegate(this.frmFeesMstNEW_OnLoadNav);
+            this.InsertAfter_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_InsertAfter_Click);
+            this.DeleteBefore_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteBefore_Click);
+            this.DeleteAfter_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteAfter_Click);
+            this.SaveBefore_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveBefore_Click);
+            this.SaveAfter_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveAfter_Click);
+            this.CancelBefore_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_CancelBefore_Click);
+            this.View_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_View_Click);
+            this.OnLoadNav += new frmNavigation.LoadDelegate(this.frmFeesMstNEW_OnLoadNav);
             this.Load += new System.EventHandler(this.frmFeesMstNEW_Load);
             this.Controls.SetChildIndex(this.lblName, 0);
             this.Controls.SetChildIndex(this.cboFeesName, 0);

@@ -1,4 +1,3 @@
-using ZalverioCompo;
 
 namespace Liabrary
 {

@@ -11,15 +11,11 @@ using System.IO;
 using System.Data.SqlClient;
 using Liabrary.Models;
 using Liabrary.Models.Services;
-using ZalverioCompo;
 using System.Resources;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Collections;
-using TaxProEInvoice.API.CoreApiMethodClasses;
-using ICSharpCode.SharpZipLib.Core;
 using OfficeOpenXml.FormulaParsing.Excel.Functions.RefAndLookup;
-using WAProAPI.Utilities;
 using System.Net.NetworkInformation;
 
 namespace Liabrary

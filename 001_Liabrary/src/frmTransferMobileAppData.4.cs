@@ -1,6 +1,3 @@
-using ZalverioTaxPro.TaxExplorer.DataAccessLayer;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;

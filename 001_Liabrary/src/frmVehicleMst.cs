@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Data.Entity;
 using System.Data.SqlClient;
 
 namespace Liabrary

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Printing;
 using Newtonsoft.Json.Linq;
-using AForge.Video.DirectShow;
-using AForge.Video;
 
 namespace Liabrary
 {

@@ -7,8 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using static Liabrary.CommFun;
-using static Liabrary.Models;
 
 namespace Transaction
 {

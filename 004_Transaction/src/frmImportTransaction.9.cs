@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using EasyTransaction.EasyTransaction;
 using Transaction.Models.Services;
 using Transaction.Models.SaleMst;
 using static Transaction.Models.Services.SaleMstService;

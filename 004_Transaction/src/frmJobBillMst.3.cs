@@ -1,7 +1,6 @@
 using Liabrary;
 using Liabrary.Settings;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.SqlServer.Server;
 using MySql.Data.MySqlClient;
 using System;
 using System.Data;

@@ -12,7 +12,6 @@ using Transaction.Models.Services;
 using Transaction.Models.MillSentMst;
 using Microsoft.EntityFrameworkCore.Query.SqlExpressions;
 using System.Data.SqlTypes;
-using MySqlX.XDevAPI.Relational;
 
 namespace Transaction
 {

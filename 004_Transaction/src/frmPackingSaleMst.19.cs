@@ -10,9 +10,7 @@ using System.Transactions;
 using System.Data.SqlClient;
 using Transaction.Models.SalesBillMst;
 using System.Drawing.Drawing2D;
-using System.Data.Entity;
 using Transaction.Class;
-using GridSetup;
 using Transaction.ApplicationLogic;
 using Transaction.Properties;
 

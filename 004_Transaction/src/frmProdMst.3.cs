@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
-using DbOperation;
 
 namespace Transaction
 {

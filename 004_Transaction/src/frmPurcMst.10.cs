@@ -8,7 +8,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Query;
 
 using Liabrary;
-using static Liabrary.IConnect;
 
 using MySql.Data.MySqlClient;
 

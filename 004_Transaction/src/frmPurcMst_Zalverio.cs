@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Drawing.Imaging;
 using MySql.Data.MySqlClient;
-using static Liabrary.Master;
 using Transaction.Models;
 using Transaction.Models.PurcMst;
 using Transaction.Models.PurcDet;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
-using static Liabrary.Common;
 using Liabrary;
 using Transaction.Models;
 using Transaction.Models.Services;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DataGridViewAutoFilter;
 using Liabrary;
 using Transaction.Models.ReserveMst;
 using Transaction.Models.Services;

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
 using Txt = System.Windows.Forms.TextBox;
-using Msg = Liabrary.MessageBoxEx;
-using Organization;
 using System.Drawing;
 using Transaction;
 using System.IO.Ports;

@@ -9,7 +9,6 @@ using static Liabrary.BaseClass;
 using static System.Net.Mime.MediaTypeNames;
 using DataTable = System.Data.DataTable;
 using MySql.Data.MySqlClient;
-using static Liabrary.MstForms;
 using Transaction.Models;
 using System.Security.Policy;
 using Transaction.Models.SaleChlnMst;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using Shortcut = Liabrary.Shortcut;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Transaction.Models.SaleMst;

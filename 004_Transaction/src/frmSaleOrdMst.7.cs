@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 
 using Liabrary;
-using Response = Liabrary.Response;
 using Transaction.Models.SaleOrdMst;
 
 

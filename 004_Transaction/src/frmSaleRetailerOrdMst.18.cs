@@ -1,13 +1,10 @@
-using Item;
 using Liabrary;
-using RetailMate;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using static Liabrary.BaseClass;
-using static Liabrary.DBOption;
 using static Liabrary.GlobalVars;
 using static Transaction.Models.AccountModel;
 

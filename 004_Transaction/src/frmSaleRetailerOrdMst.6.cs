@@ -9,7 +9,6 @@ using Transaction.Models.SaleMst;
 using Transaction.Models.Transaction;
 using Transaction.Models.HelpClass;
 using Transaction.Models.ChlnMst;
-using Microsoft.SqlServer.Server;
 using Transaction.Models.Masters;
 using Liabrary.Transaction;
 using Transaction.Models.Services;

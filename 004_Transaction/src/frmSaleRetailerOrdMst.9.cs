@@ -5,7 +5,6 @@ using Liabrary;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Web;
-using PdfPrintPreviewApp;
 
 namespace Transaction
 {
