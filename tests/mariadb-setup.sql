@@ -1,6 +1,7 @@
 -- MariaDB stand-in for the web MySQL server: the database, user and tables that frmAccount's "Upload on web"
 -- (001_Liabrary/src/frmAccount.cs connection, frmAccount.4.cs btnUploadonWeb_Click) reads and writes.
 -- The names are the ones frmAccount's connection string gives. Run as root: mariadb < tests/mariadb-setup.sql
+-- (tests/mariadb-start does); the tables start empty on every run.
 CREATE DATABASE IF NOT EXISTS `<db-name>` CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS '<db-user>'@'%' IDENTIFIED BY '<db-password>';
 GRANT ALL PRIVILEGES ON `<db-name>`.* TO '<db-user>'@'%';
@@ -9,7 +10,8 @@ USE `<db-name>`;
 
 -- The web company: the upload goes on only when a row has entryemail = CompMst.ExRCMCNo and
 -- compyeardbname = CompMst.DbName of the current company.
-CREATE TABLE IF NOT EXISTS compmst (
+DROP TABLE IF EXISTS compmst;
+CREATE TABLE compmst (
     compid INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     compname VARCHAR(200) NOT NULL DEFAULT '',
     entryemail VARCHAR(200) NOT NULL DEFAULT '',
@@ -18,7 +20,8 @@ CREATE TABLE IF NOT EXISTS compmst (
 );
 
 -- The web users: the owner row (accrights 'Owner') gives hidefield and taxon; each uploaded account is a row.
-CREATE TABLE IF NOT EXISTS users (
+DROP TABLE IF EXISTS users;
+CREATE TABLE users (
     userid INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     EntryName VARCHAR(200),
     EntryEmail VARCHAR(200),
