@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace Liabrary
@@ -103,6 +104,12 @@ namespace Liabrary
         public static string v2c(this object value, string cType = "C")
         {
             return BaseClass.v2c(value, cType);
+        }
+
+        /// <summary>True when the list holds the value (see BaseClass.FindInList).</summary>
+        public static bool FindInList(this List<string> lList, string cValue)
+        {
+            return BaseClass.FindInList(lList, cValue);
         }
     }
 }
