@@ -388,7 +388,7 @@ namespace Liabrary
             sqlTbl.Add(new string[,]
             {
                 //TableName, PrimaryKeyString
-                {"DelPartyMst", "(DelPartyId int primary key IDENTITY(1,1) NOT NULL,DelPartyName nvarchar(50),DelPartyCode nvarchar(5),LocationName nvarchar(50),AcGrpId INT,BlockNo nvarchar(100),Street nvarchar(100),LandMark nvarchar(100),AreaId int,CityId int,StateId int,PhoneNo nvarchar(25),eMail nvarchar(100),BlockId int,PrefixId int,PlotId int,SPlotId int,SocId int,RoadId int,LandMarkId int,MobileId int,ContactId int,LstId int," + commCols + ")", "Remarks nvarchar(100),A", "N"},
+                {"DelPartyMst", "(DelPartyId int primary key IDENTITY(1,1) NOT NULL,DelPartyName nvarchar(50),DelPartyCode nvarchar(5),LocationName nvarchar(50),AcGrpId INT,BlockNo nvarchar(100),Street nvarchar(100),LandMark nvarchar(100),AreaId int,CityId int,StateId int,PhoneNo nvarchar(25),eMail nvarchar(100),BlockId int,PrefixId int,PlotId int,SPlotId int,SocId int,RoadId int,LandMarkId int,MobileId int,ContactId int,LstId int," + commCols + ",Remarks nvarchar(100))", "A", "N"},
 
                  {"AreaMst", "AreaId", "", "AreaId"},
                   {"CityMst", "CityId", "", "CityId"},
@@ -1541,8 +1541,8 @@ namespace Liabrary
                         GrsApp = "";
                     }
 
-                    string sqlStr1 = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst(AccName, AccType, ScheduleId, Share, ApplyGrSrNo, StateId) Values(" + BaseClass.v2c(list.Item1, "C") + "," + BaseClass.v2c(list.Item2, "C") + "," + BaseClass.v2c(list.Item3.Tostring(), "N") + "," + share.ToString() + "," + BaseClass.v2c(GrsApp.Tostring().Trim(), "C") + "," + BaseClass.v2c(st.Tostring(), "N") + ")";
-                    BaseClass.ExecuteSQL(sqlStr1);
+                    string sqlStrAcc = "Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst(AccName, AccType, ScheduleId, Share, ApplyGrSrNo, StateId) Values(" + BaseClass.v2c(list.Item1, "C") + "," + BaseClass.v2c(list.Item2, "C") + "," + BaseClass.v2c(list.Item3.Tostring(), "N") + "," + share.ToString() + "," + BaseClass.v2c(GrsApp.Tostring().Trim(), "C") + "," + BaseClass.v2c(st.Tostring(), "N") + ")";
+                    BaseClass.ExecuteSQL(sqlStrAcc);
 
                     // Each account is copied across right after its insert, matched by name and
                     // keeping its AccId. Any earlier common row with the same name is copied

@@ -8,7 +8,7 @@ namespace Transaction
     /// Implements IProject, through which the host calls CreateViews to rebuild the reporting views
     /// for the currently selected database.
     /// </summary>
-    public class ProjectClass : IProject
+    public partial class ProjectClass : IProject
     {
         #region -- Create Views --
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Liabrary;
 using System.Security.Cryptography;
-using Xceed.Pdf;
 namespace Transaction
 {
     public partial class ProjectClass: IProject
