@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -42,6 +44,21 @@ namespace Liabrary
                     da.SelectCommand.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
                 }
                 da.Fill(dt);
+            }
+        }
+
+        /// <summary>The first value of a query whose values are given as parameters @p0, @p1 … in order.</summary>
+        static object ExecScalarParam(string sql, params object[] values)
+        {
+            using (SqlConnection con = OpenConnection())
+            using (SqlCommand cmd = new SqlCommand(sql, con))
+            {
+                cmd.CommandTimeout = 0;
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                }
+                return cmd.ExecuteScalar();
             }
         }
 
@@ -226,6 +243,314 @@ namespace Liabrary
                 }
             }
             return lCols;
+        }
+
+        #endregion
+            #region Update Tables
+
+        /// <summary>"Update Tables": creates or brings up to date the common database and the current company-year database
+        /// from the GetTables declarations of every ProjectClass, then runs their CreateViews, CreateTriggers and InsertRecords.</summary>
+        public static void UpdateTables()
+        {
+            UpdateTables(GlobalVars.gCurDatabase);
+        }
+
+        /// <summary>Update Tables for the company-year database cCurDatabase (a new company's or a new year's database):
+        /// the common database (flags M, A) and cCurDatabase (flags A, C); blank cCurDatabase does the common database only.</summary>
+        public static void UpdateTables(string cCurDatabase)
+        {
+            List<IProject> lProjects = GetProjects();
+            List<string[,]> lTables = new List<string[,]>();
+            foreach (IProject project in lProjects)
+            {
+                lTables.AddRange(project.GetTables());
+            }
+            CreateTables(GlobalVars.gComDatabase, lTables, "MA");
+            cCurDatabase = cCurDatabase.Tostring().Trim();
+            string cSaveCur = GlobalVars.gCurDatabase;
+            string cSaveCom = GlobalVars.gComDatabase;
+            GlobalVars.gCurDatabase = cCurDatabase;
+            try
+            {
+                if (cCurDatabase != "")
+                {
+                    CreateTables(cCurDatabase, lTables, "AC");
+                    // The view and trigger batches name no database after their USE batch, so they run on a connection that opens
+                    // the company-year database.
+                    GlobalVars.gComDatabase = cCurDatabase;
+                    foreach (IProject project in lProjects)
+                    {
+                        project.CreateViews();
+                    }
+                    foreach (IProject project in lProjects)
+                    {
+                        project.CreateTriggers();
+                    }
+                    GlobalVars.gComDatabase = cSaveCom;
+                }
+                foreach (IProject project in lProjects)
+                {
+                    project.InsertRecords();
+                }
+            }
+            finally
+            {
+                GlobalVars.gComDatabase = cSaveCom;
+                GlobalVars.gCurDatabase = cSaveCur;
+            }
+        }
+
+        /// <summary>One ProjectClass of each loaded assembly built on Liabrary (Liabrary, then Transaction, which is loaded by name).</summary>
+        static List<IProject> GetProjects()
+        {
+            if (!AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "Transaction"))
+            {
+                Assembly.Load("Transaction");
+            }
+            List<IProject> lProjects = new List<IProject>();
+            foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies().OrderBy(a => a.GetName().Name))
+            {
+                if (asm.GetName().Name != "Liabrary" && !asm.GetReferencedAssemblies().Any(n => n.Name == "Liabrary"))
+                {
+                    continue;
+                }
+                foreach (Type type in asm.GetTypes())
+                {
+                    if (typeof(IProject).IsAssignableFrom(type) && type.IsClass && !type.IsAbstract)
+                    {
+                        lProjects.Add((IProject)Activator.CreateInstance(type));
+                    }
+                }
+            }
+            return lProjects;
+        }
+
+        /// <summary>Creates cDatabase when it is missing, then each declared table whose flag is in cFlags: CREATE TABLE with its columns
+        /// and foreign keys (referenced tables first) when missing, ALTER TABLE ADD for the columns it lacks.</summary>
+        static void CreateTables(string cDatabase, List<string[,]> lTables, string cFlags)
+        {
+            CreateDatabase(cDatabase);
+            Dictionary<string, HashSet<string>> dExisting = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+            using (DataTable dt = new DataTable())
+            {
+                FillTable(dt, "Select TABLE_NAME, COLUMN_NAME From " + cDatabase + ".INFORMATION_SCHEMA.COLUMNS");
+                foreach (DataRow dr in dt.Rows)
+                {
+                    string cTable = dr["TABLE_NAME"].Tostring();
+                    if (!dExisting.ContainsKey(cTable))
+                    {
+                        dExisting[cTable] = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                    }
+                    dExisting[cTable].Add(dr["COLUMN_NAME"].Tostring());
+                }
+            }
+            foreach (string[,] aTable in OrderTables(lTables, cFlags))
+            {
+                string cTable = aTable[0, 0].Trim();
+                List<string> lCols = SplitColumns(aTable[0, 1]);
+                if (!dExisting.ContainsKey(cTable))
+                {
+                    string sql = "USE [" + cDatabase + "]; CREATE TABLE dbo.[" + cTable + "] (" + string.Join(",", lCols);
+                    for (int i = 1; i < aTable.GetLength(0); i++)
+                    {
+                        sql = sql + ", CONSTRAINT [FK_" + cTable + "_" + aTable[i, 3].Trim() + "] FOREIGN KEY (" + aTable[i, 3].Trim() + ") REFERENCES dbo.[" +
+                            aTable[i, 0].Trim() + "] (" + aTable[i, 1].Trim() + ")" + (aTable[i, 2].Trim().ToUpper() == "CASCADE" ? " ON DELETE CASCADE" : "");
+                    }
+                    ExecuteSQL(sql + ")");
+                }
+                else
+                {
+                    string sql = "";
+                    foreach (string cCol in lCols)
+                    {
+                        if (!dExisting[cTable].Contains(ColumnName(cCol)))
+                        {
+                            sql = sql + "ALTER TABLE dbo.[" + cTable + "] ADD " + cCol + "; ";
+                        }
+                    }
+                    if (sql != "")
+                    {
+                        ExecuteSQL("USE [" + cDatabase + "]; " + sql);
+                    }
+                }
+            }
+        }
+
+        /// <summary>Creates the database on the server when sys.databases does not list it.</summary>
+        static void CreateDatabase(string cDatabase)
+        {
+            using (SqlConnection con = new SqlConnection(GetConnectionString("master")))
+            {
+                con.Open();
+                using (SqlCommand cmd = new SqlCommand("Select Count(*) From sys.databases Where name = @p0", con))
+                {
+                    cmd.Parameters.AddWithValue("@p0", cDatabase);
+                    if (cmd.ExecuteScalar().ToInt32() > 0)
+                    {
+                        return;
+                    }
+                }
+                using (SqlCommand cmd = new SqlCommand("CREATE DATABASE [" + cDatabase + "]", con))
+                {
+                    cmd.CommandTimeout = 0;
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>The declared tables whose flag is in cFlags, each after the tables its foreign keys refer to.</summary>
+        static List<string[,]> OrderTables(List<string[,]> lTables, string cFlags)
+        {
+            Dictionary<string, string[,]> dTables = new Dictionary<string, string[,]>(StringComparer.OrdinalIgnoreCase);
+            foreach (string[,] aTable in lTables)
+            {
+                if (cFlags.Contains(aTable[0, 2].Trim().ToUpper()) && !dTables.ContainsKey(aTable[0, 0].Trim()))
+                {
+                    dTables.Add(aTable[0, 0].Trim(), aTable);
+                }
+            }
+            List<string[,]> lOrdered = new List<string[,]>();
+            HashSet<string> lDone = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (string cTable in dTables.Keys)
+            {
+                AddTableInOrder(cTable, dTables, lDone, lOrdered);
+            }
+            return lOrdered;
+        }
+
+        static void AddTableInOrder(string cTable, Dictionary<string, string[,]> dTables, HashSet<string> lDone, List<string[,]> lOrdered)
+        {
+            if (lDone.Contains(cTable) || !dTables.ContainsKey(cTable))
+            {
+                return;
+            }
+            lDone.Add(cTable);
+            string[,] aTable = dTables[cTable];
+            for (int i = 1; i < aTable.GetLength(0); i++)
+            {
+                AddTableInOrder(aTable[i, 0].Trim(), dTables, lDone, lOrdered);
+            }
+            lOrdered.Add(aTable);
+        }
+
+        /// <summary>The column definitions of a declared "(col type, …)" list, split at the commas outside brackets.</summary>
+        static List<string> SplitColumns(string cColumns)
+        {
+            cColumns = cColumns.Trim();
+            if (cColumns.StartsWith("("))
+            {
+                cColumns = cColumns.Substring(1);
+            }
+            if (cColumns.EndsWith(")"))
+            {
+                cColumns = cColumns.Substring(0, cColumns.Length - 1);
+            }
+            List<string> lCols = new List<string>();
+            int nDepth = 0;
+            int nStart = 0;
+            for (int i = 0; i < cColumns.Length; i++)
+            {
+                if (cColumns[i] == '(') nDepth++;
+                else if (cColumns[i] == ')') nDepth--;
+                else if (cColumns[i] == ',' && nDepth == 0)
+                {
+                    lCols.Add(cColumns.Substring(nStart, i - nStart).Trim());
+                    nStart = i + 1;
+                }
+            }
+            lCols.Add(cColumns.Substring(nStart).Trim());
+            return lCols.Where(c => c != "").ToList();
+        }
+
+        static string ColumnName(string cColumn)
+        {
+            return cColumn.Trim().Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)[0].Trim('[', ']');
+        }
+
+        static string PrimaryKey(string[,] aTable)
+        {
+            string cCol = SplitColumns(aTable[0, 1]).FirstOrDefault(c => c.ToUpper().Contains("PRIMARY KEY"));
+            return cCol == null ? "" : ColumnName(cCol);
+        }
+
+        #endregion
+            #region Create Next Year
+
+        /// <summary>"Create Next Year": adds the next year of the current company (a CompMst row linked both ways through
+        /// PrevYr/NextYr), builds its database with Update Tables and carries the masters over.</summary>
+        public static void CreateNextYear()
+        {
+            string cNewDb = CreateNextYearDatabase();
+            if (cNewDb != "")
+            {
+                MessageBox.Show("Next Year Created : " + cNewDb, "Create Next Year");
+            }
+        }
+
+        /// <summary>The work of CreateNextYear; returns the new year's database name, or "" when the next year exists already.</summary>
+        static string CreateNextYearDatabase()
+        {
+            string cComp = GlobalVars.gComDatabase + ".dbo.CompMst";
+            DataTable dtComp = new DataTable();
+            FillTableParam(dtComp, "Select * From " + cComp + " Where CompId = @p0", GlobalVars.gnCompId);
+            if (dtComp.Rows.Count == 0)
+            {
+                return "";
+            }
+            DataRow drComp = dtComp.Rows[0];
+            if (drComp["NextYrCompId"].ToInt32() > 0)
+            {
+                MessageBox.Show("Next Year already exists : " + drComp["NextYrDbName"].Tostring(), "Create Next Year");
+                return "";
+            }
+            string cCurDb = drComp["DbName"].Tostring().Trim();
+            DateTime dFrom = drComp["ToDate"].ToDateTime().Date.AddDays(1);
+            DateTime dTo = dFrom.AddYears(1).AddDays(-1);
+            // The year in the name moves on (MAIN_2024 gives MAIN_2025); a name without the year gets it added.
+            string cYear = drComp["FromDate"].ToDateTime().Year.ToString();
+            string cNewDb = cCurDb.EndsWith(cYear) ? cCurDb.Substring(0, cCurDb.Length - cYear.Length) + dFrom.Year.ToString() : cCurDb + "_" + dFrom.Year.ToString();
+
+            List<string> lCols = new List<string>();
+            foreach (DataColumn dc in dtComp.Columns)
+            {
+                string cCol = dc.ColumnName.ToUpper();
+                if (cCol != "COMPID" && cCol != "DBNAME" && cCol != "FROMDATE" && cCol != "TODATE" && cCol != "PREVYRCOMPID" && cCol != "PREVYRDBNAME" &&
+                    cCol != "NEXTYRCOMPID" && cCol != "NEXTYRDBNAME")
+                {
+                    lCols.Add("[" + dc.ColumnName + "]");
+                }
+            }
+            string cColList = string.Join(",", lCols);
+            ExecuteSQLParam("Insert Into " + cComp + " (" + cColList + ",DbName,FromDate,ToDate,PrevYrCompId,PrevYrDbName) Select " + cColList +
+                ",@p1,@p2,@p3,CompId,DbName From " + cComp + " Where CompId = @p0", GlobalVars.gnCompId, cNewDb, dFrom, dTo);
+            int nNewCompId = ExecScalarParam("Select Max(CompId) From " + cComp + " Where DbName = @p0", cNewDb).ToInt32();
+            ExecuteSQLParam("Update " + cComp + " Set NextYrCompId = @p1, NextYrDbName = @p2 Where CompId = @p0", GlobalVars.gnCompId, nNewCompId, cNewDb);
+
+            UpdateTables(cNewDb);
+
+            // Masters (flag "A") go over under the same ids, referenced tables first.
+            List<string[,]> lTables = new List<string[,]>();
+            foreach (IProject project in GetProjects())
+            {
+                lTables.AddRange(project.GetTables());
+            }
+            foreach (string[,] aTable in OrderTables(lTables, "A"))
+            {
+                string cTable = aTable[0, 0].Trim();
+                string cKey = PrimaryKey(aTable);
+                List<string> lCopy = CommonColumns(cCurDb, cNewDb, cTable).Select(c => "[" + c + "]").ToList();
+                if (cKey == "" || lCopy.Count == 0)
+                {
+                    continue;
+                }
+                string cTo = cNewDb + ".dbo." + cTable;
+                string cList = string.Join(",", lCopy);
+                ExecuteSQL("Set Identity_Insert " + cTo + " On; " +
+                    "Insert Into " + cTo + " (" + cList + ") Select " + cList + " From " + cCurDb + ".dbo." + cTable +
+                    " Where " + cKey + " Not In (Select " + cKey + " From " + cTo + "); " +
+                    "Set Identity_Insert " + cTo + " Off;");
+            }
+            return cNewDb;
         }
 
         #endregion
