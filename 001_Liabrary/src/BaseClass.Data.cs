@@ -326,7 +326,7 @@ namespace Liabrary
         }
 
         /// <summary>Creates cDatabase when it is missing, then each declared table whose flag is in cFlags: CREATE TABLE with its columns
-        /// and foreign keys (referenced tables first) when missing, ALTER TABLE ADD for the columns it lacks.</summary>
+        /// and cascading foreign keys (referenced tables first) when missing, ALTER TABLE ADD for the columns it lacks.</summary>
         static void CreateTables(string cDatabase, List<string[,]> lTables, string cFlags)
         {
             CreateDatabase(cDatabase);
@@ -351,10 +351,16 @@ namespace Liabrary
                 if (!dExisting.ContainsKey(cTable))
                 {
                     string sql = "USE [" + cDatabase + "]; CREATE TABLE dbo.[" + cTable + "] (" + string.Join(",", lCols);
+                    // A "Cascade" link (detail to its header) becomes a foreign key that deletes the details with the header. The other
+                    // links stay declarations only: the program writes 0 for "none" in those columns (InsertRecords gives AccMst.StateId 0),
+                    // which a foreign key would refuse.
                     for (int i = 1; i < aTable.GetLength(0); i++)
                     {
-                        sql = sql + ", CONSTRAINT [FK_" + cTable + "_" + aTable[i, 3].Trim() + "] FOREIGN KEY (" + aTable[i, 3].Trim() + ") REFERENCES dbo.[" +
-                            aTable[i, 0].Trim() + "] (" + aTable[i, 1].Trim() + ")" + (aTable[i, 2].Trim().ToUpper() == "CASCADE" ? " ON DELETE CASCADE" : "");
+                        if (aTable[i, 2].Trim().ToUpper() == "CASCADE")
+                        {
+                            sql = sql + ", CONSTRAINT [FK_" + cTable + "_" + aTable[i, 3].Trim() + "] FOREIGN KEY (" + aTable[i, 3].Trim() + ") REFERENCES dbo.[" +
+                                aTable[i, 0].Trim() + "] (" + aTable[i, 1].Trim() + ") ON DELETE CASCADE";
+                        }
                     }
                     ExecuteSQL(sql + ")");
                 }

@@ -1453,7 +1453,6 @@ namespace Liabrary
             Accs.Add(Tuple.Create("SALARY PAYABLE A/C", "LIABILITIES", tax));
             Accs.Add(Tuple.Create("S-GST PAYABLE A/C", "LIABILITIES", tax));
             Accs.Add(Tuple.Create("TDS A/C", "LIABILITIES", tido));
-            Accs.Add(Tuple.Create("TDS RECEIVABLE A/C", "ASSETS", sunday));
             Accs.Add(Tuple.Create("TDS PAYABLE A/C", "LIABILITIES", tax));
             Accs.Add(Tuple.Create("WITHDRAWAL ACCOUNT", "LIABILITIES", capita));
 
