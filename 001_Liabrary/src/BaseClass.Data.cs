@@ -97,7 +97,7 @@ namespace Liabrary
         /// <summary>1 when cTable exists in cDatabase, otherwise 0.</summary>
         public static int TableExist(string cTable, string cDatabase)
         {
-            return ExecScalar("Select Count(*) From " + cDatabase + ".INFORMATION_SCHEMA.TABLES Where TABLE_NAME = " + v2c(cTable, "C")).ToInt32();
+            return ExecScalarParam("Select Count(*) From " + cDatabase + ".INFORMATION_SCHEMA.TABLES Where TABLE_NAME = @p0", cTable).ToInt32();
         }
 
         /// <summary>The next number of cField in the current database's cTable within cCondition (" Where …").</summary>
