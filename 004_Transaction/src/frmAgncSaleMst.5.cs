@@ -449,7 +449,7 @@ namespace Transaction
                             cWhatsAppNumber = "91" + cWhatsAppNumber;
                     }
                     PrintExcelFile.OpenExcelPrint(PrintTable, cFileName, "SaleId", lShowPreview, nCopy,  false, "",
-                                                    DefaultPrinter: cPrinter, fromDesigner: true, lPdf: lPdf,lWhatsApp:lPdfWA,AlwaysPrint:false,lWAttachment:false,cWhatsAppNumber,cPDF_BillNo);
+                                                    DefaultPrinter: cPrinter, lCheckDefPrinter: true, lPdf: lPdf,lWhatsApp:lPdfWA,AlwaysPrint:false,lWAttachment:false,cWhatsAppNumber,cPDF_BillNo);
 
                 }
                 else
