@@ -575,7 +575,7 @@ namespace Reports
             // 
             // aarkLabel5
             // 
-            this.aarkLabel5.Location = new System.Drawing.Point(830, 52);
+            this.zalverioLabel5.Location = new System.Drawing.Point(830, 52);
             // 
             // btnExcel
             // 

@@ -618,7 +618,7 @@ namespace Reports
                 // never has AccId 0.
                 if (AccId == 0)
                 {
-                    AccId = AddNewAccount("GODOWN OPENING", "COMMON", "SUNDRY DEBTORS", "");
+                    AccId = BaseClass.AddNewAccount("GODOWN OPENING", "COMMON", "SUNDRY DEBTORS", "");
                 }
                 // "O" is added to the order character to mark the carried copy. For example, "A"
                 // becomes "AO".
