@@ -66,7 +66,7 @@ namespace Liabrary
         {
             ExcelRange range = oSheet.Cells[nRow, nCol, Math.Max(nToRow, nRow), Math.Max(nToCol, nCol)];
             range.Merge = true;
-            range.Value = cValue;
+            oSheet.Cells[nRow, nCol].Value = cValue;
             SetStyle(range, nAlign, cBackColor, cForeColor, lBold, lItalic, nFontSize, cFontName, lUnderLine, false, cFormat, false);
         }
 

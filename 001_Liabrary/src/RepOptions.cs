@@ -396,7 +396,7 @@ namespace Liabrary
             }
             // The first shown column that holds no total says what the row is.
             Xceed.Grid.Column first = VisibleColumns().FirstOrDefault(c => !fields.Any(a => string.Equals(a[0], c.FieldName, StringComparison.OrdinalIgnoreCase)));
-            if (first != null && ColumnType(first.FieldName) == typeof(string))
+            if (first != null)
             {
                 row.Cells[first.FieldName].Value = "Grand Total";
             }
@@ -652,6 +652,11 @@ namespace Liabrary
                 MessageBox.Show("Show the report first", "Alert Message!");
                 return;
             }
+            if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                MessageBox.Show("No printer is installed", "Alert Message!");
+                return;
+            }
             using (GridPrintDocument doc = new GridPrintDocument(this))
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
@@ -670,13 +675,6 @@ namespace Liabrary
         {
             string cAlign = TitlePart(aTitle, 4).ToUpper();
             return cAlign == "LEFT" ? enumAlign.Left : cAlign == "RIGHT" ? enumAlign.Right : enumAlign.Center;
-        }
-
-        // The type of a field in the bound table.
-        private Type ColumnType(string cField)
-        {
-            DataTable table = gridControl1.DataSource is DataView ? ((DataView)gridControl1.DataSource).Table : gridControl1.DataSource as DataTable;
-            return table != null && table.Columns.Contains(cField) ? table.Columns[cField].DataType : typeof(object);
         }
 
         private static int Decimals(string cFormat)
