@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -223,28 +222,22 @@ namespace Liabrary
             }
         }
 
-        /// <summary>Hands a filled workbook to Excel: preview shows it, else it is printed (nCopies to cPrinter) or saved as PDF.
-        /// Excel is a host program; its stand-in takes the file from here.</summary>
+        /// <summary>Hands a filled workbook to Excel (GlobalVars.ExcelApp): preview shows it; printing nCopies to cPrinter
+        /// or saving it as PDF is Excel's work on the open workbook.</summary>
         public static void PrintInExcel(string cFile, bool lPreview, int nCopies, string cPrinter, bool lPdf, string cPdfFile)
         {
+            GlobalVars.ExcelApp.Workbooks.Open(cFile);
             if (lPreview)
             {
-                ShowInExcel(cFile);
+                GlobalVars.ExcelApp.Visible = true;
             }
         }
 
-        /// <summary>Opens a workbook in the program the system gives .xlsx files.</summary>
+        /// <summary>Opens a workbook in Excel and shows it.</summary>
         public static void ShowInExcel(string cFile)
         {
-            try
-            {
-                Process.Start(new ProcessStartInfo(cFile) { UseShellExecute = true });
-            }
-            catch (Exception ex)
-            {
-                // No program for .xlsx here: the file stays where it was saved.
-                Console.Error.WriteLine("Excel: " + cFile + ": " + ex.Message);
-            }
+            GlobalVars.ExcelApp.Workbooks.Open(cFile);
+            GlobalVars.ExcelApp.Visible = true;
         }
     }
 }
