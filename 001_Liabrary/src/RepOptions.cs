@@ -18,7 +18,7 @@ namespace Liabrary
     /// </summary>
     public partial class RepOptions : BaseForm
     {
-        private IContainer components;
+        protected IContainer components;
         public SplitContainer splitContainer1;
         public Xceed.Grid.GridControl gridControl1;
         public Xceed.Grid.DataRow dataRowTemplate1;
