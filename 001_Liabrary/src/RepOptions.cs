@@ -65,8 +65,9 @@ namespace Liabrary
 
         // The saved layout of the chosen style, as last read.
         private XmlDocument oLayout;
-        // The footer rows this form added.
+        // The footer and header rows this form added.
         private readonly List<Xceed.Grid.Row> aFooterRows = new List<Xceed.Grid.Row>();
+        private readonly List<Xceed.Grid.Row> aHeaderRows = new List<Xceed.Grid.Row>();
 
         public RepOptions()
         {
@@ -214,6 +215,11 @@ namespace Liabrary
             TitleRows.Clear();
             SumRowFieldNames.Clear();
             RemoveFooterRows();
+            foreach (Xceed.Grid.Row row in aHeaderRows)
+            {
+                gridControl1.FixedHeaderRows.Remove(row);
+            }
+            aHeaderRows.Clear();
             DefaultFilter = "";
         }
 
@@ -409,6 +415,7 @@ namespace Liabrary
             row.CanBeSelected = false;
             row.BackColor = Color.FromName(SumRowColorName);
             gridControl1.FixedHeaderRows.Insert(Math.Max(gridControl1.FixedHeaderRows.IndexOf(columnManagerRow1), 0), row);
+            aHeaderRows.Add(row);
             foreach (string[] aHeader in aHeaders)
             {
                 if (aHeader.Length > 2 && row.Cells[aHeader[0]] != null)
