@@ -68,6 +68,8 @@ namespace Liabrary
         // The footer and header rows this form added.
         private readonly List<Xceed.Grid.Row> aFooterRows = new List<Xceed.Grid.Row>();
         private readonly List<Xceed.Grid.Row> aHeaderRows = new List<Xceed.Grid.Row>();
+        // The group templates the saved layout added.
+        private readonly List<Xceed.Grid.Group> aLayoutGroups = new List<Xceed.Grid.Group>();
 
         public RepOptions()
         {
@@ -287,6 +289,12 @@ namespace Liabrary
         {
             oLayout = LoadLayout(cboStyle.Text.Tostring().Trim());
             RepTitleXML = "";
+            // The grouping of the style chosen before goes.
+            foreach (Xceed.Grid.Group group in aLayoutGroups)
+            {
+                gridControl1.GroupTemplates.Remove(group);
+            }
+            aLayoutGroups.Clear();
             if (oLayout == null || oLayout.DocumentElement == null)
             {
                 return;
@@ -300,7 +308,9 @@ namespace Liabrary
                 gridControl1.GroupTemplates.Clear();
                 foreach (XmlElement node in groups)
                 {
-                    gridControl1.GroupTemplates.Add(new Xceed.Grid.Group(node.GetAttribute("Name")));
+                    Xceed.Grid.Group group = new Xceed.Grid.Group(node.GetAttribute("Name"));
+                    gridControl1.GroupTemplates.Add(group);
+                    aLayoutGroups.Add(group);
                 }
             }
             if (lBeforeBinding)
@@ -385,10 +395,6 @@ namespace Liabrary
                 if (cFunc == "AVG")
                 {
                     nTotal = rows.Count == 0 ? 0 : nTotal / rows.Count;
-                }
-                if (cFunc == "COUNT")
-                {
-                    nTotal = rows.Count;
                 }
                 if (aField.Length > 2 && aField[2].Tostring() != "")
                 {
