@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 
@@ -54,7 +56,7 @@ namespace Liabrary
             }
             else
             {
-                cell.Value = cValue;
+                cell.Value = CellValue(cValue);
             }
             SetStyle(cell, nAlign, cBackColor, cForeColor, lBold, lItalic, nFontSize, cFontName, lUnderLine, lBorder, cFormat, lWrapText);
         }
@@ -68,6 +70,19 @@ namespace Liabrary
             range.Merge = true;
             oSheet.Cells[nRow, nCol].Value = cValue;
             SetStyle(range, nAlign, cBackColor, cForeColor, lBold, lItalic, nFontSize, cFontName, lUnderLine, false, cFormat, false);
+        }
+
+        // Text that reads as a number goes in as a number, as Excel takes typed text ("100.50" but not "007").
+        private static object CellValue(object cValue)
+        {
+            string cText = cValue as string;
+            double nValue;
+            if (cText != null && Regex.IsMatch(cText.Trim(), @"^-?(0|[1-9][0-9]*)(\.[0-9]+)?$")
+                && double.TryParse(cText.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out nValue))
+            {
+                return nValue;
+            }
+            return cValue;
         }
 
         private static void SetStyle(ExcelRange range, enumAlign nAlign, string cBackColor, string cForeColor, bool lBold,
