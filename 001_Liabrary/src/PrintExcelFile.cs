@@ -103,7 +103,8 @@ namespace Liabrary
             foreach (List<DataRow> rows in groups)
             {
                 nSheet++;
-                string cName = template.Name + "_" + nSheet.ToString();
+                string cNo = "_" + nSheet.ToString();
+                string cName = template.Name.Left(31 - cNo.Length) + cNo;
                 ExcelWorksheet sheet = package.Workbook.Worksheets.Add(cName, template);
                 FillSheet(sheet, rows);
             }
