@@ -120,7 +120,6 @@ namespace Liabrary
                 int i;
                 if (Extension.Tostring(periodBox.Tag).Trim() == "Monthly")
                 {
-                    OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                     FileInfo existingFile = new FileInfo(fileName);
                     string gstNoExl = "";
                     string accNameExl = "";
@@ -365,7 +364,6 @@ namespace Liabrary
                 }
                 else if (Extension.Tostring(periodBox.Tag).Trim() == "Quarterly")
                 {
-                    OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                     FileInfo existingFile = new FileInfo(fileName);
                     string gstNoExl = "";
                     string accNameExl = "";

@@ -383,9 +383,6 @@ namespace Liabrary
 
             #region RCM Itc
             Microsoft.Office.Interop.Excel.Workbook excelWorkBook;
-            // EPPlus requires a license context to be set before an ExcelPackage is created.
-            OfficeOpenXml.ExcelPackage.LicenseContext =
-             OfficeOpenXml.LicenseContext.Commercial;
 
             OfficeOpenXml.ExcelWorksheet excelWorkSheet = default(OfficeOpenXml.ExcelWorksheet);
             OfficeOpenXml.ExcelPackage excelPackage = default(OfficeOpenXml.ExcelPackage);
