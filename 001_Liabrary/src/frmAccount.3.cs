@@ -1,6 +1,5 @@
 using Liabrary.Models;
 using Liabrary.Models.AccMst;
-using Liabrary.Models.EFModel;
 using Liabrary.Models.Services;
 using Microsoft.EntityFrameworkCore;
 using MySql.Data.MySqlClient;

@@ -13,12 +13,7 @@ using System.Data.Entity.Validation;
 using System.Diagnostics.Eventing.Reader;
 using System.Data.Entity.Core.Objects;
 using Microsoft.EntityFrameworkCore;
-using Liabrary.Models.Interfaces;
-using Liabrary.Models.Infrastructure;
 using Liabrary.Models.Services;
-using Liabrary.Models.FactoryInterfaces;
-using Liabrary.Models.Repository;
-using Liabrary.Models.Repository.Interfaces;
 
 namespace Liabrary {
     public partial class frmBankEntry : Liabrary.frmNavigation {

@@ -11,8 +11,6 @@ using System.Reflection;
 using System.IO;
 using Liabrary.Models.Services;
 using Microsoft.EntityFrameworkCore;
-using Liabrary.Models.YearMst;
-using Liabrary.Models.DefaultMst;
 using Liabrary.Models.BankMst;
 
 namespace Liabrary

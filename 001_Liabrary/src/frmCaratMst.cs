@@ -1,4 +1,3 @@
-using Liabrary.Models.PartyItemDet;
 using Liabrary.Models.PartyItemMst;
 using Liabrary.Models.Services;
 using System;

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Liabrary.Models.Services;
-using Liabrary.Models.StockInfo;
 using Liabrary.Models.ItemMst;
 using Liabrary.Models;
 using System.Data.SqlClient;

@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading.Tasks;
-using Liabrary.Models.MyLib;
 using Liabrary.Models.PartyItemMst;
-using Liabrary.Models.PurcMst;
 using Liabrary.Models.Services;
 
 namespace Liabrary

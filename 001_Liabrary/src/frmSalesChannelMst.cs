@@ -18,7 +18,7 @@ namespace Liabrary
 
         protected int nSearchId { get; set; }
 
-        protected SalesChannelMstServices SalesChannelmstServices = new Models.Services.SalesChannelMstServices();
+        protected SalesChannelMstService SalesChannelmstServices = new Models.Services.SalesChannelMstService();
 
         protected DataTable TblSalesChannelMst = new DataTable();
 

@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using Liabrary.Models.AddLessMst;
+using Microsoft.EntityFrameworkCore;
+using System.Windows.Forms;
+
+namespace Liabrary.Models.DataAccessLayer
+{
+    /// <summary>
+    /// Data access for AddLessMst, sharing one context whose tracked state carries over between calls.
+    /// </summary>
+    public class AddLessMstDataAccessLayer
+    {
+        AddLessMstContext db = new AddLessMstContext(GlobalVars.connectionString);
+
+        public void AddAddLessMst(AddLessMst.AddLessMst AddLessmst)
+        {
+            try
+            {
+                db.AddLessMst.Add(AddLessmst);
+                db.SaveChanges();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void UpdateAddLessMst(AddLessMst.AddLessMst AddLessmst)
+        {
+            try
+            {
+                db.Entry(AddLessmst).State = EntityState.Modified;
+                db.SaveChanges();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public AddLessMst.AddLessMst GetAddLessMstData(int id)
+        {
+            // A fresh context, so entities tracked before this call are no longer tracked here.
+            db = new AddLessMstContext(GlobalVars.connectionString);
+
+            try
+            {
+                AddLessMst.AddLessMst book = db.AddLessMst.Find(id);
+
+                return book;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                throw;
+            }
+        }
+
+        public void DeleteAddLessMst(int id)
+        {
+            // An id of zero means nothing was saved, so there is nothing to delete.
+            if (id.ToInt32() == 0)
+            {
+                return;
+            }
+
+            try
+            {
+                AddLessMst.AddLessMst book = db.AddLessMst.Find(id);
+                db.AddLessMst.Remove(book);
+                db.SaveChanges();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+    }
+}

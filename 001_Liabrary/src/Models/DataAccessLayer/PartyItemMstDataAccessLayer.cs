@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using Liabrary.Models.PartyItemMst;
+using Microsoft.EntityFrameworkCore;
+using System.Windows.Forms;
+
+namespace Liabrary.Models.DataAccessLayer
+{
+    /// <summary>
+    /// Data access for PartyItemMst with its PartyItemDet lines, sharing one context whose tracked
+    /// state carries over between calls.
+    /// </summary>
+    public class PartyItemMstDataAccessLayer
+    {
+        PartyItemMstContext db = new PartyItemMstContext(GlobalVars.connectionString);
+
+        public void AddPartyItemMst(PartyItemMst.PartyItemMst PartyItemmst)
+        {
+            try
+            {
+                db.PartyItemMst.Add(PartyItemmst);
+                db.SaveChanges();
+
+                // After SaveChanges, so the id the database generated is the one passed on.
+                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", PartyItemmst.PartyItemId.ToInt32(), "Insert", db.Entry(PartyItemmst));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void UpdatePartyItemMst(PartyItemMst.PartyItemMst PartyItemmst)
+        {
+            try
+            {
+                db.Entry(PartyItemmst).State = EntityState.Modified;
+                db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", PartyItemmst.PartyItemId.ToInt32(), "Update", db.Entry(PartyItemmst));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public PartyItemMst.PartyItemMst GetPartyItemMstData(int id)
+        {
+            // A fresh context, so entities tracked before this call are no longer tracked here.
+            db = new PartyItemMstContext(GlobalVars.connectionString);
+
+            try
+            {
+                PartyItemMst.PartyItemMst book = db.PartyItemMst.Find(id);
+
+                if (book != null)
+                {
+                    db.Entry(book)
+                       .Collection(p => p.PartyItemDet)
+                       .Query()
+                       .AsTracking()
+                       .Load();
+                }
+
+                return book;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                throw;
+            }
+        }
+
+        public void DeletePartyItemMst(int id)
+        {
+            // An id of zero means nothing was saved, so there is nothing to delete.
+            if (id.ToInt32() == 0)
+            {
+                return;
+            }
+
+            try
+            {
+                PartyItemMst.PartyItemMst book = db.PartyItemMst.Find(id);
+                db.PartyItemMst.Remove(book);
+                db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", id, "Delete", db.Entry(book));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// A line with a positive id is marked for deletion; one never saved is set back to Unchanged.
+        /// </summary>
+        public void DeletePartyItemDet(PartyItemMst.PartyItemDet PartyItemdet)
+        {
+            if (PartyItemdet.PartyItemDetId.ToInt32() > 0)
+            {
+                db.Entry(PartyItemdet).State = EntityState.Deleted;
+            }
+            else
+            {
+                try
+                {
+                    db.Entry(PartyItemdet).State = EntityState.Unchanged;
+                }
+                catch (Exception)
+                {
+                    db.Entry(PartyItemdet).State = EntityState.Detached;
+                    db.Entry(PartyItemdet).State = EntityState.Unchanged;
+                }
+            }
+        }
+    }
+}
