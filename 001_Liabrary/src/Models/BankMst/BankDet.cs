@@ -8,7 +8,7 @@ namespace Liabrary.Models.BankMst
     public class BankDet
     {
         public int BankDetId { get; set; }
-        public int? BankId { get; set; }
+        public int BankId { get; set; }
         public string Entry { get; set; }
         public int? AdjBillId { get; set; }
         public int? BillId { get; set; }

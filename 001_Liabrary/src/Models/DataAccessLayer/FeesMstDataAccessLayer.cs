@@ -95,7 +95,8 @@ namespace Liabrary.Models.DataAccessLayer
         }
 
         /// <summary>
-        /// A line with a positive id is marked for deletion; one never saved is set back to Unchanged.
+        /// A positive id marks the line for deletion. A zero id detaches it so it is never inserted.
+        /// Any other id is set back to Unchanged.
         /// </summary>
         public void DeleteFeesDet(FeesMst.FeesDet Feesdet)
         {
@@ -107,7 +108,14 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    db.Entry(Feesdet).State = EntityState.Unchanged;
+                    if (Feesdet.FeesDetId.ToInt32() == 0)
+                    {
+                        db.Entry(Feesdet).State = EntityState.Detached;
+                    }
+                    else
+                    {
+                        db.Entry(Feesdet).State = EntityState.Unchanged;
+                    }
                 }
                 catch (Exception)
                 {
@@ -118,7 +126,8 @@ namespace Liabrary.Models.DataAccessLayer
         }
 
         /// <summary>
-        /// A line with a positive id is marked for deletion; one never saved is set back to Unchanged.
+        /// A positive id marks the line for deletion. A zero id detaches it so it is never inserted.
+        /// Any other id is set back to Unchanged.
         /// </summary>
         public void DeleteFeesSubDet(FeesMst.FeesSubDet FeesSubdet)
         {
@@ -130,7 +139,14 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    db.Entry(FeesSubdet).State = EntityState.Unchanged;
+                    if (FeesSubdet.FeesSubDetId.ToInt32() == 0)
+                    {
+                        db.Entry(FeesSubdet).State = EntityState.Detached;
+                    }
+                    else
+                    {
+                        db.Entry(FeesSubdet).State = EntityState.Unchanged;
+                    }
                 }
                 catch (Exception)
                 {

@@ -95,7 +95,8 @@ namespace Liabrary.Models.DataAccessLayer
         }
 
         /// <summary>
-        /// A line with a positive id is marked for deletion; one never saved is set back to Unchanged.
+        /// A positive id marks the line for deletion. A zero id detaches it so it is never inserted.
+        /// Any other id is set back to Unchanged.
         /// </summary>
         public void DeleteMainCourseSubDet(MainCourseMst.MainCourseSubDet MainCourseSubdet)
         {
@@ -107,7 +108,14 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    db.Entry(MainCourseSubdet).State = EntityState.Unchanged;
+                    if (MainCourseSubdet.MainCourseSubDetId.ToInt32() == 0)
+                    {
+                        db.Entry(MainCourseSubdet).State = EntityState.Detached;
+                    }
+                    else
+                    {
+                        db.Entry(MainCourseSubdet).State = EntityState.Unchanged;
+                    }
                 }
                 catch (Exception)
                 {

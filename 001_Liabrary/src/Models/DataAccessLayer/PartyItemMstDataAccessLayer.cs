@@ -93,7 +93,8 @@ namespace Liabrary.Models.DataAccessLayer
         }
 
         /// <summary>
-        /// A line with a positive id is marked for deletion; one never saved is set back to Unchanged.
+        /// A positive id marks the line for deletion. A zero id detaches it so it is never inserted.
+        /// Any other id is set back to Unchanged.
         /// </summary>
         public void DeletePartyItemDet(PartyItemMst.PartyItemDet PartyItemdet)
         {
@@ -105,7 +106,14 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    db.Entry(PartyItemdet).State = EntityState.Unchanged;
+                    if (PartyItemdet.PartyItemDetId.ToInt32() == 0)
+                    {
+                        db.Entry(PartyItemdet).State = EntityState.Detached;
+                    }
+                    else
+                    {
+                        db.Entry(PartyItemdet).State = EntityState.Unchanged;
+                    }
                 }
                 catch (Exception)
                 {

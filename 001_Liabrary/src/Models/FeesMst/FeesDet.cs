@@ -14,7 +14,7 @@ namespace Liabrary.Models.FeesMst
         }
 
         public int FeesDetId { get; set; }
-        public int? FeesId { get; set; }
+        public int FeesId { get; set; }
         public int? SrNo { get; set; }
         public int? MainCourseDetId { get; set; }
         public int? StandardId { get; set; }

@@ -8,7 +8,7 @@ namespace Liabrary.Models.FeesMst
     public class FeesSubDet
     {
         public int FeesSubDetId { get; set; }
-        public int? FeesDetId { get; set; }
+        public int FeesDetId { get; set; }
         public int? SrNo { get; set; }
         public int? AccId { get; set; }
         public string Quota { get; set; }

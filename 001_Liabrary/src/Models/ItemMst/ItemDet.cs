@@ -8,7 +8,7 @@ namespace Liabrary.Models.ItemMst
     public class ItemDet
     {
         public int ItemDetId { get; set; }
-        public int? ItemId { get; set; }
+        public int ItemId { get; set; }
         public int? ConsItemId { get; set; }
         public double? Perc { get; set; }
         public double? wt { get; set; }

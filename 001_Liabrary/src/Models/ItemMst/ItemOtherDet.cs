@@ -8,7 +8,7 @@ namespace Liabrary.Models.ItemMst
     public class ItemOtherDet
     {
         public int ItemOtherDetId { get; set; }
-        public int? ItemId { get; set; }
+        public int ItemId { get; set; }
         public int? DesignId { get; set; }
         public int? ColourId { get; set; }
         public double? Qty { get; set; }

@@ -14,7 +14,7 @@ namespace Liabrary.Models.MainCourseMst
         }
 
         public int MainCourseDetId { get; set; }
-        public int? MainCourseId { get; set; }
+        public int MainCourseId { get; set; }
         public int? SrNo { get; set; }
         public int? StandardId { get; set; }
         public int? Months { get; set; }

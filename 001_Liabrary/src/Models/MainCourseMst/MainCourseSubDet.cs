@@ -8,7 +8,7 @@ namespace Liabrary.Models.MainCourseMst
     public class MainCourseSubDet
     {
         public int MainCourseSubDetId { get; set; }
-        public int? MainCourseDetId { get; set; }
+        public int MainCourseDetId { get; set; }
         public int? SrNo { get; set; }
         public int? SubjectId { get; set; }
         public double? Theory { get; set; }

@@ -8,7 +8,7 @@ namespace Liabrary.Models.PartyItemMst
     public class PartyItemDet
     {
         public int PartyItemDetId { get; set; }
-        public int? PartyItemId { get; set; }
+        public int PartyItemId { get; set; }
         public int? AgentId { get; set; }
         public int? ItemId { get; set; }
         public int? AccId { get; set; }

@@ -9,7 +9,7 @@ namespace Liabrary.Models.SubjectMst
     {
         public int SubjectDetId { get; set; }
         public int? SrNo { get; set; }
-        public int? SubjectId { get; set; }
+        public int SubjectId { get; set; }
         public int? FacultyId { get; set; }
         public int? StandardId { get; set; }
         public string Remarks { get; set; }

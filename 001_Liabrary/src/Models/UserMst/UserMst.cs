@@ -12,7 +12,7 @@ namespace Liabrary.Models.UserMst
         public string UserName { get; set; }
         public string UserPwd { get; set; }
         public string SpPwd { get; set; }
-        public bool? IsAdmin { get; set; }
+        public bool IsAdmin { get; set; }
         public string IsApprove { get; set; }
         public string IsPrintApprove { get; set; }
         public string IsMatInApprove { get; set; }
