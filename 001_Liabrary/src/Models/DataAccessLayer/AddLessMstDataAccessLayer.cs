@@ -56,25 +56,5 @@ namespace Liabrary.Models.DataAccessLayer
                 throw;
             }
         }
-
-        public void DeleteAddLessMst(int id)
-        {
-            // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
-            {
-                return;
-            }
-
-            try
-            {
-                AddLessMst.AddLessMst book = db.AddLessMst.Find(id);
-                db.AddLessMst.Remove(book);
-                db.SaveChanges();
-            }
-            catch
-            {
-                throw;
-            }
-        }
     }
 }

@@ -22,10 +22,5 @@ namespace Liabrary.Models.Services
         {
             objAddLessMst.UpdateAddLessMst(entity);
         }
-
-        public void Delete(int id)
-        {
-            objAddLessMst.DeleteAddLessMst(id);
-        }
     }
 }
