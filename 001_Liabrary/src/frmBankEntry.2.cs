@@ -8,10 +8,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Runtime;
 using Liabrary.Models;
-using System.Data.Entity;
-using System.Data.Entity.Validation;
 using System.Diagnostics.Eventing.Reader;
-using System.Data.Entity.Core.Objects;
 using Microsoft.EntityFrameworkCore;
 using Liabrary.Models.Services;
 
