@@ -11,30 +11,30 @@ namespace Liabrary
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.btnSave = new AarkButton(this.components);
-            this.btnClose = new AarkButton(this.components);
-            this.chkSaleOutstanding = new AarkCheckBox(this.components);
-            this.ChkPurcOutstanding = new AarkCheckBox(this.components);
+            this.btnSave = new ZalverioButton(this.components);
+            this.btnClose = new ZalverioButton(this.components);
+            this.chkSaleOutstanding = new ZalverioCheckBox(this.components);
+            this.ChkPurcOutstanding = new ZalverioCheckBox(this.components);
             this.txtProgBar = new System.Windows.Forms.TextBox();
-            this.ProgressBar1 = new AarkProgressBar(this.components);
-            this.chkAccMaster = new AarkCheckBox(this.components);
-            this.chkProdMst = new AarkCheckBox(this.components);
-            this.aarkLabel1 = new AarkLabel(this.components);
-            this.aarkLabel2 = new AarkLabel(this.components);
-            this.aarkLabel3 = new AarkLabel(this.components);
-            this.ChkLedger = new AarkCheckBox(this.components);
-            this.aarkLabel4 = new AarkLabel(this.components);
-            this.txtFDate = new AarkMaskTextBox(this.components);
-            this.txtTDate = new AarkMaskTextBox(this.components);
-            this.aarkLabel5 = new AarkLabel(this.components);
-            this.chkOpening = new AarkCheckBox(this.components);
-            this.aarkLabel11 = new AarkLabel(this.components);
-            this.txtAsOnDate = new AarkMaskTextBox(this.components);
-            this.ChkInwOutDet = new AarkCheckBox(this.components);
-            this.ChkInwOutSumm = new AarkCheckBox(this.components);
-            this.chkSaleRegister = new AarkCheckBox(this.components);
-            this.chkPurcRegister = new AarkCheckBox(this.components);
-            this.ChkAnnexuer = new AarkCheckBox(this.components);
+            this.ProgressBar1 = new ZalverioProgressBar(this.components);
+            this.chkAccMaster = new ZalverioCheckBox(this.components);
+            this.chkProdMst = new ZalverioCheckBox(this.components);
+            this.aarkLabel1 = new ZalverioLabel(this.components);
+            this.aarkLabel2 = new ZalverioLabel(this.components);
+            this.aarkLabel3 = new ZalverioLabel(this.components);
+            this.ChkLedger = new ZalverioCheckBox(this.components);
+            this.aarkLabel4 = new ZalverioLabel(this.components);
+            this.txtFDate = new ZalverioMaskTextBox(this.components);
+            this.txtTDate = new ZalverioMaskTextBox(this.components);
+            this.aarkLabel5 = new ZalverioLabel(this.components);
+            this.chkOpening = new ZalverioCheckBox(this.components);
+            this.aarkLabel11 = new ZalverioLabel(this.components);
+            this.txtAsOnDate = new ZalverioMaskTextBox(this.components);
+            this.ChkInwOutDet = new ZalverioCheckBox(this.components);
+            this.ChkInwOutSumm = new ZalverioCheckBox(this.components);
+            this.chkSaleRegister = new ZalverioCheckBox(this.components);
+            this.chkPurcRegister = new ZalverioCheckBox(this.components);
+            this.ChkAnnexuer = new ZalverioCheckBox(this.components);
             this.SuspendLayout();
             // 
             // btnSave

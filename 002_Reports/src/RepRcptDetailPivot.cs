@@ -23,7 +23,7 @@ namespace Reports
 
         private DateTime TDate;
 
-        private AarkMultiCombo ParamCombo;
+        private ZalverioMultiCombo ParamCombo;
 
         private IContainer components;
 
@@ -38,7 +38,7 @@ namespace Reports
             this.InitializeComponent();
         }
 
-        public RepFeesDetPivot(AarkMultiCombo COMBO)
+        public RepFeesDetPivot(ZalverioMultiCombo COMBO)
         {
             this.InitializeComponent();
             ParamCombo = COMBO;
@@ -223,7 +223,7 @@ namespace Reports
 
         private DateTime TDate;
 
-        private AarkMultiCombo ParamCombo;
+        private ZalverioMultiCombo ParamCombo;
 
         private IContainer components;
 
@@ -238,7 +238,7 @@ namespace Reports
             this.InitializeComponent();
         }
 
-        public RepRcptDetPivot(AarkMultiCombo COMBO)
+        public RepRcptDetPivot(ZalverioMultiCombo COMBO)
         {
             this.InitializeComponent();
             ParamCombo = COMBO;

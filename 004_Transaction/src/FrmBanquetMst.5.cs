@@ -142,7 +142,7 @@ namespace Transaction
 
             // The focus test below limits the check to a value the user typed. A date filled in by
             // code does not raise the message.
-            DateTime ldt = ((AarkMaskTextBox)sender).Text.ToDateTime();
+            DateTime ldt = ((ZalverioMaskTextBox)sender).Text.ToDateTime();
 
             if (txtCheckOutDt.Focused && ldt < txtCheckInDt.Text.ToDateTime())
             {

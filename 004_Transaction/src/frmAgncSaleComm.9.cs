@@ -121,7 +121,7 @@ namespace Transaction
             {
                 return;
             }
-            string text = Extension.Tostring(((AarkTextBox)sender).Text).Trim();
+            string text = Extension.Tostring(((ZalverioTextBox)sender).Text).Trim();
             // Only checked when the series box itself has focus and an invoice number above zero
             // is entered.
             if (this.txtInvChr.Focused && Extension.ToInt32(this.txtInvNo.Text) > 0)
@@ -167,7 +167,7 @@ namespace Transaction
             // out from the invoice date; a date already present is kept.
             if (dDocDateS.Year < 1911)
             {
-                AarkMaskTextBox dueDateBox = this.txtDueDate;
+                ZalverioMaskTextBox dueDateBox = this.txtDueDate;
                 dDocDateS = Extension.ToDateTime(this.txtInvDt.Text);
                 // Example: invoice date 1 March with 30 due days gives a due date of 31 March.
                 dDocDateS = dDocDateS.AddDays(Extension.ToInt32(this.txtDueDays.Text));

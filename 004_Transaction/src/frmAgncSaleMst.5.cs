@@ -527,7 +527,7 @@ namespace Transaction
             bool flag = this.txtLrDt.Focused;
             if (flag)
             {
-                DateTime date = ((AarkMaskTextBox)sender).Text.ToDateTime();
+                DateTime date = ((ZalverioMaskTextBox)sender).Text.ToDateTime();
                 // Dates with year 1911 or earlier are treated as unset. They are neither
                 // reformatted nor stored, so the record keeps its previous LrDt.
                 bool flag2 = date.Year > 1911;

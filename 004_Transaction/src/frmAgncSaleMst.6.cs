@@ -30,7 +30,7 @@ namespace Transaction
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) {
 				return;
 			}
-			string Val = Convert.ToString((sender as AarkTextBox).Text).Trim();
+			string Val = Convert.ToString((sender as ZalverioTextBox).Text).Trim();
 			// The check runs only when the box has focus and invoice number, buyer and seller are
 			// all above zero; with any of them zero or blank no duplicate search is made.
 			if (txtInvChr.Focused && Extension.ToInt32(txtInvNo.Text) > 0 && Extension.ToInt32(cboAccId.SelectedValue) > 0 && Extension.ToInt32(cboBookId.SelectedValue) > 0) {
@@ -49,12 +49,12 @@ namespace Transaction
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) {
 				return;
 			}
-			Int32 Val = Extension.ToInt32((sender as AarkTextBox).Text);
+			Int32 Val = Extension.ToInt32((sender as ZalverioTextBox).Text);
 			if (txtSerialNo.Focused && Val > 0) {
 				// Serial numbers must be unique within the same Entry and Code pair, again leaving
 				// out the current record.
 				string Qry = " And isnull(Entry,'') =   " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') =  " + BaseClass.v2c(Code, "C") + " And isnull(SerialNo,0) =   " + Val + " And isnull(SaleId,0) <> " + Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).SaleId);
-				if (BaseClass.FindByPrimKey("SaleMst", "SerialNo", Extension.ToInt32((sender as AarkTextBox).Text), GlobalVars.gCurDatabase, Qry) != null) {
+				if (BaseClass.FindByPrimKey("SaleMst", "SerialNo", Extension.ToInt32((sender as ZalverioTextBox).Text), GlobalVars.gCurDatabase, Qry) != null) {
 					MessageBox.Show("Same Serial No alreay exists...", "Maple Ledger : Alert box");
 					e.Cancel = true;
 					return;
@@ -131,7 +131,7 @@ namespace Transaction
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) {
 				return;
 			}
-			string Val = Convert.ToString((sender as AarkTextBox).Text).Trim();
+			string Val = Convert.ToString((sender as ZalverioTextBox).Text).Trim();
 			if (txtLrNo.Focused && !string.IsNullOrEmpty(Val)) {
 				using (DataTable Tap_Table = new DataTable()) {
 					// Matches on transporter and lorry receipt number together, so the same
@@ -199,7 +199,7 @@ namespace Transaction
 				return;
 			}
 			if (txtSerialDt.Focused) {
-				DateTime dt = Extension.ToDateTime((sender as AarkMaskTextBox).Text);
+				DateTime dt = Extension.ToDateTime((sender as ZalverioMaskTextBox).Text);
 				// For code OPAS the date must be before the financial year start, for instance 31
 				// March when the year starts 1 April.
 				if (dt >= GlobalVars.FyStartDate && Code == "OPAS") {

@@ -214,7 +214,7 @@ namespace Transaction
         {
             // Opening entries must fall before the financial year start. All other entries must
             // lie within the year, both ends included.
-            DateTime cDate = Extension.ToDateTime(((AarkMaskTextBox)sender).Text);
+            DateTime cDate = Extension.ToDateTime(((ZalverioMaskTextBox)sender).Text);
             if (Code == "OPEN")
             {
                 if (cDate >= GlobalVars.FyStartDate)

@@ -434,7 +434,7 @@ namespace Transaction
                 return;
             }
 
-            string cSerialChr = Extension.Tostring(((Liabrary.AarkTextBox)sender).Text).Trim();
+            string cSerialChr = Extension.Tostring(((Liabrary.ZalverioTextBox)sender).Text).Trim();
 
             // The check runs only while the user is in the field and the serial number is
             // positive. An empty or zero number is left for the suggestion logic.
@@ -594,7 +594,7 @@ namespace Transaction
 
             if (txtSerialDt.Focused)
             {
-                DateTime cdate = Extension.ToDateTime(((Liabrary.AarkMaskTextBox)sender).Text);
+                DateTime cdate = Extension.ToDateTime(((Liabrary.ZalverioMaskTextBox)sender).Text);
                 // The date must fall within the active financial year, inclusive at both ends.
                 // Text that cannot be parsed is converted by Extension.ToDateTime and the result
                 // is checked against the same range.

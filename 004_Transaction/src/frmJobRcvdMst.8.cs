@@ -202,7 +202,7 @@ namespace Transaction
             // financial year.
             if (((Control)txtSerialDt).Focused)
             {
-                DateTime dateTime = ((Control)(AarkMaskTextBox)sender).Text.ToDateTime();
+                DateTime dateTime = ((Control)(ZalverioMaskTextBox)sender).Text.ToDateTime();
                 // Both ends of the financial year are allowed. An out-of-range date shows a
                 // message and puts focus back, but does not set e.Cancel, so validation still
                 // passes.

@@ -92,14 +92,14 @@ namespace Transaction
                 {
                     if (getKeepExisting == false)
                     {
-                        ((AarkDataGridView)this.grdPurc).AllowUserToAddRows = false;
+                        ((ZalverioDataGridView)this.grdPurc).AllowUserToAddRows = false;
                         // Rows are removed from last to first, and each one is made current first.
                         // DeleteSaleDet and RemoveCurrent both act on the current item, so the
                         // current item must be the row being removed. Adding rows is switched off
                         // before this, so the new-row placeholder is not among the rows.
                         for (int iCntr = this.grdPurc.Rows.Count; iCntr >= 1; iCntr--)
                         {
-                            ((AarkDataGridView)this.grdPurc).CurrentCell = ((AarkDataGridView)this.grdPurc)[0, iCntr - 1];
+                            ((ZalverioDataGridView)this.grdPurc).CurrentCell = ((ZalverioDataGridView)this.grdPurc)[0, iCntr - 1];
                             SalemstService.DeleteSaleDet((SaleDet)this.bindingSourceDet.Current);
                             this.bindingSourceDet.RemoveCurrent();
                         }
@@ -143,12 +143,12 @@ namespace Transaction
                     {
                         // When rows are kept, numbering carries on from the current row count. For
                         // example, 3 kept rows give 4 as the next SrNo.
-                        SrNo = ((AarkDataGridView)this.grdPurc).Rows.Count;
+                        SrNo = ((ZalverioDataGridView)this.grdPurc).Rows.Count;
                     }
 
                     InvoiceNoList = "";
                     ((Control)this.grdPurc).Enabled = false;
-                    ((AarkDataGridView)this.grdPurc).AllowUserToAddRows = true;
+                    ((ZalverioDataGridView)this.grdPurc).AllowUserToAddRows = true;
                     List<String> OrdNoList = new List<string>();
                     foreach (System.Data.DataRowView r in FormSelectionList.Result)
                     {

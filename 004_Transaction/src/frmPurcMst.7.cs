@@ -87,15 +87,15 @@ namespace Transaction
 			}
 			if(Extension.ToInt32(txtSerialNo.Text) > 0)
 			{
-				string id = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialNo,0) =   " + Extension.ToInt32(((AarkTextBox)txtSerialNo).Text) + " And isnull(SerialChr,'') =   " + BaseClass.v2c(((AarkTextBox)txtSerialChr).Text.Tostring(), "C") + " And isnull(PurcId,0) <> " + Extension.ToInt32(((PurcMst)bindingSource.Current).PurcId);
+				string id = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialNo,0) =   " + Extension.ToInt32(((ZalverioTextBox)txtSerialNo).Text) + " And isnull(SerialChr,'') =   " + BaseClass.v2c(((ZalverioTextBox)txtSerialChr).Text.Tostring(), "C") + " And isnull(PurcId,0) <> " + Extension.ToInt32(((PurcMst)bindingSource.Current).PurcId);
 				// With book-wise numbering, serial numbers are unique per book rather than per
 				// entry and code.
 				if (BookWise_InvNo == "Y")
                     id = id + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue;
-				if (BaseClass.FindByPrimKey("PurcMst", "SerialNo", ((AarkTextBox)txtSerialNo).Text.ToInt32(), GlobalVars.gCurDatabase, id) != null)
+				if (BaseClass.FindByPrimKey("PurcMst", "SerialNo", ((ZalverioTextBox)txtSerialNo).Text.ToInt32(), GlobalVars.gCurDatabase, id) != null)
 				{
 					MessageBox.Show("Serial No alreay exists...\nNew number will be generated", "Contoso Apps : Alert box");
-					((AarkTextBox)txtSerialNo).Text = "";
+					((ZalverioTextBox)txtSerialNo).Text = "";
 				}
 			}
 

@@ -172,9 +172,9 @@ namespace Transaction
 
                 // The footer textboxes may not exist on this form, so each total falls back to 0
                 // when the control is missing.
-                double CalcTotColPcs = (Controls["TextTotColPcs"] != null ? (Controls["TextTotColPcs"] as AarkTextBox).Text.ToDouble() : 0);
-                double CalcTotColQty = (Controls["TextTotcolQty"] != null ? (Controls["TextTotcolQty"] as AarkTextBox).Text.ToDouble() : 0);
-                double CalcTotColWeight = (Controls["TextTotColWeight"] != null ? (Controls["TextTotColWeight"] as AarkTextBox).Text.ToDouble() : 0);
+                double CalcTotColPcs = (Controls["TextTotColPcs"] != null ? (Controls["TextTotColPcs"] as ZalverioTextBox).Text.ToDouble() : 0);
+                double CalcTotColQty = (Controls["TextTotcolQty"] != null ? (Controls["TextTotcolQty"] as ZalverioTextBox).Text.ToDouble() : 0);
+                double CalcTotColWeight = (Controls["TextTotColWeight"] != null ? (Controls["TextTotColWeight"] as ZalverioTextBox).Text.ToDouble() : 0);
                 double CalcTotColWeight2 = 0;
                 double CalcTotColWeight3 = 0;
 
@@ -221,7 +221,7 @@ namespace Transaction
             var TotCol9Value = (from DataGridViewRow p in grdPurc.Rows select p.Cells[ColPcs.Name].Value.ToDouble()).Sum().ToInt32();
             if (Controls["TextTotColPcs"] != null)
             {
-                (Controls["TextTotColPcs"] as AarkTextBox).Text = TotCol9Value.ToString();
+                (Controls["TextTotColPcs"] as ZalverioTextBox).Text = TotCol9Value.ToString();
             }
 
             string Msg = BaseClass.GetSMSMsg(nAddEditMode, this, SmsMsgAddNew, SmsMsgModify);
@@ -322,7 +322,7 @@ namespace Transaction
             if (lRefreshAllList)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();
-                unitOfWork.FillCombo((AarkCombo)null, ColItemId, (AarkMultiColumnComboBox)null, (AarkMultiCombo)null, (AarkComboMultiColumn)null);
+                unitOfWork.FillCombo((ZalverioCombo)null, ColItemId, (ZalverioMultiCombo)null, (ZalverioMultiCombo)null, (ZalverioMultiCombo)null);
             }
 
             colAmt.ReadOnly = (ColGAmt).ReadOnly = true;

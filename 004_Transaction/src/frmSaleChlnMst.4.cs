@@ -68,7 +68,7 @@ namespace Transaction
             // Recalculation runs for a read-only combo column (value set by a picker), a cell
             // still in edit mode, or a direct call with e null. Other validations skip everything
             // up to the Tag reset at the end.
-            if ((grdPurc.CurrentCell.ReadOnly && grdPurc.CurrentCell.OwningColumn.GetType() == typeof(AarkComboColumn)) || (grdPurc.IsCurrentCellInEditMode || e == null))
+            if ((grdPurc.CurrentCell.ReadOnly && grdPurc.CurrentCell.OwningColumn.GetType() == typeof(ZalverioComboColumn)) || (grdPurc.IsCurrentCellInEditMode || e == null))
             {
                 // A blank rate basis on a row that has an item takes the header text of the grid's
                 // default rate column. This happens only when a default is configured.
@@ -133,7 +133,7 @@ namespace Transaction
                             string nVal = "";
                             if (cFldName.Left(3) == "txt")
                             {
-                                nVal = ((AarkTextBox)Controls[cFldName]).Text.ToDouble().ToString("0.0000");
+                                nVal = ((ZalverioTextBox)Controls[cFldName]).Text.ToDouble().ToString("0.0000");
                             }
                             else
                             {

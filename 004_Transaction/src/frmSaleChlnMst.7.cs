@@ -150,7 +150,7 @@ namespace Transaction
             { return; }
 
 
-            string strChallanNo = ((AarkTextBox)sender).Text.Tostring().Trim();
+            string strChallanNo = ((ZalverioTextBox)sender).Text.Tostring().Trim();
 
             // The check runs only while the user is in this field and the challan number is above
             // 0. Blank or zero numbers are never checked.

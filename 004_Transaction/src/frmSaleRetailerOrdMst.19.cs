@@ -706,7 +706,7 @@ namespace Transaction
             {
                 return;
             }
-            string cLrNo = ((AarkTextBox)sender).Text.Tostring().Trim();
+            string cLrNo = ((ZalverioTextBox)sender).Text.Tostring().Trim();
 
             if (txtLrNo.Focused == true && cLrNo != "")
             {

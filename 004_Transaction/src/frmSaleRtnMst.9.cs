@@ -197,7 +197,7 @@ namespace Transaction
 			{
 				return;
 			}
-			int nSerialNo = ((AarkTextBox)sender).Text.ToInt32();
+			int nSerialNo = ((ZalverioTextBox)sender).Text.ToInt32();
 			if (txtSerialNo.Focused == true && nSerialNo > 0)
 			{
 
@@ -324,7 +324,7 @@ namespace Transaction
 			}
 			if (txtSerialDt.Focused == true)
 			{
-				DateTime txtDate = ((AarkMaskTextBox)sender).Text.ToDateTime();
+				DateTime txtDate = ((ZalverioMaskTextBox)sender).Text.ToDateTime();
 				// Both ends of the financial year are inclusive, so dates on the boundaries are
 				// accepted.
 				if (txtDate < GlobalVars.FyStartDate | txtDate > GlobalVars.FyEndDate)
@@ -563,7 +563,7 @@ namespace Transaction
 
 		private void grdPurc_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 		{
-			if (this.grdPurc.Columns[this.grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(AarkTextBoxColumn)))
+			if (this.grdPurc.Columns[this.grdPurc.CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioTextBoxColumn)))
 			{
 				if (((DataGridView)this.grdPurc).Columns[this.grdPurc.CurrentCell.ColumnIndex].Name == this.ColExpDt.Name)
 				{

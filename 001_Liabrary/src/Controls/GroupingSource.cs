@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>The binding source the return screens keep beside their detail source.</summary>
+    public class GroupingSource : BindingSource
+    {
+        public GroupingSource()
+        {
+        }
+
+        public GroupingSource(IContainer container) : base(container)
+        {
+        }
+    }
+}

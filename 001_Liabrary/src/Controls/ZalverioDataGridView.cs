@@ -1,0 +1,197 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>
+    /// The entry grid of the screens. With TabOnEnterKey, Enter moves to the next column that takes the tab (a Zalverio column's
+    /// TabStop, not ColumnToSkip), then to the next row. Its Zalverio columns check what is typed in their cells by DataType,
+    /// and combo columns offer the master screen for text not in their list. The selection-list settings (Fields_TO_*,
+    /// Method_For_*, SubParameters, SelectionList_Width) and FooterTotal are kept for the screens that read them.
+    /// </summary>
+    public class ZalverioDataGridView : DataGridView
+    {
+        List<string> lstFieldsToDisplay = new List<string>();
+        List<string> lstFieldsToSubDisplay = new List<string>();
+        List<string> lstFieldsToUpdate = new List<string>();
+        List<object> lstSubParameters = new List<object>();
+
+        /// <summary>The rate column the rate-applicable cell takes its caption from when it is left blank ("" for none).</summary>
+        public string m_DefRateAppName = "";
+
+        public ZalverioDataGridView()
+        {
+        }
+
+        public ZalverioDataGridView(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public List<string> Fields_TO_Display
+        {
+            get { return lstFieldsToDisplay; }
+            set { lstFieldsToDisplay = value ?? new List<string>(); }
+        }
+
+        public List<string> Fields_TO_SubDisplay
+        {
+            get { return lstFieldsToSubDisplay; }
+            set { lstFieldsToSubDisplay = value ?? new List<string>(); }
+        }
+
+        public List<string> Fields_TO_Update
+        {
+            get { return lstFieldsToUpdate; }
+            set { lstFieldsToUpdate = value ?? new List<string>(); }
+        }
+
+        public List<object> SubParameters
+        {
+            get { return lstSubParameters; }
+            set { lstSubParameters = value ?? new List<object>(); }
+        }
+
+        [DefaultValue("")]
+        public string Method_For_List { get; set; } = "";
+
+        [DefaultValue("")]
+        public string Method_For_SubList { get; set; } = "";
+
+        [DefaultValue(0)]
+        public int SelectionList_Width { get; set; }
+
+        [DefaultValue(true)]
+        public bool TabOnEnterKey { get; set; } = true;
+
+        /// <summary>The index of a column Enter passes over (-1: none).</summary>
+        [DefaultValue(-1)]
+        public int ColumnToSkip { get; set; } = -1;
+
+        [DefaultValue(false)]
+        public bool FooterTotal { get; set; }
+
+        /// <summary>Whether Enter stops at a column.</summary>
+        bool TakesTab(DataGridViewColumn column)
+        {
+            if (!column.Visible || column.Index == ColumnToSkip)
+                return false;
+            if (column is ZalverioTextBoxColumn)
+                return ((ZalverioTextBoxColumn)column).TabStop;
+            if (column is ZalverioComboColumn)
+                return ((ZalverioComboColumn)column).TabStop;
+            if (column is ZalverioMaskTextBoxColumn)
+                return ((ZalverioMaskTextBoxColumn)column).TabStop;
+            return true;
+        }
+
+        /// <summary>Moves to the next cell that takes the tab, on this row or the next; false at the end of the grid.</summary>
+        bool MoveToNextCell()
+        {
+            if (CurrentCell == null)
+                return false;
+            List<DataGridViewColumn> lstColumns = Columns.Cast<DataGridViewColumn>().Where(TakesTab).OrderBy(p => p.DisplayIndex).ToList();
+            if (lstColumns.Count == 0)
+                return false;
+            int nRow = CurrentCell.RowIndex;
+            DataGridViewColumn next = lstColumns.FirstOrDefault(p => p.DisplayIndex > CurrentCell.OwningColumn.DisplayIndex);
+            if (next == null)
+            {
+                next = lstColumns[0];
+                nRow++;
+            }
+            if (nRow >= Rows.Count)
+                return false;
+            CurrentCell = this[next.Index, nRow];
+            return true;
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (TabOnEnterKey && keyData == Keys.Enter && CurrentCell != null)
+            {
+                if (IsCurrentCellInEditMode && !EndEdit())
+                    return true;
+                if (MoveToNextCell())
+                    return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (TabOnEnterKey && e.KeyData == Keys.Enter && CurrentCell != null && MoveToNextCell())
+                return true;
+            return base.ProcessDataGridViewKey(e);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            TextBox textBox = e.Control as TextBox;
+            if (textBox != null)
+            {
+                textBox.KeyPress -= EditingTextBox_KeyPress;
+                textBox.KeyPress += EditingTextBox_KeyPress;
+                ZalverioTextBoxColumn column = CurrentCell.OwningColumn as ZalverioTextBoxColumn;
+                textBox.CharacterCasing = column != null && column.UpperCase ? CharacterCasing.Upper : CharacterCasing.Normal;
+            }
+            ComboBox comboBox = e.Control as ComboBox;
+            if (comboBox != null && CurrentCell.OwningColumn is ZalverioComboColumn)
+            {
+                // Typing finds the entry; text that is not in the list can be added through the master screen.
+                comboBox.DropDownStyle = ComboBoxStyle.DropDown;
+                comboBox.AutoCompleteSource = AutoCompleteSource.ListItems;
+                comboBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            }
+            base.OnEditingControlShowing(e);
+        }
+
+        void EditingTextBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            ZalverioTextBoxColumn column = CurrentCell == null ? null : CurrentCell.OwningColumn as ZalverioTextBoxColumn;
+            if (column != null)
+                ZalverioList.NumberKeyPress((TextBox)sender, column.DataType, column.AllowNegative, e);
+        }
+
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            if (IsCurrentCellInEditMode)
+            {
+                DataGridViewColumn column = Columns[e.ColumnIndex];
+                enumDataType dataType = column is ZalverioMaskTextBoxColumn ? enumDataType.Date : column is ZalverioTextBoxColumn ? ((ZalverioTextBoxColumn)column).DataType : enumDataType.Normal;
+                if (!ZalverioList.ValidDate(this, e.FormattedValue.Tostring(), dataType, false))
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                ComboBox comboBox = EditingControl as ComboBox;
+                ZalverioComboColumn comboColumn = column as ZalverioComboColumn;
+                if (comboColumn != null && comboBox != null && comboBox.Text.Trim() != "" && comboBox.FindStringExact(comboBox.Text) < 0)
+                {
+                    // Text not in the list goes back to the cell's value, or through the master screen becomes a new entry.
+                    string cText = comboBox.Text;
+                    CancelEdit();
+                    if (comboColumn.OpenList && comboColumn.FormName_WithDll.Tostring().Trim() != "")
+                    {
+                        int nRow = e.RowIndex;
+                        comboColumn.Tag = cText;
+                        ZalverioList.OpenMaster(this, comboColumn.FormName_WithDll, comboColumn, cText, () =>
+                        {
+                            if (comboColumn.Tag is int && (int)comboColumn.Tag > 0 && nRow < Rows.Count)
+                                this[comboColumn.Index, nRow].Value = comboColumn.Tag;
+                        });
+                    }
+                }
+            }
+            base.OnCellValidating(e);
+        }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            // A value its combo list lacks is shown blank rather than raising a dialog.
+            base.OnDataError(false, e);
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>What the lookup controls share: reading their list, checking typed values, opening the master screen.</summary>
+    internal static class ZalverioList
+    {
+        /// <summary>The database a control's Database names: the common one or the current company-year one.</summary>
+        internal static string DatabaseName(enumDatabase database)
+        {
+            return database == enumDatabase.Common ? GlobalVars.gComDatabase : GlobalVars.gCurDatabase;
+        }
+
+        /// <summary>
+        /// The list of a lookup: the SQLQuery lines (CurrDb. stands for the database) or else every row of the table EntityName,
+        /// in display order; null when the control has no list (Database NONE, no table, no query).
+        /// </summary>
+        internal static DataTable GetTable(enumDatabase database, string cEntityName, string cDisplayMember, List<string> lstSQLQuery)
+        {
+            if (database == enumDatabase.NONE)
+                return null;
+            string cDatabase = DatabaseName(database);
+            string cQuery = lstSQLQuery == null ? "" : string.Join(" ", lstSQLQuery).Trim();
+            string sql;
+            if (cQuery != "")
+            {
+                sql = Regex.Replace(cQuery, @"\bCurrDb\.", cDatabase + ".dbo.", RegexOptions.IgnoreCase);
+            }
+            else if (cEntityName.Tostring().Trim() != "")
+            {
+                sql = "select * from " + cDatabase + ".dbo." + cEntityName.Trim();
+                if (cDisplayMember.Tostring().Trim() != "")
+                    sql += " order by " + cDisplayMember.Trim();
+            }
+            else
+            {
+                return null;
+            }
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, sql);
+            return dt;
+        }
+
+        /// <summary>Fills a combo with its list, keeping the value it shows and re-reading a bound value.</summary>
+        internal static void FillCombo(ComboBox combo, DataTable dt)
+        {
+            if (dt == null)
+                return;
+            object oValue = combo.ValueMember.Tostring() != "" ? combo.SelectedValue : null;
+            combo.DataSource = dt;
+            if (oValue != null)
+                combo.SelectedValue = oValue;
+            else
+                combo.SelectedIndex = -1;
+            foreach (Binding binding in combo.DataBindings)
+            {
+                binding.ReadValue();
+            }
+        }
+
+        /// <summary>
+        /// Asks whether text not in a lookup's list is a new entry and opens the master screen (Namespace.Type) for it,
+        /// with the lookup control as its argument; onClosed runs when that screen closes.
+        /// </summary>
+        internal static void OpenMaster(Control owner, string cFormName, object oLookup, string cText, Action onClosed)
+        {
+            if (MessageBox.Show(owner.FindForm(), "'" + cText.Trim() + "' is not in the list.\nAdd it ?", "Alert Message!", MessageBoxButtons.YesNo,
+                MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+                return;
+            Form frm = BaseClass.OpenChildForm(owner.FindForm(), cFormName.Trim(), "", new object[] { oLookup }, "");
+            if (frm != null && onClosed != null)
+                frm.FormClosed += (sender, e) => onClosed();
+        }
+
+        /// <summary>Keeps only the keys a number field takes: digits, one point (not for integers), a leading minus when allowed.</summary>
+        internal static void NumberKeyPress(TextBox textBox, enumDataType dataType, bool lAllowNegative, KeyPressEventArgs e)
+        {
+            if (dataType != enumDataType.Numeric && dataType != enumDataType.NumericOnly && dataType != enumDataType.Integer)
+                return;
+            char c = e.KeyChar;
+            if (char.IsControl(c) || char.IsDigit(c))
+                return;
+            string cText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength);
+            if (c == '.' && dataType != enumDataType.Integer && !cText.Contains("."))
+                return;
+            if (c == '-' && lAllowNegative && !cText.Contains("-") && textBox.SelectionStart == 0)
+                return;
+            e.Handled = true;
+        }
+
+        /// <summary>The date (dd/MM/yyyy) or time (hh:mm AM) in text; false when the text holds one that is not valid. Blank is valid.</summary>
+        internal static bool CheckDate(string cText, enumDataType dataType, out DateTime dValue)
+        {
+            dValue = DateTime.MinValue;
+            if (!Regex.IsMatch(cText.Tostring(), "[0-9]"))
+                return true;
+            string[] aFormats = dataType == enumDataType.Time ? new[] { "hh:mm tt", "h:mm tt", "HH:mm", "H:mm" } : new[] { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yyyy HH:mm", "dd/MM/yyyy hh:mm tt" };
+            return DateTime.TryParseExact(cText.Trim(), aFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out dValue);
+        }
+
+        /// <summary>Checks a typed date or time, and with lFinYear that a date falls in the financial year; tells the user when not.</summary>
+        internal static bool ValidDate(Control control, string cText, enumDataType dataType, bool lFinYear)
+        {
+            if (dataType != enumDataType.Date && dataType != enumDataType.DateTime && dataType != enumDataType.Time)
+                return true;
+            DateTime dValue;
+            if (!CheckDate(cText, dataType, out dValue))
+            {
+                MessageBox.Show(control.FindForm(), dataType == enumDataType.Time ? "Invalid Time..." : "Invalid Date...", "Alert Message!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if (lFinYear && dataType != enumDataType.Time && dValue != DateTime.MinValue && (dValue.Date < GlobalVars.FyStartDate.Date || dValue.Date > GlobalVars.FyEndDate.Date))
+            {
+                MessageBox.Show(control.FindForm(), "Date must be within the financial year " + GlobalVars.FyStartDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " to " +
+                    GlobalVars.FyEndDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "...", "Alert Message!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
+            return true;
+        }
+    }
+}
