@@ -1,4 +1,4 @@
-using ZalverioCompo;
+using Liabrary;
 
 namespace Liabrary
 {

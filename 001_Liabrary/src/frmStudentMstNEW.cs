@@ -11,7 +11,7 @@ using System.IO;
 using System.Data.SqlClient;
 using Liabrary.Models;
 using Liabrary.Models.Services;
-using ZalverioCompo;
+using Liabrary;
 using System.Resources;
 using System.Web.UI.WebControls;
 using System.Web.UI;

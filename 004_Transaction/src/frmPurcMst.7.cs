@@ -146,7 +146,7 @@ namespace Transaction
                 ((PurcMst)bindingSource.Current).BranchId = GlobalVars.gnBranchId;
 
             if (txtIsRcm.Text.Tostring().Trim().ToUpper() == "Y")
-                ((PurcMst)bindingSource.Current).Gst3BDt = ((TextBox)txtSerialDt).Text.ToDateTime();
+                ((PurcMst)bindingSource.Current).Gst3BDt = ((TextBoxBase)txtSerialDt).Text.ToDateTime();
             if (drvSel != null)
             {
                 TdsName = Extension.Tostring(drvSel["TdsTypeName"]).Trim();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -13,6 +14,14 @@ namespace Liabrary
     public class ZalverioComboColumn : DataGridViewComboBoxColumn
     {
         List<string> lstSQLQuery = new List<string>();
+        object oMapSource;
+        Dictionary<string, object> dicDisplay = new Dictionary<string, object>();
+        Dictionary<string, object> dicValue = new Dictionary<string, object>();
+
+        public ZalverioComboColumn()
+        {
+            CellTemplate = new ZalverioComboCell();
+        }
 
         [DefaultValue(enumDatabase.Current)]
         public enumDatabase Database { get; set; } = enumDatabase.Current;
@@ -69,6 +78,47 @@ namespace Liabrary
             DisplayMember = cDisplay;
             ValueMember = cValue;
             DataSource = dt;
+            if (DataGridView == null)
+                return;
+            // Rows made before the list was read get it too (Mono gives a column's list only to new cells).
+            foreach (DataGridViewRow row in DataGridView.Rows)
+            {
+                DataGridViewComboBoxCell cell = row.Cells[Index] as DataGridViewComboBoxCell;
+                if (cell != null && cell.DataSource != dt)
+                {
+                    cell.DataSource = null;
+                    cell.DisplayMember = cDisplay;
+                    cell.ValueMember = cValue;
+                    cell.DataSource = dt;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The display text of a value in the column's list (lToValue: the value of a display text); false when the list lacks it.
+        /// </summary>
+        internal bool FindInList(object oSource, string cDisplay, string cValue, object value, bool lToValue, out object oFound)
+        {
+            oFound = null;
+            DataTable dt = oSource as DataTable ?? (oSource as DataView)?.Table;
+            if (dt == null || value == null || value == DBNull.Value || !dt.Columns.Contains(cDisplay) || !dt.Columns.Contains(cValue))
+                return false;
+            if (oMapSource != dt)
+            {
+                dicDisplay = new Dictionary<string, object>();
+                dicValue = new Dictionary<string, object>();
+                foreach (DataRow dr in dt.Rows)
+                {
+                    string cKey = dr[cValue].Tostring();
+                    string cText = dr[cDisplay].Tostring();
+                    if (!dicDisplay.ContainsKey(cKey))
+                        dicDisplay.Add(cKey, dr[cDisplay]);
+                    if (!dicValue.ContainsKey(cText))
+                        dicValue.Add(cText, dr[cValue]);
+                }
+                oMapSource = dt;
+            }
+            return (lToValue ? dicValue : dicDisplay).TryGetValue(value.Tostring(), out oFound);
         }
 
         protected override void OnDataGridViewChanged()
@@ -109,6 +159,32 @@ namespace Liabrary
             column.OpenList = OpenList;
             column.Mendatory = Mendatory;
             return column;
+        }
+    }
+
+    /// <summary>
+    /// A cell of ZalverioComboColumn: shows the display member of its value and takes the value of the entry picked (Mono's
+    /// combo cell shows the bare value and does not take a picked entry).
+    /// </summary>
+    public class ZalverioComboCell : DataGridViewComboBoxCell
+    {
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter,
+            TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            ZalverioComboColumn column = OwningColumn as ZalverioComboColumn;
+            object oDisplay;
+            if (column != null && ValueMember.Tostring() != "" && column.FindInList(DataSource ?? column.DataSource, DisplayMember, ValueMember, value, false, out oDisplay))
+                return oDisplay.Tostring();
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            ZalverioComboColumn column = OwningColumn as ZalverioComboColumn;
+            object oValue;
+            if (column != null && ValueMember.Tostring() != "" && column.FindInList(DataSource ?? column.DataSource, DisplayMember, ValueMember, formattedValue, true, out oValue))
+                return oValue;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }
