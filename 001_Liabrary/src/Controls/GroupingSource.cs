@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -7,10 +6,6 @@ namespace Liabrary
     public class GroupingSource : BindingSource
     {
         public GroupingSource()
-        {
-        }
-
-        public GroupingSource(IContainer container) : base(container)
         {
         }
     }
