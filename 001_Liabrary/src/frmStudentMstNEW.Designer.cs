@@ -1,4 +1,3 @@
-using Liabrary;
 
 namespace Liabrary
 {
