@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>The settings and state of frmNavigation that its code and the screens read.</summary>
+    public partial class frmNavigation
+    {
+        /// <summary>The form's controls, locked and unlocked by Enable_Disable_Buttons.</summary>
+        protected Control.ControlCollection cc;
+
+        /// <summary>Text boxes numbered on Add and Save (txtSerialNo → the next SerialNo).</summary>
+        public List<Control> IncrementControls = new List<Control>();
+
+        /// <summary>The screen reads and saves through EF Core (the View_Click paging then gets "MASTER-n").</summary>
+        public bool lEntityCore = false;
+
+        /// <summary>The screen edits a master table.</summary>
+        public bool lIsMaster = false;
+
+        /// <summary>The table of the record shown, set when the screen is shown.</summary>
+        public string EntityName = "";
+
+        /// <summary>The number field that First/Previous/Next/Last page on (InvNo, ChlNo, SerialNo, Voucher); "" pages nothing.</summary>
+        public string NavigationField = "";
+
+        /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
+        public List<string> Fields_To_View = new List<string>();
+
+        /// <summary>The control-center settings of the screen (name, value), read by FillControlCenterArray.</summary>
+        public List<string[]> aControlCenter = new List<string[]>();
+
+        // Messages around saving and deleting: the flags turn them on, the texts replace the standard ones.
+        public bool msgInsertNotify = true;
+        public bool msgUpdateNotify = true;
+        public bool msgDeleteNotify = true;
+        public bool msgUpdateAlert = true;
+        public bool msgDeleteAlert = true;
+        public bool msgInsertAfterSave = true;
+        public string msgcInsertNotify = "";
+        public string msgcUpdateNotify = "";
+        public string msgcDeleteNotify = "";
+        public string msgcUpdateAlert = "";
+        public string msgcDeleteAlert = "";
+
+        // Control-center flags (FillControlCenterArray): "Y" in the settings sets them.
+        public bool lPrintAlert, lEMailAlert, leWayBillAlert, lPreviewAlert, lPrintCriteriaAlert, lBrcdPrintAlert, lVisibleSubGridFields, lMinStockAlert;
+        public bool lAttachDocAlert, lInclusiveVat, lVatAcEffect, lVatRoundOff, lSummarised, lLastRate, lMstRate, lSMSAlert, lSMSAlertAgent, lWhatsAppAlert;
+        public bool lLrLoadingPurch, lBarcodeProdSr, lProdOrdStatus, lAccIdWithName, lPcsSrNoSum, lPackRevCal, lBankGrdRndOff, lRateUpdateInItemMst;
+        public bool lListNotIdWise, lNetAmtRndOff, lActiveRateListMst, lPcsDefault1, lAcceptRangeDetail, lFreePcsGst, lSameItemAlert, lRefreshAllList;
+        public bool lRepeatGridRowValue, lLastGridData, lDuplicateCrtnNo, lPetrolCess, lLinkRequirement, lLumSum;
+
+        // Control-center texts, copied as they are.
+        public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
+        public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
+        public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
+    }
+}
