@@ -509,8 +509,8 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Applies the layout saved for a grid (frmGridConfigure): per column its caption, width, visibility, order, format and
-        /// formula; the formula goes into the column's Tag, where the screens read it ("#ColQty#*#ColRate#").
+        /// Applies the layout saved for a grid (frmGridConfigure): per column its caption, width, visibility, order, format, footer
+        /// total and formula; the formula goes into the column's Tag, where the screens read it ("#ColQty#*#ColRate#").
         /// </summary>
         public static void SetGridFromXML(string cFormName, string cGridName, DataGridView grd)
         {
@@ -532,6 +532,11 @@ namespace Liabrary
                     column.DefaultCellStyle.Format = cValue;
                 if ((cValue = Attribute(dAttributes, "Formula")) != null)
                     column.Tag = cValue.Trim() == "" ? null : cValue.Trim();
+                if ((cValue = Attribute(dAttributes, "Footer")) != null)
+                {
+                    FooterKinds.Remove(column);
+                    FooterKinds.Add(column, cValue.Trim());
+                }
             }
             // Display order last, lowest first, so that each column lands where it was saved.
             foreach (Dictionary<string, string> dAttributes in lstColumns.Where(p => Attribute(p, "DispIndex") != null).OrderBy(p => Attribute(p, "DispIndex").ToInt32()))
@@ -686,9 +691,12 @@ namespace Liabrary
 
         #region Grid footers, formulas and the add/less grid
 
+        /// <summary>The footer total (Sum, Count, Avg or "") the saved layout gives a grid column; CreateFooter puts it in the footer column's Tag.</summary>
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewColumn, string> FooterKinds = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewColumn, string>();
+
         /// <summary>
         /// Adds the footer grid of a grid to its form, just below it: one row, a column "txtT" + name for each column (same
-        /// width and visibility), Tag "Sum" on the columns that sum (SumThisColumn). It is named "grdFooter_" + the grid's name.
+        /// width and visibility), Tag "Sum" on the columns that sum (SumThisColumn, or the saved layout's Footer: Sum, Count, Avg). It is named "grdFooter_" + the grid's name.
         /// </summary>
         public static DataGridView CreateFooter(Form frm1, DataGridView grdViewFooter)
         {
@@ -724,7 +732,11 @@ namespace Liabrary
                 footerColumn.DisplayIndex = grdFooter.Columns.Count;
                 footerColumn.DefaultCellStyle.Format = column.DefaultCellStyle.Format;
                 footerColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                footerColumn.Tag = column is ZalverioTextBoxColumn && ((ZalverioTextBoxColumn)column).SumThisColumn ? "Sum" : null;
+                string cFooterKind;
+                if (FooterKinds.TryGetValue(column, out cFooterKind))
+                    footerColumn.Tag = cFooterKind == "" ? null : cFooterKind;
+                else
+                    footerColumn.Tag = column is ZalverioTextBoxColumn && ((ZalverioTextBoxColumn)column).SumThisColumn ? "Sum" : null;
                 grdFooter.Columns.Add(footerColumn);
             }
             foreach (DataGridViewColumn column in grdViewFooter.Columns)

@@ -52,6 +52,7 @@ namespace Liabrary
             tblColumns.Columns.Add("Visible", typeof(bool));
             tblColumns.Columns.Add("DispIndex", typeof(int));
             tblColumns.Columns.Add("Format", typeof(string));
+            tblColumns.Columns.Add("Footer", typeof(string));
             tblColumns.Columns.Add("Formula", typeof(string));
             Load += (sender, e) =>
             {
@@ -69,8 +70,18 @@ namespace Liabrary
             tblColumns.Rows.Clear();
             foreach (DataGridViewColumn column in grid.Columns.Cast<DataGridViewColumn>().OrderBy(p => p.DisplayIndex))
             {
-                tblColumns.Rows.Add(column.Name, column.HeaderText, column.Width, column.Visible, column.DisplayIndex, column.DefaultCellStyle.Format.Tostring(), column.Tag.Tostring());
+                tblColumns.Rows.Add(column.Name, column.HeaderText, column.Width, column.Visible, column.DisplayIndex, column.DefaultCellStyle.Format.Tostring(), FooterKind(column), column.Tag.Tostring());
             }
+        }
+
+        /// <summary>The footer total the grid's footer shows for a column (Sum, Count, Avg or "").</summary>
+        string FooterKind(DataGridViewColumn column)
+        {
+            Form frm = grid.FindForm();
+            Control footer = frm == null ? null : frm.Controls.Find("grdFooter_" + grid.Name, true).FirstOrDefault();
+            if (footer is DataGridView && ((DataGridView)footer).Columns.Contains("txtT" + column.Name))
+                return ((DataGridView)footer).Columns["txtT" + column.Name].Tag.Tostring();
+            return "";
         }
 
         public void btnSave_Click(object sender, EventArgs e)
@@ -83,13 +94,20 @@ namespace Liabrary
             sbXml.Append("<grid><" + cGridName + ">");
             foreach (DataRow dr in tblColumns.Rows)
             {
-                sbXml.AppendFormat("<column name='{0}' Caption='{1}' Width='{2}' Visible='{3}' DispIndex='{4}' Format='{5}' Formula='{6}'/>",
+                sbXml.AppendFormat("<column name='{0}' Caption='{1}' Width='{2}' Visible='{3}' DispIndex='{4}' Format='{5}' Footer='{6}' Formula='{7}'/>",
                     SecurityElement.Escape(dr["FieldName"].Tostring()), SecurityElement.Escape(dr["Caption"].Tostring()), dr["Width"].ToInt32(),
-                    dr["Visible"].ToBool() ? 1 : 0, dr["DispIndex"].ToInt32(), SecurityElement.Escape(dr["Format"].Tostring().Trim()), SecurityElement.Escape(dr["Formula"].Tostring().Trim()));
+                    dr["Visible"].ToBool() ? 1 : 0, dr["DispIndex"].ToInt32(), SecurityElement.Escape(dr["Format"].Tostring().Trim()), SecurityElement.Escape(dr["Footer"].Tostring().Trim()), SecurityElement.Escape(dr["Formula"].Tostring().Trim()));
             }
             sbXml.Append("</" + cGridName + "></grid>");
             BaseClass.SaveRepXml(cFormName, cGridName, sbXml.ToString());
             BaseClass.SetGridFromXML(cFormName, cGridName, grid);
+            Form frm = grid.FindForm();
+            DataGridView grdFooter = (frm == null ? null : frm.Controls.Find("grdFooter_" + grid.Name, true).FirstOrDefault()) as DataGridView;
+            foreach (DataRow dr in tblColumns.Rows)
+            {
+                if (grdFooter != null && grdFooter.Columns.Contains("txtT" + dr["FieldName"].Tostring()))
+                    grdFooter.Columns["txtT" + dr["FieldName"].Tostring()].Tag = dr["Footer"].Tostring().Trim() == "" ? null : dr["Footer"].Tostring().Trim();
+            }
             MessageBox.Show(this, "Saved successfully", "Save");
         }
 
