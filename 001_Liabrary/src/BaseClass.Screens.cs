@@ -701,7 +701,8 @@ namespace Liabrary
         public static DataGridView CreateFooter(Form frm1, DataGridView grdViewFooter)
         {
             string cFooterName = "grdFooter_" + grdViewFooter.Name;
-            Control.ControlCollection parentControls = grdViewFooter.Parent != null ? grdViewFooter.Parent.Controls : frm1.Controls;
+            // The screens find the footer among the form's own controls.
+            Control.ControlCollection parentControls = frm1.Controls;
             if (parentControls[cFooterName] != null)
             {
                 Control oldFooter = parentControls[cFooterName];
@@ -747,10 +748,18 @@ namespace Liabrary
                 grdFooter.Rows.Add();
             grdFooter.RowTemplate.Height = grdViewFooter.RowTemplate.Height;
             grdFooter.Height = grdViewFooter.RowTemplate.Height + 3;
-            grdFooter.Left = grdViewFooter.Left;
-            grdFooter.Width = grdViewFooter.Width;
-            grdFooter.Top = grdViewFooter.Bottom;
-            grdFooter.Anchor = grdViewFooter.Anchor & ~AnchorStyles.Top | ((grdViewFooter.Anchor & AnchorStyles.Bottom) == 0 ? AnchorStyles.Top : AnchorStyles.None);
+            Action placeFooter = () =>
+            {
+                Point location = grdViewFooter.Location;
+                for (Control parent = grdViewFooter.Parent; parent != null && parent != frm1; parent = parent.Parent)
+                {
+                    location.Offset(parent.Left, parent.Top);
+                }
+                grdFooter.SetBounds(location.X, location.Y + grdViewFooter.Height, grdViewFooter.Width, grdFooter.Height);
+            };
+            placeFooter();
+            // The footer is placed by the grid's moves and resizes, not by anchoring.
+            grdFooter.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             parentControls.Add(grdFooter);
             grdFooter.BringToFront();
             grdFooter.ClearSelection();
@@ -776,8 +785,8 @@ namespace Liabrary
                 if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
                     grdFooter.HorizontalScrollingOffset = grdViewFooter.HorizontalScrollingOffset;
             };
-            grdViewFooter.LocationChanged += (sender, e) => { grdFooter.Left = grdViewFooter.Left; grdFooter.Top = grdViewFooter.Bottom; };
-            grdViewFooter.SizeChanged += (sender, e) => { grdFooter.Width = grdViewFooter.Width; grdFooter.Top = grdViewFooter.Bottom; };
+            grdViewFooter.LocationChanged += (sender, e) => placeFooter();
+            grdViewFooter.SizeChanged += (sender, e) => placeFooter();
             grdViewFooter.VisibleChanged += (sender, e) => grdFooter.Visible = grdViewFooter.Visible;
             return grdFooter;
         }
@@ -786,12 +795,9 @@ namespace Liabrary
         public static void UpdateFooterTotalNew(DataGridView grd, params string[] aColumnNames)
         {
             Form frm = grd.FindForm();
-            Control.ControlCollection parentControls = grd.Parent != null ? grd.Parent.Controls : (frm != null ? frm.Controls : null);
-            if (parentControls == null)
+            if (frm == null)
                 return;
-            DataGridView grdFooter = parentControls["grdFooter_" + grd.Name] as DataGridView;
-            if (grdFooter == null && frm != null)
-                grdFooter = frm.Controls.Find("grdFooter_" + grd.Name, true).FirstOrDefault() as DataGridView;
+            DataGridView grdFooter = frm.Controls["grdFooter_" + grd.Name] as DataGridView;
             if (grdFooter == null || grdFooter.Rows.Count == 0)
                 return;
             foreach (string cColumnName in aColumnNames)
@@ -886,8 +892,6 @@ namespace Liabrary
                     row.Cells["ColFormula"].Value = "";
                     row.Cells["ColAccId"].Value = 0;
                     row.Cells["ColRndOff"].Value = 0;
-                    // A field shows once the add/less setup gives it a caption.
-                    row.Visible = false;
                 }
             }
             grdAdLs.SetBounds(nLeft, nTop, grdAdLs.Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).Sum(p => p.Width) + 3, nHeight);
