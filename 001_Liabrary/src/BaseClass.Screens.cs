@@ -179,8 +179,8 @@ namespace Liabrary
                 {
                     if (cTypeName == "" || IsOfTypeName(control, cTypeName))
                         lstControls.Add(control);
-                    // A grid's own editing controls are not the form's controls.
-                    if (!(control is DataGridView))
+                    // A grid's editing controls and a tool strip's hosted boxes are not the form's controls.
+                    if (!(control is DataGridView) && !(control is ToolStrip))
                         lstControls.AddRange(GetControls(control.Controls, cTypeName));
                 }
                 return lstControls;
