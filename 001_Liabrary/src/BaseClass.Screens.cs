@@ -126,7 +126,8 @@ namespace Liabrary
                 return null;
             }
 
-            string cRights = GlobalVars.IsAdminUser ? "AEDVP" : GetUserRights(cMenuKey);
+            // A screen opened without a menu key (a master from a lookup) keeps the rights of the screen it came from.
+            string cRights = GlobalVars.IsAdminUser ? "AEDVP" : (cMenuKey.Tostring().Trim() == "" ? GlobalVars.gUserRights : GetUserRights(cMenuKey));
             GlobalVars.gUserRights = cRights;
 
             Form frm = CreateScreen(oType, aArgs);
