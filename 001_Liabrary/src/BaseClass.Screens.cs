@@ -1065,9 +1065,10 @@ namespace Liabrary
             return lstValues;
         }
 
-        /// <summary>Releases the Excel objects the reports leave behind (their COM wrappers are freed on collection).</summary>
+        /// <summary>Closes the Excel the reports fill (GlobalVars.ExcelApp) and frees what is left of its objects.</summary>
         public static void CloseExcel()
         {
+            GlobalVars.ExcelApp.Quit();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             GC.Collect();
