@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -94,16 +93,8 @@ namespace Liabrary
             {
                 string sql = "select isnull(UserDtl.Rights,'') Rights from " + GlobalVars.gComDatabase + ".dbo.UserDtl" +
                     " inner join " + GlobalVars.gComDatabase + ".dbo.MenuMst on MenuMst.MenuId = UserDtl.MenuId" +
-                    " where isnull(MenuMst.ChildName,'') = @MenuKey And isnull(UserDtl.UserId,0) = @UserId And isnull(UserDtl.CompId,0) = @CompId";
-                using (SqlConnection con = OpenConnection())
-                using (SqlCommand cmd = new SqlCommand(sql, con))
-                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
-                {
-                    cmd.Parameters.AddWithValue("@MenuKey", cMenuKey.Tostring().Trim());
-                    cmd.Parameters.AddWithValue("@UserId", GlobalVars.gnUserID);
-                    cmd.Parameters.AddWithValue("@CompId", GlobalVars.gnCompId);
-                    da.Fill(dt);
-                }
+                    " where isnull(MenuMst.ChildName,'') = @p0 And isnull(UserDtl.UserId,0) = @p1 And isnull(UserDtl.CompId,0) = @p2";
+                FillTableParam(dt, sql, cMenuKey.Tostring().Trim(), GlobalVars.gnUserID, GlobalVars.gnCompId);
                 foreach (DataRow dr in dt.Rows)
                 {
                     cRights = cRights + dr["Rights"].Tostring().Trim().ToUpper();
@@ -363,37 +354,18 @@ namespace Liabrary
             }
         }
 
-        /// <summary>The next number of a field in a table: the largest one used plus one.</summary>
-        public static int GetMaxNo(string cTableName, string cField, string cDatabase)
-        {
-            string sql = "select isnull(max(" + cField + "),0) + 1 from " + cDatabase + ".dbo." + cTableName;
-            return ExecScalar(sql).ToInt32();
-        }
-
-        /// <summary>Whether the list holds the text.</summary>
-        public static bool FindInList(List<string> lstValues, string cValue)
-        {
-            return lstValues.Contains(cValue);
-        }
-
-        /// <summary>The entry of the list whose first item is the text (null when none is).</summary>
-        public static string[] FindInList(List<string[]> lstValues, string cValue)
-        {
-            return lstValues.FirstOrDefault(p => p.Length > 0 && p[0] == cValue);
-        }
-
         #endregion
 
         #region Saved layouts
 
         /// <summary>The saved XML (UserRepXml in the common database) of a form or report and style, for the current company.</summary>
-        static string GetRepXml(string cRepName, string cRepStyle)
+        public static string GetRepXml(string cRepName, string cRepStyle)
         {
             using (DataTable dt = new DataTable())
             {
                 string sql = "select isnull(UserRepXml.XmlText,'') XmlText from " + GlobalVars.gComDatabase + ".dbo.UserRepXml" +
-                    " where isnull(UserRepXml.RepName,'') = @RepName And isnull(UserRepXml.RepStyle,'') = @RepStyle And isnull(UserRepXml.CompId,0) = @CompId";
-                FillTableWithParams(dt, sql, new SqlParameter("@RepName", cRepName.Tostring()), new SqlParameter("@RepStyle", cRepStyle.Tostring()), new SqlParameter("@CompId", GlobalVars.gnCompId));
+                    " where isnull(UserRepXml.RepName,'') = @p0 And isnull(UserRepXml.RepStyle,'') = @p1 And isnull(UserRepXml.CompId,0) = @p2";
+                FillTableParam(dt, sql, cRepName.Tostring(), cRepStyle.Tostring(), GlobalVars.gnCompId);
                 return dt.Rows.Count > 0 ? dt.Rows[0]["XmlText"].Tostring().Trim() : "";
             }
         }
@@ -401,34 +373,11 @@ namespace Liabrary
         /// <summary>Writes the saved XML of a form or report and style for the current company (replacing what was saved).</summary>
         public static void SaveRepXml(string cRepName, string cRepStyle, string cXmlText)
         {
-            string sql = "if exists (select 1 from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(RepName,'') = @RepName And isnull(RepStyle,'') = @RepStyle And isnull(CompId,0) = @CompId)" +
-                " update " + GlobalVars.gComDatabase + ".dbo.UserRepXml set XmlText = @XmlText, UserId = @UserId where isnull(RepName,'') = @RepName And isnull(RepStyle,'') = @RepStyle And isnull(CompId,0) = @CompId" +
-                " else insert into " + GlobalVars.gComDatabase + ".dbo.UserRepXml (UserId, RepName, RepStyle, XmlText, CompId) values (@UserId, @RepName, @RepStyle, @XmlText, @CompId)";
-            ExecuteSQLWithParams(sql, new SqlParameter("@RepName", cRepName.Tostring()), new SqlParameter("@RepStyle", cRepStyle.Tostring()),
-                new SqlParameter("@CompId", GlobalVars.gnCompId), new SqlParameter("@UserId", GlobalVars.gnUserID), new SqlParameter("@XmlText", cXmlText.Tostring()));
-        }
-
-        static void FillTableWithParams(DataTable dt, string sql, params SqlParameter[] aParams)
-        {
-            using (SqlConnection con = OpenConnection())
-            using (SqlCommand cmd = new SqlCommand(sql, con))
-            using (SqlDataAdapter da = new SqlDataAdapter(cmd))
-            {
-                cmd.CommandTimeout = 0;
-                cmd.Parameters.AddRange(aParams);
-                da.Fill(dt);
-            }
-        }
-
-        static void ExecuteSQLWithParams(string sql, params SqlParameter[] aParams)
-        {
-            using (SqlConnection con = OpenConnection())
-            using (SqlCommand cmd = new SqlCommand(sql, con))
-            {
-                cmd.CommandTimeout = 0;
-                cmd.Parameters.AddRange(aParams);
-                cmd.ExecuteNonQuery();
-            }
+            string sql = "if exists (select 1 from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(RepName,'') = @p0 And isnull(RepStyle,'') = @p1 And isnull(CompId,0) = @p2)" +
+                " update " + GlobalVars.gComDatabase + ".dbo.UserRepXml set XmlText = @p4, UserId = @p3 where isnull(RepName,'') = @p0 And isnull(RepStyle,'') = @p1 And isnull(CompId,0) = @p2" +
+                " else insert into " + GlobalVars.gComDatabase + ".dbo.UserRepXml (UserId, RepName, RepStyle, XmlText, CompId) values (@p3, @p0, @p1, @p4, @p2)";
+            ExecuteSQLParam(sql, cRepName.Tostring(), cRepStyle.Tostring(),
+                GlobalVars.gnCompId, GlobalVars.gnUserID, cXmlText.Tostring());
         }
 
         /// <summary>The "column" elements saved under the element named cStyle: one attribute dictionary each, keyed case-insensitively.</summary>
@@ -585,8 +534,8 @@ namespace Liabrary
                 using (DataTable dt = new DataTable())
                 {
                     string sql = "select isnull(RepName,'') RepName, isnull(RepStyle,'') RepStyle, isnull(XmlText,'') XmlText, isnull(QueryText,'') QueryText" +
-                        " from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(CompId,0) = @CompId order by RepName, RepStyle";
-                    FillTableWithParams(dt, sql, new SqlParameter("@CompId", GlobalVars.gnCompId));
+                        " from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(CompId,0) = @p0 order by RepName, RepStyle";
+                    FillTableParam(dt, sql, GlobalVars.gnCompId);
                     using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
                     {
                         OfficeOpenXml.ExcelWorksheet sheet = package.Workbook.Worksheets.Add("UserRepXml");
@@ -616,7 +565,7 @@ namespace Liabrary
                     if (sheet == null || sheet.Dimension == null)
                         return;
                     if (lDeleteOld)
-                        ExecuteSQLWithParams("delete from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(CompId,0) = @CompId", new SqlParameter("@CompId", GlobalVars.gnCompId));
+                        ExecuteSQLParam("delete from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(CompId,0) = @p0", GlobalVars.gnCompId);
                     for (int nRow = 2; nRow <= sheet.Dimension.End.Row; nRow++)
                     {
                         string cRepName = sheet.Cells[nRow, 1].Value.Tostring();
@@ -624,8 +573,8 @@ namespace Liabrary
                         if (cRepName.Trim() == "")
                             continue;
                         SaveRepXml(cRepName, cRepStyle, sheet.Cells[nRow, 3].Value.Tostring());
-                        ExecuteSQLWithParams("update " + GlobalVars.gComDatabase + ".dbo.UserRepXml set QueryText = @QueryText where isnull(RepName,'') = @RepName And isnull(RepStyle,'') = @RepStyle And isnull(CompId,0) = @CompId",
-                            new SqlParameter("@QueryText", sheet.Cells[nRow, 4].Value.Tostring()), new SqlParameter("@RepName", cRepName), new SqlParameter("@RepStyle", cRepStyle), new SqlParameter("@CompId", GlobalVars.gnCompId));
+                        ExecuteSQLParam("update " + GlobalVars.gComDatabase + ".dbo.UserRepXml set QueryText = @p0 where isnull(RepName,'') = @p1 And isnull(RepStyle,'') = @p2 And isnull(CompId,0) = @p3",
+                            sheet.Cells[nRow, 4].Value.Tostring(), cRepName, cRepStyle, GlobalVars.gnCompId);
                         nCount++;
                     }
                 }
@@ -642,8 +591,8 @@ namespace Liabrary
             using (DataTable dtComp = new DataTable())
             {
                 string sql = "select isnull(CompId,0) CompId, isnull(CompName,'') + '  ' + convert(varchar(4),year(FromDate)) + '-' + convert(varchar(4),year(ToDate)) CompName" +
-                    " from " + GlobalVars.gComDatabase + ".dbo.CompMst where isnull(CompId,0) <> @CompId order by CompName";
-                FillTableWithParams(dtComp, sql, new SqlParameter("@CompId", GlobalVars.gnCompId));
+                    " from " + GlobalVars.gComDatabase + ".dbo.CompMst where isnull(CompId,0) <> @p0 order by CompName";
+                FillTableParam(dtComp, sql, GlobalVars.gnCompId);
                 if (dtComp.Rows.Count == 0)
                 {
                     MessageBox.Show("There is no other firm to import from.", "Import Setup");
@@ -677,12 +626,12 @@ namespace Liabrary
                         return;
                     int nFromCompId = cboComp.SelectedValue.ToInt32();
                     string cCom = GlobalVars.gComDatabase + ".dbo.";
-                    ExecuteSQLWithParams("delete from " + cCom + "UserRepXml where isnull(CompId,0) = @CompId" +
-                        " insert into " + cCom + "UserRepXml (UserId, CompId, RepName, RepStyle, XmlText, QueryText) select UserId, @CompId, RepName, RepStyle, XmlText, QueryText from " + cCom + "UserRepXml where isnull(CompId,0) = @FromCompId" +
-                        " delete from " + cCom + "FormExcel where isnull(CompId,0) = @CompId" +
+                    ExecuteSQLParam("delete from " + cCom + "UserRepXml where isnull(CompId,0) = @p0" +
+                        " insert into " + cCom + "UserRepXml (UserId, CompId, RepName, RepStyle, XmlText, QueryText) select UserId, @p0, RepName, RepStyle, XmlText, QueryText from " + cCom + "UserRepXml where isnull(CompId,0) = @p1" +
+                        " delete from " + cCom + "FormExcel where isnull(CompId,0) = @p0" +
                         " insert into " + cCom + "FormExcel (cFormName, Entry, MenuName, cFileName, CompId, DefPrint, PrintRows, PrintCols, BookId, DefCopy, DefFile, DefPrinter)" +
-                        " select cFormName, Entry, MenuName, cFileName, @CompId, DefPrint, PrintRows, PrintCols, BookId, DefCopy, DefFile, DefPrinter from " + cCom + "FormExcel where isnull(CompId,0) = @FromCompId",
-                        new SqlParameter("@CompId", GlobalVars.gnCompId), new SqlParameter("@FromCompId", nFromCompId));
+                        " select cFormName, Entry, MenuName, cFileName, @p0, DefPrint, PrintRows, PrintCols, BookId, DefCopy, DefFile, DefPrinter from " + cCom + "FormExcel where isnull(CompId,0) = @p1",
+                        GlobalVars.gnCompId, nFromCompId);
                     MessageBox.Show("Setup imported from " + cboComp.Text.Trim() + ".", "Import Setup");
                 }
             }
@@ -956,11 +905,11 @@ namespace Liabrary
             using (DataTable dt = new DataTable())
             {
                 string sql = "select isnull(cFileName,'') cFileName, isnull(DefFile,'') DefFile from " + GlobalVars.gComDatabase + ".dbo.FormExcel" +
-                    " where isnull(cFormName,'') = @FormName And isnull(MenuName,'') = @MenuName And isnull(CompId,0) in (0, @CompId)" +
-                    (nBookId > 0 ? " And isnull(BookId,0) = @BookId" : "") + (nDefPrint > 0 ? " And isnull(DefPrint,0) = @DefPrint" : "") +
+                    " where isnull(cFormName,'') = @p0 And isnull(MenuName,'') = @p1 And isnull(CompId,0) in (0, @p2)" +
+                    (nBookId > 0 ? " And isnull(BookId,0) = @p3" : "") + (nDefPrint > 0 ? " And isnull(DefPrint,0) = @p4" : "") +
                     " order by FormExcelId";
-                FillTableWithParams(dt, sql, new SqlParameter("@FormName", cFormName.Tostring()), new SqlParameter("@MenuName", cMenuName.Tostring()),
-                    new SqlParameter("@CompId", GlobalVars.gnCompId), new SqlParameter("@BookId", nBookId), new SqlParameter("@DefPrint", nDefPrint));
+                FillTableParam(dt, sql, cFormName.Tostring(), cMenuName.Tostring(),
+                    GlobalVars.gnCompId, nBookId, nDefPrint);
                 List<DataRow> lstRows = dt.Rows.Cast<DataRow>().Where(p => p["cFileName"].Tostring().Trim() != "").ToList();
                 if (lstRows.Count == 0)
                 {
@@ -978,9 +927,9 @@ namespace Liabrary
         {
             DataTable dt = new DataTable();
             string sql = "select * from " + GlobalVars.gComDatabase + ".dbo.FormExcel" +
-                " where isnull(cFormName,'') = @FormName And isnull(MenuName,'') = @MenuName And isnull(cFileName,'') = @FileName And isnull(CompId,0) in (0, @CompId) order by FormExcelId";
-            FillTableWithParams(dt, sql, new SqlParameter("@FormName", cFormName.Tostring()), new SqlParameter("@MenuName", cMenuName.Tostring()),
-                new SqlParameter("@FileName", cFileName.Tostring()), new SqlParameter("@CompId", GlobalVars.gnCompId));
+                " where isnull(cFormName,'') = @p0 And isnull(MenuName,'') = @p1 And isnull(cFileName,'') = @p2 And isnull(CompId,0) in (0, @p3) order by FormExcelId";
+            FillTableParam(dt, sql, cFormName.Tostring(), cMenuName.Tostring(),
+                cFileName.Tostring(), GlobalVars.gnCompId);
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
 

@@ -50,21 +50,7 @@ namespace Liabrary
             // The control's element replaces the one saved before; the other controls' elements stay.
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            string cXmlText = "";
-            using (System.Data.DataTable dt = new System.Data.DataTable())
-            {
-                string sql = "select isnull(XmlText,'') XmlText from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(RepName,'') = @RepName And isnull(RepStyle,'') = @RepName And isnull(CompId,0) = @CompId";
-                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(BaseClass.GetConnectionString(GlobalVars.gComDatabase)))
-                using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, con))
-                using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(cmd))
-                {
-                    cmd.Parameters.AddWithValue("@RepName", cFormName);
-                    cmd.Parameters.AddWithValue("@CompId", GlobalVars.gnCompId);
-                    da.Fill(dt);
-                }
-                if (dt.Rows.Count > 0)
-                    cXmlText = dt.Rows[0]["XmlText"].Tostring().Trim();
-            }
+            string cXmlText = BaseClass.GetRepXml(cFormName, cFormName);
             try
             {
                 xmlDoc.LoadXml(cXmlText);
