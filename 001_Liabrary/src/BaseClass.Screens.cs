@@ -522,66 +522,6 @@ namespace Liabrary
             }
         }
 
-        /// <summary>Exports the current company's saved report and screen settings (UserRepXml) to an Excel file the user names.</summary>
-        public static void RepExportRepSettings()
-        {
-            using (SaveFileDialog dlg = new SaveFileDialog())
-            {
-                dlg.Filter = "Excel files (*.xlsx)|*.xlsx";
-                dlg.FileName = "ReportSettings.xlsx";
-                if (dlg.ShowDialog() != DialogResult.OK)
-                    return;
-                using (DataTable dt = new DataTable())
-                {
-                    string sql = "select isnull(RepName,'') RepName, isnull(RepStyle,'') RepStyle, isnull(XmlText,'') XmlText, isnull(QueryText,'') QueryText" +
-                        " from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(CompId,0) = @p0 order by RepName, RepStyle";
-                    FillTableParam(dt, sql, GlobalVars.gnCompId);
-                    using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
-                    {
-                        OfficeOpenXml.ExcelWorksheet sheet = package.Workbook.Worksheets.Add("UserRepXml");
-                        sheet.Cells["A1"].LoadFromDataTable(dt, true);
-                        package.SaveAs(new FileInfo(dlg.FileName));
-                    }
-                    MessageBox.Show(dt.Rows.Count.ToString() + " settings exported.", "Export");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Imports report and screen settings exported by RepExportRepSettings into the current company: a setting already saved
-        /// under the same name and style is replaced; lDeleteOld first removes all of the company's settings.
-        /// </summary>
-        public static void RepImportRepSettings(bool lDeleteOld)
-        {
-            using (OpenFileDialog dlg = new OpenFileDialog())
-            {
-                dlg.Filter = "Excel files (*.xlsx)|*.xlsx";
-                if (dlg.ShowDialog() != DialogResult.OK)
-                    return;
-                int nCount = 0;
-                using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage(new FileInfo(dlg.FileName)))
-                {
-                    OfficeOpenXml.ExcelWorksheet sheet = package.Workbook.Worksheets.FirstOrDefault();
-                    if (sheet == null || sheet.Dimension == null)
-                        return;
-                    if (lDeleteOld)
-                        ExecuteSQLParam("delete from " + GlobalVars.gComDatabase + ".dbo.UserRepXml where isnull(CompId,0) = @p0", GlobalVars.gnCompId);
-                    for (int nRow = 2; nRow <= sheet.Dimension.End.Row; nRow++)
-                    {
-                        string cRepName = sheet.Cells[nRow, 1].Value.Tostring();
-                        string cRepStyle = sheet.Cells[nRow, 2].Value.Tostring();
-                        if (cRepName.Trim() == "")
-                            continue;
-                        SaveRepXml(cRepName, cRepStyle, sheet.Cells[nRow, 3].Value.Tostring());
-                        ExecuteSQLParam("update " + GlobalVars.gComDatabase + ".dbo.UserRepXml set QueryText = @p0 where isnull(RepName,'') = @p1 And isnull(RepStyle,'') = @p2 And isnull(CompId,0) = @p3",
-                            sheet.Cells[nRow, 4].Value.Tostring(), cRepName, cRepStyle, GlobalVars.gnCompId);
-                        nCount++;
-                    }
-                }
-                MessageBox.Show(nCount.ToString() + " settings imported.", "Import");
-            }
-        }
-
         /// <summary>
         /// Import setup from another firm: copies the chosen company's saved settings (UserRepXml) and print files (FormExcel)
         /// to the current company, replacing the current company's own.
@@ -1012,15 +952,6 @@ namespace Liabrary
             }
             lstValues.Add(sbValue.ToString());
             return lstValues;
-        }
-
-        /// <summary>Closes the Excel the reports fill (GlobalVars.ExcelApp) and frees what is left of its objects.</summary>
-        public static void CloseExcel()
-        {
-            GlobalVars.ExcelApp.Quit();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            GC.Collect();
         }
 
         /// <summary>The string format that draws text with the given alignment, centred vertically.</summary>
