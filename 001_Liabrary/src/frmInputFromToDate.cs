@@ -9,8 +9,8 @@ namespace Liabrary
     /// </summary>
     public class frmInputFromToDate : Form
     {
-        public DateTimePicker txtFromDate;
-        public DateTimePicker txtToDate;
+        public MaskedTextBox txtFromDate;
+        public MaskedTextBox txtToDate;
         public Label lblbuttonstatus;
         private Label lblFromDate;
         private Label lblToDate;
@@ -21,12 +21,17 @@ namespace Liabrary
         {
             InitializeComponent();
             // The download of a day's sales takes only days that are over, so both dates start at yesterday.
-            txtFromDate.Value = txtToDate.Value = DateTime.Today.AddDays(-1);
+            txtFromDate.Text = txtToDate.Text = DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy");
             lblbuttonstatus.Text = "";
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
+            if (!txtFromDate.Text.IsDate() || !txtToDate.Text.IsDate())
+            {
+                MessageBox.Show(this, "Please enter valid dates (dd/MM/yyyy).", "Alert Message!");
+                return;
+            }
             lblbuttonstatus.Text = "Ok";
             Close();
         }
@@ -40,9 +45,9 @@ namespace Liabrary
         private void InitializeComponent()
         {
             this.lblFromDate = new System.Windows.Forms.Label();
-            this.txtFromDate = new System.Windows.Forms.DateTimePicker();
+            this.txtFromDate = new System.Windows.Forms.MaskedTextBox();
             this.lblToDate = new System.Windows.Forms.Label();
-            this.txtToDate = new System.Windows.Forms.DateTimePicker();
+            this.txtToDate = new System.Windows.Forms.MaskedTextBox();
             this.lblbuttonstatus = new System.Windows.Forms.Label();
             this.btnOk = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -57,8 +62,7 @@ namespace Liabrary
             // 
             // txtFromDate
             // 
-            this.txtFromDate.CustomFormat = "dd/MM/yyyy";
-            this.txtFromDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.txtFromDate.Mask = "00/00/0000";
             this.txtFromDate.Location = new System.Drawing.Point(98, 12);
             this.txtFromDate.Name = "txtFromDate";
             this.txtFromDate.Size = new System.Drawing.Size(120, 22);
@@ -73,8 +77,7 @@ namespace Liabrary
             // 
             // txtToDate
             // 
-            this.txtToDate.CustomFormat = "dd/MM/yyyy";
-            this.txtToDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.txtToDate.Mask = "00/00/0000";
             this.txtToDate.Location = new System.Drawing.Point(98, 42);
             this.txtToDate.Name = "txtToDate";
             this.txtToDate.Size = new System.Drawing.Size(120, 22);

@@ -120,13 +120,6 @@ namespace Liabrary
             {
                 nFInvNo = txtFInvNo.Text.ToInt32();
                 nTInvNo = txtTInvNo.Text.ToInt32();
-                // A range typed the wrong way round still covers the same numbers.
-                if (nTInvNo < nFInvNo)
-                {
-                    int nSwap = nFInvNo;
-                    nFInvNo = nTInvNo;
-                    nTInvNo = nSwap;
-                }
                 cInvChr = txtInvChr.Text.Trim();
                 cTaxType = txtTaxType.Text.Trim();
                 nCopy = (int)txtCopy.Value;
