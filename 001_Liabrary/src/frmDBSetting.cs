@@ -29,7 +29,16 @@ namespace Liabrary
         {
             string ServiceName = string.Empty;
             bool IsInstanceFound = false;
-            ServiceController[] sSC = ServiceController.GetServices();
+            ServiceController[] sSC;
+            try
+            {
+                sSC = ServiceController.GetServices();
+            }
+            catch (Exception)
+            {
+                // No Windows service list (Mono): the instance is typed in the box.
+                sSC = new ServiceController[0];
+            }
             string MachineName = "";
 
             foreach (ServiceController sc in sSC)
