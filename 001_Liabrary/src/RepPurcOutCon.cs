@@ -57,7 +57,7 @@ namespace Liabrary
 
             MySqlConnectionStringBuilder dbbuilder = new MySqlConnectionStringBuilder();
 
-            dbbuilder.Server = "203.0.113.10";
+            dbbuilder.Server = FileManagement.WebServer;
             dbbuilder.Port = 3306;
             dbbuilder.UserID = "<db-user>";
             dbbuilder.Password = "<db-password>";
@@ -1054,7 +1054,7 @@ namespace Liabrary
                 ((Xceed.Grid.CellRow)e.DataRow).Cells["BalAmt"].Font = new Font("Arial New", 10, FontStyle.Bold);
             }
 
-            ((Xceed.Grid.CellRow)e.DataRow).ReportStyle.PageBreak = Xceed.Grid.Reporting.PageBreak.Unspecified;
+            ((Xceed.Grid.CellRow)e.DataRow).ReportStyle.PageBreak = Xceed.Grid.Reporting.PageBreak.None;
         }
 
         private void txtDay2_Validating(object sender, CancelEventArgs e)

@@ -1,4 +1,3 @@
-using ZalverioNavigation;
 using Liabrary.Models.AccMst;
 using Liabrary.Models.Services;
 using System;
@@ -7,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Xceed.Ftp;
 
 namespace Liabrary
 {
@@ -44,14 +42,14 @@ namespace Liabrary
             InitializeComponent();
         }
 
-        public frmFeesMstNEW(Xceed.Ftp.ZalverioCombo COMBO)
+        public frmFeesMstNEW(Liabrary.ZalverioCombo COMBO)
         {
             lEntityCore = lIsMaster = true;
             InitializeComponent();
             combo = COMBO;
         }
 
-        public frmFeesMstNEW(Xceed.Ftp.ZalverioMultiCombo MULTICOMBO)
+        public frmFeesMstNEW(Liabrary.ZalverioMultiCombo MULTICOMBO)
         {
             lEntityCore = lIsMaster = true;
             InitializeComponent();
@@ -541,10 +539,10 @@ namespace Liabrary
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.lblName = new ZalverioNavigation.ZalverioLabel(this.components);
-            this.cboFeesName = new Xceed.Ftp.ZalverioMultiCombo(this.components);
-            this.zalverioLabel3 = new ZalverioNavigation.ZalverioLabel(this.components);
-            this.TextRemarks = new ZalverioNavigation.ZalverioTextBox(this.components);
+            this.lblName = new Liabrary.ZalverioLabel(this.components);
+            this.cboFeesName = new Liabrary.ZalverioMultiCombo(this.components);
+            this.zalverioLabel3 = new Liabrary.ZalverioLabel(this.components);
+            this.TextRemarks = new Liabrary.ZalverioTextBox(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -565,7 +563,7 @@ namespace Liabrary
             this.cboFeesName.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboFeesName.BackColor = System.Drawing.Color.White;
             this.cboFeesName.ColsToDisp = 1;
-            this.cboFeesName.Database = Xceed.Ftp.enumDatabase.Current;
+            this.cboFeesName.Database = Liabrary.enumDatabase.Current;
             this.cboFeesName.DisplayMember = "FeesName";
             this.cboFeesName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
             this.cboFeesName.EntityName = "FeesMst";
@@ -595,7 +593,7 @@ namespace Liabrary
             this.TextRemarks.BackColor = System.Drawing.Color.White;
             this.TextRemarks.Charactercasing = System.Windows.Forms.CharacterCasing.Upper;
             this.TextRemarks.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.TextRemarks.DataType = Xceed.Ftp.enumDataType.Normal;
+            this.TextRemarks.DataType = Liabrary.enumDataType.Normal;
             this.TextRemarks.DisplayFormat = "";
             this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextRemarks.Location = new System.Drawing.Point(115, 57);
@@ -618,14 +616,14 @@ namespace Liabrary
             this.msgInsertAfterSave = false;
             this.Name = "frmFeesMstNEW";
             this.Text = "Fees Master";
-            this.InsertAfter_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_InsertAfter_Click);
-            this.DeleteBefore_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteBefore_Click);
-            this.DeleteAfter_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteAfter_Click);
-            this.SaveBefore_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveBefore_Click);
-            this.SaveAfter_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveAfter_Click);
-            this.CancelBefore_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_CancelBefore_Click);
-            this.View_Click += new ZalverioNavigation.frmNavigation.eventDelegate(this.frmFeesMstNEW_View_Click);
-            this.OnLoadNav += new ZalverioNavigation.frmNavigation.LoadDelegate(this.frmFeesMstNEW_OnLoadNav);
+            this.InsertAfter_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_InsertAfter_Click);
+            this.DeleteBefore_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteBefore_Click);
+            this.DeleteAfter_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_DeleteAfter_Click);
+            this.SaveBefore_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveBefore_Click);
+            this.SaveAfter_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_SaveAfter_Click);
+            this.CancelBefore_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_CancelBefore_Click);
+            this.View_Click += new frmNavigation.eventDelegate(this.frmFeesMstNEW_View_Click);
+            this.OnLoadNav += new frmNavigation.LoadDelegate(this.frmFeesMstNEW_OnLoadNav);
             this.Load += new System.EventHandler(this.frmFeesMstNEW_Load);
             this.Controls.SetChildIndex(this.lblName, 0);
             this.Controls.SetChildIndex(this.cboFeesName, 0);

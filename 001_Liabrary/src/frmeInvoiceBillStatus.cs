@@ -4,12 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Printing;
 using Newtonsoft.Json.Linq;
-using Xceed.Pdf.Display.Interop;
-using Xceed.Pdf;
-using AForge.Video.DirectShow;
-using AForge.Video;
 
 namespace Liabrary
 {

@@ -4,13 +4,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using Shortcut = Liabrary.Shortcut;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
 using Transaction;
 using Transaction.Repositories;
-using Xceed.Pdf;
 
 namespace Transaction
 {
