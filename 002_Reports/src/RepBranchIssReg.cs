@@ -27,28 +27,28 @@ namespace Reports
         DateTime TDate;
 
         private System.ComponentModel.IContainer components;
-        private AarkMultiCombo cboCategoryId;
-        private AarkMultiCombo cboAreaId;
-        private AarkMultiCombo cboCityId;
-        private AarkMultiCombo cboAgentId;
-        private AarkMultiCombo cboAccId;
-        private AarkMultiCombo cboBookId;
-        private AarkMultiCombo cboAcGrpId;
-        private AarkLabel aarkLabel15;
-        private AarkLabel aarkLabel16;
-        private AarkLabel aarkLabel14;
-        private AarkLabel aarkLabel9;
-        private AarkLabel aarkLabel4;
-        private AarkLabel aarkLabel6;
-        private AarkLabel aarkLabel1;
-        private AarkMaskTextBox txtFDate;
-        private AarkLabel aarkLabel3;
-        private AarkMaskTextBox txtTDate;
-        private AarkLabel aarkLabel2;
-        private AarkMultiCombo cboPcs;
-        private AarkMultiCombo cboBranchId;
-        private AarkLabel lblBranchId;
-        private AarkLabel aarkLabel7;
+        private ZalverioMultiCombo cboCategoryId;
+        private ZalverioMultiCombo cboAreaId;
+        private ZalverioMultiCombo cboCityId;
+        private ZalverioMultiCombo cboAgentId;
+        private ZalverioMultiCombo cboAccId;
+        private ZalverioMultiCombo cboBookId;
+        private ZalverioMultiCombo cboAcGrpId;
+        private ZalverioLabel aarkLabel15;
+        private ZalverioLabel aarkLabel16;
+        private ZalverioLabel aarkLabel14;
+        private ZalverioLabel aarkLabel9;
+        private ZalverioLabel aarkLabel4;
+        private ZalverioLabel aarkLabel6;
+        private ZalverioLabel aarkLabel1;
+        private ZalverioMaskTextBox txtFDate;
+        private ZalverioLabel aarkLabel3;
+        private ZalverioMaskTextBox txtTDate;
+        private ZalverioLabel aarkLabel2;
+        private ZalverioMultiCombo cboPcs;
+        private ZalverioMultiCombo cboBranchId;
+        private ZalverioLabel lblBranchId;
+        private ZalverioLabel aarkLabel7;
 
         public RepBranchIssReg()
         {
@@ -525,28 +525,28 @@ namespace Reports
             Xceed.Grid.GradientMap gradientMap1 = new Xceed.Grid.GradientMap();
             Xceed.Grid.GradientStop gradientStop1 = new Xceed.Grid.GradientStop();
             Xceed.Grid.GradientStop gradientStop2 = new Xceed.Grid.GradientStop();
-            this.cboCategoryId = new Liabrary.AarkMultiCombo(this.components);
-            this.cboAreaId = new Liabrary.AarkMultiCombo(this.components);
-            this.cboCityId = new Liabrary.AarkMultiCombo(this.components);
-            this.cboAgentId = new Liabrary.AarkMultiCombo(this.components);
-            this.cboAccId = new Liabrary.AarkMultiCombo(this.components);
-            this.cboBookId = new Liabrary.AarkMultiCombo(this.components);
-            this.cboAcGrpId = new Liabrary.AarkMultiCombo(this.components);
-            this.aarkLabel15 = new Liabrary.AarkLabel(this.components);
-            this.aarkLabel16 = new Liabrary.AarkLabel(this.components);
-            this.aarkLabel14 = new Liabrary.AarkLabel(this.components);
-            this.aarkLabel9 = new Liabrary.AarkLabel(this.components);
-            this.aarkLabel4 = new Liabrary.AarkLabel(this.components);
-            this.aarkLabel6 = new Liabrary.AarkLabel(this.components);
-            this.aarkLabel1 = new Liabrary.AarkLabel(this.components);
-            this.txtFDate = new Liabrary.AarkMaskTextBox(this.components);
-            this.aarkLabel3 = new Liabrary.AarkLabel(this.components);
-            this.txtTDate = new Liabrary.AarkMaskTextBox(this.components);
-            this.aarkLabel2 = new Liabrary.AarkLabel(this.components);
-            this.cboPcs = new Liabrary.AarkMultiCombo(this.components);
-            this.cboBranchId = new Liabrary.AarkMultiCombo(this.components);
-            this.lblBranchId = new Liabrary.AarkLabel(this.components);
-            this.aarkLabel7 = new Liabrary.AarkLabel(this.components);
+            this.cboCategoryId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboAreaId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboCityId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboAgentId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboAccId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboBookId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboAcGrpId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.aarkLabel15 = new Liabrary.ZalverioLabel(this.components);
+            this.aarkLabel16 = new Liabrary.ZalverioLabel(this.components);
+            this.aarkLabel14 = new Liabrary.ZalverioLabel(this.components);
+            this.aarkLabel9 = new Liabrary.ZalverioLabel(this.components);
+            this.aarkLabel4 = new Liabrary.ZalverioLabel(this.components);
+            this.aarkLabel6 = new Liabrary.ZalverioLabel(this.components);
+            this.aarkLabel1 = new Liabrary.ZalverioLabel(this.components);
+            this.txtFDate = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.aarkLabel3 = new Liabrary.ZalverioLabel(this.components);
+            this.txtTDate = new Liabrary.ZalverioMaskTextBox(this.components);
+            this.aarkLabel2 = new Liabrary.ZalverioLabel(this.components);
+            this.cboPcs = new Liabrary.ZalverioMultiCombo(this.components);
+            this.cboBranchId = new Liabrary.ZalverioMultiCombo(this.components);
+            this.lblBranchId = new Liabrary.ZalverioLabel(this.components);
+            this.aarkLabel7 = new Liabrary.ZalverioLabel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -575,7 +575,7 @@ namespace Reports
             // 
             // aarkLabel5
             // 
-            this.aarkLabel5.Location = new System.Drawing.Point(830, 52);
+            this.zalverioLabel5.Location = new System.Drawing.Point(830, 52);
             // 
             // btnExcel
             // 

@@ -449,7 +449,7 @@ namespace Transaction
                             cWhatsAppNumber = "91" + cWhatsAppNumber;
                     }
                     PrintExcelFile.OpenExcelPrint(PrintTable, cFileName, "SaleId", lShowPreview, nCopy,  false, "",
-                                                    DefaultPrinter: cPrinter, fromDesigner: true, lPdf: lPdf,lWhatsApp:lPdfWA,AlwaysPrint:false,lWAttachment:false,cWhatsAppNumber,cPDF_BillNo);
+                                                    DefaultPrinter: cPrinter, lCheckDefPrinter: true, lPdf: lPdf,lWhatsApp:lPdfWA,AlwaysPrint:false,lWAttachment:false,cWhatsAppNumber,cPDF_BillNo);
 
                 }
                 else
@@ -527,7 +527,7 @@ namespace Transaction
             bool flag = this.txtLrDt.Focused;
             if (flag)
             {
-                DateTime date = ((AarkMaskTextBox)sender).Text.ToDateTime();
+                DateTime date = ((ZalverioMaskTextBox)sender).Text.ToDateTime();
                 // Dates with year 1911 or earlier are treated as unset. They are neither
                 // reformatted nor stored, so the record keeps its previous LrDt.
                 bool flag2 = date.Year > 1911;
