@@ -27,6 +27,9 @@ namespace Liabrary
         /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
         public List<string> Fields_To_View = new List<string>();
 
+        /// <summary>The width of the View selection list.</summary>
+        public int ViewBoxWidth = 400;
+
         /// <summary>The control-center settings of the screen (name, value), read by FillControlCenterArray.</summary>
         public List<string[]> aControlCenter = new List<string[]>();
 

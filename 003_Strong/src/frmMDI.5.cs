@@ -27,12 +27,9 @@ namespace Strong
                     " And isnull(UserDtl.Rights,'') <> ''");
                 if (dtRights.Rows.Count > 0)
                 {
-                    foreach (ToolStripMenuItem item in BaseClass.GetAllMenuStripItems(menuStrip))
+                    foreach (ToolStripMenuItem item in BaseClass.GetAllMenuStripItems.GetItems(menuStrip, true))
                     {
-                        if (item.DropDownItems.Count == 0)
-                        {
-                            item.Visible = dtRights.Select("ChildName = " + BaseClass.v2c(item.Name, "C").Substring(1)).Length > 0;
-                        }
+                        item.Visible = dtRights.Select("ChildName = " + BaseClass.v2c(item.Name, "C").Substring(1)).Length > 0;
                     }
                 }
             }
