@@ -10,12 +10,7 @@ using System.Runtime;
 using Liabrary.Models;
 using System.Diagnostics.Eventing.Reader;
 using Microsoft.EntityFrameworkCore;
-using Liabrary.Models.Interfaces;
-using Liabrary.Models.Infrastructure;
 using Liabrary.Models.Services;
-using Liabrary.Models.FactoryInterfaces;
-using Liabrary.Models.Repository;
-using Liabrary.Models.Repository.Interfaces;
 
 namespace Liabrary {
     public partial class frmBankEntry : Liabrary.frmNavigation {
