@@ -287,10 +287,11 @@ namespace Liabrary
                         project.CreateTriggers();
                     }
                     GlobalVars.gComDatabase = cSaveCom;
-                }
-                foreach (IProject project in lProjects)
-                {
-                    project.InsertRecords();
+                    // The seed rows go into the common database and are copied into the company-year one, so they wait for it.
+                    foreach (IProject project in lProjects)
+                    {
+                        project.InsertRecords();
+                    }
                 }
             }
             finally

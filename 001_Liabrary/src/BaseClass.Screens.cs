@@ -266,6 +266,9 @@ namespace Liabrary
                 else if (control is ComboBox && ((ComboBox)control).ValueMember.Tostring() != "")
                 {
                     binding = new Binding("SelectedValue", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation);
+                    // Nothing chosen is null (Mono's binding can't push a null into an int? by itself).
+                    binding.DataSourceNullValue = null;
+                    binding.Parse += (sender, e) => e.Value = ParseValue(e.Value, property.PropertyType);
                 }
                 else
                 {

@@ -17,7 +17,7 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// The list of a lookup: the SQLQuery lines (CurrDb. stands for the database) or else every row of the table EntityName,
+        /// The list of a lookup: the SQLQuery lines (CurrDb. stands for the database, MainDb. for the common one) or else every row of the table EntityName,
         /// in display order; null when the control has no list (Database NONE, no table, no query).
         /// </summary>
         internal static DataTable GetTable(enumDatabase database, string cEntityName, string cDisplayMember, List<string> lstSQLQuery)
@@ -30,6 +30,8 @@ namespace Liabrary
             if (cQuery != "")
             {
                 sql = Regex.Replace(cQuery, @"\bCurrDb\.", cDatabase + ".dbo.", RegexOptions.IgnoreCase);
+                // MainDb. stands for the common database.
+                sql = Regex.Replace(sql, @"\bMainDb\.", GlobalVars.gComDatabase + ".dbo.", RegexOptions.IgnoreCase);
             }
             else if (cEntityName.Tostring().Trim() != "")
             {
