@@ -246,55 +246,10 @@ namespace Liabrary
             using (DataTable dt = new DataTable())
             {
                 FillTableParam(dt, sql, nVouNo, cVouChr.Tostring().Trim(), cEntry.Tostring().Trim(), cCode.Tostring().Trim(), cMode.Tostring().Trim(), nAccId);
-                ShowList(frm, cMode.Tostring().Trim().ToUpper() == "PMNT" ? "Payment Details" : "Receipt Details", dt);
+                // frmSelectionList titles a list linked to btnDetail_PayRecDet "Details of Current Record".
+                frmSelectionList frmList = new frmSelectionList("", frm == null ? "" : frm.Name, cCode.Tostring().Trim(), "btnDetail_PayRecDet", null, '\0', new Point(), null, dt, null, "", null, true);
+                frmList.ShowDialog(frm);
             }
-        }
-
-        /// <summary>A plain read-only list of the rows; Enter or a double click picks one (returned), Esc closes with null.</summary>
-        static DataRow ShowList(IWin32Window owner, string cTitle, DataTable dt)
-        {
-            DataRow drPicked = null;
-            using (Form frmList = new Form())
-            using (DataGridView grdList = new DataGridView())
-            {
-                frmList.Text = cTitle;
-                frmList.StartPosition = FormStartPosition.CenterParent;
-                frmList.Size = new Size(760, 420);
-                frmList.KeyPreview = true;
-                frmList.ShowInTaskbar = false;
-                grdList.Dock = DockStyle.Fill;
-                grdList.ReadOnly = true;
-                grdList.AllowUserToAddRows = false;
-                grdList.AllowUserToDeleteRows = false;
-                grdList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                grdList.MultiSelect = false;
-                grdList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-                grdList.DataSource = dt;
-                grdList.CellDoubleClick += (s, e) =>
-                {
-                    if (e.RowIndex >= 0)
-                    {
-                        drPicked = ((DataRowView)grdList.Rows[e.RowIndex].DataBoundItem).Row;
-                        frmList.Close();
-                    }
-                };
-                frmList.KeyDown += (s, e) =>
-                {
-                    if (e.KeyCode == Keys.Enter && grdList.CurrentRow != null)
-                    {
-                        drPicked = ((DataRowView)grdList.CurrentRow.DataBoundItem).Row;
-                        e.Handled = true;
-                        frmList.Close();
-                    }
-                    else if (e.KeyCode == Keys.Escape)
-                    {
-                        frmList.Close();
-                    }
-                };
-                frmList.Controls.Add(grdList);
-                frmList.ShowDialog(owner);
-            }
-            return drPicked;
         }
 
         static object DateOrNull(DateTime dValue)
@@ -398,7 +353,7 @@ namespace Liabrary
         }
 
         /// <summary>Lists the party's earlier bills of the item in cTable with their rates (and the detail fields aCols, e.g. "SaleDet.Pcs");
-        /// the rate picked goes into the current row of grd (its Rate column). cCode names the calling screen's list.</summary>
+        /// the rate picked in frmSelectionList goes into the current row of grd (its Rate column). cCode keys the list's saved layout.</summary>
         public static void GetLastRateList(int nAccId, int nItemId, DataGridView grd, string cTable, string cCode, List<string> aCols = null)
         {
             string cDet, cKey, cDetKey;
@@ -435,15 +390,17 @@ namespace Liabrary
             using (DataTable dt = new DataTable())
             {
                 FillTableParam(dt, sql, nAccId, nItemId);
-                DataRow drPicked = ShowList(grd == null ? null : grd.FindForm(), "Last Rates", dt);
-                if (drPicked == null || grd == null || grd.CurrentRow == null)
+                Form frmParent = grd == null ? null : grd.FindForm();
+                frmSelectionList frmList = new frmSelectionList("", frmParent == null ? "" : frmParent.Name, cCode.Tostring().Trim(), "LastRateList", null, '\0', new Point(), null, dt, null, "", null, false);
+                frmList.ShowDialog(frmParent);
+                if (frmList.Result.Count == 0 || grd == null || grd.CurrentRow == null)
                 {
                     return;
                 }
                 DataGridViewColumn colRate = grd.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName.Tostring().Trim().ToUpper() == "RATE");
                 if (colRate != null)
                 {
-                    grd.CurrentRow.Cells[colRate.Index].Value = drPicked["Rate"].ToDouble();
+                    grd.CurrentRow.Cells[colRate.Index].Value = frmList.Result[0]["Rate"].ToDouble();
                 }
             }
         }
