@@ -38,7 +38,6 @@ namespace Liabrary
         private ZalverioComboColumn gridcombo;
         private ZalverioMultiCombo MultiCombo;
         private System.Data.DataRow[] DataDR;
-        private System.ComponentModel.IContainer components;
         private ZalverioTabControl zalverioTabControl1;
         private TabPage tabPage1;
         private ZalverioMultiCombo cboDeptId;

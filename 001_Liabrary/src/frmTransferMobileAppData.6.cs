@@ -6,16 +6,6 @@ namespace Liabrary
 {
     public partial class frmTransferMobileAppData : BaseForm
     {
-        private DateTime FDate;
-		private DateTime TDate;
-		private DateTime AsonDate;
-		private TextBox txtProgBar;
-		private ZalverioProgressBar ProgressBar1;
-		private ZalverioMaskTextBox txtFDate;
-		private ZalverioMaskTextBox txtTDate;
-		private ZalverioCheckBox chkOpening;
-		private ZalverioMaskTextBox txtAsOnDate;
-		private string SuccessMsg = "";
 
 	#region SaleOutstanding
 
