@@ -15,7 +15,6 @@ namespace Transaction
 {
 	public partial class frmGreyPurcMst : frmNavigation
 	{
-		private IContainer components;
 
 		private ZalverioLabel zalverioLabel1;
 
