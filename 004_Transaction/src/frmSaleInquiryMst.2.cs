@@ -13,45 +13,7 @@ namespace Transaction
 {
     public partial class frmSaleInquiryMst : frmNavigation
     {
-        private DateTime LastDate;
-        private int LastBookId, LastAccId, LastAgentId, LastTransportId;
-        private AarkMultiCombo cboAccId;
-        private AarkTextBox txtOrdChr;
-        private AarkTextBox txtOrdNo;
-        private AarkMaskTextBox txtOrdDt;
-        private AarkDataGridView grdPurcChln;
-        private AarkMultiCombo cboAgentId;
-        private AarkMultiCombo cboBookId;
-        private AarkMultiCombo cboTransportId;
-        private AarkTextBox txtCurrencyRate;
-        private AarkTextBox txtCurrencyAmt;
-        private AarkTextBoxColumn ColSrNo;
-        private AarkComboColumn ColItemCode;
-        private AarkComboColumn colItemId;
-        private AarkComboColumn ColScreenId;
-        private AarkTextBoxColumn ColPcs;
-        private AarkTextBoxColumn ColCut;
-        private AarkTextBoxColumn colQty;
-        private AarkTextBoxColumn ColWeight;
-        private AarkTextBoxColumn ColMrp;
-        private AarkTextBoxColumn colAmt;
-        private AarkTextBoxColumn ColAddAmt;
-        private AarkTextBoxColumn ColDiscPer;
-        private AarkTextBoxColumn ColDiscAmt;
-        private AarkTextBoxColumn ColDisc1Amt;
-        private AarkTextBoxColumn ColDisc2Amt;
-        private AarkTextBoxColumn ColSGstPer;
-        private AarkTextBoxColumn ColSGstAmt;
-        private AarkTextBoxColumn ColCGstPer;
-        private AarkTextBoxColumn ColCGstAmt;
-        private AarkTextBoxColumn ColIGstPer;
-        private AarkTextBoxColumn ColIGstAmt;
-        private AarkTextBoxColumn ColGAmt;
-        private BindingSource bindingSourceDet;
-        private String Entry;
-        private String Code;
 
-        protected SaleInqMstService SaleInqmstService;
 
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
