@@ -14,22 +14,7 @@ namespace Transaction
 {
     public partial class frmSaleMst : Liabrary.frmNavigation
     {
-        private AddLessGridView grdAdLs;
-        private ZalverioDataGridView grdPurc;
-        private ZalverioMaskTextBox txtInvDt;
-        private ZalverioMultiCombo cboFromOrdChl;
-        private ZalverioMultiCombo cboBookId;
-        private ZalverioMultiCombo cboHasteId;
-        private ZalverioMultiCombo cboDriverId;
-        private ZalverioMultiCombo cboVehicleId;
-        private ZalverioComboColumn colItemId;
-        private ZalverioTextBoxColumn colAmt;
-        private ZalverioTextBoxColumn ColVatPer;
-        private ZalverioTextBoxColumn ColCessPer;
-        private BindingSource bindingSourceDet;
-        private string Code;
 
-        protected Transaction.Models.Services.SaleMstService SalemstService;
 
         private bool ListFromChallan()
         {
