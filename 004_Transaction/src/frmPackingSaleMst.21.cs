@@ -396,17 +396,5 @@ namespace Transaction
             BaseClass.GetPayRecDet(this, txtInvNo.Text.ToInt32(), (txtInvChr.Text.Tostring()).Trim(), Entry, Code, "RCPT", cboAccId.SelectedValue.ToInt32());
         }
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -11,27 +11,12 @@ namespace Transaction
     {
         #region "Controls"
 
-        private AddLessGridView grdAdLs;
-        private Liabrary.ZalverioDataGridView grdPurc;
-        private Liabrary.ZalverioMaskTextBox txtInvDt;
-        private Liabrary.ZalverioMultiCombo cboFromOrdChl;
-        private Liabrary.ZalverioMultiCombo cboBookId;
-        private Liabrary.ZalverioMultiCombo cboHasteId;
-        private Liabrary.ZalverioMultiCombo cboDriverId;
-        private Liabrary.ZalverioMultiCombo cboVehicleId;
 
-        private ZalverioComboColumn colItemId;
-        private ZalverioTextBoxColumn colAmt;
-        private ZalverioTextBoxColumn ColVatPer;
-        private ZalverioTextBoxColumn ColCessPer;
 
         #endregion
 
-        private BindingSource bindingSourceDet;
 
-        private string Code;
 
-        protected Transaction.Models.Services.SaleMstService SalemstService;
 
         /// <summary>
         /// Lets staff choose delivery challans of the selected book dated on or before the invoice

@@ -41,7 +41,6 @@ namespace Transaction
         int LastTransportId;
         int LastDriverId;
 
-        private System.ComponentModel.IContainer components;
         private Liabrary.ZalverioLabel zalverioLabel1;
         private Liabrary.ZalverioLabel zalverioLabel2;
         private Liabrary.ZalverioMultiCombo cboAccId;
