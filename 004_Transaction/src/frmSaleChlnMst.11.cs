@@ -38,12 +38,6 @@ namespace Transaction
         #endregion
 
         #region New Constructor
-        public frmSaleChlnMst()
-        {
-            // Must run before anything touches the grid or combos, since every control and all
-            // event handler wiring are created inside InitializeComponent.
-            InitializeComponent();
-        }
 
         #endregion New Constructor
 

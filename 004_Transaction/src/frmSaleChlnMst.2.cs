@@ -15,26 +15,12 @@ namespace Transaction
 {
     public partial class frmSaleChlnMst : frmNavigation
     {
-        DateTime LastDate;
-        int LastBookId;
-        int LastAccId;
-        int LastAgentId;
-        int LastTransportId;
-        int LastStationId;
 
         #region Property Settings
 
-        protected int nSearchId { get; set; }
         #endregion Property Settings
 
-        protected SaleChlnMstService SaleChlnmstService;
-        protected DataTable TblSaleChlnMst;
-        protected SaleChlnMst SaleChlnmst;
-        protected SaleChlnDet SaleChlndet;
 
-        string Entry;
-        string Code;
-        string FromOrd;
 
         private void FillViewTable()
         {
@@ -161,7 +147,6 @@ namespace Transaction
             }
         }
 
-        List<Tuple<string, string>> aAddLessFormulas = new List<Tuple<string, string>>();
 
         private void GrdAdLs_CellValidated(object sender, DataGridViewCellEventArgs e)
         {

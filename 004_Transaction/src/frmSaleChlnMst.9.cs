@@ -18,19 +18,6 @@ namespace Transaction
 {
     public partial class frmSaleChlnMst : Liabrary.frmNavigation
     {
-        private Liabrary.ZalverioDataGridView grdPurc;
-        private Liabrary.ZalverioMaskTextBox txtChlDt;
-        private Liabrary.ZalverioTextBoxColumn ColSrNo;
-        private Liabrary.ZalverioTextBoxColumn ColChlNo;
-        private Liabrary.ZalverioComboColumn colItemId;
-        private Liabrary.ZalverioTextBoxColumn colPcs;
-        private Liabrary.ZalverioTextBoxColumn ColQty;
-        private Liabrary.ZalverioTextBoxColumn ColWeight;
-        private Liabrary.ZalverioTextBoxColumn ColPurcChlnDetId;
-        private Liabrary.ZalverioTextBoxColumn ColMillRcvdDetId;
-        private System.Windows.Forms.BindingSource bindingSourceDet;
-        private string Code;
-        private ZalverioDataGridView grdSubDet;
 
         void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {

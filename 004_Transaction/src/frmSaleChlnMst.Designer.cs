@@ -10,18 +10,6 @@ namespace Transaction
 {
     public partial class frmSaleChlnMst : Liabrary.frmNavigation
     {
-        /// <summary> 
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void cboGridItemUpdate()
         {
