@@ -7,20 +7,7 @@ namespace Transaction
 {
     public partial class frmImportTransaction : BaseForm
     {
-        public frmImportTransaction()
-        {
-            InitializeComponent();
-            // Set once at construction. Both sides are uppercased, so the client code match
-            // ignores case.
-            btnMillRcvd.Visible = CommVar.ClientCode().ToUpper() == "LLAIND0001".ToUpper();//Currently Client Code is : LLAIND0001
-        }
 
-        private void frmImportTransaction_Load(object sender, EventArgs e)
-        {
-            // Replaces the designer default (checked) with the stored setting each time the form
-            // loads.
-            chkNetAmtRndOff.Checked = CommVar.NetAmtRndOff();
-        }
 
         void ImportVoucher(Int32 vchType)
         {
@@ -157,20 +144,8 @@ namespace Transaction
             }
         }
 
-        private void btnSaleImport_Click(object sender, EventArgs e)
-        {
-            ImportVoucher((Int32)ImportXl.VchType.Sales);
-        }
 
-        private void btnPurchase_Click(object sender, EventArgs e)
-        {
-            ImportVoucher((Int32)ImportXl.VchType.Purchase);
-        }
 
-        private void btnBankPayment_Click(object sender, EventArgs e)
-        {
-            ImportVoucher((Int32)ImportXl.VchType.BankPayment);
-        }
 
         private void btnBankReceipt_Click(object sender, EventArgs e)
         {
@@ -187,34 +162,12 @@ namespace Transaction
             ImportVoucher((Int32)ImportXl.VchType.CashPayment);
         }
 
-        private void btnSaleReturn_Click(object sender, EventArgs e)
-        {
-            ImportVoucher((Int32)ImportXl.VchType.SalesReturn);
-        }
 
-        private void btnPurcReturn_Click(object sender, EventArgs e)
-        {
-            ImportVoucher((Int32)ImportXl.VchType.PurchaseReturn);
-        }
 
-        private void btnMillRcvd_Click(object sender, EventArgs e)
-        {
-            ImportVoucher((Int32)ImportXl.VchType.MillReceipt);
-        }
 
-        private void btnSaleChallan_Click(object sender, EventArgs e)
-        {
-                // This button is visible to every client. The client check inside ImportVoucher
-                // decides whether the import opens or throws.
-                ImportVoucher((Int32)ImportXl.VchType.SalesChallan);
-        }
         private void btnSaleInvoiceFromWeb_Click(object sender, EventArgs e)
         {
                 ImportVoucher((Int32)ImportXl.VchType.SalesInvoice);
-        }
-        private void btnSaleOrderFromWeb_Click(object sender, EventArgs e)
-        {
-                ImportVoucher((Int32)ImportXl.VchType.SalesOrder);
         }
 
         private void InitializeComponent()

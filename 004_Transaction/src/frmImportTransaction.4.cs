@@ -10,8 +10,6 @@ namespace Transaction
 {
     public partial class frmImportTransaction : BaseForm
     {
-        protected BankMstService BankmstService;
-        protected BankMst Bankmst = null;
         /// <summary>
         /// One handler serves the four import buttons; the clicked button's name picks the voucher
         /// mode, and Entry is "BANK" for all four.
