@@ -27,36 +27,36 @@ namespace Transaction
         int nLastBookId = 0;
 
         private System.ComponentModel.IContainer components = null;
-        private AarkLabel aarkLabel2;
-        private AarkLabel aarkLabel5;
-        private AarkLabel aarkLabel6;
-        private AarkLabel aarkLabel3;
-        private AarkLabel aarkLabel4;
-        private AarkLabel aarkLabel9;
-        private AarkLabel aarkLabel10;
-        private AarkLabel aarkLabel17;
-        private AarkLabel aarkLabel12;
-        private AarkLabel aarkLabel18;
-        private AarkLabel aarkLabel19;
-        private AarkLabel aarkLabel21;
-        private AarkLabel aarkLabel23;
-        private AarkLabel aarkLabel24;
-        private AarkLabel aarkLabel25;
-        private AarkLabel aarkLabel27;
-        private AarkLabel aarkLabel1;
-        private AarkLabel aarkLabel7;
-        private AarkLabel aarkLabel28;
-        private AarkLabel aarkLabel29;
-        private AarkLabel aarkLabel8;
-        private AarkLabel aarkLabel11;
-        private AarkLabel aarkLabel33;
-        private AarkLabel aarkLabel32;
-        private AarkLabel aarkLabel13;
-        private AarkLabel aarkLabel14;
-        private AarkLabel aarkLabel15;
-        private AarkLabel aarkLabel26;
-        private AarkLabel aarkLabel16;
-        private AarkLabel aarkLabel20;
+        private ZalverioLabel aarkLabel2;
+        private ZalverioLabel aarkLabel5;
+        private ZalverioLabel aarkLabel6;
+        private ZalverioLabel aarkLabel3;
+        private ZalverioLabel aarkLabel4;
+        private ZalverioLabel aarkLabel9;
+        private ZalverioLabel aarkLabel10;
+        private ZalverioLabel aarkLabel17;
+        private ZalverioLabel aarkLabel12;
+        private ZalverioLabel aarkLabel18;
+        private ZalverioLabel aarkLabel19;
+        private ZalverioLabel aarkLabel21;
+        private ZalverioLabel aarkLabel23;
+        private ZalverioLabel aarkLabel24;
+        private ZalverioLabel aarkLabel25;
+        private ZalverioLabel aarkLabel27;
+        private ZalverioLabel aarkLabel1;
+        private ZalverioLabel aarkLabel7;
+        private ZalverioLabel aarkLabel28;
+        private ZalverioLabel aarkLabel29;
+        private ZalverioLabel aarkLabel8;
+        private ZalverioLabel aarkLabel11;
+        private ZalverioLabel aarkLabel33;
+        private ZalverioLabel aarkLabel32;
+        private ZalverioLabel aarkLabel13;
+        private ZalverioLabel aarkLabel14;
+        private ZalverioLabel aarkLabel15;
+        private ZalverioLabel aarkLabel26;
+        private ZalverioLabel aarkLabel16;
+        private ZalverioLabel aarkLabel20;
         protected int nSearchId { get; set; } = 0;
 
         readonly BindingSource bindingSourceDet = new System.Windows.Forms.BindingSource();
@@ -74,7 +74,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        public frmMillSentMst(AarkMultiCombo MULTICOMBO)
+        public frmMillSentMst(ZalverioMultiCombo MULTICOMBO)
         {
             lEntityCore = true;
             InitializeComponent();

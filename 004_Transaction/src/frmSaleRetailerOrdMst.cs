@@ -24,7 +24,7 @@ namespace Transaction
         protected Models.SaleMst.SaleSubDet SaleSubdet = new Models.SaleMst.SaleSubDet();
         List<Tuple<string, string, string>> aFormulas = new List<Tuple<string, string, string>>();
         List<Tuple<string, string>> aAddLessFormulas = new List<Tuple<string, string>>();
-        Liabrary.AarkDataGridView grdSubDet = new Liabrary.AarkDataGridView();
+        Liabrary.ZalverioDataGridView grdSubDet = new Liabrary.ZalverioDataGridView();
         DateTime LastDate;
         int LastBookId;
         int LastAccId;
@@ -35,39 +35,39 @@ namespace Transaction
         DateTime LastInvDt;
 
         private System.ComponentModel.IContainer components = null;
-        private Liabrary.AarkLabel aarkLabel1;
-        private Liabrary.AarkLabel aarkLabel2;
-        private Liabrary.AarkLabel aarkLabel3;
-        private Liabrary.AarkLabel aarkLabel4;
-        private Liabrary.AarkLabel aarkLabel7;
-        private Liabrary.AarkLabel aarkLabel8;
-        private Liabrary.AarkLabel aarkLabel9;
-        private Liabrary.AarkLabel aarkLabel13;
-        private Liabrary.AarkLabel aarkLabel16;
-        private Liabrary.AarkLabel aarkLabel10;
-        private Liabrary.AarkLabel aarkLabel17;
-        private Liabrary.AarkLabel aarkLabel12;
-        private Liabrary.AarkLabel aarkLabel18;
-        private Liabrary.AarkLabel aarkLabel11;
-        private Liabrary.AarkLabel aarkLabel21;
-        private Liabrary.AarkLabel aarkLabel14;
-        private Liabrary.AarkLabel aarkLabel20;
-        private Liabrary.AarkLabel aarkLabel36;
-        private Liabrary.AarkLabel aarkLabel37;
-        private Liabrary.AarkLabel aarkLabel28;
-        private Liabrary.AarkLabel aarkLabel40;
-        private Liabrary.AarkLabel aarkLabel15;
-        private Liabrary.AarkLabel aarkLabel45;
-        private Liabrary.AarkLabel aarkLabel19;
-        private Liabrary.AarkLabel aarkLabel22;
-        private Liabrary.AarkLabel aarkLabel23;
-        private Liabrary.AarkLabel aarkLabel24;
-        private Liabrary.AarkLabel aarkLabel25;
-        private Liabrary.AarkLabel aarkLabel33;
-        private Liabrary.AarkLabel aarkLabel32;
-        private Liabrary.AarkLabel aarkLabel26;
-        private Liabrary.AarkLabel aarkLabel27;
-        private Liabrary.AarkLabel aarkLabel47;
+        private Liabrary.ZalverioLabel aarkLabel1;
+        private Liabrary.ZalverioLabel aarkLabel2;
+        private Liabrary.ZalverioLabel aarkLabel3;
+        private Liabrary.ZalverioLabel aarkLabel4;
+        private Liabrary.ZalverioLabel aarkLabel7;
+        private Liabrary.ZalverioLabel aarkLabel8;
+        private Liabrary.ZalverioLabel aarkLabel9;
+        private Liabrary.ZalverioLabel aarkLabel13;
+        private Liabrary.ZalverioLabel aarkLabel16;
+        private Liabrary.ZalverioLabel aarkLabel10;
+        private Liabrary.ZalverioLabel aarkLabel17;
+        private Liabrary.ZalverioLabel aarkLabel12;
+        private Liabrary.ZalverioLabel aarkLabel18;
+        private Liabrary.ZalverioLabel aarkLabel11;
+        private Liabrary.ZalverioLabel aarkLabel21;
+        private Liabrary.ZalverioLabel aarkLabel14;
+        private Liabrary.ZalverioLabel aarkLabel20;
+        private Liabrary.ZalverioLabel aarkLabel36;
+        private Liabrary.ZalverioLabel aarkLabel37;
+        private Liabrary.ZalverioLabel aarkLabel28;
+        private Liabrary.ZalverioLabel aarkLabel40;
+        private Liabrary.ZalverioLabel aarkLabel15;
+        private Liabrary.ZalverioLabel aarkLabel45;
+        private Liabrary.ZalverioLabel aarkLabel19;
+        private Liabrary.ZalverioLabel aarkLabel22;
+        private Liabrary.ZalverioLabel aarkLabel23;
+        private Liabrary.ZalverioLabel aarkLabel24;
+        private Liabrary.ZalverioLabel aarkLabel25;
+        private Liabrary.ZalverioLabel aarkLabel33;
+        private Liabrary.ZalverioLabel aarkLabel32;
+        private Liabrary.ZalverioLabel aarkLabel26;
+        private Liabrary.ZalverioLabel aarkLabel27;
+        private Liabrary.ZalverioLabel aarkLabel47;
 
         public frmSaleRetailerOrdMst(string ENTRY)
         {
@@ -82,7 +82,7 @@ namespace Transaction
         /// This constructor takes its Entry and Code from the combo's first two items when the form
         /// loads.
         /// </summary>
-        public frmSaleRetailerOrdMst(Liabrary.AarkMultiCombo MULTICOMBO)
+        public frmSaleRetailerOrdMst(Liabrary.ZalverioMultiCombo MULTICOMBO)
         {
             this.lEntityCore = true;
             InitializeComponent();
