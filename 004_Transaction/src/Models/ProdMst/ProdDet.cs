@@ -53,7 +53,7 @@ namespace Transaction.Models.ProdMst
         /// Entity Framework will resolve them on save.
         /// </summary>
         public virtual ProdMst Prod { get; set; }
-        public virtual PurcChlnDet PurcChlnDet { get; set; }
-        public virtual RecipeDet RecipeDet { get; set; }
+        public virtual PurcChlnMst.PurcChlnDet PurcChlnDet { get; set; }
+        public virtual RecipeMst.RecipeDet RecipeDet { get; set; }
     }
 }

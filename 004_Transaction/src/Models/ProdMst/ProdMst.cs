@@ -85,8 +85,8 @@ namespace Transaction.Models.ProdMst
         public Nullable<System.DateTime> MdfDate { get; set; }
         public string IsPrint { get; set; }
 
-        public virtual RecipeMst Recipe { get; set; }
-        public virtual SaleOrdDet SaleOrdDet { get; set; }
+        public virtual RecipeMst.RecipeMst Recipe { get; set; }
+        public virtual SaleOrdMst.SaleOrdDet SaleOrdDet { get; set; }
         public virtual ICollection<ProdDet> ProdDet { get; set; }
     }
 }

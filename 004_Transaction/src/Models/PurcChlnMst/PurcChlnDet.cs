@@ -87,6 +87,6 @@ namespace Transaction.Models.PurcChlnMst
         public string IsPrint { get; set; }
 
         public virtual PurcChlnMst PurcChln { get; set; }
-        public virtual PurcOrdDet PurcOrdDet { get; set; }
+        public virtual PurcOrdMst.PurcOrdDet PurcOrdDet { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Transaction.Models.PurcChlnDet;
 using System;
 using System.Collections.Generic;
 
@@ -15,7 +14,7 @@ namespace Transaction.Models.PurcChlnMst
         {
             // The collection starts empty rather than null, so lines can be added to a new header
             // before it is saved without a null check.
-            this.PurcChlnDet = new List<PurcChlnDet.PurcChlnDet>();
+            this.PurcChlnDet = new List<PurcChlnDet>();
         }
         public System.Int32 PurcChlnId { get; set; }
         public System.String Entry { get; set; }
@@ -205,6 +204,6 @@ namespace Transaction.Models.PurcChlnMst
         /// a lazy-loading proxy for it. Replacing the collection with null drops the guarantee the
         /// constructor gives.
         /// </summary>
-        public virtual ICollection<PurcChlnDet.PurcChlnDet> PurcChlnDet { get; set; }
+        public virtual ICollection<PurcChlnDet> PurcChlnDet { get; set; }
     }
 }

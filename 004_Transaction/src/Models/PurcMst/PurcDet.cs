@@ -142,8 +142,8 @@ namespace Transaction.Models.PurcMst
         public string IsPrint { get; set; }
 
         public virtual PurcMst Purc { get; set; }
-        public virtual PurcChlnDet PurcChlnDet { get; set; }
-        public virtual PurcOrdDet PurcOrdDet { get; set; }
+        public virtual PurcChlnMst.PurcChlnDet PurcChlnDet { get; set; }
+        public virtual PurcOrdMst.PurcOrdDet PurcOrdDet { get; set; }
         public virtual ICollection<PurcSubDet> PurcSubDet { get; set; }
     }
 }

@@ -262,7 +262,7 @@ namespace Transaction.Models.PurcMst
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
 
-        public virtual WvrOrdMst WvrOrd { get; set; }
+        public virtual WvrOrdMst.WvrOrdMst WvrOrd { get; set; }
         public virtual ICollection<PurcDet> PurcDet { get; set; }
         public virtual ICollection<TakaDet> TakaDet { get; set; }
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using Transaction.Models.PurcChlnMst;
 
-namespace Transaction.Models.PurcMst
+namespace Transaction.Models.PurcOrdMst
 {
     /// <summary>
     /// One line of a purchase order, owned by the PurcOrdMst whose key is in PurcOrdId. Challan
@@ -79,7 +79,7 @@ namespace Transaction.Models.PurcMst
 
         public virtual PurcOrdMst PurcOrd { get; set; }
         public virtual ICollection<PurcChlnDet> PurcChlnDet { get; set; }
-        public virtual ICollection<PurcDet> PurcDet { get; set; }
+        public virtual ICollection<PurcMst.PurcDet> PurcDet { get; set; }
 
         /// <summary>
         /// The collections start empty rather than null so callers can add or count linked challan
@@ -88,7 +88,7 @@ namespace Transaction.Models.PurcMst
         public PurcOrdDet()
         {
             PurcChlnDet = new List<PurcChlnDet>();
-            PurcDet = new List<PurcDet>();
+            PurcDet = new List<PurcMst.PurcDet>();
         }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace Transaction.Models.PurcMst
+namespace Transaction.Models.PurcOrdMst
 {
     /// <summary>
     /// Header of a purchase order. It owns its PurcOrdDet lines and holds document totals, per-rate

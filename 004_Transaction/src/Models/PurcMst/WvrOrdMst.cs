@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace Transaction.Models.PurcMst
+namespace Transaction.Models.WvrOrdMst
 {
     /// <summary>
     /// Weaver order header carrying one item's quantities and amounts directly, with no line table.
@@ -54,7 +54,7 @@ namespace Transaction.Models.PurcMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
-        public virtual ICollection<PurcMst> PurcMst { get; set; }
+        public virtual ICollection<PurcMst.PurcMst> PurcMst { get; set; }
 
         /// <summary>
         /// The purchase list starts empty so an order can be used before any purchase references
@@ -62,7 +62,7 @@ namespace Transaction.Models.PurcMst
         /// </summary>
         public WvrOrdMst()
         {
-            PurcMst = new List<PurcMst>();
+            PurcMst = new List<PurcMst.PurcMst>();
         }
     }
 }

@@ -34,8 +34,8 @@ namespace Transaction.Models.PurcRtnMst
         /// These navigations are virtual so that EF Core proxies can lazy-load them when that
         /// feature is enabled. Otherwise they are null unless included or assigned.
         /// </summary>
-        public virtual AdjBillMst AdjBill { get; set; }
-        public virtual PurcMst Purc { get; set; }
+        public virtual SaleRtnMst.AdjBillMst AdjBill { get; set; }
+        public virtual PurcMst.PurcMst Purc { get; set; }
         public virtual PurcRtnMst PurcRtn { get; set; }
     }
 }

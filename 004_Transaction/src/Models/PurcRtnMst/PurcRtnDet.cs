@@ -109,7 +109,7 @@ namespace Transaction.Models.PurcRtnMst
         /// Virtual navigation to the source purchase line, filled by EF Core only when it is loaded
         /// or when lazy-loading proxies are active.
         /// </summary>
-        public virtual PurcDet PurcDet { get; set; }
+        public virtual PurcMst.PurcDet PurcDet { get; set; }
         public virtual PurcRtnMst PurcRtn { get; set; }
         public virtual ICollection<PurcRtnSubDet> PurcRtnSubDet { get; set; }
     }

@@ -112,7 +112,7 @@ namespace Transaction.Models.SaleChlnMst
         /// Navigation to the challan header that matches SaleChlnId.
         /// </summary>
         public virtual SaleChlnMst SaleChln { get; set; }
-        public virtual SaleMst.SaleOrdDet SaleOrdDet { get; set; }
+        public virtual SaleOrdMst.SaleOrdDet SaleOrdDet { get; set; }
         public virtual ICollection<SaleChlnSubDet> SaleChlnSubDet { get; set; }
 
 

@@ -128,8 +128,8 @@ namespace Transaction.Models.SaleMst
 		/// SaleChlnDetId and SaleOrdDetId above. Set the ids and the objects consistently.
 		/// </summary>
 		public virtual SaleMst Sale { get; set; }
-		public virtual SaleChlnDet SaleChlnDet { get; set; }
-		public virtual SaleOrdDet SaleOrdDet { get; set; }
+		public virtual SaleChlnMst.SaleChlnDet SaleChlnDet { get; set; }
+		public virtual SaleOrdMst.SaleOrdDet SaleOrdDet { get; set; }
 		public virtual ICollection<SaleSubDet> SaleSubDet { get; set; }
 
 	}

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Transaction.Models.SaleMst
+namespace Transaction.Models.SaleOrdMst
 {
     /// <summary>
     /// One item line of a sales order. SaleOrdId links it to its SaleOrdMst, and the two

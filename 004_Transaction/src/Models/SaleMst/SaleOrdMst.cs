@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Transaction.Models.SaleMst
+namespace Transaction.Models.SaleOrdMst
 {
     /// <summary>
     /// Header of a sales order. It holds party, agent and book references, order totals, tax broken

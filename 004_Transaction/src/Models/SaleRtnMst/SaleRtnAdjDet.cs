@@ -32,7 +32,7 @@ namespace Transaction.Models.SaleRtnMst
         /// Navigations are virtual and may be null until loaded, even when the matching id is set.
         /// </summary>
         public virtual AdjBillMst AdjBill { get; set; }
-        public virtual SaleMst Sale { get; set; }
+        public virtual SaleMst.SaleMst Sale { get; set; }
         public virtual SaleRtnMst SaleRtn { get; set; }
     }
 }

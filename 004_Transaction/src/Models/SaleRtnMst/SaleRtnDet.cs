@@ -116,7 +116,7 @@ namespace Transaction.Models.SaleRtnMst
         /// <summary>
         /// Virtual navigations may be null until loaded.
         /// </summary>
-        public virtual SaleDet SaleDet { get; set; }
+        public virtual SaleMst.SaleDet SaleDet { get; set; }
         public virtual SaleRtnMst SaleRtn { get; set; }
         public virtual ICollection<SaleRtnSubDet> SaleRtnSubDet { get; set; }
     }
