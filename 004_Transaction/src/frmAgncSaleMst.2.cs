@@ -7,7 +7,6 @@ namespace Transaction
 	using System.Data.SqlClient;
 	using System.Windows.Forms;
 	using Transaction.Models.SaleMst;
-	using Transaction.Report;
 
 	public partial class frmAgncSaleMst : frmNavigation
 	{

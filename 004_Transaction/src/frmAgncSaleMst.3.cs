@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary.Report;
 using System.Data.SqlClient;
-using Transaction.Purchase.MasterReport;
 namespace Transaction
 {
     public partial class frmAgncSaleMst : frmNavigation

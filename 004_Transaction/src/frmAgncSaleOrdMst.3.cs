@@ -1,5 +1,4 @@
 using Transaction.Models;
-using Transaction.Models.PurcReturn;
 using Transaction.Models.Services;
 using Transaction.Models.SaleOrdMst;
 using System;

@@ -12,7 +12,6 @@ using MySql.Data.MySqlClient;
 using Transaction;
 using Transaction.Models;
 using Transaction.Models.SaleRtnMst;
-using Transaction.Models.Master;
 using Control = System.Windows.Forms.Control;
 using DataTable = System.Data.DataTable;
 using Extension = Liabrary.Extension;

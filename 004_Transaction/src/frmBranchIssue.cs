@@ -7,12 +7,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Transaction.Global;
-using Transaction.Models.Entities;
-using Transaction.Models.Masters;
-using Transaction.Models.Masters.Comman;
-using Transaction.Models.Services.Comman;
-using Transaction.Report.Comman;
 using Transaction.Models.IssueMst;
 using Transaction.Models.Services;
 

@@ -4,10 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.RcvdMst;
-using Transaction.Models.RcvdTrn;
-using Transaction.Models.Transaction;
-using Transaction.Models.Tree;
-using Transaction.Controller;
 
 namespace Transaction
 {

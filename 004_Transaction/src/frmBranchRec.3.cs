@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.RcvdMst;
-using Transaction.Classes;
 using Liabrary;
 using MySql.Data.MySqlClient;
 

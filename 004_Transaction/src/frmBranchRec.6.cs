@@ -12,9 +12,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 
 using Transaction.Models.RcvdMst;
-using Transaction.Models.ChlnMst;
-using Transaction.Models.DespMst;
-using Transaction.Models.StkTrnMst;
 
 namespace Transaction
 {

@@ -5,15 +5,9 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data;
 using Liabrary;
-using Transaction.Models.MachineRawData;
 using Transaction.Models.Services;
-using Transaction.Models.Master;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
-using Transaction.Models.YarnSaleMst;
-using Transaction.Models.AccountTransaction;
-using Transaction.Models.JobMaterialReceiptMst;
-using Transaction.Models.JobMaterialIssueMst;
 using Xceed.Pdf;
 using Xceed;
 

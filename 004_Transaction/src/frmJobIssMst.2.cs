@@ -262,35 +262,35 @@ namespace Transaction
                 // PurcChlnDetId and zero PurcId, PurcDetId and MillRcvdDetId.
                 if (dlg.Result[0]["PurcId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).PurcID = dlg.Result[0]["PurcId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).PurcID = dlg.Result[0]["PurcId"].ToInt32();
                 }
                 if (dlg.Result[0]["PurcChlnDetId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).PurcChlnDetId = dlg.Result[0]["PurcChlnDetId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).PurcChlnDetId = dlg.Result[0]["PurcChlnDetId"].ToInt32();
                 }
                 if (dlg.Result[0]["PurcDetId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).PurcDetId = dlg.Result[0]["PurcDetId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).PurcDetId = dlg.Result[0]["PurcDetId"].ToInt32();
                 }
                 if (dlg.Result[0]["MillRcvdDetId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).MillRcvdDetID = dlg.Result[0]["MillRcvdDetId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).MillRcvdDetID = dlg.Result[0]["MillRcvdDetId"].ToInt32();
                 }
                 if (dlg.Result[0]["LotId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).LotId = dlg.Result[0]["LotId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).LotId = dlg.Result[0]["LotId"].ToInt32();
                 }
                 if (dlg.Result[0]["GradeId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).GradeId = dlg.Result[0]["GradeId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).GradeId = dlg.Result[0]["GradeId"].ToInt32();
                 }
                 if (dlg.Result[0]["DesignId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).DesignId = dlg.Result[0]["DesignId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DesignId = dlg.Result[0]["DesignId"].ToInt32();
                 }
                 if (dlg.Result[0]["ScreenId"].ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).ScreenId = dlg.Result[0]["ScreenId"].ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).ScreenId = dlg.Result[0]["ScreenId"].ToInt32();
                 }
                 // The current row index is excluded from every sum below, so re-picking a lot on
                 // the same line does not count that line's own earlier quantity against the
@@ -360,38 +360,38 @@ namespace Transaction
                 // SerialChr", for example "125 A".
                 if ((dlg.Result[0]["InvNo"].Tostring()).Trim() != "")
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).PChlNo = dlg.Result[0]["InvNo"].Tostring();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).PChlNo = dlg.Result[0]["InvNo"].Tostring();
                 }
                 else
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).PChlNo = dlg.Result[0]["SerialNo"].Tostring()
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).PChlNo = dlg.Result[0]["SerialNo"].Tostring()
                    + " " + dlg.Result[0]["SerialChr"].Tostring();
                 }
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).RefNo = dlg.Result[0]["SerialNo"].Tostring()
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).RefNo = dlg.Result[0]["SerialNo"].Tostring()
                 + " " + dlg.Result[0]["SerialChr"].Tostring();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).RefAccName = dlg.Result[0]["AccName"].Tostring().Trim();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).ItemId = dlg.Result[0]["ItemId"].ToInt32();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).AccId = cboAccId.SelectedValue.ToInt32();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SPcs = dlg.Result[0]["BalPcs"].ToDouble()
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).RefAccName = dlg.Result[0]["AccName"].Tostring().Trim();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).ItemId = dlg.Result[0]["ItemId"].ToInt32();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).AccId = cboAccId.SelectedValue.ToInt32();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SPcs = dlg.Result[0]["BalPcs"].ToDouble()
                 - (sumPcsc + sumPcs + sumPcsb + sumPcsa);
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).Cut = dlg.Result[0]["Cut"].ToDouble();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SMtr = dlg.Result[0]["BalMtr"].ToDouble()
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Cut = dlg.Result[0]["Cut"].ToDouble();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SMtr = dlg.Result[0]["BalMtr"].ToDouble()
                 - (sumMtrab + sumMtr + sumWt + sumMtra);
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).Swt = dlg.Result[0]["BalWt"].ToDouble();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SerialNo = dlg.Result[0]["SerialNo"].ToInt32();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SerialDt = dlg.Result[0]["SerialDt"].ToDateTime();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).ItemRate = dlg.Result[0]["Rate"].ToDouble();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).Entry = Entry;
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).Code = Code;
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Swt = dlg.Result[0]["BalWt"].ToDouble();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SerialNo = dlg.Result[0]["SerialNo"].ToInt32();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SerialDt = dlg.Result[0]["SerialDt"].ToDateTime();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).ItemRate = dlg.Result[0]["Rate"].ToDouble();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Entry = Entry;
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Code = Code;
 
                 // The transport is set only when one is selected, so a line keeps its earlier
                 // TransportId when the combo box is empty.
                 if (cboTransportId.SelectedValue.ToInt32() > 0)
                 {
-                    ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).TransportId = cboTransportId.SelectedValue.ToInt32();
+                    ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).TransportId = cboTransportId.SelectedValue.ToInt32();
                 }
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).LrNo = txtLrNo.Text.Tostring().Trim();
-                ((Transaction.Models.JobIssMst.MillSentMst)bindingSourceDet.Current).Remarks = txtRemarks.Text.Tostring().Trim();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).LrNo = txtLrNo.Text.Tostring().Trim();
+                ((Transaction.Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Remarks = txtRemarks.Text.Tostring().Trim();
 
                 // Runs the grid's validation handler directly with null arguments, then updates
                 // the screen values so derived values reflect the newly filled line.

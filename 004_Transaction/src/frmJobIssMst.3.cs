@@ -37,10 +37,10 @@ namespace Transaction
                     // four assignments write party, number, series and date onto this detail line
                     // and not another one.
                     grdPurc.CurrentCell = grdPurc[colItemId.Name, Row.Index];
-                    ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).AccId = cboAccId.SelectedValue.ToInt32();
-                    ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SerialNo = txtSerialNo.Text.ToInt32();
-                    ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SerialChr = txtSerialChr.Text.Tostring().Trim();
-                    ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SerialDt = txtSerialDt.Text.ToDateTime();
+                    ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).AccId = cboAccId.SelectedValue.ToInt32();
+                    ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SerialNo = txtSerialNo.Text.ToInt32();
+                    ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SerialChr = txtSerialChr.Text.Tostring().Trim();
+                    ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SerialDt = txtSerialDt.Text.ToDateTime();
                 }
             }
                 }
@@ -107,9 +107,9 @@ namespace Transaction
             var poDataRowsVar = (grdPurc.Rows[grdPurc.CurrentRow.Index].Cells[colItemId.Name] as DataGridViewComboBoxCell).Items.Cast<DataRowView>().Where(p => p.Row["ItemId"].ToInt32() == nItemId).SingleOrDefault();       
             var nGstDateFrom = poDataRowsVar["GstFDate"].ToDateTime();
             var nGstDateTo = poDataRowsVar["GstTDate"].ToDateTime();
-            ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SGstPer = 0;
-            ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).CGstPer = 0;
-            ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).IGstPer = 0;
+            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstPer = 0;
+            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstPer = 0;
+            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstPer = 0;
 
             // Both ends of the item's GST window are inclusive. A voucher dated outside it leaves
             // all three rates at 0.
@@ -123,12 +123,12 @@ namespace Transaction
                     // and compared without regard to case.
                     if (poDrv["Range"].Tostring().Trim().ToUpper() != "SEZ" && poDrv["StateName"].Tostring().Trim().ToUpper() == GlobalVars.gcCompState.Tostring().Trim().ToUpper())
                     {
-                        ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).SGstPer = poDataRowsVar["SGstPer"].ToDouble();
-                        ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).CGstPer = poDataRowsVar["CGstPer"].ToDouble();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstPer = poDataRowsVar["SGstPer"].ToDouble();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstPer = poDataRowsVar["CGstPer"].ToDouble();
                     }
                     else
                     {
-                        ((Models.JobIssMst.MillSentMst)bindingSourceDet.Current).IGstPer = poDataRowsVar["IGstPer"].ToDouble();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstPer = poDataRowsVar["IGstPer"].ToDouble();
                     }
                 }
             }

@@ -43,7 +43,7 @@ namespace Transaction
                 }
                 else if (grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble() == 0)
                     grdPurc.CurrentRow.Cells[ColPcs.Name].Value = grdPurc.CurrentRow.Cells[colsPcs.Name].Value.ToDouble();
-                ((MillSentMst)bindingSourceDet.Current).Pcs = grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble();
+                ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Pcs = grdPurc.CurrentRow.Cells[ColPcs.Name].Value.ToDouble();
                 // The block runs twice so that values written to the bound record and formula
                 // columns on the first pass are read back on the second. A formula result that
                 // feeds the amount, additions, discounts or GST settles only after the second
@@ -69,7 +69,7 @@ namespace Transaction
                             grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(grdPurc.CurrentRow.Cells[ColsWt.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColItemRate.Name].Value.ToDouble(), 2);
                     }
                     Double nAmt = grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble();
-                    ((MillSentMst)bindingSourceDet.Current).Amt = nAmt;
+                    ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Amt = nAmt;
                     foreach (Tuple<string, string, string> t in aFormulas)
                     {
                         string sFormula = t.Item3.Trim();
@@ -101,33 +101,33 @@ namespace Transaction
                     {
                         double nAddAmt = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
                         if (nAddAmt > 0 && nAmt > 0)
-                            ((MillSentMst)bindingSourceDet.Current).AddPer = Math.Round(nAddAmt * 100 / nAmt, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).AddPer = Math.Round(nAddAmt * 100 / nAmt, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).AddPer = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).AddPer = 0;
                     }
                     else
                     {
                         Double nAddPer = Math.Round(grdPurc.CurrentRow.Cells[ColAddPer.Name].Value.ToDouble(), 2);
                         if (nAmt > 0 && nAddPer > 0)
-                            ((MillSentMst)bindingSourceDet.Current).AddAmt = Math.Round(nAmt * nAddPer / 100, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).AddAmt = Math.Round(nAmt * nAddPer / 100, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).AddAmt = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).AddAmt = 0;
                     }
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
                         if (nDiscAmt > 0)
-                            ((MillSentMst)bindingSourceDet.Current).DiscPer = Math.Round(nDiscAmt * 100 / nAmt, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscPer = Math.Round(nDiscAmt * 100 / nAmt, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).DiscPer = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscPer = 0;
                     }
                     else
                     {
                         Double nDiscPer = Math.Round(grdPurc.CurrentRow.Cells[ColDiscPer.Name].Value.ToDouble(), 2);
                         if (nAmt > 0 && nDiscPer > 0)
-                            ((MillSentMst)bindingSourceDet.Current).DiscAmt = Math.Round(nAmt * nDiscPer / 100, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt = Math.Round(nAmt * nDiscPer / 100, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).DiscAmt = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt = 0;
                     }
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
@@ -135,9 +135,9 @@ namespace Transaction
                         // When the amount is typed, the percent is worked back against the same
                         // reduced base as the percent path below.
                         if (nDisc1Amt > 0)
-                            ((MillSentMst)bindingSourceDet.Current).Disc1Per = Math.Round(nDisc1Amt * 100 / ((nAmt - ((MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble())), 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Per = Math.Round(nDisc1Amt * 100 / ((nAmt - ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble())), 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).Disc1Per = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Per = 0;
                     }
                     else
                     {
@@ -145,9 +145,9 @@ namespace Transaction
                         // The second discount applies to the amount left after the first one.
                         // Example: 1000 with a 10% first discount leaves 900, and 5% of 900 is 45.
                         if (nAmt > 0 && nDisc1Per > 0)
-                            ((MillSentMst)bindingSourceDet.Current).Disc1Amt = Math.Round((nAmt - ((MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble()) * nDisc1Per / 100, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Amt = Math.Round((nAmt - ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble()) * nDisc1Per / 100, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).Disc1Amt = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Amt = 0;
                     }
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
@@ -155,9 +155,9 @@ namespace Transaction
                         // When the amount is typed, the percent is worked back against the amount
                         // less both earlier discounts.
                         if (nDisc2Amt > 0)
-                            ((MillSentMst)bindingSourceDet.Current).Disc2Per = Math.Round(nDisc2Amt * 100 / ((nAmt - (((MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble() + ((MillSentMst)bindingSourceDet.Current).Disc1Amt.ToDouble()))), 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc2Per = Math.Round(nDisc2Amt * 100 / ((nAmt - (((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Amt.ToDouble()))), 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).Disc2Per = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc2Per = 0;
                     }
                     else
                     {
@@ -165,66 +165,66 @@ namespace Transaction
                         // The third discount applies to the amount left after the first two.
                         // Example: 1000 - (100 + 45) = 855, and 2% of 855 is 17.10.
                         if (nAmt > 0 && nDisc2Per > 0)
-                            ((MillSentMst)bindingSourceDet.Current).Disc2Amt = Math.Round((nAmt - (((MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble() + ((MillSentMst)bindingSourceDet.Current).Disc1Amt.ToDouble())) * nDisc2Per / 100, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc2Amt = Math.Round((nAmt - (((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Amt.ToDouble())) * nDisc2Per / 100, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).Disc2Amt = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc2Amt = 0;
                     }
                     // From here nAmt is the taxable value: amount plus addition minus all three
                     // discounts. All three GST shares are taken on this figure, not on the raw
                     // amount. Example: 1000 + 50 - (100 + 45 + 17.10) = 887.90.
-                    nAmt = Math.Round(nAmt + ((MillSentMst)bindingSourceDet.Current).AddAmt.ToDouble() - (((MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble() + ((MillSentMst)bindingSourceDet.Current).Disc1Amt.ToDouble() + ((MillSentMst)bindingSourceDet.Current).Disc2Amt.ToDouble()), 2);
+                    nAmt = Math.Round(nAmt + ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).AddAmt.ToDouble() - (((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Amt.ToDouble() + ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc2Amt.ToDouble()), 2);
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nSGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
                         if (nSGstAmt > 0)
-                            ((MillSentMst)bindingSourceDet.Current).SGstPer = Math.Round(nSGstAmt * 100 / nAmt, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstPer = Math.Round(nSGstAmt * 100 / nAmt, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).SGstPer = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstPer = 0;
                     }
                     else
                     {
                         Double nSGstPer = Math.Round(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble(), 2);
                         if (nAmt > 0 && nSGstPer > 0)
-                            ((MillSentMst)bindingSourceDet.Current).SGstAmt = Math.Round(nAmt * nSGstPer / 100, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstAmt = Math.Round(nAmt * nSGstPer / 100, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).SGstAmt = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstAmt = 0;
                     }
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
                         if (nCGstAmt > 0)
-                            ((MillSentMst)bindingSourceDet.Current).CGstPer = Math.Round(nCGstAmt * 100 / nAmt, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstPer = Math.Round(nCGstAmt * 100 / nAmt, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).CGstPer = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstPer = 0;
                     }
                     else
                     {
                         Double nCGstPer = Math.Round(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble(), 2);
                         if (nAmt > 0 && nCGstPer > 0)
-                            ((MillSentMst)bindingSourceDet.Current).CGstAmt = Math.Round(nAmt * nCGstPer / 100, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstAmt = Math.Round(nAmt * nCGstPer / 100, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).CGstAmt = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstAmt = 0;
                     }
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
                         if (nIGstAmt > 0)
-                            ((MillSentMst)bindingSourceDet.Current).IGstPer = Math.Round(nIGstAmt * 100 / nAmt, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstPer = Math.Round(nIGstAmt * 100 / nAmt, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).IGstPer = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstPer = 0;
                     }
                     else
                     {
                         Double nIGstPer = Math.Round(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble(), 2);
                         if (nAmt > 0 && nIGstPer > 0)
-                            ((MillSentMst)bindingSourceDet.Current).IGstAmt = Math.Round(nAmt * nIGstPer / 100, 2);
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstAmt = Math.Round(nAmt * nIGstPer / 100, 2);
                         else
-                            ((MillSentMst)bindingSourceDet.Current).IGstAmt = 0;
+                            ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstAmt = 0;
                     }
                     // The taxable value is stored as the GST base, both in the grid and in the
                     // bound record.
                     grdPurc.CurrentRow.Cells[ColGstGAmt.Name].Value = nAmt;
-                    ((MillSentMst)bindingSourceDet.Current).GstGAmt = nAmt;
+                    ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).GstGAmt = nAmt;
                     var dGAmt = 0.0d;
                     // With inclusive tax, GST is already inside the rate, so the gross leaves it
                     // out. Otherwise the state, central and integrated GST amounts are added on
@@ -234,7 +234,7 @@ namespace Transaction
                     else
                         dGAmt = Math.Round(grdPurc.CurrentRow.Cells[colAmt.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble() - grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble() - grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble() - grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble(), 2);
                     grdPurc.CurrentRow.Cells[ColGAmt.Name].Value = dGAmt;
-                    ((MillSentMst)bindingSourceDet.Current).GAmt = dGAmt;
+                    ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).GAmt = dGAmt;
                 }
                 // Line values are pushed first, then the footer totals, so the totals read the
                 // updated row.
@@ -280,7 +280,7 @@ namespace Transaction
                 // service and removed from the binding source, so the list and grid change
                 // together.
                 e.Cancel = true;
-                JobIssmstService.DeleteMillSentMst((MillSentMst)bindingSourceDet.Current);
+                JobIssmstService.DeleteMillSentMst((Models.MillSentMst.MillSentMst)bindingSourceDet.Current);
                 bindingSourceDet.RemoveCurrent();
                 bindingSourceDet.CurrencyManager.Refresh();
                 // Totals are recomputed only while at least one row remains.

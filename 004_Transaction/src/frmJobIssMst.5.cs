@@ -508,7 +508,7 @@ namespace Transaction
             foreach (DataGridViewRow dr in grdPurc.Rows)
             {
                 grdPurc.CurrentCell = grdPurc[colItemId.Name, dr.Index];
-                int mId = Extension.ToInt32(((MillSentMst)bindingSourceDet.Current).MillSentId);
+                int mId = Extension.ToInt32(((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).MillSentId);
 
                 // Lines not yet saved have an id of zero and cannot have a receipt, so they are
                 // skipped.
@@ -555,7 +555,7 @@ namespace Transaction
                     grdPurc.CurrentCell = grdPurc[ColsMtr.Name, dr.Index];
                 }
 
-                int mId = Extension.ToInt32(((MillSentMst)bindingSourceDet.Current).MillSentId);
+                int mId = Extension.ToInt32(((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).MillSentId);
                 if (mId > 0)
                 {
                     string checkStr = "select top 1 isnull(MillRcvdMst.SerialNo,0) SerialNo from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.MillRcvdMst" +

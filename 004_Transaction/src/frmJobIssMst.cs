@@ -115,7 +115,7 @@ namespace Transaction
 
         protected JobIssMst JobIssmst = new JobIssMst();
 
-        protected MillSentMst MillSentmst = new MillSentMst();
+        protected Models.MillSentMst.MillSentMst MillSentmst = new Models.MillSentMst.MillSentMst();
 
         /// <summary>
         /// Each entry holds a column name, its bound property and the formula text taken from the
@@ -401,15 +401,15 @@ namespace Transaction
                     int id = frmSR.Result[0]["ProdId"].ToInt32();
                     if (id > 0)
                     {
-                        ((MillSentMst)bindingSourceDet.Current).ProdId = id;
-                        ((MillSentMst)bindingSourceDet.Current).ItemId = frmSR.Result[0]["ItemId"].ToInt32();
-                        ((MillSentMst)bindingSourceDet.Current).LotId = frmSR.Result[0]["LotId"].ToInt32();
-                        ((MillSentMst)bindingSourceDet.Current).SMtr = frmSR.Result[0]["BalQty"].ToDouble();
-                        ((MillSentMst)bindingSourceDet.Current).RefNo = frmSR.Result[0]["SerialNo"].Tostring();
-                        ((MillSentMst)bindingSourceDet.Current).SerialNo = frmSR.Result[0]["SerialNo"].ToInt32();
-                        ((MillSentMst)bindingSourceDet.Current).SerialDt = frmSR.Result[0]["SerialDt"].ToDateTime();
-                        ((MillSentMst)bindingSourceDet.Current).Entry = Entry;
-                        ((MillSentMst)bindingSourceDet.Current).Code = Code;
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).ProdId = id;
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).ItemId = frmSR.Result[0]["ItemId"].ToInt32();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).LotId = frmSR.Result[0]["LotId"].ToInt32();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SMtr = frmSR.Result[0]["BalQty"].ToDouble();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).RefNo = frmSR.Result[0]["SerialNo"].Tostring();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SerialNo = frmSR.Result[0]["SerialNo"].ToInt32();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SerialDt = frmSR.Result[0]["SerialDt"].ToDateTime();
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Entry = Entry;
+                        ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Code = Code;
                         // The totals are recalculated before Tab moves focus off the picked cell.
                         UpdateValues();
                         SendKeys.Send("{Tab}");

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction;
-using Transaction.Forms;
 using Transaction.Models.Services;
 using Transaction.Models.MillSentMst;
 using Microsoft.EntityFrameworkCore.Query.SqlExpressions;

@@ -8,7 +8,6 @@ using Microsoft.EntityFrameworkCore;
 using MySql.Data.MySqlClient;
 using Liabrary;
 using Transaction.Models.SaleMst;
-using Transaction.Models.JournalMst;
 namespace Transaction
 {
     public partial class frmPackingSaleMst : Liabrary.frmNavigation

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Liabrary;
 using Transaction.Models.SaleMst;
-using Transaction.Models.OrderMst;
 
 namespace Transaction
 {

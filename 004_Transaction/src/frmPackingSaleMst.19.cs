@@ -9,13 +9,9 @@ using Transaction.Models.SaleMst;
 using System.Transactions;
 using System.Data.SqlClient;
 using Xceed.Pdf;
-using Transaction.Models.SalesBillMst;
 using System.Drawing.Drawing2D;
 using System.Data.Entity;
-using Transaction.Class;
 using GridSetup;
-using Transaction.ApplicationLogic;
-using Transaction.Properties;
 
 
 namespace Transaction

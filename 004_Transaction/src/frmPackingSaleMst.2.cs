@@ -9,7 +9,6 @@ using System.Linq;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
-using Transaction.Helper;
 
 namespace Transaction
 {

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.Context;
 using Transaction.Models.Services;
 using Transaction.Models.SaleMst;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using Transaction.Common;
 using System.Diagnostics.Eventing.Reader;
 using Transaction.Models.PurcChlnMst;
 using Transaction.Models.Services;

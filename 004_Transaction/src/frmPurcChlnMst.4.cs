@@ -11,13 +11,7 @@ using Transaction.Models.PurcChlnMst;
 using static Liabrary.StaticClasses.StaticFunctions;
 using static Liabrary.Extension;
 using System.Data.Entity.Infrastructure;
-using Transaction.Models.SaleOrderMst;
-using Transaction.info.MiscCharges;
 using MySqlX.XDevAPI;
-using Transaction.Models.ModelHelper;
-using Transaction.Services.PImports;
-using Transaction.Services.PExports;
-using Transaction.Models.ARNMst;
 
 namespace Transaction
 {

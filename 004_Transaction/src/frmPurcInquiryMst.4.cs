@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Xceed.Pdf;
 using Liabrary;
 using Transaction.Models.PurcInqMst;
-using Transaction.Models.PurcInqChln;
 
 
 namespace Transaction

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
-using Transaction.Service;
 
 namespace Transaction
 {

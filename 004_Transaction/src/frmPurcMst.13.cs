@@ -7,17 +7,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Transaction.Models.ItemMst;
-using Transaction.Models.ItemGrpMst;
-using Transaction.Models.PartyGrp;
-using Transaction.Models.AccMst;
 using Transaction.Models.PurcMst;
-using Transaction.Models.BillSundry;
-using Transaction.Models.ItemDynBarcode;
-using Transaction.Models.ScreenMst;
-using Transaction.Models.OrderMst;
-using Transaction.Models.OrderDet;
-using Transaction.Models.AgentMst;
 
 namespace Transaction
 {

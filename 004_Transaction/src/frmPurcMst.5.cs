@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models;
 using Transaction.Models.PurcMst;
-using Transaction.Models.PurcMst.Validation;
 using Transaction.Models.Services;
 
 namespace Transaction

@@ -8,11 +8,7 @@ using Transaction.Models.Services;
 using Liabrary;
 using System.ComponentModel;
 using System.Drawing;
-using Transaction.Models.GatePass;
 using Transaction.Models.PurcChlnMst;
-using Transaction.Models.SalesMst;
-using Transaction.Models.TransactionSerialModel;
-using Transaction.Models.TransaportAgentModel;
 using Microsoft.EntityFrameworkCore.Metadata.Conventions;
 using Microsoft.EntityFrameworkCore;
 

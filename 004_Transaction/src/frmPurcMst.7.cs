@@ -5,12 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.Utility;
 using Transaction.Models.PurcMst;
 using Transaction.Models;
 using Transaction.Models.Services;
 using MySql.Data.MySqlClient;
-using Transaction.Models.PurcChln;
 
 namespace Transaction
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Liabrary;
 using Transaction;
-using Transaction.Models.Context;
 using System.Data.SqlClient;
 
 

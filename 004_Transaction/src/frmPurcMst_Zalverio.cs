@@ -13,7 +13,6 @@ using MySql.Data.MySqlClient;
 using static Liabrary.Master;
 using Transaction.Models;
 using Transaction.Models.PurcMst;
-using Transaction.Models.PurcDet;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

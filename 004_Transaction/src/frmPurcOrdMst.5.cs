@@ -6,7 +6,6 @@ using Transaction.Models.PurcOrdMst;
 using System.ComponentModel;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.Masters;
 using Liabrary;
 using System.Data.SqlClient;
 

@@ -9,8 +9,6 @@ using Microsoft.Win32;
 
 using Liabrary;
 using Models = Transaction.Models;
-using PurcRtnmstService = Transaction.Services.Transactions.PurcRtnRepository;
-using Print = Transaction.Print;
 using DataRepository = Liabrary.DataRepository;
 
 

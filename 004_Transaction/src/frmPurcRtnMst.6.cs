@@ -9,10 +9,8 @@ using Liabrary;
 using Transaction.Models;
 using Transaction.Models.PurcRtnMst;
 using Transaction.Models.Services;
-using Transaction.Models.SalesMst;
 using Microsoft.EntityFrameworkCore;
 using Srl_Sales_Entry.Models;
-using Transaction.Models.Repositories;
 
 namespace Transaction
     {

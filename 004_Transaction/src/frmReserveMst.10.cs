@@ -10,7 +10,6 @@ using Liabrary;
 using Transaction.Models.ReserveMst;
 using Transaction.Models.Services;
 using Transaction.Models.RoomMst; 
-using Transaction.DBModel;
 
 namespace Transaction
 {

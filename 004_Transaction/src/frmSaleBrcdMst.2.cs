@@ -12,7 +12,6 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.ValueGeneration;
 using Liabrary;
 using Transaction.Models.SaleMst;
-using Transaction.Models.Repositories;
 using Microsoft.Data.SqlClient;
 using System.Transactions;
 

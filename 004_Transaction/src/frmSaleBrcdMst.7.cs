@@ -6,7 +6,6 @@ using Transaction.Models;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
 using Transaction.Models.SaleMst;
-using Transaction.Models.SaleDet;
 
 namespace Transaction
 {

@@ -9,7 +9,6 @@ using Liabrary;
 using System.Threading.Tasks;
 using Transaction.Models.Services;
 using Transaction.Models.SaleChlnMst;
-using Transaction.Reports;
 using Xceed.Pdf;
 
 namespace Transaction

@@ -9,9 +9,7 @@ using Liabrary;
 using Xceed.Pdf;
 using Xceed.Pdf.Printing;
 using System.Diagnostics.Eventing;
-using Transaction.DbContexts;
 using Transaction.Models.SaleChlnMst;
-using Transaction.ViewModels.SaleChlnMst;
 
 namespace Transaction
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Transaction.Models.SaleChlnMst;
 using Transaction.Models.Services;
-using Models;
 using Liabrary;
 
 namespace Transaction

@@ -9,7 +9,6 @@ using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
 using Transaction;
-using Transaction.Repositories;
 using Xceed.Pdf;
 
 namespace Transaction

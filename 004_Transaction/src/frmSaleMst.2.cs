@@ -5,7 +5,6 @@ using System.Data;
 using System.Threading.Tasks;
 using Liabrary;
 using System.ComponentModel;
-using Transaction.Common;
 using Transaction.Models.Services;
 using System.Transactions;
 using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Transaction.Models.DataAccess;
 using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 

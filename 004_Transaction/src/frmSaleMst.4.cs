@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Liabrary;
 using Transaction.Models.Services;
-using Transaction.SalesMain;
-using Transaction.Models.General;
 using Microsoft.EntityFrameworkCore;
 using Xceed.Pdf;
 using Xceed.Pdf.Layout;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models.SaleMst;
-using Transaction.Models.SaleChalanMst;
 using Transaction.Models.Services;
 namespace Transaction
 {

@@ -11,11 +11,8 @@ using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Liabrary;
 using Transaction.Models.SaleMst;
-using Transaction.Models.Temp;
 using Transaction.Models.Services;
-using Transaction.Models.Ecommarce;
 using Xceed.Pdf;
-using Transaction.Models.PaymentMst;
 #endregion
 
 namespace Transaction

@@ -7,7 +7,6 @@ namespace Transaction
     using System.Windows.Forms;
     using Liabrary;
     using Transaction.Models.SaleOrdMst;
-    using Models.Services;
 
     public partial class frmSaleOrdMst : Liabrary.frmNavigation
     {

@@ -5,9 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models.SaleMst;
-using Transaction.Service;
-using Transaction.Models.ViewSaleMst;
-using Transaction.Service.ViewSaleMst;
 
 namespace Transaction
 {

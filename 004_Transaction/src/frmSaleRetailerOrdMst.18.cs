@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using static Liabrary.BaseClass;
 using static Liabrary.DBOption;
 using static Liabrary.GlobalVars;
-using static Transaction.Models.AccountModel;
 
 namespace Transaction
 {

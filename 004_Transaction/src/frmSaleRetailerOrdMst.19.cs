@@ -6,7 +6,6 @@ using Liabrary;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using Transaction.Models.PurchaseMst;
 using Transaction.Models.Services;
 using MySql.Data.MySqlClient;
 using System.Security.AccessControl;

@@ -6,25 +6,17 @@ using System.Windows.Forms;
 using Liabrary;
 using Liabrary.MasterForms;
 using Transaction.Models.SaleMst;
-using Transaction.Models.Transaction;
-using Transaction.Models.HelpClass;
-using Transaction.Models.ChlnMst;
 using Microsoft.SqlServer.Server;
-using Transaction.Models.Masters;
 using Liabrary.Transaction;
 using Transaction.Models.Services;
 using MySql.Data.MySqlClient;
 using System.Diagnostics.Eventing.Reader;
 using System.Net.Mail;
 using System.Reflection.Emit;
-using Transaction.Models.SalesOrderApp;
 using System.ComponentModel;
-using Transaction.Models.PurchaseMst;
 using MySql.Data.MySqlClient.Authentication;
-using Transaction.Models.Entity;
 using Liabrary.HelpClass;
 using Microsoft.Win32;
-using Transaction.Models.SaleMasters;
 
 namespace Transaction
 {

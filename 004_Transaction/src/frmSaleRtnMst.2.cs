@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.SaleRtnMst;
 using static Liabrary.BaseClass;
-using Transaction.Controllers;
 using System.Threading.Tasks;
 using TabItem = Transaction.Models.SaleRtnMst.SaleRtnAdjDet;
 using SrchItem = Transaction.Models.SaleRtnMst.SaleRtnDet;

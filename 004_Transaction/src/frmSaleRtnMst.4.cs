@@ -9,9 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Media;
-using Transaction.Models.AgentMst;
-using Transaction.Models.ItemMst;
-using Transaction.Models.UnitMst;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Xceed.Pdf;
 

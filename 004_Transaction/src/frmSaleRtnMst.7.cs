@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Internal;
-using Transaction.Models.Interfaces;
-using Transaction.Models.Repository;
 using Transaction.Models.Services;
 using Transaction.Models.SaleRtnMst;
 

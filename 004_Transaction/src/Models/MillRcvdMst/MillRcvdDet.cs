@@ -92,6 +92,7 @@ namespace Transaction.Models.MillRcvdMst
         public string IsPrint { get; set; }
 
         public virtual MillRcvdMst MillRcvd { get; set; }
+        public virtual MillSentMst.MillSentMst MillSent { get; set; }
         public virtual ICollection<MillRcvdSubDet> MillRcvdSubDet { get; set; }
     }
 }

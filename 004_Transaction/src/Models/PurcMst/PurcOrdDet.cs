@@ -76,6 +76,12 @@ namespace Transaction.Models.PurcOrdMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        // Columns GetTables declares for PurcOrdDet that this copy lacked.
+        public int? PurcInqDetId { get; set; }
+        public string PExpDt { get; set; }
+        public string PkgDt { get; set; }
+        public DateTime? DispDate { get; set; }
+        public double? MstRate { get; set; }
 
         public virtual PurcOrdMst PurcOrd { get; set; }
         public virtual ICollection<PurcChlnDet> PurcChlnDet { get; set; }

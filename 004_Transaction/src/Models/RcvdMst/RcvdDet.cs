@@ -58,5 +58,6 @@ namespace Transaction.Models.RcvdMst
         public string IsPrint { get; set; }
 
         public virtual RcvdMst Rcvd { get; set; }
+        public virtual IssueMst.IssueDet IssueDet { get; set; }
     }
 }

@@ -254,6 +254,8 @@ namespace Transaction.Models.SaleMst
 		public int? MdfBy { get; set; }
 		public DateTime? MdfDate { get; set; }
 		public string IsPrint { get; set; }
+		// Columns GetTables declares for SaleMst that this copy lacked.
+		public double? NetAmtPrev { get; set; }
 
 		/// <summary>
 		/// A virtual collection of lines. SaleDet.SaleId is the foreign key that ties each line to

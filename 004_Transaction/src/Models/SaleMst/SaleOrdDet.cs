@@ -84,6 +84,12 @@ namespace Transaction.Models.SaleOrdMst
         public Nullable<int> MdfBy { get; set; }
         public Nullable<DateTime> MdfDate { get; set; }
         public string IsPrint { get; set; }
+        // Columns GetTables declares for SaleOrdDet that this copy lacked.
+        public int? SaleInqDetId { get; set; }
+        public string PExpDt { get; set; }
+        public string PkgDt { get; set; }
+        public DateTime? DispDate { get; set; }
+        public double? MstRate { get; set; }
         /// <summary>
         /// Navigation to the order header. It matches SaleOrdId and is virtual so Entity Framework
         /// can lazy-load it.

@@ -187,6 +187,18 @@ namespace Transaction.Models.SaleOrdMst
         public Nullable<int> MdfBy { get; set; }
         public Nullable<DateTime> MdfDate { get; set; }
         public string IsPrint { get; set; }
+        // Columns GetTables declares for SaleOrdMst that this copy lacked.
+        public DateTime? ApprovalDt { get; set; }
+        public DateTime? ProdApprovalDt { get; set; }
+        public string OrderNo { get; set; }
+        public string WebUniqNumber { get; set; }
+        public int? HasteId { get; set; }
+        public int? CostProId { get; set; }
+        public string Remark1 { get; set; }
+        public string Remark2 { get; set; }
+        public string Remark3 { get; set; }
+        public string Remark4 { get; set; }
+        public string Remark5 { get; set; }
         /// <summary>
         /// The order's lines. It is virtual so Entity Framework can lazy-load it.
         /// </summary>
