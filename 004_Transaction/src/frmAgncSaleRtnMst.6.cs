@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Xceed.Pdf.Display.Interop;
-using Xceed.Pdf.Printing;
 using System.Linq;
 using Transaction.Models.Services;
 using Transaction.Models;

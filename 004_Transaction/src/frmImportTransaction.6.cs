@@ -8,8 +8,6 @@ using Liabrary;
 using Transaction.Models.Services;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
-using Xceed.Pdf;
-using Xceed;
 
 
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Transaction.Models.PurcRtnMst;
 using Liabrary;
-using Xceed.Pdf;
 
 namespace Transaction{
 	public partial class frmPurcRtnMst : Liabrary.frmNavigation{

@@ -6,9 +6,6 @@ using System.Collections.Generic;
 using Liabrary;
 using Transaction.Models.Services;
 using Microsoft.EntityFrameworkCore;
-using Xceed.Pdf;
-using Xceed.Pdf.Layout;
-using Xceed.Drawing;
 using MySql.Data.MySqlClient;
 using SaleMst = Transaction.Models.SaleMst;
 

@@ -12,7 +12,6 @@ using Transaction.Models;
 using Liabrary;
 using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
-using Xceed.Pdf;
 #endregion
 
 namespace Transaction

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Media;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using Xceed.Pdf;
 
 namespace Transaction
 {
