@@ -73,7 +73,7 @@ namespace Transaction
 		{
 			if (cboFromOrdChl.Text.Trim().ToUpper() == "ORDER")
 			{
-				SaleOrdDet ordDet;
+				Models.SaleOrdMst.SaleOrdDet ordDet;
 				ordDet = ((SaleDet)bindingSourceDet.Current).SaleOrdDet;
 
 			}
