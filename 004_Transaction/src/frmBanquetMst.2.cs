@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 using Transaction.Models.ReserveMst;
 using Transaction.Models.Services;
-using static Transaction.AccountsPosting;
 using Microsoft.EntityFrameworkCore;
 
 namespace Transaction

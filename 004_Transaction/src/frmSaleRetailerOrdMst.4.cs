@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
-using static Transaction.GlobalDec;
 
 namespace Transaction
 {
