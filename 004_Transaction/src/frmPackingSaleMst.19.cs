@@ -9,8 +9,6 @@ using Transaction.Models.SaleMst;
 using System.Transactions;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
-using System.Data.Entity;
-using GridSetup;
 
 
 namespace Transaction

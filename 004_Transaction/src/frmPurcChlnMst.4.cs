@@ -1,17 +1,10 @@
-using Connection;
-using Configuration;
 using Liabrary;
-using Printing.Models;
 using System;
 using System.Data;
-using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.PurcChlnMst;
-using static Liabrary.StaticClasses.StaticFunctions;
 using static Liabrary.Extension;
-using System.Data.Entity.Infrastructure;
-using MySqlX.XDevAPI;
 
 namespace Transaction
 {

@@ -10,7 +10,6 @@ using Transaction.Models;
 using Transaction.Models.PurcRtnMst;
 using Transaction.Models.Services;
 using Microsoft.EntityFrameworkCore;
-using Srl_Sales_Entry.Models;
 
 namespace Transaction
     {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Liabrary;
 using Liabrary.MasterForms;
 using Transaction.Models.SaleMst;
-using Microsoft.SqlServer.Server;
 using Liabrary.Transaction;
 using Transaction.Models.Services;
 using MySql.Data.MySqlClient;
