@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models;
+using MillRcvdMst = Transaction.Models.MillRcvdMst;
 
 using Liabrary;
 namespace Transaction

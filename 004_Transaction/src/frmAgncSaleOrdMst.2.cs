@@ -15,7 +15,7 @@ namespace Transaction
         /// </summary>
         private void UpdateValues()
         {
-            var data = (Models.SaleOrdMst)bindingSource.Current;
+            var data = (Models.SaleOrdMst.SaleOrdMst)bindingSource.Current;
             var msRowsAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmount.Name].Value.ToDouble());
             var msrAddAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColAddAmt.Name].Value.ToDouble());
             var msrDiscAmt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColDiscAmt.Name].Value.ToDouble());

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using Transaction.Models;
+using PurcMst = Transaction.Models.PurcMst;
 using System.Data.SqlClient;
 using Liabrary;
 using System.Data;

@@ -288,7 +288,7 @@ namespace Transaction
             if (JobIssmst == null || nSearchId < 1)
             {
                 JobIssmst = new JobIssMst();
-                MillSentmst = new MillSentMst();
+                MillSentmst = new Models.MillSentMst.MillSentMst();
                 JobIssmst.MillSentMst.Add(MillSentmst);
             }
             // On a branch mismatch this returns before rebinding, so the grid and fields keep

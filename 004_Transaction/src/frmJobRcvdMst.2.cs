@@ -4,6 +4,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Transaction.Models;
+using MillRcvdMst = Transaction.Models.MillRcvdMst;
 using Liabrary;
 using System.Linq;
 using Transaction.Models.Services;

@@ -6,6 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models;
+using MillRcvdMst = Transaction.Models.MillRcvdMst;
 using Transaction.Models.Services;
 
 namespace Transaction

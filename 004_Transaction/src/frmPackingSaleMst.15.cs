@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models;
+using SaleMst = Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 
 namespace Transaction

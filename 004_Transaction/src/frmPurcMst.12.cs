@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Transaction.Models.PurcMst;
+using PurcMst = Transaction.Models.PurcMst;
 using Transaction.Models.Services;
 using Liabrary;
 using static Liabrary.BaseClass;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Liabrary;
 using Transaction.Models;
+using PurcRtnMst = Transaction.Models.PurcRtnMst;
 using Transaction.Models.Services;
 
 namespace Transaction

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models;
+using PurcRtnMst = Transaction.Models.PurcRtnMst;
 using static Liabrary.frmNavigation;
 
 namespace Transaction

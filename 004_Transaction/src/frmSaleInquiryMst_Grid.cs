@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Liabrary;
 using Transaction.Models;
+using SaleInqMst = Transaction.Models.SaleInqMst;
 
 namespace Transaction
 {

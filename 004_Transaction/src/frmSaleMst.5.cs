@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Liabrary;
 using System.Data.SqlTypes;
 using Transaction.Models;
+using SaleMst = Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 
 

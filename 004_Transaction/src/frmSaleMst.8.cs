@@ -6,6 +6,7 @@ using Liabrary;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Storage;
 using Transaction.Models;
+using SaleMst = Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 
 namespace Transaction

@@ -176,6 +176,20 @@ namespace Transaction.Models.PurcOrdMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        // Columns GetTables declares for PurcOrdMst that this copy lacked.
+        public string FromOrder { get; set; }
+        public DateTime? ApprovalDt { get; set; }
+        public DateTime? PrintApprovalDt { get; set; }
+        public DateTime? MatInApprovalDt { get; set; }
+        public string OrderNo { get; set; }
+        public int? HasteId { get; set; }
+        public int? CostProId { get; set; }
+        public string Remark1 { get; set; }
+        public string Remark2 { get; set; }
+        public string Remark3 { get; set; }
+        public string Remark4 { get; set; }
+        public string Remark5 { get; set; }
+        public int? PrevPurcOrdId { get; set; }
 
         public virtual ICollection<PurcOrdDet> PurcOrdDet { get; set; }
 
