@@ -13,45 +13,7 @@ namespace Transaction
 {
     public partial class frmSaleInquiryMst : frmNavigation
     {
-        private DateTime LastDate;
-        private int LastBookId, LastAccId, LastAgentId, LastTransportId;
-        private ZalverioMultiCombo cboAccId;
-        private ZalverioTextBox txtOrdChr;
-        private ZalverioTextBox txtOrdNo;
-        private ZalverioMaskTextBox txtOrdDt;
-        private ZalverioDataGridView grdPurcChln;
-        private ZalverioMultiCombo cboAgentId;
-        private ZalverioMultiCombo cboBookId;
-        private ZalverioMultiCombo cboTransportId;
-        private ZalverioTextBox txtCurrencyRate;
-        private ZalverioTextBox txtCurrencyAmt;
-        private ZalverioTextBoxColumn ColSrNo;
-        private ZalverioComboColumn ColItemCode;
-        private ZalverioComboColumn colItemId;
-        private ZalverioComboColumn ColScreenId;
-        private ZalverioTextBoxColumn ColPcs;
-        private ZalverioTextBoxColumn ColCut;
-        private ZalverioTextBoxColumn colQty;
-        private ZalverioTextBoxColumn ColWeight;
-        private ZalverioTextBoxColumn ColMrp;
-        private ZalverioTextBoxColumn colAmt;
-        private ZalverioTextBoxColumn ColAddAmt;
-        private ZalverioTextBoxColumn ColDiscPer;
-        private ZalverioTextBoxColumn ColDiscAmt;
-        private ZalverioTextBoxColumn ColDisc1Amt;
-        private ZalverioTextBoxColumn ColDisc2Amt;
-        private ZalverioTextBoxColumn ColSGstPer;
-        private ZalverioTextBoxColumn ColSGstAmt;
-        private ZalverioTextBoxColumn ColCGstPer;
-        private ZalverioTextBoxColumn ColCGstAmt;
-        private ZalverioTextBoxColumn ColIGstPer;
-        private ZalverioTextBoxColumn ColIGstAmt;
-        private ZalverioTextBoxColumn ColGAmt;
-        private BindingSource bindingSourceDet;
-        private String Entry;
-        private String Code;
 
-        protected SaleInqMstService SaleInqmstService;
 
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
