@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
 using Transaction.Models.PurcInqMst;
-using Transaction.Models.PurcInqChln;
 
 
 namespace Transaction

@@ -9,7 +9,6 @@ using Microsoft.Win32;
 
 using Liabrary;
 using Models = Transaction.Models;
-using PurcRtnmstService = Transaction.Services.Transactions.PurcRtnRepository;
 
 
 

@@ -3,28 +3,7 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Transaction.Models.PurcRtnMst;
-using Transaction.Models.ItemMaster;
-using Transaction.Services;
-using Transaction.datasets;
 using Liabrary;
-using Transaction.Models.PurcRtn;
-using Transaction.Models.PurcOrder;
-using Transaction.Models.PurcOrderAdd;
-using Transaction.Models.GoodsReceive;
-using Transaction.Models.Abel;
-using Transaction.Models.MatType;
-using Transaction.Models.BankName;
-using Transaction.Models.AreaMaster;
-using Transaction.Models.NatureAc;
-using Transaction.Models.PdcDetails;
-using Transaction.Models.UserMaster;
-using Transaction.Models.UnitSetting;
-using Transaction.Models.PdcStatus;
-using Transaction.Models.PAddressType;
-using Transaction.Models.Province;
-using Transaction.Models.Nationality;
-using Transaction.Models.SalesMangMst;
-using Transaction.datasets;
 
 namespace Transaction{
 	public partial class frmPurcRtnMst : Liabrary.frmNavigation{

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using Microsoft.EntityFrameworkCore;
 using Liabrary;
 using System.Diagnostics.Eventing;
-using Transaction.DbContexts;
 using Transaction.Models.SaleChlnMst;
-using Transaction.ViewModels.SaleChlnMst;
 
 namespace Transaction
 {

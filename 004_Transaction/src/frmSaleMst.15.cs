@@ -8,7 +8,6 @@ using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Transaction.Models.SaleMst;
 using Transaction;
-using Transaction.Repositories;
 
 namespace Transaction
 {

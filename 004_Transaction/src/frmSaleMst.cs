@@ -11,10 +11,7 @@ using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 using Liabrary;
 using Transaction.Models.SaleMst;
-using Transaction.Models.Temp;
 using Transaction.Models.Services;
-using Transaction.Models.Ecommarce;
-using Transaction.Models.PaymentMst;
 #endregion
 
 namespace Transaction

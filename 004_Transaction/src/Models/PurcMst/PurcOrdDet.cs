@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using Transaction.Models.PurcChlnMst;
 
-namespace Transaction.Models.PurcMst
+namespace Transaction.Models.PurcOrdMst
 {
     /// <summary>
     /// One line of a purchase order, owned by the PurcOrdMst whose key is in PurcOrdId. Challan
@@ -76,10 +76,16 @@ namespace Transaction.Models.PurcMst
         public int? MdfBy { get; set; }
         public DateTime? MdfDate { get; set; }
         public string IsPrint { get; set; }
+        // Columns GetTables declares for PurcOrdDet that this copy lacked.
+        public int? PurcInqDetId { get; set; }
+        public string PExpDt { get; set; }
+        public string PkgDt { get; set; }
+        public DateTime? DispDate { get; set; }
+        public double? MstRate { get; set; }
 
         public virtual PurcOrdMst PurcOrd { get; set; }
         public virtual ICollection<PurcChlnDet> PurcChlnDet { get; set; }
-        public virtual ICollection<PurcDet> PurcDet { get; set; }
+        public virtual ICollection<PurcMst.PurcDet> PurcDet { get; set; }
 
         /// <summary>
         /// The collections start empty rather than null so callers can add or count linked challan
@@ -88,7 +94,7 @@ namespace Transaction.Models.PurcMst
         public PurcOrdDet()
         {
             PurcChlnDet = new List<PurcChlnDet>();
-            PurcDet = new List<PurcDet>();
+            PurcDet = new List<PurcMst.PurcDet>();
         }
     }
 }
