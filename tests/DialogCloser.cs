@@ -32,3 +32,33 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>Runs a test body that drives screens on its own STA thread, as the program's UI thread is, and rethrows what it threw.</summary>
+    public static class Sta
+    {
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    body();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+    }
+}
