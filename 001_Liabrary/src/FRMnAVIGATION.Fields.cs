@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Liabrary
 {
     /// <summary>The settings and state of frmNavigation that its code and the screens read.</summary>
-    public partial class frmNavigation
+    public partial class frmNavigation : BaseForm
     {
         /// <summary>The form's controls, locked and unlocked by Enable_Disable_Buttons.</summary>
         protected Control.ControlCollection cc;
@@ -23,6 +23,9 @@ namespace Liabrary
 
         /// <summary>The number field that First/Previous/Next/Last page on (InvNo, ChlNo, SerialNo, Voucher); "" pages nothing.</summary>
         public string NavigationField = "";
+
+        /// <summary>The position (RecordNo of the screen's view table) of the record shown by a master screen's paging.</summary>
+        public int nRecordNo = 0;
 
         /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
         public List<string> Fields_To_View = new List<string>();

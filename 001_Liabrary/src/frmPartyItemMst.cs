@@ -396,7 +396,7 @@ namespace Liabrary
                 string cLinkIdColName = "";
 
                 DataTable tblToBind = TblPartyItemMst;
-                frmSelectionList frmSelectionList = new frmSelectionList(cFormCalled, this.Name, cLinkIdColName, ((ToolStripButton)sender).Name, tblToBind: tblToBind);
+                frmSelectionList frmSelectionList = new frmSelectionList(cFormCalled, this.Name, cLinkIdColName, ((ToolStripButton)sender).Name, TABLE: tblToBind);
                 frmSelectionList.ShowDialog();
 
                 // Closing the selection list without a choice leaves the previous id, so the

@@ -186,7 +186,7 @@ namespace Liabrary
             if(gridcombo!=null)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();
-                unitOfWork.FillCombo(comboColumn:gridcombo);
+                unitOfWork.FillCombo(gridcombo:gridcombo);
                 gridcombo.Tag = Extension.ToInt32(((Liabrary.Models.TransportMst.TransportMst)bindingSource.Current).TransportId);
                 this.Close();
             }

@@ -431,7 +431,7 @@ namespace Transaction
                 dt.Rows[OrgIndex]["BalWeight"] = balWts;
             }
 
-            frmSelectionList frmSelectionList1 = new frmSelectionList(cSql, this.Name, Code, ((ZalverioButton)sender).Name + "OrdDet", dt: dt);
+            frmSelectionList frmSelectionList1 = new frmSelectionList(cSql, this.Name, Code, ((ZalverioButton)sender).Name + "OrdDet", TABLE: dt);
             frmSelectionList1.ShowDialog();
             return;
         }
