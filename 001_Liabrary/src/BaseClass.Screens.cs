@@ -263,8 +263,9 @@ namespace Liabrary
                 {
                     binding = new Binding("Value", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation, DateTime.Today);
                 }
-                else if (control is ComboBox && ((ComboBox)control).ValueMember.Tostring() != "")
+                else if (control is ComboBox && ((ComboBox)control).ValueMember.Tostring() != "" && property.PropertyType != typeof(string))
                 {
+                    // An id combo (cboAccId → AccId) holds the id; a name combo (cboAreaName → AreaName) holds its text.
                     binding = new Binding("SelectedValue", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation);
                 }
                 else
