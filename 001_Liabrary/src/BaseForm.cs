@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -10,5 +11,23 @@ namespace Liabrary
 
         /// <summary>The menu key the screen was opened from; it keys the screen's print files (FormExcel.MenuName).</summary>
         public string MenuName = "";
+
+        /// <summary>The number field that First/Previous/Next/Last page on (InvNo, ChlNo, SerialNo, Voucher); "" pages nothing.</summary>
+        public string NavigationField = "";
+
+        /// <summary>The control-center settings of the screen (name, value), read by FillControlCenterArray.</summary>
+        public List<string[]> aControlCenter = new List<string[]>();
+
+        // Control-center flags (FillControlCenterArray): "Y" in the settings sets them.
+        public bool lPrintAlert, lEMailAlert, leWayBillAlert, lPreviewAlert, lPrintCriteriaAlert, lBrcdPrintAlert, lVisibleSubGridFields, lMinStockAlert;
+        public bool lAttachDocAlert, lInclusiveVat, lVatAcEffect, lVatRoundOff, lSummarised, lLastRate, lMstRate, lSMSAlert, lSMSAlertAgent, lWhatsAppAlert;
+        public bool lLrLoadingPurch, lBarcodeProdSr, lProdOrdStatus, lAccIdWithName, lPcsSrNoSum, lPackRevCal, lBankGrdRndOff, lRateUpdateInItemMst;
+        public bool lListNotIdWise, lNetAmtRndOff, lActiveRateListMst, lPcsDefault1, lAcceptRangeDetail, lFreePcsGst, lSameItemAlert, lRefreshAllList;
+        public bool lRepeatGridRowValue, lLastGridData, lDuplicateCrtnNo, lPetrolCess, lLinkRequirement, lLumSum;
+
+        // Control-center texts, copied as they are.
+        public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
+        public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
+        public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
     }
 }

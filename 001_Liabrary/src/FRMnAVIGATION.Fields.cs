@@ -21,9 +21,6 @@ namespace Liabrary
         /// <summary>The table of the record shown, set when the screen is shown.</summary>
         public string EntityName = "";
 
-        /// <summary>The number field that First/Previous/Next/Last page on (InvNo, ChlNo, SerialNo, Voucher); "" pages nothing.</summary>
-        public string NavigationField = "";
-
         /// <summary>The position (RecordNo of the screen's view table) of the record shown by a master screen's paging.</summary>
         public int nRecordNo = 0;
 
@@ -32,9 +29,6 @@ namespace Liabrary
 
         /// <summary>The width of the View selection list.</summary>
         public int ViewBoxWidth = 400;
-
-        /// <summary>The control-center settings of the screen (name, value), read by FillControlCenterArray.</summary>
-        public List<string[]> aControlCenter = new List<string[]>();
 
         // Messages around saving and deleting: the flags turn them on, the texts replace the standard ones.
         public bool msgInsertNotify = true;
@@ -48,17 +42,5 @@ namespace Liabrary
         public string msgcDeleteNotify = "";
         public string msgcUpdateAlert = "";
         public string msgcDeleteAlert = "";
-
-        // Control-center flags (FillControlCenterArray): "Y" in the settings sets them.
-        public bool lPrintAlert, lEMailAlert, leWayBillAlert, lPreviewAlert, lPrintCriteriaAlert, lBrcdPrintAlert, lVisibleSubGridFields, lMinStockAlert;
-        public bool lAttachDocAlert, lInclusiveVat, lVatAcEffect, lVatRoundOff, lSummarised, lLastRate, lMstRate, lSMSAlert, lSMSAlertAgent, lWhatsAppAlert;
-        public bool lLrLoadingPurch, lBarcodeProdSr, lProdOrdStatus, lAccIdWithName, lPcsSrNoSum, lPackRevCal, lBankGrdRndOff, lRateUpdateInItemMst;
-        public bool lListNotIdWise, lNetAmtRndOff, lActiveRateListMst, lPcsDefault1, lAcceptRangeDetail, lFreePcsGst, lSameItemAlert, lRefreshAllList;
-        public bool lRepeatGridRowValue, lLastGridData, lDuplicateCrtnNo, lPetrolCess, lLinkRequirement, lLumSum;
-
-        // Control-center texts, copied as they are.
-        public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
-        public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
-        public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
     }
 }

@@ -330,19 +330,19 @@ namespace Liabrary
             {
                 List<DataRow> lstRecord;
                 frmSelectionList selectionList = new frmSelectionList(
-                        StrParama: "",
-                        FormName: this.Name,
-                        EntityName: "",
-                        GridName: ((ToolStripButton)sender).Name,
-                        Width: null,
-                        Modal: '\0',
-                        FormLocation: new System.Drawing.Point(),
-                        Searchcode: null,
-                        dtable: TblTransportMst,
-                        Connection: null,
-                        Group: "",
-                        PageDisplay: null,
-                        boolMutilselect: true);
+                        QUERY: "",
+                        PARENTFORMNAME: this.Name,
+                        CODE: "",
+                        LINKCONTROLNAME: ((ToolStripButton)sender).Name,
+                        COMBO: null,
+                        COMBOCHAR: '\0',
+                        LOCATION: new System.Drawing.Point(),
+                        GRDCOMBO: null,
+                        TABLE: TblTransportMst,
+                        GRDBINDSOURCE: null,
+                        GRIDENTITYNAME: "",
+                        GRDCMBCELL: null,
+                        CALLFOOTERTOTAL: true);
                 selectionList.ShowDialog();
                 lstRecord = selectionList.Result;
                 // Only the first chosen row is used, even though the list allows multiple
