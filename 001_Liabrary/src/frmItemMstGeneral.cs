@@ -449,7 +449,7 @@ namespace Liabrary
 
         private void CallPrint(object sender)
         {
-            var iPrintFiles = new List<string>();
+            string[] iPrintFiles = new string[0];
             iPrintFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
 
             foreach (var PrintFileName in iPrintFiles)

@@ -100,7 +100,7 @@ namespace Transaction
         }
         private void CallPrint(object sender)
         {
-            using (IEnumerator<string> enumerator = BaseClass.GetPrintFileName(sender, Name, base.MenuName, 0, 0).GetEnumerator())
+            using (IEnumerator<string> enumerator = ((IEnumerable<string>)BaseClass.GetPrintFileName(sender, Name, base.MenuName, 0, 0)).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
