@@ -267,6 +267,9 @@ namespace Liabrary
                 {
                     // An id combo (cboAccId → AccId) holds the id; a name combo (cboAreaName → AreaName) holds its text.
                     binding = new Binding("SelectedValue", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation);
+                    // Nothing chosen is null (Mono's binding can't push a null into an int? by itself).
+                    binding.DataSourceNullValue = null;
+                    binding.Parse += (sender, e) => e.Value = ParseValue(e.Value, property.PropertyType);
                 }
                 else
                 {
