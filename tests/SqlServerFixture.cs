@@ -39,6 +39,7 @@ namespace Tests
             process.BeginErrorReadLine();
             WaitForPort();
 
+            GlobalVars.ApplicationPath = TestFolder;
             GlobalVars.gServerName = "127.0.0.1," + Port;
             GlobalVars.gSqlUserName = "sa";
             GlobalVars.gSqlUserPassword = "x";
@@ -46,17 +47,20 @@ namespace Tests
             GlobalVars.gCurDatabase = "MAIN_2024";
         }
 
+        /// <summary>The folder of the test assembly (the runner keeps the tests in its own application domain).</summary>
+        public static readonly string TestFolder = Path.GetDirectoryName(typeof(SqlServerFixture).Assembly.Location);
+
         /// <summary>The stand-in's built dll: stubs/SqlServer/bin/**/&lt;project name&gt;.dll above the test folder.</summary>
         static string FindStandIn()
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            DirectoryInfo dir = new DirectoryInfo(TestFolder);
             while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "stubs", "SqlServer")))
             {
                 dir = dir.Parent;
             }
             if (dir == null)
             {
-                throw new DirectoryNotFoundException("stubs/SqlServer not found above " + AppDomain.CurrentDomain.BaseDirectory);
+                throw new DirectoryNotFoundException("stubs/SqlServer not found above " + TestFolder);
             }
             string cStub = Path.Combine(dir.FullName, "stubs", "SqlServer");
             string cName = Path.GetFileNameWithoutExtension(Directory.GetFiles(cStub, "*.csproj")[0]);

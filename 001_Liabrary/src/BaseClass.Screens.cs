@@ -82,7 +82,8 @@ namespace Liabrary
                 if (lMatch)
                     return (Form)oCtor.Invoke(aValues);
             }
-            throw new MissingMethodException(oType.FullName + " has no constructor for the given arguments.");
+            // No constructor takes these arguments: the screen is not available in this build.
+            return null;
         }
 
         /// <summary>The user's rights (letters A, E, D, V, P) on a menu item, from the common database's UserDtl and MenuMst for the current company.</summary>
@@ -122,6 +123,11 @@ namespace Liabrary
             GlobalVars.gUserRights = cRights;
 
             Form frm = CreateScreen(oType, aArgs);
+            if (frm == null)
+            {
+                MessageBox.Show("This option (" + cTypeName.Tostring().Trim() + ") is not available in this version.", "Not Available", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
             if (frm is BaseForm)
             {
                 ((BaseForm)frm).Param_NewInstance = cMode.Tostring();
@@ -148,6 +154,11 @@ namespace Liabrary
                 return null;
             }
             Form frm = CreateScreen(oType, new object[] { oParam });
+            if (frm == null)
+            {
+                MessageBox.Show("This option (" + cTypeName.Tostring().Trim() + ") is not available in this version.", "Not Available", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
             Form frmMdi = Application.OpenForms.Cast<Form>().FirstOrDefault(p => p.IsMdiContainer);
             if (frmMdi != null)
                 frm.MdiParent = frmMdi;

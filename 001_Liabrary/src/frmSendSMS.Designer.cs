@@ -729,7 +729,7 @@ namespace Liabrary
             // 
             this.ColSend.DataPropertyName = "Send";
             this.ColSend.FalseValue = "0";
-            this.ColSend.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.ColSend.FlatStyle = System.Windows.Forms.FlatStyle.Flat; // Mono's check box column has no Popup style
             this.ColSend.HeaderText = "SELECT";
             this.ColSend.Name = "ColSend";
             this.ColSend.Resizable = System.Windows.Forms.DataGridViewTriState.True;
