@@ -67,8 +67,8 @@ namespace Liabrary
             }
         }
 
-        /// <summary>A value as a T-SQL literal: "C" quoted text, "D" a date, "T" a date and time (or a time), "N" a number;
-        /// no type takes it from the value.</summary>
+        /// <summary>A value as a literal that T-SQL and a DataView filter both read: "C" quoted text, "D" a date, "T" a date and time
+        /// (or a time), "N" a number (ISO dates read the same whatever the login's date order); no type takes it from the value.</summary>
         public static string v2c(object value, string cType = "")
         {
             cType = cType.Tostring().Trim().ToUpper();
@@ -84,12 +84,12 @@ namespace Liabrary
                     {
                         DateTime dValue = value.ToDateTime();
                         if (dValue == DateTime.MinValue) return "NULL";
-                        return "'" + dValue.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
+                        return "'" + dValue.ToString("yyyy-MM-dd'T'00:00:00", CultureInfo.InvariantCulture) + "'";
                     }
                 case "T":
                     {
                         DateTime dValue = value.ToDateTime();
-                        if (dValue != DateTime.MinValue) return "'" + dValue.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+                        if (dValue != DateTime.MinValue) return "'" + dValue.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'";
                         TimeSpan tValue;
                         if (TimeSpan.TryParse(value.Tostring().Trim(), CultureInfo.InvariantCulture, out tValue)) return "'" + tValue.ToString(@"hh\:mm\:ss") + "'";
                         return "NULL";
@@ -97,7 +97,7 @@ namespace Liabrary
                 case "N":
                     return value.ToDouble().ToString(CultureInfo.InvariantCulture);
                 default:
-                    return "N'" + value.Tostring().Replace("'", "''") + "'";
+                    return "'" + value.Tostring().Replace("'", "''") + "'";
             }
         }
     }

@@ -41,9 +41,10 @@ partial class Engine
         return p;
     }
 
-    static string DeviceName(IList<DeviceInfo> devices)
+    string DeviceName(IList<DeviceInfo> devices)
     {
         var d = devices.FirstOrDefault() ?? throw new SqlError(3201, "No backup device given.");
+        if (d.PhysicalDevice is VariableReference vr) return GetVar(vr.Name)?.Value?.ToString() ?? throw new SqlError(137, "Must declare the scalar variable \"" + vr.Name + "\".");
         return d.PhysicalDevice is StringLiteral sl ? sl.Value : d.PhysicalDevice?.ToString() ?? throw new SqlError(3201, "No backup device given.");
     }
 
@@ -111,18 +112,20 @@ partial class Engine
         string name = IdOrValue(s.DatabaseName);
         if (TranCount > 0) throw new SqlError(3021, "Cannot perform a backup or restore operation within a transaction.");
         var real = SqlServerStub.Catalog.FindDatabase(name) ?? name;
-        if (real.Equals(CurDb, StringComparison.OrdinalIgnoreCase) && !real.Equals(loginDb, StringComparison.OrdinalIgnoreCase)) CurDb = loginDb;
-        Detach(real);
-        string p = SqlServerStub.Catalog.PathOf(real);
-        foreach (var f in new[] { p + "-wal", p + "-shm" }) if (File.Exists(f)) File.Delete(f);
-        File.Copy(path, p, true);
-        using (var rc = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + p + ";Pooling=False"))
+        if (SqlServerStub.Catalog.FindDatabase(name) == null)
         {
-            rc.Open();
-            using var cmd = rc.CreateCommand();
-            cmd.CommandText = "DROP TABLE IF EXISTS __tsql_backup";
-            cmd.ExecuteNonQuery();
+            // A database that does not exist yet is made from the backup file.
+            File.Copy(path, SqlServerStub.Catalog.PathOf(real), true);
         }
+        // The backup's pages are copied into the attached database through SQLite's backup API, so sessions that have it
+        // attached keep working and see the restored data.
+        string alias = Schema(real, null);
+        using (var src = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + path + ";Mode=ReadOnly;Pooling=False"))
+        {
+            src.Open();
+            src.BackupDatabase(conn, alias, "main");
+        }
+        Run("DROP TABLE IF EXISTS " + Tx.Q(alias) + ".__tsql_backup");
         generation.AddOrUpdate(real, 1, (_, g) => g + 1);
         SqlServerStub.Catalog.Invalidate(real);
         Done(0, 0, false);
