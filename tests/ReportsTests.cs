@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Tests
+{
+    /// <summary>Opens every Reports report through BaseClass.OpenChildForm under a hidden MDI parent, as frmMDI's menu does,
+    /// clicks Show over rows entered here, and checks one grand total per report family.</summary>
+    [Collection("SqlServer")]
+    public class ReportsTests
+    {
+        static bool lReady;
+        static Form frmMdi;
+        static Timer timer;
+        static readonly List<string> aBoxes = new List<string>();
+        readonly ITestOutputHelper output;
+
+        public ReportsTests(SqlServerFixture server, ITestOutputHelper output)
+        {
+            this.output = output;
+            if (!lReady)
+            {
+                EnterData();
+                lReady = true;
+            }
+        }
+
+        static string Cur(string cTable)
+        {
+            return GlobalVars.gCurDatabase + ".dbo." + cTable;
+        }
+
+        static int Id(string cSql)
+        {
+            return BaseClass.ExecScalar(cSql).ToInt32();
+        }
+
+        /// <summary>Builds the schema, the company and the rows the reports read: a party, books, an item, two sales, one purchase.</summary>
+        static void EnterData()
+        {
+            BaseClass.UpdateTables();
+            // The program's users type dates day first (dd/MM/yyyy), as their Windows is set.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            GlobalVars.IsAdminUser = true;
+            GlobalVars.FyStartDate = new DateTime(2024, 4, 1);
+            GlobalVars.FyEndDate = new DateTime(2025, 3, 31);
+            GlobalVars.gcCompName = "TEST COMPANY";
+            BaseClass.ExecuteSQL("Insert Into " + GlobalVars.gComDatabase + ".dbo.CompMst (CompName, DbName) Values ('TEST COMPANY', " + BaseClass.v2c(GlobalVars.gCurDatabase, "C") + ")");
+            GlobalVars.gnCompId = Id("Select Max(CompId) From " + GlobalVars.gComDatabase + ".dbo.CompMst");
+
+            BaseClass.ExecuteSQL("Insert Into " + Cur("AccMst") + " (AccName, AccType) Values ('TEST PARTY', 'DEBTORS')");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("AccMst") + " (AccName, AccType) Values ('SALE BOOK', 'SALES BOOK')");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("AccMst") + " (AccName, AccType) Values ('PURC BOOK', 'PURCHASE BOOK')");
+            int nAccId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'TEST PARTY'");
+            int nSaleBook = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'SALE BOOK'");
+            int nPurcBook = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'PURC BOOK'");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("ItemMst") + " (ItemName) Values ('TEST ITEM')");
+            int nItemId = Id("Select ItemId From " + Cur("ItemMst") + " Where ItemName = 'TEST ITEM'");
+
+            int nSale = 0;
+            foreach (double nQty in new[] { 10.0, 15.5 })
+            {
+                nSale++;
+                BaseClass.ExecuteSQL("Insert Into " + Cur("SaleMst") + " (Entry, Code, InvNo, InvDt, AccId, BookId, NetAmt) Values ('SALE', 'SALE', " + nSale + ", '10/05/2024', " + nAccId + ", " + nSaleBook + ", " + (nQty * 100) + ")");
+                int nSaleId = Id("Select Max(SaleId) From " + Cur("SaleMst"));
+                BaseClass.ExecuteSQL("Insert Into " + Cur("SaleDet") + " (SaleId, ItemId, Pcs, Qty, Rate, Amt) Values (" + nSaleId + ", " + nItemId + ", 1, " + nQty + ", 100, " + (nQty * 100) + ")");
+            }
+            BaseClass.ExecuteSQL("Insert Into " + Cur("PurcMst") + " (Entry, Code, SerialNo, SerialDt, InvNo, InvDt, AccId, BookId, NetAmt) Values ('PURC', 'PURC', 1, '12/05/2024', '1', '12/05/2024', " + nAccId + ", " + nPurcBook + ", 700)");
+            int nPurcId = Id("Select Max(PurcId) From " + Cur("PurcMst"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur("PurcDet") + " (PurcId, ItemId, Pcs, Qty, Rate, Amt) Values (" + nPurcId + ", " + nItemId + ", 2, 7, 100, 700)");
+        }
+
+        /// <summary>Opens the report as the menu does, clicks Show and hands back the form; a MessageBox it shows is closed and noted.</summary>
+        RepOptions Open(string cName)
+        {
+            if (frmMdi == null)
+            {
+                // Hidden from view: off the screen and out of the taskbar, but shown, so the report's Load runs as under frmMDI.
+                frmMdi = new Form();
+                frmMdi.IsMdiContainer = true;
+                frmMdi.ShowInTaskbar = false;
+                frmMdi.StartPosition = FormStartPosition.Manual;
+                frmMdi.Location = new System.Drawing.Point(-5000, -5000);
+                frmMdi.Show();
+                // A MessageBox would block: the timer closes any modal form and notes it.
+                timer = new Timer();
+                timer.Interval = 200;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        aBoxes.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        f.Close();
+                    }
+                };
+                timer.Start();
+            }
+            aBoxes.Clear();
+            System.IO.File.AppendAllText("/tmp/reptrace.txt", cName + "\n"); // TEMP
+            RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Reports." + cName, null, null, cName);
+            Application.DoEvents();
+            rep.btnShow.PerformClick();
+            Application.DoEvents();
+            output.WriteLine(cName + ": " + rep.gridControl1.DataRows.Count + " rows" + (aBoxes.Count > 0 ? "; MessageBox " + string.Join(" | ", aBoxes) : ""));
+            return rep;
+        }
+
+        /// <summary>The grand total row's value in a column.</summary>
+        static double Total(RepOptions rep, string cField)
+        {
+            Xceed.Grid.ValueRow row = rep.gridControl1.FooterRows.OfType<Xceed.Grid.ValueRow>().First();
+            return row.Cells[cField].Value.ToDouble();
+        }
+
+        [Fact]
+        public void Sale_BillSummary_TotalsTheQuantitySold()
+        {
+            RepOptions rep = Open("RepSaleBillSumm");
+            Assert.Equal(25.5, Total(rep, "Qty"));
+        }
+
+        [Fact]
+        public void EveryReport_Opens()
+        {
+            List<string> aFailed = new List<string>();
+            foreach (Type oType in typeof(Reports.RepSaleBillSumm).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(RepOptions)) && !t.IsAbstract).OrderBy(t => t.Name))
+            {
+                try
+                {
+                    Open(oType.Name).Close();
+                }
+                catch (Exception ex)
+                {
+                    Exception exInner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    output.WriteLine(oType.Name + " FAILED: " + exInner.GetType().Name + ": " + exInner.Message + " " + exInner.StackTrace.Split('\n').FirstOrDefault(l => l.Contains("Reports.")));
+                    aFailed.Add(oType.Name);
+                }
+            }
+            Assert.Empty(aFailed);
+        }
+    }
+}
