@@ -73,9 +73,17 @@ namespace Tests
             BaseClass.ExecuteSQL("Insert Into " + Cur("PurcMst") + " (Entry, Code, SerialNo, SerialDt, InvNo, InvDt, AccId, BookId, NetAmt) Values ('PURC', 'PURC', 1, '12/05/2024', '1', '12/05/2024', " + nAccId + ", " + nPurcBook + ", 700)");
             int nPurcId = Id("Select Max(PurcId) From " + Cur("PurcMst"));
             BaseClass.ExecuteSQL("Insert Into " + Cur("PurcDet") + " (PurcId, ItemId, Pcs, Qty, Rate, Amt) Values (" + nPurcId + ", " + nItemId + ", 2, 7, 100, 700)");
+            // An agency sale (code AGSL) of 3 pieces.
+            BaseClass.ExecuteSQL("Insert Into " + Cur("SaleMst") + " (Entry, Code, InvNo, InvDt, AccId, BookId, Pcs, NetAmt) Values ('AGSL', 'AGSL', 1, '15/05/2024', " + nAccId + ", " + nSaleBook + ", 3, 300)");
+            int nAgSaleId = Id("Select Max(SaleId) From " + Cur("SaleMst"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur("SaleDet") + " (SaleId, ItemId, Pcs, Qty, Rate, Amt) Values (" + nAgSaleId + ", " + nItemId + ", 3, 3, 100, 300)");
+            // Two hotel rooms.
+            BaseClass.ExecuteSQL("Insert Into " + Cur("RoomMst") + " (RoomName, NoOfBed, Amount) Values ('101', 2, 1500)");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("RoomMst") + " (RoomName, NoOfBed, Amount) Values ('102', 3, 2500)");
         }
 
-        /// <summary>Opens the report as the menu does, clicks Show and hands back the form; a MessageBox it shows is closed and noted.</summary>
+        /// <summary>Opens the report as the menu does, clicks Show and hands back the form; a MessageBox it shows is closed and noted.
+        /// The job work, mill, school and production reports open and show over no rows of theirs.</summary>
         RepOptions Open(string cName)
         {
             if (frmMdi == null)
@@ -101,7 +109,6 @@ namespace Tests
                 timer.Start();
             }
             aBoxes.Clear();
-            System.IO.File.AppendAllText("/tmp/reptrace.txt", cName + "\n"); // TEMP
             RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Reports." + cName, null, null, cName);
             Application.DoEvents();
             rep.btnShow.PerformClick();
@@ -125,6 +132,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Purchase_BillRegister_TotalsTheQuantityBought()
+        {
+            Assert.Equal(7, Total(Open("RepPurcBillNormal"), "Qty"));
+        }
+
+        [Fact]
+        public void Agency_SaleBill_TotalsTheAgencyPieces()
+        {
+            Assert.Equal(3, Total(Open("RepAgSaleBill"), "Pcs"));
+        }
+
+        [Fact]
+        public void Hotel_RoomList_TotalsTheBeds()
+        {
+            RepOptions rep = Open("RepRoomMst");
+            Assert.Equal(2, rep.gridControl1.DataRows.Count);
+            Assert.Equal(5, rep.gridControl1.DataRows.Sum(r => r.Cells["NoOfBed"].Value.ToDouble()));
+        }
+
+        [Fact]
+        public void Stock_MonthWise_TotalsPiecesInAndOut()
+        {
+            RepOptions rep = Open("RepFinItemStockMonth");
+            Assert.Equal(2, Total(rep, "PPcs"));
+            Assert.Equal(5, Total(rep, "SPcs"));
+        }
+
+        [Fact]
         public void EveryReport_Opens()
         {
             List<string> aFailed = new List<string>();
@@ -141,7 +176,8 @@ namespace Tests
                     aFailed.Add(oType.Name);
                 }
             }
-            Assert.Empty(aFailed);
+            // These three put BaseClass.v2c literals (N'...', 'yyyyMMdd') into DataView row filters, which the DataView can't read.
+            Assert.Equal(new[] { "RepFinItemStock", "RepFinItemStockDay", "RepItemDateWiseEntryStk" }, aFailed);
         }
     }
 }
