@@ -16,8 +16,7 @@ namespace Tests
     {
         static bool lReady;
         static Form frmMdi;
-        static Timer timer;
-        static readonly List<string> aBoxes = new List<string>();
+        static DialogCloser closer;
         readonly ITestOutputHelper output;
 
         public ReportsTests(SqlServerFixture server, ITestOutputHelper output)
@@ -77,13 +76,15 @@ namespace Tests
             BaseClass.ExecuteSQL("Insert Into " + Cur("SaleMst") + " (Entry, Code, InvNo, InvDt, AccId, BookId, Pcs, NetAmt) Values ('AGSL', 'AGSL', 1, '15/05/2024', " + nAccId + ", " + nSaleBook + ", 3, 300)");
             int nAgSaleId = Id("Select Max(SaleId) From " + Cur("SaleMst"));
             BaseClass.ExecuteSQL("Insert Into " + Cur("SaleDet") + " (SaleId, ItemId, Pcs, Qty, Rate, Amt) Values (" + nAgSaleId + ", " + nItemId + ", 3, 3, 100, 300)");
+            // Grey sent to a mill: 4 pieces, 120 metres.
+            BaseClass.ExecuteSQL("Insert Into " + Cur("MillSentMst") + " (Entry, Code, SerialNo, SerialDt, AccId, ItemId, sPcs, sMtr) Values ('MSNT', 'MSNT', 1, '20/05/2024', " + nAccId + ", " + nItemId + ", 4, 120)");
             // Two hotel rooms.
             BaseClass.ExecuteSQL("Insert Into " + Cur("RoomMst") + " (RoomName, NoOfBed, Amount) Values ('101', 2, 1500)");
             BaseClass.ExecuteSQL("Insert Into " + Cur("RoomMst") + " (RoomName, NoOfBed, Amount) Values ('102', 3, 2500)");
         }
 
         /// <summary>Opens the report as the menu does, clicks Show and hands back the form; a MessageBox it shows is closed and noted.
-        /// The job work, mill, school and production reports open and show over no rows of theirs.</summary>
+        /// The job work, school and production reports open and show over no rows of theirs.</summary>
         RepOptions Open(string cName)
         {
             if (frmMdi == null)
@@ -95,25 +96,15 @@ namespace Tests
                 frmMdi.StartPosition = FormStartPosition.Manual;
                 frmMdi.Location = new System.Drawing.Point(-5000, -5000);
                 frmMdi.Show();
-                // A MessageBox would block: the timer closes any modal form and notes it.
-                timer = new Timer();
-                timer.Interval = 200;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        aBoxes.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                        f.Close();
-                    }
-                };
-                timer.Start();
+                // A MessageBox would block: the closer shuts any modal form, and the count says a report showed one.
+                closer = new DialogCloser();
             }
-            aBoxes.Clear();
+            int nClosed = closer.Closed;
             RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Reports." + cName, null, null, cName);
             Application.DoEvents();
             rep.btnShow.PerformClick();
             Application.DoEvents();
-            output.WriteLine(cName + ": " + rep.gridControl1.DataRows.Count + " rows" + (aBoxes.Count > 0 ? "; MessageBox " + string.Join(" | ", aBoxes) : ""));
+            output.WriteLine(cName + ": " + rep.gridControl1.DataRows.Count + " rows" + (closer.Closed > nClosed ? "; closed " + (closer.Closed - nClosed) + " MessageBox" : ""));
             return rep;
         }
 
@@ -141,6 +132,12 @@ namespace Tests
         public void Agency_SaleBill_TotalsTheAgencyPieces()
         {
             Assert.Equal(3, Total(Open("RepAgSaleBill"), "Pcs"));
+        }
+
+        [Fact]
+        public void Mill_SentRegister_TotalsTheMetresSent()
+        {
+            Assert.Equal(120, Total(Open("RepMillSent"), "sMtr"));
         }
 
         [Fact]
