@@ -78,13 +78,23 @@ namespace Tests
             BaseClass.ExecuteSQL("Insert Into " + Cur("SaleDet") + " (SaleId, ItemId, Pcs, Qty, Rate, Amt) Values (" + nAgSaleId + ", " + nItemId + ", 3, 3, 100, 300)");
             // Grey sent to a mill: 4 pieces, 120 metres.
             BaseClass.ExecuteSQL("Insert Into " + Cur("MillSentMst") + " (Entry, Code, SerialNo, SerialDt, AccId, ItemId, sPcs, sMtr) Values ('MSNT', 'MSNT', 1, '20/05/2024', " + nAccId + ", " + nItemId + ", 4, 120)");
+            // School fees of 5000 for a term, 2000 of it received.
+            BaseClass.ExecuteSQL("Insert Into " + Cur("AccMst") + " (AccName, AccType) Values ('TUITION FEES', 'INCOME')");
+            int nFeesAccId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'TUITION FEES'");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("PartyItemMst") + " (SerialNo, SerialDt, AccId) Values (1, '01/06/2024', " + nAccId + ")");
+            int nPartyItemId = Id("Select Max(PartyItemId) From " + Cur("PartyItemMst"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur("PartyItemDet") + " (PartyItemId, AccId, CommPerc) Values (" + nPartyItemId + ", " + nFeesAccId + ", 5000)");
+            int nPartyItemDetId = Id("Select Max(PartyItemDetId) From " + Cur("PartyItemDet"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur("RcptMst") + " (Entry, Code, SerialNo, SerialDt) Values ('RCPT', 'RCPT', 1, '05/06/2024')");
+            int nRcptId = Id("Select Max(RcptId) From " + Cur("RcptMst"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur("RcptDet") + " (RcptId, AccId, PartyItemDetId, Amount) Values (" + nRcptId + ", " + nFeesAccId + ", " + nPartyItemDetId + ", 2000)");
             // Two hotel rooms.
             BaseClass.ExecuteSQL("Insert Into " + Cur("RoomMst") + " (RoomName, NoOfBed, Amount) Values ('101', 2, 1500)");
             BaseClass.ExecuteSQL("Insert Into " + Cur("RoomMst") + " (RoomName, NoOfBed, Amount) Values ('102', 3, 2500)");
         }
 
         /// <summary>Opens the report as the menu does, clicks Show and hands back the form; a MessageBox it shows is closed and noted.
-        /// The job work, school and production reports open and show over no rows of theirs.</summary>
+        /// The job work and production reports open and show over no rows of theirs.</summary>
         RepOptions Open(string cName)
         {
             if (frmMdi == null)
@@ -138,6 +148,12 @@ namespace Tests
         public void Mill_SentRegister_TotalsTheMetresSent()
         {
             Assert.Equal(120, Total(Open("RepMillSent"), "sMtr"));
+        }
+
+        [Fact]
+        public void School_FeesDetail_TotalsTheBalanceDue()
+        {
+            Assert.Equal(3000, Total(Open("RepFeesDet"), "BalAmt"));
         }
 
         [Fact]
