@@ -7,7 +7,6 @@ namespace Transaction
 	using System.Data.SqlClient;
 	using System.Windows.Forms;
 	using Transaction.Models.SaleMst;
-	using Transaction.Report;
 
 	public partial class frmAgncSaleMst : frmNavigation
 	{
@@ -74,7 +73,7 @@ namespace Transaction
 		{
 			if (cboFromOrdChl.Text.Trim().ToUpper() == "ORDER")
 			{
-				SaleOrdDet ordDet;
+				Models.SaleOrdMst.SaleOrdDet ordDet;
 				ordDet = ((SaleDet)bindingSourceDet.Current).SaleOrdDet;
 
 			}

@@ -5,12 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.PurcChlnMst;
 using static Liabrary.Extension;
-using Transaction.Models.SaleOrderMst;
-using Transaction.info.MiscCharges;
-using Transaction.Models.ModelHelper;
-using Transaction.Services.PImports;
-using Transaction.Services.PExports;
-using Transaction.Models.ARNMst;
 
 namespace Transaction
 {

@@ -12,7 +12,6 @@ using System.Drawing.Imaging;
 using MySql.Data.MySqlClient;
 using Transaction.Models;
 using Transaction.Models.PurcMst;
-using Transaction.Models.PurcDet;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using static Liabrary.BaseClass;
 using static Liabrary.GlobalVars;
-using static Transaction.Models.AccountModel;
 
 namespace Transaction
 {
