@@ -189,8 +189,7 @@ namespace Tests
                     aFailed.Add(oType.Name);
                 }
             }
-            // These three put BaseClass.v2c literals (N'...', 'yyyyMMdd') into DataView row filters, which the DataView can't read.
-            Assert.Equal(new[] { "RepFinItemStock", "RepFinItemStockDay", "RepItemDateWiseEntryStk" }, aFailed);
+            Assert.Empty(aFailed);
         }
     }
 }
