@@ -111,5 +111,11 @@ namespace Liabrary
         {
             return BaseClass.FindInList(lList, cValue);
         }
+
+        // Rounds to nDigits places, halves away from zero.
+        public static double Round(this double value, int nDigits)
+        {
+            return Math.Round(value, nDigits, MidpointRounding.AwayFromZero);
+        }
     }
 }

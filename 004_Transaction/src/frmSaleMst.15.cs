@@ -626,7 +626,7 @@ namespace Transaction
                     }
                 }
                 // Rows dated before the company's new GST date hide the new GST number.
-                if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     dr["NewCompGstNo"] = "";
                 }

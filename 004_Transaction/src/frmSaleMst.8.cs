@@ -27,7 +27,7 @@ namespace Transaction
 
             // Existing estimate links are collected only when nAddEditMode equals
             // EntityState.Deleted and a record is current. In every other case the list stays "0".
-            if (nAddEditMode == EntityState.Deleted && bindingSource.Current != null)
+            if (nAddEditMode == (int)EntityState.Deleted && bindingSource.Current != null)
             {
                 using (var toBeSelectedOrderDocs = new DataTable())
                 {
