@@ -28,7 +28,7 @@ namespace Transaction
 			{
 				if (this.grdPurc.Columns[e.ColumnIndex].Name == colItemId.Name || this.grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
 				{
-					cboGridItemUpdate(origin: false);
+					cboGridItemUpdate(false);
 				}
 			}
 			// Recalculation runs while a cell is being edited, or for a read-only combo column.

@@ -69,7 +69,7 @@ namespace Transaction
         {
             // While Save or Cancel is pressed, grid events are ignored so recalculation does not
             // run during the commit or rollback.
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
             // Only a value the user typed triggers the add/less row update and the totals.
@@ -84,7 +84,7 @@ namespace Transaction
         {
             if (bindingNavigator.Items.Count > 0)
             {
-                if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+                if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                     return;
 
                 // Escape leaves the add/less grid and moves focus to the TDS field.
@@ -131,7 +131,7 @@ namespace Transaction
 
         private async void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
             // An id of -1 makes FilterPurcMst skip both the last-row lookup and the database fetch
@@ -256,7 +256,7 @@ namespace Transaction
 
         private void cboFromOrdChl_Leave(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
             // Direct entry opens the grid for typing, while order and challan sources list pending

@@ -298,7 +298,7 @@ namespace Transaction
       {
         // An invoice dated before the company's new GST date prints without the new company GST
         // number.
-        if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+        if (dr["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
         {
           dr["NewCompGstNo"] = "";
         }
