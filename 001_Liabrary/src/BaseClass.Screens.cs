@@ -1073,6 +1073,21 @@ namespace Liabrary
             return value.Tostring();
         }
 
+        public static double ToDouble(object value)
+        {
+            return value.ToDouble();
+        }
+
+        public static DateTime ToDateTime(object value)
+        {
+            return value.ToDateTime();
+        }
+
+        public static bool IsNumeric(object value)
+        {
+            return value.IsNumeric();
+        }
+
         #endregion
     }
 }

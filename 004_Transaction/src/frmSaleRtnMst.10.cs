@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using static Liabrary.Extension;
+using static Liabrary.BaseClass;
 using System.Drawing.Printing;
 using Transaction.Models.Services;
 using Transaction.Models.SaleRtnMst;

@@ -110,7 +110,7 @@ namespace Transaction
             {
                 // A null SerialDt must convert to a date earlier than gcCompNewGstDate for the
                 // blank to apply; otherwise the number is kept.
-                if (Dr["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (Dr["SerialDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     Dr["NewCompGstNo"] = "";
                 }
