@@ -354,7 +354,7 @@ namespace Transaction
             {
                 // Records dated before the company's new GST date must not show the new GST
                 // number, so it is blanked row by row after the query.
-                if (Extension.ToDateTime(item["SerialDt"]) < GlobalVars.gcCompNewGstDate)
+                if (Extension.ToDateTime(item["SerialDt"]) < GlobalVars.gcCompNewGstDate.ToDateTime())
                 {
                     item["NewCompGstNo"] = "";
                 }
