@@ -20,7 +20,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (bindingSourceDet.Current == null || nAddEditMode == enmAddEditMode.Close)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)Liabrary.AddEditMode.View)
                 return;
             if (this.grdPurcChln.CurrentRow == null)
                 return;
@@ -114,12 +114,12 @@ namespace Transaction
 
                         if (grdPurcChln.Columns[t.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
-                            double n1 = f.Evaluate().ToDouble();
+                            double n1 = Liabrary.BaseClass.Evaluate(f).ToDouble();
                             grdPurcChln.CurrentRow.Cells[t.Item1].Value = n1;
                         }
                         else
                         {
-                            double n1 = f.Evaluate().ToDouble();
+                            double n1 = Liabrary.BaseClass.Evaluate(f).ToDouble();
                             grdPurcChln.CurrentRow.Cells[t.Item1].Value = n1;
                         }
 

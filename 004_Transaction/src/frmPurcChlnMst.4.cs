@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Transaction.Models.PurcChlnMst;
-using static Liabrary.Extension;
+using static Liabrary.BaseClass;
 
 namespace Transaction
 {

@@ -6,7 +6,7 @@ using Liabrary;
 using Transaction.Models.Services;
 using Transaction.Models.PurcChlnMst;
 using System.Linq;
-using static Liabrary.Extension;
+using static Liabrary.BaseClass;
 
 
 namespace Transaction

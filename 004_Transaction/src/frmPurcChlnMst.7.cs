@@ -6,6 +6,7 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using System.Data.Sql;
 using System.Data.SqlClient;
+using Liabrary;
 
 namespace Transaction
 {
@@ -27,8 +28,8 @@ namespace Transaction
                 // Each distinct VatPer and CessPer pair found in the detail table gets its own set
                 // of rate columns in the print query, so templates can show a separate tax total
                 // for each rate.
-                string stable = "Select isnull(VatPer,0) VatPer,isnull(sum(VatAmt),0) VatAmt, isnull(CessPer,0) CessPer,isnull(sum(CessAmt),0) CessAmt From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.PurcChlnDet group by isnull(VatPer,0),isnull(CessPer,0)";
-                Liabrary.BaseClass.FillTable(dtable, stable);
+                string stable1 = "Select isnull(VatPer,0) VatPer,isnull(sum(VatAmt),0) VatAmt, isnull(CessPer,0) CessPer,isnull(sum(CessAmt),0) CessAmt From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.PurcChlnDet group by isnull(VatPer,0),isnull(CessPer,0)";
+                Liabrary.BaseClass.FillTable(dtable, stable1);
 
                 foreach (DataRow dRow in dtable.Rows)
                 {

@@ -236,7 +236,7 @@ namespace Transaction
             lblProject.Visible = lblCurrency.Visible = lblCurrencyAmt.Visible = lblCurrencyRate.Visible = txtCurrencyAmt.Visible = txtCurrencyRate.Visible = cboCurrencyId.Visible = lblIsApproval.Visible = txtApprovalDt.Visible = cboCostProId.Visible = ColScreenId.Visible = ColLotId.Visible = ColGradeId.Visible = ColExpDt.Visible = ColPkgDt.Visible = ColPExpDt.Visible = false;
 
             // With no challan number loaded, the book, agent and account combos start empty.
-            if (ControlExtension.ToInt32(txtChlNo.Text) == 0)
+            if (Liabrary.BaseClass.ToInt32(txtChlNo.Text) == 0)
             {
                 cboBookId.SelectedIndex = cboAgentId.SelectedIndex = cboAccId.SelectedIndex = -1;
             }
