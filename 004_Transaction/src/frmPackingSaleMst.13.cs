@@ -365,7 +365,7 @@ namespace Transaction
                 // pass, such as amount and discounts, feed the formulas in the second pass.
                 do
                 {
-                    for (int i0 = 0; i0 <= aFormulas.Length - 1; i0++)
+                    for (int i0 = 0; i0 <= aFormulas.Count - 1; i0++)
                     {
                         string Formula = aFormulas[i0].Item3.Trim();
                         if (aFormulas[i0].Item1 == colAmt.Name)

@@ -579,7 +579,7 @@ namespace Transaction
                     }
                     // The company's new GST number is blanked on invoices dated before the
                     // company's new GST date.
-                    if (dR["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                    if (dR["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                     {
                         dR["NewCompGstNo"] = "";
                     }

@@ -4,7 +4,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
-using Liabrary.Keys;
+//using Liabrary.Keys; (no such namespace)
 using Transaction.Models.SaleMst;
 using System.Transactions;
 using System.Data.SqlClient;

@@ -5,7 +5,7 @@ using Liabrary;
 using Transaction.Models.SaleMst;
 using Transaction.Models.Services;
 using System.Data.SqlClient;
-using Liabrary.Sale;
+//using Liabrary.Sale; (no such namespace)
 using System.Drawing.Imaging;
 
 namespace Transaction
