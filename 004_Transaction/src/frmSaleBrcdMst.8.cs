@@ -126,7 +126,7 @@ namespace Transaction
             // start date. Earlier invoices get it blanked.
             foreach (DataRow row in dt1.Rows)
             {
-                if (row["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate)
+                if (row["InvDt"].ToDateTime() < GlobalVars.gcCompNewGstDate.ToDateTime())
                     row["NewCompGstNo"] = "";
             }
 

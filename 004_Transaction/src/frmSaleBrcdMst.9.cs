@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Microsoft.EntityFrameworkCore;
+using Liabrary;
 
 namespace Transaction
 {
