@@ -16,7 +16,7 @@ namespace Transaction
         {
             // While Save or Cancel is being pressed, validation is skipped so that a half-typed
             // expiry entry cannot block leaving the row.
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -107,7 +107,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -187,7 +187,7 @@ namespace Transaction
         /// </summary>
         private void cboBookId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -206,7 +206,7 @@ namespace Transaction
         /// </summary>
         private void cboAccId_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -291,7 +291,7 @@ namespace Transaction
         /// </summary>
         private void cboAccId_KeyUp(Object sender, KeyEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
