@@ -224,7 +224,7 @@ namespace Transaction
         }
         private void txtOrdChr_Validating(System.Object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             var _ordchr = ((ZalverioTextBox)sender).Text.Tostring().Trim();

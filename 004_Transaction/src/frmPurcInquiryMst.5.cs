@@ -213,7 +213,7 @@ namespace Transaction
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> lExcelName = BaseClass.GetPrintFileName(sender, Name, MenuName);
+            List<string> lExcelName = new List<string>(BaseClass.GetPrintFileName(sender, Name, MenuName));
             foreach (string str in lExcelName)
             {
                 System.Data.DataRow i = BaseClass.GetFormExcelRow(Name, MenuName, str);
