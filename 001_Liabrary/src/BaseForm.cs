@@ -12,6 +12,12 @@ namespace Liabrary
         /// <summary>The menu key the screen was opened from; it keys the screen's print files (FormExcel.MenuName).</summary>
         public string MenuName = "";
 
+        /// <summary>The table of the record shown, set when the screen is shown (moved from frmNavigation: the OnLine screens set it too).</summary>
+        public string EntityName = "";
+
+        /// <summary>The width of the View selection list.</summary>
+        public int ViewBoxWidth = 400;
+
         /// <summary>The number field that First/Previous/Next/Last page on (InvNo, ChlNo, SerialNo, Voucher); "" pages nothing.</summary>
         public string NavigationField = "";
 

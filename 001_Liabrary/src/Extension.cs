@@ -113,7 +113,7 @@ namespace Liabrary
         }
 
         // Rounds to nDigits places, halves away from zero.
-        public static double Round(this double value, int nDigits)
+        public static double Round(this double value, int nDigits = 0)
         {
             return Math.Round(value, nDigits, MidpointRounding.AwayFromZero);
         }

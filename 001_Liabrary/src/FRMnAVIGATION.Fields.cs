@@ -18,17 +18,12 @@ namespace Liabrary
         /// <summary>The screen edits a master table.</summary>
         public bool lIsMaster = false;
 
-        /// <summary>The table of the record shown, set when the screen is shown.</summary>
-        public string EntityName = "";
-
         /// <summary>The position (RecordNo of the screen's view table) of the record shown by a master screen's paging.</summary>
         public int nRecordNo = 0;
 
         /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
         public List<string> Fields_To_View = new List<string>();
 
-        /// <summary>The width of the View selection list.</summary>
-        public int ViewBoxWidth = 400;
 
         // Messages around saving and deleting: the flags turn them on, the texts replace the standard ones.
         public bool msgInsertNotify = true;
