@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using OfficeOpenXml;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class RepCashBalanceTests
+    {
+        public RepCashBalanceTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>The cash balance report, opened through OpenChildForm as its menu does, shows the day's receipts and payments of
+        /// the cash book with the running balance, totals them, and its Excel export holds the same figures.</summary>
+        [Fact]
+        public void CashBalance_ShowsTotalsAndExportsThem()
+        {
+            Sta.Run(() =>
+            {
+                BaseClass.UpdateTables();
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                GlobalVars.IsAdminUser = true;
+                GlobalVars.FyStartDate = new DateTime(2024, 4, 1);
+                GlobalVars.FyEndDate = new DateTime(2025, 3, 31);
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nCashId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'CASH A/C'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("CASH BALANCE TEST PARTY", "SALES", "SUNDRY DEBTORS", "");
+                DateTime dDate = new DateTime(2024, 7, 20);
+                BaseClass.AddToJournal(9101, 0, "CASH", "CVR", 1, "", dDate, nCashId, nPartyId, 1000, "", "1", "Liabrary.frmBankEntry");
+                BaseClass.AddToJournal(9102, 0, "CASH", "CVP", 2, "", dDate, nPartyId, nCashId, 300, "", "2", "Liabrary.frmBankEntry");
+
+                Form frmMdi = new Form { IsMdiContainer = true, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-5000, -5000), ShowInTaskbar = false };
+                frmMdi.Show();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Liabrary.RepCashBalance", null, null, "RepCashBalance");
+                    Application.DoEvents();
+                    ComboBox cboAccId = (ComboBox)rep.Controls.Find("cboAccId", true)[0];
+                    cboAccId.SelectedValue = nCashId;
+                    rep.btnShow.PerformClick();
+                    Application.DoEvents();
+
+                    DataRow row = ((DataView)rep.gridControl1.DataSource).Table.Select("Date = #07/20/2024#").Single();
+                    Assert.Equal(1000, row["DrAmt"].ToDouble());
+                    Assert.Equal(300, row["CrAmt"].ToDouble());
+                    Assert.Equal(row["OpAmt"].ToDouble() + 700, row["BalAmt"].ToDouble(), 2);
+
+                    string cFile = Path.Combine(Path.GetTempPath(), "RepCashBalance-" + Guid.NewGuid().ToString("N") + ".xlsx");
+                    rep.ExportToExcel(cFile);
+                    using (ExcelPackage package = new ExcelPackage(new FileInfo(cFile)))
+                    {
+                        ExcelWorksheet sheet = package.Workbook.Worksheets[1];
+                        var values = sheet.Cells.Where(c => c.Value != null).Select(c => c.Value.ToDouble()).ToList();
+                        Assert.Contains(1000d, values);
+                        Assert.Contains(300d, values);
+                    }
+                    rep.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+    }
+}
