@@ -72,7 +72,7 @@ namespace Liabrary {
               " ) as A  group by " +
               " A.AccName,A.AccId,A.PrnOrd having ( sum(BalAmt) + sum(DrAmt) - abs(sum(CrAmt))) <> 0 order by A.AccName,A.PrnOrd";
             DataTable dtData = new DataTable();
-            dtData.FillTable(strSql);
+            BaseClass.FillTable(dtData, strSql);
             foreach (DataRow dr in dtData.Rows) {
                 // Net balance per account is the carried-in balance plus debits minus credits in
                 // the range, each part rounded to 2 places first. A positive result is shown on
@@ -241,7 +241,7 @@ namespace Liabrary {
                 string Grp = " Select isnull(AccId,0) AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst " +
                             " where AccMst.AccType in ('SALES BOOK','JOBWORK','PROCESS') ";
                 DataTable dtab = new DataTable();
-                dtab.FillTable(Grp);
+                BaseClass.FillTable(dtab, Grp);
                 // Capital is the sum of balances at TDate for sales, jobwork and process accounts,
                 // and N.P.% is the net figure as a percentage of its absolute value. For example,
                 // 25,000 over 500,000 gives 5.00.

@@ -370,6 +370,71 @@ namespace Liabrary
             CallPrint(sender);
         }
 
+        // The code typed is kept on the record as shown (upper case, trimmed).
+        private void txtAccCode_Validated(object sender, EventArgs e)
+        {
+            if (bindingSource.Current != null)
+            {
+                ((Models.AccMst.AccMst)bindingSource.Current).AccCode = txtAccCode.Text.Trim();
+            }
+        }
+
+        // The schedule chosen goes onto the record (0 when none).
+        private void cboScheduleId_Validated(object sender, EventArgs e)
+        {
+            if (bindingSource.Current != null)
+            {
+                ((Models.AccMst.AccMst)bindingSource.Current).ScheduleId = cboScheduleId.SelectedValue.ToInt32();
+            }
+        }
+
+        // Prints the accounts from nFAccId to nTAccId (the one shown by default) through each print file set for the screen.
+        private void CallPrint(object sender)
+        {
+            int nAccId = bindingSource.Current == null ? 0 : ((Models.AccMst.AccMst)bindingSource.Current).AccId.ToInt32();
+            foreach (string cFileName in BaseClass.GetPrintFileName(sender, this.Name, MenuName))
+            {
+                DataRow dtRow = BaseClass.GetFormExcelRow(this.Name, MenuName, cFileName);
+                int nDefCopy = dtRow != null && dtRow["DefCopy"].ToInt32() > 0 ? dtRow["DefCopy"].ToInt32() : 1;
+                string cPrinterName = dtRow != null && dtRow["DefCopy"].ToInt32() > 0 ? dtRow["DefPrinter"].Tostring().Trim() : "";
+                frmPrintOption PrintFrm = new frmPrintOption(sender, nAccId, nAccId, "", "", nDefCopy, 0);
+                PrintFrm.ShowDialog();
+                if (PrintFrm.Tag.Tostring().Trim() == "" || PrintFrm.Tag.Tostring().Trim() == "Cancel")
+                {
+                    return;
+                }
+                DataTable printTable = GetPrintTable(PrintFrm.nFInvNo, PrintFrm.nTInvNo, PrintFrm.cInvChr, PrintFrm.cTaxType);
+                if (PrintFrm.Tag.Tostring().Trim() == "Mail")
+                {
+                    new frmeMailStatus(printTable, cFileName, "AccId").ShowDialog();
+                }
+                else
+                {
+                    PrintExcelFile.OpenExcelPrint(printTable, cFileName, "AccId", PrintFrm.Tag.Tostring().Trim() == "Preview", PrintFrm.nCopy, false, "", cPrinterName, true, false, false, false, false, "", "");
+                }
+            }
+        }
+
+        // The accounts with AccId from nFAccId to nTAccId, with their group, city and state, and the company's name.
+        private DataTable GetPrintTable(int nFAccId, int nTAccId, string cInvChr, string cTaxType = "")
+        {
+            DataTable dtPrint = new DataTable();
+            string cSql = "select @CompName CompanyName, AccMst.*, isnull(AcGrpMst.AcGrpName,'') AcGrpName, isnull(CityMst.CityName,'') CityName," +
+                " isnull(StateMst.StateName,'') StateName from " + GlobalVars.gComDatabase + ".dbo.AccMst" +
+                " left join " + GlobalVars.gComDatabase + ".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId" +
+                " left join " + GlobalVars.gComDatabase + ".dbo.CityMst on CityMst.CityId = AccMst.CityId" +
+                " left join " + GlobalVars.gComDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId" +
+                " where AccMst.AccId between @FAccId and @TAccId order by AccMst.AccName";
+            using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(cSql, BaseClass.GetConnectionString(GlobalVars.gComDatabase)))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@CompName", GlobalVars.gcCompName.Tostring());
+                da.SelectCommand.Parameters.AddWithValue("@FAccId", nFAccId);
+                da.SelectCommand.Parameters.AddWithValue("@TAccId", nTAccId);
+                da.Fill(dtPrint);
+            }
+            return dtPrint;
+        }
+
         /// <summary>
         /// Designer components are released only on an explicit dispose, not from a finalizer. The
         /// base form is always disposed afterwards.

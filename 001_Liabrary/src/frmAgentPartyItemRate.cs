@@ -508,7 +508,7 @@ namespace Liabrary
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> actionTags = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            List<string> actionTags = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
 
             foreach (string strTag in actionTags)
             {

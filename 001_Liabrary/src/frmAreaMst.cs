@@ -220,14 +220,14 @@ namespace Liabrary
             if (MultiCombo != null)
             {
                 UnitOfWork obj = new UnitOfWork();
-                obj.FillCombo(_MultiCombo: MultiCombo);
+                obj.FillCombo(MultiCombo: MultiCombo);
                 MultiCombo.SelectedValue = ((Models.AreaMst.AreaMst)bindingSource.Current).AreaId.ToInt32();
                 this.Close();
             }
             if (gridcombo != null)
             {
                 UnitOfWork obj = new UnitOfWork();
-                obj.FillCombo(_Gridcmbo: gridcombo);
+                obj.FillCombo(gridcombo: gridcombo);
                 gridcombo.Tag = ((Models.AreaMst.AreaMst)bindingSource.Current).AreaId.ToInt32();
                 this.Close();
             }
@@ -344,7 +344,7 @@ namespace Liabrary
                 string cFieldList = "";
                 // The dialog lists TblAreaMst. Its first selected row supplies both the id and the
                 // record number.
-                frmSelectionList OBJCmn = new frmSelectionList(cFieldList, this.Name, "", ((ToolStripButton)sender).Name,  procIndex: (char)0,Tbl: TblAreaMst);
+                frmSelectionList OBJCmn = new frmSelectionList(cFieldList, this.Name, "", ((ToolStripButton)sender).Name,  COMBOCHAR: (char)0,TABLE: TblAreaMst);
 
                 OBJCmn.ShowDialog();
                 if (OBJCmn.Result != null && OBJCmn.Result.Count > 0)

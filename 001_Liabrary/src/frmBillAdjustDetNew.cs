@@ -15,7 +15,7 @@ using Liabrary.Models.BankMst;
 
 namespace Liabrary
 {
-    public partial class frmBillAdjustDetNew : BaseForm
+    public partial class frmBillAdjustDetNew : frmNavigation
     {
         DataTable TblSearch = new DataTable();
         List<string[]> SortedColumns = new List<string[]>();

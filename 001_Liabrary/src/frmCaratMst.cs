@@ -549,7 +549,7 @@ namespace Liabrary
         {
             // One pass per print layout file. An empty file name ends the whole loop, not just
             // that pass.
-            List<string> cFileName = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0);
+            List<string> cFileName = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0).ToList();
 
             foreach (string cName in cFileName)
             {

@@ -399,7 +399,7 @@ namespace Liabrary
                                     // id; leaving Add mode stops the later save from creating a
                                     // second row.
                                     BaseClass.UpdateInCurrent("CityMst", "CityId", nSearchId);
-                                    nAddEditMode = AddEditMode.View;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                     FillViewTable();

@@ -268,7 +268,7 @@ namespace Liabrary
         private void CallPrint(object sender)
         {
             // Check For Multiple Printer
-            List<string> lstRptFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0);
+            List<string> lstRptFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0).ToList();
             foreach (string zalverioReport in lstRptFiles)
             {
                 DataRow dr = BaseClass.GetFormExcelRow(this.Name, MenuName, zalverioReport);

@@ -159,7 +159,7 @@ namespace Liabrary
         private void frmDenierMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // _Save marks a new record (set creator); _Edit marks a change (set modifier).
-            if (Designmst != null && nAddEditMode == enumPageStatus._Save)
+            if (Designmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Designmst.CrtBy = GlobalVars.gnUserID;
             }
@@ -336,7 +336,7 @@ namespace Liabrary
                         {
                             // Only when adding: checks whether another firm already has this name
                             // in the common database.
-                            if (nAddEditMode == enumPageStatus._Save)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 using (DataTable tblPm = new DataTable())
                                 {

@@ -242,7 +242,7 @@ namespace Liabrary
             if (gridcombo != null)
             {
                 UnitOfWork oWork = new UnitOfWork();
-                oWork.FillCombo(gridCombo: gridcombo);
+                oWork.FillCombo(gridcombo: gridcombo);
                 // A grid combo column receives the new EmpId through its Tag.
                 gridcombo.Tag = ((EmpMst)bindingSource.Current).EmpId.ToInt32();
                 Close();

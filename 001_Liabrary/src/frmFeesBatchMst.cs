@@ -568,7 +568,7 @@ namespace Liabrary
         }
         private void CallPrint(object sender)
         {
-            List<string> FileList = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            List<string> FileList = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
 
             foreach (string cRepName in FileList)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -502,7 +503,7 @@ namespace Liabrary
             int nCopy = 0;
             string cPrinter = ""; string cPrintName = "";
 
-            List<string> s1 = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0);
+            List<string> s1 = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0).ToList();
             foreach (string s in s1)
             {
 

@@ -270,7 +270,7 @@ namespace Liabrary
             if (Multicombo != null)
             {
                 UnitOfWork UnitOfWork = new UnitOfWork();
-                UnitOfWork.FillCombo(Multicombo: Multicombo);
+                UnitOfWork.FillCombo(MultiCombo: Multicombo);
                 Multicombo.SelectedValue = ((Liabrary.Models.AccMst.AccMst)bindingSource.Current).AccId.ToInt32();
                 Close();
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -450,7 +451,7 @@ namespace Liabrary
         private void CallPrint(object sender)
         {
             var iPrintFiles = new List<string>();
-            iPrintFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            iPrintFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
 
             foreach (var PrintFileName in iPrintFiles)
             {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using LorraNor;
 using MySql.Data.MySqlClient;
 using System;
 using System.Linq.Expressions;

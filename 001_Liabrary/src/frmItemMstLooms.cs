@@ -369,7 +369,7 @@ namespace Liabrary
         }
         private void CallPrint(Object sender)
         {
-            System.Collections.Generic.List<String> lstPrintFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            System.Collections.Generic.List<String> lstPrintFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
             foreach (String cPrintFileName in lstPrintFiles)
             {
                 DataRow drPrintNameOption = BaseClass.GetFormExcelRow(this.Name, MenuName, cPrintFileName);

@@ -474,7 +474,7 @@ namespace Liabrary
         {
 
 
-            List<string> lstRpt = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            List<string> lstRpt = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
             foreach (string CRXFile in lstRpt)
             {
 

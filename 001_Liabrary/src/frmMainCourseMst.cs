@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -516,7 +517,7 @@ namespace Liabrary
 
         private void CallPrint(object sender)
         {
-            List<string> lstFilesName = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            List<string> lstFilesName = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
             foreach (string cFileName in lstFilesName)
             {
                 DataRow FileNameRow = BaseClass.GetFormExcelRow(this.Name, MenuName, cFileName);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -396,7 +397,7 @@ namespace Liabrary
                 string cLinkIdColName = "";
 
                 DataTable tblToBind = TblPartyItemMst;
-                frmSelectionList frmSelectionList = new frmSelectionList(cFormCalled, this.Name, cLinkIdColName, ((ToolStripButton)sender).Name, tblToBind: tblToBind);
+                frmSelectionList frmSelectionList = new frmSelectionList(cFormCalled, this.Name, cLinkIdColName, ((ToolStripButton)sender).Name, TABLE: tblToBind);
                 frmSelectionList.ShowDialog();
 
                 // Closing the selection list without a choice leaves the previous id, so the
@@ -480,7 +481,7 @@ namespace Liabrary
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> ExcelFile = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            List<string> ExcelFile = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
             {
                 foreach (string file_name in ExcelFile)
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -743,7 +744,7 @@ namespace Liabrary
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> PrintFileName = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0);
+            List<string> PrintFileName = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0).ToList();
 
             foreach (string cFileName in PrintFileName)
             {

@@ -407,7 +407,7 @@ namespace Liabrary
         {
             List<string> files;
 
-            files = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0);
+            files = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0).ToList();
 
             foreach (string fileName in files)
             {

@@ -584,7 +584,7 @@ namespace Liabrary
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> cFileList = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0);
+            List<string> cFileList = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0).ToList();
             foreach (string cFileName in cFileList)
             {
                 DataRow drSettings = BaseClass.GetFormExcelRow(this.Name, MenuName, cFileName);
@@ -814,7 +814,7 @@ namespace Liabrary
 
             // Groups the print rows by StudentId so that any field listed in lstSum gets a
             // per-student total in a "Sum" + field column.
-            IEnumerable<f<int>> qry_id_list = tblPrint.AsEnumerable().GroupBy(g => g.Field<int>("StudentId")).Select(g => new f<int>(g.Key));
+            var qry_id_list = tblPrint.AsEnumerable().GroupBy(g => g.Field<int>("StudentId")).Select(g => new { IdFldValue = g.Key });
 
             foreach (var qry_id in qry_id_list)
             {

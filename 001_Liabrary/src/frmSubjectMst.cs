@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
@@ -239,7 +240,7 @@ namespace Liabrary
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> oPrnFile = BaseClass.GetPrintFileName(sender, Name, MenuName, 0, 0);
+            List<string> oPrnFile = BaseClass.GetPrintFileName(sender, Name, MenuName, 0, 0).ToList();
             foreach (string sRptFile in oPrnFile)
             {
                 DataRow oPrintRow = BaseClass.GetFormExcelRow(Name, MenuName, sRptFile);

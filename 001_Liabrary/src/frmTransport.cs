@@ -186,7 +186,7 @@ namespace Liabrary
             if(gridcombo!=null)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();
-                unitOfWork.FillCombo(comboColumn:gridcombo);
+                unitOfWork.FillCombo(gridcombo:gridcombo);
                 gridcombo.Tag = Extension.ToInt32(((Liabrary.Models.TransportMst.TransportMst)bindingSource.Current).TransportId);
                 this.Close();
             }
@@ -328,21 +328,15 @@ namespace Liabrary
             }
             else
             {
-                List<DataRow> lstRecord;
+                List<DataRowView> lstRecord;
                 frmSelectionList selectionList = new frmSelectionList(
-                        StrParama: "",
-                        FormName: this.Name,
-                        EntityName: "",
-                        GridName: ((ToolStripButton)sender).Name,
-                        Width: null,
-                        Modal: '\0',
-                        FormLocation: new System.Drawing.Point(),
-                        Searchcode: null,
-                        dtable: TblTransportMst,
-                        Connection: null,
-                        Group: "",
-                        PageDisplay: null,
-                        boolMutilselect: true);
+                        QUERY: "",
+                        PARENTFORMNAME: this.Name,
+                        CODE: "",
+                        LINKCONTROLNAME: ((ToolStripButton)sender).Name,
+                        COMBOCHAR: '\0',
+                        LOCATION: new System.Drawing.Point(),
+                        TABLE: TblTransportMst);
                 selectionList.ShowDialog();
                 lstRecord = selectionList.Result;
                 // Only the first chosen row is used, even though the list allows multiple
