@@ -312,6 +312,7 @@ namespace Liabrary
 
                 frmProgBar oWl = new frmProgBar("Account Import");
                 oWl.Show();
+                string cSql = "";
                 string cSaveFilePath = ""; OpenFileDialog fileopen = new OpenFileDialog();
                 fileopen.FileName = Application.StartupPath;
                 if (fileopen.ShowDialog(this) == DialogResult.OK) { cSaveFilePath = fileopen.FileName; }

@@ -19,16 +19,16 @@ namespace Liabrary
             this.ProgressBar1 = new ZalverioProgressBar(this.components);
             this.chkAccMaster = new ZalverioCheckBox(this.components);
             this.chkProdMst = new ZalverioCheckBox(this.components);
-            this.aarkLabel1 = new ZalverioLabel(this.components);
-            this.aarkLabel2 = new ZalverioLabel(this.components);
-            this.aarkLabel3 = new ZalverioLabel(this.components);
+            this.zalverioLabel1 = new ZalverioLabel(this.components);
+            this.zalverioLabel2 = new ZalverioLabel(this.components);
+            this.zalverioLabel3 = new ZalverioLabel(this.components);
             this.ChkLedger = new ZalverioCheckBox(this.components);
-            this.aarkLabel4 = new ZalverioLabel(this.components);
+            this.zalverioLabel4 = new ZalverioLabel(this.components);
             this.txtFDate = new ZalverioMaskTextBox(this.components);
             this.txtTDate = new ZalverioMaskTextBox(this.components);
-            this.aarkLabel5 = new ZalverioLabel(this.components);
+            this.zalverioLabel5 = new ZalverioLabel(this.components);
             this.chkOpening = new ZalverioCheckBox(this.components);
-            this.aarkLabel11 = new ZalverioLabel(this.components);
+            this.zalverioLabel11 = new ZalverioLabel(this.components);
             this.txtAsOnDate = new ZalverioMaskTextBox(this.components);
             this.ChkInwOutDet = new ZalverioCheckBox(this.components);
             this.ChkInwOutSumm = new ZalverioCheckBox(this.components);
@@ -133,44 +133,44 @@ namespace Liabrary
             this.chkProdMst.Text = "Product Master";
             this.chkProdMst.UseVisualStyleBackColor = false;
             // 
-            // aarkLabel1
+            // zalverioLabel1
             // 
-            this.aarkLabel1.AutoSize = true;
-            this.aarkLabel1.BackColor = System.Drawing.Color.Transparent;
-            this.aarkLabel1.Font = new System.Drawing.Font("Verdana", 8.75F, System.Drawing.FontStyle.Bold);
-            this.aarkLabel1.ForeColor = System.Drawing.Color.Red;
-            this.aarkLabel1.Location = new System.Drawing.Point(114, 9);
-            this.aarkLabel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.aarkLabel1.Name = "aarkLabel1";
-            this.aarkLabel1.Size = new System.Drawing.Size(291, 18);
-            this.aarkLabel1.TabIndex = 33;
-            this.aarkLabel1.Text = "Data transfer to Mobile Application";
+            this.zalverioLabel1.AutoSize = true;
+            this.zalverioLabel1.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel1.Font = new System.Drawing.Font("Verdana", 8.75F, System.Drawing.FontStyle.Bold);
+            this.zalverioLabel1.ForeColor = System.Drawing.Color.Red;
+            this.zalverioLabel1.Location = new System.Drawing.Point(114, 9);
+            this.zalverioLabel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel1.Name = "zalverioLabel1";
+            this.zalverioLabel1.Size = new System.Drawing.Size(291, 18);
+            this.zalverioLabel1.TabIndex = 33;
+            this.zalverioLabel1.Text = "Data transfer to Mobile Application";
             // 
-            // aarkLabel2
+            // zalverioLabel2
             // 
-            this.aarkLabel2.AutoSize = true;
-            this.aarkLabel2.BackColor = System.Drawing.Color.Transparent;
-            this.aarkLabel2.Font = new System.Drawing.Font("Verdana", 8.75F, System.Drawing.FontStyle.Bold);
-            this.aarkLabel2.ForeColor = System.Drawing.Color.Red;
-            this.aarkLabel2.Location = new System.Drawing.Point(14, 98);
-            this.aarkLabel2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.aarkLabel2.Name = "aarkLabel2";
-            this.aarkLabel2.Size = new System.Drawing.Size(84, 18);
-            this.aarkLabel2.TabIndex = 34;
-            this.aarkLabel2.Text = "Reports :";
+            this.zalverioLabel2.AutoSize = true;
+            this.zalverioLabel2.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel2.Font = new System.Drawing.Font("Verdana", 8.75F, System.Drawing.FontStyle.Bold);
+            this.zalverioLabel2.ForeColor = System.Drawing.Color.Red;
+            this.zalverioLabel2.Location = new System.Drawing.Point(14, 98);
+            this.zalverioLabel2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel2.Name = "zalverioLabel2";
+            this.zalverioLabel2.Size = new System.Drawing.Size(84, 18);
+            this.zalverioLabel2.TabIndex = 34;
+            this.zalverioLabel2.Text = "Reports :";
             // 
-            // aarkLabel3
+            // zalverioLabel3
             // 
-            this.aarkLabel3.AutoSize = true;
-            this.aarkLabel3.BackColor = System.Drawing.Color.Transparent;
-            this.aarkLabel3.Font = new System.Drawing.Font("Verdana", 8.75F, System.Drawing.FontStyle.Bold);
-            this.aarkLabel3.ForeColor = System.Drawing.Color.Red;
-            this.aarkLabel3.Location = new System.Drawing.Point(14, 34);
-            this.aarkLabel3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.aarkLabel3.Name = "aarkLabel3";
-            this.aarkLabel3.Size = new System.Drawing.Size(129, 18);
-            this.aarkLabel3.TabIndex = 35;
-            this.aarkLabel3.Text = "Masters Data :";
+            this.zalverioLabel3.AutoSize = true;
+            this.zalverioLabel3.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel3.Font = new System.Drawing.Font("Verdana", 8.75F, System.Drawing.FontStyle.Bold);
+            this.zalverioLabel3.ForeColor = System.Drawing.Color.Red;
+            this.zalverioLabel3.Location = new System.Drawing.Point(14, 34);
+            this.zalverioLabel3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel3.Name = "zalverioLabel3";
+            this.zalverioLabel3.Size = new System.Drawing.Size(129, 18);
+            this.zalverioLabel3.TabIndex = 35;
+            this.zalverioLabel3.Text = "Masters Data :";
             // 
             // ChkLedger
             // 
@@ -185,17 +185,17 @@ namespace Liabrary
             this.ChkLedger.UseVisualStyleBackColor = false;
             this.ChkLedger.Visible = false;
             // 
-            // aarkLabel4
+            // zalverioLabel4
             // 
-            this.aarkLabel4.AutoSize = true;
-            this.aarkLabel4.BackColor = System.Drawing.Color.Transparent;
-            this.aarkLabel4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.aarkLabel4.Location = new System.Drawing.Point(14, 157);
-            this.aarkLabel4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.aarkLabel4.Name = "aarkLabel4";
-            this.aarkLabel4.Size = new System.Drawing.Size(82, 17);
-            this.aarkLabel4.TabIndex = 107;
-            this.aarkLabel4.Text = "From Date";
+            this.zalverioLabel4.AutoSize = true;
+            this.zalverioLabel4.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel4.Location = new System.Drawing.Point(14, 157);
+            this.zalverioLabel4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel4.Name = "zalverioLabel4";
+            this.zalverioLabel4.Size = new System.Drawing.Size(82, 17);
+            this.zalverioLabel4.TabIndex = 107;
+            this.zalverioLabel4.Text = "From Date";
             // 
             // txtFDate
             // 
@@ -226,17 +226,17 @@ namespace Liabrary
             this.txtTDate.Size = new System.Drawing.Size(104, 27);
             this.txtTDate.TabIndex = 105;
             // 
-            // aarkLabel5
+            // zalverioLabel5
             // 
-            this.aarkLabel5.AutoSize = true;
-            this.aarkLabel5.BackColor = System.Drawing.Color.Transparent;
-            this.aarkLabel5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.aarkLabel5.Location = new System.Drawing.Point(211, 156);
-            this.aarkLabel5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.aarkLabel5.Name = "aarkLabel5";
-            this.aarkLabel5.Size = new System.Drawing.Size(29, 17);
-            this.aarkLabel5.TabIndex = 106;
-            this.aarkLabel5.Text = "To ";
+            this.zalverioLabel5.AutoSize = true;
+            this.zalverioLabel5.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel5.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel5.Location = new System.Drawing.Point(211, 156);
+            this.zalverioLabel5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel5.Name = "zalverioLabel5";
+            this.zalverioLabel5.Size = new System.Drawing.Size(29, 17);
+            this.zalverioLabel5.TabIndex = 106;
+            this.zalverioLabel5.Text = "To ";
             // 
             // chkOpening
             // 
@@ -250,17 +250,17 @@ namespace Liabrary
             this.chkOpening.Text = "With Opening";
             this.chkOpening.UseVisualStyleBackColor = true;
             // 
-            // aarkLabel11
+            // zalverioLabel11
             // 
-            this.aarkLabel11.AutoSize = true;
-            this.aarkLabel11.BackColor = System.Drawing.Color.Transparent;
-            this.aarkLabel11.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.aarkLabel11.Location = new System.Drawing.Point(351, 125);
-            this.aarkLabel11.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.aarkLabel11.Name = "aarkLabel11";
-            this.aarkLabel11.Size = new System.Drawing.Size(79, 17);
-            this.aarkLabel11.TabIndex = 112;
-            this.aarkLabel11.Text = "AsOnDate";
+            this.zalverioLabel11.AutoSize = true;
+            this.zalverioLabel11.BackColor = System.Drawing.Color.Transparent;
+            this.zalverioLabel11.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.zalverioLabel11.Location = new System.Drawing.Point(351, 125);
+            this.zalverioLabel11.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.zalverioLabel11.Name = "zalverioLabel11";
+            this.zalverioLabel11.Size = new System.Drawing.Size(79, 17);
+            this.zalverioLabel11.TabIndex = 112;
+            this.zalverioLabel11.Text = "AsOnDate";
             // 
             // txtAsOnDate
             // 
@@ -351,17 +351,17 @@ namespace Liabrary
             this.Controls.Add(this.chkSaleRegister);
             this.Controls.Add(this.ChkInwOutSumm);
             this.Controls.Add(this.ChkInwOutDet);
-            this.Controls.Add(this.aarkLabel11);
+            this.Controls.Add(this.zalverioLabel11);
             this.Controls.Add(this.txtAsOnDate);
             this.Controls.Add(this.chkOpening);
-            this.Controls.Add(this.aarkLabel4);
+            this.Controls.Add(this.zalverioLabel4);
             this.Controls.Add(this.txtFDate);
             this.Controls.Add(this.txtTDate);
-            this.Controls.Add(this.aarkLabel5);
+            this.Controls.Add(this.zalverioLabel5);
             this.Controls.Add(this.ChkLedger);
-            this.Controls.Add(this.aarkLabel3);
-            this.Controls.Add(this.aarkLabel2);
-            this.Controls.Add(this.aarkLabel1);
+            this.Controls.Add(this.zalverioLabel3);
+            this.Controls.Add(this.zalverioLabel2);
+            this.Controls.Add(this.zalverioLabel1);
             this.Controls.Add(this.chkProdMst);
             this.Controls.Add(this.chkAccMaster);
             this.Controls.Add(this.ProgressBar1);

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class LiabraryScreensTests
+    {
+        readonly SqlServerFixture server;
+        readonly ITestOutputHelper output;
+
+        public LiabraryScreensTests(SqlServerFixture server, ITestOutputHelper output)
+        {
+            this.server = server;
+            this.output = output;
+        }
+
+        /// <summary>The common and company-year databases, a CompMst row made the current company and an administrator.</summary>
+        static void PrepareCompany()
+        {
+            BaseClass.UpdateTables();
+            string cDb = GlobalVars.gComDatabase + ".dbo.";
+            if (BaseClass.ExecScalar("Select Count(*) From " + cDb + "CompMst Where DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32() == 0)
+            {
+                BaseClass.ExecuteSQL("Insert Into " + cDb + "CompMst (CompName, DbName, FromDate, ToDate) Values (N'SCREENS TEST CO', " +
+                    BaseClass.v2c(GlobalVars.gCurDatabase, "C") + ", '01/04/2024', '31/03/2025')");
+            }
+            BaseClass.SetCompany(BaseClass.ExecScalar("Select Max(CompId) From " + cDb + "CompMst Where DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32());
+            GlobalVars.IsAdminUser = true;
+            GlobalVars.gUserRights = "AEDVP";
+        }
+
+        static void Pump(int nMilliSeconds)
+        {
+            DateTime dEnd = DateTime.Now.AddMilliseconds(nMilliSeconds);
+            while (DateTime.Now < dEnd)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static T Find<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true).Single();
+        }
+
+        /// <summary>Types into a control and leaves it, as a user tabbing on: Validating (which writes the binding) and Validated.</summary>
+        static void Enter(Control control, string cText)
+        {
+            control.Text = cText;
+            Leave(control);
+        }
+
+        static void Leave(Control control)
+        {
+            MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo onValidated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);
+            onValidating.Invoke(control, new object[] { new System.ComponentModel.CancelEventArgs() });
+            onValidated.Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        static void Click(frmNavigation frm, string cButton)
+        {
+            ToolStripButton btn = (ToolStripButton)typeof(frmNavigation).GetField(cButton, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            btn.PerformClick();
+            Pump(300);
+        }
+
+        static Form NewMdi()
+        {
+            Form frmMdi = new Form();
+            frmMdi.IsMdiContainer = true;
+            frmMdi.ShowInTaskbar = false;
+            frmMdi.Opacity = 0;
+            frmMdi.Show();
+            return frmMdi;
+        }
+
+        static DataTable Read(string cSql)
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, cSql);
+            return dt;
+        }
+
+        /// <summary>An account added, edited and deleted through frmAccount's toolbar and bound controls reads back from AccMst each time.</summary>
+        [Fact]
+        public void Account_AddEditDelete_ThroughFrmAccount()
+        {
+            PrepareCompany();
+            int nScheduleId = BaseClass.ExecScalar("Select Min(ScheduleId) From " + GlobalVars.gCurDatabase + ".dbo.ScheduleMst").ToInt32();
+            Assert.True(nScheduleId > 0);
+            Form frmMdi = NewMdi();
+            using (DialogCloser closer = new DialogCloser(f => f == frmMdi || f.MdiParent == frmMdi))
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                Pump(1000);
+                frm.msgDeleteAlert = false;
+
+                frm.RaiseInsert_Click();
+                Pump(300);
+                Enter(Find<Control>(frm, "cboAccName"), "SCREEN TEST PARTY");
+                Enter(Find<Control>(frm, "cboAccType"), "SALES");
+                ComboBox cboSchedule = Find<ComboBox>(frm, "cboScheduleId");
+                cboSchedule.SelectedValue = nScheduleId;
+                Leave(cboSchedule);
+                Enter(Find<Control>(frm, "txtMobNo"), "9800000001");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("add: " + string.Join(" | ", closer.Shown));
+
+                DataTable dtAdded = Read("Select AccId, AccType, MobNo, ScheduleId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccName = N'SCREEN TEST PARTY'");
+                Assert.Single(dtAdded.Rows);
+                Assert.Equal("SALES", dtAdded.Rows[0]["AccType"].Tostring().ToUpper());
+                Assert.Equal("9800000001", dtAdded.Rows[0]["MobNo"].Tostring());
+                Assert.Equal(nScheduleId, dtAdded.Rows[0]["ScheduleId"].ToInt32());
+                int nAccId = dtAdded.Rows[0]["AccId"].ToInt32();
+
+                Click(frm, "btnEdit");
+                Enter(Find<Control>(frm, "txtMobNo"), "9800000002");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("edit: " + string.Join(" | ", closer.Shown));
+                Assert.Equal("9800000002", Read("Select MobNo From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows[0]["MobNo"].Tostring());
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                output.WriteLine("delete: " + string.Join(" | ", closer.Shown));
+                Assert.Empty(Read("Select AccId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows);
+                frm.Close();
+            }
+            frmMdi.Close();
+        }
+
+        /// <summary>Every Liabrary screen and report opens through OpenChildForm on a hidden MDI parent without an exception.</summary>
+        [Fact]
+        public void EveryLiabraryScreen_OpensThroughOpenChildForm()
+        {
+            PrepareCompany();
+            List<string> lstFailed = new List<string>();
+            ThreadExceptionEventHandler onThread = (s, e) => lstFailed.Add("(async) " + e.Exception.GetType().Name + ": " + e.Exception.Message);
+            Application.ThreadException += onThread;
+            List<Type> lstTypes = typeof(frmNavigation).Assembly.GetTypes()
+                .Where(t => !t.IsAbstract && (t.IsSubclassOf(typeof(frmNavigation)) || t.IsSubclassOf(typeof(RepOptions)))).OrderBy(t => t.Name).ToList();
+            Form frmMdi = NewMdi();
+            try
+            {
+                foreach (Type oType in lstTypes)
+                {
+                    int nBefore = lstFailed.Count;
+                    using (DialogCloser closer = new DialogCloser(f => f == frmMdi || f.MdiParent == frmMdi))
+                    {
+                        try
+                        {
+                            Form frm = BaseClass.OpenChildForm(frmMdi, oType.FullName, oType.Name == "frmBankEntry" ? "CVP" : null, null, "");
+                            Pump(700);
+                            output.WriteLine(oType.Name + ": opened \"" + frm.Text + "\", " + frm.Controls.Count + " controls" +
+                                (closer.Shown.Count > 0 ? "; showed: " + string.Join(" | ", closer.Shown) : ""));
+                            frm.Close();
+                            Pump(100);
+                        }
+                        catch (Exception ex)
+                        {
+                            Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                            lstFailed.Add(oType.Name + ": " + inner.GetType().Name + ": " + inner.Message);
+                        }
+                    }
+                    for (int i = nBefore; i < lstFailed.Count; i++)
+                    {
+                        if (!lstFailed[i].StartsWith(oType.Name))
+                            lstFailed[i] = oType.Name + " " + lstFailed[i];
+                        output.WriteLine(lstFailed[i]);
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onThread;
+                frmMdi.Close();
+            }
+            Assert.True(lstFailed.Count == 0, string.Join("\n", lstFailed));
+        }
+    }
+}
