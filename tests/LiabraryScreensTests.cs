@@ -104,12 +104,14 @@ namespace Tests
             {
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
                 Pump(1000);
-                frm.msgDeleteAlert = false;
+                frm.msgDeleteAlert = frm.msgUpdateAlert = false;
 
                 frm.RaiseInsert_Click();
                 Pump(300);
                 Enter(Find<Control>(frm, "cboAccName"), "SCREEN TEST PARTY");
-                Enter(Find<Control>(frm, "cboAccType"), "SALES");
+                ComboBox cboAccType = Find<ComboBox>(frm, "cboAccType");
+                cboAccType.SelectedItem = "SALES";
+                Leave(cboAccType);
                 ComboBox cboSchedule = Find<ComboBox>(frm, "cboScheduleId");
                 cboSchedule.SelectedValue = nScheduleId;
                 Leave(cboSchedule);
@@ -157,16 +159,21 @@ namespace Tests
                 foreach (Type oType in lstTypes)
                 {
                     int nBefore = lstFailed.Count;
+                    Console.WriteLine("opening " + oType.Name);
                     using (DialogCloser closer = new DialogCloser(f => f == frmMdi || f.MdiParent == frmMdi))
                     {
                         try
                         {
                             Form frm = BaseClass.OpenChildForm(frmMdi, oType.FullName, oType.Name == "frmBankEntry" ? "CVP" : null, null, "");
                             Pump(700);
-                            output.WriteLine(oType.Name + ": opened \"" + frm.Text + "\", " + frm.Controls.Count + " controls" +
-                                (closer.Shown.Count > 0 ? "; showed: " + string.Join(" | ", closer.Shown) : ""));
+                            string cLine = oType.Name + ": opened \"" + frm.Text + "\", " + frm.Controls.Count + " controls" +
+                                (closer.Shown.Count > 0 ? "; showed: " + string.Join(" | ", closer.Shown) : "");
+                            output.WriteLine(cLine);
+                            Console.WriteLine(cLine);
                             frm.Close();
                             Pump(100);
+                            if (!frm.IsDisposed)
+                                frm.Dispose();
                         }
                         catch (Exception ex)
                         {
@@ -174,11 +181,15 @@ namespace Tests
                             lstFailed.Add(oType.Name + ": " + inner.GetType().Name + ": " + inner.Message);
                         }
                     }
+                    // Forms left undisposed (a dialog closed by the closer) are finalized here, not beside the UI thread.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
                     for (int i = nBefore; i < lstFailed.Count; i++)
                     {
                         if (!lstFailed[i].StartsWith(oType.Name))
                             lstFailed[i] = oType.Name + " " + lstFailed[i];
                         output.WriteLine(lstFailed[i]);
+                        Console.WriteLine(lstFailed[i]);
                     }
                 }
             }

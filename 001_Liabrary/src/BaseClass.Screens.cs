@@ -263,7 +263,8 @@ namespace Liabrary
                 {
                     binding = new Binding("Value", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation, DateTime.Today);
                 }
-                else if (control is ComboBox && ((ComboBox)control).ValueMember.Tostring() != "")
+                // A combo listing fixed items (no data source, e.g. AccType) keeps the text itself.
+                else if (control is ComboBox && ((ComboBox)control).ValueMember.Tostring() != "" && (((ComboBox)control).DataSource != null || ((ComboBox)control).Items.Count == 0))
                 {
                     binding = new Binding("SelectedValue", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation);
                     // Nothing chosen is null (Mono's binding can't push a null into an int? by itself).
