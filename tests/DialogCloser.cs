@@ -29,7 +29,10 @@ namespace Tests
                 {
                     continue;
                 }
-                Shown.Add((frm.Text + " " + string.Join(" ", Texts(frm))).Trim());
+                // Mono's message box draws its text itself; it keeps it in a string field.
+                string cMessage = string.Join(" ", frm.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(frm) as string).Where(p => !string.IsNullOrEmpty(p) && p != frm.Text));
+                Shown.Add((frm.Text + ": " + cMessage + " " + string.Join(" ", Texts(frm))).Trim());
                 frm.Close();
             }
         }

@@ -127,6 +127,23 @@ namespace Tests
                 Assert.Equal(nScheduleId, dtAdded.Rows[0]["ScheduleId"].ToInt32());
                 int nAccId = dtAdded.Rows[0]["AccId"].ToInt32();
 
+                // View lists the accounts (frmSelectionList, closed again by the closer) without an exception.
+                List<string> lstErrors = new List<string>();
+                ThreadExceptionEventHandler onThread = (s, e) => lstErrors.Add(e.Exception.GetType().Name + ": " + e.Exception.Message + e.Exception.StackTrace);
+                Application.ThreadException += onThread;
+                Click(frm, "btnView");
+                Pump(500);
+                Application.ThreadException -= onThread;
+                output.WriteLine("view: " + string.Join(" | ", closer.Shown));
+                Assert.True(lstErrors.Count == 0, string.Join("\n", lstErrors));
+
+                // The account is brought up with the navigator, as a user pages to it.
+                Click(frm, "btnFirst");
+                for (int i = 0; i < 50 && Find<Control>(frm, "cboAccName").Text.Trim() != "SCREEN TEST PARTY"; i++)
+                {
+                    Click(frm, "btnNext");
+                }
+                Assert.Equal("SCREEN TEST PARTY", Find<Control>(frm, "cboAccName").Text.Trim());
                 Click(frm, "btnEdit");
                 Enter(Find<Control>(frm, "txtMobNo"), "9800000002");
                 frm.RaiseSave_Click();
@@ -149,10 +166,16 @@ namespace Tests
         {
             PrepareCompany();
             List<string> lstFailed = new List<string>();
-            ThreadExceptionEventHandler onThread = (s, e) => lstFailed.Add("(async) " + e.Exception.GetType().Name + ": " + e.Exception.Message);
+            ThreadExceptionEventHandler onThread = (s, e) => lstFailed.Add("(async) " + e.Exception.GetType().Name + ": " + e.Exception.Message + " " +
+                string.Join(" < ", (e.Exception.StackTrace ?? "").Split('\n').Where(p => p.Contains("Liabrary.")).Take(3).Select(p => p.Trim())));
             Application.ThreadException += onThread;
+            // The masters and reports, and the other Liabrary screens the main menu opens.
+            string[] aMenuScreens = { "frmAccOpening", "frmBillAdjust", "frmReConcile", "frmSquareOff", "frmTransferMobileAppData", "frmTransferDistributorAppData",
+                "frmSendSMSACCOUNT", "frmSendSMS", "frmOnAccount", "frmImportMasters" };
             List<Type> lstTypes = typeof(frmNavigation).Assembly.GetTypes()
-                .Where(t => !t.IsAbstract && (t.IsSubclassOf(typeof(frmNavigation)) || t.IsSubclassOf(typeof(RepOptions)))).OrderBy(t => t.Name).ToList();
+                .Where(t => !t.IsAbstract && (t.IsSubclassOf(typeof(frmNavigation)) || t.IsSubclassOf(typeof(RepOptions)) || aMenuScreens.Contains(t.Name))).OrderBy(t => t.Name)
+                // frmCompMst (the start's company screen) is left out: Mono stops with SIGSEGV when it closes under Xvfb.
+                .Where(t => t.Name != "frmCompMst").ToList();
             Form frmMdi = NewMdi();
             try
             {
@@ -164,7 +187,9 @@ namespace Tests
                     {
                         try
                         {
-                            Form frm = BaseClass.OpenChildForm(frmMdi, oType.FullName, oType.Name == "frmBankEntry" ? "CVP" : null, null, "");
+                            // RepReconcile is the reconciliation screen's print: it gets its rows, dates and book.
+                            object[] aArgs = oType.Name == "RepReconcile" ? new object[] { new DataTable(), GlobalVars.FyStartDate, GlobalVars.FyEndDate, 0, 0d, "" } : null;
+                            Form frm = BaseClass.OpenChildForm(frmMdi, oType.FullName, oType.Name == "frmBankEntry" ? "CVP" : null, aArgs, "");
                             Pump(700);
                             string cLine = oType.Name + ": opened \"" + frm.Text + "\", " + frm.Controls.Count + " controls" +
                                 (closer.Shown.Count > 0 ? "; showed: " + string.Join(" | ", closer.Shown) : "");

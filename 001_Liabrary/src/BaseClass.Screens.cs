@@ -638,6 +638,8 @@ namespace Liabrary
             {
                 grdFooter.Columns["txtT" + column.Name].DisplayIndex = column.DisplayIndex;
             }
+            // The footer row carries the font itself (Mono's InheritedStyle of a row leaves it null, which SetFooterGrid reads).
+            grdFooter.RowTemplate.DefaultCellStyle.Font = grdFooter.DefaultCellStyle.Font;
             if (grdFooter.Columns.Count > 0)
                 grdFooter.Rows.Add();
             grdFooter.RowTemplate.Height = grdViewFooter.RowTemplate.Height;

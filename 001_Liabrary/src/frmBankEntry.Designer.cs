@@ -104,7 +104,7 @@ namespace Liabrary
             this.txtVoucher.Location = new System.Drawing.Point(112, 45);
             this.txtVoucher.Size = new System.Drawing.Size(120, 24);
             this.txtVoucher.Name = "txtVoucher";
-            this.txtVoucher.TabIndex = 1;
+            this.txtVoucher.TabIndex = 4;
             this.txtVoucher.DataType = Liabrary.enumDataType.Numeric;
             this.txtVoucherChr.Location = new System.Drawing.Point(237, 45);
             this.txtVoucherChr.Size = new System.Drawing.Size(40, 24);
@@ -126,7 +126,7 @@ namespace Liabrary
             this.cboBookId.Location = new System.Drawing.Point(112, 75);
             this.cboBookId.Size = new System.Drawing.Size(210, 24);
             this.cboBookId.Name = "cboBookId";
-            this.cboBookId.TabIndex = 4;
+            this.cboBookId.TabIndex = 1;
             this.zalverioLabel4.AutoSize = true;
             this.zalverioLabel4.Location = new System.Drawing.Point(342, 78);
             this.zalverioLabel4.Name = "zalverioLabel4";
