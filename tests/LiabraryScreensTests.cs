@@ -160,6 +160,59 @@ namespace Tests
             frmMdi.Close();
         }
 
+        /// <summary>An item added, edited and deleted through frmItemMstGeneral's toolbar and bound controls reads back from ItemMst each time.</summary>
+        [Fact]
+        public void Item_AddEditDelete_ThroughFrmItemMstGeneral()
+        {
+            PrepareCompany();
+            Form frmMdi = NewMdi();
+            using (DialogCloser closer = new DialogCloser(f => f == frmMdi || f.MdiParent == frmMdi))
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmItemMstGeneral", null, null, "itemToolStripMenuItem");
+                Pump(1000);
+                frm.msgDeleteAlert = frm.msgUpdateAlert = false;
+
+                frm.RaiseInsert_Click();
+                Pump(300);
+                Enter(Find<Control>(frm, "cboItemName"), "SCREEN TEST ITEM");
+                Enter(Find<Control>(frm, "txtItemCode"), "STI1");
+                Enter(Find<Control>(frm, "txtHSNCode"), "5407");
+                Enter(Find<Control>(frm, "txtSaleRate"), "125");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("add: " + string.Join(" | ", closer.Shown));
+
+                string cItems = "Select ItemId, ItemCode, HSNCode, SaleRate From " + GlobalVars.gComDatabase + ".dbo.ItemMst Where ItemName = N'SCREEN TEST ITEM'";
+                DataTable dtAdded = Read(cItems);
+                Assert.Single(dtAdded.Rows);
+                Assert.Equal("STI1", dtAdded.Rows[0]["ItemCode"].Tostring());
+                Assert.Equal("5407", dtAdded.Rows[0]["HSNCode"].Tostring());
+                Assert.Equal(125d, dtAdded.Rows[0]["SaleRate"].ToDouble());
+                int nItemId = dtAdded.Rows[0]["ItemId"].ToInt32();
+                Assert.Single(Read("Select ItemId From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemId = " + nItemId).Rows);
+
+                Click(frm, "btnFirst");
+                for (int i = 0; i < 50 && Find<Control>(frm, "cboItemName").Text.Trim() != "SCREEN TEST ITEM"; i++)
+                {
+                    Click(frm, "btnNext");
+                }
+                Assert.Equal("SCREEN TEST ITEM", Find<Control>(frm, "cboItemName").Text.Trim());
+                Click(frm, "btnEdit");
+                Enter(Find<Control>(frm, "txtSaleRate"), "150");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("edit: " + string.Join(" | ", closer.Shown));
+                Assert.Equal(150d, Read(cItems).Rows[0]["SaleRate"].ToDouble());
+
+                Click(frm, "btnDelete");
+                Pump(800);
+                output.WriteLine("delete: " + string.Join(" | ", closer.Shown));
+                Assert.Empty(Read("Select ItemId From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemId = " + nItemId).Rows);
+                frm.Close();
+            }
+            frmMdi.Close();
+        }
+
         /// <summary>Every Liabrary screen and report opens through OpenChildForm on a hidden MDI parent without an exception.</summary>
         [Fact]
         public void EveryLiabraryScreen_OpensThroughOpenChildForm()
@@ -188,7 +241,9 @@ namespace Tests
                         try
                         {
                             // RepReconcile is the reconciliation screen's print: it gets its rows, dates and book.
-                            object[] aArgs = oType.Name == "RepReconcile" ? new object[] { new DataTable(), GlobalVars.FyStartDate, GlobalVars.FyEndDate, 0, 0d, "" } : null;
+                            // frmImportMasters gets the menu's argument "N".
+                            object[] aArgs = oType.Name == "RepReconcile" ? new object[] { new DataTable(), GlobalVars.FyStartDate, GlobalVars.FyEndDate, 0, 0d, "" } :
+                                oType.Name == "frmImportMasters" ? new object[] { "N" } : null;
                             Form frm = BaseClass.OpenChildForm(frmMdi, oType.FullName, oType.Name == "frmBankEntry" ? "CVP" : null, aArgs, "");
                             Pump(700);
                             string cLine = oType.Name + ": opened \"" + frm.Text + "\", " + frm.Controls.Count + " controls" +

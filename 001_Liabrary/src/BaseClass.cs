@@ -97,7 +97,8 @@ namespace Liabrary
                 case "N":
                     return value.ToDouble().ToString(CultureInfo.InvariantCulture);
                 default:
-                    return "N'" + value.Tostring().Replace("'", "''") + "'";
+                    // Plain quotes: the callers also put v2c into DataView filters ("FldName = " + v2c(...)), where N'..' is a syntax error.
+                    return "'" + value.Tostring().Replace("'", "''") + "'";
             }
         }
     }
