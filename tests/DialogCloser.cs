@@ -1,61 +1,64 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace Tests
 {
-    /// <summary>Closes, on a WinForms timer, every open form that is not the test's own (message boxes and dialogs a screen
-    /// shows modally, which would block under Xvfb); Shown lists the title and texts of each one it closed.</summary>
+    /// <summary>Closes every modal dialog (message boxes, pickers) that a screen opens while a test drives it, so the test does not
+    /// wait for a user; the closed dialog answers as if its window were closed (Cancel).</summary>
     public sealed class DialogCloser : IDisposable
     {
         readonly Timer timer = new Timer();
-        readonly Func<Form, bool> isOwn;
-        public readonly List<string> Shown = new List<string>();
+        public int Closed;
 
-        public DialogCloser(Func<Form, bool> isOwn)
+        public DialogCloser()
         {
-            this.isOwn = isOwn;
-            timer.Interval = 200;
-            timer.Tick += (s, e) => CloseOthers();
+            timer.Interval = 300;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Closed++;
+                    frm.Close();
+                }
+            };
             timer.Start();
-        }
-
-        void CloseOthers()
-        {
-            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (isOwn(frm) || frm.IsDisposed)
-                {
-                    continue;
-                }
-                // Mono's message box draws its text itself; it keeps it in a string field.
-                string cMessage = string.Join(" ", frm.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(frm) as string).Where(p => !string.IsNullOrEmpty(p) && p != frm.Text));
-                Shown.Add((frm.Text + ": " + cMessage + " " + string.Join(" ", Texts(frm))).Trim());
-                frm.Close();
-            }
-        }
-
-        static IEnumerable<string> Texts(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                if (!(child is Button) && child.Text.Trim() != "")
-                {
-                    yield return child.Text.Trim();
-                }
-                foreach (string cText in Texts(child))
-                {
-                    yield return cText;
-                }
-            }
         }
 
         public void Dispose()
         {
             timer.Stop();
             timer.Dispose();
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>Runs a test body that drives screens on its own STA thread, as the program's UI thread is, and rethrows what it threw.</summary>
+    public static class Sta
+    {
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    body();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
         }
     }
 }

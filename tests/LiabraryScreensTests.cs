@@ -96,11 +96,16 @@ namespace Tests
         [Fact]
         public void Account_AddEditDelete_ThroughFrmAccount()
         {
+            Sta.Run(Account_AddEditDelete_ThroughFrmAccountOnSta);
+        }
+
+        void Account_AddEditDelete_ThroughFrmAccountOnSta()
+        {
             PrepareCompany();
             int nScheduleId = BaseClass.ExecScalar("Select Min(ScheduleId) From " + GlobalVars.gCurDatabase + ".dbo.ScheduleMst").ToInt32();
             Assert.True(nScheduleId > 0);
             Form frmMdi = NewMdi();
-            using (DialogCloser closer = new DialogCloser(f => f == frmMdi || f.MdiParent == frmMdi))
+            using (DialogCloser closer = new DialogCloser())
             {
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
                 Pump(1000);
@@ -118,7 +123,7 @@ namespace Tests
                 Enter(Find<Control>(frm, "txtMobNo"), "9800000001");
                 frm.RaiseSave_Click();
                 Pump(500);
-                output.WriteLine("add: " + string.Join(" | ", closer.Shown));
+                output.WriteLine("add: " + closer.Closed + " dialog(s) closed");
 
                 DataTable dtAdded = Read("Select AccId, AccType, MobNo, ScheduleId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccName = N'SCREEN TEST PARTY'");
                 Assert.Single(dtAdded.Rows);
@@ -134,26 +139,26 @@ namespace Tests
                 Click(frm, "btnView");
                 Pump(500);
                 Application.ThreadException -= onThread;
-                output.WriteLine("view: " + string.Join(" | ", closer.Shown));
+                output.WriteLine("view: " + closer.Closed + " dialog(s) closed");
                 Assert.True(lstErrors.Count == 0, string.Join("\n", lstErrors));
 
                 // The account is brought up with the navigator, as a user pages to it.
-                Click(frm, "btnFirst");
-                for (int i = 0; i < 50 && Find<Control>(frm, "cboAccName").Text.Trim() != "SCREEN TEST PARTY"; i++)
+                Click(frm, "btnLast");
+                for (int i = 0; i < 100 && Find<Control>(frm, "cboAccName").Text.Trim() != "SCREEN TEST PARTY"; i++)
                 {
-                    Click(frm, "btnNext");
+                    Click(frm, "btnPrevious");
                 }
                 Assert.Equal("SCREEN TEST PARTY", Find<Control>(frm, "cboAccName").Text.Trim());
                 Click(frm, "btnEdit");
                 Enter(Find<Control>(frm, "txtMobNo"), "9800000002");
                 frm.RaiseSave_Click();
                 Pump(500);
-                output.WriteLine("edit: " + string.Join(" | ", closer.Shown));
+                output.WriteLine("edit: " + closer.Closed + " dialog(s) closed");
                 Assert.Equal("9800000002", Read("Select MobNo From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows[0]["MobNo"].Tostring());
 
                 Click(frm, "btnDelete");
                 Pump(500);
-                output.WriteLine("delete: " + string.Join(" | ", closer.Shown));
+                output.WriteLine("delete: " + closer.Closed + " dialog(s) closed");
                 Assert.Empty(Read("Select AccId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows);
                 frm.Close();
             }
@@ -164,9 +169,14 @@ namespace Tests
         [Fact]
         public void Item_AddEditDelete_ThroughFrmItemMstGeneral()
         {
+            Sta.Run(Item_AddEditDelete_ThroughFrmItemMstGeneralOnSta);
+        }
+
+        void Item_AddEditDelete_ThroughFrmItemMstGeneralOnSta()
+        {
             PrepareCompany();
             Form frmMdi = NewMdi();
-            using (DialogCloser closer = new DialogCloser(f => f == frmMdi || f.MdiParent == frmMdi))
+            using (DialogCloser closer = new DialogCloser())
             {
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmItemMstGeneral", null, null, "itemToolStripMenuItem");
                 Pump(1000);
@@ -180,7 +190,7 @@ namespace Tests
                 Enter(Find<Control>(frm, "txtSaleRate"), "125");
                 frm.RaiseSave_Click();
                 Pump(500);
-                output.WriteLine("add: " + string.Join(" | ", closer.Shown));
+                output.WriteLine("add: " + closer.Closed + " dialog(s) closed");
 
                 string cItems = "Select ItemId, ItemCode, HSNCode, SaleRate From " + GlobalVars.gComDatabase + ".dbo.ItemMst Where ItemName = N'SCREEN TEST ITEM'";
                 DataTable dtAdded = Read(cItems);
@@ -201,12 +211,12 @@ namespace Tests
                 Enter(Find<Control>(frm, "txtSaleRate"), "150");
                 frm.RaiseSave_Click();
                 Pump(500);
-                output.WriteLine("edit: " + string.Join(" | ", closer.Shown));
+                output.WriteLine("edit: " + closer.Closed + " dialog(s) closed");
                 Assert.Equal(150d, Read(cItems).Rows[0]["SaleRate"].ToDouble());
 
                 Click(frm, "btnDelete");
                 Pump(800);
-                output.WriteLine("delete: " + string.Join(" | ", closer.Shown));
+                output.WriteLine("delete: " + closer.Closed + " dialog(s) closed");
                 Assert.Empty(Read("Select ItemId From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemId = " + nItemId).Rows);
                 frm.Close();
             }
@@ -216,6 +226,11 @@ namespace Tests
         /// <summary>Every Liabrary screen and report opens through OpenChildForm on a hidden MDI parent without an exception.</summary>
         [Fact]
         public void EveryLiabraryScreen_OpensThroughOpenChildForm()
+        {
+            Sta.Run(EveryLiabraryScreen_OpensThroughOpenChildFormOnSta);
+        }
+
+        void EveryLiabraryScreen_OpensThroughOpenChildFormOnSta()
         {
             PrepareCompany();
             List<string> lstFailed = new List<string>();
@@ -236,7 +251,7 @@ namespace Tests
                 {
                     int nBefore = lstFailed.Count;
                     Console.WriteLine("opening " + oType.Name);
-                    using (DialogCloser closer = new DialogCloser(f => f == frmMdi || f.MdiParent == frmMdi))
+                    using (DialogCloser closer = new DialogCloser())
                     {
                         try
                         {
@@ -247,7 +262,7 @@ namespace Tests
                             Form frm = BaseClass.OpenChildForm(frmMdi, oType.FullName, oType.Name == "frmBankEntry" ? "CVP" : null, aArgs, "");
                             Pump(700);
                             string cLine = oType.Name + ": opened \"" + frm.Text + "\", " + frm.Controls.Count + " controls" +
-                                (closer.Shown.Count > 0 ? "; showed: " + string.Join(" | ", closer.Shown) : "");
+                                (closer.Closed > 0 ? "; " + closer.Closed + " dialog(s) closed" : "");
                             output.WriteLine(cLine);
                             Console.WriteLine(cLine);
                             frm.Close();

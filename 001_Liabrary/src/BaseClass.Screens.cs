@@ -263,9 +263,9 @@ namespace Liabrary
                 {
                     binding = new Binding("Value", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation, DateTime.Today);
                 }
-                // A combo listing fixed items (no data source, e.g. AccType) keeps the text itself.
-                else if (control is ComboBox && ((ComboBox)control).ValueMember.Tostring() != "" && (((ComboBox)control).DataSource != null || ((ComboBox)control).Items.Count == 0))
+                else if (control is ComboBox && ((ComboBox)control).ValueMember.Tostring() != "" && property.PropertyType != typeof(string))
                 {
+                    // An id combo (cboAccId → AccId) holds the id; a name combo (cboAreaName → AreaName) holds its text.
                     binding = new Binding("SelectedValue", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation);
                     // Nothing chosen is null (Mono's binding can't push a null into an int? by itself).
                     binding.DataSourceNullValue = null;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Liabrary
 {
     /// <summary>The settings and state of frmNavigation that its code and the screens read.</summary>
-    public partial class frmNavigation
+    public partial class frmNavigation : BaseForm
     {
         /// <summary>The form's controls, locked and unlocked by Enable_Disable_Buttons.</summary>
         protected Control.ControlCollection cc;
@@ -21,8 +21,8 @@ namespace Liabrary
         /// <summary>The table of the record shown, set when the screen is shown.</summary>
         public string EntityName = "";
 
-        /// <summary>The number field that First/Previous/Next/Last page on (InvNo, ChlNo, SerialNo, Voucher); "" pages nothing.</summary>
-        public string NavigationField = "";
+        /// <summary>The position (RecordNo of the screen's view table) of the record shown by a master screen's paging.</summary>
+        public int nRecordNo = 0;
 
         /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
         public List<string> Fields_To_View = new List<string>();
@@ -36,9 +36,6 @@ namespace Liabrary
         /// <summary>The width of the View selection list.</summary>
         public int ViewBoxWidth = 400;
 
-        /// <summary>The control-center settings of the screen (name, value), read by FillControlCenterArray.</summary>
-        public List<string[]> aControlCenter = new List<string[]>();
-
         // Messages around saving and deleting: the flags turn them on, the texts replace the standard ones.
         public bool msgInsertNotify = true;
         public bool msgUpdateNotify = true;
@@ -51,17 +48,5 @@ namespace Liabrary
         public string msgcDeleteNotify = "";
         public string msgcUpdateAlert = "";
         public string msgcDeleteAlert = "";
-
-        // Control-center flags (FillControlCenterArray): "Y" in the settings sets them.
-        public bool lPrintAlert, lEMailAlert, leWayBillAlert, lPreviewAlert, lPrintCriteriaAlert, lBrcdPrintAlert, lVisibleSubGridFields, lMinStockAlert;
-        public bool lAttachDocAlert, lInclusiveVat, lVatAcEffect, lVatRoundOff, lSummarised, lLastRate, lMstRate, lSMSAlert, lSMSAlertAgent, lWhatsAppAlert;
-        public bool lLrLoadingPurch, lBarcodeProdSr, lProdOrdStatus, lAccIdWithName, lPcsSrNoSum, lPackRevCal, lBankGrdRndOff, lRateUpdateInItemMst;
-        public bool lListNotIdWise, lNetAmtRndOff, lActiveRateListMst, lPcsDefault1, lAcceptRangeDetail, lFreePcsGst, lSameItemAlert, lRefreshAllList;
-        public bool lRepeatGridRowValue, lLastGridData, lDuplicateCrtnNo, lPetrolCess, lLinkRequirement, lLumSum;
-
-        // Control-center texts, copied as they are.
-        public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
-        public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
-        public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
     }
 }

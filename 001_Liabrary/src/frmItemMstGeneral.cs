@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -450,8 +449,8 @@ namespace Liabrary
 
         private void CallPrint(object sender)
         {
-            var iPrintFiles = new List<string>();
-            iPrintFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
+            string[] iPrintFiles = new string[0];
+            iPrintFiles = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
 
             foreach (var PrintFileName in iPrintFiles)
             {

@@ -334,9 +334,15 @@ namespace Liabrary
                         PARENTFORMNAME: this.Name,
                         CODE: "",
                         LINKCONTROLNAME: ((ToolStripButton)sender).Name,
+                        COMBO: null,
                         COMBOCHAR: '\0',
                         LOCATION: new System.Drawing.Point(),
-                        TABLE: TblTransportMst);
+                        GRDCOMBO: null,
+                        TABLE: TblTransportMst,
+                        GRDBINDSOURCE: null,
+                        GRIDENTITYNAME: "",
+                        GRDCMBCELL: null,
+                        CALLFOOTERTOTAL: true);
                 selectionList.ShowDialog();
                 lstRecord = selectionList.Result;
                 // Only the first chosen row is used, even though the list allows multiple

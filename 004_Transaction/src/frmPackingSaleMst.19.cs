@@ -8,11 +8,7 @@ using Liabrary.Keys;
 using Transaction.Models.SaleMst;
 using System.Transactions;
 using System.Data.SqlClient;
-using Transaction.Models.SalesBillMst;
 using System.Drawing.Drawing2D;
-using Transaction.Class;
-using Transaction.ApplicationLogic;
-using Transaction.Properties;
 
 
 namespace Transaction

@@ -9,9 +9,7 @@ using Liabrary;
 using Transaction.Models;
 using Transaction.Models.PurcRtnMst;
 using Transaction.Models.Services;
-using Transaction.Models.SalesMst;
 using Microsoft.EntityFrameworkCore;
-using Transaction.Models.Repositories;
 
 namespace Transaction
     {

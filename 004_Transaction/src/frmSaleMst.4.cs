@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Liabrary;
 using Transaction.Models.Services;
-using Transaction.SalesMain;
-using Transaction.Models.General;
 using Microsoft.EntityFrameworkCore;
 using MySql.Data.MySqlClient;
 using SaleMst = Transaction.Models.SaleMst;
