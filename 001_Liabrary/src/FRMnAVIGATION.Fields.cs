@@ -27,9 +27,6 @@ namespace Liabrary
         /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
         public List<string> Fields_To_View = new List<string>();
 
-        /// <summary>The 1-based RecordNo of the master record shown, which First/Previous/Next/Last step through.</summary>
-        public int nRecordNo = 0;
-
         /// <summary>The master is kept in every company-year database (set by the screen's designer).</summary>
         public bool In_AllDatabase = false;
 
