@@ -144,10 +144,13 @@ namespace Tests
 
                 // The account is brought up with the navigator, as a user pages to it.
                 Click(frm, "btnFirst");
+                List<string> lstSeen = new List<string>();
                 for (int i = 0; i < 400 && Find<Control>(frm, "cboAccName").Text.Trim() != "SCREEN TEST PARTY"; i++)
                 {
+                    lstSeen.Add(Find<Control>(frm, "cboAccName").Text.Trim() + "/" + frm.nRecordNo);
                     Click(frm, "btnNext", 60);
                 }
+                output.WriteLine("paged: " + string.Join(", ", lstSeen));
                 Assert.Equal("SCREEN TEST PARTY", Find<Control>(frm, "cboAccName").Text.Trim());
                 Click(frm, "btnEdit");
                 Enter(Find<Control>(frm, "txtMobNo"), "9800000002");

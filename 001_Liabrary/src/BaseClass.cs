@@ -43,6 +43,8 @@ namespace Liabrary
             using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
             {
                 da.SelectCommand.CommandTimeout = 0;
+                // The table is read afresh: the screens fill their view tables again after each save (FillViewTable) and page on RecordNo.
+                dt.Clear();
                 da.Fill(dt);
             }
         }
