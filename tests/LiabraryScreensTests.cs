@@ -144,13 +144,10 @@ namespace Tests
 
                 // The account is brought up with the navigator, as a user pages to it.
                 Click(frm, "btnFirst");
-                List<string> lstSeen = new List<string>();
                 for (int i = 0; i < 400 && Find<Control>(frm, "cboAccName").Text.Trim() != "SCREEN TEST PARTY"; i++)
                 {
-                    lstSeen.Add(Find<Control>(frm, "cboAccName").Text.Trim() + "/" + frm.nRecordNo);
                     Click(frm, "btnNext", 60);
                 }
-                output.WriteLine("paged: " + string.Join(", ", lstSeen));
                 Assert.Equal("SCREEN TEST PARTY", Find<Control>(frm, "cboAccName").Text.Trim());
                 Click(frm, "btnEdit");
                 Enter(Find<Control>(frm, "txtMobNo"), "9800000002");
@@ -162,7 +159,8 @@ namespace Tests
                 Click(frm, "btnDelete");
                 Pump(500);
                 output.WriteLine("delete: " + closer.Closed + " dialog(s) closed");
-                Assert.Empty(Read("Select AccId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows);
+                // Deleting takes the account out of the company-year (the common list keeps masters for the other years).
+                Assert.Empty(Read("Select AccId From " + GlobalVars.gCurDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows);
                 frm.Close();
             }
             frmMdi.Close();
