@@ -69,8 +69,8 @@ namespace Liabrary
             }
         }
 
-        /// <summary>A value as a T-SQL literal: "C" quoted text, "D" a date, "T" a date and time (or a time), "N" a number;
-        /// no type takes it from the value.</summary>
+        /// <summary>A value as a literal that T-SQL and a DataView filter both read: "C" quoted text, "D" a date, "T" a date and time
+        /// (or a time), "N" a number (ISO dates read the same whatever the login's date order); no type takes it from the value.</summary>
         public static string v2c(object value, string cType = "")
         {
             cType = cType.Tostring().Trim().ToUpper();
@@ -86,12 +86,12 @@ namespace Liabrary
                     {
                         DateTime dValue = value.ToDateTime();
                         if (dValue == DateTime.MinValue) return "NULL";
-                        return "'" + dValue.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
+                        return "'" + dValue.ToString("yyyy-MM-dd'T'00:00:00", CultureInfo.InvariantCulture) + "'";
                     }
                 case "T":
                     {
                         DateTime dValue = value.ToDateTime();
-                        if (dValue != DateTime.MinValue) return "'" + dValue.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+                        if (dValue != DateTime.MinValue) return "'" + dValue.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'";
                         TimeSpan tValue;
                         if (TimeSpan.TryParse(value.Tostring().Trim(), CultureInfo.InvariantCulture, out tValue)) return "'" + tValue.ToString(@"hh\:mm\:ss") + "'";
                         return "NULL";
@@ -99,7 +99,6 @@ namespace Liabrary
                 case "N":
                     return value.ToDouble().ToString(CultureInfo.InvariantCulture);
                 default:
-                    // Plain quotes: the callers also put v2c into DataView filters ("FldName = " + v2c(...)), where N'..' is a syntax error.
                     return "'" + value.Tostring().Replace("'", "''") + "'";
             }
         }
