@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -480,7 +481,7 @@ namespace Liabrary
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> ExcelFile = BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            List<string> ExcelFile = BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
             {
                 foreach (string file_name in ExcelFile)
                 {
