@@ -297,9 +297,7 @@ namespace Tests
             // Known, not mended here: each stays visible in the output.
             // frmFeesBatchMst: its header paint gives a Bold caption no font (only Regular and Italics get one), so MeasureString throws.
             // frmMainCourseMst: Mono's DataGridView throws ArgumentOutOfRange ("y") when OnLoadNav adds the first detail row.
-            // frmSendSMS, frmSendSMSACCOUNT: Mono refuses FlatStyle.Popup on the DataGridViewCheckBoxColumn ColSend.
-            string[] aKnown = { "frmFeesBatchMst (async) ArgumentNullException", "frmMainCourseMst (async) ArgumentOutOfRangeException",
-                "frmSendSMS: Exception: FlatStyle", "frmSendSMSACCOUNT: Exception: FlatStyle" };
+            string[] aKnown = { "frmFeesBatchMst (async) ArgumentNullException", "frmMainCourseMst (async) ArgumentOutOfRangeException" };
             List<string> lstNew = lstFailed.Where(p => !aKnown.Any(k => p.StartsWith(k))).ToList();
             Assert.True(lstNew.Count == 0, string.Join("\n", lstNew));
         }
