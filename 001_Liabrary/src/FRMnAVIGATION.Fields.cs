@@ -24,6 +24,8 @@ namespace Liabrary
         /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
         public List<string> Fields_To_View = new List<string>();
 
+        /// <summary>The master is kept in every company-year database (set by the screen's designer).</summary>
+        public bool In_AllDatabase = false;
 
         // Messages around saving and deleting: the flags turn them on, the texts replace the standard ones.
         public bool msgInsertNotify = true;

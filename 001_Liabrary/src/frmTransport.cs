@@ -328,7 +328,7 @@ namespace Liabrary
             }
             else
             {
-                List<DataRow> lstRecord;
+                List<DataRowView> lstRecord;
                 frmSelectionList selectionList = new frmSelectionList(
                         QUERY: "",
                         PARENTFORMNAME: this.Name,

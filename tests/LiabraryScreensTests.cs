@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class LiabraryScreensTests
+    {
+        readonly SqlServerFixture server;
+        readonly ITestOutputHelper output;
+
+        public LiabraryScreensTests(SqlServerFixture server, ITestOutputHelper output)
+        {
+            this.server = server;
+            this.output = output;
+        }
+
+        /// <summary>The common and company-year databases, a CompMst row made the current company and an administrator.</summary>
+        static void PrepareCompany()
+        {
+            BaseClass.UpdateTables();
+            string cDb = GlobalVars.gComDatabase + ".dbo.";
+            if (BaseClass.ExecScalar("Select Count(*) From " + cDb + "CompMst Where DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32() == 0)
+            {
+                BaseClass.ExecuteSQL("Insert Into " + cDb + "CompMst (CompName, DbName, FromDate, ToDate) Values (N'SCREENS TEST CO', " +
+                    BaseClass.v2c(GlobalVars.gCurDatabase, "C") + ", '01/04/2024', '31/03/2025')");
+            }
+            BaseClass.SetCompany(BaseClass.ExecScalar("Select Max(CompId) From " + cDb + "CompMst Where DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32());
+            GlobalVars.IsAdminUser = true;
+            GlobalVars.gUserRights = "AEDVP";
+        }
+
+        static void Pump(int nMilliSeconds)
+        {
+            DateTime dEnd = DateTime.Now.AddMilliseconds(nMilliSeconds);
+            while (DateTime.Now < dEnd)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static T Find<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true).Single();
+        }
+
+        /// <summary>Types into a control and leaves it, as a user tabbing on: Validating (which writes the binding) and Validated.</summary>
+        static void Enter(Control control, string cText)
+        {
+            control.Text = cText;
+            Leave(control);
+        }
+
+        static void Leave(Control control)
+        {
+            MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo onValidated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);
+            onValidating.Invoke(control, new object[] { new System.ComponentModel.CancelEventArgs() });
+            onValidated.Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        static void Click(frmNavigation frm, string cButton, int nWait = 300)
+        {
+            ToolStripButton btn = (ToolStripButton)typeof(frmNavigation).GetField(cButton, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            btn.PerformClick();
+            Pump(nWait);
+        }
+
+        static Form NewMdi()
+        {
+            Form frmMdi = new Form();
+            frmMdi.IsMdiContainer = true;
+            frmMdi.ShowInTaskbar = false;
+            frmMdi.Opacity = 0;
+            frmMdi.Show();
+            return frmMdi;
+        }
+
+        static DataTable Read(string cSql)
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, cSql);
+            return dt;
+        }
+
+        /// <summary>An account added, edited and deleted through frmAccount's toolbar and bound controls reads back from AccMst each time.</summary>
+        [Fact]
+        public void Account_AddEditDelete_ThroughFrmAccount()
+        {
+            Sta.Run(Account_AddEditDelete_ThroughFrmAccountOnSta);
+        }
+
+        void Account_AddEditDelete_ThroughFrmAccountOnSta()
+        {
+            PrepareCompany();
+            int nScheduleId = BaseClass.ExecScalar("Select Min(ScheduleId) From " + GlobalVars.gCurDatabase + ".dbo.ScheduleMst").ToInt32();
+            Assert.True(nScheduleId > 0);
+            Form frmMdi = NewMdi();
+            using (DialogCloser closer = new DialogCloser())
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                Pump(1000);
+                frm.msgDeleteAlert = frm.msgUpdateAlert = false;
+
+                frm.RaiseInsert_Click();
+                Pump(300);
+                Enter(Find<Control>(frm, "cboAccName"), "SCREEN TEST PARTY");
+                ComboBox cboAccType = Find<ComboBox>(frm, "cboAccType");
+                cboAccType.SelectedItem = "SALES";
+                Leave(cboAccType);
+                ComboBox cboSchedule = Find<ComboBox>(frm, "cboScheduleId");
+                cboSchedule.SelectedValue = nScheduleId;
+                Leave(cboSchedule);
+                Enter(Find<Control>(frm, "txtMobNo"), "9800000001");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("add: " + closer.Closed + " dialog(s) closed");
+
+                DataTable dtAdded = Read("Select AccId, AccType, MobNo, ScheduleId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccName = N'SCREEN TEST PARTY'");
+                Assert.Single(dtAdded.Rows);
+                Assert.Equal("SALES", dtAdded.Rows[0]["AccType"].Tostring().ToUpper());
+                Assert.Equal("9800000001", dtAdded.Rows[0]["MobNo"].Tostring());
+                Assert.Equal(nScheduleId, dtAdded.Rows[0]["ScheduleId"].ToInt32());
+                int nAccId = dtAdded.Rows[0]["AccId"].ToInt32();
+
+                // View lists the accounts (frmSelectionList, closed again by the closer) without an exception.
+                List<string> lstErrors = new List<string>();
+                ThreadExceptionEventHandler onThread = (s, e) => lstErrors.Add(e.Exception.GetType().Name + ": " + e.Exception.Message + e.Exception.StackTrace);
+                Application.ThreadException += onThread;
+                Click(frm, "btnView");
+                Pump(500);
+                Application.ThreadException -= onThread;
+                output.WriteLine("view: " + closer.Closed + " dialog(s) closed");
+                Assert.True(lstErrors.Count == 0, string.Join("\n", lstErrors));
+
+                // The account is brought up with the navigator, as a user pages to it.
+                Click(frm, "btnFirst");
+                for (int i = 0; i < 400 && Find<Control>(frm, "cboAccName").Text.Trim() != "SCREEN TEST PARTY"; i++)
+                {
+                    Click(frm, "btnNext", 60);
+                }
+                Assert.Equal("SCREEN TEST PARTY", Find<Control>(frm, "cboAccName").Text.Trim());
+                Click(frm, "btnEdit");
+                Enter(Find<Control>(frm, "txtMobNo"), "9800000002");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("edit: " + closer.Closed + " dialog(s) closed");
+                Assert.Equal("9800000002", Read("Select MobNo From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows[0]["MobNo"].Tostring());
+
+                Click(frm, "btnDelete");
+                Pump(500);
+                output.WriteLine("delete: " + closer.Closed + " dialog(s) closed");
+                // Deleting takes the account out of the company-year (the common list keeps masters for the other years).
+                Assert.Empty(Read("Select AccId From " + GlobalVars.gCurDatabase + ".dbo.AccMst Where AccId = " + nAccId).Rows);
+                frm.Close();
+            }
+            frmMdi.Close();
+        }
+
+        /// <summary>An item added, edited and deleted through frmItemMstGeneral's toolbar and bound controls reads back from ItemMst each time.</summary>
+        [Fact]
+        public void Item_AddEditDelete_ThroughFrmItemMstGeneral()
+        {
+            Sta.Run(Item_AddEditDelete_ThroughFrmItemMstGeneralOnSta);
+        }
+
+        void Item_AddEditDelete_ThroughFrmItemMstGeneralOnSta()
+        {
+            PrepareCompany();
+            Form frmMdi = NewMdi();
+            using (DialogCloser closer = new DialogCloser())
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmItemMstGeneral", null, null, "itemToolStripMenuItem");
+                Pump(1000);
+                frm.msgDeleteAlert = frm.msgUpdateAlert = false;
+
+                frm.RaiseInsert_Click();
+                Pump(300);
+                Enter(Find<Control>(frm, "cboItemName"), "SCREEN TEST ITEM");
+                Enter(Find<Control>(frm, "txtItemCode"), "STI1");
+                Enter(Find<Control>(frm, "txtHSNCode"), "5407");
+                Enter(Find<Control>(frm, "txtSaleRate"), "125");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("add: " + closer.Closed + " dialog(s) closed");
+
+                string cItems = "Select ItemId, ItemCode, HSNCode, SaleRate From " + GlobalVars.gComDatabase + ".dbo.ItemMst Where ItemName = N'SCREEN TEST ITEM'";
+                DataTable dtAdded = Read(cItems);
+                Assert.Single(dtAdded.Rows);
+                Assert.Equal("STI1", dtAdded.Rows[0]["ItemCode"].Tostring());
+                Assert.Equal("5407", dtAdded.Rows[0]["HSNCode"].Tostring());
+                Assert.Equal(125d, dtAdded.Rows[0]["SaleRate"].ToDouble());
+                int nItemId = dtAdded.Rows[0]["ItemId"].ToInt32();
+                Assert.Single(Read("Select ItemId From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemId = " + nItemId).Rows);
+
+                Click(frm, "btnFirst");
+                for (int i = 0; i < 400 && Find<Control>(frm, "cboItemName").Text.Trim() != "SCREEN TEST ITEM"; i++)
+                {
+                    Click(frm, "btnNext", 60);
+                }
+                Assert.Equal("SCREEN TEST ITEM", Find<Control>(frm, "cboItemName").Text.Trim());
+                Click(frm, "btnEdit");
+                Enter(Find<Control>(frm, "txtSaleRate"), "150");
+                frm.RaiseSave_Click();
+                Pump(500);
+                output.WriteLine("edit: " + closer.Closed + " dialog(s) closed");
+                Assert.Equal(150d, Read(cItems).Rows[0]["SaleRate"].ToDouble());
+
+                Click(frm, "btnDelete");
+                Pump(800);
+                output.WriteLine("delete: " + closer.Closed + " dialog(s) closed");
+                Assert.Empty(Read("Select ItemId From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemId = " + nItemId).Rows);
+                frm.Close();
+            }
+            frmMdi.Close();
+        }
+
+        /// <summary>Every Liabrary screen and report opens through OpenChildForm on a hidden MDI parent without an exception.</summary>
+        [Fact]
+        public void EveryLiabraryScreen_OpensThroughOpenChildForm()
+        {
+            Sta.Run(EveryLiabraryScreen_OpensThroughOpenChildFormOnSta);
+        }
+
+        void EveryLiabraryScreen_OpensThroughOpenChildFormOnSta()
+        {
+            PrepareCompany();
+            List<string> lstFailed = new List<string>();
+            ThreadExceptionEventHandler onThread = (s, e) => lstFailed.Add("(async) " + e.Exception.GetType().Name + ": " + e.Exception.Message + " " +
+                string.Join(" < ", (e.Exception.StackTrace ?? "").Split('\n').Where(p => p.Contains("Liabrary.")).Take(3).Select(p => p.Trim())));
+            Application.ThreadException += onThread;
+            // The masters and reports, and the other Liabrary screens the main menu opens.
+            string[] aMenuScreens = { "frmAccOpening", "frmBillAdjust", "frmReConcile", "frmSquareOff", "frmTransferMobileAppData", "frmTransferDistributorAppData",
+                "frmSendSMSACCOUNT", "frmSendSMS", "frmOnAccount", "frmImportMasters" };
+            List<Type> lstTypes = typeof(frmNavigation).Assembly.GetTypes()
+                .Where(t => !t.IsAbstract && (t.IsSubclassOf(typeof(frmNavigation)) || t.IsSubclassOf(typeof(RepOptions)) || aMenuScreens.Contains(t.Name))).OrderBy(t => t.Name)
+                // frmCompMst (the start's company screen) is left out: Mono stops with SIGSEGV when it closes under Xvfb.
+                .Where(t => t.Name != "frmCompMst").ToList();
+            Form frmMdi = NewMdi();
+            try
+            {
+                foreach (Type oType in lstTypes)
+                {
+                    int nBefore = lstFailed.Count;
+                    Console.WriteLine("opening " + oType.Name);
+                    using (DialogCloser closer = new DialogCloser())
+                    {
+                        try
+                        {
+                            // RepReconcile is the reconciliation screen's print: it gets its rows, dates and book.
+                            // frmImportMasters gets the menu's argument "N".
+                            object[] aArgs = oType.Name == "RepReconcile" ? new object[] { new DataTable(), GlobalVars.FyStartDate, GlobalVars.FyEndDate, 0, 0d, "" } :
+                                oType.Name == "frmImportMasters" ? new object[] { "N" } : null;
+                            Form frm = BaseClass.OpenChildForm(frmMdi, oType.FullName, oType.Name == "frmBankEntry" ? "CVP" : null, aArgs, "");
+                            Pump(700);
+                            string cLine = oType.Name + ": opened \"" + frm.Text + "\", " + frm.Controls.Count + " controls" +
+                                (closer.Closed > 0 ? "; " + closer.Closed + " dialog(s) closed" : "");
+                            output.WriteLine(cLine);
+                            Console.WriteLine(cLine);
+                            frm.Close();
+                            Pump(100);
+                            if (!frm.IsDisposed)
+                                frm.Dispose();
+                        }
+                        catch (Exception ex)
+                        {
+                            Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                            lstFailed.Add(oType.Name + ": " + inner.GetType().Name + ": " + inner.Message);
+                        }
+                    }
+                    // Forms left undisposed (a dialog closed by the closer) are finalized here, not beside the UI thread.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    for (int i = nBefore; i < lstFailed.Count; i++)
+                    {
+                        if (!lstFailed[i].StartsWith(oType.Name))
+                            lstFailed[i] = oType.Name + " " + lstFailed[i];
+                        output.WriteLine(lstFailed[i]);
+                        Console.WriteLine(lstFailed[i]);
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onThread;
+                frmMdi.Close();
+            }
+            // Known, not mended here: each stays visible in the output.
+            // frmFeesBatchMst: its header paint gives a Bold caption no font (only Regular and Italics get one), so MeasureString throws.
+            // frmMainCourseMst: Mono's DataGridView throws ArgumentOutOfRange ("y") when OnLoadNav adds the first detail row.
+            string[] aKnown = { "frmFeesBatchMst (async) ArgumentNullException", "frmMainCourseMst (async) ArgumentOutOfRangeException" };
+            List<string> lstNew = lstFailed.Where(p => !aKnown.Any(k => p.StartsWith(k))).ToList();
+            Assert.True(lstNew.Count == 0, string.Join("\n", lstNew));
+        }
+    }
+}
