@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Liabrary.Report;
 using System.Data.SqlClient;
 namespace Transaction
 {

@@ -372,7 +372,7 @@ namespace Transaction
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> PrintFile = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0);
+            List<string> PrintFile = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0).ToList();
 
             foreach (string cFileName in PrintFile)
             {
