@@ -360,7 +360,7 @@ namespace Transaction
             DataRow row;
             // A screen may have several report layouts. Each one gets its own option dialog in
             // turn.
-            List<string> CrReport = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0);
+            List<string> CrReport = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0).ToList();
 
             foreach (string crReportFileName in CrReport)
             {
