@@ -165,7 +165,7 @@ namespace Transaction
                 if (MessageBox.Show(this, "Generate new excel file ?", "Alert Message!", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    var dtbl = GetPrintTable();
+                    var dtbl = GetPrintTable(0, 0, "");
                     var excelReport = new ExcelReport();
                     int nCol = 1;
                     foreach (DataColumn dc in dtbl.Columns)
