@@ -255,7 +255,7 @@ namespace Transaction
             // company's new GST date. Older invoices get an empty value.
             foreach (DataRow drTemp in dtPrint.Rows)
             {
-                if (Extension.ToDateTime(drTemp["InvDt"]) < GlobalVars.gcCompNewGstDate)
+                if (Extension.ToDateTime(drTemp["InvDt"]) < Extension.ToDateTime(GlobalVars.gcCompNewGstDate))
                 {
                     drTemp["NewCompGstNo"] = "";
                 }

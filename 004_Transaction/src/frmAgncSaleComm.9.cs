@@ -117,7 +117,7 @@ namespace Transaction
         {
             // Skipped while Save or Cancel is being pressed, so leaving the field through those
             // buttons does not trigger a database lookup.
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
                 return;
             }
@@ -158,7 +158,7 @@ namespace Transaction
 
         private void txtDueDays_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
                 return;
             }
@@ -179,7 +179,7 @@ namespace Transaction
         {
             // Besides the Save and Cancel guard, nothing is filled when the form is not in add or
             // edit mode (mode 0).
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked
                 || nAddEditMode == 0) 
             { 
                 return; 
@@ -470,7 +470,7 @@ namespace Transaction
 
         private void txtCurrencyRate_Validated(object sender, System.EventArgs e)
         {
-            if (this.bindingNavigator.Items["btnSave"].Checked || this.bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
             {
                 return;
             }
@@ -479,7 +479,7 @@ namespace Transaction
 
         private void cboAccId_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
                 return;
             }
@@ -527,7 +527,7 @@ namespace Transaction
 
         private void cboStatus_KeyDown(object sender, KeyEventArgs e)
         {
-            if (this.bindingNavigator.Items["btnSave"].Checked || this.bindingNavigator.Items["btnCancel"].Checked) {
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked) {
                 return;
             }
             // Enter moves to the grid's first row, column 1, so it needs at least one row.
@@ -541,7 +541,7 @@ namespace Transaction
 
         private void txtRemarks_KeyDown(object sender, KeyEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
                 return;
             }
@@ -556,7 +556,7 @@ namespace Transaction
 
         private void cboCashCredit_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked) 
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) 
             {
                 return; 
             }

@@ -168,7 +168,7 @@ namespace Transaction
             {
                 // This is skipped while Save or Cancel is pressed, so the list does not pop up
                 // while the form is closing out an entry.
-                if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+                if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
                 {
                     return;
                 }
