@@ -266,7 +266,7 @@ namespace Transaction
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> PrintFileName = BaseClass.GetPrintFileName(sender, Name, MenuName);
+            List<string> PrintFileName = BaseClass.GetPrintFileName(sender, Name, MenuName).ToList();
 
             foreach (string PrintFile in PrintFileName)
             {
