@@ -111,5 +111,10 @@ namespace Liabrary
         {
             return BaseClass.FindInList(lList, cValue);
         }
+        /// <summary>dt.FillTable(sql): BaseClass.FillTable on this table.</summary>
+        public static void FillTable(this System.Data.DataTable dt, string sql)
+        {
+            BaseClass.FillTable(dt, sql);
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Liabrary;
 using static Liabrary.Extension;
-using Liabrary.Class;
 using Microsoft.EntityFrameworkCore;
 using Transaction.Models;
 
