@@ -1,5 +1,4 @@
 using Liabrary;
-using Liabrary.Settings;
 using Microsoft.EntityFrameworkCore;
 using MySql.Data.MySqlClient;
 using System;

@@ -88,7 +88,7 @@ namespace Transaction
             }
         }
 
-        private void bindingSourceDet_AddingNew(object sender, AddingNewEventArgs e)
+        private void bindingSourceDet_AddingNew(object sender, System.ComponentModel.AddingNewEventArgs e)
         {
             // Only while the grid has focus and every grid row maps to a bound item is the last
             // detail row dropped before a new one is added, so each add through the grid leaves
