@@ -520,7 +520,7 @@ namespace Transaction
 
         private void CallPrint(object sender)
         {
-            List<string> ListPrintFile = BaseClass.GetPrintFileName(sender, Name, MenuName, 0);
+            List<string> ListPrintFile = BaseClass.GetPrintFileName(sender, Name, MenuName, 0).ToList();
             foreach (string cFileName in ListPrintFile)
             {
                 DataRow dr = BaseClass.GetFormExcelRow(Name, MenuName, cFileName);
