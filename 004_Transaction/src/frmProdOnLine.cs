@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 
 namespace Transaction
 {
-    public partial class frmProdOnLine : BaseForm
+    public partial class frmProdOnLine : frmNavigation
     {
         DataTable TblSearch = new DataTable();
         List<string[]> SortedColumns = new List<string[]>();
