@@ -126,7 +126,7 @@ namespace Transaction
 
         private async void frmPurcChlnMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -271,7 +271,7 @@ namespace Transaction
         /// </summary>
         private void txtLessAmt_Validated(object sender, System.EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -285,7 +285,7 @@ namespace Transaction
 
         private void txtAddAmt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -401,7 +401,7 @@ namespace Transaction
 
         private void txtLessPer_Validated(object sender, System.EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -414,7 +414,7 @@ namespace Transaction
 
         private void txtAddPer_Validated(object sender, System.EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -451,7 +451,7 @@ namespace Transaction
 
         private void txtVatav_Validated(object sender, System.EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -464,7 +464,7 @@ namespace Transaction
 
         private void txtVatavAmt_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -477,7 +477,7 @@ namespace Transaction
 
         private void txtFreight_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -502,7 +502,7 @@ namespace Transaction
 
         private void txtSerialNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -531,7 +531,7 @@ namespace Transaction
 
         private void txtRate_Validated(object sender, System.EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -544,7 +544,7 @@ namespace Transaction
 
         private void cboRateApp_Validated(object sender, System.EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -557,7 +557,7 @@ namespace Transaction
 
         private void txtWt_Validated(object sender, System.EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -570,7 +570,7 @@ namespace Transaction
 
         private void txtMtr_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -583,7 +583,7 @@ namespace Transaction
 
         private void txtPcs_Validated(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -596,7 +596,7 @@ namespace Transaction
 
         private void cboAcGrpId_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -613,7 +613,7 @@ namespace Transaction
 
         private void cboAgentId_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -629,7 +629,7 @@ namespace Transaction
 
         private void cboItemId_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -646,7 +646,7 @@ namespace Transaction
 
         private void txtSerialChr_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -671,7 +671,7 @@ namespace Transaction
 
         private void txtSerialDt_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -722,7 +722,7 @@ namespace Transaction
 
         private async void FrmWvrOrdMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
