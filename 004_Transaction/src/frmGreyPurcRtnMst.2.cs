@@ -23,7 +23,7 @@ namespace Transaction
 		{
 			// Skipped when focus leaves because Save or Cancel was pressed, so those actions are
 			// not blocked by prompts.
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtTMtr.Text.ToDouble() > nBalMtr && cboFromOrdChl.Text.Trim().ToUpper()=="ORDER")
 			{
@@ -38,7 +38,7 @@ namespace Transaction
 		/// </summary>
 		private void txtTwt_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtTwt.Text.ToDouble() > nBalWt && cboFromOrdChl.Text.Trim().ToUpper() == "ORDER")
 			{
@@ -55,7 +55,7 @@ namespace Transaction
 		/// </summary>
 		private void txtVatavAmt_Validated(object sender, System.EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtVatavAmt.Focused)
 			{
@@ -65,7 +65,7 @@ namespace Transaction
 
 		private void txtVatavPer_Validated(object sender, System.EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtVatavPer.Focused)
 			{
@@ -103,7 +103,7 @@ namespace Transaction
 
 		private void txtTPcs_Validated(object sender, EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtTPcs.Focused)
 			{
@@ -113,7 +113,7 @@ namespace Transaction
 
 		private void txtTMtr_Validated(object sender, EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtTMtr.Focused)
 			{
@@ -123,7 +123,7 @@ namespace Transaction
 
 		private void txtTwt_Validated(object sender, EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtTwt.Focused)
 			{
@@ -133,7 +133,7 @@ namespace Transaction
 
 		private void txtRate_Validated(object sender, EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (txtRate.Focused)
 			{
@@ -143,7 +143,7 @@ namespace Transaction
 
 		private void cboRateApp_Validated(object sender, EventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (cboRateApp.Focused)
 			{
@@ -191,7 +191,7 @@ namespace Transaction
 		/// </summary>
 		private void txtSerialChr_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			string strInvNo = ((ZalverioTextBox)sender).Text.Tostring().Trim();
 			// The check runs only once a positive serial number has been entered.
@@ -209,7 +209,7 @@ namespace Transaction
 
 		private void txtInvNo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			string strInvNo = ((ZalverioTextBox)sender).Text.Tostring().Trim();
 			// This check applies only while the serial number box has focus and an account is
@@ -234,7 +234,7 @@ namespace Transaction
 		/// </summary>
 		private void grdAdjBill_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (grdAdjBill.IsCurrentCellInEditMode)
 			{
@@ -286,7 +286,7 @@ namespace Transaction
 		/// </summary>
 		private void grdAdjBill_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			for (int nRow = e.RowIndex; nRow <= e.RowIndex + e.RowCount - 1; nRow++)
 			{
@@ -332,7 +332,7 @@ namespace Transaction
 		/// </summary>
 		private void grdAdjBill_Validating(object sender, CancelEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (grdAdjBill.IsCurrentCellInEditMode )
 			{
@@ -440,7 +440,7 @@ namespace Transaction
 		/// </summary>
 		private void grdAdjBill_CellValidated(object sender, DataGridViewCellEventArgs e)
 		{
-			if (bindingNavigator.Items["btnSave"].Checked || bindingNavigator.Items["btnCancel"].Checked)
+			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
 				return;
 			if (grdAdjBill.IsCurrentCellInEditMode)
 			{
