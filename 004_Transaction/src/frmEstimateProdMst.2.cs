@@ -176,7 +176,7 @@ namespace Transaction
         }
         private void CallPrint(object sender)
         {
-            List<string> oFiles = Liabrary.BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0);
+            List<string> oFiles = Liabrary.BaseClass.GetPrintFileName(sender, this.Name, this.MenuName, 0, 0).ToList();
             foreach (var cFile in oFiles)
             {
                 System.Data.DataRow oExcelRow = Liabrary.BaseClass.GetFormExcelRow(this.Name, this.MenuName, cFile);
