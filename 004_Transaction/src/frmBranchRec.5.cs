@@ -146,7 +146,7 @@ namespace Transaction
 
         private void CallPrint(object sender)
         {
-            List<string> cFormFileName = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0);
+            List<string> cFormFileName = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0).ToList();
             foreach (string cFileName in cFormFileName)
             {
                 DataRow dr1 = BaseClass.GetFormExcelRow(this.Name, MenuName, cFileName);

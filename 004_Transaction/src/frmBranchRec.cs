@@ -16,6 +16,8 @@ namespace Transaction
     public partial class frmBranchRec : frmNavigation
     {
         private IContainer components;
+        // "Y" stops new entries; nothing in this commit sets it.
+        string NotAllow = "";
         private ZalverioLabel zalverioLabel1;
         private ZalverioLabel zalverioLabel2;
         private ZalverioMultiCombo cboAccId;
@@ -177,7 +179,7 @@ namespace Transaction
             {
                 if (MessageBox.Show(this, "Generate new excel file ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    DataTable tbl = GetPrintTable();
+                    DataTable tbl = GetPrintTable(0, 0, "", "");
                     ExcelReport aExcel = new ExcelReport(false, "");
                     int nRows = tbl.Rows.Count;
                     int nCols = 1;
