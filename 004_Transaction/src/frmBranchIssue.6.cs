@@ -162,7 +162,7 @@ DataGridViewComboBoxCell).Items
         private void cboVehicleId_Validated(object sender, EventArgs e)
         {
             // Skipped while Save or Cancel is checked.
-            if (bindingNavigator.Items["btnSave"].Checked == true || bindingNavigator.Items["btnCancel"].Checked
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked
             == true)
                 return;
 
@@ -219,7 +219,7 @@ DataGridViewComboBoxCell).Items
         /// </summary>
         private void txtSerialChr_Enter(object sender, EventArgs e)
         {
-            if (bindingNavigator.Items[ "btnSave" ].Checked == true || bindingNavigator.Items[ "btnCancel" ].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items[ "btnSave" ]).Checked == true || ((ToolStripButton)bindingNavigator.Items[ "btnCancel" ]).Checked == true)
                 return;
 
             string s = Extension.Tostring(((ZalverioTextBox)sender).Text).Trim();
@@ -247,7 +247,7 @@ DataGridViewComboBoxCell).Items
         /// </summary>
         private void txtSerialNo_Validating(object sender, CancelEventArgs e)
         {
-            if (bindingNavigator.Items[ "btnSave" ].Checked == true || bindingNavigator.Items[ "btnCancel" ].Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items[ "btnSave" ]).Checked == true || ((ToolStripButton)bindingNavigator.Items[ "btnCancel" ]).Checked == true)
                 return;
 
             if (txtSerialNo.Focused == true)
