@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
+using Liabrary;
 
 namespace Transaction
 {
