@@ -97,7 +97,7 @@ namespace Transaction
         /// </summary>
         private async void frmReserveMst_DeleteAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (base.bindingNavigator.Items["btnSave"].Checked || base.bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)base.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)base.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
 
@@ -136,7 +136,7 @@ namespace Transaction
 
         private void txtCheckOutDt_Validating(Object sender, CancelEventArgs e)
         {
-            if (base.bindingNavigator.Items["btnSave"].Checked || base.bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)base.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)base.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
 
             // The focus test below limits the check to a value the user typed. A date filled in by
@@ -154,7 +154,7 @@ namespace Transaction
 
         private void txtAmtPerPerson_Validated(Object sender, EventArgs e)
         {
-            if (base.bindingNavigator.Items["btnSave"].Checked != true && base.bindingNavigator.Items["btnCancel"].Checked != true)
+            if (((ToolStripButton)base.bindingNavigator.Items["btnSave"]).Checked != true && ((ToolStripButton)base.bindingNavigator.Items["btnCancel"]).Checked != true)
             {
                 // Amounts are recalculated only when the user left this box. This stops loops when
                 // values are set by code.
@@ -164,7 +164,7 @@ namespace Transaction
         }
         private void txtNoOfPersons_Validated(Object sender, EventArgs e)
         {
-            if (base.bindingNavigator.Items["btnSave"].Checked != true && base.bindingNavigator.Items["btnCancel"].Checked != true)
+            if (((ToolStripButton)base.bindingNavigator.Items["btnSave"]).Checked != true && ((ToolStripButton)base.bindingNavigator.Items["btnCancel"]).Checked != true)
             {
                 if (txtNoOfPersons.Focused)
                     UpdateValues();
@@ -172,7 +172,7 @@ namespace Transaction
         }
         private void ComboCityId_Validated(Object sender, EventArgs e)
         {
-            if (base.bindingNavigator.Items["btnSave"].Checked == true || base.bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)base.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)base.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             if (ComboCityId.Focused == false) return;
             // The current state is saved first, because rebinding the combo drops it.
@@ -202,7 +202,7 @@ namespace Transaction
         }
         private void ComboStateId_Validated(Object sender, EventArgs e)
         {
-            if (base.bindingNavigator.Items["btnSave"].Checked == true || base.bindingNavigator.Items["btnCancel"].Checked == true)
+            if (((ToolStripButton)base.bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)base.bindingNavigator.Items["btnCancel"]).Checked == true)
                 return;
             if (ComboStateId.Focused == false) return;
             // The current country is saved first, because rebinding the combo drops it.
