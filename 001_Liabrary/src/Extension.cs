@@ -117,5 +117,11 @@ namespace Liabrary
         {
             return Math.Round(value, nDigits, MidpointRounding.AwayFromZero);
         }
+
+        /// <summary>dt.FillTable(sql): BaseClass.FillTable on this table.</summary>
+        public static void FillTable(this System.Data.DataTable dt, string sql)
+        {
+            BaseClass.FillTable(dt, sql);
+        }
     }
 }
