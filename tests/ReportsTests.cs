@@ -180,7 +180,8 @@ namespace Tests
             {
                 try
                 {
-                    Open(oType.Name).Close();
+                    using (new DialogCloser())
+                        Open(oType.Name).Close();
                 }
                 catch (Exception ex)
                 {

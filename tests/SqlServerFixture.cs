@@ -20,6 +20,8 @@ namespace Tests
 
         public SqlServerFixture()
         {
+            // Dates read and shown day first on every test thread, as the program sets them at its start.
+            BaseClass.SetCulture();
             string cDll = FindStandIn();
             DataFolder = Path.Combine(Path.GetTempPath(), "sqlserver-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataFolder);
