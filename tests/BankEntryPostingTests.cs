@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Liabrary;
 using Xunit;
 
@@ -8,81 +12,188 @@ namespace Tests
     [Collection("SqlServer")]
     public class BankEntryPostingTests
     {
-        readonly SqlServerFixture server;
-
         public BankEntryPostingTests(SqlServerFixture server)
         {
-            this.server = server;
         }
 
-        /// <summary>A cash payment (CVP) saved the way frmBankEntry saves it (DeleFromJournal, then its own journal insert) and a cash
-        /// receipt (CVR) posted through AddToJournal as frmBillAdjustDetNew posts frmBankEntry vouchers: the journal lines, AccMst.CurBal
-        /// and GetBalance follow them, and DeleFromJournal takes them away again.</summary>
+        /// <summary>A cash payment (CVP, 500) and a cash receipt (CVR, 200) saved through frmBankEntry as its menu entries open it:
+        /// their journal lines, the party's AccMst balance and GetBalance, and the cash book day in RepCashBalance follow them.</summary>
         [Fact]
-        public void CashPaymentAndReceipt_PostAndDelete_BalancesFollow()
+        public void CashPaymentAndReceipt_SavedThroughScreen_PostJournalAndBalances()
+        {
+            Sta.Run(() =>
+            {
+                int nCashId = Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY POST PARTY", "SALES", "SUNDRY DEBTORS", "");
+                DateTime dDate = new DateTime(2024, 6, 15);
+                double nCashBefore = BaseClass.GetBalance(dDate, nCashId);
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    int nPayId = SaveVoucher(frmMdi, "CVP", "mnuCashPayment", nCashId, nPartyId, dDate, 500).Item1;
+                    int nRcptId = SaveVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId, dDate, 200).Item1;
+
+                    DataTable dtLines = Read("Select Code, DrAcId, CrAcId, Amount From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (" + nPayId + "," + nRcptId + ") Order By Code");
+                    Assert.Equal(2, dtLines.Rows.Count);
+                    Assert.Equal(new object[] { "CVP", nPartyId, nCashId, 500d }, Line(dtLines.Rows[0]));
+                    Assert.Equal(new object[] { "CVR", nCashId, nPartyId, 200d }, Line(dtLines.Rows[1]));
+
+                    Assert.Equal(300d, BaseClass.GetBalance(dDate, nPartyId));
+                    Assert.Equal(nCashBefore - 300, BaseClass.GetBalance(dDate, nCashId));
+                    DataRow rowParty = Read("Select CurBal, CurCrDr From " + Db + "AccMst Where AccId = " + nPartyId).Rows[0];
+                    Assert.Equal(300d, rowParty["CurBal"].ToDouble());
+                    Assert.Equal("Dr", rowParty["CurCrDr"].Tostring());
+
+                    RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Liabrary.RepCashBalance", null, null, "RepCashBalance");
+                    Application.DoEvents();
+                    ((ComboBox)rep.Controls.Find("cboAccId", true)[0]).SelectedValue = nCashId;
+                    rep.btnShow.PerformClick();
+                    Application.DoEvents();
+                    DataRow rowDay = ((DataView)rep.gridControl1.DataSource).Table.Select("Date = #06/15/2024#").Single();
+                    Assert.Equal(200d, rowDay["DrAmt"].ToDouble());
+                    Assert.Equal(500d, rowDay["CrAmt"].ToDouble());
+                    rep.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>A cash receipt saved through frmBankEntry and deleted with its Delete button: its voucher and journal line go
+        /// and the party's and the cash book's balances are back where they were.</summary>
+        [Fact]
+        public void CashReceipt_DeletedThroughScreen_TakesPostingAway()
+        {
+            Sta.Run(() =>
+            {
+                int nCashId = Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY DELETE PARTY", "SALES", "SUNDRY DEBTORS", "");
+                DateTime dDate = new DateTime(2024, 6, 16);
+                double nCashBefore = BaseClass.GetBalance(dDate, nCashId);
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Tuple<int, frmNavigation> saved = SaveVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId, dDate, 750);
+                    string cLines = "Select Count(*) From " + Db + "JournalMst Where Entry = 'CASH' And RecordId = " + saved.Item1;
+                    Assert.Equal(1, BaseClass.ExecScalar(cLines).ToInt32());
+                    Assert.Equal(-750d, BaseClass.GetBalance(dDate, nPartyId));
+                    Assert.Equal(nCashBefore + 750, BaseClass.GetBalance(dDate, nCashId));
+
+                    frmNavigation frm = saved.Item2;
+                    frm.msgDeleteAlert = false;
+                    // Saving starts the next voucher; Cancel brings back the last one saved, which is deleted.
+                    Click(frm, "btnCancel");
+                    Assert.Equal(saved.Item1, ((Liabrary.Models.BankMst.BankMst)frm.bindingSource.Current).BankId);
+                    Click(frm, "btnDelete");
+
+                    Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + Db + "BankMst Where BankId = " + saved.Item1).ToInt32());
+                    Assert.Equal(0, BaseClass.ExecScalar(cLines).ToInt32());
+                    Assert.Equal(0d, BaseClass.GetBalance(dDate, nPartyId));
+                    Assert.Equal(nCashBefore, BaseClass.GetBalance(dDate, nCashId));
+                    Assert.Equal(0d, Read("Select CurBal From " + Db + "AccMst Where AccId = " + nPartyId).Rows[0]["CurBal"].ToDouble());
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        static string Db
+        {
+            get { return GlobalVars.gCurDatabase + ".dbo."; }
+        }
+
+        /// <summary>The databases, a current company-year 2024-25 and an administrator; returns the cash book's AccId.</summary>
+        static int Prepare()
         {
             BaseClass.UpdateTables();
-            string cDb = GlobalVars.gCurDatabase + ".dbo.";
-            DateTime dDate = new DateTime(2024, 6, 15);
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            string cDb = GlobalVars.gComDatabase + ".dbo.";
+            string cWhere = " Where DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C");
+            if (BaseClass.ExecScalar("Select Count(*) From " + cDb + "CompMst" + cWhere).ToInt32() == 0)
+            {
+                BaseClass.ExecuteSQL("Insert Into " + cDb + "CompMst (CompName, DbName, FromDate, ToDate) Values (N'BANK ENTRY TEST CO', " +
+                    BaseClass.v2c(GlobalVars.gCurDatabase, "C") + ", '01/04/2024', '31/03/2025')");
+            }
+            BaseClass.SetCompany(BaseClass.ExecScalar("Select Max(CompId) From " + cDb + "CompMst" + cWhere).ToInt32());
+            GlobalVars.IsAdminUser = true;
+            GlobalVars.gUserRights = "AEDVP";
+            return BaseClass.ExecScalar("Select AccId From " + Db + "AccMst Where AccName = 'CASH A/C'").ToInt32();
+        }
 
-            int nCashId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = " + BaseClass.v2c("CASH A/C", "C")).ToInt32();
-            int nPartyId = BaseClass.AddNewAccount("BANK ENTRY TEST PARTY", "SALES", "SUNDRY DEBTORS", "");
-            Assert.True(nCashId > 0);
-            Assert.True(nPartyId > 0);
-            Assert.Equal(nPartyId, BaseClass.AddNewAccount("BANK ENTRY TEST PARTY", "SALES", "SUNDRY DEBTORS", ""));
-            double nCashBefore = BaseClass.GetBalance(dDate, nCashId);
+        /// <summary>Opens frmBankEntry in cMode as frmMDI does, adds a voucher of the cash book and the party for nAmount on dDate
+        /// and saves it; returns the saved BankId and the screen.</summary>
+        static Tuple<int, frmNavigation> SaveVoucher(Form frmMdi, string cMode, string cMenuKey, int nCashId, int nPartyId, DateTime dDate, double nAmount)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmBankEntry", cMode, null, cMenuKey);
+            Pump(1000);
+            frm.msgUpdateAlert = false;
+            frm.RaiseInsert_Click();
+            Pump(300);
+            ComboBox cboBookId = Find<ComboBox>(frm, "cboBookId");
+            cboBookId.SelectedValue = nCashId;
+            Leave(cboBookId);
+            ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
+            cboAccId.SelectedValue = nPartyId;
+            Leave(cboAccId);
+            Enter(Find<Control>(frm, "txtDate"), dDate.ToString("dd/MM/yyyy"));
+            Enter(Find<Control>(frm, "txtAmount"), nAmount.ToString());
+            frm.RaiseSave_Click();
+            Pump(500);
+            int nBankId = BaseClass.ExecScalar("Select Max(BankId) From " + Db + "BankMst Where Mode = " + BaseClass.v2c(cMode, "C") + " And AccId = " + nPartyId).ToInt32();
+            Assert.True(nBankId > 0, cMode + " voucher not saved");
+            return Tuple.Create(nBankId, frm);
+        }
 
-            // The payment voucher as frmBankEntry_SaveAfter_Click posts it (mode CVP: the party is debited, the cash book credited).
-            string cEntry = "CASH";
-            string cMode = "CVP";
-            BaseClass.ExecuteSQL("Insert Into " + cDb + "BankMst (Voucher,VoucherChr,Entry,Mode,Date,BookId,AccId,Amount) Values (1,''," + cEntry.v2c("C") + "," +
-                cMode.v2c("C") + "," + dDate.Tostring().v2c("D") + "," + nCashId + "," + nPartyId + ",500)");
-            int nBankId = BaseClass.ExecScalar("Select Max(BankId) From " + cDb + "BankMst").ToInt32();
-            BaseClass.DeleFromJournal(nBankId, cEntry);
-            int nRecordId = nBankId, nEntryAdLsDetId = 0, nVouNo = 1, nDrAcId = nPartyId, nCrAcId = nCashId, nBankChqId = 0, nCurrencyId = 0, nCostProId = 0;
-            string cVouChr = "", cRemark = "test payment", cBills = "", cFormName = "Liabrary.frmBankEntry", cNarr = "V.No:1-", cChqNo = "";
-            double nAmount = 500, nAmountUSD = 0;
-            DateTime dChqDate = default(DateTime), dClrDate = default(DateTime);
-            string cInQry = " Insert into  " + GlobalVars.gCurDatabase + ".dbo.JournalMst ( RecordId,EntryAdLsDetId,Entry,Code,VouNo,VouChr,Date,DrAcId,CrAcId,Amount, Remarks,BillNoChr,FormName,Narration,Cheque,ChqDate,ChqBankId,AmountUSD,BranchId,CurrencyId,CostProId,ClrDate) values(" + nRecordId.ToString() + "," + nEntryAdLsDetId.ToString() + "," + cEntry.v2c("C") + "," + cMode.v2c("C") + "," + nVouNo.ToString() + "," + cVouChr.v2c("C") + "," + dDate.Tostring().v2c("D") + "," + nDrAcId.ToString() + "," + nCrAcId.ToString() + "," + nAmount.ToString() + "," + cRemark.v2c("C") + "," + cBills.v2c("C") + "," + cFormName.v2c("C") + "," + cNarr.v2c("C") + "," + cChqNo.v2c("C") + "," + dChqDate.Tostring().v2c("D") + "," + nBankChqId.ToString().v2c("N") + "," + nAmountUSD.ToString() + "," + GlobalVars.gnBranchId.ToString() + "," + nCurrencyId.ToString().v2c("N") + "," + nCostProId.ToString().v2c("N") + "," + dClrDate.Tostring().v2c("D") + " )";
-            BaseClass.ExecuteSQL(cInQry);
+        static void Click(frmNavigation frm, string cButton)
+        {
+            ((ToolStripButton)typeof(frmNavigation).GetField(cButton, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).PerformClick();
+            Pump(1000);
+        }
 
-            // The receipt (mode CVR: the cash book debited, the party credited) as frmBillAdjustDetNew posts a frmBankEntry voucher.
-            BaseClass.ExecuteSQL("Insert Into " + cDb + "BankMst (Voucher,VoucherChr,Entry,Mode,Date,BookId,AccId,Amount) Values (1,'',N'CASH',N'CVR'," +
-                dDate.Tostring().v2c("D") + "," + nCashId + "," + nPartyId + ",200)");
-            int nRcptId = BaseClass.ExecScalar("Select Max(BankId) From " + cDb + "BankMst").ToInt32();
-            BaseClass.DeleFromJournal(nRcptId, "CASH");
-            BaseClass.AddToJournal(nRcptId, 0, "CASH", "CVR", 1, "", dDate, nCashId, nPartyId, 200, "", "1", "Liabrary.frmBankEntry", "V.No:1-", "", default(DateTime), 0, 0d, 0);
+        static object[] Line(DataRow row)
+        {
+            return new object[] { row["Code"].Tostring(), row["DrAcId"].ToInt32(), row["CrAcId"].ToInt32(), row["Amount"].ToDouble() };
+        }
 
-            DataTable dtLines = new DataTable();
-            BaseClass.FillTable(dtLines, "Select RecordId, Code, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where RecordId In (" + nBankId + "," + nRcptId + ") And Entry = 'CASH' Order By Code");
-            Assert.Equal(2, dtLines.Rows.Count);
-            Assert.Equal("CVP", dtLines.Rows[0]["Code"].Tostring());
-            Assert.Equal(nPartyId, dtLines.Rows[0]["DrAcId"].ToInt32());
-            Assert.Equal(nCashId, dtLines.Rows[0]["CrAcId"].ToInt32());
-            Assert.Equal("CVR", dtLines.Rows[1]["Code"].Tostring());
-            Assert.Equal(nCashId, dtLines.Rows[1]["DrAcId"].ToInt32());
-            Assert.Equal(200d, dtLines.Rows[1]["Amount"].ToDouble());
+        static Form NewMdi()
+        {
+            Form frmMdi = new Form { IsMdiContainer = true, ShowInTaskbar = false, Opacity = 0 };
+            frmMdi.Show();
+            return frmMdi;
+        }
 
-            // The party owes 300 less than it is owed (Dr 500 paid, Cr 200 received); the cash book is down 300.
-            Assert.Equal(300d, BaseClass.GetBalance(dDate, nPartyId));
-            Assert.Equal(0d, BaseClass.GetBalance(dDate.AddDays(-1), nPartyId));
-            Assert.Equal(nCashBefore - 300, BaseClass.GetBalance(dDate, nCashId));
-            Assert.Equal(500d, BaseClass.GetBalance(dDate, nCashId, "CR", dDate));
-            Assert.Equal(200d, BaseClass.GetBalance(dDate, nCashId, "DR", dDate));
-            DataTable dtParty = new DataTable();
-            BaseClass.FillTable(dtParty, "Select CurBal, CurCrDr From " + cDb + "AccMst Where AccId = " + nPartyId);
-            Assert.Equal(300d, dtParty.Rows[0]["CurBal"].ToDouble());
-            Assert.Equal("Dr", dtParty.Rows[0]["CurCrDr"].Tostring());
+        static DataTable Read(string cSql)
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, cSql);
+            return dt;
+        }
 
-            // Deleting the vouchers' journal lines takes the balances back.
-            BaseClass.DeleFromJournal(nBankId, "CASH");
-            BaseClass.DeleFromJournal(nRcptId, "CASH");
-            Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + cDb + "JournalMst Where RecordId In (" + nBankId + "," + nRcptId + ") And Entry = 'CASH'").ToInt32());
-            Assert.Equal(0d, BaseClass.GetBalance(dDate, nPartyId));
-            Assert.Equal(nCashBefore, BaseClass.GetBalance(dDate, nCashId));
-            dtParty = new DataTable();
-            BaseClass.FillTable(dtParty, "Select CurBal From " + cDb + "AccMst Where AccId = " + nPartyId);
-            Assert.Equal(0d, dtParty.Rows[0]["CurBal"].ToDouble());
+        static T Find<T>(Form frm, string cName) where T : Control
+        {
+            return (T)frm.Controls.Find(cName, true).Single();
+        }
+
+        static void Pump(int nMilliSeconds)
+        {
+            DateTime dEnd = DateTime.Now.AddMilliseconds(nMilliSeconds);
+            while (DateTime.Now < dEnd)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Types into a control and leaves it, as a user tabbing on (Validating writes the binding, then Validated).</summary>
+        static void Enter(Control control, string cText)
+        {
+            control.Text = cText;
+            Leave(control);
+        }
+
+        static void Leave(Control control)
+        {
+            typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new System.ComponentModel.CancelEventArgs() });
+            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
     }
 }

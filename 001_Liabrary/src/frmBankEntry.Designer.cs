@@ -127,6 +127,8 @@ namespace Liabrary
             this.cboBookId.Size = new System.Drawing.Size(210, 24);
             this.cboBookId.Name = "cboBookId";
             this.cboBookId.TabIndex = 1;
+            this.cboBookId.DisplayMember = "BookName";
+            this.cboBookId.ValueMember = "BookId";
             this.zalverioLabel4.AutoSize = true;
             this.zalverioLabel4.Location = new System.Drawing.Point(342, 78);
             this.zalverioLabel4.Name = "zalverioLabel4";
@@ -579,6 +581,7 @@ namespace Liabrary
             this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmBankEntry_InsertAfter_Click);
             this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmBankEntry_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmBankEntry_SaveAfter_Click);
+            this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmBankEntry_DeleteAfter_Click);
             this.CancelBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmBankEntry_CancelBefore_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmBankEntry_Print_Click);
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmBankEntry_View_Click);

@@ -8,7 +8,7 @@ using Liabrary.Models.BankMst;
 namespace Liabrary
 {
     // What frmBankEntry's pieces call but never write: the footer totals, the read-only bill columns, the totals after a
-    // bill row changes, the party's balance and address, and printing the vouchers.
+    // bill row changes, the party's balance and address, deleting and printing the vouchers.
     public partial class frmBankEntry
     {
         // Totals the amount columns of the bill grid into its footer grid.
@@ -59,6 +59,18 @@ namespace Liabrary
             }
             int nBookId = cboBookId.SelectedValue.ToInt32();
             TextBookCurBal.Text = nBookId > 0 ? BaseClass.GetBalance(dDate, nBookId).ToString("0.00") : "";
+        }
+
+        // Deletes the voucher with its bill rows, as the other entity screens delete; Trg_BankMst_JournalMst takes its journal
+        // lines away and Trg_JournalMst_AccMst the balances.
+        private async void frmBankEntry_DeleteAfter_Click(object sender, CancelEventArgs e)
+        {
+            if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+            await System.Threading.Tasks.Task.Run(() => BankmstService.Delete(Bankmst.BankId.ToInt32()));
+            FillViewTable();
         }
 
         private void frmBankEntry_Print_Click(object sender, CancelEventArgs e)
