@@ -12,7 +12,7 @@ using Xunit.Abstractions;
 namespace Tests
 {
     [Collection("SqlServer")]
-    public class LiabraryScreensTests
+    public partial class LiabraryScreensTests
     {
         readonly SqlServerFixture server;
         readonly ITestOutputHelper output;

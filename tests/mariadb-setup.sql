@@ -1,7 +1,7 @@
 -- MariaDB stand-in for the web MySQL server: the database, user and tables that frmAccount's "Upload on web"
 -- (001_Liabrary/src/frmAccount.cs connection, frmAccount.4.cs btnUploadonWeb_Click) reads and writes.
--- The names are the ones frmAccount's connection string gives. Run as root: mariadb < tests/mariadb-setup.sql
--- (tests/mariadb-start does); the tables start empty on every run.
+-- The names are the ones frmAccount's connection string gives. tests/mariadb-start runs it as the instance's root
+-- on a fresh instance, so the tables start empty on every run.
 CREATE DATABASE IF NOT EXISTS `<db-name>` CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS '<db-user>'@'%' IDENTIFIED BY '<db-password>';
 GRANT ALL PRIVILEGES ON `<db-name>`.* TO '<db-user>'@'%';
