@@ -24,7 +24,7 @@ namespace Tests
         }
 
         /// <summary>The common and company-year databases, a CompMst row made the current company and an administrator.</summary>
-        static void PrepareCompany()
+        internal static void PrepareCompany()
         {
             BaseClass.UpdateTables();
             string cDb = GlobalVars.gComDatabase + ".dbo.";
@@ -38,7 +38,7 @@ namespace Tests
             GlobalVars.gUserRights = "AEDVP";
         }
 
-        static void Pump(int nMilliSeconds)
+        internal static void Pump(int nMilliSeconds)
         {
             DateTime dEnd = DateTime.Now.AddMilliseconds(nMilliSeconds);
             while (DateTime.Now < dEnd)
@@ -75,7 +75,7 @@ namespace Tests
             Pump(nWait);
         }
 
-        static Form NewMdi()
+        internal static Form NewMdi()
         {
             Form frmMdi = new Form();
             frmMdi.IsMdiContainer = true;
@@ -296,8 +296,7 @@ namespace Tests
             }
             // Known, not mended here: each stays visible in the output.
             // frmFeesBatchMst: its header paint gives a Bold caption no font (only Regular and Italics get one), so MeasureString throws.
-            // frmMainCourseMst: Mono's DataGridView throws ArgumentOutOfRange ("y") when OnLoadNav adds the first detail row.
-            string[] aKnown = { "frmFeesBatchMst (async) ArgumentNullException", "frmMainCourseMst (async) ArgumentOutOfRangeException" };
+            string[] aKnown = { "frmFeesBatchMst (async) ArgumentNullException" };
             List<string> lstNew = lstFailed.Where(p => !aKnown.Any(k => p.StartsWith(k))).ToList();
             Assert.True(lstNew.Count == 0, string.Join("\n", lstNew));
         }

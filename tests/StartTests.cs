@@ -36,6 +36,8 @@ namespace Tests
             FileManagement.SetXMLValue("SQLPASSWORD", GlobalVars.gSqlUserPassword);
             BaseClass.UpdateTables("MAIN_2024");
             BaseClass.ExecuteSQL("Insert Into MAIN.dbo.CompMst (CompName, DbName, FromDate, ToDate, GSTNo) Values (N'START TEST CO', N'MAIN_2024', '20240401', '20250331', N'24AAAAA0000A1Z5')");
+            // The reservation screens need a sales book with book character A.
+            BaseClass.ExecuteSQL("Insert Into MAIN_2024.dbo.AccMst (AccName, AccType, BookChr) Values (N'ROOM SALE BOOK', N'SALES BOOK', N'A')");
             GlobalVars.gCurDatabase = "";
 
             Assert.True(BaseClass.StartUp());
@@ -46,6 +48,7 @@ namespace Tests
             Assert.True(GlobalVars.IsAdminUser);
 
             List<string> failures = new List<string>();
+            HashSet<string> lstOpened = new HashSet<string>();
                         Strong.frmMDI mdi = new Strong.frmMDI();
             mdi.Show();
             Application.DoEvents();
@@ -64,6 +67,10 @@ namespace Tests
                     {
                         failures.Add(item.Name + ": " + ex.GetType().Name + " " + ex.Message);
                     }
+                    foreach (Form child in mdi.MdiChildren)
+                    {
+                        lstOpened.Add(child.GetType().FullName);
+                    }
                     // Closing Company Master crashes Mono's libgdiplus inside the test runner (not in the program), so it stays open.
                     foreach (Form child in mdi.MdiChildren.Where(f => !(f is frmCompMst)))
                     {
@@ -75,7 +82,23 @@ namespace Tests
                 }
             }
             mdi.Hide();
+            // Every Transaction screen in the build that a menu entry names has opened (none reported as not available).
+            string cMenuCode = string.Concat(System.IO.Directory.GetFiles(MenuSourceFolder(), "*.cs").Select(System.IO.File.ReadAllText));
+            foreach (Type oType in typeof(Transaction.frmSaleMst).Assembly.GetTypes().Where(t => typeof(Form).IsAssignableFrom(t) && cMenuCode.IndexOf("\"" + t.FullName + "\"", StringComparison.OrdinalIgnoreCase) >= 0))
+            {
+                if (!lstOpened.Contains(oType.FullName))
+                    failures.Add(oType.FullName + " did not open from its menu entry");
+            }
             Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+
+        /// <summary>003_Strong/src, found upwards from the test folder.</summary>
+        static string MenuSourceFolder()
+        {
+            string cDir = System.IO.Path.GetDirectoryName(typeof(StartTests).Assembly.Location);
+            while (!System.IO.Directory.Exists(System.IO.Path.Combine(cDir, "003_Strong")))
+                cDir = System.IO.Path.GetDirectoryName(cDir.TrimEnd('/', '\\'));
+            return System.IO.Path.Combine(cDir, "003_Strong", "src");
         }
     }
 }

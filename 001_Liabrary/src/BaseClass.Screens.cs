@@ -228,11 +228,12 @@ namespace Liabrary
             }
         }
 
-        /// <summary>The field a control shows: its name without the three-letter prefix (txtInvNo → InvNo).</summary>
+        /// <summary>The field a control shows: its name without the three-letter lower-case prefix (txtInvNo → InvNo); none for
+        /// other names (TextAmt, the screens' own display boxes).</summary>
         static string FieldOfControl(Control control)
         {
             string cName = control.Name.Tostring();
-            return cName.Length > 3 ? cName.Substring(3) : "";
+            return cName.Length > 3 && cName.Take(3).All(char.IsLower) ? cName.Substring(3) : "";
         }
 
         /// <summary>

@@ -201,7 +201,8 @@ namespace Strong
         }
         private void mnuPurchaseChallan_Click(object sender, EventArgs e)
         {
-            BaseClass.OpenChildForm(this, "Transaction.frmPurcChlnMst", "PCHL", null, "mnuPurchaseChallan");
+            object[] obj = new object[] { "PCHL" };
+            BaseClass.OpenChildForm(this, "Transaction.frmPurcChlnMst", "PCHL", obj, "mnuPurchaseChallan");
         }
         private void mnuPurchaseInvoice_Click(object sender, EventArgs e)
         {

@@ -188,6 +188,15 @@ namespace Liabrary
             base.OnCellValidating(e);
         }
 
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            // Mono's grid takes a move of the list's position onto its new-row line (bindingSource.AddNew() in a screen) for a
+            // row the user added, and adds a second item (ArgumentOutOfRange "y"); a line the list already holds is not added again.
+            if (DataSource != null && BindingContext != null && BindingContext[DataSource, DataMember].Count >= Rows.Count)
+                return;
+            base.OnUserAddedRow(e);
+        }
+
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
             // A value its combo list lacks is shown blank rather than raising a dialog.
