@@ -17,7 +17,7 @@ namespace Transaction
             string strAlreadySelected = "0,";
             // Only in add mode are this bill's own challan lines gathered, so reopening the picker
             // still shows the challans it already holds.
-            if (nAddEditMode == (int)AddEditMode.Add && bindingSource.Current != null)
+            if (nAddEditMode == (int)Liabrary.AddEditMode.Add && bindingSource.Current != null)
             {
                 using (DataTable dt = new DataTable())
                 {

@@ -20,7 +20,7 @@ namespace Transaction
         /// </summary>
         private void CallPrint(object sender)
         {
-            List<string> fileNames = Liabrary.BaseClass.GetPrintFileName(sender, this.Name, MenuName);
+            List<string> fileNames = Liabrary.BaseClass.GetPrintFileName(sender, this.Name, MenuName).ToList();
 
             foreach (string fileName in fileNames)
             {
