@@ -1,0 +1,136 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Transaction.Models.PurcMst;
+
+namespace Transaction
+{
+    // Handlers the designer wires and no piece of the first commit holds; written after
+    // frmMillSentMst, frmPurcMst and frmWvrOrdMst.
+    public partial class frmGreyPurcMst : frmNavigation
+    {
+        private void cboAccId_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+            TextAddress.Text = "";
+            // The party's address shows beside the combo; its agent fills the header only when none is set.
+            if (cboAccId.SelectedItem is DataRowView drv && bindingSource.Current != null)
+            {
+                TextAddress.Text = drv["BlockNo"].Tostring().Trim() + drv["Street"].Tostring().Trim() + drv["LandMark"].Tostring().Trim() + drv["CityName"].Tostring().Trim();
+                if (((PurcMst)bindingSource.Current).AgentId.ToInt32() == 0 && drv.Row.Table.Columns.Contains("AgentId") && drv["AgentId"].ToInt32() > 0)
+                {
+                    ((PurcMst)bindingSource.Current).AgentId = drv["AgentId"].ToInt32();
+                }
+            }
+        }
+
+        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        {
+            // Mode 1 stamps the creator and mode 2 the modifier.
+            if (Purcmst != null && nAddEditMode == (int)AddEditMode.Add)
+            {
+                Purcmst.CrtBy = GlobalVars.gnUserID;
+                Purcmst.CrtDate = DateTime.Now;
+            }
+            else if (Purcmst != null && nAddEditMode == (int)AddEditMode.Edit)
+            {
+                Purcmst.MdfBy = GlobalVars.gnUserID;
+                Purcmst.MdfDate = DateTime.Now;
+            }
+            // A PurcId of 0 is a new entry; after Create its id becomes the search id.
+            if (Purcmst.PurcId != 0)
+            {
+                PurcmstService.Edit(Purcmst);
+            }
+            else
+            {
+                PurcmstService.Create(Purcmst);
+                nSearchId = Purcmst.PurcId.ToInt32();
+            }
+            FillViewTable();
+        }
+
+        private void grdPurc_CellValidated(object sender, DataGridViewCellEventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+            if (bindingSourceDet.Current == null || nAddEditMode == 0 || !grdPurc.IsCurrentCellInEditMode)
+            {
+                return;
+            }
+            // A taka counts when its metres are above 0; the header totals follow the grid.
+            int nTakaCnt = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColMtr.Name].Value.ToDouble() > 0.0).Count();
+            double nTotMtr = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColMtr.Name].Value.ToDouble());
+            double nTotWt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColWt.Name].Value.ToDouble());
+            if (grdPurc.CurrentRow.Cells[ColMtr.Name].Value.ToDouble() > 0 || grdPurc.CurrentRow.Cells[ColWt.Name].Value.ToDouble() > 0)
+            {
+                grdPurc.CurrentRow.Cells[ColSrNo.Name].Value = grdPurc.CurrentRow.Index + 1;
+            }
+            ((PurcMst)bindingSource.Current).TPcs = nTakaCnt;
+            ((PurcMst)bindingSource.Current).TMtr = nTotMtr;
+            ((PurcMst)bindingSource.Current).Twt = nTotWt;
+            txtTPcs.Text = nTakaCnt.Tostring();
+            txtTMtr.Text = nTotMtr.ToString("0.00");
+            txtTwt.Text = nTotWt.ToString("0.00");
+            UpdateValues();
+        }
+
+        private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+            if (bindingSourceDet.Current == null)
+            {
+                return;
+            }
+            // The grid's own delete is cancelled; the taka goes through the service and the binding source.
+            e.Cancel = true;
+            PurcmstService.DeleteTakaDet((TakaDet)bindingSourceDet.Current);
+            bindingSourceDet.RemoveCurrent();
+            bindingSourceDet.CurrencyManager.Refresh();
+            if (grdPurc.Rows.Count > 0)
+            {
+                UpdateValues();
+            }
+        }
+
+        private void txtLessAmt_Validated(object sender, EventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+            // A typed amount drives the percent, so UpdateValues derives it again.
+            if (txtLessAmt.Focused)
+            {
+                UpdateValues();
+            }
+        }
+
+        private void txtAddAmt_Validated(object sender, EventArgs e)
+        {
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
+            {
+                return;
+            }
+            if (txtAddAmt.Focused)
+            {
+                UpdateValues();
+            }
+        }
+    }
+}
