@@ -14,6 +14,19 @@ namespace Transaction
     // frmEstimateProdMst, which works on the same ProdMst tables.
     public partial class frmProdMst : frmNavigation
     {
+        /// <summary>
+        /// The designer's Dispose, which frmProdMst.3.cs (its InitializeComponent) lacks: the
+        /// screen's own components go first, as in the sibling screens.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void cboStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
