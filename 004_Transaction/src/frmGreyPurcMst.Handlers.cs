@@ -57,6 +57,35 @@ namespace Transaction
                 PurcmstService.Create(Purcmst);
                 nSearchId = Purcmst.PurcId.ToInt32();
             }
+            // The bill is posted as frmPurcMst posts a purchase: earlier lines go first, then the
+            // book is debited and the weaver credited; opening entries (GOPN) post nothing.
+            BaseClass.DeleFromJournal(Purcmst.PurcId, Entry);
+            if (Purcmst.FinalAmt.ToDouble() > 0 && Code != "GOPN")
+            {
+                int nAccId = Purcmst.AccId.ToInt32();
+                int nCreditAccId = Purcmst.CreditAccId.ToInt32();
+                string cInvNo = Purcmst.InvNo.Tostring().Trim();
+                string cRefDesc = "S.No:" + Purcmst.SerialNo.Tostring().Trim() + (cInvNo != "" ? " B.No:" + cInvNo : "");
+                BaseClass.AddToJournal(Purcmst.PurcId, 0, Entry, Code, Purcmst.SerialNo.ToInt32(), Purcmst.SerialChr.Tostring().Trim(), Purcmst.SerialDt.ToDateTime(),
+                    Purcmst.BookId.ToInt32(), nAccId, Purcmst.FinalAmt.ToDouble(), txtRemarks.Text.Trim(), cInvNo, "Transaction.frmGreyPurcMst", cRefDesc);
+                if (Purcmst.TDSAmt.ToDouble() > 0)
+                {
+                    int nTdsAccId = BaseClass.AddNewAccount("TDS PAYABLE A/C", "EXPENSE", "P & L EXPENSE", "");
+                    BaseClass.AddToJournal(Purcmst.PurcId, 0, Entry, Code, Purcmst.SerialNo.ToInt32(), Purcmst.SerialChr.Tostring().Trim(), Purcmst.SerialDt.ToDateTime(),
+                        nAccId, nTdsAccId, Purcmst.TDSAmt.ToDouble(), "Sr No " + Purcmst.SerialNo.Tostring() + ", " + cInvNo, "", "Transaction.frmGreyPurcMst", cRefDesc);
+                }
+                // The bill payments are adjusted against stands under the credit account when one is
+                // set (the weaver's amount moves to it), else under the weaver.
+                double nPayable = Math.Round(Purcmst.FinalAmt.ToDouble() - Purcmst.TDSAmt.ToDouble(), 2);
+                if (nCreditAccId > 0)
+                {
+                    BaseClass.AddToJournal(Purcmst.PurcId, 0, Entry, Code, Purcmst.SerialNo.ToInt32(), Purcmst.SerialChr.Tostring().Trim(), Purcmst.SerialDt.ToDateTime(),
+                        nAccId, nCreditAccId, Purcmst.FinalAmt.ToDouble(), txtRemarks.Text.Trim(), cInvNo, "Transaction.frmGreyPurcMst", cRefDesc);
+                }
+                BaseClass.AddToAdjBillMst(Purcmst.PurcId, Entry, Code, "PMNT", Purcmst.SerialNo.ToInt32(), Purcmst.SerialChr.Tostring().Trim(), Purcmst.SerialDt.ToDateTime(),
+                    Purcmst.BookId.ToInt32(), nCreditAccId > 0 ? nCreditAccId : nAccId, nPayable, txtRemarks.Text.Trim(), cboStatus.Text.Trim(), "", cInvNo, "Transaction.frmGreyPurcMst",
+                    "", Purcmst.ItemId.ToInt32(), Purcmst.TPcs.ToDouble(), 0, Purcmst.TMtr.ToDouble(), Purcmst.Twt.ToDouble());
+            }
             FillViewTable();
         }
 

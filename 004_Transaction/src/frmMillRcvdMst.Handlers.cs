@@ -129,6 +129,36 @@ namespace Transaction
                 MillRcvdmstService.Create(MillRcvdmst);
                 nSearchId = MillRcvdmst.MillRcvdId.ToInt32();
             }
+            // The bill is posted as the mill-received import posts it: the book debited and the mill
+            // credited with the net, the TDS back from the mill, the GST out of the book, and the
+            // payable recorded for payments; earlier lines of this receipt go first.
+            MillRcvdMst oMst = MillRcvdmst;
+            BaseClass.DeleFromJournal(oMst.MillRcvdId, Entry);
+            int nMillId = oMst.AccID.ToInt32();
+            int nBookId = oMst.BookID.ToInt32();
+            string cRemarks = "Sr No " + oMst.SerialNo.Tostring() + ", " + txtGpNo.Text.Trim();
+            if (oMst.NetAmt.ToDouble() > 0)
+            {
+                BaseClass.AddToJournal(oMst.MillRcvdId, 0, Entry, Code, oMst.SerialNo.ToInt32(), "", oMst.SerialDt.ToDateTime(), nBookId, nMillId, oMst.NetAmt.ToDouble(), cRemarks, "", "Transaction.frmMillRcvdMst");
+            }
+            if (oMst.TDSAmt.ToDouble() > 0)
+            {
+                int nTdsAccId = BaseClass.AddNewAccount("TDS A/C" + (TdsName != "" ? "(" + TdsName + ")" : ""), "EXPENSE", "P & L EXPENSE", "");
+                BaseClass.AddToJournal(oMst.MillRcvdId, 0, Entry, Code, oMst.SerialNo.ToInt32(), "", oMst.SerialDt.ToDateTime(), nMillId, nTdsAccId, oMst.TDSAmt.ToDouble(), cRemarks, "", "Transaction.frmMillRcvdMst");
+            }
+            foreach (Tuple<string, double> oGst in new[] { Tuple.Create("S-GST A/C", oMst.TSGstAmt.ToDouble()), Tuple.Create("C-GST A/C", oMst.TCGstAmt.ToDouble()), Tuple.Create("I-GST A/C", oMst.TIGstAmt.ToDouble()) })
+            {
+                int nGstAccId = oGst.Item2 > 0 ? BaseClass.AddNewAccount(oGst.Item1, "EXPENSE", "P & L EXPENSE", "") : 0;
+                if (nGstAccId > 0)
+                {
+                    BaseClass.AddToJournal(oMst.MillRcvdId, 0, Entry, Code, oMst.SerialNo.ToInt32(), txtSerialChr.Text.Trim(), oMst.SerialDt.ToDateTime(), nGstAccId, nBookId, oGst.Item2, cRemarks, "", "Transaction.frmMillRcvdMst");
+                }
+            }
+            if (oMst.PaybleAmt.ToDouble() > 0)
+            {
+                BaseClass.AddToAdjBillMst(oMst.MillRcvdId, Entry, Code, "PMNT", oMst.SerialNo.ToInt32(), "", oMst.SerialDt.ToDateTime(), nBookId, nMillId, oMst.PaybleAmt.ToDouble(), cRemarks,
+                    "P", "", txtGpNo.Text.Trim(), "Transaction.frmMillRcvdMst");
+            }
             // Empty taka rows are dropped as on load.
             BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.MillRcvdSubDet where isnull(FMtr,0) = 0 and isnull(FWt,0) = 0 ");
             BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.MillRcvdTpDet where isnull(FMtr,0) = 0 and isnull(FWt,0) = 0 ");
