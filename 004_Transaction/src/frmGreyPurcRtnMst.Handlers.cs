@@ -116,6 +116,21 @@ namespace Transaction
                 PurcRtnmstService.Create(PurcRtnmst);
                 nSearchId = PurcRtnmst.PurcRtnId.ToInt32();
             }
+            // Posted as the purchase-return import posts a return: the weaver debited and the book
+            // credited; a return not spread over bills ("INVOICE") stands as a bill of its own.
+            BaseClass.DeleFromJournal(PurcRtnmst.PurcRtnId, Entry);
+            if (PurcRtnmst.FinalAmt.ToDouble() > 0)
+            {
+                string cRefDesc = "S.No:" + PurcRtnmst.SerialNo.Tostring().Trim();
+                BaseClass.AddToJournal(PurcRtnmst.PurcRtnId, 0, Entry, Code, PurcRtnmst.SerialNo.ToInt32(), PurcRtnmst.SerialChr.Tostring().Trim(), PurcRtnmst.SerialDt.ToDateTime(),
+                    PurcRtnmst.AccId.ToInt32(), PurcRtnmst.BookId.ToInt32(), PurcRtnmst.FinalAmt.ToDouble(), txtRemarks.Text.Trim(), "", "Transaction.frmGreyPurcRtnMst", cRefDesc);
+                if (PurcRtnmst.FromOrdChl.Tostring().Trim().ToUpper() != "INVOICE")
+                {
+                    BaseClass.AddToAdjBillMst(PurcRtnmst.PurcRtnId, Entry, Code, "RCPT", PurcRtnmst.SerialNo.ToInt32(), PurcRtnmst.SerialChr.Tostring().Trim(), PurcRtnmst.SerialDt.ToDateTime(),
+                        PurcRtnmst.BookId.ToInt32(), PurcRtnmst.AccId.ToInt32(), PurcRtnmst.FinalAmt.ToDouble(), txtRemarks.Text.Trim(), "P", "", PurcRtnmst.SerialNo.Tostring(), "Transaction.frmGreyPurcRtnMst",
+                        "", PurcRtnmst.ItemId.ToInt32(), PurcRtnmst.TPcs.ToDouble(), 0, PurcRtnmst.TMtr.ToDouble(), PurcRtnmst.Twt.ToDouble());
+                }
+            }
             FillViewTable();
         }
 
