@@ -167,7 +167,7 @@ namespace Transaction
             this.zalverioLabel5.Size = new System.Drawing.Size(82, 16);
             this.zalverioLabel5.TabIndex = 0;
             this.zalverioLabel5.Text = "Serial No. :";
-            this.zalverioLabel5.Click += new System.EventHandler(this.zalverioLabel5_Click);
+            this.zalverioLabel5.Click += new System.EventHandler(this.aarkLabel5_Click);
             // 
             // zalverioLabel6
             // 
@@ -180,7 +180,7 @@ namespace Transaction
             this.zalverioLabel6.Size = new System.Drawing.Size(50, 16);
             this.zalverioLabel6.TabIndex = 3;
             this.zalverioLabel6.Text = "&Date :";
-            this.zalverioLabel6.Click += new System.EventHandler(this.zalverioLabel6_Click);
+            this.zalverioLabel6.Click += new System.EventHandler(this.aarkLabel6_Click);
             // 
             // txtBookingDt
             // 
@@ -875,7 +875,7 @@ namespace Transaction
             this.zalverioLabel21.Size = new System.Drawing.Size(70, 16);
             this.zalverioLabel21.TabIndex = 195;
             this.zalverioLabel21.Text = "Persons :";
-            this.zalverioLabel21.Click += new System.EventHandler(this.zalverioLabel21_Click);
+            this.zalverioLabel21.Click += new System.EventHandler(this.aarkLabel21_Click);
             // 
             // txtBookBy
             // 
@@ -1729,7 +1729,7 @@ namespace Transaction
             this.zalverioLabel40.Size = new System.Drawing.Size(55, 16);
             this.zalverioLabel40.TabIndex = 254;
             this.zalverioLabel40.Text = "Book  :";
-            this.zalverioLabel40.Click += new System.EventHandler(this.zalverioLabel40_Click);
+            this.zalverioLabel40.Click += new System.EventHandler(this.aarkLabel40_Click);
             // 
             // txtCheckInTime
             // 
@@ -1841,7 +1841,7 @@ namespace Transaction
             this.zalverioLabel11.Size = new System.Drawing.Size(102, 16);
             this.zalverioLabel11.TabIndex = 259;
             this.zalverioLabel11.Text = "Amt/Persons :";
-            this.zalverioLabel11.Click += new System.EventHandler(this.zalverioLabel11_Click);
+            this.zalverioLabel11.Click += new System.EventHandler(this.aarkLabel11_Click);
             // 
             // txtMenuAmt
             // 
@@ -1873,7 +1873,7 @@ namespace Transaction
             this.zalverioLabel19.Size = new System.Drawing.Size(69, 16);
             this.zalverioLabel19.TabIndex = 261;
             this.zalverioLabel19.Text = "Amount :";
-            this.zalverioLabel19.Click += new System.EventHandler(this.zalverioLabel19_Click);
+            this.zalverioLabel19.Click += new System.EventHandler(this.aarkLabel19_Click);
             // 
             // zalverioLabel43
             // 
