@@ -250,8 +250,7 @@ namespace Transaction
 			this.cboAccId.TabIndex = 5;
 			this.cboAccId.Tag = "SUPPLIER";
 			this.cboAccId.ValueMember = "AccId";
-			// handler not among this form's pieces
-			//this.cboAccId.SelectedIndexChanged += new System.EventHandler(this.cboAccId_SelectedIndexChanged);
+			this.cboAccId.SelectedIndexChanged += new System.EventHandler(this.cboAccId_SelectedIndexChanged);
 			this.cboAccId.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cboAccId_KeyUp);
 			this.cboAccId.Validating += new System.ComponentModel.CancelEventHandler(this.cboAccId_Validating);
 			this.cboAccId.Validated += new System.EventHandler(this.cboAccId_Validated);
@@ -386,8 +385,7 @@ namespace Transaction
 			this.grdPurc.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPurc_CellValidated);
 			this.grdPurc.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdPurc_EditingControlShowing);
 			this.grdPurc.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.grdPurcChln_RowsAdded);
-			// handler not among this form's pieces
-			//this.grdPurc.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.grdPurc_UserDeletingRow);
+			this.grdPurc.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.grdPurc_UserDeletingRow);
 			this.grdPurc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdPurc_KeyDown);
 			this.grdPurc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.grdPurc_KeyPress);
 			this.grdPurc.Leave += new System.EventHandler(this.grdPurc_Leave);
@@ -2541,12 +2539,10 @@ namespace Transaction
 			this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
 			this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
 			this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
-			// handler not among this form's pieces
-			//this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
+			this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
 			this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcRtnMst_DeleteAfter_Click);
 			this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
-			// handler not among this form's pieces
-			//this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
+			this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
 			this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
 			this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
 			this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcRtnMst_Detail_Click);

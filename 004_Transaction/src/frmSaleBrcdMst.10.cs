@@ -247,9 +247,9 @@ namespace Transaction
                         if (blank)
                         {
                             int nRowIndex = grdPurc.CurrentRow.Index;
-                            //grdPurc_CellValidated(null, null); no grdPurc_CellValidated among this form's pieces
+                            grdPurc_CellValidated(null, null);
                             cboGridItemUpdate(nRowIndex, blank);
-                            //grdPurc_CellValidated(null, null); no grdPurc_CellValidated among this form's pieces
+                            grdPurc_CellValidated(null, null);
 
 
                             if (Extension.ToInt32(Salemst.SaleId) == 0)

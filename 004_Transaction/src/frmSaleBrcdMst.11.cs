@@ -57,13 +57,13 @@ namespace Transaction
                     // Runs the validation handler with null arguments, so it must not touch sender
                     // or e. It runs once before the item update so the update sees the new
                     // quantity.
-                    //grdPurc_CellValidated(null, null); no grdPurc_CellValidated among this form's pieces
+                    grdPurc_CellValidated(null, null);
 
                     cboGridItemUpdate(nRowIndex, true);
 
                     // Runs again after cboGridItemUpdate, so that totals include any values the
                     // update changed on the row.
-                    //grdPurc_CellValidated(null, null); no grdPurc_CellValidated among this form's pieces
+                    grdPurc_CellValidated(null, null);
                 }
                 TextPurcSubDetId.Focus();
             }

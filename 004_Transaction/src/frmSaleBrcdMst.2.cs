@@ -157,7 +157,7 @@ namespace Transaction
                 this.grdPurc.Focus();
                 // The item row is revalidated so totals pick up the Pcs count set from the serial
                 // grid.
-                //this.grdPurc_CellValidated(null, null); no grdPurc_CellValidated among this form's pieces
+                this.grdPurc_CellValidated(null, null);
                 // Focus returns to Pcs only when that column is shown, as setting CurrentCell to a
                 // hidden column would fail.
                 if (this.grdPurc.CurrentRow != null && this.ColPcs.Visible)

@@ -532,7 +532,7 @@ namespace Transaction
                 }
                 // InvDt is a dd-mm-yyyy string at this point. Invoices dated before the company's
                 // new GST date print without the new GST number.
-                if (Extension.ToDateTime(dr["InvDt"]) < GlobalVars.gcCompNewGstDate)
+                if (Extension.ToDateTime(dr["InvDt"]) < Extension.ToDateTime(GlobalVars.gcCompNewGstDate))
                 {
                     dr["NewCompGstNo"] = "";
                 }

@@ -192,12 +192,12 @@ namespace Transaction
 
         }
 
-        private void aarkLabel27_Click(object sender, EventArgs e)
+        private void zalverioLabel27_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void aarkLabel47_Click(object sender, EventArgs e)
+        private void zalverioLabel47_Click(object sender, EventArgs e)
         {
 
         }

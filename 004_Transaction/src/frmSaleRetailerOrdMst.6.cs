@@ -4,9 +4,9 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using Liabrary;
-using Liabrary.MasterForms;
+// using Liabrary.MasterForms; no such namespace in Liabrary
 using Transaction.Models.SaleMst;
-using Liabrary.Transaction;
+// using Liabrary.Transaction; no such namespace in Liabrary
 using Transaction.Models.Services;
 using MySql.Data.MySqlClient;
 using System.Diagnostics.Eventing.Reader;
@@ -14,7 +14,7 @@ using System.Net.Mail;
 using System.Reflection.Emit;
 using System.ComponentModel;
 using MySql.Data.MySqlClient.Authentication;
-using Liabrary.HelpClass;
+// using Liabrary.HelpClass; no such namespace in Liabrary
 using Microsoft.Win32;
 
 namespace Transaction

@@ -2367,8 +2367,7 @@ namespace Transaction
             this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_DeleteBefore_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRtnMst_DeleteAfter_Click);
             this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
-            // no frmPurcMst_SaveAfter_Click among this form's pieces
-            //this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
             this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
             this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
             this.Detail_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleRtnMst_Detail_Click);
