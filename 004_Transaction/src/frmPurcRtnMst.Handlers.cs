@@ -58,12 +58,11 @@ namespace Transaction
             }
         }
 
-        /// <summary>A return that bank/cash entries were adjusted against is not deleted.</summary>
+        /// <summary>A return that bank/cash entries were adjusted against is not deleted (as frmPurcMst cancels, without a message).</summary>
         private void frmPurcMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
             if (bindingSource.Current != null && BaseClass.FindRelatedData(((PurcRtnMst)bindingSource.Current).PurcRtnId.ToInt32(), "PURCRTNMST", Entry, Code))
             {
-                MessageBox.Show("Entry Has Bank/Cash Transction.", "Deletion not possible");
                 e.Cancel = true;
             }
         }

@@ -11,7 +11,7 @@ namespace Transaction
     {
         /// <summary>
         /// Recomputes the current line after a cell is left (the designer wires it; no piece held it). Written after
-        /// frmSaleMst's: the grid formulas, amount = Pcs or Weight (as the rate-application says) * Rate, add/discounts,
+        /// frmSaleMst's: the grid formulas, amount = Pcs, Qty or Weight (as the rate-application says) * Rate, add/discounts,
         /// VAT/cess/GST from their rates, the line's gross, then the bill totals. The barcode pieces call it with
         /// (null, null), so sender and e are not read.
         /// </summary>
@@ -53,12 +53,17 @@ namespace Transaction
 
             if ((!lAmtFormula || oRow.Cells[colAmt.Name].Value.ToDouble() == 0) && oRow.Cells[ColRate.Name].Value.ToDouble() > 0)
             {
-                // Weight when the rate applies on weight, otherwise Pcs (the barcode rows set RateApp to Pcs).
+                // Qty or Weight when the rate applies on them, otherwise Pcs (the barcode rows set RateApp to Pcs).
                 string cBasis = ColPcs.Name;
                 DataGridViewComboBoxCell cKey = oRow.Cells[ColRateApp.Name] as DataGridViewComboBoxCell;
                 string cRateApp = oRow.Cells[ColRateApp.Name].Value.Tostring().Trim().ToUpper();
                 DataRowView drvRateApp = cKey == null ? null : cKey.Items.OfType<DataRowView>().FirstOrDefault(p => p.Row["RateApp"].Tostring().Trim().ToUpper() == cRateApp);
-                if (drvRateApp != null && drvRateApp["FldName"].Tostring().Trim().ToUpper() == ColWeight.Name.ToUpper())
+                string cFldName = drvRateApp == null ? "" : drvRateApp["FldName"].Tostring().Trim().ToUpper();
+                if (cFldName == colQty.Name.ToUpper())
+                {
+                    cBasis = colQty.Name;
+                }
+                else if (cFldName == ColWeight.Name.ToUpper())
                 {
                     cBasis = ColWeight.Name;
                 }
