@@ -4,6 +4,7 @@ using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Liabrary;
+using MySql.Data.MySqlClient;
 using Transaction.Models.SaleMst;
 
 namespace Transaction
@@ -71,6 +72,17 @@ namespace Transaction
                     LastDriverId = dt.Rows[0]["DriverId"].ToInt32();
                 }
             }
+            // The distributor app's web MySQL (its orders are read by btnDwnloadDistSales), set as frmTransferDistributorAppData sets its own.
+            MySqlConnectionStringBuilder oCn = new MySqlConnectionStringBuilder();
+            oCn.Server = FileManagement.WebServer;
+            oCn.Port = (uint)3306;
+            oCn.UserID = "root";
+            oCn.Password = "<db-password>";
+            oCn.Database = "retailsync_MAIN";
+            oCn.SslMode = MySqlSslMode.Required;
+            oCn.Pooling = false;
+            oCn.ConvertZeroDateTime = true;
+            connString = oCn.ToString();
             if (ParamCombo != null)
             {
                 frmPurcMst_View_Click(null, null);
