@@ -86,6 +86,49 @@ namespace Liabrary
 
         #endregion
         #region REPORT
+        // Shows the ticked GSTR-1 sections: sale lines as B2B (party with a GST number), EXP (party outside India), B2CL (other
+        // state, invoice above 2,50,000) or B2CS, zero-rate lines as NIL unless zero tax data is included, sale return lines as
+        // CDNR/CDNUR, the sale lines again by HSN, and the invoice range as DOCS. Advances (11B) have no entries in this program.
+        private void btnShow_Click(object sender, EventArgs e)
+        {
+            FDate = txtFDate.Text.ToDateTime(); TDate = txtTDate.Text.ToDateTime();
+            BranchIds = GetIds(cboBranchId);
+            string cState = BaseClass.v2c(Extension.Tostring(GlobalVars.gcCompState).Trim().ToUpper(), "C");
+            string cPeriod = " between " + BaseClass.v2c(Extension.Tostring(FDate), "D") + " And " + BaseClass.v2c(Extension.Tostring(TDate), "D");
+            string cNil = chkIncludeZeroData.Checked ? "" : "when isnull(SaleDet.SGstPer,0) + isnull(SaleDet.CGstPer,0) + isnull(SaleDet.IGstPer,0) = 0 then 'NIL' ";
+            string cCond = " where isnull(SaleMst.Code,'') Not In('DRCT','AGSL') And convert(date,SaleMst.InvDt,106)" + cPeriod + (BranchIds != "" ? " And isnull(SaleMst.BranchId,0) In (" + BranchIds + ")" : "");
+            DataTable dtSale = BaseClass.GetGstReturnRows("SaleMst", "SaleDet", "SaleId", "InvNo", "InvDt", "case " + cNil + "when isnull(AccMst.NewGstNo,'') <> '' then 'B2B' " +
+                "when isnull(CountryMst.CountryName,'') Not In ('','INDIA') then 'EXP' when upper(isnull(StateMst.StateName,'')) <> " + cState + " And isnull(SaleMst.NetAmt,0) > 250000 then 'B2CL' else 'B2CS' end", cCond, chkNetAmt.Checked);
+            DataTable dt = dtSale.Copy();
+            dt.Merge(BaseClass.GetGstReturnRows("SaleRtnMst", "SaleRtnDet", "SaleRtnId", "SerialNo", "SerialDt", "case when isnull(AccMst.NewGstNo,'') <> '' then 'CDNR' else 'CDNUR' end",
+                " where isnull(SaleRtnMst.Entry,'') <> 'AGSR' And convert(date,SaleRtnMst.SerialDt,106)" + cPeriod + (BranchIds != "" ? " And isnull(SaleRtnMst.BranchId,0) In (" + BranchIds + ")" : ""), chkNetAmt.Checked));
+            foreach (DataRow dr in dtSale.Rows)
+            {
+                DataRow drHsn = dt.Rows.Add(dr.ItemArray); drHsn["Section"] = "HSN";
+            }
+            if (dtSale.Rows.Count > 0)
+            {
+                DataRow drDocs = dt.NewRow();
+                drDocs["Section"] = "DOCS"; drDocs["InvNo"] = dtSale.Compute("min(InvNo)", ""); drDocs["Qty"] = dtSale.DefaultView.ToTable(true, "InvNo").Rows.Count;
+                drDocs["AccName"] = "Invoices " + Extension.Tostring(dtSale.Compute("min(InvNo)", "")) + " To " + Extension.Tostring(dtSale.Compute("max(InvNo)", ""));
+                dt.Rows.Add(drDocs);
+            }
+            string cSections = (chkSummaryB2B.Checked ? "'B2B'," : "") + (ChkB2CL_5.Checked ? "'B2CL'," : "") + (ChkB2CS_7.Checked ? "'B2CS'," : "") + (ChkCDNR_9B.Checked ? "'CDNR'," : "") +
+                (ChkCDNUR_9B.Checked ? "'CDNUR'," : "") + (ChkEXP_6.Checked ? "'EXP'," : "") + (chkSummNil_Exmp_8.Checked ? "'NIL'," : "") + (ChkHSN_12.Checked ? "'HSN'," : "") + (chkSumDocs.Checked ? "'DOCS'," : "") + "''";
+            dt.DefaultView.RowFilter = "Section In (" + cSections + ")";
+            dt = dt.DefaultView.ToTable();
+
+            GetCustomFields(dt);
+            foreach (string cField in new[] { "InvValue", "Taxable", "IGstAmt", "CGstAmt", "SGstAmt", "CessAmt" })
+            {
+                SumRowFieldNames.Add(new string[] { cField, "Sum", "0.00" });
+            }
+            TitleRows.Add(new string[] { GlobalVars.gcCompName.ToUpper(), "verdana", "20", "Black", "", "Bold" });
+            TitleRows.Add(new string[] { "GSTR 1 For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString() + " GST No : " + GlobalVars.gcCompNewGstNo, "Arial New", "10", "DarkGreen", "", "" });
+            ResetGroupBy(ref dt); SetGridLayoutFromXMLString(true);
+            gridControl1.SetDataBinding(dt.DefaultView, string.Empty); SetGridLayoutFromXMLString(false); SetGrandTotalRow();
+        }
+
         private void btnUpload_Click(object sender, EventArgs e)
         {
         }

@@ -61,6 +61,48 @@ namespace Liabrary
             this.TDate = Extension.ToDateTime(this.txtTDate.Text);
         }
 
+        // Shows the ticked GSTR-2 sections: purchase lines as B2B (supplier with a GST number), IMP_S/IMP_G (supplier outside
+        // India, HSN 99… or other), or B2BUR, zero-rate lines as NIL unless zero tax data is included, purchase return lines as
+        // CDN/CDNUR, the purchase lines again by HSN, and the serial range as DOCS. TXI, TXPD and ITC reversal have no entries here.
+        private void btnShow_Click(object sender, EventArgs e)
+        {
+            FDate = Extension.ToDateTime(txtFDate.Text); TDate = Extension.ToDateTime(txtTDate.Text);
+            string cPeriod = " between " + BaseClass.v2c(Extension.Tostring(FDate), "D") + " And " + BaseClass.v2c(Extension.Tostring(TDate), "D");
+            string cNil = chkIncludeZeroData.Checked ? "" : "when isnull(PurcDet.SGstPer,0) + isnull(PurcDet.CGstPer,0) + isnull(PurcDet.IGstPer,0) = 0 then 'NIL' ";
+            DataTable dtPurc = BaseClass.GetGstReturnRows("PurcMst", "PurcDet", "PurcId", "SerialNo", "InvDt", "case " + cNil + "when isnull(AccMst.NewGstNo,'') <> '' then 'B2B' " +
+                "when isnull(CountryMst.CountryName,'') Not In ('','INDIA') And isnull(ItemMst.HsnCode,'') like '99%' then 'IMP_S' " +
+                "when isnull(CountryMst.CountryName,'') Not In ('','INDIA') then 'IMP_G' else 'B2BUR' end",
+                " where isnull(PurcMst.Code,'') <> 'DRCT' And convert(date,PurcMst.InvDt,106)" + cPeriod, false);
+            DataTable dt = dtPurc.Copy();
+            dt.Merge(BaseClass.GetGstReturnRows("PurcRtnMst", "PurcRtnDet", "PurcRtnId", "SerialNo", "SerialDt", "case when isnull(AccMst.NewGstNo,'') <> '' then 'CDN' else 'CDNUR' end",
+                " where isnull(PurcRtnMst.Code,'') <> 'DRCT' And convert(date,PurcRtnMst.SerialDt,106)" + cPeriod, false));
+            foreach (DataRow dr in dtPurc.Rows)
+            {
+                DataRow drHsn = dt.Rows.Add(dr.ItemArray); drHsn["Section"] = "HSN";
+            }
+            if (dtPurc.Rows.Count > 0)
+            {
+                DataRow drDocs = dt.NewRow();
+                drDocs["Section"] = "DOCS"; drDocs["InvNo"] = dtPurc.Compute("min(InvNo)", ""); drDocs["Qty"] = dtPurc.DefaultView.ToTable(true, "InvNo").Rows.Count;
+                drDocs["AccName"] = "Serial " + Extension.Tostring(dtPurc.Compute("min(InvNo)", "")) + " To " + Extension.Tostring(dtPurc.Compute("max(InvNo)", ""));
+                dt.Rows.Add(drDocs);
+            }
+            string cSections = (chkB2B.Checked ? "'B2B'," : "") + (ChkB2BUR.Checked ? "'B2BUR'," : "") + (ChkIMP_G.Checked ? "'IMP_G'," : "") + (ChkIMP_S.Checked ? "'IMP_S'," : "") +
+                (ChkCDN.Checked ? "'CDN'," : "") + (ChkCDNUR.Checked ? "'CDNUR'," : "") + (ChkNIL.Checked ? "'NIL'," : "") + (ChkHSN.Checked ? "'HSN'," : "") + (chkSumDocs.Checked ? "'DOCS'," : "") + "''";
+            dt.DefaultView.RowFilter = "Section In (" + cSections + ")";
+            dt = dt.DefaultView.ToTable();
+
+            GetCustomFields(dt);
+            foreach (string cField in new[] { "InvValue", "Taxable", "IGstAmt", "CGstAmt", "SGstAmt", "CessAmt" })
+            {
+                SumRowFieldNames.Add(new string[] { cField, "Sum", "0.00" });
+            }
+            TitleRows.Add(new string[] { GlobalVars.gcCompName.ToUpper(), "verdana", "20", "Black", "", "Bold" });
+            TitleRows.Add(new string[] { "GSTR 2 For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString() + " GST No : " + GlobalVars.gcCompNewGstNo, "Arial New", "10", "DarkGreen", "", "" });
+            ResetGroupBy(ref dt); SetGridLayoutFromXMLString(true);
+            gridControl1.SetDataBinding(dt.DefaultView, string.Empty); SetGridLayoutFromXMLString(false); SetGrandTotalRow();
+        }
+
         private void btnUpload_Click(object sender, EventArgs e)
         {
             string fileName = "";

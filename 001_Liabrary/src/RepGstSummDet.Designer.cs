@@ -346,5 +346,19 @@ namespace Liabrary
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private ZalverioMaskTextBox txtTDate;
+        private ZalverioLabel zalverioLabel2;
+        private ZalverioLabel zalverioLabel1;
+        private ZalverioMaskTextBox txtFDate;
+        private ZalverioMultiCombo cboAccId;
+        private ZalverioMultiCombo cboBookId;
+        private ZalverioLabel zalverioLabel7;
+        private ZalverioLabel zalverioLabel6;
+        private ZalverioCombo cboTaxType;
+        private ZalverioLabel zalverioLabel13;
+        private ZalverioButton btnGtr3b;
+        private ZalverioMultiCombo cboBranchId;
+        private ZalverioLabel lblBranch;
     }
 }
