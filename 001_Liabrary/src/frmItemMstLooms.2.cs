@@ -35,6 +35,23 @@ namespace Liabrary
                 MessageBox.Show("Item already exists", "Alert Message!");
                 e.Cancel = true;
                 cboItemName.Text = ((ItemMst)bindingSource.Current).ItemName.Tostring().ToUpper();
+                return;
+            }
+            // In add mode the list holds the common master's items not yet in this firm (frmItemMst_InsertAfter_Click);
+            // picking one copies it into the current database, as frmItemMstCold does.
+            DataTable dtNames = cboItemName.DataSource as DataTable;
+            if (nAddEditMode == 1 && dtNames != null && dtNames.Columns["ItemId"] != null)
+            {
+                DataRow[] aFound = dtNames.Select("ItemName = '" + cText.Replace("'", "''") + "'");
+                if (aFound.Length > 0 && MessageBox.Show(this, "This Item found in other firm\n Want to Add this Item in current firm ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    nSearchId = aFound[0]["ItemId"].ToInt32();
+                    BaseClass.UpdateInCurrent("ItemMst", "ItemId", nSearchId);
+                    nAddEditMode = 0;
+                    bindingNavigator.Focus();
+                    bindingNavigator.Items["btnCancel"].Select();
+                    FillViewTable();
+                }
             }
         }
 
