@@ -188,6 +188,14 @@ namespace Liabrary
             base.OnCellValidating(e);
         }
 
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            // Mono raises CellValidated before it writes the edited value (.NET writes it first); the screens read the new value here.
+            if (IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex)
+                CurrentCell.Value = CurrentCell.ParseFormattedValue(CurrentCell.EditedFormattedValue, CurrentCell.InheritedStyle, null, null);
+            base.OnCellValidated(e);
+        }
+
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             // Mono's grid takes a move of the list's position onto its new-row line (bindingSource.AddNew() in a screen) for a

@@ -1,0 +1,95 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class PurchaseInvoiceTests
+    {
+        public PurchaseInvoiceTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>A purchase invoice entered through frmPurcMst as the menu opens it (book, supplier, bill no/date, one item line of
+        /// 10 Qty at 50): its PurcMst and PurcDet rows, the journal line book Dr / supplier Cr 500 and the supplier's balance.</summary>
+        [Fact]
+        public void PurchaseInvoice_SavedThroughScreen_WritesBillAndJournal()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC INVOICE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nItemId = BaseClass.ExecScalarValues("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 45); Select Max(ItemId) From " + cDb + "ItemMst",
+                    "PURC TEST ITEM", "PTI").ToInt32();
+                DateTime dDate = new DateTime(2024, 6, 15);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Pick(frm, "cboBookId", nBookId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+                    Pick(frm, "cboAccId", nPartyId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvNo"), "PB-101");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), "15/06/2024");
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    Cell(grd, "colItemId", e => ((ComboBox)e).SelectedValue = nItemId);
+                    Cell(grd, "ColQty", e => e.Text = "10");
+                    Cell(grd, "ColRateApp", e => ((ComboBox)e).SelectedValue = grd.Columns["ColQty"].HeaderText);
+                    Cell(grd, "ColRate", e => e.Text = "50");
+                    grd.CurrentCell = grd.Rows[0].Cells["ColRemarks"];
+                    LiabraryScreensTests.Pump(200);
+                    Assert.Equal("500.00", LiabraryScreensTests.Find<Control>(frm, "txtNetAmt").Text);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+
+                    DataRow rowMst = Read("Select PurcId, Entry, Code, BookId, AccId, InvNo, InvDt, NetAmt From " + cDb + "PurcMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                    int nPurcId = rowMst["PurcId"].ToInt32();
+                    Assert.Equal(new object[] { "PURC", "PURC", nBookId, "PB-101", dDate, 500d },
+                        new object[] { rowMst["Entry"].Tostring(), rowMst["Code"].Tostring(), rowMst["BookId"].ToInt32(), rowMst["InvNo"].Tostring(), rowMst["InvDt"].ToDateTime(), rowMst["NetAmt"].ToDouble() });
+                    DataRow rowDet = Read("Select ItemId, Qty, Rate, Amt From " + cDb + "PurcDet Where PurcId = " + nPurcId).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { nItemId, 10d, 50d, 500d }, new object[] { rowDet["ItemId"].ToInt32(), rowDet["Qty"].ToDouble(), rowDet["Rate"].ToDouble(), rowDet["Amt"].ToDouble() });
+                    DataRow rowJrnl = Read("Select DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + nPurcId).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { nBookId, nPartyId, 500d }, new object[] { rowJrnl["DrAcId"].ToInt32(), rowJrnl["CrAcId"].ToInt32(), rowJrnl["Amount"].ToDouble() });
+                    Assert.Equal(-500d, BaseClass.GetBalance(dDate, nPartyId));
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
+            combo.SelectedValue = nValue;
+            LiabraryScreensTests.Leave(combo);
+        }
+
+        /// <summary>Makes cName the current cell of the first line, edits it as a user would; the next cell made current leaves it.</summary>
+        static void Cell(DataGridView grd, string cName, Action<Control> edit)
+        {
+            grd.CurrentCell = grd.Rows[0].Cells[cName];
+            grd.BeginEdit(true);
+            edit(grd.EditingControl);
+            grd.NotifyCurrentCellDirty(true);
+            LiabraryScreensTests.Pump(100);
+        }
+
+        static DataTable Read(string cSql)
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, cSql);
+            return dt;
+        }
+    }
+}
