@@ -68,7 +68,7 @@ namespace Tests
             onValidated.Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        static void Click(frmNavigation frm, string cButton, int nWait = 300)
+        internal static void Click(frmNavigation frm, string cButton, int nWait = 300)
         {
             ToolStripButton btn = (ToolStripButton)typeof(frmNavigation).GetField(cButton, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
             btn.PerformClick();

@@ -15,7 +15,8 @@ namespace Tests
         }
 
         /// <summary>A purchase invoice entered through frmPurcMst as the menu opens it (book, supplier, bill no/date, one item line of
-        /// 10 Qty at 50): its PurcMst and PurcDet rows, the journal line book Dr / supplier Cr 500 and the supplier's balance.</summary>
+        /// 10 Qty at 50): its PurcMst and PurcDet rows, the journal line book Dr / supplier Cr 500 and the supplier's balance; deleted
+        /// again with its Delete button, it leaves none of them.</summary>
         [Fact]
         public void PurchaseInvoice_SavedThroughScreen_WritesBillAndJournal()
         {
@@ -62,6 +63,15 @@ namespace Tests
                     DataRow rowJrnl = Read("Select DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + nPurcId).Rows.Cast<DataRow>().Single();
                     Assert.Equal(new object[] { nBookId, nPartyId, 500d }, new object[] { rowJrnl["DrAcId"].ToInt32(), rowJrnl["CrAcId"].ToInt32(), rowJrnl["Amount"].ToDouble() });
                     Assert.Equal(-500d, BaseClass.GetBalance(dDate, nPartyId));
+
+                    // The bill is deleted with the screen's Delete button (Cancel brings it back), so the reports' tests see none of it.
+                    frm.msgDeleteAlert = false;
+                    LiabraryScreensTests.Click(frm, "btnCancel", 1000);
+                    LiabraryScreensTests.Click(frm, "btnDelete", 1000);
+                    Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + cDb + "PurcMst Where PurcId = " + nPurcId).ToInt32());
+                    Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + cDb + "PurcDet Where PurcId = " + nPurcId).ToInt32());
+                    Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + nPurcId).ToInt32());
+                    Assert.Equal(0d, BaseClass.GetBalance(dDate, nPartyId));
                     frm.Close();
                 }
                 frmMdi.Close();
