@@ -36,8 +36,9 @@ namespace Tests
             FileManagement.SetXMLValue("SQLPASSWORD", GlobalVars.gSqlUserPassword);
             BaseClass.UpdateTables("MAIN_2024");
             BaseClass.ExecuteSQL("Insert Into MAIN.dbo.CompMst (CompName, DbName, FromDate, ToDate, GSTNo) Values (N'START TEST CO', N'MAIN_2024', '20240401', '20250331', N'24AAAAA0000A1Z5')");
-            // The reservation screens need a sales book with book character A.
+            // The reservation and banquet screens need a sales book with book character A and one with B.
             BaseClass.ExecuteSQL("Insert Into MAIN_2024.dbo.AccMst (AccName, AccType, BookChr) Values (N'ROOM SALE BOOK', N'SALES BOOK', N'A')");
+            BaseClass.ExecuteSQL("Insert Into MAIN_2024.dbo.AccMst (AccName, AccType, BookChr) Values (N'BANQUET SALE BOOK', N'SALES BOOK', N'B')");
             GlobalVars.gCurDatabase = "";
 
             Assert.True(BaseClass.StartUp());
