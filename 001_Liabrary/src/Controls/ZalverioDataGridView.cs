@@ -188,6 +188,15 @@ namespace Liabrary
             base.OnCellValidating(e);
         }
 
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            // Mono raises CellValidated before it stores the edited value (.NET stores it first); the screens total the cells here.
+            DataGridViewCell cell = CurrentCell;
+            if (System.Type.GetType("Mono.Runtime") != null && IsCurrentCellInEditMode && cell != null && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
+                cell.Value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+            base.OnCellValidated(e);
+        }
+
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             // Mono's grid takes a move of the list's position onto its new-row line (bindingSource.AddNew() in a screen) for a

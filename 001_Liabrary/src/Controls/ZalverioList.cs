@@ -22,10 +22,11 @@ namespace Liabrary
         /// </summary>
         internal static DataTable GetTable(enumDatabase database, string cEntityName, string cDisplayMember, List<string> lstSQLQuery)
         {
-            if (database == enumDatabase.NONE)
-                return null;
             string cDatabase = DatabaseName(database);
             string cQuery = lstSQLQuery == null ? "" : string.Join(" ", lstSQLQuery).Trim();
+            // NONE: no list of its own, but a query naming CurrDb. still reads (frmMillSentMst's combos are all NONE).
+            if (database == enumDatabase.NONE && cQuery == "")
+                return null;
             string sql;
             if (cQuery != "")
             {
