@@ -20,59 +20,104 @@ namespace Tests
             this.output = output;
         }
 
-        /// <summary>Grey sent to a mill through frmMillSentMst (MSNT): a DIRECT lot of one quality, two takas typed in the grid;
-        /// the MillSentMst row and its MillSentDet lines read back.</summary>
+        /// <summary>Grey sent to a mill through frmMillSentMst (MSNT: a DIRECT lot of one quality, one taka typed in the grid), then
+        /// received back through frmMillRcvdMst (MRCV) against that lot, chosen from the pending lots: the rows of both read back.</summary>
         [Fact]
-        public void GreySentToMill_SavedThroughScreen_WritesLot()
+        public void GreySentToMill_ReceivedBack_WritesLotAndReceipt()
         {
             Sta.Run(() =>
             {
                 L.PrepareCompany();
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nMillId = BaseClass.AddNewAccount("JOB WORK TEST MILL", "MILL", "SUNDRY CREDITORS", "");
-                int nBookId = BaseClass.AddNewAccount("JOB WORK SENT BOOK", "JOBWORK", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("JOB WORK TEST BOOK", "JOBWORK", "SUNDRY CREDITORS", "");
                 BaseClass.ExecuteSQLValues("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "JOB WORK GREY 60X60");
                 int nItemId = BaseClass.ExecScalarValues("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "JOB WORK GREY 60X60").ToInt32();
-                Form frmMdi = L.NewMdi();
-                using (DialogCloser closer = new DialogCloser())
+                int nSentId = -1;
+                // The receipt's lot list gets the sent lot chosen with Enter; other dialogs (message boxes) are closed.
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += (o, ev) =>
                 {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmMillSentMst", "MSNT", null, "MnuMillSent");
-                    L.Pump(1000);
-                    frm.msgUpdateAlert = false;
-                    frm.RaiseInsert_Click();
-                    L.Pump(300);
-                    // A user tabs through: book, mill, date, "from" (DIRECT: no purchase to send from, so leaving it unlocks the quality).
-                    Pick(frm, "cboBookId", nBookId);
-                    Pick(frm, "cboAccId", nMillId);
-                    Type(frm, "txtSerialDt", "15/06/2024");
-                    ComboBox cboRefFrom = L.Find<ComboBox>(frm, "cboRefFrom");
-                    cboRefFrom.Focus();
-                    cboRefFrom.SelectedItem = "DIRECT";
-                    L.Leave(cboRefFrom);
-                    typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cboRefFrom, new object[] { EventArgs.Empty });
-                    Assert.True(L.Find<Control>(frm, "cboItemId").Enabled, "quality stays locked for DIRECT");
-                    Pick(frm, "cboItemId", nItemId);
-                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
-                    Cell(grd, 0, "ColSMtr", "52.50");
-                    frm.RaiseSave_Click();
-                    L.Pump(500);
-                    output.WriteLine("sent: " + closer.Closed + " dialog(s) closed");
-                    frm.Close();
-                }
-                frmMdi.Close();
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        DataGridView grdList = dlg is frmSelectionList ? L.Find<DataGridView>(dlg, "grdSelection") : null;
+                        DataGridViewRow row = grdList == null ? null : grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["MillSentId"].Value.ToInt32() == nSentId);
+                        if (row == null)
+                        {
+                            dlg.Close();
+                            continue;
+                        }
+                        grdList.CurrentCell = row.Cells["SerialNo"];
+                        Raise(grdList, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                    }
+                };
+                closer.Start();
+                Form frmMdi = L.NewMdi();
 
-                DataTable dtMst = L.Read("Select MillSentId, Entry, Code, RefFrom, AccId, ItemId, SPcs, SMtr From " + cDb + "MillSentMst Where AccId = " + nMillId);
-                Assert.Single(dtMst.Rows);
-                DataRow rowMst = dtMst.Rows[0];
+                // A user tabs through: book, mill, date, "from" (DIRECT: no purchase to send from, so leaving it unlocks the quality).
+                frmNavigation frm = Open(frmMdi, "Transaction.frmMillSentMst", "MSNT", "MnuMillSent", nBookId, nMillId, "15/06/2024");
+                ComboBox cboRefFrom = L.Find<ComboBox>(frm, "cboRefFrom");
+                cboRefFrom.Focus();
+                cboRefFrom.SelectedItem = "DIRECT";
+                L.Leave(cboRefFrom);
+                Raise(cboRefFrom, "OnLeave", EventArgs.Empty);
+                Assert.True(L.Find<Control>(frm, "cboItemId").Enabled, "quality stays locked for DIRECT");
+                Pick(frm, "cboItemId", nItemId);
+                DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                grd.CurrentCell = grd[grd.Columns["ColSMtr"].Index, 0];
+                grd.BeginEdit(true);
+                grd.EditingControl.Text = "52.50";
+                grd.NotifyCurrentCellDirty(true);
+                grd.CurrentCell = grd[grd.Columns["ColSrNo"].Index, 0];
+                frm.RaiseSave_Click();
+                L.Pump(500);
+                frm.Close();
+
+                DataRow rowMst = L.Read("Select Entry, Code, RefFrom, AccId, ItemId, SPcs, SMtr From " + cDb + "MillSentMst Where AccId = " + nMillId).Rows.Cast<DataRow>().Single();
                 output.WriteLine("MillSentMst: " + string.Join(" | ", rowMst.ItemArray));
-                Assert.Equal(new object[] { "MSNT", "MSNT", "DIRECT", nMillId, nItemId, 1d, 52.5d },
-                    new object[] { rowMst["Entry"].Tostring(), rowMst["Code"].Tostring(), rowMst["RefFrom"].Tostring(), rowMst["AccId"].ToInt32(), rowMst["ItemId"].ToInt32(), rowMst["SPcs"].ToDouble(), rowMst["SMtr"].ToDouble() });
-                DataTable dtDet = L.Read("Select SrNo, SMtr From " + cDb + "MillSentDet Where MillSentId = " + rowMst["MillSentId"].ToInt32() + " Order By SrNo");
+                Assert.Equal(new object[] { "MSNT", "MSNT", "DIRECT", nMillId, nItemId, 1d, 52.5d }, Values(rowMst, 3, 2));
+                nSentId = BaseClass.ExecScalar("Select MillSentId From " + cDb + "MillSentMst Where AccId = " + nMillId).ToInt32();
+                DataTable dtDet = L.Read("Select SrNo, SMtr From " + cDb + "MillSentDet Where MillSentId = " + nSentId);
                 Assert.Equal(new[] { "1:52.5" }, dtDet.Rows.Cast<DataRow>().Select(r => r["SrNo"].ToInt32() + ":" + r["SMtr"].ToDouble()).ToArray());
+
+                // The finished goods come back: Space on the grid's serial cell lists the mill's pending lots and the lot is chosen.
+                frm = Open(frmMdi, "Transaction.frmMillRcvdMst", "MRCV", "mnuMillRcvd", nBookId, nMillId, "20/06/2024");
+                grd = L.Find<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                grd.CurrentCell = grd[grd.Columns["ColSrNo"].Index, 0];
+                Raise(grd, "OnKeyPress", new KeyPressEventArgs(' '));
+                L.Pump(300);
+                frm.RaiseSave_Click();
+                L.Pump(500);
+                frm.Close();
+                frmMdi.Close();
+                closer.Dispose();
+
+                DataRow rowRcvd = L.Read("Select MillRcvdMst.Entry, MillRcvdMst.Code, MillRcvdMst.AccId, MillRcvdDet.MillSentId, MillRcvdDet.ItemId, MillRcvdDet.Pcs, MillRcvdDet.Mtr, MillRcvdDet.FPcs, MillRcvdDet.FMtr From "
+                    + cDb + "MillRcvdMst Join " + cDb + "MillRcvdDet On MillRcvdDet.MillRcvdId = MillRcvdMst.MillRcvdId Where MillRcvdMst.AccId = " + nMillId).Rows.Cast<DataRow>().Single();
+                output.WriteLine("MillRcvdMst+Det: " + string.Join(" | ", rowRcvd.ItemArray));
+                Assert.Equal(new object[] { "MRCV", "MRCV", nMillId, nSentId, nItemId, 1d, 52.5d, 1d, 52.5d }, Values(rowRcvd, 2, 3));
             });
         }
 
-        /// <summary>Focuses a combo, chooses nValue and leaves it, as a user tabbing on.</summary>
+        /// <summary>Opens a screen as its menu entry does, adds an entry and fills its book, mill and date as a user tabbing on.</summary>
+        static frmNavigation Open(Form frmMdi, string cForm, string cMode, string cMenuKey, int nBookId, int nMillId, string cDate)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cForm, cMode, null, cMenuKey);
+            L.Pump(1000);
+            frm.msgUpdateAlert = false;
+            frm.RaiseInsert_Click();
+            L.Pump(300);
+            bool lSent = cForm.EndsWith("SentMst");
+            Pick(frm, lSent ? "cboBookId" : "cboBookID", nBookId);
+            Pick(frm, lSent ? "cboAccId" : "cboAccID", nMillId);
+            Control txtSerialDt = L.Find<Control>(frm, "txtSerialDt");
+            txtSerialDt.Focus();
+            L.Enter(txtSerialDt, cDate);
+            return frm;
+        }
+
         static void Pick(Form frm, string cName, int nValue)
         {
             ComboBox cbo = L.Find<ComboBox>(frm, cName);
@@ -81,23 +126,15 @@ namespace Tests
             L.Leave(cbo);
         }
 
-        static void Type(Form frm, string cName, string cText)
+        static void Raise(Control control, string cMethod, EventArgs e)
         {
-            Control control = L.Find<Control>(frm, cName);
-            control.Focus();
-            L.Enter(control, cText);
+            typeof(Control).GetMethod(cMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
-        /// <summary>Types a value into a grid cell and moves on to the next row's cell, as a user does.</summary>
-        static void Cell(DataGridView grd, int nRow, string cColumn, string cText)
+        /// <summary>The row's first nText columns as text, the next nIds as ids, the rest as quantities.</summary>
+        static object[] Values(DataRow row, int nText, int nIds)
         {
-            grd.Focus();
-            grd.CurrentCell = grd[grd.Columns[cColumn].Index, nRow];
-            grd.BeginEdit(true);
-            grd.EditingControl.Text = cText;
-            grd.NotifyCurrentCellDirty(true);
-            grd.CurrentCell = grd[grd.Columns["ColSrNo"].Index, nRow];
-            L.Pump(100);
+            return row.ItemArray.Select((v, i) => i < nText ? (object)v.Tostring() : i < nText + nIds ? (object)v.ToInt32() : v.ToDouble()).ToArray();
         }
     }
 }
