@@ -85,7 +85,7 @@ namespace Tests
             return frmMdi;
         }
 
-        static DataTable Read(string cSql)
+        internal static DataTable Read(string cSql)
         {
             DataTable dt = new DataTable();
             BaseClass.FillTable(dt, cSql);
