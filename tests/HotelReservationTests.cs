@@ -1,0 +1,153 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class HotelReservationTests
+    {
+        public HotelReservationTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>A billed check-in of room 701 for two nights at 2000 with 1000 advance in cash, saved through frmReserveMst as the
+        /// menu "Reservation" opens it (room picked on the Room Status dialog): the ReserveMst/ReserveDet rows, the sale bill, its
+        /// AdjBillMst row and the journal lines of the bill and the advance.</summary>
+        [Fact]
+        public void BilledCheckIn_SavedThroughScreen_PostsBillAndAdvance()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = Scalar("Select Max(AccId) From " + cDb + "AccMst Where AccName = 'HOTEL SALES BOOK'");
+                if (nBookId == 0)
+                {
+                    BaseClass.ExecuteSQLValues("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "HOTEL SALES BOOK", "SALES BOOK", "A");
+                    nBookId = Scalar("Select Max(AccId) From " + cDb + "AccMst Where AccName = 'HOTEL SALES BOOK'");
+                }
+                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1)", "DELUXE", "ROOM");
+                int nTypeId = Scalar("Select Max(RoomTypeId) From " + cDb + "RoomTypeMst");
+                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, ResevAmt, IsActive) Values (@p0, @p1, @p2, 2, 2000, 1500, 'Y')",
+                    "ROOM", "701", nTypeId);
+                int nRoomId = Scalar("Select Max(RoomId) From " + cDb + "RoomMst");
+                int nCashId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
+
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "RSRV", new object[] { "RSRV" }, "mnuReserveMst");
+                LiabraryScreensTests.Pump(1000);
+                frm.msgUpdateAlert = false;
+                frm.RaiseInsert_Click();
+                LiabraryScreensTests.Pump(300);
+                Set(frm, "cboEType", "CheckIn");
+                Set(frm, "cboIsBilled", "Y");
+                Set(frm, "cboPayType", "Credit");
+                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextAccName"), "HOTEL GUEST ONE");
+                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextMobNo"), "9876500701");
+                Type(frm, "txtCheckInDt", "10/06/2024");
+                Type(frm, "txtCheckInTime", "12:00 PM");
+                Type(frm, "txtCheckOutDt", "12/06/2024");
+                Type(frm, "txtCheckOutTime", "11:00 AM");
+                Form[] aPicked = new Form[1];
+                using (Timer picker = PickRoom(nRoomId, aPicked))
+                {
+                    LiabraryScreensTests.Find<Button>(frm, "btnRoomStatus").PerformClick();
+                }
+                aPicked[0].Dispose();
+                LiabraryScreensTests.Pump(300);
+                ComboBox cboBankId = LiabraryScreensTests.Find<ComboBox>(frm, "cboBankId");
+                cboBankId.SelectedValue = nCashId;
+                LiabraryScreensTests.Leave(cboBankId);
+                Type(frm, "txtAdvance", "1000");
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(800);
+                }
+
+                DataRow rowMst = Read("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)").Rows[0];
+                int nReserveId = rowMst["ReserveId"].ToInt32();
+                int nGuestId = Scalar("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'");
+                Assert.Equal(new object[] { nGuestId, nBookId, "CheckIn", "Y", 2, 4000d, 1000d, 3000d, "701" },
+                    new object[] { rowMst["AccId"].ToInt32(), rowMst["BookId"].ToInt32(), rowMst["EType"], rowMst["IsBilled"], rowMst["NoOfDays"].ToInt32(),
+                        rowMst["TotGrossAmt"].ToDouble(), rowMst["Advance"].ToDouble(), rowMst["NetAmt"].ToDouble(), rowMst["RoomString"] });
+                DataRow rowDet = Read("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { nRoomId, 2d, 2000d, 4000d, 4000d }, new object[] { rowDet["RoomId"].ToInt32(), rowDet["Days"].ToDouble(),
+                    rowDet["MstAmt"].ToDouble(), rowDet["Amt"].ToDouble(), rowDet["GAmt"].ToDouble() });
+
+                DataRow rowSale = Read("Select SaleId, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId).Rows.Cast<DataRow>().Single();
+                int nSaleId = rowSale["SaleId"].ToInt32();
+                Assert.Equal(new object[] { nGuestId, nBookId, 3000d, 1000d }, new object[] { rowSale["AccId"].ToInt32(), rowSale["BookId"].ToInt32(),
+                    rowSale["NetAmt"].ToDouble(), rowSale["PrevRecAmt"].ToDouble() });
+                DataRow rowAdj = Read("Select DrAcId, CrAcId, Amount, PrevRecAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { nGuestId, nBookId, 3000d, 1000d }, new object[] { rowAdj["DrAcId"].ToInt32(), rowAdj["CrAcId"].ToInt32(),
+                    rowAdj["Amount"].ToDouble(), rowAdj["PrevRecAmt"].ToDouble() });
+                DataTable dtLines = Read("Select RecordId, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId");
+                Assert.Equal(new[] { nSaleId + "," + nGuestId + "," + nBookId + ",3000", nReserveId + "," + nGuestId + "," + nBookId + ",1000", nReserveId + "," + nCashId + "," + nGuestId + ",1000" },
+                    dtLines.Rows.Cast<DataRow>().Select(r => r["RecordId"].ToInt32() + "," + r["DrAcId"].ToInt32() + "," + r["CrAcId"].ToInt32() + "," + r["Amount"].ToDouble()).ToArray());
+                frm.Close();
+                frmMdi.Close();
+                // Undisposed forms are finalized here, not beside the UI thread.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            });
+        }
+
+        /// <summary>Answers the Room Status dialog as a user does: the room's tile selected, then PageUp; other dialogs are closed.</summary>
+        static Timer PickRoom(int nRoomId, Form[] aPicked)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    DataGridView grdDetail = dlg.Controls.Find("grdDetail", true).OfType<DataGridView>().FirstOrDefault();
+                    DataGridViewCell cell = grdDetail == null ? null : grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                        .FirstOrDefault(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
+                    if (cell == null)
+                    {
+                        dlg.Close();
+                        continue;
+                    }
+                    aPicked[0] = dlg;
+                    grdDetail.CurrentCell = cell;
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { new KeyEventArgs(Keys.PageUp) });
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Focuses a box, types into it and leaves it: the date and time boxes work the stay out only while focused.</summary>
+        static void Type(Form frm, string cName, string cText)
+        {
+            Control control = LiabraryScreensTests.Find<Control>(frm, cName);
+            control.Focus();
+            LiabraryScreensTests.Enter(control, cText);
+        }
+
+        static void Set(Form frm, string cName, string cText)
+        {
+            ComboBox cbo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
+            cbo.SelectedItem = cText;
+            LiabraryScreensTests.Leave(cbo);
+        }
+
+        static int Scalar(string cSql)
+        {
+            return BaseClass.ExecScalar(cSql).ToInt32();
+        }
+
+        static DataTable Read(string cSql)
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, cSql);
+            return dt;
+        }
+    }
+}
