@@ -70,12 +70,13 @@ namespace Tests
                     LiabraryScreensTests.Pump(800);
                 }
 
-                DataRow rowMst = Read("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)").Rows[0];
+                DataRow rowMst = Read("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString, CheckInTime, CheckOutTime From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)").Rows[0];
                 int nReserveId = rowMst["ReserveId"].ToInt32();
                 int nGuestId = Scalar("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'");
                 Assert.Equal(new object[] { nGuestId, nBookId, "CheckIn", "Y", 2, 4000d, 1000d, 3000d, "701" },
                     new object[] { rowMst["AccId"].ToInt32(), rowMst["BookId"].ToInt32(), rowMst["EType"], rowMst["IsBilled"], rowMst["NoOfDays"].ToInt32(),
                         rowMst["TotGrossAmt"].ToDouble(), rowMst["Advance"].ToDouble(), rowMst["NetAmt"].ToDouble(), rowMst["RoomString"] });
+                Assert.Equal(new[] { new DateTime(2024, 6, 10, 12, 0, 0), new DateTime(2024, 6, 12, 11, 0, 0) }, new[] { rowMst["CheckInTime"].ToDateTime(), rowMst["CheckOutTime"].ToDateTime() });
                 DataRow rowDet = Read("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId).Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { nRoomId, 2d, 2000d, 4000d, 4000d }, new object[] { rowDet["RoomId"].ToInt32(), rowDet["Days"].ToDouble(),
                     rowDet["MstAmt"].ToDouble(), rowDet["Amt"].ToDouble(), rowDet["GAmt"].ToDouble() });

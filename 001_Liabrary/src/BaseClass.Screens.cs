@@ -287,15 +287,26 @@ namespace Liabrary
                 {
                     binding = new Binding("Text", bindingSource, property.Name, true, DataSourceUpdateMode.OnValidation);
                     Type oType = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                    // A time box (txtCheckInTime → CheckInTime) shows the time only and keeps the date part its screen set.
+                    bool lTime = control is ZalverioMaskTextBox && ((ZalverioMaskTextBox)control).DataType == enumDataType.Time;
                     if (oType == typeof(DateTime))
                     {
                         binding.Format += (sender, e) =>
                         {
                             DateTime dValue = e.Value.ToDateTime();
-                            e.Value = dValue == DateTime.MinValue ? "" : dValue.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                            e.Value = dValue == DateTime.MinValue ? "" : dValue.ToString(lTime ? "hh:mm tt" : "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         };
                     }
                     binding.Parse += (sender, e) => e.Value = ParseValue(e.Value, property.PropertyType);
+                    if (lTime && oType == typeof(DateTime))
+                    {
+                        binding.Parse += (sender, e) =>
+                        {
+                            DateTime dOld = property.GetValue(bindingSource.Current).ToDateTime();
+                            if (e.Value is DateTime && dOld != DateTime.MinValue)
+                                e.Value = dOld.Date + ((DateTime)e.Value).TimeOfDay;
+                        };
+                    }
                 }
                 control.DataBindings.Add(binding);
             }
