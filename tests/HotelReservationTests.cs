@@ -25,17 +25,13 @@ namespace Tests
             {
                 LiabraryScreensTests.PrepareCompany();
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
-                int nBookId = Scalar("Select Max(AccId) From " + cDb + "AccMst Where AccName = 'HOTEL SALES BOOK'");
-                if (nBookId == 0)
-                {
-                    BaseClass.ExecuteSQLValues("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "HOTEL SALES BOOK", "SALES BOOK", "A");
-                    nBookId = Scalar("Select Max(AccId) From " + cDb + "AccMst Where AccName = 'HOTEL SALES BOOK'");
-                }
+                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "HOTEL SALES BOOK", "SALES BOOK", "A");
+                int nBookId = Rows("Select Max(AccId) From " + cDb + "AccMst Where AccName = 'HOTEL SALES BOOK'").ToInt32();
                 BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1)", "DELUXE", "ROOM");
-                int nTypeId = Scalar("Select Max(RoomTypeId) From " + cDb + "RoomTypeMst");
+                int nTypeId = Rows("Select Max(RoomTypeId) From " + cDb + "RoomTypeMst").ToInt32();
                 BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, ResevAmt, IsActive) Values (@p0, @p1, @p2, 2, 2000, 1500, 'Y')",
                     "ROOM", "701", nTypeId);
-                int nRoomId = Scalar("Select Max(RoomId) From " + cDb + "RoomMst");
+                int nRoomId = Rows("Select Max(RoomId) From " + cDb + "RoomMst").ToInt32();
                 int nCashId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
 
                 Form frmMdi = LiabraryScreensTests.NewMdi();
@@ -49,6 +45,7 @@ namespace Tests
                 Set(frm, "cboPayType", "Credit");
                 LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextAccName"), "HOTEL GUEST ONE");
                 LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextMobNo"), "9876500701");
+                Type(frm, "txtBookingDt", "10/06/2024");
                 Type(frm, "txtCheckInDt", "10/06/2024");
                 Type(frm, "txtCheckInTime", "12:00 PM");
                 Type(frm, "txtCheckOutDt", "12/06/2024");
@@ -70,27 +67,19 @@ namespace Tests
                     LiabraryScreensTests.Pump(800);
                 }
 
-                DataRow rowMst = Read("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString, CheckInTime, CheckOutTime From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)").Rows[0];
-                int nReserveId = rowMst["ReserveId"].ToInt32();
-                int nGuestId = Scalar("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'");
-                Assert.Equal(new object[] { nGuestId, nBookId, "CheckIn", "Y", 2, 4000d, 1000d, 3000d, "701" },
-                    new object[] { rowMst["AccId"].ToInt32(), rowMst["BookId"].ToInt32(), rowMst["EType"], rowMst["IsBilled"], rowMst["NoOfDays"].ToInt32(),
-                        rowMst["TotGrossAmt"].ToDouble(), rowMst["Advance"].ToDouble(), rowMst["NetAmt"].ToDouble(), rowMst["RoomString"] });
-                Assert.Equal(new[] { new DateTime(2024, 6, 10, 12, 0, 0), new DateTime(2024, 6, 12, 11, 0, 0) }, new[] { rowMst["CheckInTime"].ToDateTime(), rowMst["CheckOutTime"].ToDateTime() });
-                DataRow rowDet = Read("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId).Rows.Cast<DataRow>().Single();
-                Assert.Equal(new object[] { nRoomId, 2d, 2000d, 4000d, 4000d }, new object[] { rowDet["RoomId"].ToInt32(), rowDet["Days"].ToDouble(),
-                    rowDet["MstAmt"].ToDouble(), rowDet["Amt"].ToDouble(), rowDet["GAmt"].ToDouble() });
-
-                DataRow rowSale = Read("Select SaleId, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId).Rows.Cast<DataRow>().Single();
-                int nSaleId = rowSale["SaleId"].ToInt32();
-                Assert.Equal(new object[] { nGuestId, nBookId, 3000d, 1000d }, new object[] { rowSale["AccId"].ToInt32(), rowSale["BookId"].ToInt32(),
-                    rowSale["NetAmt"].ToDouble(), rowSale["PrevRecAmt"].ToDouble() });
-                DataRow rowAdj = Read("Select DrAcId, CrAcId, Amount, PrevRecAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId).Rows.Cast<DataRow>().Single();
-                Assert.Equal(new object[] { nGuestId, nBookId, 3000d, 1000d }, new object[] { rowAdj["DrAcId"].ToInt32(), rowAdj["CrAcId"].ToInt32(),
-                    rowAdj["Amount"].ToDouble(), rowAdj["PrevRecAmt"].ToDouble() });
-                DataTable dtLines = Read("Select RecordId, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId");
-                Assert.Equal(new[] { nSaleId + "," + nGuestId + "," + nBookId + ",3000", nReserveId + "," + nGuestId + "," + nBookId + ",1000", nReserveId + "," + nCashId + "," + nGuestId + ",1000" },
-                    dtLines.Rows.Cast<DataRow>().Select(r => r["RecordId"].ToInt32() + "," + r["DrAcId"].ToInt32() + "," + r["CrAcId"].ToInt32() + "," + r["Amount"].ToDouble()).ToArray());
+                string cRsrv = Rows("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString, CheckInTime, CheckOutTime From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)");
+                int nReserveId = cRsrv.Split(',')[0].ToInt32();
+                int nGuestId = Rows("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'").ToInt32();
+                Assert.Equal(nReserveId + "," + nGuestId + "," + nBookId + ",CheckIn,Y,2,4000,1000,3000,701,10/06/2024 12:00,12/06/2024 11:00", cRsrv);
+                Assert.Equal(nRoomId + ",2,2000,4000,4000", Rows("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId));
+                string cSale = Rows("Select SaleId, InvDt, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId);
+                int nSaleId = cSale.Split(',')[0].ToInt32();
+                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000,1000", cSale);
+                Assert.Equal(nGuestId + "," + nBookId + ",3000,1000,3000", Rows("Select DrAcId, CrAcId, Amount, PrevRecAmt, BalAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId));
+                // The bill (Dr guest, Cr sales book) and the advance: charged on the booking date, then received into the cash book.
+                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000; " + nReserveId + ",10/06/2024 00:00," + nGuestId + "," + nBookId + ",1000; " +
+                    nReserveId + ",10/06/2024 00:00," + nCashId + "," + nGuestId + ",1000",
+                    Rows("Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId"));
                 frm.Close();
                 frmMdi.Close();
                 // Undisposed forms are finalized here, not beside the UI thread.
@@ -139,16 +128,12 @@ namespace Tests
             LiabraryScreensTests.Leave(cbo);
         }
 
-        static int Scalar(string cSql)
-        {
-            return BaseClass.ExecScalar(cSql).ToInt32();
-        }
-
-        static DataTable Read(string cSql)
+        /// <summary>The rows of cSql, "; " between rows and "," between values (dates as dd/MM/yyyy HH:mm).</summary>
+        static string Rows(string cSql)
         {
             DataTable dt = new DataTable();
             BaseClass.FillTable(dt, cSql);
-            return dt;
+            return string.Join("; ", dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o is DateTime ? ((DateTime)o).ToString("dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture) : o.Tostring()))));
         }
     }
 }
