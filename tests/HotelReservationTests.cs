@@ -17,7 +17,7 @@ namespace Tests
 
         /// <summary>A billed check-in of room 701 for two nights at 2000 with 1000 advance in cash, saved through frmReserveMst as the
         /// menu "Reservation" opens it (room picked on the Room Status dialog): the ReserveMst/ReserveDet rows, the sale bill, its
-        /// AdjBillMst row and the journal lines of the bill and the advance.</summary>
+        /// AdjBillMst row and the journal lines of the bill and the advance; edited and saved again, the bill is posted anew.</summary>
         [Fact]
         public void BilledCheckIn_SavedThroughScreen_PostsBillAndAdvance()
         {
@@ -40,9 +40,9 @@ namespace Tests
                 frm.msgUpdateAlert = false;
                 frm.RaiseInsert_Click();
                 LiabraryScreensTests.Pump(300);
-                Set(frm, "cboEType", "CheckIn");
-                Set(frm, "cboIsBilled", "Y");
-                Set(frm, "cboPayType", "Credit");
+                Type(frm, "cboEType", "CheckIn");
+                Type(frm, "cboIsBilled", "Y");
+                Type(frm, "cboPayType", "Credit");
                 LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextAccName"), "HOTEL GUEST ONE");
                 LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextMobNo"), "9876500701");
                 Type(frm, "txtBookingDt", "10/06/2024");
@@ -57,9 +57,7 @@ namespace Tests
                 }
                 aPicked[0].Dispose();
                 LiabraryScreensTests.Pump(300);
-                ComboBox cboBankId = LiabraryScreensTests.Find<ComboBox>(frm, "cboBankId");
-                cboBankId.SelectedValue = nCashId;
-                LiabraryScreensTests.Leave(cboBankId);
+                Type(frm, "cboBankId", "CASH A/C");
                 Type(frm, "txtAdvance", "1000");
                 using (DialogCloser closer = new DialogCloser())
                 {
@@ -72,14 +70,27 @@ namespace Tests
                 int nGuestId = Rows("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'").ToInt32();
                 Assert.Equal(nReserveId + "," + nGuestId + "," + nBookId + ",CheckIn,Y,2,4000,1000,3000,701,10/06/2024 12:00,12/06/2024 11:00", cRsrv);
                 Assert.Equal(nRoomId + ",2,2000,4000,4000", Rows("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId));
-                string cSale = Rows("Select SaleId, InvDt, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId);
-                int nSaleId = cSale.Split(',')[0].ToInt32();
-                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000,1000", cSale);
+                string cSaleSql = "Select SaleId, InvDt, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId;
+                int nSaleId = Rows(cSaleSql).Split(',')[0].ToInt32();
+                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000,1000", Rows(cSaleSql));
                 Assert.Equal(nGuestId + "," + nBookId + ",3000,1000,3000", Rows("Select DrAcId, CrAcId, Amount, PrevRecAmt, BalAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId));
                 // The bill (Dr guest, Cr sales book) and the advance: charged on the booking date, then received into the cash book.
-                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000; " + nReserveId + ",10/06/2024 00:00," + nGuestId + "," + nBookId + ",1000; " +
-                    nReserveId + ",10/06/2024 00:00," + nCashId + "," + nGuestId + ",1000",
-                    Rows("Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId"));
+                string cLinesSql = "Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId";
+                Func<int, int, string> Lines = (nBill, nAdvance) => nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + "," + nBill + "; " + nReserveId + ",10/06/2024 00:00," +
+                    nGuestId + "," + nBookId + "," + nAdvance + "; " + nReserveId + ",10/06/2024 00:00," + nCashId + "," + nGuestId + "," + nAdvance;
+                Assert.Equal(Lines(3000, 1000), Rows(cLinesSql));
+
+                // Brought back (Cancel), edited to 1500 advance and saved again: the same bill is updated and its lines posted anew.
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Click(frm, "btnCancel");
+                    Click(frm, "btnEdit");
+                    Type(frm, "txtAdvance", "1500");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(800);
+                }
+                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",2500,1500", Rows(cSaleSql));
+                Assert.Equal(Lines(2500, 1500), Rows(cLinesSql));
                 frm.Close();
                 frmMdi.Close();
                 // Undisposed forms are finalized here, not beside the UI thread.
@@ -88,7 +99,7 @@ namespace Tests
             });
         }
 
-        /// <summary>Answers the Room Status dialog as a user does: the room's tile selected, then PageUp; other dialogs are closed.</summary>
+        /// <summary>Answers the Room Status dialog as a user does: the room's tile selected, then PageUp.</summary>
         static Timer PickRoom(int nRoomId, Form[] aPicked)
         {
             Timer timer = new Timer { Interval = 100 };
@@ -96,16 +107,10 @@ namespace Tests
             {
                 foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    DataGridView grdDetail = dlg.Controls.Find("grdDetail", true).OfType<DataGridView>().FirstOrDefault();
-                    DataGridViewCell cell = grdDetail == null ? null : grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
-                        .FirstOrDefault(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
-                    if (cell == null)
-                    {
-                        dlg.Close();
-                        continue;
-                    }
+                    DataGridView grdDetail = (DataGridView)dlg.Controls.Find("grdDetail", true).Single();
+                    grdDetail.CurrentCell = grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                        .First(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
                     aPicked[0] = dlg;
-                    grdDetail.CurrentCell = cell;
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { new KeyEventArgs(Keys.PageUp) });
                 }
             };
@@ -113,7 +118,7 @@ namespace Tests
             return timer;
         }
 
-        /// <summary>Focuses a box, types into it and leaves it: the date and time boxes work the stay out only while focused.</summary>
+        /// <summary>Focuses a box or combo, types into it and leaves it: the date, time and advance boxes work only while focused.</summary>
         static void Type(Form frm, string cName, string cText)
         {
             Control control = LiabraryScreensTests.Find<Control>(frm, cName);
@@ -121,11 +126,10 @@ namespace Tests
             LiabraryScreensTests.Enter(control, cText);
         }
 
-        static void Set(Form frm, string cName, string cText)
+        static void Click(frmNavigation frm, string cButton)
         {
-            ComboBox cbo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
-            cbo.SelectedItem = cText;
-            LiabraryScreensTests.Leave(cbo);
+            ((ToolStripButton)typeof(frmNavigation).GetField(cButton, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).PerformClick();
+            LiabraryScreensTests.Pump(1000);
         }
 
         /// <summary>The rows of cSql, "; " between rows and "," between values (dates as dd/MM/yyyy HH:mm).</summary>
