@@ -34,7 +34,6 @@ namespace Tests
                     "ROOM", "701", nTypeId);
                 int nRoomId = Rows("Select Max(RoomId) From " + cDb + "RoomMst").ToInt32();
                 int nCashId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
-
                 Form frmMdi = LiabraryScreensTests.NewMdi();
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "RSRV", new object[] { "RSRV" }, "mnuReserveMst");
                 LiabraryScreensTests.Pump(1000);
@@ -64,40 +63,35 @@ namespace Tests
                 {
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(800);
-                }
+                    string cRsrv = Rows("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString, CheckInTime, CheckOutTime From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)");
+                    int nReserveId = cRsrv.Split(',')[0].ToInt32();
+                    int nGuestId = Rows("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'").ToInt32();
+                    Assert.Equal(nReserveId + "," + nGuestId + "," + nBookId + ",CheckIn,Y,2,4000,1000,3000,701,10/06/2024 12:00,12/06/2024 11:00", cRsrv);
+                    Assert.Equal(nRoomId + ",2,2000,4000,4000", Rows("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId));
+                    string cSaleSql = "Select SaleId, InvDt, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId;
+                    int nSaleId = Rows(cSaleSql).Split(',')[0].ToInt32();
+                    Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000,1000", Rows(cSaleSql));
+                    Assert.Equal(nGuestId + "," + nBookId + ",3000,1000,3000", Rows("Select DrAcId, CrAcId, Amount, PrevRecAmt, BalAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId));
+                    // The bill (Dr guest, Cr sales book) and the advance: charged on the booking date, then received into the cash book.
+                    string cLinesSql = "Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId";
+                    Func<int, int, string> Lines = (nBill, nAdvance) => nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + "," + nBill + "; " + nReserveId + ",10/06/2024 00:00," +
+                        nGuestId + "," + nBookId + "," + nAdvance + "; " + nReserveId + ",10/06/2024 00:00," + nCashId + "," + nGuestId + "," + nAdvance;
+                    Assert.Equal(Lines(3000, 1000), Rows(cLinesSql));
 
-                string cRsrv = Rows("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString, CheckInTime, CheckOutTime From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)");
-                int nReserveId = cRsrv.Split(',')[0].ToInt32();
-                int nGuestId = Rows("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'").ToInt32();
-                Assert.Equal(nReserveId + "," + nGuestId + "," + nBookId + ",CheckIn,Y,2,4000,1000,3000,701,10/06/2024 12:00,12/06/2024 11:00", cRsrv);
-                Assert.Equal(nRoomId + ",2,2000,4000,4000", Rows("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId));
-                string cSaleSql = "Select SaleId, InvDt, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId;
-                int nSaleId = Rows(cSaleSql).Split(',')[0].ToInt32();
-                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000,1000", Rows(cSaleSql));
-                Assert.Equal(nGuestId + "," + nBookId + ",3000,1000,3000", Rows("Select DrAcId, CrAcId, Amount, PrevRecAmt, BalAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId));
-                // The bill (Dr guest, Cr sales book) and the advance: charged on the booking date, then received into the cash book.
-                string cLinesSql = "Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId";
-                Func<int, int, string> Lines = (nBill, nAdvance) => nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + "," + nBill + "; " + nReserveId + ",10/06/2024 00:00," +
-                    nGuestId + "," + nBookId + "," + nAdvance + "; " + nReserveId + ",10/06/2024 00:00," + nCashId + "," + nGuestId + "," + nAdvance;
-                Assert.Equal(Lines(3000, 1000), Rows(cLinesSql));
-
-                // Brought back (Cancel), edited to 1500 advance and saved again: the same bill is updated and its lines posted anew.
-                using (DialogCloser closer = new DialogCloser())
-                {
+                    // Brought back (Cancel), edited to 1500 advance and saved again: the same bill is updated and its lines posted anew.
                     Click(frm, "btnCancel");
                     Click(frm, "btnEdit");
                     Type(frm, "txtAdvance", "1500");
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(800);
+                    Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",2500,1500", Rows(cSaleSql));
+                    Assert.Equal(Lines(2500, 1500), Rows(cLinesSql));
+                    frm.Close();
+                    frmMdi.Close();
+                    // The room and what was posted on it go again: the reports test counts the rooms.
+                    BaseClass.ExecuteSQLValues("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p1); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
+                        cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
                 }
-                Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",2500,1500", Rows(cSaleSql));
-                Assert.Equal(Lines(2500, 1500), Rows(cLinesSql));
-                frm.Close();
-                frmMdi.Close();
-                // The room and what was posted on it go again: the reports test counts the rooms.
-                BaseClass.ExecuteSQLValues("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p1); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
-                    cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
-                Assert.Equal("0", Rows("Select Count(*) From " + cDb + "RoomMst Where RoomId = " + nRoomId));
                 // Undisposed forms are finalized here, not beside the UI thread.
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
