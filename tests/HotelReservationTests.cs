@@ -1,0 +1,142 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class HotelReservationTests
+    {
+        public HotelReservationTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>A billed check-in of room 701 for two nights at 2000 with 1000 advance in cash, saved through frmReserveMst as the
+        /// menu "Reservation" opens it (room picked on the Room Status dialog): the ReserveMst/ReserveDet rows, the sale bill, its
+        /// AdjBillMst row and the journal lines of the bill and the advance; edited and saved again, the bill is posted anew.</summary>
+        [Fact]
+        public void BilledCheckIn_SavedThroughScreen_PostsBillAndAdvance()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "HOTEL SALES BOOK", "SALES BOOK", "A");
+                // The screen takes the first sales book of book character A (the start test may have made one before).
+                int nBookId = Rows("Select Top 1 AccId From " + cDb + "AccMst Where isnull(AccType,'') = 'SALES BOOK' And isnull(BookChr,'') = 'A'").ToInt32();
+                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1)", "DELUXE", "ROOM");
+                int nTypeId = Rows("Select Max(RoomTypeId) From " + cDb + "RoomTypeMst").ToInt32();
+                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, ResevAmt, IsActive) Values (@p0, @p1, @p2, 2, 2000, 1500, 'Y')",
+                    "ROOM", "701", nTypeId);
+                int nRoomId = Rows("Select Max(RoomId) From " + cDb + "RoomMst").ToInt32();
+                int nCashId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "RSRV", new object[] { "RSRV" }, "mnuReserveMst");
+                LiabraryScreensTests.Pump(1000);
+                frm.msgUpdateAlert = false;
+                frm.RaiseInsert_Click();
+                LiabraryScreensTests.Pump(300);
+                Type(frm, "cboEType", "CheckIn");
+                Type(frm, "cboIsBilled", "Y");
+                Type(frm, "cboPayType", "Credit");
+                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextAccName"), "HOTEL GUEST ONE");
+                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextMobNo"), "9876500701");
+                Type(frm, "txtBookingDt", "10/06/2024");
+                Type(frm, "txtCheckInDt", "10/06/2024");
+                Type(frm, "txtCheckInTime", "12:00 PM");
+                Type(frm, "txtCheckOutDt", "12/06/2024");
+                Type(frm, "txtCheckOutTime", "11:00 AM");
+                Form[] aPicked = new Form[1];
+                using (Timer picker = PickRoom(nRoomId, aPicked))
+                {
+                    LiabraryScreensTests.Find<Button>(frm, "btnRoomStatus").PerformClick();
+                }
+                aPicked[0].Dispose();
+                LiabraryScreensTests.Pump(300);
+                Type(frm, "cboBankId", "CASH A/C");
+                Type(frm, "txtAdvance", "1000");
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(800);
+                    string cRsrv = Rows("Select ReserveId, AccId, BookId, EType, IsBilled, NoOfDays, TotGrossAmt, Advance, NetAmt, RoomString, CheckInTime, CheckOutTime From " + cDb + "ReserveMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst)");
+                    int nReserveId = cRsrv.Split(',')[0].ToInt32();
+                    int nGuestId = Rows("Select AccId From " + cDb + "AccMst Where AccName = 'HOTEL GUEST ONE' And MobNo = '9876500701'").ToInt32();
+                    Assert.Equal(nReserveId + "," + nGuestId + "," + nBookId + ",CheckIn,Y,2,4000,1000,3000,701,10/06/2024 12:00,12/06/2024 11:00", cRsrv);
+                    Assert.Equal(nRoomId + ",2,2000,4000,4000", Rows("Select RoomId, Days, MstAmt, Amt, GAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId));
+                    string cSaleSql = "Select SaleId, InvDt, AccId, BookId, NetAmt, PrevRecAmt From " + cDb + "SaleMst Where ReserveId = " + nReserveId;
+                    int nSaleId = Rows(cSaleSql).Split(',')[0].ToInt32();
+                    Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000,1000", Rows(cSaleSql));
+                    Assert.Equal(nGuestId + "," + nBookId + ",3000,1000,3000", Rows("Select DrAcId, CrAcId, Amount, PrevRecAmt, BalAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId));
+                    // The bill (Dr guest, Cr sales book) and the advance: charged on the booking date, then received into the cash book.
+                    string cLinesSql = "Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId";
+                    Func<int, int, string> Lines = (nBill, nAdvance) => nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + "," + nBill + "; " + nReserveId + ",10/06/2024 00:00," +
+                        nGuestId + "," + nBookId + "," + nAdvance + "; " + nReserveId + ",10/06/2024 00:00," + nCashId + "," + nGuestId + "," + nAdvance;
+                    Assert.Equal(Lines(3000, 1000), Rows(cLinesSql));
+
+                    // Brought back (Cancel), edited to 1500 advance and saved again: the same bill is updated and its lines posted anew.
+                    Click(frm, "btnCancel");
+                    Click(frm, "btnEdit");
+                    Type(frm, "txtAdvance", "1500");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(800);
+                    Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",2500,1500", Rows(cSaleSql));
+                    Assert.Equal(Lines(2500, 1500), Rows(cLinesSql));
+                    frm.Close();
+                    frmMdi.Close();
+                    // The room and what was posted on it go again: the reports test counts the rooms.
+                    BaseClass.ExecuteSQLValues("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p1); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
+                        cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
+                }
+                // Undisposed forms are finalized here, not beside the UI thread.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            });
+        }
+
+        /// <summary>Answers the Room Status dialog as a user does: the room's tile selected, then PageUp.</summary>
+        static Timer PickRoom(int nRoomId, Form[] aPicked)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    DataGridView grdDetail = (DataGridView)dlg.Controls.Find("grdDetail", true).Single();
+                    grdDetail.CurrentCell = grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                        .First(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
+                    aPicked[0] = dlg;
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { new KeyEventArgs(Keys.PageUp) });
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Focuses a box or combo, types into it and leaves it: the date, time and advance boxes work only while focused.</summary>
+        static void Type(Form frm, string cName, string cText)
+        {
+            Control control = LiabraryScreensTests.Find<Control>(frm, cName);
+            control.Focus();
+            LiabraryScreensTests.Enter(control, cText);
+        }
+
+        static void Click(frmNavigation frm, string cButton)
+        {
+            ((ToolStripButton)typeof(frmNavigation).GetField(cButton, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).PerformClick();
+            LiabraryScreensTests.Pump(1000);
+        }
+
+        /// <summary>The rows of cSql, "; " between rows and "," between values (dates as dd/MM/yyyy HH:mm).</summary>
+        static string Rows(string cSql)
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, cSql);
+            return string.Join("; ", dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o is DateTime ? ((DateTime)o).ToString("dd/MM/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture) : o.Tostring()))));
+        }
+    }
+}
