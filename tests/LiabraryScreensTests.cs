@@ -48,19 +48,19 @@ namespace Tests
             }
         }
 
-        static T Find<T>(Form frm, string cName) where T : Control
+        internal static T Find<T>(Form frm, string cName) where T : Control
         {
             return (T)frm.Controls.Find(cName, true).Single();
         }
 
         /// <summary>Types into a control and leaves it, as a user tabbing on: Validating (which writes the binding) and Validated.</summary>
-        static void Enter(Control control, string cText)
+        internal static void Enter(Control control, string cText)
         {
             control.Text = cText;
             Leave(control);
         }
 
-        static void Leave(Control control)
+        internal static void Leave(Control control)
         {
             MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
             MethodInfo onValidated = typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -188,6 +188,15 @@ namespace Liabrary
             base.OnCellValidating(e);
         }
 
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            // Mono's CommitEdit raises CellValidated before it stores the edited value; it is stored first here, as .NET does,
+            // so the screens' CellValidated handlers read what was typed.
+            if (IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex)
+                CurrentCell.Value = CurrentCell.ParseFormattedValue(CurrentCell.EditedFormattedValue, CurrentCell.InheritedStyle, null, null);
+            base.OnCellValidated(e);
+        }
+
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             // Mono's grid takes a move of the list's position onto its new-row line (bindingSource.AddNew() in a screen) for a
