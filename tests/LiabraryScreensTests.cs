@@ -28,12 +28,13 @@ namespace Tests
         {
             BaseClass.UpdateTables();
             string cDb = GlobalVars.gComDatabase + ".dbo.";
-            if (BaseClass.ExecScalar("Select Count(*) From " + cDb + "CompMst Where DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32() == 0)
+            // A company-year with its dates (ReportsTests adds one without them).
+            if (BaseClass.ExecScalar("Select Count(*) From " + cDb + "CompMst Where FromDate Is Not Null And DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32() == 0)
             {
                 BaseClass.ExecuteSQL("Insert Into " + cDb + "CompMst (CompName, DbName, FromDate, ToDate) Values (N'SCREENS TEST CO', " +
                     BaseClass.v2c(GlobalVars.gCurDatabase, "C") + ", '01/04/2024', '31/03/2025')");
             }
-            BaseClass.SetCompany(BaseClass.ExecScalar("Select Max(CompId) From " + cDb + "CompMst Where DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32());
+            BaseClass.SetCompany(BaseClass.ExecScalar("Select Max(CompId) From " + cDb + "CompMst Where FromDate Is Not Null And DbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C")).ToInt32());
             GlobalVars.IsAdminUser = true;
             GlobalVars.gUserRights = "AEDVP";
         }
