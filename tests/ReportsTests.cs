@@ -52,9 +52,10 @@ namespace Tests
             BaseClass.ExecuteSQL("Insert Into " + GlobalVars.gComDatabase + ".dbo.CompMst (CompName, DbName) Values ('TEST COMPANY', " + BaseClass.v2c(GlobalVars.gCurDatabase, "C") + ")");
             GlobalVars.gnCompId = Id("Select Max(CompId) From " + GlobalVars.gComDatabase + ".dbo.CompMst");
 
-            BaseClass.ExecuteSQL("Insert Into " + Cur("AccMst") + " (AccName, AccType) Values ('TEST PARTY', 'DEBTORS')");
-            BaseClass.ExecuteSQL("Insert Into " + Cur("AccMst") + " (AccName, AccType) Values ('SALE BOOK', 'SALES BOOK')");
-            BaseClass.ExecuteSQL("Insert Into " + Cur("AccMst") + " (AccName, AccType) Values ('PURC BOOK', 'PURCHASE BOOK')");
+            // Accounts go through the common AccMst as the program adds them, so their AccIds match it (later tests add there).
+            BaseClass.AddNewAccount("TEST PARTY", "DEBTORS", "");
+            BaseClass.AddNewAccount("SALE BOOK", "SALES BOOK", "");
+            BaseClass.AddNewAccount("PURC BOOK", "PURCHASE BOOK", "");
             int nAccId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'TEST PARTY'");
             int nSaleBook = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'SALE BOOK'");
             int nPurcBook = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'PURC BOOK'");
