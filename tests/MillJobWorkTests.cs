@@ -98,6 +98,10 @@ namespace Tests
                     + cDb + "MillRcvdMst Join " + cDb + "MillRcvdDet On MillRcvdDet.MillRcvdId = MillRcvdMst.MillRcvdId Where MillRcvdMst.AccId = " + nMillId).Rows.Cast<DataRow>().Single();
                 output.WriteLine("MillRcvdMst+Det: " + string.Join(" | ", rowRcvd.ItemArray));
                 Assert.Equal(new object[] { "MRCV", "MRCV", nMillId, nSentId, nItemId, 1d, 52.5d, 1d, 52.5d }, Values(rowRcvd, 2, 3));
+                // The entries go again, so the mill reports' totals in the other tests stay their own.
+                foreach (string cTable in new[] { "MillRcvdDet Where MillRcvdId In (Select MillRcvdId From " + cDb + "MillRcvdMst Where AccId = @p0)",
+                    "MillRcvdMst Where AccId = @p0", "MillSentDet Where MillSentId = @p1", "MillSentMst Where AccId = @p0" })
+                    BaseClass.ExecuteSQLValues("Delete From " + cDb + cTable, nMillId, nSentId);
             });
         }
 

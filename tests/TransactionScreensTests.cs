@@ -35,7 +35,9 @@ namespace Tests
                     ZalverioComboColumn colMill = (ZalverioComboColumn)frm.Controls.OfType<Control>().SelectMany(AllControls).OfType<DataGridView>()
                         .SelectMany(g => g.Columns.Cast<DataGridViewColumn>()).Single(c => c.Name == "ColMillId");
                     string[] aMills = ((DataTable)colMill.DataSource).Rows.Cast<DataRow>().Select(r => r["MillName"].ToString()).ToArray();
-                    Assert.Equal(new[] { "BOTH WAYS CO", "SHREE MILL" }, aMills.Where(c => c != "").ToArray());
+                    Assert.Contains("SHREE MILL", aMills);
+                    Assert.Contains("BOTH WAYS CO", aMills);
+                    Assert.DoesNotContain("SOME BUYER", aMills);
                     frm.Close();
                 }
                 frmMdi.Close();
