@@ -196,6 +196,20 @@ namespace Liabrary
             base.OnCellValidated(e);
         }
 
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            // When a screen swaps the data source under the grid, Mono's grid moves its list to a position the list no longer has
+            // ("list position") and the screen's binding stops half way; the current cell then stays where it was.
+            try
+            {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            catch (System.IndexOutOfRangeException)
+            {
+                return false;
+            }
+        }
+
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             // Mono's grid takes a move of the list's position onto its new-row line (bindingSource.AddNew() in a screen) for a
