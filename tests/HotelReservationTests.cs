@@ -25,12 +25,12 @@ namespace Tests
             {
                 LiabraryScreensTests.PrepareCompany();
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
-                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "HOTEL SALES BOOK", "SALES BOOK", "A");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "HOTEL SALES BOOK", "SALES BOOK", "A");
                 // The screen takes the first sales book of book character A (the start test may have made one before).
                 int nBookId = Rows("Select Top 1 AccId From " + cDb + "AccMst Where isnull(AccType,'') = 'SALES BOOK' And isnull(BookChr,'') = 'A'").ToInt32();
-                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1)", "DELUXE", "ROOM");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1)", "DELUXE", "ROOM");
                 int nTypeId = Rows("Select Max(RoomTypeId) From " + cDb + "RoomTypeMst").ToInt32();
-                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, ResevAmt, IsActive) Values (@p0, @p1, @p2, 2, 2000, 1500, 'Y')",
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, ResevAmt, IsActive) Values (@p0, @p1, @p2, 2, 2000, 1500, 'Y')",
                     "ROOM", "701", nTypeId);
                 int nRoomId = Rows("Select Max(RoomId) From " + cDb + "RoomMst").ToInt32();
                 int nCashId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
@@ -89,7 +89,7 @@ namespace Tests
                     frm.Close();
                     frmMdi.Close();
                     // The room and what was posted on it go again: the reports test counts the rooms.
-                    BaseClass.ExecuteSQLValues("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p1); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p1); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
                         cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
                 }
                 // Undisposed forms are finalized here, not beside the UI thread.

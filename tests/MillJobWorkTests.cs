@@ -31,8 +31,8 @@ namespace Tests
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nMillId = BaseClass.AddNewAccount("JOB WORK TEST MILL", "MILL", "SUNDRY CREDITORS", "");
                 int nBookId = BaseClass.AddNewAccount("JOB WORK TEST BOOK", "JOBWORK", "SUNDRY CREDITORS", "");
-                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "JOB WORK GREY 60X60");
-                int nItemId = BaseClass.ExecScalarValues("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "JOB WORK GREY 60X60").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "JOB WORK GREY 60X60");
+                int nItemId = BaseClass.ExecScalarParam("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "JOB WORK GREY 60X60").ToInt32();
                 int nSentId = -1;
                 // The receipt's lot list gets the sent lot chosen with Enter; other dialogs (message boxes) are closed.
                 Timer closer = new Timer { Interval = 200 };
@@ -101,7 +101,7 @@ namespace Tests
                 // The entries go again, so the mill reports' totals in the other tests stay their own.
                 foreach (string cTable in new[] { "MillRcvdDet Where MillRcvdId In (Select MillRcvdId From " + cDb + "MillRcvdMst Where AccId = @p0)",
                     "MillRcvdMst Where AccId = @p0", "MillSentDet Where MillSentId = @p1", "MillSentMst Where AccId = @p0" })
-                    BaseClass.ExecuteSQLValues("Delete From " + cDb + cTable, nMillId, nSentId);
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + cTable, nMillId, nSentId);
             });
         }
 

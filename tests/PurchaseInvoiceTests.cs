@@ -26,7 +26,7 @@ namespace Tests
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
                 int nPartyId = BaseClass.AddNewAccount("PURC INVOICE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
-                int nItemId = BaseClass.ExecScalarValues("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 45); Select Max(ItemId) From " + cDb + "ItemMst",
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 45); Select Max(ItemId) From " + cDb + "ItemMst",
                     "PURC TEST ITEM", "PTI").ToInt32();
                 DateTime dDate = new DateTime(2024, 6, 15);
                 Form frmMdi = LiabraryScreensTests.NewMdi();

@@ -26,12 +26,12 @@ namespace Tests
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nPartyId = BaseClass.AddNewAccount("SALE INVOICE PARTY", "SALES", "SUNDRY DEBTORS", "");
                 int nBookId = BaseClass.AddNewAccount("SALE INVOICE BOOK", "SALES BOOK", "SALES A/C", "");
-                BaseClass.ExecuteSQLValues("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "SALE INVOICE ITEM");
-                int nItemId = BaseClass.ExecScalarValues("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "SALE INVOICE ITEM").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "SALE INVOICE ITEM");
+                int nItemId = BaseClass.ExecScalarParam("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "SALE INVOICE ITEM").ToInt32();
                 // The screen's control centre setting that posts the tax to the tax accounts.
                 string cCenter = "frmSaleMst_SALE_Center";
                 string cCenterTable = GlobalVars.gComDatabase + ".dbo.UserRepXml";
-                BaseClass.ExecuteSQLValues("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
+                BaseClass.ExecuteSQLParam("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
                     cCenter, GlobalVars.gnCompId, "<" + cCenter + "><column name=\"VAT_AC_EFFECT\" Value=\"Y\" /></" + cCenter + ">");
                 Form frmMdi = LiabraryScreensTests.NewMdi();
                 using (DialogCloser closer = new DialogCloser())
@@ -77,7 +77,7 @@ namespace Tests
                     frm.Close();
                 }
                 frmMdi.Close();
-                BaseClass.ExecuteSQLValues("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
+                BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
             });
         }
 

@@ -18,7 +18,7 @@ namespace Liabrary
         #region Queries with parameters
 
         /// <summary>Runs a command whose values are given as parameters @p0, @p1 … in order.</summary>
-        static int ExecuteSQLParam(string sql, params object[] values)
+        public static int ExecuteSQLParam(string sql, params object[] values)
         {
             using (SqlConnection con = OpenConnection())
             using (SqlCommand cmd = new SqlCommand(sql, con))
@@ -33,7 +33,7 @@ namespace Liabrary
         }
 
         /// <summary>Fills a table from a query whose values are given as parameters @p0, @p1 … in order.</summary>
-        static void FillTableParam(DataTable dt, string sql, params object[] values)
+        public static void FillTableParam(DataTable dt, string sql, params object[] values)
         {
             using (SqlConnection con = OpenConnection())
             using (SqlDataAdapter da = new SqlDataAdapter(sql, con))
@@ -48,7 +48,7 @@ namespace Liabrary
         }
 
         /// <summary>The first value of a query whose values are given as parameters @p0, @p1 … in order.</summary>
-        static object ExecScalarParam(string sql, params object[] values)
+        public static object ExecScalarParam(string sql, params object[] values)
         {
             using (SqlConnection con = OpenConnection())
             using (SqlCommand cmd = new SqlCommand(sql, con))

@@ -78,7 +78,7 @@ namespace Transaction
                         "isnull(AccMst.LandMark,'') LandMark, isnull(AccMst.PinCode,'') PinCode, isnull(AccMst.AreaId,0) AreaId, isnull(AccMst.CityId,0) CityId, " +
                         "isnull(AccMst.StateId,0) StateId, isnull(AccMst.CountryId,0) CountryId, isnull(AccMst.eMail,'') eMail, isnull(AccMst.Gender,'') Gender, " +
                         "isnull(AccMst.AccId,0) AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst where isnull(AccMst.MobNo,'') = @p0";
-                    BaseClass.FillTableValues(tbl, cSql, TextMobNo.Text.Tostring().Trim());
+                    BaseClass.FillTableParam(tbl, cSql, TextMobNo.Text.Tostring().Trim());
                     if (tbl.Rows.Count > 0)
                     {
                         TextAccName.Text = tbl.Rows[0]["AccName"].Tostring().Trim();
@@ -156,7 +156,7 @@ namespace Transaction
             int nInvNo = 0;
             using (DataTable dt = new DataTable())
             {
-                BaseClass.FillTableValues(dt, "Select isnull(SaleId,0) SaleId,isnull(InvNo,0) InvNo from " + cDb + "SaleMst Where isnull(ReserveId,0) = @p0", nReserveId);
+                BaseClass.FillTableParam(dt, "Select isnull(SaleId,0) SaleId,isnull(InvNo,0) InvNo from " + cDb + "SaleMst Where isnull(ReserveId,0) = @p0", nReserveId);
                 if (dt.Rows.Count > 0)
                 {
                     nSaleId = dt.Rows[0]["SaleId"].ToInt32();
@@ -164,8 +164,8 @@ namespace Transaction
                     BaseClass.DeleFromJournal(nSaleId, Entry);
                     if (oMst.IsBilled.Tostring().Trim() != "Y")
                     {
-                        BaseClass.ExecuteSQLValues("Delete from " + cDb + "SaleMst Where isnull(SaleId,0) = @p0", nSaleId);
-                        BaseClass.ExecuteSQLValues("Delete from " + cDb + "AdjBillMst Where isnull(RecordId,0) = @p0 And isnull(Entry,'') = @p1", nSaleId, "SALE");
+                        BaseClass.ExecuteSQLParam("Delete from " + cDb + "SaleMst Where isnull(SaleId,0) = @p0", nSaleId);
+                        BaseClass.ExecuteSQLParam("Delete from " + cDb + "AdjBillMst Where isnull(RecordId,0) = @p0 And isnull(Entry,'') = @p1", nSaleId, "SALE");
                     }
                 }
             }
@@ -174,17 +174,17 @@ namespace Transaction
             {
                 if (nSaleId > 0)
                 {
-                    BaseClass.ExecuteSQLValues("Update " + cDb + "SaleMst set AccId = @p0, TAmt = @p1, TGAmt = @p1, NetAmt = @p1, Remarks = @p2 where isnull(SaleId,0) = @p3",
+                    BaseClass.ExecuteSQLParam("Update " + cDb + "SaleMst set AccId = @p0, TAmt = @p1, TGAmt = @p1, NetAmt = @p1, Remarks = @p2 where isnull(SaleId,0) = @p3",
                         nAccId, nNetAmt, txtRemarks.Text.Tostring().Trim(), nSaleId);
                 }
                 else
                 {
                     // A new bill takes the next InvNo within SALE, this Code and the book.
-                    nInvNo = BaseClass.ExecScalarValues("Select isnull(Max(InvNo),0) + 1 From " + cDb + "SaleMst Where isnull(Entry,'') = @p0 and isnull(Code,'') = @p1 And isnull(BookId,0) = @p2",
+                    nInvNo = BaseClass.ExecScalarParam("Select isnull(Max(InvNo),0) + 1 From " + cDb + "SaleMst Where isnull(Entry,'') = @p0 and isnull(Code,'') = @p1 And isnull(BookId,0) = @p2",
                         "SALE", Code, nBookId).ToInt32();
-                    BaseClass.ExecuteSQLValues("Insert into " + cDb + "SaleMst (Entry,Code,InvNo,InvDt,BookId,AccId,ReserveId,TAmt,TGAmt,NetAmt,Status,Remarks) Values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p7,@p7,'P',@p8)",
+                    BaseClass.ExecuteSQLParam("Insert into " + cDb + "SaleMst (Entry,Code,InvNo,InvDt,BookId,AccId,ReserveId,TAmt,TGAmt,NetAmt,Status,Remarks) Values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p7,@p7,'P',@p8)",
                         "SALE", Code, nInvNo, dInvDt, nBookId, nAccId, nReserveId, nNetAmt, txtRemarks.Text.Tostring().Trim());
-                    nSaleId = BaseClass.ExecScalarValues("Select isnull(Max(SaleId),0) from " + cDb + "SaleMst Where isnull(ReserveId,0) = @p0", nReserveId).ToInt32();
+                    nSaleId = BaseClass.ExecScalarParam("Select isnull(Max(SaleId),0) from " + cDb + "SaleMst Where isnull(ReserveId,0) = @p0", nReserveId).ToInt32();
                 }
                 if (oMst.TotGrossAmt.ToDouble() > 0)
                 {
@@ -199,8 +199,8 @@ namespace Transaction
                     BaseClass.AddToJournal(nSaleId, 0, Entry, Code, nInvNo, "", dInvDt, nDrAcId, nBookId, nNetAmt, txtRemarks.Text.Trim(), "", cForm, cNarration);
                     BaseClass.AddToAdjBillMst(nSaleId, "SALE", Code, "RCPT", nInvNo, "", dInvDt, nDrAcId, nBookId, nNetAmt, txtRemarks.Text.Trim(), "P", "", "", cForm);
                     // The advance counts as already received against the bill.
-                    BaseClass.ExecuteSQLValues("Update " + cDb + "SaleMst set PrevRecAmt = @p0 where SaleId = @p1", nAdvance, nSaleId);
-                    BaseClass.ExecuteSQLValues("Update " + cDb + "AdjBillMst set PrevRecAmt = @p0 where RecordId = @p1 And Entry = @p2 And Code = @p3", nAdvance, nSaleId, "SALE", Code);
+                    BaseClass.ExecuteSQLParam("Update " + cDb + "SaleMst set PrevRecAmt = @p0 where SaleId = @p1", nAdvance, nSaleId);
+                    BaseClass.ExecuteSQLParam("Update " + cDb + "AdjBillMst set PrevRecAmt = @p0 where RecordId = @p1 And Entry = @p2 And Code = @p3", nAdvance, nSaleId, "SALE", Code);
                     // This form keeps SGST in STaxAmt, CGST in VatAmt and IGST in AVatAmt (UpdateValues).
                     if (lVatAcEffect)
                     {
