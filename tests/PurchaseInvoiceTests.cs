@@ -14,9 +14,9 @@ namespace Tests
         {
         }
 
-        /// <summary>A purchase invoice entered through frmPurcMst as the menu opens it (book, supplier, bill no/date, one item line of
-        /// 10 Qty at 50): its PurcMst and PurcDet rows, the journal line book Dr / supplier Cr 500 and the supplier's balance; deleted
-        /// again with its Delete button, it leaves none of them.</summary>
+        /// <summary>A purchase invoice entered through frmPurcMst as the menu opens it (book, supplier, bill no/date, two item lines typed
+        /// with the keyboard: 10 Qty at 50 and 5 at 20, tabbing on into the next line): its PurcMst and two PurcDet rows (no blank third),
+        /// the journal line book Dr / supplier Cr 600 and the supplier's balance; deleted again with its Delete button, it leaves none.</summary>
         [Fact]
         public void PurchaseInvoice_SavedThroughScreen_WritesBillAndJournal()
         {
@@ -28,6 +28,8 @@ namespace Tests
                 int nPartyId = BaseClass.AddNewAccount("PURC INVOICE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
                 int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 45); Select Max(ItemId) From " + cDb + "ItemMst",
                     "PURC TEST ITEM", "PTI").ToInt32();
+                int nItemBId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 18); Select Max(ItemId) From " + cDb + "ItemMst",
+                    "PURC TEST ITEM B", "PTIB").ToInt32();
                 DateTime dDate = new DateTime(2024, 6, 15);
                 Form frmMdi = LiabraryScreensTests.NewMdi();
                 using (DialogCloser closer = new DialogCloser())
@@ -44,25 +46,28 @@ namespace Tests
                     LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), "15/06/2024");
                     DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
                     grd.Focus();
-                    Cell(grd, "colItemId", e => ((ComboBox)e).SelectedValue = nItemId);
-                    Cell(grd, "ColQty", e => e.Text = "10");
-                    Cell(grd, "ColRateApp", e => ((ComboBox)e).SelectedValue = grd.Columns["ColQty"].HeaderText);
-                    Cell(grd, "ColRate", e => e.Text = "50");
-                    grd.CurrentCell = grd.Rows[0].Cells["ColRemarks"];
-                    LiabraryScreensTests.Pump(200);
-                    Assert.Equal("500.00", LiabraryScreensTests.Find<Control>(frm, "txtNetAmt").Text);
+                    foreach (string[] line in new[] { new[] { "PURC TEST ITEM", "10", "50" }, new[] { "PURC TEST ITEM B", "5", "20" } })
+                    {
+                        GridKeys.Enter(grd, "colItemId", line[0]);
+                        GridKeys.Enter(grd, "ColQty", line[1]);
+                        GridKeys.Enter(grd, "ColRate", line[2]);
+                        GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    Assert.Equal("600.00", LiabraryScreensTests.Find<Control>(frm, "txtNetAmt").Text);
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(1000);
 
                     DataRow rowMst = Read("Select PurcId, Entry, Code, BookId, AccId, InvNo, InvDt, NetAmt From " + cDb + "PurcMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
                     int nPurcId = rowMst["PurcId"].ToInt32();
-                    Assert.Equal(new object[] { "PURC", "PURC", nBookId, "PB-101", dDate, 500d },
+                    Assert.Equal(new object[] { "PURC", "PURC", nBookId, "PB-101", dDate, 600d },
                         new object[] { rowMst["Entry"].Tostring(), rowMst["Code"].Tostring(), rowMst["BookId"].ToInt32(), rowMst["InvNo"].Tostring(), rowMst["InvDt"].ToDateTime(), rowMst["NetAmt"].ToDouble() });
-                    DataRow rowDet = Read("Select ItemId, Qty, Rate, Amt From " + cDb + "PurcDet Where PurcId = " + nPurcId).Rows.Cast<DataRow>().Single();
-                    Assert.Equal(new object[] { nItemId, 10d, 50d, 500d }, new object[] { rowDet["ItemId"].ToInt32(), rowDet["Qty"].ToDouble(), rowDet["Rate"].ToDouble(), rowDet["Amt"].ToDouble() });
+                    DataTable dtDet = Read("Select ItemId, Qty, Rate, Amt From " + cDb + "PurcDet Where PurcId = " + nPurcId + " Order By SrNo");
+                    Assert.Equal(new[] { new object[] { nItemId, 10d, 50d, 500d }, new object[] { nItemBId, 5d, 20d, 100d } },
+                        dtDet.Rows.Cast<DataRow>().Select(r => new object[] { r["ItemId"].ToInt32(), r["Qty"].ToDouble(), r["Rate"].ToDouble(), r["Amt"].ToDouble() }).ToArray());
                     DataRow rowJrnl = Read("Select DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + nPurcId).Rows.Cast<DataRow>().Single();
-                    Assert.Equal(new object[] { nBookId, nPartyId, 500d }, new object[] { rowJrnl["DrAcId"].ToInt32(), rowJrnl["CrAcId"].ToInt32(), rowJrnl["Amount"].ToDouble() });
-                    Assert.Equal(-500d, BaseClass.GetBalance(dDate, nPartyId));
+                    Assert.Equal(new object[] { nBookId, nPartyId, 600d }, new object[] { rowJrnl["DrAcId"].ToInt32(), rowJrnl["CrAcId"].ToInt32(), rowJrnl["Amount"].ToDouble() });
+                    Assert.Equal(-600d, BaseClass.GetBalance(dDate, nPartyId));
 
                     // The bill is deleted with the screen's Delete button (Cancel brings it back), so the reports' tests see none of it.
                     frm.msgDeleteAlert = false;
@@ -83,16 +88,6 @@ namespace Tests
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
             combo.SelectedValue = nValue;
             LiabraryScreensTests.Leave(combo);
-        }
-
-        /// <summary>Makes cName the current cell of the first line, edits it as a user would; the next cell made current leaves it.</summary>
-        static void Cell(DataGridView grd, string cName, Action<Control> edit)
-        {
-            grd.CurrentCell = grd.Rows[0].Cells[cName];
-            grd.BeginEdit(true);
-            edit(grd.EditingControl);
-            grd.NotifyCurrentCellDirty(true);
-            LiabraryScreensTests.Pump(100);
         }
 
         static DataTable Read(string cSql)

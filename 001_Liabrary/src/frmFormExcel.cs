@@ -13,7 +13,7 @@ namespace Liabrary
         string cEntry = "";
         string cMenu = "";
         DataTable tblFiles = new DataTable();
-        DataGridView grdFiles = new DataGridView();
+        ZalverioDataGridView grdFiles = new ZalverioDataGridView();
         Button btnSave = new Button();
         Button btnClose = new Button();
 

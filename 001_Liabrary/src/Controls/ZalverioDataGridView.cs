@@ -120,10 +120,30 @@ namespace Liabrary
             return base.ProcessDialogKey(keyData);
         }
 
+        /// <summary>Tab and Shift+Tab: the next or previous visible cell, on into the next or previous row, as on .NET (Mono's grid
+        /// clears the current cell when only hidden columns follow).</summary>
+        bool MoveTab(bool lBack)
+        {
+            List<DataGridViewColumn> lstColumns = Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).OrderBy(p => p.DisplayIndex).ToList();
+            int nCol = lstColumns.IndexOf(CurrentCell.OwningColumn) + (lBack ? -1 : 1);
+            int nRow = CurrentCell.RowIndex;
+            if (nCol < 0 || nCol >= lstColumns.Count)
+            {
+                nCol = lBack ? lstColumns.Count - 1 : 0;
+                nRow += lBack ? -1 : 1;
+            }
+            if (nRow < 0 || nRow >= Rows.Count)
+                return false;
+            CurrentCell = this[lstColumns[nCol].Index, nRow];
+            return true;
+        }
+
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (TabOnEnterKey && e.KeyData == Keys.Enter && CurrentCell != null && MoveToNextCell())
                 return true;
+            if ((e.KeyData == Keys.Tab || e.KeyData == (Keys.Tab | Keys.Shift)) && !StandardTab && CurrentCell != null)
+                return MoveTab(e.Shift);
             return base.ProcessDataGridViewKey(e);
         }
 
@@ -196,8 +216,48 @@ namespace Liabrary
             base.OnCellValidated(e);
         }
 
+        /// <summary>The list item added when the current cell entered the new-row line, while nothing of it is edited.</summary>
+        object addedItem;
+        object[] addedValues;
+        bool lAddingItem;
+
+        CurrencyManager ListManager
+        {
+            get { return DataSource != null && BindingContext != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null; }
+        }
+
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
+            CurrencyManager cm = ListManager;
+            if (cm != null && !lAddingItem && rowIndex >= 0)
+            {
+                if (rowIndex == NewRowIndex && cm.Count < Rows.Count)
+                {
+                    // As on .NET, entering the new-row line adds the list's new item and the cell moves onto its row (Mono's grid
+                    // removes the line under the current cell and throws). Below a line added and not yet edited there is no other.
+                    if (!EndEdit() || Unedited())
+                        return false;
+                    lAddingItem = true;
+                    try
+                    {
+                        cm.AddNew();
+                    }
+                    finally
+                    {
+                        lAddingItem = false;
+                    }
+                    addedItem = cm.Current;
+                    addedValues = ItemValues(cm, addedItem);
+                    rowIndex = cm.Position;
+                }
+                else if (addedItem != null && rowIndex != cm.List.IndexOf(addedItem))
+                {
+                    if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick))
+                        return false;
+                    RemoveUneditedItem();
+                    return true;
+                }
+            }
             // When a screen swaps the data source under the grid, Mono's grid moves its list to a position the list no longer has
             // ("list position") and the screen's binding stops half way; the current cell then stays where it was.
             try
@@ -208,6 +268,73 @@ namespace Liabrary
             {
                 return false;
             }
+        }
+
+        static object[] ItemValues(CurrencyManager cm, object item)
+        {
+            return cm.GetItemProperties().Cast<PropertyDescriptor>().Select(p => p.GetValue(item)).ToArray();
+        }
+
+        /// <summary>Whether the added item is still in the list with none of its values changed.</summary>
+        bool Unedited()
+        {
+            CurrencyManager cm = ListManager;
+            return addedItem != null && cm != null && cm.List.IndexOf(addedItem) >= 0 && ItemValues(cm, addedItem).SequenceEqual(addedValues);
+        }
+
+        /// <summary>Takes the added item out of the list again when none of its values was changed (.NET cancels such a line).</summary>
+        void RemoveUneditedItem()
+        {
+            bool lUnedited = Unedited();
+            CurrencyManager cm = ListManager;
+            object item = addedItem;
+            addedItem = null;
+            if (!lUnedited)
+                return;
+            int nIndex = cm.List.IndexOf(item);
+            if (CurrentCell != null && CurrentCell.RowIndex == nIndex)
+            {
+                CancelEdit();
+                base.SetCurrentCellAddressCore(nIndex > 0 ? CurrentCell.ColumnIndex : -1, nIndex - 1, true, false, false);
+            }
+            cm.List.RemoveAt(nIndex);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            // As on .NET, leaving the grid (or a screen's ValidateChildren on Save) commits the current line; a line added on
+            // entering the new-row line and left blank is not kept.
+            if (addedItem != null && EndEdit())
+                RemoveUneditedItem();
+            if (ListManager != null && ListManager.Position >= 0)
+                ListManager.EndCurrentEdit();
+            base.OnValidating(e);
+        }
+
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new RowCollection(this);
+        }
+
+        /// <summary>Rows enumerated by position, as on .NET: a loop that makes each row current goes on when the new-row line, made
+        /// current, adds the list's item (Mono's enumerator stops with "collection was modified").</summary>
+        class RowCollection : DataGridViewRowCollection, System.Collections.IEnumerable
+        {
+            public RowCollection(DataGridView grid) : base(grid)
+            {
+            }
+
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+            {
+                for (int i = 0; i < List.Count; i++)
+                    yield return List[i];
+            }
+        }
+
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            addedItem = null;
+            base.OnDataSourceChanged(e);
         }
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
