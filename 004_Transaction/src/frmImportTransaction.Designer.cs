@@ -70,7 +70,7 @@ namespace Transaction
             this.btnBankReceipt.TabIndex = 9;
             this.btnBankReceipt.Text = "Bank Receipt";
             this.btnBankReceipt.UseVisualStyleBackColor = false;
-            this.btnBankReceipt.Click += new System.EventHandler(this.btnBankReceipt_Click);
+            this.btnBankReceipt.Click += new System.EventHandler(this.btnBankPayment_Click);
             // 
             // btnCashReceipt
             // 
@@ -83,7 +83,7 @@ namespace Transaction
             this.btnCashReceipt.TabIndex = 11;
             this.btnCashReceipt.Text = "Cash Receipt";
             this.btnCashReceipt.UseVisualStyleBackColor = false;
-            this.btnCashReceipt.Click += new System.EventHandler(this.btnCashReceipt_Click);
+            this.btnCashReceipt.Click += new System.EventHandler(this.btnBankPayment_Click);
             // 
             // btnCashPayment
             // 
@@ -96,7 +96,7 @@ namespace Transaction
             this.btnCashPayment.TabIndex = 10;
             this.btnCashPayment.Text = "Cash Payment";
             this.btnCashPayment.UseVisualStyleBackColor = false;
-            this.btnCashPayment.Click += new System.EventHandler(this.btnCashPayment_Click);
+            this.btnCashPayment.Click += new System.EventHandler(this.btnBankPayment_Click);
             // 
             // btnSaleReturn
             // 
@@ -176,7 +176,7 @@ namespace Transaction
             this.btnSaleInvoiceFromWeb.TabIndex = 489;
             this.btnSaleInvoiceFromWeb.Text = "Sales Invoice from Web";
             this.btnSaleInvoiceFromWeb.UseVisualStyleBackColor = false;
-            this.btnSaleInvoiceFromWeb.Click += new System.EventHandler(this.btnSaleInvoiceFromWeb_Click);
+            // No handler in this program serves this button (its handler in .10.cs opens another program's form): left unwired.
             // 
             // btnSaleOrderFromWeb
             // 

@@ -1,0 +1,165 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Tools > Import Transaction (frmImportTransaction): a purchase bill and a bank payment imported from CSV files in the
+    /// columns the screen's prompts list, through its buttons, the Yes of its prompt and the file picker.</summary>
+    [Collection("SqlServer")]
+    public class ImportTransactionTests
+    {
+        public ImportTransactionTests(SqlServerFixture server)
+        {
+        }
+
+        static string Db
+        {
+            get { return GlobalVars.gCurDatabase + ".dbo."; }
+        }
+
+        /// <summary>One invoice line of 10 x 100 with 2.5% SGST and CGST lands as a PurcMst of 1050 with its PurcDet line and the
+        /// book/party journal line.</summary>
+        [Fact]
+        public void PurchaseImport_LandsAsBillWithJournal()
+        {
+            string[] aCols = ("Code BookName AccName AgentName TaxType CashCredit InvNo InvDt ChlNo ChlDt VehicleNo DriverName DueDays DueDate " +
+                "TransportName LrNo LrDt LocalOgs FormNo RdUrd Remarks SDate EDate ItemName ItemSubGroupName ScreenName LotNo GradeName " +
+                "DesignName MillName ExpDt Pcs Cut Qty Weight Bale Fold MstRate PackPer Rate RateApp Amt DiscPer DiscAmt Disc1Per Disc1Amt " +
+                "Disc2Per Disc2Amt VatPer VatAmt CessPer CessAmt Mrp AddPer AddAmt RatePerUnit SGstPer SGstAmt CGstPer CGstAmt IGstPer " +
+                "IGstAmt GAmt GstGAmt VatGAmt GridRemarks TAmt TDiscAmt TAddAmt TGAmt NetAmt").Split(' ')
+                .Concat(Enumerable.Range(1, 9).SelectMany(n => new[] { "Caption", "Sign", "Perc", "Amt" }.Select(c => "AdLsFld" + n + c))).ToArray();
+            string[] aValues = aCols.Select(c => "").ToArray();
+            Action<string, string> set = (c, v) => aValues[Array.IndexOf(aCols, c)] = v;
+            set("BookName", "IMPORT PURC BOOK");
+            set("AccName", "IMPORT SUPPLIER");
+            set("TaxType", "GST");
+            set("CashCredit", "CREDIT");
+            set("InvNo", "IMP-101");
+            set("InvDt", "15/06/2024");
+            set("ItemName", "IMPORT ITEM");
+            set("Qty", "10");
+            set("Rate", "100");
+            set("Amt", "1000");
+            set("SGstPer", "2.5");
+            set("SGstAmt", "25");
+            set("CGstPer", "2.5");
+            set("CGstAmt", "25");
+            set("NetAmt", "1050");
+
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cFile = WriteCsv("purchase.csv", aCols, aValues);
+                Import("btnPurchase", cFile);
+
+                DataTable dtBill = LiabraryScreensTests.Read("Select PurcId, Code, AccId, BookId, NetAmt From " + Db + "PurcMst Where Entry = 'PURC' And InvNo = 'IMP-101'");
+                Assert.Equal(1, dtBill.Rows.Count);
+                int nPurcId = dtBill.Rows[0]["PurcId"].ToInt32();
+                int nAccId = dtBill.Rows[0]["AccId"].ToInt32();
+                int nBookId = dtBill.Rows[0]["BookId"].ToInt32();
+                Assert.Equal(1050d, dtBill.Rows[0]["NetAmt"].ToDouble());
+                Assert.Equal(nAccId, AccId("IMPORT SUPPLIER"));
+                Assert.Equal(nBookId, AccId("IMPORT PURC BOOK"));
+                DataRow rowLine = LiabraryScreensTests.Read("Select ItemId, Qty, Amt From " + Db + "PurcDet Where PurcId = " + nPurcId).Rows.Cast<DataRow>().Single();
+                Assert.Equal(10d, rowLine["Qty"].ToDouble());
+                Assert.Equal(1000d, rowLine["Amt"].ToDouble());
+                Assert.True(rowLine["ItemId"].ToInt32() > 0);
+                string cJournal = " From " + Db + "JournalMst Where Entry = 'PURC' And RecordId = " + nPurcId;
+                Assert.Equal(1, BaseClass.ExecScalar("Select Count(*)" + cJournal + " And DrAcId = " + nBookId + " And CrAcId = " + nAccId + " And Amount = 1050").ToInt32());
+
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'PURC' And RecordId = @p0; Delete From " + Db + "AdjBillMst Where Entry = 'PURC' And RecordId = @p0; Delete From " +
+                    Db + "PurcDet Where PurcId = @p0; Delete From " + Db + "PurcMst Where PurcId = @p0", nPurcId);
+            });
+        }
+
+        /// <summary>A bank payment of 2500 by cheque lands as a BankMst voucher (BANK/BVP) and its journal line, party Dr and bank Cr.</summary>
+        [Fact]
+        public void BankPaymentImport_LandsAsVoucherWithJournal()
+        {
+            string[] aCols = "BookName AccName VoucherChr Voucher Date SlipNo ChqBankName ChqNo ChqDate ChqName ClrDate Amount Remarks".Split(' ');
+            string[] aValues = { "IMPORT BANK", "IMPORT PAYEE", "", "9101", "16/06/2024", "", "", "445566", "16/06/2024", "IMPORT PAYEE", "", "2500", "IMPORTED" };
+
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cFile = WriteCsv("bankpayment.csv", aCols, aValues);
+                Import("btnBankPayment", cFile);
+
+                DataTable dtVoucher = LiabraryScreensTests.Read("Select BankId, BookId, AccId, Amount, ChqNo From " + Db + "BankMst Where Entry = 'BANK' And Mode = 'BVP' And Voucher = 9101");
+                Assert.Equal(1, dtVoucher.Rows.Count);
+                int nBankId = dtVoucher.Rows[0]["BankId"].ToInt32();
+                Assert.Equal(AccId("IMPORT BANK"), dtVoucher.Rows[0]["BookId"].ToInt32());
+                Assert.Equal(AccId("IMPORT PAYEE"), dtVoucher.Rows[0]["AccId"].ToInt32());
+                Assert.Equal(2500d, dtVoucher.Rows[0]["Amount"].ToDouble());
+                Assert.Equal(445566, dtVoucher.Rows[0]["ChqNo"].ToInt32());
+                DataRow rowLine = LiabraryScreensTests.Read("Select Code, DrAcId, CrAcId, Amount From " + Db + "JournalMst Where Entry = 'BANK' And RecordId = " + nBankId).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "BVP", AccId("IMPORT PAYEE"), AccId("IMPORT BANK"), 2500d },
+                    new object[] { rowLine["Code"].Tostring(), rowLine["DrAcId"].ToInt32(), rowLine["CrAcId"].ToInt32(), rowLine["Amount"].ToDouble() });
+
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'BANK' And RecordId = @p0; Delete From " + Db + "BankMst Where BankId = @p0", nBankId);
+            });
+        }
+
+        static int AccId(string cAccName)
+        {
+            return BaseClass.ExecScalarParam("Select AccId From " + Db + "AccMst Where AccName = @p0", cAccName).ToInt32();
+        }
+
+        static string WriteCsv(string cName, string[] aCols, string[] aValues)
+        {
+            string cFile = Path.Combine(Path.GetTempPath(), "strong-import-" + cName);
+            File.WriteAllLines(cFile, new[] { string.Join(",", aCols), string.Join(",", aValues) });
+            return cFile;
+        }
+
+        /// <summary>Opens the screen from the Tools menu entry's type as frmMDI does and clicks cButton; its prompt is answered Yes,
+        /// the file picker gets cFile typed into its file name and Open, other messages are closed.</summary>
+        static void Import(string cButton, string cFile)
+        {
+            Form frmMdi = LiabraryScreensTests.NewMdi();
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button btnYes = frm.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    Button btnOpen = frm.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                    if (btnYes != null)
+                    {
+                        btnYes.PerformClick();
+                    }
+                    else if (btnOpen != null)
+                    {
+                        frm.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList && c.GetType() == typeof(ComboBox)).Text = cFile;
+                        btnOpen.PerformClick();
+                    }
+                    else
+                    {
+                        frm.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                Form frmImport = BaseClass.OpenChildForm(frmMdi, "Transaction.frmImportTransaction", null, null, "mnuImportTransaction");
+                Assert.NotNull(frmImport);
+                LiabraryScreensTests.Pump(500);
+                LiabraryScreensTests.Find<Button>(frmImport, cButton).PerformClick();
+                LiabraryScreensTests.Pump(300);
+                frmImport.Close();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                frmMdi.Close();
+            }
+        }
+    }
+}
