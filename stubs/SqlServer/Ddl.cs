@@ -50,24 +50,56 @@ partial class Engine
 
     static string IdOrValue(IdentifierOrValueExpression x) => x.Identifier?.Value ?? (x.ValueExpression as StringLiteral)?.Value ?? x.Value;
 
+    /// <summary>A connection with a database file attached as alias: its views name their tables' database (d_&lt;db&gt;), so
+    /// the file opens only under that name, or with pragma "PRAGMA writable_schema=ON;" that lets such a schema be read.</summary>
+    static Microsoft.Data.Sqlite.SqliteConnection OpenAs(string path, string alias, string pragma = "")
+    {
+        var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=:memory:;Pooling=False");
+        c.Open();
+        using var cmd = c.CreateCommand();
+        cmd.CommandText = pragma + "ATTACH DATABASE @p AS " + Tx.Q(alias);
+        cmd.Parameters.AddWithValue("@p", path);
+        cmd.ExecuteNonQuery();
+        return c;
+    }
+
+    /// <summary>The database a backup file holds and when it was taken.</summary>
+    static (string name, string created) BackupOf(string path)
+    {
+        try
+        {
+            using var bc = OpenAs(path, "bak", "PRAGMA writable_schema=ON;");
+            using var cmd = bc.CreateCommand();
+            cmd.CommandText = "SELECT name, created FROM bak.__tsql_backup";
+            using var r = cmd.ExecuteReader();
+            if (r.Read()) return (r.GetString(0), r.GetString(1));
+        }
+        catch (Microsoft.Data.Sqlite.SqliteException) { }
+        throw new SqlError(3241, "The media family on device '" + path + "' is incorrectly formed. SQL Server cannot process this media family.");
+    }
+
     void Backup(BackupDatabaseStatement s)
     {
         string db = Catalog(IdOrValue(s.DatabaseName));
-        string path = DiskPath(DeviceName(s.Devices));
+        string path = DiskPath(DeviceName(s.Devices)), tmp = path + ".tmp";
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         if (TranCount > 0) throw new SqlError(3021, "Cannot perform a backup or restore operation within a transaction.");
-        if (File.Exists(path)) File.Delete(path);
         string alias = Schema(db, null);
-        Run("VACUUM " + Tx.Q(alias) + " INTO @p", ("@p", path));
-        using (var bc = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + path + ";Pooling=False"))
+        try
         {
-            bc.Open();
-            using var cmd = bc.CreateCommand();
-            cmd.CommandText = "CREATE TABLE __tsql_backup (name TEXT, created TEXT); INSERT INTO __tsql_backup VALUES (@n, @c)";
-            cmd.Parameters.AddWithValue("@n", db);
-            cmd.Parameters.AddWithValue("@c", Fn.Fmt(DateTime.Now));
-            cmd.ExecuteNonQuery();
+            File.Delete(tmp);
+            Run("VACUUM " + Tx.Q(alias) + " INTO @p", ("@p", tmp));
+            using (var bc = OpenAs(tmp, alias))
+            {
+                using var cmd = bc.CreateCommand();
+                cmd.CommandText = "CREATE TABLE " + Tx.Q(alias) + ".__tsql_backup (name TEXT, created TEXT); INSERT INTO " + Tx.Q(alias) + ".__tsql_backup VALUES (@n, @c)";
+                cmd.Parameters.AddWithValue("@n", db);
+                cmd.Parameters.AddWithValue("@c", Fn.Fmt(DateTime.Now));
+                cmd.ExecuteNonQuery();
+            }
+            File.Move(tmp, path, true);
         }
+        finally { File.Delete(tmp); }
         Done(0, 0, false);
     }
 
@@ -75,21 +107,11 @@ partial class Engine
     {
         string path = DiskPath(DeviceName(s.Devices));
         if (!File.Exists(path)) throw new SqlError(3201, "Cannot open backup device '" + path + "'. Operating system error 2(The system cannot find the file specified.).");
+        var (src, created) = BackupOf(path);
         string kind = s.Kind.ToString();
         if (kind != "Database")
         {
             // FILELISTONLY / HEADERONLY / VERIFYONLY: describe the backup file.
-            string src = "", created = Fn.Fmt(File.GetLastWriteTime(path));
-            try
-            {
-                using var bc = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + path + ";Mode=ReadOnly;Pooling=False");
-                bc.Open();
-                using var cmd = bc.CreateCommand();
-                cmd.CommandText = "SELECT name, created FROM __tsql_backup";
-                using var r = cmd.ExecuteReader();
-                if (r.Read()) { src = r.GetString(0); created = r.GetString(1); }
-            }
-            catch (Microsoft.Data.Sqlite.SqliteException) { throw new SqlError(3241, "The media family on device '" + path + "' is incorrectly formed."); }
             if (kind.StartsWith("FileList", StringComparison.OrdinalIgnoreCase))
             {
                 long size = new FileInfo(path).Length;
@@ -111,23 +133,41 @@ partial class Engine
         }
         string name = IdOrValue(s.DatabaseName);
         if (TranCount > 0) throw new SqlError(3021, "Cannot perform a backup or restore operation within a transaction.");
-        var real = SqlServerStub.Catalog.FindDatabase(name) ?? name;
-        if (SqlServerStub.Catalog.FindDatabase(name) == null)
+        var real = SqlServerStub.Catalog.FindDatabase(name);
+        string alias = Alias(real ?? name), tmp = SqlServerStub.Catalog.PathOf(real ?? name) + ".restore";
+        // The work is done on a copy of the file; the database is replaced only once the copy opens under its name, so a
+        // failed restore leaves it as it was.
+        try
         {
-            // A database that does not exist yet is made from the backup file.
-            File.Copy(path, SqlServerStub.Catalog.PathOf(real), true);
+            File.Copy(path, tmp, true);
+            using (var bc = OpenAs(tmp, alias, "PRAGMA writable_schema=ON;"))
+            {
+                // Views name their tables' database: restored under another name, they name that one.
+                using var cmd = bc.CreateCommand();
+                cmd.CommandText = "UPDATE " + Tx.Q(alias) + ".sqlite_master SET sql = replace(sql, @s, @t) WHERE type IN ('view', 'trigger')";
+                cmd.Parameters.AddWithValue("@s", Tx.Q(Alias(src)) + ".");
+                cmd.Parameters.AddWithValue("@t", Tx.Q(alias) + ".");
+                cmd.ExecuteNonQuery();
+            }
+            using (var bc = OpenAs(tmp, alias))
+            {
+                using var cmd = bc.CreateCommand();
+                cmd.CommandText = "DROP TABLE " + Tx.Q(alias) + ".__tsql_backup";
+                cmd.ExecuteNonQuery();
+            }
+            if (real == null) File.Move(tmp, SqlServerStub.Catalog.PathOf(name));
+            else
+            {
+                // The pages are copied into the attached database through SQLite's backup API, in one transaction, so
+                // sessions that have it attached keep working and see the restored data.
+                using var bc = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + tmp + ";Mode=ReadOnly;Pooling=False");
+                bc.Open();
+                bc.BackupDatabase(conn, Schema(real, null), "main");
+            }
         }
-        // The backup's pages are copied into the attached database through SQLite's backup API, so sessions that have it
-        // attached keep working and see the restored data.
-        string alias = Schema(real, null);
-        using (var src = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + path + ";Mode=ReadOnly;Pooling=False"))
-        {
-            src.Open();
-            src.BackupDatabase(conn, alias, "main");
-        }
-        Run("DROP TABLE IF EXISTS " + Tx.Q(alias) + ".__tsql_backup");
-        generation.AddOrUpdate(real, 1, (_, g) => g + 1);
-        SqlServerStub.Catalog.Invalidate(real);
+        finally { File.Delete(tmp); }
+        generation.AddOrUpdate(real ?? name, 1, (_, g) => g + 1);
+        SqlServerStub.Catalog.Invalidate(real ?? name);
         Done(0, 0, false);
     }
 
