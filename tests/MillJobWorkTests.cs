@@ -88,16 +88,18 @@ namespace Tests
                 grd.CurrentCell = grd[grd.Columns["ColSrNo"].Index, 0];
                 Raise(grd, "OnKeyPress", new KeyPressEventArgs(' '));
                 L.Pump(300);
+                GridKeys.Enter(grd, "ColFItemId", "JOB WORK GREY 60X60");
+                Assert.NotEqual("ColFItemId", grd.CurrentCell.OwningColumn.Name);
                 frm.RaiseSave_Click();
                 L.Pump(500);
                 frm.Close();
                 frmMdi.Close();
                 closer.Dispose();
 
-                DataRow rowRcvd = L.Read("Select MillRcvdMst.Entry, MillRcvdMst.Code, MillRcvdMst.AccId, MillRcvdDet.MillSentId, MillRcvdDet.ItemId, MillRcvdDet.Pcs, MillRcvdDet.Mtr, MillRcvdDet.FPcs, MillRcvdDet.FMtr From "
+                DataRow rowRcvd = L.Read("Select MillRcvdMst.Entry, MillRcvdMst.Code, MillRcvdMst.AccId, MillRcvdDet.MillSentId, MillRcvdDet.ItemId, MillRcvdDet.FItemId, MillRcvdDet.Pcs, MillRcvdDet.Mtr, MillRcvdDet.FPcs, MillRcvdDet.FMtr From "
                     + cDb + "MillRcvdMst Join " + cDb + "MillRcvdDet On MillRcvdDet.MillRcvdId = MillRcvdMst.MillRcvdId Where MillRcvdMst.AccId = " + nMillId).Rows.Cast<DataRow>().Single();
                 output.WriteLine("MillRcvdMst+Det: " + string.Join(" | ", rowRcvd.ItemArray));
-                Assert.Equal(new object[] { "MRCV", "MRCV", nMillId, nSentId, nItemId, 1d, 52.5d, 1d, 52.5d }, Values(rowRcvd, 2, 3));
+                Assert.Equal(new object[] { "MRCV", "MRCV", nMillId, nSentId, nItemId, nItemId, 1d, 52.5d, 1d, 52.5d }, Values(rowRcvd, 2, 4));
                 // The entries go again, so the mill reports' totals in the other tests stay their own.
                 foreach (string cTable in new[] { "MillRcvdDet Where MillRcvdId In (Select MillRcvdId From " + cDb + "MillRcvdMst Where AccId = @p0)",
                     "MillRcvdMst Where AccId = @p0", "MillSentDet Where MillSentId = @p1", "MillSentMst Where AccId = @p0" })

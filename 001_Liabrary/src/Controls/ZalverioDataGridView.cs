@@ -306,8 +306,9 @@ namespace Liabrary
             // entering the new-row line and left blank is not kept.
             if (addedItem != null && EndEdit())
                 RemoveUneditedItem();
-            if (ListManager != null && ListManager.Position >= 0)
-                ListManager.EndCurrentEdit();
+            CurrencyManager cm = ListManager;
+            if (cm != null && cm.Position >= 0 && cm.Position < cm.Count)
+                cm.EndCurrentEdit();
             base.OnValidating(e);
         }
 

@@ -110,9 +110,9 @@ namespace Transaction.Models.DataAccessLayer
                 db.Entry(entity).State = EntityState.Added;
             }
 
-            // Loads the takas of the line with their piece details.
+            // Loads the takas of the line with their piece details; takas the screen added and not yet saved have none stored.
             db.Entry(entity).Collection(p => p.MillRcvdSubDet).Load();
-            foreach (var item in entity.MillRcvdSubDet)
+            foreach (var item in entity.MillRcvdSubDet.Where(p => db.Entry(p).State != EntityState.Detached))
             {
                 db.Entry(item).Collection(p => p.MillRcvdTpDet).Load();
             }
