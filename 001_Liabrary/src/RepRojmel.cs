@@ -81,9 +81,9 @@ namespace Liabrary
                         sWhere1 = sWhere1 + " And AccId = " + cboBookId.SelectedValue;
                     }
 
-                    sq1 = " Select isnull(AccId,0) AccId from " +
+                    string sqAcc = " Select isnull(AccId,0) AccId from " +
                                 GlobalVars.gComDatabase + ".dbo.AccMst " + sWhere1;
-                    BaseClass.FillTable(AcDT1, sq1);
+                    BaseClass.FillTable(AcDT1, sqAcc);
                     if (AcDT1.Rows.Count > 0)
                     {
                         Acid = AcDT1.Rows[0]["AccId"].ToInt32();
