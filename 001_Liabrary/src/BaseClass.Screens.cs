@@ -831,10 +831,10 @@ namespace Liabrary
         /// <summary>The add/less fields in use in bank entries (BankDet Fld1 to Fld5): { "Fld1Amount", "DISC" }.</summary>
         public static List<string[]> GetAdLsFldsBank(string cWhere)
         {
-            return GetCaptionedFields("BankDet", cWhere, "Fld{0}Caption", "Fld{0}Amount");
+            return GetCaptionedFields("BankDet", cWhere, "Fld{0}Caption", "Fld{0}Amount", " left join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId");
         }
 
-        static List<string[]> GetCaptionedFields(string cTableName, string cWhere, string cCaptionField, string cAmountField)
+        static List<string[]> GetCaptionedFields(string cTableName, string cWhere, string cCaptionField, string cAmountField, string cJoin = "")
         {
             List<string[]> lstFields = new List<string[]>();
             string cTable = GlobalVars.gCurDatabase + ".dbo." + cTableName;
@@ -852,7 +852,7 @@ namespace Liabrary
                 string cCaption = string.Format(cCaptionField, i);
                 using (DataTable dt = new DataTable())
                 {
-                    FillTable(dt, "select top 1 isnull(" + cTableName + "." + cCaption + ",'') Caption from " + cTable + " " + cWhere.Tostring() +
+                    FillTable(dt, "select top 1 isnull(" + cTableName + "." + cCaption + ",'') Caption from " + cTable + cJoin + " " + cWhere.Tostring() +
                         (cWhere.Tostring().Trim() == "" ? " where " : " And ") + "isnull(" + cTableName + "." + cCaption + ",'') <> '' group by " + cTableName + "." + cCaption + " order by count(*) desc");
                     if (dt.Rows.Count > 0)
                         lstFields.Add(new string[] { string.Format(cAmountField, i), dt.Rows[0]["Caption"].Tostring().Trim() });
