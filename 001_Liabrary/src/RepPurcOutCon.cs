@@ -401,7 +401,7 @@ namespace Liabrary
                 DateTime cFDate = Extension.ToDateTime(cDbPat[1]);
                 string CompCode = Extension.Tostring(cDbPat[2]).Trim();
                 string CompName = Extension.Tostring(cDbPat[3]).Trim();
-                if (Product_Name == "GENERAL")
+                if (Product_Name != "STRONG")
                 {
                     cAdd1 = " datediff(d,PurcMst.InvDt,convert(date," + BaseClass.v2c(Extension.Tostring(AsonDate), "D") + ") ) as Days,";
                 }
