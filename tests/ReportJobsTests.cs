@@ -1,0 +1,291 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using OfficeOpenXml;
+using Xunit;
+using L = Tests.LiabraryScreensTests;
+
+namespace Tests
+{
+    /// <summary>Roj Mel, Payment Receipt Register/Detail, Purchase Outstanding Concise, the GSTR-3B and ITC-04 workbooks and the
+    /// report rows' font, each over entries of its own (February 2025) made through the screens or the journal helper.</summary>
+    [Collection("SqlServer")]
+    public class ReportJobsTests
+    {
+        public ReportJobsTests(SqlServerFixture server)
+        {
+        }
+
+        static string Db
+        {
+            get { return GlobalVars.gCurDatabase + ".dbo."; }
+        }
+
+        /// <summary>A cash receipt of 800 and a payment of 500 on 14/02/2025 and a receipt the day before (journal lines as the cash
+        /// vouchers post them); Roj Mel for 14/02/2025 without the opening: one day, totals 800 / 500, 300 carried down.</summary>
+        [Fact]
+        public void RojMel_ShowsTheCashDayAsked()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("ROJMEL TEST PARTY", "SALES", "SUNDRY DEBTORS", "");
+                CashLine(9301, "CVR", new DateTime(2025, 2, 13), nPartyId, 999);
+                CashLine(9302, "CVR", new DateTime(2025, 2, 14), nPartyId, 800);
+                CashLine(9303, "CVP", new DateTime(2025, 2, 14), nPartyId, 500);
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    RepOptions rep = Show(frmMdi, "Liabrary.RepRojmel", "14/02/2025", "14/02/2025", r => L.Find<CheckBox>(r, "chkOpening").Checked = false);
+                    DataRow[] aRows = ((DataView)rep.gridControl1.DataSource).Table.Select();
+                    Assert.Equal(new[] { "14/02/2025" }, aRows.Where(r => r["GrpRow"].ToInt32() == 1).Select(r => r["DrName"].Tostring().Substring(0, 10)));
+                    DataRow rowTotal = aRows.Single(r => r["GrpRow"].ToInt32() == 2);
+                    Assert.Equal(new[] { 800d, 500d }, new[] { rowTotal["DrAmt"].ToDouble(), rowTotal["CrAmt"].ToDouble() });
+                    Assert.Equal(300d, aRows.Single(r => r["CrName"].Tostring() == "BALANCE C/D")["CrAmt"].ToDouble());
+                    rep.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>A bank payment of 1500 saved through frmBankEntry: the Payment Receipt Register and Detail list it.</summary>
+        [Fact]
+        public void PaymentReceiptRegisterAndDetail_ListTheBankPayment()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nBankId = BaseClass.AddNewAccount("REGISTER TEST BANK", "BANK", "BANK BALANCES", "");
+                int nPartyId = BaseClass.AddNewAccount("REGISTER TEST PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = Add(frmMdi, "Liabrary.frmBankEntry", "BVP", null, "mnuBankPayment");
+                    Pick(frm, "cboBookId", nBankId);
+                    Pick(frm, "cboAccId", nPartyId);
+                    L.Enter(L.Find<Control>(frm, "txtDate"), "14/02/2025");
+                    L.Enter(L.Find<Control>(frm, "txtChqNo"), "111222");
+                    L.Enter(L.Find<Control>(frm, "txtChqDate"), "14/02/2025");
+                    L.Enter(L.Find<Control>(frm, "txtAmount"), "1500");
+                    frm.RaiseSave_Click();
+                    L.Pump(500);
+                    frm.Close();
+                    foreach (string cReport in new[] { "Liabrary.RepRcvdReg", "Liabrary.RepRcvdDet" })
+                    {
+                        RepOptions rep = Show(frmMdi, cReport, "01/04/2024", "31/03/2025");
+                        DataRow row = ((DataView)rep.gridControl1.DataSource).Table.Select("BookName = 'REGISTER TEST BANK'").Single();
+                        Assert.Equal(1500d, row["Amount"].ToDouble());
+                        rep.Close();
+                    }
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>A purchase bill of 500 on 14/02/2025 saved through frmPurcMst: Purchase Outstanding Concise as on 31/03/2025 shows it
+        /// pending, 45 days old; the bill is deleted again with the screen's Delete button.</summary>
+        [Fact]
+        public void PurchaseOutstandingConcise_ShowsTheBillAndItsDays()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("OUTSTANDING TEST SUPPLIER", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nItemId = Item("OUTSTANDING TEST ITEM");
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = Add(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    Pick(frm, "cboBookId", BaseClass.ExecScalar("Select AccId From " + Db + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32());
+                    L.Enter(L.Find<Control>(frm, "txtSerialDt"), "14/02/2025");
+                    Pick(frm, "cboAccId", nPartyId);
+                    L.Enter(L.Find<Control>(frm, "txtInvNo"), "OS-1");
+                    L.Enter(L.Find<Control>(frm, "txtInvDt"), "14/02/2025");
+                    Line(L.Find<DataGridView>(frm, "grdPurc"), nItemId, "10", "50", "", "");
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+
+                    RepOptions rep = Show(frmMdi, "Liabrary.RepPurcOutCon", "01/04/2024", "31/03/2025", r => L.Find<Control>(r, "txtAsOnDate").Text = "31/03/2025");
+                    DataRow row = ((DataView)rep.gridControl1.DataSource).Table.Select("AccName = 'OUTSTANDING TEST SUPPLIER'").Single();
+                    Assert.Equal(new[] { 500d, 45d }, new[] { row["BalAmt"].ToDouble(), row["Days"].ToDouble() });
+                    rep.Close();
+
+                    // The bill goes again (Cancel brings it back, then Delete), so the purchase reports of the other tests stay their own.
+                    frm.msgDeleteAlert = false;
+                    L.Click(frm, "btnCancel", 1000);
+                    L.Click(frm, "btnDelete", 1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>A sale of 2000 + S-GST 50 + C-GST 50 on 14/02/2025 saved through frmSaleMst: GSTR-3B for February 2025 saves its
+        /// workbook with 3.1(a) filled, and ITC-04 finds its workbook and makes its working copy.</summary>
+        [Fact]
+        public void GstWorkbooks_GSTR3BSavesTheSale_ITC04FindsItsWorkbook()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("GSTR3B TEST BUYER", "SALES", "SUNDRY DEBTORS", "");
+                int nItemId = Item("GSTR3B TEST ITEM");
+                string cFolder = Path.Combine(GlobalVars.ApplicationPath, "ExcelFiles");
+                foreach (string cFile in Directory.GetFiles(cFolder, "Tmp*"))
+                {
+                    File.Delete(cFile);
+                }
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = Add(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
+                    frm.msgInsertAfterSave = false;
+                    L.Enter(L.Find<Control>(frm, "txtInvDt"), "14/02/2025");
+                    Pick(frm, "cboAccId", nPartyId);
+                    Pick(frm, "cboBookId", BaseClass.ExecScalar("Select AccId From " + Db + "AccMst Where AccName = 'SALES INVOICE'").ToInt32());
+                    Line(L.Find<DataGridView>(frm, "grdPurc"), nItemId, "20", "100", "2.5", "2.5");
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+                    frm.Close();
+
+                    RepOptions rep = Show(frmMdi, "Liabrary.RepGstSummDet", "01/02/2025", "28/02/2025");
+                    ((Button)L.Find<Control>(rep, "btnGtr3b")).PerformClick();
+                    L.Pump(300);
+                    rep.Close();
+                    using (ExcelPackage package = new ExcelPackage(new FileInfo(Path.Combine(cFolder, "TmpGSTR3B.xlsm"))))
+                    {
+                        ExcelWorksheet sheet = package.Workbook.Worksheets["GSTR-3B"];
+                        Assert.Equal(new[] { 2000d, 50d, 50d }, new[] { sheet.Cells["C11"].Value.ToDouble(), sheet.Cells["E11"].Value.ToDouble(), sheet.Cells["F11"].Value.ToDouble() });
+                    }
+
+                    int nClosed = closer.Closed;
+                    Show(frmMdi, "Liabrary.RepITC4", "01/02/2025", "28/02/2025").Close();
+                    Assert.Equal(nClosed, closer.Closed);
+                    Assert.Single(Directory.GetFiles(cFolder, "TmpITC_04_v2_7*.xlsx"));
+                }
+                frmMdi.Close();
+                // The sale goes again, so the sale reports of the other tests stay their own.
+                string cSales = "(Select SaleId From " + Db + "SaleMst Where AccId = @p0)";
+                foreach (string cTable in new[] { "SaleSubDet Where SaleDetId In (Select SaleDetId From " + Db + "SaleDet Where SaleId In " + cSales + ")",
+                    "SaleDet Where SaleId In " + cSales, "JournalMst Where Entry = 'SALE' And RecordId In " + cSales,
+                    "AdjBillMst Where Entry = 'SALE' And RecordId In " + cSales, "SaleMst Where AccId = @p0" })
+                    BaseClass.ExecuteSQLParam("Delete From " + Db + cTable, nPartyId);
+            });
+        }
+
+        /// <summary>Roj Mel's entry rows, in the grid's Consolas row font, are drawn: the receipt's party cell holds ink.</summary>
+        [Fact]
+        public void ReportRows_DrawTheirText()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("FONT TEST PARTY", "SALES", "SUNDRY DEBTORS", "");
+                CashLine(9311, "CVR", new DateTime(2025, 2, 17), nPartyId, 800);
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    RepOptions rep = Show(frmMdi, "Liabrary.RepRojmel", "17/02/2025", "17/02/2025", r => L.Find<CheckBox>(r, "chkOpening").Checked = false);
+                    DataGridView view = rep.gridControl1.Controls.OfType<DataGridView>().Single();
+                    int nCol = view.Columns["DrName"].Index;
+                    int nRow = view.Rows.Cast<DataGridViewRow>().First(r => r.Cells[nCol].Value.Tostring() == "FONT TEST PARTY").Index;
+                    Rectangle rect = view.GetCellDisplayRectangle(nCol, nRow, false);
+                    using (Bitmap bmp = new Bitmap(view.Width, view.Height))
+                    {
+                        view.DrawToBitmap(bmp, new Rectangle(0, 0, view.Width, view.Height));
+                        int nInk = 0;
+                        for (int x = rect.Left + 2; x < rect.Right - 2; x++)
+                            for (int y = rect.Top + 2; y < rect.Bottom - 2; y++)
+                                nInk += bmp.GetPixel(x, y).GetBrightness() < 0.4 ? 1 : 0;
+                        Assert.True(nInk > 20, "ink pixels in the receipt's cell: " + nInk);
+                    }
+                    rep.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>A cash voucher's journal line (CVR: cash Dr, party Cr; CVP the other way) as frmBankEntry posts it.</summary>
+        static void CashLine(int nRecordId, string cCode, DateTime dDate, int nPartyId, double nAmount)
+        {
+            int nCashId = BaseClass.ExecScalar("Select AccId From " + Db + "AccMst Where AccName = 'CASH A/C'").ToInt32();
+            BaseClass.AddToJournal(nRecordId, 0, "CASH", cCode, nRecordId, "", dDate, cCode == "CVR" ? nCashId : nPartyId, cCode == "CVR" ? nPartyId : nCashId,
+                nAmount, "", nRecordId.ToString(), "Liabrary.frmBankEntry");
+        }
+
+        static int Item(string cName)
+        {
+            BaseClass.ExecuteSQLParam("Insert Into " + Db + "ItemMst (ItemName) Values (@p0)", cName);
+            return BaseClass.ExecScalarParam("Select Max(ItemId) From " + Db + "ItemMst Where ItemName = @p0", cName).ToInt32();
+        }
+
+        /// <summary>Opens an entry screen as its menu does and starts a new entry.</summary>
+        static frmNavigation Add(Form frmMdi, string cForm, string cMode, object[] aArgs, string cMenuKey)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cForm, cMode, aArgs, cMenuKey);
+            L.Pump(1000);
+            frm.msgUpdateAlert = false;
+            frm.RaiseInsert_Click();
+            L.Pump(300);
+            return frm;
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox combo = L.Find<ComboBox>(frm, cName);
+            combo.SelectedValue = nValue;
+            L.Leave(combo);
+        }
+
+        /// <summary>Types the first line of a bill as a user does, cell by cell: item, quantity, rate on the quantity, S-GST and C-GST %.</summary>
+        static void Line(DataGridView grd, int nItemId, string cQty, string cRate, string cSGstPer, string cCGstPer)
+        {
+            grd.Focus();
+            Cell(grd, "colItemId", nItemId);
+            Cell(grd, "ColQty", cQty);
+            Cell(grd, "ColRate", cRate);
+            Cell(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+            if (cSGstPer != "")
+            {
+                Cell(grd, "ColSGstPer", cSGstPer);
+                Cell(grd, "ColCGstPer", cCGstPer);
+            }
+            grd.CurrentCell = grd.Rows[0].Cells["ColSrNo"];
+            L.Pump(200);
+        }
+
+        static void Cell(DataGridView grd, string cColumn, object value)
+        {
+            grd.CurrentCell = grd.Rows[0].Cells[cColumn];
+            grd.BeginEdit(true);
+            ComboBox cbo = grd.EditingControl as ComboBox;
+            if (cbo != null)
+            {
+                cbo.SelectedValue = value;
+            }
+            else
+            {
+                grd.EditingControl.Text = value.ToString();
+            }
+            grd.NotifyCurrentCellDirty(true);
+            L.Pump(100);
+        }
+
+        /// <summary>Opens a report as its menu does, types the period, sets what else the test asks, and clicks Show.</summary>
+        static RepOptions Show(Form frmMdi, string cReport, string cFDate, string cTDate, Action<RepOptions> other = null)
+        {
+            RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, cReport, null, null, cReport.Substring(cReport.IndexOf('.') + 1));
+            L.Pump(300);
+            L.Find<Control>(rep, "txtFDate").Text = cFDate;
+            L.Find<Control>(rep, "txtTDate").Text = cTDate;
+            other?.Invoke(rep);
+            rep.btnShow.PerformClick();
+            L.Pump(300);
+            return rep;
+        }
+    }
+}
