@@ -892,6 +892,12 @@ namespace Liabrary
             // Mode 3 is kept until the delete has finished, so the position handler skips its
             // refresh in the meantime.
             nAddEditMode = 0;
+            // Then the emptied source gets its blank row back, as an empty source does, and the
+            // last record is shown in browse mode.
+            bindingSource_DataSourceChanged(null, null);
+            FromNavigation = 3;
+            btnbindingNavigatorPositionItem_Validated(null, null);
+            FromNavigation = -1;
         }
 
         private void btnView_Click(object sender, EventArgs e)
@@ -920,10 +926,32 @@ namespace Liabrary
             }
             Enable_Disable_Buttons(true);
 
-            // Screens with Fields_To_View set skip the View_Click query and only refresh the
-            // count.
+            // Screens with Fields_To_View set skip the View_Click query: all their records are
+            // bound, so paging moves the position, and the count is refreshed.
             if (Fields_To_View.Count > 0)
             {
+                if (FromNavigation == 0)
+                {
+                    bindingSource.MoveFirst();
+                }
+                else if (FromNavigation == 1)
+                {
+                    bindingSource.MovePrevious();
+                }
+                else if (FromNavigation == 2)
+                {
+                    bindingSource.MoveNext();
+                }
+                else if (FromNavigation == 3)
+                {
+                    bindingSource.MoveLast();
+                }
+                else if (FromNavigation == 4)
+                {
+                    bindingSource.Position = Extension.ToInt32(btnbindingNavigatorPositionItem.Text) - 1;
+                }
+                FromNavigation = -1;
+                btnbindingNavigatorPositionItem.Text = (bindingSource.Position + 1).ToString();
                 btnbindingNavigatorPositionItem_Validated(null, null);
             }
             else
@@ -1631,12 +1659,13 @@ namespace Liabrary
             if (NavigationField.Trim() != "")
             {
                 btnView_Click(btnView, e);
-                // The first view has used code 3 (Last) by this point, so the code is reset to
-                // stop later validations from jumping again.
-                FromNavigation = -1;
             }
             else
                 btnView.Enabled = true;
+            // The first view has used code 3 (Last) by this point (the screen's own load shows the
+            // last record when there is no navigation field), so the code is reset to stop later
+            // validations from jumping again.
+            FromNavigation = -1;
 
             bindingNavigator.Focus();
             btnAdd.Select();

@@ -230,8 +230,17 @@ namespace Liabrary
         private void frmCompMst_OnLoadNav(EventArgs e)
         {
             FillControlCenterArray();
-            bindingSource.DataSource = new BindingList<Models.CompMst.CompMst>(CompmstService.List());
-            bindingSource.MoveLast();
+            BindAll(0);
+        }
+
+        /// <summary>Binds every company-year again (Add leaves only the new one in the list, Cancel of an edit keeps what was
+        /// typed) and shows nCompId, the last one when it is not found.</summary>
+        void BindAll(int nCompId)
+        {
+            BindingList<Models.CompMst.CompMst> lstComp = new BindingList<Models.CompMst.CompMst>(CompmstService.List());
+            bindingSource.DataSource = lstComp;
+            Models.CompMst.CompMst comp = lstComp.FirstOrDefault(c => c.CompId == nCompId);
+            bindingSource.Position = comp == null ? lstComp.Count - 1 : lstComp.IndexOf(comp);
             ShowPictures();
         }
 
@@ -239,6 +248,7 @@ namespace Liabrary
         {
             BaseClass.SetFormFromXML(this.Name, this);
             bindingSource.CurrentChanged += (s, a) => ShowPictures();
+            CancelAfter_Click += (s, a) => BindAll(Compmst == null ? 0 : Compmst.CompId);
         }
 
         private void frmCompMst_Shown(object sender, EventArgs e)
@@ -356,6 +366,7 @@ namespace Liabrary
             {
                 BaseClass.SetCompany(comp.CompId);
             }
+            BindAll(comp.CompId);
         }
 
         private void frmCompMst_Print_Click(object sender, CancelEventArgs e)
