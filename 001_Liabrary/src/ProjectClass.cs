@@ -716,7 +716,7 @@ namespace Liabrary
             sqlTbl.Add(new string[,]
             {
                 //TableName, PrimaryKeyString
-                {"PartyItemMst", "(PartyItemId int primary key IDENTITY(1,1) NOT NULL,PrevPartyItemId int,SerialNo int,SerialChr nvarchar(2),SerialDt DateTime,Entry nvarchar(4),Code nvarchar(6),ItemId Int,BookId Int,AccId Int,StandardId Int, StudentId Int, AgentId Int,SDate DateTime,EDate DateTime,SRate float,Cut float,DiscPer float,DiscPer1 float,DiscPer2 float,DiscPer3 float,DiscPer4 float,Remarks nvarchar(250),BranchId Int," + commCols + ")", "A", "N"},
+                {"PartyItemMst", "(PartyItemId int primary key IDENTITY(1,1) NOT NULL,PrevPartyItemId int,SerialNo int,SerialChr nvarchar(2),SerialDt DateTime,ChlNo int,Entry nvarchar(4),Code nvarchar(6),ItemId Int,BookId Int,AccId Int,StandardId Int, StudentId Int, AgentId Int,SDate DateTime,EDate DateTime,SRate float,Cut float,DiscPer float,DiscPer1 float,DiscPer2 float,DiscPer3 float,DiscPer4 float,Remarks nvarchar(250),BranchId Int," + commCols + ")", "A", "N"},
 
                  {"ItemMst", "ItemId", "", "ItemID"},
                   {"AccMst", "AccId", "", "AccID"},
