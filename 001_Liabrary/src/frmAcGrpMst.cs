@@ -315,7 +315,7 @@ namespace Liabrary
                 }
                 else if (tagValue.Trim().ToUpper() == "MASTER-3")
                 {
-                    --nRecordNo;
+                    nRecordNo = TblAcGrpMst.Rows.Count;
                     if (nRecordNo > TblAcGrpMst.Rows.Count)
                     {
                         nRecordNo = TblAcGrpMst.Rows.Count;

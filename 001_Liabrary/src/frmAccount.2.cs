@@ -237,8 +237,7 @@ namespace Liabrary
                     }
                     else if (strBtnName.Trim().ToUpper() == "MASTER-3")
                     {
-                        // MASTER-3 decrements and then applies only the upper bound.
-                        --nRecordNo;
+                        nRecordNo = TblAccMst.Rows.Count;
 
                         if (nRecordNo > TblAccMst.Rows.Count)
                         {

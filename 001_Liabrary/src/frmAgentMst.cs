@@ -343,7 +343,7 @@ namespace Liabrary
                 }
                 else if (FunctionName.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblAccMst.Rows.Count;
                     if (nRecordNo > TblAccMst.Rows.Count)
                     {
                         nRecordNo = TblAccMst.Rows.Count;

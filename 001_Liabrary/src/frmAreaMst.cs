@@ -317,7 +317,7 @@ namespace Liabrary
                 }
                 else if (cButname.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblAreaMst.Rows.Count;
                     if (nRecordNo > TblAreaMst.Rows.Count)
                     {
                         nRecordNo = TblAreaMst.Rows.Count;

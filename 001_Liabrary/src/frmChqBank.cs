@@ -267,7 +267,7 @@ namespace Liabrary
                 }
                 else if (ViewButtonTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1; if (nRecordNo > TblChqBankMst.Rows.Count) nRecordNo = TblChqBankMst.Rows.Count;
+                    nRecordNo = TblChqBankMst.Rows.Count; if (nRecordNo > TblChqBankMst.Rows.Count) nRecordNo = TblChqBankMst.Rows.Count;
                     TblChqBankMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblChqBankMst.DefaultView.Count > 0)
                         nSearchId = Extension.ToInt32(TblChqBankMst.DefaultView[0]["ChqBankId"]);

@@ -311,9 +311,7 @@ namespace Liabrary
                 }
                 else if (sNavigationButtonAction.Trim().ToUpper() == "MASTER-3")
                 {
-                    // The MASTER-3 branch decreases the record number, and the cap applies only
-                    // when the value is above the row count.
-                    nRecordNo--;
+                    nRecordNo = TblCityMst.Rows.Count;
                     if (nRecordNo > TblCityMst.Rows.Count)
                     {
                         nRecordNo = TblCityMst.Rows.Count;

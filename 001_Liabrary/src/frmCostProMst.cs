@@ -318,8 +318,7 @@ namespace Liabrary
                 }
                 else if (Str.Trim().ToUpper() == "MASTER-3")
                 {
-                    // MASTER-3 subtracts one and then caps at the row count.
-                    nRecordNo -= 1;
+                    nRecordNo = TblCostProMst.Rows.Count;
                     if (nRecordNo > TblCostProMst.Rows.Count)
                     {
                         nRecordNo = TblCostProMst.Rows.Count;

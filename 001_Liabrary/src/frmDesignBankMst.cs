@@ -520,8 +520,7 @@ namespace Liabrary
                 }
                 else if (zalverioFirstLast.Trim().ToUpper() == "MASTER-3")
                 {
-                    // MASTER-3 subtracts 1 and then clamps to the row count.
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblDesignBankMst.Rows.Count;
                     if (nRecordNo > TblDesignBankMst.Rows.Count)
                     {
                         nRecordNo = TblDesignBankMst.Rows.Count;

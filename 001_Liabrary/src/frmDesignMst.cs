@@ -274,7 +274,7 @@ namespace Liabrary
                     }
                     else if (Op.Trim().ToUpper() == "MASTER-3")
                     {
-                        nRecordNo--;
+                        nRecordNo = TblDesignMst.Rows.Count;
                         if (nRecordNo > TblDesignMst.Rows.Count) nRecordNo = TblDesignMst.Rows.Count;
                         TblDesignMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                         if (TblDesignMst.DefaultView.Count > 0) nSearchId = Extension.ToInt32(TblDesignMst.DefaultView[0]["DesignId"]);

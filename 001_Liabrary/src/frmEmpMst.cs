@@ -379,7 +379,7 @@ namespace Liabrary
                 }
                 else if (cType.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblEmpMst.Rows.Count;
                     if (nRecordNo > TblEmpMst.Rows.Count)
                     {
                         nRecordNo = TblEmpMst.Rows.Count;

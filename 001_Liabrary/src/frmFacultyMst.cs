@@ -310,7 +310,7 @@ namespace Liabrary
                 }
                 else if (Tag.Trim().ToUpper() == "MASTER-3")
                 {
-                    this.nRecordNo = this.nRecordNo - 1;
+                    this.nRecordNo = TblFacultyMst.Rows.Count;
                     if (this.nRecordNo > this.TblFacultyMst.Rows.Count)
                     { this.nRecordNo = TblFacultyMst.Rows.Count; }
                     TblFacultyMst.DefaultView.RowFilter = "RecordNo = " + this.nRecordNo.ToString();

@@ -347,9 +347,7 @@ namespace Liabrary
                 }
                 else if (viewTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    // This branch decrements and clamps only the upper bound, so its result is
-                    // always the current record number minus one.
-                    nRecordNo--;
+                    nRecordNo = TblAccMst.Rows.Count;
                     if (nRecordNo > TblAccMst.Rows.Count)
                     {
                         nRecordNo = TblAccMst.Rows.Count;

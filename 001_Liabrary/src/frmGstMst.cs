@@ -293,7 +293,7 @@ namespace Liabrary
                 }
                 else if (strCurrentTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblGstMst.Rows.Count;
                     if (nRecordNo > TblGstMst.Rows.Count) nRecordNo = TblGstMst.Rows.Count;
                     TblGstMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblGstMst.DefaultView.Count > 0)

@@ -297,7 +297,7 @@ namespace Liabrary
                 }
                 else if (sName.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo--;
+                    nRecordNo = TblInsCompMst.Rows.Count;
                     if (nRecordNo > TblInsCompMst.Rows.Count)
                     {
                         nRecordNo = TblInsCompMst.Rows.Count;

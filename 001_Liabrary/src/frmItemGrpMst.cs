@@ -297,7 +297,7 @@ namespace Liabrary
                 }
                 else if (tag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblItemGrpMst.Rows.Count;
                     if (nRecordNo > TblItemGrpMst.Rows.Count)
                     {
                         nRecordNo = TblItemGrpMst.Rows.Count;

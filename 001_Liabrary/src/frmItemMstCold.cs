@@ -258,7 +258,7 @@ namespace Liabrary
                 }
                 else if (Search.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo--;
+                    nRecordNo = TblItemMst.Rows.Count;
                     if (nRecordNo > TblItemMst.Rows.Count) { nRecordNo = TblItemMst.Rows.Count; }
                     TblItemMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblItemMst.DefaultView.Count > 0)

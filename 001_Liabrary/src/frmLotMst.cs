@@ -278,7 +278,7 @@ namespace Liabrary
                 }
                 else if (lStrTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblLotMst.Rows.Count;
                     if (nRecordNo > TblLotMst.Rows.Count)
                     {
                         nRecordNo = TblLotMst.Rows.Count;

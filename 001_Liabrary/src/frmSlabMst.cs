@@ -267,7 +267,7 @@ namespace Liabrary
                     }
                     else if (txtBtnSender.Trim().ToUpper() == "MASTER-3")
                     {
-                        nRecordNo--;
+                        nRecordNo = TblSlabMst.Rows.Count;
                         if (nRecordNo > TblSlabMst.Rows.Count)
                         {
                             nRecordNo = TblSlabMst.Rows.Count;

@@ -411,7 +411,7 @@ namespace Liabrary
                 }
                 else if (cAct.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblStudentMst.Rows.Count;
                     if (nRecordNo > TblStudentMst.Rows.Count)
                     {
                         nRecordNo = TblStudentMst.Rows.Count;

@@ -497,7 +497,7 @@ namespace Liabrary
                 }
                 else if (mtag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo--;
+                    nRecordNo = TblSubjectMst.Rows.Count;
                     if (nRecordNo > TblSubjectMst.Rows.Count)
                     {
                         nRecordNo = TblSubjectMst.Rows.Count;

@@ -303,7 +303,7 @@ namespace Liabrary
                     }
                     else if (sViewType.Trim().ToUpper() == "MASTER-3")
                     {
-                        nRecordNo--;
+                        nRecordNo = TblTransportMst.Rows.Count;
                         if (nRecordNo > TblTransportMst.Rows.Count)
                         {
                             nRecordNo = TblTransportMst.Rows.Count;

@@ -268,7 +268,7 @@ namespace Liabrary
                 }
                 else if (lstrBtnName.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblUserMst.Rows.Count;
                     if (nRecordNo > TblUserMst.Rows.Count)
                         nRecordNo = TblUserMst.Rows.Count;
                     TblUserMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();

@@ -299,8 +299,7 @@ namespace Liabrary
                 }
                 else if (this.bindingNavigator.Items["btnView"].Tag.Tostring().Trim().ToUpper() == "MASTER-3")
                 {
-                    // MASTER-3 also steps back one and caps the value at the row count.
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblVehicleMst.Rows.Count;
                     if (nRecordNo > TblVehicleMst.Rows.Count)
                     {
                         nRecordNo = TblVehicleMst.Rows.Count;

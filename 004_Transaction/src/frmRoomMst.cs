@@ -425,7 +425,7 @@ namespace Transaction
                 }
                 else if (cSearchString.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo -= 1; if (nRecordNo > TblRoomMst.Rows.Count) { nRecordNo = TblRoomMst.Rows.Count; }
+                    nRecordNo = TblRoomMst.Rows.Count; if (nRecordNo > TblRoomMst.Rows.Count) { nRecordNo = TblRoomMst.Rows.Count; }
 
                     TblRoomMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblRoomMst.DefaultView.Count > 0)

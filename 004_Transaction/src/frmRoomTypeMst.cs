@@ -255,7 +255,7 @@ namespace Transaction
                 }
                 else if (sViewTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1; if (nRecordNo > TblRoomTypeMst.Rows.Count) nRecordNo = TblRoomTypeMst.Rows.Count;
+                    nRecordNo = TblRoomTypeMst.Rows.Count; if (nRecordNo > TblRoomTypeMst.Rows.Count) nRecordNo = TblRoomTypeMst.Rows.Count;
                     TblRoomTypeMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo;
                     if (TblRoomTypeMst.DefaultView.Count > 0)
                         nSearchId = TblRoomTypeMst.DefaultView[0]["RoomTypeId"].ToInt32();

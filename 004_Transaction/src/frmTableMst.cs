@@ -309,7 +309,7 @@ namespace Transaction
                 }
                 else if (tag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblTableMst.Rows.Count;
                     if (nRecordNo > TblTableMst.Rows.Count)
                     {
                         nRecordNo = TblTableMst.Rows.Count;
