@@ -21,6 +21,16 @@ namespace Liabrary
         /// <summary>The position (RecordNo of the screen's view table) of the record shown by a master screen's paging.</summary>
         public int nRecordNo = 0;
 
+        /// <summary>After Save a master screen reads its list again (RecordNo renumbered) and the refresh reloads the record at
+        /// nRecordNo: this points nRecordNo at the row whose cKeyField is nId, the record just saved.</summary>
+        protected void SetRecordNo(System.Data.DataTable tblView, string cKeyField, int nId)
+        {
+            foreach (System.Data.DataRow row in tblView.Select(cKeyField + " = " + nId))
+            {
+                nRecordNo = Extension.ToInt32(row["RecordNo"]);
+            }
+        }
+
         /// <summary>"Field,width,caption" entries of a screen whose View lists records itself.</summary>
         public List<string> Fields_To_View = new List<string>();
 

@@ -185,6 +185,7 @@ namespace Liabrary
                 nSearchId = Extension.ToInt32(AcGrpmst.AcGrpId);
             }
             FillViewTable();
+            SetRecordNo(TblAcGrpMst, "AcGrpId", AcGrpmst.AcGrpId.ToInt32());
 
             // When opened from a combo, the caller's list is refilled so the new group appears
             // there, and the form closes after the save.

@@ -763,6 +763,7 @@ namespace Liabrary
 
 
             this.FillViewTable();
+            SetRecordNo(TblAccMst, "AccId", Accmst.AccId.ToInt32());
 
             if (combo != null)
             {

@@ -240,6 +240,7 @@ namespace Liabrary
                 nSearchId = Accmst.AccId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblAccMst, "AccId", Accmst.AccId.ToInt32());
             // When the form was opened from a combo, the combo's list is reloaded so it includes
             // the new agent, and the form closes. The grid column gets the id through Tag, and the
             // multi-combo gets it through SelectedValue.

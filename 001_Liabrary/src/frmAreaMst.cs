@@ -206,6 +206,7 @@ namespace Liabrary
                 nSearchId = Areamst.AreaId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblAreaMst, "AreaId", Areamst.AreaId.ToInt32());
 
             // When the form was opened from a dropdown, that control is refilled so it contains
             // the new area. For the multi-column and grid cases the new id is also handed back.

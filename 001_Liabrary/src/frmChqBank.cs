@@ -159,6 +159,7 @@ namespace Liabrary
             }
 
             this.FillViewTable();
+            SetRecordNo(TblChqBankMst, "ChqBankId", ChqBankmst.ChqBankId.ToInt32());
             // When opened from a caller, its list is refilled so it contains the new bank, then
             // the form closes; the multi-combo and grid combo also get the saved id selected.
             if (combo != null)

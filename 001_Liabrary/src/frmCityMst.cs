@@ -164,6 +164,7 @@ namespace Liabrary
                 nSearchId = Citymst.CityId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblCityMst, "CityId", Citymst.CityId.ToInt32());
             // When opened from a calling dropdown, the dropdown is refilled so the new city
             // appears in it, and the form closes after the first save.
             if (combo != null)

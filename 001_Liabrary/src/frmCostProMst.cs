@@ -221,6 +221,7 @@ namespace Liabrary
             }
 
             FillViewTable();
+            SetRecordNo(TblCostProMst, "CostProId", CostPromst.CostProId.ToInt32());
         }
 
         private void txtCostProName_KeyDown(object sender, KeyEventArgs e)

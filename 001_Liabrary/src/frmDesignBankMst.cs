@@ -415,6 +415,7 @@ namespace Liabrary
                 nSearchId = DesignBankmst.DesignBankId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblDesignBankMst, "DesignBankId", DesignBankmst.DesignBankId.ToInt32());
             if (combo != null)
             {
                 UnitOfWork zalverioUow = new UnitOfWork();

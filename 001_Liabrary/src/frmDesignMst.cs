@@ -183,6 +183,7 @@ namespace Liabrary
             }
             // Rebuilds the list so the new or renamed design gets its RecordNo.
             FillViewTable();
+            SetRecordNo(TblDesignMst, "DesignId", Designmst.DesignId.ToInt32());
             // When opened from a lookup control, that control is refilled so it lists the new
             // design, and the form closes.
             if (combo != null)

@@ -207,6 +207,7 @@ namespace Liabrary
             // The list is reloaded after the write so RecordNo numbering includes a new or renamed
             // employee.
             FillViewTable();
+            SetRecordNo(TblEmpMst, "EmpId", Empmst.EmpId.ToInt32());
             if (lAttachDocAlert)
             {
                 if (MessageBox.Show(this, @"Any Document Attachment for this transaction ?", "Alert Message!", MessageBoxButtons.YesNo,

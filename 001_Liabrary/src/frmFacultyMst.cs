@@ -204,6 +204,7 @@ namespace Liabrary
             // Refreshed after saving, so RecordNo and the navigation order include the new or
             // renamed entry.
             FillViewTable();
+            SetRecordNo(TblFacultyMst, "FacultyId", Facultymst.FacultyId.ToInt32());
 
             // Refreshes the caller's list and selects the saved id before closing. The form closes
             // after saving only when a caller is set.

@@ -252,6 +252,7 @@ namespace Liabrary
 
             }
             FillViewTable();
+            SetRecordNo(TblAccMst, "AccId", Accmst.AccId.ToInt32());
             // Each caller control is refilled before its value is set, so the new AccId is already
             // in its list. The form then closes.
             if (combo != null)

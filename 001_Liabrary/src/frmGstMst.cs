@@ -166,6 +166,7 @@ namespace Liabrary
             // refilled and, for the multi-combo and grid column, the new id is selected before the
             // form closes, so each of these modes ends after one save.
             FillViewTable();
+            SetRecordNo(TblGstMst, "GstId", Gstmst.GstId.ToInt32());
             if (combo != null)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();

@@ -189,6 +189,7 @@ namespace Liabrary
             }
 
             FillViewTable();
+            SetRecordNo(TblInsCompMst, "InsCompId", InsCompmst.InsCompId.ToInt32());
             // When opened from a caller, its list is refilled, the new id is selected in it and
             // the form closes.
             if (combo != null)

@@ -190,6 +190,7 @@ namespace Liabrary
             }
 
             FillViewTable();
+            SetRecordNo(TblItemGrpMst, "ItemGrpId", ItemGrpmst.ItemGrpId.ToInt32());
         }
 
         private async void frmItemGrpMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)

@@ -175,6 +175,7 @@ namespace Liabrary
                 nSearchId = Itemmst.ItemId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblItemMst, "ItemId", Itemmst.ItemId.ToInt32());
             UnitOfWork _unitWork = new UnitOfWork();
             if (combo != null)
             {

@@ -106,9 +106,8 @@ namespace Liabrary
             {
                 ItemmstService.Create(Itemmst);
             }
-            int nSavedId = Itemmst.ItemId;
             FillViewTable();
-            nSearchId = nSavedId;
+            SetRecordNo(TblItemMst, "ItemId", Itemmst.ItemId);
         }
 
         // Paging (MASTER-0..3 from First/Previous/Next/Last) steps through RecordNo; View itself lists the items to pick from.

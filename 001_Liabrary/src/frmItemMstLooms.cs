@@ -528,6 +528,7 @@ namespace Liabrary
             // Rebuilds the browse list so a new item appears in it. It also resets nSearchId to
             // the last row by name, which replaces the id taken after Create.
             FillViewTable();
+            SetRecordNo(TblItemMst, "ItemId", Itemmst.ItemId.ToInt32());
             // Removes detail rows saved with no component item and zero percent, such as the blank
             // row added for an empty grid. This runs after the copy loop, so here only the common
             // and current databases are cleaned.

@@ -194,6 +194,7 @@ namespace Liabrary
                 this.Close();
             }
             FillViewTable();
+            SetRecordNo(TblLotMst, "LotId", Lotmst.LotId.ToInt32());
         }
         private void txtLotNo_KeyDown(object sender, KeyEventArgs e)
         {

@@ -340,6 +340,7 @@ namespace Liabrary
             }
             // Reloading the table gives the new or renamed slab its RecordNo for navigation.
             FillViewTable();
+            SetRecordNo(TblSlabMst, "SlabId", Slabmst.SlabId.ToInt32());
 
 
             // When opened from a caller, its list is refilled so the new slab can be chosen there,

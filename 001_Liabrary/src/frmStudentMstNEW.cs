@@ -315,6 +315,7 @@ namespace Liabrary
             // Refreshes the browse table so navigation and the selection list include the saved
             // record.
             FillViewTable();
+            SetRecordNo(TblStudentMst, "StudentId", Studentmst.StudentId.ToInt32());
 
         }
 

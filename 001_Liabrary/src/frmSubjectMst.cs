@@ -365,6 +365,7 @@ namespace Liabrary
             // The view is refreshed before the blank detail rows are removed and before the
             // caller's combo is refilled.
             FillViewTable();
+            SetRecordNo(TblSubjectMst, "SubjectId", Subjectmst.SubjectId.ToInt32());
 
             string sqlstr;
             // Removes detail rows with neither a standard nor a faculty, such as the placeholder

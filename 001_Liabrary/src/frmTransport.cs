@@ -191,6 +191,7 @@ namespace Liabrary
                 this.Close();
             }
             FillViewTable();
+            SetRecordNo(TblTransportMst, "TransportId", Transportmst.TransportId.ToInt32());
         }
 
         private void txtTransportName_KeyDown(object sender, KeyEventArgs e)

@@ -214,6 +214,7 @@ namespace Liabrary
 
             // Reloads the navigation list so RecordNo values include the added or renamed user.
             FillViewTable();
+            SetRecordNo(TblUserMst, "UserId", Usermst.UserId.ToInt32());
         }
 
         private async void frmUserMst_View_Click(object sender, CancelEventArgs e)

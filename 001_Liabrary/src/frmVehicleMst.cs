@@ -214,6 +214,7 @@ namespace Liabrary
                 this.Close();
             }
             FillViewTable();
+            SetRecordNo(TblVehicleMst, "VehicleId", Vehiclemst.VehicleId.ToInt32());
         }
 
         private void txtSalesManName_KeyDown(object sender, KeyEventArgs e)

@@ -189,6 +189,7 @@ namespace Transaction
                 nSearchId = Roommst.RoomId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblRoomMst, "RoomId", Roommst.RoomId.ToInt32());
             if (combo != null)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();

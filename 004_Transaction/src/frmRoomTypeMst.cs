@@ -173,6 +173,7 @@ namespace Transaction
             }
 
             FillViewTable();
+            SetRecordNo(TblRoomTypeMst, "RoomTypeId", RoomTypemst.RoomTypeId.ToInt32());
             if (combo != null)
             {
                 new UnitOfWork().FillCombo(combo, null, null, null, null);

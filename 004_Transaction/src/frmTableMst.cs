@@ -177,6 +177,7 @@ namespace Transaction
                 nSearchId = Tablemst.TableId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblTableMst, "TableId", Tablemst.TableId.ToInt32());
             if (combo != null)
             {
                 UnitOfWork gUOW = new UnitOfWork();
