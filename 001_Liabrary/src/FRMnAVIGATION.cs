@@ -892,12 +892,15 @@ namespace Liabrary
             // Mode 3 is kept until the delete has finished, so the position handler skips its
             // refresh in the meantime.
             nAddEditMode = 0;
-            // Then the emptied source gets its blank row back, as an empty source does, and the
-            // last record is shown in browse mode.
-            bindingSource_DataSourceChanged(null, null);
+            // Then the emptied source gets a blank row (the screen's view swaps its data source,
+            // which Mono's binding can't do from an empty list) and the last record is shown in
+            // browse mode.
+            if (bindingSource.Count == 0)
+            {
+                bindingSource.AddNew();
+            }
             FromNavigation = 3;
             btnbindingNavigatorPositionItem_Validated(null, null);
-            FromNavigation = -1;
         }
 
         private void btnView_Click(object sender, EventArgs e)
@@ -1619,6 +1622,9 @@ namespace Liabrary
             if (FromNavigation > -1 && nAddEditMode == 0)
             {
                 btnView_Click(btnView, e);
+                // The code is used once: a later View click (not Selected under Mono) or the
+                // Validated event of the position box losing focus does not repeat the move.
+                FromNavigation = -1;
             }
         }
 

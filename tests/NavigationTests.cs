@@ -1,0 +1,72 @@
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class NavigationTests
+    {
+        public NavigationTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>Account Group paged to its first group and back to its last; a group added in between stays on screen after Save,
+        /// and Delete takes exactly that group away and leaves the screen browsing.</summary>
+        [Fact]
+        public void AccountGroup_PagedFirstAndLast_SaveAndDeleteActOnShownGroup()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgDeleteAlert = false;
+                    Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
+                    Add(frm, cboName, "NAV GROUP A");
+                    Add(frm, cboName, "NAV GROUP Z");
+
+                    LiabraryScreensTests.Click(frm, "btnFirst");
+                    Assert.Equal(Groups().First(), cboName.Text);
+                    LiabraryScreensTests.Click(frm, "btnLast");
+                    Assert.Equal(Groups().Last(), cboName.Text);
+
+                    Add(frm, cboName, "NAV GROUP M");
+                    Assert.Equal("NAV GROUP M", cboName.Text);
+                    LiabraryScreensTests.Click(frm, "btnDelete", 1000);
+                    Assert.Equal(new[] { "NAV GROUP A", "NAV GROUP Z" }, Groups().Where(c => c.StartsWith("NAV GROUP")));
+                    Assert.True(Button(frm, "btnEdit").Visible && !Button(frm, "btnSave").Visible, "the screen is not browsing after Delete");
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName Like 'NAV GROUP%'");
+            });
+        }
+
+        static void Add(frmNavigation frm, Control cboName, string cName)
+        {
+            LiabraryScreensTests.Click(frm, "btnAdd");
+            LiabraryScreensTests.Enter(cboName, cName);
+            frm.RaiseSave_Click();
+            LiabraryScreensTests.Pump(800);
+        }
+
+        /// <summary>The company-year's groups in name order, the order the screen pages them in.</summary>
+        static string[] Groups()
+        {
+            DataTable dt = LiabraryScreensTests.Read("Select AcGrpName From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Order By AcGrpName");
+            return dt.Rows.Cast<DataRow>().Select(r => r["AcGrpName"].Tostring()).ToArray();
+        }
+
+        static ToolStripButton Button(frmNavigation frm, string cName)
+        {
+            return (ToolStripButton)typeof(frmNavigation).GetField(cName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+        }
+    }
+}
