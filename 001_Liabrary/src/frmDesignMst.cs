@@ -183,6 +183,7 @@ namespace Liabrary
             }
             // Rebuilds the list so the new or renamed design gets its RecordNo.
             FillViewTable();
+            SetRecordNo(TblDesignMst, "DesignId", Designmst.DesignId.ToInt32());
             // When opened from a lookup control, that control is refilled so it lists the new
             // design, and the form closes.
             if (combo != null)
@@ -274,7 +275,7 @@ namespace Liabrary
                     }
                     else if (Op.Trim().ToUpper() == "MASTER-3")
                     {
-                        nRecordNo--;
+                        nRecordNo = TblDesignMst.Rows.Count;
                         if (nRecordNo > TblDesignMst.Rows.Count) nRecordNo = TblDesignMst.Rows.Count;
                         TblDesignMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                         if (TblDesignMst.DefaultView.Count > 0) nSearchId = Extension.ToInt32(TblDesignMst.DefaultView[0]["DesignId"]);

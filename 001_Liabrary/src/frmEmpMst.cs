@@ -207,6 +207,7 @@ namespace Liabrary
             // The list is reloaded after the write so RecordNo numbering includes a new or renamed
             // employee.
             FillViewTable();
+            SetRecordNo(TblEmpMst, "EmpId", Empmst.EmpId.ToInt32());
             if (lAttachDocAlert)
             {
                 if (MessageBox.Show(this, @"Any Document Attachment for this transaction ?", "Alert Message!", MessageBoxButtons.YesNo,
@@ -379,7 +380,7 @@ namespace Liabrary
                 }
                 else if (cType.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblEmpMst.Rows.Count;
                     if (nRecordNo > TblEmpMst.Rows.Count)
                     {
                         nRecordNo = TblEmpMst.Rows.Count;

@@ -252,6 +252,7 @@ namespace Liabrary
 
             }
             FillViewTable();
+            SetRecordNo(TblAccMst, "AccId", Accmst.AccId.ToInt32());
             // Each caller control is refilled before its value is set, so the new AccId is already
             // in its list. The form then closes.
             if (combo != null)
@@ -347,9 +348,7 @@ namespace Liabrary
                 }
                 else if (viewTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    // This branch decrements and clamps only the upper bound, so its result is
-                    // always the current record number minus one.
-                    nRecordNo--;
+                    nRecordNo = TblAccMst.Rows.Count;
                     if (nRecordNo > TblAccMst.Rows.Count)
                     {
                         nRecordNo = TblAccMst.Rows.Count;

@@ -166,6 +166,7 @@ namespace Liabrary
             // refilled and, for the multi-combo and grid column, the new id is selected before the
             // form closes, so each of these modes ends after one save.
             FillViewTable();
+            SetRecordNo(TblGstMst, "GstId", Gstmst.GstId.ToInt32());
             if (combo != null)
             {
                 UnitOfWork unitOfWork = new UnitOfWork();
@@ -293,7 +294,7 @@ namespace Liabrary
                 }
                 else if (strCurrentTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblGstMst.Rows.Count;
                     if (nRecordNo > TblGstMst.Rows.Count) nRecordNo = TblGstMst.Rows.Count;
                     TblGstMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblGstMst.DefaultView.Count > 0)

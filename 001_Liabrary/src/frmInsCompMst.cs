@@ -189,6 +189,7 @@ namespace Liabrary
             }
 
             FillViewTable();
+            SetRecordNo(TblInsCompMst, "InsCompId", InsCompmst.InsCompId.ToInt32());
             // When opened from a caller, its list is refilled, the new id is selected in it and
             // the form closes.
             if (combo != null)
@@ -297,7 +298,7 @@ namespace Liabrary
                 }
                 else if (sName.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo--;
+                    nRecordNo = TblInsCompMst.Rows.Count;
                     if (nRecordNo > TblInsCompMst.Rows.Count)
                     {
                         nRecordNo = TblInsCompMst.Rows.Count;

@@ -191,6 +191,7 @@ namespace Liabrary
                 this.Close();
             }
             FillViewTable();
+            SetRecordNo(TblTransportMst, "TransportId", Transportmst.TransportId.ToInt32());
         }
 
         private void txtTransportName_KeyDown(object sender, KeyEventArgs e)
@@ -303,7 +304,7 @@ namespace Liabrary
                     }
                     else if (sViewType.Trim().ToUpper() == "MASTER-3")
                     {
-                        nRecordNo--;
+                        nRecordNo = TblTransportMst.Rows.Count;
                         if (nRecordNo > TblTransportMst.Rows.Count)
                         {
                             nRecordNo = TblTransportMst.Rows.Count;

@@ -214,6 +214,7 @@ namespace Liabrary
 
             // Reloads the navigation list so RecordNo values include the added or renamed user.
             FillViewTable();
+            SetRecordNo(TblUserMst, "UserId", Usermst.UserId.ToInt32());
         }
 
         private async void frmUserMst_View_Click(object sender, CancelEventArgs e)
@@ -268,7 +269,7 @@ namespace Liabrary
                 }
                 else if (lstrBtnName.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblUserMst.Rows.Count;
                     if (nRecordNo > TblUserMst.Rows.Count)
                         nRecordNo = TblUserMst.Rows.Count;
                     TblUserMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
