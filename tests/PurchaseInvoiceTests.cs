@@ -15,8 +15,9 @@ namespace Tests
         }
 
         /// <summary>A purchase invoice entered through frmPurcMst as the menu opens it (book, supplier, bill no/date, two item lines typed
-        /// with the keyboard: 10 Qty at 50 and 5 at 20, tabbing on into the next line): its PurcMst and two PurcDet rows (no blank third),
-        /// the journal line book Dr / supplier Cr 600 and the supplier's balance; deleted again with its Delete button, it leaves none.</summary>
+        /// with the keyboard, tabbing on into the next line): the item picked brings its rate (45, 18) and GST5 (S-GST and C-GST 2.5 %),
+        /// 10 and 5 Qty make 450 + 90 + 27 tax = 567. Its PurcMst and two PurcDet rows (no blank third), the journal line book Dr /
+        /// supplier Cr 567 and the supplier's balance; deleted again with its Delete button, it leaves none.</summary>
         [Fact]
         public void PurchaseInvoice_SavedThroughScreen_WritesBillAndJournal()
         {
@@ -26,10 +27,10 @@ namespace Tests
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
                 int nPartyId = BaseClass.AddNewAccount("PURC INVOICE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
-                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 45); Select Max(ItemId) From " + cDb + "ItemMst",
-                    "PURC TEST ITEM", "PTI").ToInt32();
-                int nItemBId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 18); Select Max(ItemId) From " + cDb + "ItemMst",
-                    "PURC TEST ITEM B", "PTIB").ToInt32();
+                // Both items are taxed GST5 (the GST master's rate, valid from 2017).
+                string cItemSql = "Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate, GstId) Select @p0, @p1, @p2, GstId From " + cDb + "GstMst Where GstName = 'GST5'; Select Max(ItemId) From " + cDb + "ItemMst";
+                int nItemId = BaseClass.ExecScalarParam(cItemSql, "PURC TEST ITEM", "PTI", 45).ToInt32();
+                int nItemBId = BaseClass.ExecScalarParam(cItemSql, "PURC TEST ITEM B", "PTIB", 18).ToInt32();
                 DateTime dDate = new DateTime(2024, 6, 15);
                 Form frmMdi = LiabraryScreensTests.NewMdi();
                 using (DialogCloser closer = new DialogCloser())
@@ -46,28 +47,28 @@ namespace Tests
                     LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), "15/06/2024");
                     DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
                     grd.Focus();
-                    foreach (string[] line in new[] { new[] { "PURC TEST ITEM", "10", "50" }, new[] { "PURC TEST ITEM B", "5", "20" } })
+                    // The item picked fills the line's rate and GST from the item master; the quantity is typed.
+                    foreach (string[] line in new[] { new[] { "PURC TEST ITEM", "10" }, new[] { "PURC TEST ITEM B", "5" } })
                     {
                         GridKeys.Enter(grd, "colItemId", line[0]);
                         GridKeys.Enter(grd, "ColQty", line[1]);
-                        GridKeys.Enter(grd, "ColRate", line[2]);
                         GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
                     }
                     GridKeys.TabTo(grd, "colItemId");
-                    Assert.Equal("600.00", LiabraryScreensTests.Find<Control>(frm, "txtNetAmt").Text);
+                    Assert.Equal("567.00", LiabraryScreensTests.Find<Control>(frm, "txtNetAmt").Text);
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(1000);
 
                     DataRow rowMst = Read("Select PurcId, Entry, Code, BookId, AccId, InvNo, InvDt, NetAmt From " + cDb + "PurcMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
                     int nPurcId = rowMst["PurcId"].ToInt32();
-                    Assert.Equal(new object[] { "PURC", "PURC", nBookId, "PB-101", dDate, 600d },
+                    Assert.Equal(new object[] { "PURC", "PURC", nBookId, "PB-101", dDate, 567d },
                         new object[] { rowMst["Entry"].Tostring(), rowMst["Code"].Tostring(), rowMst["BookId"].ToInt32(), rowMst["InvNo"].Tostring(), rowMst["InvDt"].ToDateTime(), rowMst["NetAmt"].ToDouble() });
-                    DataTable dtDet = Read("Select ItemId, Qty, Rate, Amt From " + cDb + "PurcDet Where PurcId = " + nPurcId + " Order By SrNo");
-                    Assert.Equal(new[] { new object[] { nItemId, 10d, 50d, 500d }, new object[] { nItemBId, 5d, 20d, 100d } },
-                        dtDet.Rows.Cast<DataRow>().Select(r => new object[] { r["ItemId"].ToInt32(), r["Qty"].ToDouble(), r["Rate"].ToDouble(), r["Amt"].ToDouble() }).ToArray());
+                    DataTable dtDet = Read("Select ItemId, Qty, Rate, Amt, SGstAmt, CGstAmt From " + cDb + "PurcDet Where PurcId = " + nPurcId + " Order By SrNo");
+                    Assert.Equal(new[] { new object[] { nItemId, 10d, 45d, 450d, 11.25d, 11.25d }, new object[] { nItemBId, 5d, 18d, 90d, 2.25d, 2.25d } },
+                        dtDet.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select((v, i) => i == 0 ? (object)v.ToInt32() : v.ToDouble()).ToArray()).ToArray());
                     DataRow rowJrnl = Read("Select DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + nPurcId).Rows.Cast<DataRow>().Single();
-                    Assert.Equal(new object[] { nBookId, nPartyId, 600d }, new object[] { rowJrnl["DrAcId"].ToInt32(), rowJrnl["CrAcId"].ToInt32(), rowJrnl["Amount"].ToDouble() });
-                    Assert.Equal(-600d, BaseClass.GetBalance(dDate, nPartyId));
+                    Assert.Equal(new object[] { nBookId, nPartyId, 567d }, new object[] { rowJrnl["DrAcId"].ToInt32(), rowJrnl["CrAcId"].ToInt32(), rowJrnl["Amount"].ToDouble() });
+                    Assert.Equal(-567d, BaseClass.GetBalance(dDate, nPartyId));
 
                     // The bill is deleted with the screen's Delete button (Cancel brings it back), so the reports' tests see none of it.
                     frm.msgDeleteAlert = false;

@@ -1293,9 +1293,7 @@ namespace Liabrary
                 }
                 if (GlobalVars.gCurDatabase.Tostring().Trim() != "")
                 {
-                    // Only the id, name and three rates are copied, so FDate and TDate exist only
-                    // in the common database.
-                    string sql = "Insert into " + GlobalVars.gCurDatabase + ".dbo.GstMst(GstId,GstName,SGSTPer,CGSTPer,IGSTPer) Select GstId,GstName,SGSTPer,CGSTPer,IGSTPer From " + GlobalVars.gComDatabase + ".dbo.GstMst  where isnull(GstId,0) not in ( select isnull(GstId,0) From " + GlobalVars.gCurDatabase + ".dbo.GstMst)";
+                    string sql = "Insert into " + GlobalVars.gCurDatabase + ".dbo.GstMst(GstId,GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate) Select GstId,GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate From " + GlobalVars.gComDatabase + ".dbo.GstMst  where isnull(GstId,0) not in ( select isnull(GstId,0) From " + GlobalVars.gCurDatabase + ".dbo.GstMst)";
                     string sql2 = @"Set Identity_Insert " + GlobalVars.gCurDatabase + ".dbo.GstMst On;" + sql + "Set Identity_Insert " + GlobalVars.gCurDatabase + ".dbo.GstMst Off;";
                     BaseClass.ExecuteSQL(sql2);
                 }
@@ -1304,7 +1302,7 @@ namespace Liabrary
             {
                 if (GlobalVars.gCurDatabase.Tostring().Trim() != "")
                 {
-                    string sql = "Insert into " + GlobalVars.gCurDatabase + ".dbo.GstMst(GstId,GstName,SGSTPer,CGSTPer,IGSTPer) Select GstId,GstName,SGSTPer,CGSTPer,IGSTPer From " + GlobalVars.gComDatabase + ".dbo.GstMst  where isnull(GstId,0) not in ( select isnull(GstId,0) From " + GlobalVars.gCurDatabase + ".dbo.GstMst)";
+                    string sql = "Insert into " + GlobalVars.gCurDatabase + ".dbo.GstMst(GstId,GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate) Select GstId,GstName,SGSTPer,CGSTPer,IGSTPer,FDate,TDate From " + GlobalVars.gComDatabase + ".dbo.GstMst  where isnull(GstId,0) not in ( select isnull(GstId,0) From " + GlobalVars.gCurDatabase + ".dbo.GstMst)";
                     string sql2 = @"Set Identity_Insert " + GlobalVars.gCurDatabase + ".dbo.GstMst On;" + sql + "Set Identity_Insert " + GlobalVars.gCurDatabase + ".dbo.GstMst Off;";
                     BaseClass.ExecuteSQL(sql2);
                 }

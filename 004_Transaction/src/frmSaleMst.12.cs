@@ -100,8 +100,8 @@ namespace Transaction
             // list, so the value was set without a dropdown pick.
             if (ColItemCode.Visible
                 && (grdPurc.CurrentCell.ReadOnly || !ColItemCode.OpenList)
-                && (grdPurc.Columns[e.ColumnIndex].Name == colItemId.Name
-                || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name))
+                && (grdPurc.Columns[columnindex].Name == colItemId.Name
+                || grdPurc.Columns[columnindex].Name == ColItemCode.Name))
             {
                 cboGridItemUpdate(true);
             }

@@ -168,6 +168,17 @@ namespace Liabrary
     /// </summary>
     public class ZalverioComboCell : DataGridViewComboBoxCell
     {
+        /// <summary>Set while the grid reports a value picked from the list of a column that opens its list (OpenList).</summary>
+        internal bool lFilledByList;
+
+        /// <summary>A cell filled by a pick from its list reads as read-only while the grid reports the pick: the screens refresh an
+        /// item line from a read-only item cell that a lookup filled.</summary>
+        public override bool ReadOnly
+        {
+            get { return lFilledByList || base.ReadOnly; }
+            set { base.ReadOnly = value; }
+        }
+
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter,
             TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {

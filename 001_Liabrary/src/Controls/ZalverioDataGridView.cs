@@ -211,9 +211,25 @@ namespace Liabrary
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
             // Mono raises CellValidated before it writes the edited value (.NET writes it first); the screens read the new value here.
+            ZalverioComboCell comboCell = null;
             if (IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex)
+            {
                 CurrentCell.Value = CurrentCell.ParseFormattedValue(CurrentCell.EditedFormattedValue, CurrentCell.InheritedStyle, null, null);
-            base.OnCellValidated(e);
+                ZalverioComboColumn column = CurrentCell.OwningColumn as ZalverioComboColumn;
+                if (column != null && column.OpenList)
+                    comboCell = CurrentCell as ZalverioComboCell;
+            }
+            if (comboCell != null)
+                comboCell.lFilledByList = true;
+            try
+            {
+                base.OnCellValidated(e);
+            }
+            finally
+            {
+                if (comboCell != null)
+                    comboCell.lFilledByList = false;
+            }
         }
 
         /// <summary>The list item added when the current cell entered the new-row line, while nothing of it is edited.</summary>
