@@ -47,10 +47,8 @@ namespace Transaction
             // current company id.
             using (DataTable dtdbnm = new DataTable())
             {
-                // The isnull default here is 0, not an empty string, so a missing name comes back
-                // as "0" and passes the empty-string test below. Only a stored empty string stops
-                // the transfer at this point.
-                var SqlStr = "Select isnull(NextYrDbName,0) NextYrDbName from " + GlobalVars.gComDatabase + ".dbo.CompMst Where isnull(CompId,0) = " + GlobalVars.gnCompId + "";
+                // A missing name comes back empty and stops the transfer below.
+                var SqlStr = "Select isnull(NextYrDbName,'') NextYrDbName from " + GlobalVars.gComDatabase + ".dbo.CompMst Where isnull(CompId,0) = " + GlobalVars.gnCompId + "";
                 // This is read by position without checking Rows.Count. If no company row matches,
                 // Rows[0] throws instead of showing a message.
                 BaseClass.FillTable(dtdbnm, SqlStr);

@@ -168,6 +168,35 @@ namespace Liabrary
             base.OnEditingControlShowing(e);
         }
 
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            // Mono's text cell fixes its value type to object; on .NET it is the column's (a bound column: the field's type).
+            if (e.Column.ValueType != null && e.Column.CellTemplate != null && e.Column.CellTemplate.ValueType == typeof(object))
+                e.Column.CellTemplate.ValueType = null;
+            base.OnColumnAdded(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            // As on .NET (EditOnKeystroke), a character typed on a cell that takes edits starts editing with that character; Mono's grid
+            // starts only on F2. The character goes through the editing control's own KeyPress.
+            if (e.Handled || char.IsControl(e.KeyChar) || CurrentCell == null || IsCurrentCellInEditMode ||
+                (EditMode != DataGridViewEditMode.EditOnKeystroke && EditMode != DataGridViewEditMode.EditOnKeystrokeOrF2) || !BeginEdit(true))
+                return;
+            e.Handled = true;
+            KeyPressEventArgs args = new KeyPressEventArgs(e.KeyChar);
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(EditingControl, new object[] { args });
+            if (args.Handled)
+                return;
+            EditingControl.Text = e.KeyChar.ToString();
+            if (EditingControl is TextBoxBase)
+                ((TextBoxBase)EditingControl).SelectionStart = 1;
+            else if (EditingControl is ComboBox)
+                ((ComboBox)EditingControl).SelectionStart = 1;
+            NotifyCurrentCellDirty(true);
+        }
+
         void EditingTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             ZalverioTextBoxColumn column = CurrentCell == null ? null : CurrentCell.OwningColumn as ZalverioTextBoxColumn;
