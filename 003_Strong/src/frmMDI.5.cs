@@ -17,6 +17,18 @@ namespace Strong
         {
             ShowCompany();
 
+            // MenuMst names each menu item under the item it drops from (the rights screen and the rights
+            // look-ups go by these names); items it lacks are added.
+            DataTable dtMenus = new DataTable();
+            BaseClass.FillTable(dtMenus, "Select ParentName, ChildName from " + GlobalVars.gComDatabase + ".dbo.MenuMst");
+            foreach (ToolStripMenuItem item in BaseClass.GetAllMenuStripItems.GetItems(menuStrip, false))
+            {
+                if (item.OwnerItem == null || dtMenus.Select("ParentName = " + BaseClass.v2c(item.OwnerItem.Name, "C") + " And ChildName = " + BaseClass.v2c(item.Name, "C")).Length > 0)
+                    continue;
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gComDatabase + ".dbo.MenuMst (ParentName, ChildName, ChildCaption) Values (@p0, @p1, @p2)",
+                    item.OwnerItem.Name, item.Name, item.Text);
+            }
+
             // A user who is not an administrator sees only the menu entries that UserDtl gives
             // him for this company.
             if (!GlobalVars.IsAdminUser)
@@ -29,7 +41,7 @@ namespace Strong
                 {
                     foreach (ToolStripMenuItem item in BaseClass.GetAllMenuStripItems.GetItems(menuStrip, true))
                     {
-                        item.Visible = dtRights.Select("ChildName = " + BaseClass.v2c(item.Name, "C").Substring(1)).Length > 0;
+                        item.Visible = dtRights.Select("ChildName = " + BaseClass.v2c(item.Name, "C")).Length > 0;
                     }
                 }
             }

@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class UserRightsTests
+    {
+        readonly SqlServerFixture server;
+
+        public UserRightsTests(SqlServerFixture server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>Rights given to CLERK1 on Master > Others > Area and City through User Rights (Show, tick, Save) are
+        /// stored in UserDtl, shown again on Show, and CLERK1's main window shows those two and gives their rights.</summary>
+        [Fact]
+        public void UserRights_TwoMenuItems_SavedShownAndRead()
+        {
+            Sta.Run(UserRightsOnSta);
+        }
+
+        void UserRightsOnSta()
+        {
+            LiabraryScreensTests.PrepareCompany();
+            string cDb = GlobalVars.gComDatabase + ".dbo.";
+            BaseClass.ExecuteSQLParam("Insert Into " + cDb + "UserMst (UserName, IsAdmin, UserPwd) Values (@p0, 0, '')", "CLERK1");
+            int nUserId = BaseClass.ExecScalarParam("Select Max(UserId) From " + cDb + "UserMst Where UserName = @p0", "CLERK1").ToInt32();
+            int nAdminId = GlobalVars.gnUserID;
+
+            using (DialogCloser closer = new DialogCloser())
+            {
+                Strong.frmMDI mdi = new Strong.frmMDI();
+                mdi.Show();
+                DataGridView grd = ShowRights(mdi, nUserId);
+                foreach (string cItem in new[] { "Area", "City" })
+                {
+                    foreach (string cRight in new[] { "Add", "Visible" })
+                    {
+                        grd.CurrentCell = grd.Rows[RowOf(grd, cItem)].Cells[cRight];
+                        Key(grd, "OnKeyDown", Keys.Space);
+                        Key(grd, "OnKeyUp", Keys.Space);
+                    }
+                }
+                // Clicking Save takes the focus from the grid, which ends the edit of the last box ticked.
+                Button btnSave = LiabraryScreensTests.Find<Button>(grd.FindForm(), "btnSave");
+                btnSave.Focus();
+                btnSave.PerformClick();
+                grd.FindForm().Close();
+                LiabraryScreensTests.Pump(300);
+
+                DataTable dtSaved = LiabraryScreensTests.Read("Select MenuMst.ChildName, UserDtl.Rights From " + cDb + "UserDtl Inner Join " + cDb +
+                    "MenuMst On MenuMst.MenuId = UserDtl.MenuId Where UserDtl.UserId = " + nUserId + " And UserDtl.CompId = " + GlobalVars.gnCompId + " Order By MenuMst.ChildName");
+                Assert.Equal(new[] { "mnuArea:AV", "mnuCity:AV" }, dtSaved.Rows.Cast<DataRow>().Select(r => r["ChildName"] + ":" + r["Rights"]));
+
+                grd = ShowRights(mdi, nUserId);
+                Assert.Equal(true, grd.Rows[RowOf(grd, "City")].Cells["Visible"].Value);
+                Assert.Equal(false, grd.Rows[RowOf(grd, "City")].Cells["Edit"].Value);
+                Assert.Equal(false, grd.Rows[RowOf(grd, "Agent")].Cells["Add"].Value);
+                grd.FindForm().Close();
+                mdi.Close();
+            }
+
+            // CLERK1's main window shows the two items only, and Area opens with his rights on it.
+            BaseClass.SetUser(nUserId);
+            try
+            {
+                Strong.frmMDI mdiClerk = new Strong.frmMDI();
+                mdiClerk.Show();
+                ToolStripMenuItem[] items = BaseClass.GetAllMenuStripItems.GetItems(mdiClerk.Controls.OfType<MenuStrip>().First(), true).ToArray();
+                Assert.False(items.Single(i => i.Name == "mnuAgent").Available);
+                items.Single(i => i.Name == "mnuArea").PerformClick();
+                LiabraryScreensTests.Pump(500);
+                Assert.Equal("AV", GlobalVars.gUserRights);
+                mdiClerk.Hide();
+            }
+            finally
+            {
+                GlobalVars.gnUserID = nAdminId;
+                GlobalVars.IsAdminUser = true;
+                GlobalVars.gUserRights = "AEDVP";
+            }
+        }
+
+        /// <summary>Tools > User Manager > User Rights, the user and the current company chosen, Show: the rights grid.</summary>
+        static DataGridView ShowRights(Form mdi, int nUserId)
+        {
+            BaseClass.GetAllMenuStripItems.GetItems(mdi.Controls.OfType<MenuStrip>().First(), false).Single(i => i.Name == "tlsRights").PerformClick();
+            LiabraryScreensTests.Pump(500);
+            Form frm = mdi.MdiChildren.Single(f => f is frmUserAuth);
+            LiabraryScreensTests.Find<ComboBox>(frm, "cboUser").SelectedValue = nUserId;
+            LiabraryScreensTests.Find<ComboBox>(frm, "cboCompany").SelectedValue = GlobalVars.gnCompId;
+            LiabraryScreensTests.Find<Button>(frm, "btnShow").PerformClick();
+            LiabraryScreensTests.Pump(500);
+            return frm.Controls.Find("gridControl1", true).Single().Controls.OfType<DataGridView>().Single();
+        }
+
+        /// <summary>The grid row of Master > Others > cItem.</summary>
+        static int RowOf(DataGridView grd, string cItem)
+        {
+            return grd.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Child"].Value.Tostring() == "Others" && r.Cells["SubChild"].Value.Tostring() == cItem).Index;
+        }
+
+        static void Key(Control control, string cMethod, Keys key)
+        {
+            typeof(Control).GetMethod(cMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+    }
+}
