@@ -88,13 +88,14 @@ namespace Tests
             }
         }
 
-        /// <summary>Tools > User Manager > User Rights, the user and the current company chosen, Show: the rights grid.</summary>
+        /// <summary>Tools > User Manager > User Rights, the user and the current year and company chosen, Show: the rights grid.</summary>
         static DataGridView ShowRights(Form mdi, int nUserId)
         {
             BaseClass.GetAllMenuStripItems.GetItems(mdi.Controls.OfType<MenuStrip>().First(), false).Single(i => i.Name == "tlsRights").PerformClick();
             LiabraryScreensTests.Pump(500);
             Form frm = mdi.MdiChildren.Single(f => f is frmUserAuth);
             LiabraryScreensTests.Find<ComboBox>(frm, "cboUser").SelectedValue = nUserId;
+            LiabraryScreensTests.Find<ComboBox>(frm, "cboYear").SelectedValue = GlobalVars.FyStartDate.Year;
             LiabraryScreensTests.Find<ComboBox>(frm, "cboCompany").SelectedValue = GlobalVars.gnCompId;
             LiabraryScreensTests.Find<Button>(frm, "btnShow").PerformClick();
             LiabraryScreensTests.Pump(500);
