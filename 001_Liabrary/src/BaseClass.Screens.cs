@@ -309,6 +309,11 @@ namespace Liabrary
                     }
                 }
                 control.DataBindings.Add(binding);
+                // A control on a tab page not shown yet has no handle, and Mono's binding reads and writes only once it has one.
+                if (!control.IsHandleCreated)
+                {
+                    IntPtr hWnd = control.Handle;
+                }
             }
         }
 

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Values typed on screens are stored and shown again; combos keep the items they are given.</summary>
+    [Collection("SqlServer")]
+    public class ValuesTests
+    {
+        public ValuesTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>Company Master: the Excise / Taxation tab's RCMC and file numbers and the firm type, typed on a company-year that
+        /// is not the current one, reach its CompMst row.</summary>
+        [Fact]
+        public void CompanyMaster_TaxationTabAndFirmType_Saved()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gComDatabase + ".dbo.";
+                int nCompId = BaseClass.ExecScalarParam("Insert Into " + cDb + "CompMst (CompName, FromDate, ToDate) Values (@p0, '01/04/2023', '31/03/2024'); Select Max(CompId) From " + cDb + "CompMst",
+                    "VALUES TEST CO").ToInt32();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmCompMst", null, null, "");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExRCMCNo"), "RC-77");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExFileNo"), "FILE-9");
+                    ComboBox cboFirmType = LiabraryScreensTests.Find<ComboBox>(frm, "cboFirmType");
+                    cboFirmType.SelectedItem = "PVT LTD";
+                    LiabraryScreensTests.Leave(cboFirmType);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    DataTable dt = new DataTable();
+                    BaseClass.FillTableParam(dt, "Select CompName, ExRCMCNo, ExFileNo, FirmType From " + cDb + "CompMst Where CompId = @p0", nCompId);
+                    Assert.Equal("VALUES TEST CO,RC-77,FILE-9,PVT LTD", string.Join(",", dt.Rows[0].ItemArray.Select(o => o.Tostring())));
+                    // Closing Company Master stops Mono's libgdiplus in the test runner (see StartTests), so it is only hidden.
+                    frm.Hide();
+                }
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "CompMst Where CompId = @p0", nCompId);
+            });
+        }
+
+        /// <summary>Lot Master: the Remarks typed with a new lot are stored in LotMst and shown again when the lot is viewed.</summary>
+        [Fact]
+        public void LotMaster_Remarks_SavedAndShown()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmLotMst", null, null, "mnuLot");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboLotNo"), "LOT VALUES 1");
+                    // The box the label "Remarks :" stands beside.
+                    Control txtRemarks = (Control)frm.GetType().GetField("TextRemarks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                    LiabraryScreensTests.Enter(txtRemarks, "FIRST DYEING");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal("FIRST DYEING", BaseClass.ExecScalarParam("Select Remarks From " + GlobalVars.gCurDatabase + ".dbo.LotMst Where LotNo = @p0", "LOT VALUES 1").Tostring());
+                    txtRemarks.Text = "";
+                    LiabraryScreensTests.Click(frm, "btnView", 1000);
+                    Assert.Equal("FIRST DYEING", txtRemarks.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gCurDatabase + ".dbo.LotMst Where LotNo = @p0; Delete From " + GlobalVars.gComDatabase + ".dbo.LotMst Where LotNo = @p0", "LOT VALUES 1");
+            });
+        }
+    }
+}
