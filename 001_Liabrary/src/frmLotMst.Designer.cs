@@ -186,7 +186,7 @@ namespace Liabrary
             this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TextRemarks.Location = new System.Drawing.Point(571, 494);
             this.TextRemarks.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.TextRemarks.Name = "TextRemarks";
+            this.TextRemarks.Name = "txtRemarks";
             this.TextRemarks.Size = new System.Drawing.Size(376, 27);
             this.TextRemarks.TabIndex = 52;
             this.TextRemarks.ToolTip = "";
