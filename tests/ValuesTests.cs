@@ -81,5 +81,41 @@ namespace Tests
                 BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gCurDatabase + ".dbo.LotMst Where LotNo = @p0; Delete From " + GlobalVars.gComDatabase + ".dbo.LotMst Where LotNo = @p0", "LOT VALUES 1");
             });
         }
+
+        /// <summary>Add Less Setup lists its modules Payment, Receipt, JV and saves the one shown as it is; Bank Reconciliation's Type lists
+        /// RECEIPT and PAYMENT: combos given their own items keep them.</summary>
+        [Fact]
+        public void Combos_KeepTheirOwnItems()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAddLessMst", null, null, "mnuAddLessSetup");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    ComboBox cboModule = LiabraryScreensTests.Find<ComboBox>(frm, "cboModule");
+                    Assert.Equal("Payment,Receipt,JV", string.Join(",", cboModule.Items.Cast<object>().Select(cboModule.GetItemText)));
+                    Assert.Equal("Receipt", cboModule.Text);
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtFld1Perc"), "2");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal("JV,Payment,Receipt", string.Join(",", LiabraryScreensTests.Read("Select Module From " + GlobalVars.gCurDatabase + ".dbo.AddLessMst Order By Module").Rows.Cast<DataRow>().Select(r => r[0].Tostring())));
+                    frm.Close();
+
+                    Form frmReConcile = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmReConcile", null, null, "mnuReconcile");
+                    LiabraryScreensTests.Pump(1000);
+                    ComboBox cboType = LiabraryScreensTests.Find<ComboBox>(frmReConcile, "cboType");
+                    Assert.Equal("RECEIPT,PAYMENT", string.Join(",", cboType.Items.Cast<object>().Select(cboType.GetItemText)));
+                    cboType.SelectedIndex = 1;
+                    Assert.Equal("PAYMENT", cboType.Text);
+                    frmReConcile.Close();
+                }
+                frmMdi.Close();
+            });
+        }
     }
 }

@@ -56,7 +56,8 @@ namespace Liabrary
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (!DesignMode && DataSource == null)
+            // A combo given its own items (RECEIPT, PAYMENT) keeps them.
+            if (!DesignMode && DataSource == null && Items.Count == 0)
                 FillData();
         }
 

@@ -25,7 +25,7 @@ namespace Liabrary
             string cDatabase = DatabaseName(database);
             string cQuery = lstSQLQuery == null ? "" : string.Join(" ", lstSQLQuery).Trim();
             // NONE: no list of its own, but a query naming CurrDb. still reads (frmMillSentMst's combos are all NONE).
-            if (database == enumDatabase.NONE && cQuery == "")
+            if (database == enumDatabase.NONE && !Regex.IsMatch(cQuery, @"\bCurrDb\.", RegexOptions.IgnoreCase))
                 return null;
             string sql;
             if (cQuery != "")
