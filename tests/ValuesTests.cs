@@ -117,5 +117,63 @@ namespace Tests
                 frmMdi.Close();
             });
         }
+
+        /// <summary>Purchase Challan: one line of 10 Qty at 50 saved through frmPurcChlnMst stores its gross total TGAmt 500 beside NetAmt.</summary>
+        [Fact]
+        public void PurchaseChallan_GrossTotal_Saved()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("VALUES CHALLAN PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 45); Select Max(ItemId) From " + cDb + "ItemMst",
+                    "VALUES CHALLAN ITEM", "VCI").ToInt32();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcChlnMst", "PCHL", new object[] { "PCHL" }, "mnuPurchaseChallan");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Pick(frm, "cboBookId", nBookId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+                    Pick(frm, "cboAccId", nPartyId);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    Cell(grd, "colItemId", e => ((ComboBox)e).SelectedValue = nItemId);
+                    Cell(grd, "colQty", e => e.Text = "10");
+                    Cell(grd, "ColRateApp", e => ((ComboBox)e).SelectedValue = grd.Columns["colQty"].HeaderText);
+                    Cell(grd, "ColRate", e => e.Text = "50");
+                    grd.CurrentCell = grd.Rows[0].Cells["ColSrNo"];
+                    LiabraryScreensTests.Pump(200);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    DataRow row = LiabraryScreensTests.Read("Select PurcChlnId, TGAmt, NetAmt From " + cDb + "PurcChlnMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                    Assert.Equal("500,500", row["TGAmt"].Tostring() + "," + row["NetAmt"].Tostring());
+                    frm.Close();
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcChlnDet Where PurcChlnId = @p0; Delete From " + cDb + "PurcChlnMst Where PurcChlnId = @p0", row["PurcChlnId"].ToInt32());
+                }
+                frmMdi.Close();
+            });
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
+            combo.SelectedValue = nValue;
+            LiabraryScreensTests.Leave(combo);
+        }
+
+        /// <summary>Makes cName the current cell of the first line and edits it as a user would; the next cell made current leaves it.</summary>
+        static void Cell(DataGridView grd, string cName, Action<Control> edit)
+        {
+            grd.CurrentCell = grd.Rows[0].Cells[cName];
+            grd.BeginEdit(true);
+            edit(grd.EditingControl);
+            grd.NotifyCurrentCellDirty(true);
+            LiabraryScreensTests.Pump(100);
+        }
     }
 }

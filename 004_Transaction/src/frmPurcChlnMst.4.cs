@@ -227,6 +227,7 @@ namespace Transaction
             ((PurcChlnMst)bindingSource.Current).TVatAmt = TotVatAmt;
             ((PurcChlnMst)bindingSource.Current).TCessAmt = TotCessAmt;
             ((PurcChlnMst)bindingSource.Current).TGAmt = TotGAmt;
+            txtTGAmt.Text = TotGAmt.ToString("0.00");
             ((PurcChlnMst)bindingSource.Current).TSGstAmt = TotSAmt;
             ((PurcChlnMst)bindingSource.Current).TCGstAmt = TotCAmt;
             ((PurcChlnMst)bindingSource.Current).TIGstAmt = TotIAmt;
