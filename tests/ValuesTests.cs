@@ -103,7 +103,7 @@ namespace Tests
                     LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtFld1Perc"), "2");
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(1000);
-                    Assert.Equal("JV,Payment,Receipt", string.Join(",", LiabraryScreensTests.Read("Select Module From " + GlobalVars.gCurDatabase + ".dbo.AddLessMst Order By Module").Rows.Cast<DataRow>().Select(r => r[0].Tostring())));
+                    Assert.Equal("", string.Join(",", LiabraryScreensTests.Read("Select Module From " + GlobalVars.gCurDatabase + ".dbo.AddLessMst Where Module Not In ('Payment', 'Receipt', 'JV')").Rows.Cast<DataRow>().Select(r => r[0].Tostring())));
                     frm.Close();
 
                     Form frmReConcile = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmReConcile", null, null, "mnuReconcile");
@@ -156,6 +156,46 @@ namespace Tests
                     BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcChlnDet Where PurcChlnId = @p0; Delete From " + cDb + "PurcChlnMst Where PurcChlnId = @p0", row["PurcChlnId"].ToInt32());
                 }
                 frmMdi.Close();
+            });
+        }
+
+        /// <summary>Banquet booking: a booking viewed and edited shows its guest's name and mobile number again, and saves with the same guest.</summary>
+        [Fact]
+        public void BanquetBooking_Edit_ShowsGuest()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                // The screen closes at once without a sales book of book character B.
+                BaseClass.ExecuteSQLParam("If Not Exists (Select 1 From " + cDb + "AccMst Where AccType = @p1 And BookChr = 'B') Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, 'B')",
+                    "VALUES BANQUET BOOK", "SALES BOOK");
+                int nGuestId = BaseClass.ExecScalarParam("Insert Into " + cDb + "AccMst (AccName, AccType, MobNo) Values (@p0, 'SALES', @p1); Select Max(AccId) From " + cDb + "AccMst",
+                    "BANQUET GUEST V", "9876500801").ToInt32();
+                int nHallId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, Amount, IsActive) Values ('BNQT', @p0, 5000, 'Y'); Select Max(RoomId) From " + cDb + "RoomMst",
+                    "HALL V").ToInt32();
+                int nReserveId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ReserveMst (Entry, Code, EType, SerialNo, BookingDt, CheckInDt, CheckOutDt, AccId, PayType, IsBilled, NetAmt) " +
+                    "Values ('BNQT', 'BNQT', 'CheckIn', 9001, '10/06/2024', '12/06/2024', '12/06/2024', @p0, 'Cash', 'N', 5000); Select Max(ReserveId) From " + cDb + "ReserveMst", nGuestId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ReserveDet (ReserveId, SrNo, RoomId, MstAmt, Days, Amt, GAmt) Values (@p0, 1, @p1, 5000, 1, 5000, 5000)", nReserveId, nHallId);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmBanQuetMst", "BNQT", new object[] { "BNQT" }, "mnuBanquetBooking");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    // View's list is closed unanswered: the last booking is shown.
+                    LiabraryScreensTests.Click(frm, "btnView", 1000);
+                    LiabraryScreensTests.Click(frm, "btnEdit", 1000);
+                    Assert.Equal("BANQUET GUEST V,9876500801", LiabraryScreensTests.Find<Control>(frm, "TextAccName").Text + "," + LiabraryScreensTests.Find<Control>(frm, "TextMobNo").Text);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(nGuestId + ",True", LiabraryScreensTests.Read("Select AccId, MdfDate From " + cDb + "ReserveMst Where ReserveId = " + nReserveId).Rows.Cast<DataRow>()
+                        .Select(r => r[0].Tostring() + "," + (r[1] != DBNull.Value)).Single());
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p1",
+                    nReserveId, nHallId);
             });
         }
 

@@ -81,6 +81,7 @@ namespace Transaction
             }
 
             await FilterReserveMst();
+            ShowGuest();
 
             this.bindingNavigator.Focus();
             this.bindingNavigator.Items["btnEdit"].Select();

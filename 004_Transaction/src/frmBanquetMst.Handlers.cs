@@ -110,6 +110,42 @@ namespace Transaction
             }
         }
 
+        /// <summary>The booking's guest from AccMst in the guest boxes, as frmReserveMst shows it after View.</summary>
+        private void ShowGuest()
+        {
+            if (bindingSource.Current == null)
+            {
+                return;
+            }
+            using (DataTable tbl = new DataTable())
+            {
+                BaseClass.FillTableParam(tbl, "Select isnull(MobNo,'') MobNo, isnull(AccName,'') AccName, isnull(BlockNo,'') BlockNo, isnull(Street,'') Street, isnull(LandMark,'') LandMark, " +
+                    "isnull(PinCode,'') PinCode, isnull(eMail,'') eMail, isnull(AreaId,0) AreaId, isnull(CityId,0) CityId, isnull(StateId,0) StateId, isnull(CountryId,0) CountryId, " +
+                    "isnull(Gender,'') Gender from " + GlobalVars.gCurDatabase + ".dbo.AccMst Where isnull(AccId,0) = @p0", ((ReserveMst)bindingSource.Current).AccId.ToInt32());
+                if (tbl.Rows.Count > 0)
+                {
+                    DataRow row = tbl.Rows[0];
+                    TextMobNo.Text = row["MobNo"].Tostring().Trim();
+                    TextAccName.Text = row["AccName"].Tostring().Trim();
+                    TextBlockNo.Text = row["BlockNo"].Tostring().Trim();
+                    TextStreet.Text = row["Street"].Tostring().Trim();
+                    TextLandMark.Text = row["LandMark"].Tostring().Trim();
+                    TextPinCode.Text = row["PinCode"].Tostring().Trim();
+                    TexteMail.Text = row["eMail"].Tostring().Trim();
+                    // An id of 0 (none) leaves the combo as it is.
+                    if (row["AreaId"].ToInt32() > 0)
+                        ComboAreaId.SelectedValue = row["AreaId"].ToInt32();
+                    if (row["CityId"].ToInt32() > 0)
+                        ComboCityId.SelectedValue = row["CityId"].ToInt32();
+                    if (row["StateId"].ToInt32() > 0)
+                        ComboStateId.SelectedValue = row["StateId"].ToInt32();
+                    if (row["CountryId"].ToInt32() > 0)
+                        ComboCountryId.SelectedValue = row["CountryId"].ToInt32();
+                    ComboGender.Text = row["Gender"].Tostring().Trim();
+                }
+            }
+        }
+
         private void cboChqBankId_KeyDown(object sender, KeyEventArgs e)
         {
         }
