@@ -16,38 +16,66 @@ namespace Tests
         {
         }
 
-        /// <summary>Company Master: the Excise / Taxation tab's RCMC and file numbers and the firm type, typed on a company-year that
-        /// is not the current one, reach its CompMst row.</summary>
+        /// <summary>Company Master: the Excise / Taxation tab's RCMC and file numbers and the firm type PVT LTD, typed on the current
+        /// company-year, reach its CompMst row; Update Tables then keeps the sales' history, and the Audit Trail lists a sale edited
+        /// and deleted.</summary>
         [Fact]
-        public void CompanyMaster_TaxationTabAndFirmType_Saved()
+        public void CompanyMaster_PvtLtd_AuditTrailListsEditedAndDeletedSale()
         {
             Sta.Run(() =>
             {
                 LiabraryScreensTests.PrepareCompany();
-                string cDb = GlobalVars.gComDatabase + ".dbo.";
-                int nCompId = BaseClass.ExecScalarParam("Insert Into " + cDb + "CompMst (CompName, FromDate, ToDate) Values (@p0, '01/04/2023', '31/03/2024'); Select Max(CompId) From " + cDb + "CompMst",
-                    "VALUES TEST CO").ToInt32();
+                string cDb = GlobalVars.gComDatabase + ".dbo.", cCur = GlobalVars.gCurDatabase + ".dbo.";
+                int nCompId = BaseClass.ExecScalarParam("Insert Into " + cDb + "CompMst (CompName, DbName, FromDate, ToDate) Values (@p0, @p1, '01/04/2024', '31/03/2025'); Select Max(CompId) From " + cDb + "CompMst",
+                    "VALUES TEST CO", GlobalVars.gCurDatabase).ToInt32();
+                // The new company-year is the current one.
+                BaseClass.SetCompany(nCompId);
                 Form frmMdi = LiabraryScreensTests.NewMdi();
-                using (DialogCloser closer = new DialogCloser())
+                int nSaleId = 0;
+                try
                 {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmCompMst", null, null, "");
-                    LiabraryScreensTests.Pump(1000);
-                    frm.msgUpdateAlert = false;
-                    LiabraryScreensTests.Click(frm, "btnEdit");
-                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExRCMCNo"), "RC-77");
-                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExFileNo"), "FILE-9");
-                    ComboBox cboFirmType = LiabraryScreensTests.Find<ComboBox>(frm, "cboFirmType");
-                    cboFirmType.SelectedItem = "PVT LTD";
-                    LiabraryScreensTests.Leave(cboFirmType);
-                    frm.RaiseSave_Click();
-                    LiabraryScreensTests.Pump(1000);
-                    DataTable dt = new DataTable();
-                    BaseClass.FillTableParam(dt, "Select CompName, ExRCMCNo, ExFileNo, FirmType From " + cDb + "CompMst Where CompId = @p0", nCompId);
-                    Assert.Equal("VALUES TEST CO,RC-77,FILE-9,PVT LTD", string.Join(",", dt.Rows[0].ItemArray.Select(o => o.Tostring())));
-                    // Closing Company Master stops Mono's libgdiplus in the test runner (see StartTests), so it is only hidden.
-                    frm.Hide();
+                    using (DialogCloser closer = new DialogCloser())
+                    {
+                        frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmCompMst", null, null, "");
+                        LiabraryScreensTests.Pump(1000);
+                        frm.msgUpdateAlert = false;
+                        LiabraryScreensTests.Click(frm, "btnEdit");
+                        LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExRCMCNo"), "RC-77");
+                        LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExFileNo"), "FILE-9");
+                        ComboBox cboFirmType = LiabraryScreensTests.Find<ComboBox>(frm, "cboFirmType");
+                        cboFirmType.SelectedItem = "PVT LTD";
+                        LiabraryScreensTests.Leave(cboFirmType);
+                        frm.RaiseSave_Click();
+                        LiabraryScreensTests.Pump(1000);
+                        Assert.Equal("VALUES TEST CO,RC-77,FILE-9,PVT LTD", string.Join(",", LiabraryScreensTests.Read("Select CompName, ExRCMCNo, ExFileNo, FirmType From " + cDb + "CompMst Where CompId = " + nCompId)
+                            .Rows[0].ItemArray.Select(o => o.Tostring())));
+                        // Closing Company Master stops Mono's libgdiplus in the test runner (see StartTests), so it is only hidden.
+                        frm.Hide();
+
+                        // Tools > Update Tables, then a sale edited and deleted.
+                        BaseClass.UpdateTables();
+                        nSaleId = BaseClass.ExecScalarParam("Insert Into " + cCur + "SaleMst (Entry, Code, InvNo, InvDt, NetAmt) Values ('SALE', 'SALE', 9901, '15/06/2024', 700); Select Max(SaleId) From " + cCur + "SaleMst").ToInt32();
+                        BaseClass.ExecuteSQLParam("Update " + cCur + "SaleMst Set Remarks = @p1 Where SaleId = @p0; Delete From " + cCur + "SaleMst Where SaleId = @p0", nSaleId, "AUDITED");
+                        RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Reports.RepHistoryData", null, null, "RepAuditTrail");
+                        LiabraryScreensTests.Pump(500);
+                        rep.btnShow.PerformClick();
+                        LiabraryScreensTests.Pump(500);
+                        Assert.Equal("9901,AUDITED,1; 9901,AUDITED,2", string.Join("; ", rep.gridControl1.DataRows.Select(r => r.Cells["InvNo"].Value.Tostring() + "," + r.Cells["Remarks"].Value.Tostring() + "," + r.Cells["IsDeleted"].Value.Tostring())));
+                        rep.Close();
+                    }
                 }
-                BaseClass.ExecuteSQLParam("Delete From " + cDb + "CompMst Where CompId = @p0", nCompId);
+                finally
+                {
+                    // Company Master stays open in it (see above).
+                    frmMdi.Hide();
+                    // The other tests' company again, and no history kept for their sales.
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "CompMst Where CompId = @p0; Delete From " + cCur + "SaleMst_History Where SaleId = @p1", nCompId, nSaleId);
+                    LiabraryScreensTests.PrepareCompany();
+                    foreach (string cTrigger in new[] { "Sale", "SaleRtn", "Purc", "PurcRtn", "Bank" }.SelectMany(t => new[] { "TrgUpdate_" + t + "Mst_History", "TrgDelete_" + t + "Mst_History" }))
+                    {
+                        BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n IF EXISTS (SELECT * FROM sys.sysobjects WHERE id = object_id(N'[" + cTrigger + "]') AND OBJECTPROPERTY(id, N'IsTrigger') = 1) BEGIN DROP TRIGGER [" + cTrigger + "] END");
+                    }
+                }
             });
         }
 
