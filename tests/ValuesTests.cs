@@ -1,0 +1,247 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Values typed on screens are stored and shown again; combos keep the items they are given.</summary>
+    [Collection("SqlServer")]
+    public class ValuesTests
+    {
+        public ValuesTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>Company Master: the Excise / Taxation tab's RCMC and file numbers and the firm type PVT LTD, typed on the current
+        /// company-year, reach its CompMst row; Update Tables then keeps the sales' history, and the Audit Trail lists a sale edited
+        /// and deleted.</summary>
+        [Fact]
+        public void CompanyMaster_PvtLtd_AuditTrailListsEditedAndDeletedSale()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gComDatabase + ".dbo.", cCur = GlobalVars.gCurDatabase + ".dbo.";
+                int nCompId = BaseClass.ExecScalarParam("Insert Into " + cDb + "CompMst (CompName, DbName, FromDate, ToDate) Values (@p0, @p1, '01/04/2024', '31/03/2025'); Select Max(CompId) From " + cDb + "CompMst",
+                    "VALUES TEST CO", GlobalVars.gCurDatabase).ToInt32();
+                // The new company-year is the current one.
+                BaseClass.SetCompany(nCompId);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                int nSaleId = 0;
+                try
+                {
+                    using (DialogCloser closer = new DialogCloser())
+                    {
+                        frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmCompMst", null, null, "");
+                        LiabraryScreensTests.Pump(1000);
+                        frm.msgUpdateAlert = false;
+                        LiabraryScreensTests.Click(frm, "btnEdit");
+                        LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExRCMCNo"), "RC-77");
+                        LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtExFileNo"), "FILE-9");
+                        ComboBox cboFirmType = LiabraryScreensTests.Find<ComboBox>(frm, "cboFirmType");
+                        cboFirmType.SelectedItem = "PVT LTD";
+                        LiabraryScreensTests.Leave(cboFirmType);
+                        frm.RaiseSave_Click();
+                        LiabraryScreensTests.Pump(1000);
+                        Assert.Equal("VALUES TEST CO,RC-77,FILE-9,PVT LTD", string.Join(",", LiabraryScreensTests.Read("Select CompName, ExRCMCNo, ExFileNo, FirmType From " + cDb + "CompMst Where CompId = " + nCompId)
+                            .Rows[0].ItemArray.Select(o => o.Tostring())));
+                        // Closing Company Master stops Mono's libgdiplus in the test runner (see StartTests), so it is only hidden.
+                        frm.Hide();
+
+                        // Tools > Update Tables, then a sale edited and deleted.
+                        BaseClass.UpdateTables();
+                        nSaleId = BaseClass.ExecScalarParam("Insert Into " + cCur + "SaleMst (Entry, Code, InvNo, InvDt, NetAmt) Values ('SALE', 'SALE', 9901, '15/06/2024', 700); Select Max(SaleId) From " + cCur + "SaleMst").ToInt32();
+                        BaseClass.ExecuteSQLParam("Update " + cCur + "SaleMst Set Remarks = @p1 Where SaleId = @p0; Delete From " + cCur + "SaleMst Where SaleId = @p0", nSaleId, "AUDITED");
+                        RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Reports.RepHistoryData", null, null, "RepAuditTrail");
+                        LiabraryScreensTests.Pump(500);
+                        rep.btnShow.PerformClick();
+                        LiabraryScreensTests.Pump(500);
+                        Assert.Equal("9901,AUDITED,1; 9901,AUDITED,2", string.Join("; ", rep.gridControl1.DataRows.Select(r => r.Cells["InvNo"].Value.Tostring() + "," + r.Cells["Remarks"].Value.Tostring() + "," + r.Cells["IsDeleted"].Value.Tostring())));
+                        rep.Close();
+                    }
+                }
+                finally
+                {
+                    // Company Master stays open in it (see above).
+                    frmMdi.Hide();
+                    // The other tests' company again, and no history kept for their sales.
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "CompMst Where CompId = @p0; Delete From " + cCur + "SaleMst_History Where SaleId = @p1", nCompId, nSaleId);
+                    LiabraryScreensTests.PrepareCompany();
+                    foreach (string cTrigger in new[] { "Sale", "SaleRtn", "Purc", "PurcRtn", "Bank" }.SelectMany(t => new[] { "TrgUpdate_" + t + "Mst_History", "TrgDelete_" + t + "Mst_History" }))
+                    {
+                        BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n IF EXISTS (SELECT * FROM sys.sysobjects WHERE id = object_id(N'[" + cTrigger + "]') AND OBJECTPROPERTY(id, N'IsTrigger') = 1) BEGIN DROP TRIGGER [" + cTrigger + "] END");
+                    }
+                }
+            });
+        }
+
+        /// <summary>Lot Master: the Remarks typed with a new lot are stored in LotMst and shown again when the lot is viewed.</summary>
+        [Fact]
+        public void LotMaster_Remarks_SavedAndShown()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmLotMst", null, null, "mnuLot");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboLotNo"), "LOT VALUES 1");
+                    // The box the label "Remarks :" stands beside.
+                    Control txtRemarks = (Control)frm.GetType().GetField("TextRemarks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                    LiabraryScreensTests.Enter(txtRemarks, "FIRST DYEING");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal("FIRST DYEING", BaseClass.ExecScalarParam("Select Remarks From " + GlobalVars.gCurDatabase + ".dbo.LotMst Where LotNo = @p0", "LOT VALUES 1").Tostring());
+                    txtRemarks.Text = "";
+                    LiabraryScreensTests.Click(frm, "btnView", 1000);
+                    Assert.Equal("FIRST DYEING", txtRemarks.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gCurDatabase + ".dbo.LotMst Where LotNo = @p0; Delete From " + GlobalVars.gComDatabase + ".dbo.LotMst Where LotNo = @p0", "LOT VALUES 1");
+            });
+        }
+
+        /// <summary>Add Less Setup lists its modules Payment, Receipt, JV and saves the one shown as it is; Bank Reconciliation's Type lists
+        /// RECEIPT and PAYMENT: combos given their own items keep them.</summary>
+        [Fact]
+        public void Combos_KeepTheirOwnItems()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAddLessMst", null, null, "mnuAddLessSetup");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    ComboBox cboModule = LiabraryScreensTests.Find<ComboBox>(frm, "cboModule");
+                    Assert.Equal("Payment,Receipt,JV", string.Join(",", cboModule.Items.Cast<object>().Select(cboModule.GetItemText)));
+                    Assert.Equal("Receipt", cboModule.Text);
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtFld1Perc"), "2");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal("", string.Join(",", LiabraryScreensTests.Read("Select Module From " + GlobalVars.gCurDatabase + ".dbo.AddLessMst Where Module Not In ('Payment', 'Receipt', 'JV')").Rows.Cast<DataRow>().Select(r => r[0].Tostring())));
+                    frm.Close();
+
+                    Form frmReConcile = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmReConcile", null, null, "mnuReconcile");
+                    LiabraryScreensTests.Pump(1000);
+                    ComboBox cboType = LiabraryScreensTests.Find<ComboBox>(frmReConcile, "cboType");
+                    Assert.Equal("RECEIPT,PAYMENT", string.Join(",", cboType.Items.Cast<object>().Select(cboType.GetItemText)));
+                    cboType.SelectedIndex = 1;
+                    Assert.Equal("PAYMENT", cboType.Text);
+                    frmReConcile.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>Purchase Challan: one line of 10 Qty at 50 saved through frmPurcChlnMst stores its gross total TGAmt 500 beside NetAmt.</summary>
+        [Fact]
+        public void PurchaseChallan_GrossTotal_Saved()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("VALUES CHALLAN PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, PurchRate) Values (@p0, @p1, 45); Select Max(ItemId) From " + cDb + "ItemMst",
+                    "VALUES CHALLAN ITEM", "VCI").ToInt32();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcChlnMst", "PCHL", new object[] { "PCHL" }, "mnuPurchaseChallan");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Pick(frm, "cboBookId", nBookId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+                    Pick(frm, "cboAccId", nPartyId);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    Cell(grd, "colItemId", e => ((ComboBox)e).SelectedValue = nItemId);
+                    Cell(grd, "colQty", e => e.Text = "10");
+                    Cell(grd, "ColRateApp", e => ((ComboBox)e).SelectedValue = grd.Columns["colQty"].HeaderText);
+                    Cell(grd, "ColRate", e => e.Text = "50");
+                    grd.CurrentCell = grd.Rows[0].Cells["ColSrNo"];
+                    LiabraryScreensTests.Pump(200);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    DataRow row = LiabraryScreensTests.Read("Select PurcChlnId, TGAmt, NetAmt From " + cDb + "PurcChlnMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                    Assert.Equal("500,500", row["TGAmt"].Tostring() + "," + row["NetAmt"].Tostring());
+                    frm.Close();
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcChlnDet Where PurcChlnId = @p0; Delete From " + cDb + "PurcChlnMst Where PurcChlnId = @p0", row["PurcChlnId"].ToInt32());
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>Banquet booking: a booking viewed and edited shows its guest's name and mobile number again, and saves with the same guest.</summary>
+        [Fact]
+        public void BanquetBooking_Edit_ShowsGuest()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                // The screen closes at once without a sales book of book character B.
+                BaseClass.ExecuteSQLParam("If Not Exists (Select 1 From " + cDb + "AccMst Where AccType = @p1 And BookChr = 'B') Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, 'B')",
+                    "VALUES BANQUET BOOK", "SALES BOOK");
+                int nGuestId = BaseClass.ExecScalarParam("Insert Into " + cDb + "AccMst (AccName, AccType, MobNo) Values (@p0, 'SALES', @p1); Select Max(AccId) From " + cDb + "AccMst",
+                    "BANQUET GUEST V", "9876500801").ToInt32();
+                int nHallId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, Amount, IsActive) Values ('BNQT', @p0, 5000, 'Y'); Select Max(RoomId) From " + cDb + "RoomMst",
+                    "HALL V").ToInt32();
+                int nReserveId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ReserveMst (Entry, Code, EType, SerialNo, BookingDt, CheckInDt, CheckOutDt, AccId, PayType, IsBilled, NetAmt) " +
+                    "Values ('BNQT', 'BNQT', 'CheckIn', 9001, '10/06/2024', '12/06/2024', '12/06/2024', @p0, 'Cash', 'N', 5000); Select Max(ReserveId) From " + cDb + "ReserveMst", nGuestId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ReserveDet (ReserveId, SrNo, RoomId, MstAmt, Days, Amt, GAmt) Values (@p0, 1, @p1, 5000, 1, 5000, 5000)", nReserveId, nHallId);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmBanQuetMst", "BNQT", new object[] { "BNQT" }, "mnuBanquetBooking");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    // View's list is closed unanswered: the last booking is shown.
+                    LiabraryScreensTests.Click(frm, "btnView", 1000);
+                    LiabraryScreensTests.Click(frm, "btnEdit", 1000);
+                    Assert.Equal("BANQUET GUEST V,9876500801", LiabraryScreensTests.Find<Control>(frm, "TextAccName").Text + "," + LiabraryScreensTests.Find<Control>(frm, "TextMobNo").Text);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(nGuestId + ",True", LiabraryScreensTests.Read("Select AccId, MdfDate From " + cDb + "ReserveMst Where ReserveId = " + nReserveId).Rows.Cast<DataRow>()
+                        .Select(r => r[0].Tostring() + "," + (r[1] != DBNull.Value)).Single());
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p1",
+                    nReserveId, nHallId);
+            });
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
+            combo.SelectedValue = nValue;
+            LiabraryScreensTests.Leave(combo);
+        }
+
+        /// <summary>Makes cName the current cell of the first line and edits it as a user would; the next cell made current leaves it.</summary>
+        static void Cell(DataGridView grd, string cName, Action<Control> edit)
+        {
+            grd.CurrentCell = grd.Rows[0].Cells[cName];
+            grd.BeginEdit(true);
+            edit(grd.EditingControl);
+            grd.NotifyCurrentCellDirty(true);
+            LiabraryScreensTests.Pump(100);
+        }
+    }
+}
