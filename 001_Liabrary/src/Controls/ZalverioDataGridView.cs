@@ -273,40 +273,40 @@ namespace Liabrary
 
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
-            CurrencyManager cm = ListManager;
-            if (cm != null && !lAddingItem && rowIndex >= 0)
-            {
-                if (rowIndex == NewRowIndex && cm.Count < Rows.Count)
-                {
-                    // As on .NET, entering the new-row line adds the list's new item and the cell moves onto its row (Mono's grid
-                    // removes the line under the current cell and throws). Below a line added and not yet edited there is no other.
-                    if (!EndEdit() || Unedited())
-                        return false;
-                    lAddingItem = true;
-                    try
-                    {
-                        cm.AddNew();
-                    }
-                    finally
-                    {
-                        lAddingItem = false;
-                    }
-                    addedItem = cm.Current;
-                    addedValues = ItemValues(cm, addedItem);
-                    rowIndex = cm.Position;
-                }
-                else if (addedItem != null && rowIndex != cm.List.IndexOf(addedItem))
-                {
-                    if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick))
-                        return false;
-                    RemoveUneditedItem();
-                    return true;
-                }
-            }
             // When a screen swaps the data source under the grid, Mono's grid moves its list to a position the list no longer has
             // ("list position") and the screen's binding stops half way; the current cell then stays where it was.
             try
             {
+                CurrencyManager cm = ListManager;
+                if (cm != null && !lAddingItem && rowIndex >= 0)
+                {
+                    if (rowIndex == NewRowIndex && cm.Count < Rows.Count)
+                    {
+                        // As on .NET, entering the new-row line adds the list's new item and the cell moves onto its row (Mono's grid
+                        // removes the line under the current cell and throws). Below a line added and not yet edited there is no other.
+                        if (!EndEdit() || Unedited())
+                            return false;
+                        lAddingItem = true;
+                        try
+                        {
+                            cm.AddNew();
+                        }
+                        finally
+                        {
+                            lAddingItem = false;
+                        }
+                        addedItem = cm.Current;
+                        addedValues = ItemValues(cm, addedItem);
+                        rowIndex = cm.Position;
+                    }
+                    else if (addedItem != null && rowIndex != cm.List.IndexOf(addedItem))
+                    {
+                        if (!base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick))
+                            return false;
+                        RemoveUneditedItem();
+                        return true;
+                    }
+                }
                 return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             }
             catch (System.IndexOutOfRangeException)
