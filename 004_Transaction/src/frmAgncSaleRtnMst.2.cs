@@ -23,6 +23,8 @@ namespace Transaction
             if (Extension.ToDouble(TextDiffAmt.Text) != 0 && cboFromOrdChl.Text.Trim().ToUpper() == "INVOICE")
             {
                 MessageBox.Show("Difference amount must be zero \nSaving not possible", "Northwind Apps");
+                e.Cancel = true;
+                return;
             }
 
             // A serial number is assigned only when none exists yet, so an edited record keeps its

@@ -1,0 +1,131 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+using L = Tests.LiabraryScreensTests;
+
+namespace Tests
+{
+    [Collection("SqlServer")]
+    public class AgencySaleReturnTests
+    {
+        public AgencySaleReturnTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>An agency sales return of 10 m against agency invoice 501 (net 1000), through frmAgncSaleRtnMst as the menu opens it:
+        /// From "Invoice" lists the invoice and its item (each chosen with Enter), Adjust lists it for adjustment. Saved with nothing
+        /// adjusted it is refused; with 1000 typed into Adj. Amount it saves with its SaleRtnAdjDet row.</summary>
+        [Fact]
+        public void AgencySaleReturn_UnbalancedRefused_BalancedSavesAdjustment()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("AGNC RTN BUYER", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("AGNC RTN SELLER", "PURCHASE", "SUNDRY CREDITORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "AGNC RTN ITEM");
+                int nItemId = BaseClass.ExecScalarParam("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "AGNC RTN ITEM").ToInt32();
+                int nSaleId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleMst (Entry, Code, InvNo, InvDt, AccId, BookId, TAmt, NetAmt, BalAmt) Values ('AGSL', 'AGSL', 501, @p0, @p1, @p2, 1000, 1000, 1000); Select Max(SaleId) From " + cDb + "SaleMst",
+                    new DateTime(2024, 6, 10), nPartyId, nBookId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "SaleDet (SaleId, SrNo, ItemId, Qty, Rate, Amt, GAmt) Values (@p0, 1, @p1, 10, 100, 1000, 1000)", nSaleId, nItemId);
+                Form frmMdi = L.NewMdi();
+                using (Timer chooser = ChooseFirst())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmAgncSaleRtnMst", "AGSR", null, "mnuAgncSalesRtn");
+                    L.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    Pick(frm, "cboAccId", nPartyId);
+                    Pick(frm, "cboBookId", nBookId);
+                    Control txtSerialDt = L.Find<Control>(frm, "txtSerialDt");
+                    txtSerialDt.Focus();
+                    L.Enter(txtSerialDt, "15/06/2024");
+                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedItem = "Invoice";
+                    Message msg = Message.Create(cboFromOrdChl.Handle, 0x100, (IntPtr)(int)Keys.Tab, IntPtr.Zero);
+                    cboFromOrdChl.PreProcessMessage(ref msg);
+                    L.Pump(300);
+                    // The line comes in with the invoice's qty and rate; the rate is taken on Qty.
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    grd.CurrentCell = grd[grd.Columns["ColQty"].Index, 0];
+                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                    Assert.Equal("1000.00", L.Find<Control>(frm, "txtNetAmt").Text);
+
+                    // Adjust lists the invoice. Saved with nothing adjusted against it, the return does not balance and is refused.
+                    // (Under Mono the grid gets no current row when the list fills it, so the button's last step throws; the rows are in.)
+                    try
+                    {
+                        L.Find<Button>(frm, "btnAdjust").PerformClick();
+                    }
+                    catch (NullReferenceException)
+                    {
+                    }
+                    L.Pump(300);
+                    frm.RaiseSave_Click();
+                    L.Pump(500);
+                    Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + cDb + "SaleRtnMst Where AccId = " + nPartyId).ToInt32());
+                    DataGridView grdAdjBill = L.Find<DataGridView>(frm, "grdAdjBill");
+                    grdAdjBill.Focus();
+                    grdAdjBill.CurrentCell = grdAdjBill[grdAdjBill.Columns["ColAdjAmt"].Index, 0];
+                    GridKeys.Type(grdAdjBill, "1000");
+                    GridKeys.Tab(grdAdjBill);
+                    frm.RaiseSave_Click();
+                    L.Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+
+                int nRtnId = BaseClass.ExecScalar("Select SaleRtnId From " + cDb + "SaleRtnMst Where AccId = " + nPartyId).ToInt32();
+                Assert.Equal("AGSR,1000", Rows("Select Entry, NetAmt From " + cDb + "SaleRtnMst Where SaleRtnId = " + nRtnId));
+                Assert.Equal(nItemId + ",10,1000", Rows("Select ItemId, Qty, Amt From " + cDb + "SaleRtnDet Where SaleRtnId = " + nRtnId));
+                Assert.Equal(nSaleId + ",1000", Rows("Select SaleId, AdjAmt From " + cDb + "SaleRtnAdjDet Where SaleRtnId = " + nRtnId));
+                // The invoice and the return go again, so the sale reports' totals in the other tests stay their own.
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleRtnAdjDet Where SaleRtnId = @p0; Delete From " + cDb + "SaleRtnDet Where SaleRtnId = @p0; Delete From " + cDb +
+                    "SaleRtnMst Where SaleRtnId = @p0; Delete From " + cDb + "SaleDet Where SaleId = @p1; Delete From " + cDb + "SaleMst Where SaleId = @p1", nRtnId, nSaleId);
+            });
+        }
+
+        /// <summary>Answers each list the screen opens (invoices, then their items) with Enter on its first row; message boxes are closed.</summary>
+        static Timer ChooseFirst()
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (!(dlg is frmSelectionList))
+                    {
+                        dlg.Close();
+                        continue;
+                    }
+                    DataGridView grdList = L.Find<DataGridView>(dlg, "grdSelection");
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grdList, new object[] { new KeyEventArgs(Keys.Enter) });
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>The rows of cSql, "; " between rows and "," between values.</summary>
+        static string Rows(string cSql)
+        {
+            return string.Join("; ", L.Read(cSql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o.Tostring()))));
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox cbo = L.Find<ComboBox>(frm, cName);
+            cbo.Focus();
+            cbo.SelectedValue = nValue;
+            L.Leave(cbo);
+        }
+    }
+}
