@@ -205,9 +205,9 @@ namespace Transaction
                     MessageBox.Show("Date must be less then financial year date" + " < " + GlobalVars.FyStartDate.ToShortDateString(), "Date Alert");
                     this.txtSerialDt.Focus();
                 }
-                // A date outside the financial year range shows this warning. For "GOPN" codes a
-                // date before the year start also hits this warning after the one above.
-                if ((this.txtSerialDt.Text.ToDateTime() < GlobalVars.FyStartDate || this.txtSerialDt.Text.ToDateTime() > GlobalVars.FyEndDate))
+                // A date outside the financial year range shows this warning. "GOPN" dates were
+                // limited by the check above.
+                if ((this.txtSerialDt.Text.ToDateTime() < GlobalVars.FyStartDate || this.txtSerialDt.Text.ToDateTime() > GlobalVars.FyEndDate) && this.Code != "GOPN")
                 {
                     MessageBox.Show("Date must be within financial year range" + "\n"
                     + " Between " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Date Alert");

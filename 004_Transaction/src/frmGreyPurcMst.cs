@@ -250,12 +250,14 @@ namespace Transaction
 			}
 			FillControlCenterArray();
 			// Opening entries ("GOPN") turn off the current-date default and the financial-year
-			// check on both date boxes, so dates from before the year can be entered.
+			// check on the date boxes (the LR date takes the invoice date), so dates from before
+			// the year can be entered.
 			if (Code == "GOPN")
 			{
 				Text = "OPENING GREY PURCHASE";
 				txtInvDt.CurrentDateTime = (txtInvDt.FYValidating = false);
 				txtSerialDt.CurrentDateTime = (txtSerialDt.FYValidating = false);
+				txtLrDt.FYValidating = false;
 			}
 			((DataGridView)grdPurc).AutoGenerateColumns = false;
 			bindingSource.Position = -1;

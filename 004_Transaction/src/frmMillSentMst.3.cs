@@ -140,8 +140,9 @@ namespace Transaction
 				return;
 			}
 
-			// The MSOP code never lists from a challan, even when a reference is entered.
-			if (cboRefFrom.Text.Trim().ToUpper() != "" && Code != "MSOP")
+			// The MSOP code never lists from a challan, even when a reference is entered; for
+			// DIRECT the routine only unlocks the item, which the opening takes by hand.
+			if (cboRefFrom.Text.Trim().ToUpper() != "" && (Code != "MSOP" || cboRefFrom.Text.Trim() == "DIRECT"))
 			{
 				ListFromChallan();
 				return;

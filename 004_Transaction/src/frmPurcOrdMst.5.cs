@@ -418,20 +418,20 @@ namespace Transaction
             {
                 DateTime ldate = ((ZalverioMaskTextBox)sender).Text.ToDateTime();
 
-                // Opening entries (Code FOPN) must be dated on or before the financial year start.
+                // Opening entries (Code GOPN) must be dated on or before the financial year start.
                 // All other entries must fall inside the financial year.
-                if (ldate > GlobalVars.FyStartDate && this.Code == "FOPN")
+                if (ldate > GlobalVars.FyStartDate && this.Code == "GOPN")
                 {
                     MessageBox.Show("Date must be less then financial year date < " + GlobalVars.FyStartDate.ToShortDateString(), "Date Alert");
                     e.Cancel = true;
                     return;
                 }
 
-                // FOPN entries are left out of the range check because the check above already
+                // GOPN entries are left out of the range check because the check above already
                 // limited their dates.
                 if (ldate < GlobalVars.FyStartDate || ldate > GlobalVars.FyEndDate)
                 {
-                    if (this.Code != "FOPN")
+                    if (this.Code != "GOPN")
                     {
                         MessageBox.Show("Date must be within financial year range\n Between " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Date Alert");
                         e.Cancel = true;
