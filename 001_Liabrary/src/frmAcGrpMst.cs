@@ -185,6 +185,7 @@ namespace Liabrary
                 nSearchId = Extension.ToInt32(AcGrpmst.AcGrpId);
             }
             FillViewTable();
+            SetRecordNo(TblAcGrpMst, "AcGrpId", AcGrpmst.AcGrpId.ToInt32());
 
             // When opened from a combo, the caller's list is refilled so the new group appears
             // there, and the form closes after the save.
@@ -315,7 +316,7 @@ namespace Liabrary
                 }
                 else if (tagValue.Trim().ToUpper() == "MASTER-3")
                 {
-                    --nRecordNo;
+                    nRecordNo = TblAcGrpMst.Rows.Count;
                     if (nRecordNo > TblAcGrpMst.Rows.Count)
                     {
                         nRecordNo = TblAcGrpMst.Rows.Count;

@@ -159,6 +159,7 @@ namespace Liabrary
             }
 
             this.FillViewTable();
+            SetRecordNo(TblChqBankMst, "ChqBankId", ChqBankmst.ChqBankId.ToInt32());
             // When opened from a caller, its list is refilled so it contains the new bank, then
             // the form closes; the multi-combo and grid combo also get the saved id selected.
             if (combo != null)
@@ -267,7 +268,7 @@ namespace Liabrary
                 }
                 else if (ViewButtonTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1; if (nRecordNo > TblChqBankMst.Rows.Count) nRecordNo = TblChqBankMst.Rows.Count;
+                    nRecordNo = TblChqBankMst.Rows.Count; if (nRecordNo > TblChqBankMst.Rows.Count) nRecordNo = TblChqBankMst.Rows.Count;
                     TblChqBankMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblChqBankMst.DefaultView.Count > 0)
                         nSearchId = Extension.ToInt32(TblChqBankMst.DefaultView[0]["ChqBankId"]);

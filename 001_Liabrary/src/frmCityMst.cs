@@ -164,6 +164,7 @@ namespace Liabrary
                 nSearchId = Citymst.CityId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblCityMst, "CityId", Citymst.CityId.ToInt32());
             // When opened from a calling dropdown, the dropdown is refilled so the new city
             // appears in it, and the form closes after the first save.
             if (combo != null)
@@ -311,9 +312,7 @@ namespace Liabrary
                 }
                 else if (sNavigationButtonAction.Trim().ToUpper() == "MASTER-3")
                 {
-                    // The MASTER-3 branch decreases the record number, and the cap applies only
-                    // when the value is above the row count.
-                    nRecordNo--;
+                    nRecordNo = TblCityMst.Rows.Count;
                     if (nRecordNo > TblCityMst.Rows.Count)
                     {
                         nRecordNo = TblCityMst.Rows.Count;

@@ -190,6 +190,7 @@ namespace Liabrary
             }
 
             FillViewTable();
+            SetRecordNo(TblItemGrpMst, "ItemGrpId", ItemGrpmst.ItemGrpId.ToInt32());
         }
 
         private async void frmItemGrpMst_InsertAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
@@ -297,7 +298,7 @@ namespace Liabrary
                 }
                 else if (tag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblItemGrpMst.Rows.Count;
                     if (nRecordNo > TblItemGrpMst.Rows.Count)
                     {
                         nRecordNo = TblItemGrpMst.Rows.Count;

@@ -175,6 +175,7 @@ namespace Liabrary
                 nSearchId = Itemmst.ItemId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblItemMst, "ItemId", Itemmst.ItemId.ToInt32());
             UnitOfWork _unitWork = new UnitOfWork();
             if (combo != null)
             {
@@ -258,7 +259,7 @@ namespace Liabrary
                 }
                 else if (Search.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo--;
+                    nRecordNo = TblItemMst.Rows.Count;
                     if (nRecordNo > TblItemMst.Rows.Count) { nRecordNo = TblItemMst.Rows.Count; }
                     TblItemMst.DefaultView.RowFilter = "RecordNo = " + nRecordNo.ToString();
                     if (TblItemMst.DefaultView.Count > 0)

@@ -194,6 +194,7 @@ namespace Liabrary
                 this.Close();
             }
             FillViewTable();
+            SetRecordNo(TblLotMst, "LotId", Lotmst.LotId.ToInt32());
         }
         private void txtLotNo_KeyDown(object sender, KeyEventArgs e)
         {
@@ -278,7 +279,7 @@ namespace Liabrary
                 }
                 else if (lStrTag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblLotMst.Rows.Count;
                     if (nRecordNo > TblLotMst.Rows.Count)
                     {
                         nRecordNo = TblLotMst.Rows.Count;

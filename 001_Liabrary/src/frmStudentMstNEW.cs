@@ -315,6 +315,7 @@ namespace Liabrary
             // Refreshes the browse table so navigation and the selection list include the saved
             // record.
             FillViewTable();
+            SetRecordNo(TblStudentMst, "StudentId", Studentmst.StudentId.ToInt32());
 
         }
 
@@ -411,7 +412,7 @@ namespace Liabrary
                 }
                 else if (cAct.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblStudentMst.Rows.Count;
                     if (nRecordNo > TblStudentMst.Rows.Count)
                     {
                         nRecordNo = TblStudentMst.Rows.Count;

@@ -365,6 +365,7 @@ namespace Liabrary
             // The view is refreshed before the blank detail rows are removed and before the
             // caller's combo is refilled.
             FillViewTable();
+            SetRecordNo(TblSubjectMst, "SubjectId", Subjectmst.SubjectId.ToInt32());
 
             string sqlstr;
             // Removes detail rows with neither a standard nor a faculty, such as the placeholder
@@ -497,7 +498,7 @@ namespace Liabrary
                 }
                 else if (mtag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo--;
+                    nRecordNo = TblSubjectMst.Rows.Count;
                     if (nRecordNo > TblSubjectMst.Rows.Count)
                     {
                         nRecordNo = TblSubjectMst.Rows.Count;

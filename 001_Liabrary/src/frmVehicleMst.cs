@@ -214,6 +214,7 @@ namespace Liabrary
                 this.Close();
             }
             FillViewTable();
+            SetRecordNo(TblVehicleMst, "VehicleId", Vehiclemst.VehicleId.ToInt32());
         }
 
         private void txtSalesManName_KeyDown(object sender, KeyEventArgs e)
@@ -299,8 +300,7 @@ namespace Liabrary
                 }
                 else if (this.bindingNavigator.Items["btnView"].Tag.Tostring().Trim().ToUpper() == "MASTER-3")
                 {
-                    // MASTER-3 also steps back one and caps the value at the row count.
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblVehicleMst.Rows.Count;
                     if (nRecordNo > TblVehicleMst.Rows.Count)
                     {
                         nRecordNo = TblVehicleMst.Rows.Count;

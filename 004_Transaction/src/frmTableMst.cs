@@ -177,6 +177,7 @@ namespace Transaction
                 nSearchId = Tablemst.TableId.ToInt32();
             }
             FillViewTable();
+            SetRecordNo(TblTableMst, "TableId", Tablemst.TableId.ToInt32());
             if (combo != null)
             {
                 UnitOfWork gUOW = new UnitOfWork();
@@ -309,7 +310,7 @@ namespace Transaction
                 }
                 else if (tag.Trim().ToUpper() == "MASTER-3")
                 {
-                    nRecordNo = nRecordNo - 1;
+                    nRecordNo = TblTableMst.Rows.Count;
                     if (nRecordNo > TblTableMst.Rows.Count)
                     {
                         nRecordNo = TblTableMst.Rows.Count;
