@@ -35,33 +35,5 @@ namespace Liabrary
         public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
         public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
         public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
-
-        bool lClosing;
-
-        protected override void WndProc(ref Message m)
-        {
-            // WM_CLOSE
-            if (m.Msg != 0x0010)
-            {
-                base.WndProc(ref m);
-                return;
-            }
-            lClosing = true;
-            try
-            {
-                base.WndProc(ref m);
-            }
-            finally
-            {
-                lClosing = false;
-            }
-        }
-
-        /// <summary>A form being closed validates as on .NET, whose Form.WmClose calls Validate(true) (the active control only), not every
-        /// child as Mono's Form does: the Validated handlers of boxes never entered ran on a screen closed after a Delete, with no record.</summary>
-        public override bool ValidateChildren()
-        {
-            return lClosing ? Validate(true) : base.ValidateChildren();
-        }
     }
 }
