@@ -1,0 +1,182 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+using L = Tests.LiabraryScreensTests;
+
+namespace Tests
+{
+    /// <summary>Opening entries dated the day before the year starts (31/03/2024 for the test company's 2024-25), entered through the
+    /// screens as their opening menus open them.</summary>
+    [Collection("SqlServer")]
+    public class OpeningEntryTests
+    {
+        public OpeningEntryTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>Purchase Order Opening (frmPurcOrdMst, GOPN): party, book, order date 31/03/2024 (no date warning) and one line of 10
+        /// at 50: the order is stored with its date and line.</summary>
+        [Fact]
+        public void PurchaseOrderOpening_TakesDateBeforeYear()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("OPENING ORDER SUPPLIER", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("OPENING ORDER BOOK", "PURCHASE BOOK", "PURCHASE A/C", "");
+                int nItemId = Item("OPENING ORDER ITEM");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = Open(frmMdi, "Transaction.frmPurcOrdMst", "GOPN", "mnuPurcOrdOpen");
+                    Pick(frm, "cboAccId", nPartyId);
+                    Pick(frm, "cboBookId", nBookId);
+                    Type(frm, "txtOrdDt", "31/03/2024");
+                    Assert.Equal(0, closer.Closed);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "OPENING ORDER ITEM");
+                    GridKeys.Enter(grd, "colQty", "10");
+                    GridKeys.Enter(grd, "ColRate", "50");
+                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["colQty"].HeaderText);
+                    GridKeys.TabTo(grd, "colItemId");
+                    frm.RaiseSave_Click();
+                    L.Pump(800);
+                    frm.Close();
+                }
+                frmMdi.Close();
+
+                int nOrdId = BaseClass.ExecScalar("Select PurcOrdId From " + cDb + "PurcOrdMst Where AccId = " + nPartyId).ToInt32();
+                Assert.Equal("PORD,GOPN,31/03/2024,500", Rows("Select Entry, Code, OrdDt, NetAmt From " + cDb + "PurcOrdMst Where PurcOrdId = " + nOrdId));
+                Assert.Equal(nItemId + ",10,500", Rows("Select ItemId, Qty, Amount From " + cDb + "PurcOrdDet Where PurcOrdId = " + nOrdId));
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcOrdDet Where PurcOrdId = @p0; Delete From " + cDb + "PurcOrdMst Where PurcOrdId = @p0", nOrdId);
+            });
+        }
+
+        /// <summary>Op. Grey Purchase (frmGreyPurcMst, GOPN): serial and invoice date 31/03/2024 (the LR date takes the invoice date),
+        /// 2 takas, 100 m at 20 of a grey quality: no date warning, and the purchase is stored with its dates.</summary>
+        [Fact]
+        public void GreyPurchaseOpening_TakesDateBeforeYear()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("OPENING GREY WEAVER", "WEAVER", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("OPENING GREY BOOK", "PURCHASE BOOK", "PURCHASE A/C", "");
+                int nGrpId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemGrpMst (ItemGrpName) Values (@p0); Select Max(ItemGrpId) From " + cDb + "ItemGrpMst", "OPENING GREY").ToInt32();
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemGrpId) Values (@p0, @p1); Select Max(ItemId) From " + cDb + "ItemMst", "OPENING GREY 60X60", nGrpId).ToInt32();
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = Open(frmMdi, "Transaction.frmGreyPurcMst", "GOPN", "mnuOpGreyPurchase");
+                    Pick(frm, "cboBookId", nBookId);
+                    Pick(frm, "cboAccId", nPartyId);
+                    Type(frm, "txtSerialDt", "31/03/2024");
+                    Type(frm, "txtInvNo", "GO-1");
+                    Type(frm, "txtInvDt", "31/03/2024");
+                    Pick(frm, "cboItemId", nItemId);
+                    Type(frm, "txtTPcs", "2");
+                    Type(frm, "txtTMtr", "100");
+                    Type(frm, "txtRate", "20");
+                    Assert.Equal(0, closer.Closed);
+                    frm.RaiseSave_Click();
+                    L.Pump(800);
+                    frm.Close();
+                }
+                frmMdi.Close();
+
+                int nPurcId = BaseClass.ExecScalar("Select PurcId From " + cDb + "PurcMst Where AccId = " + nPartyId).ToInt32();
+                Assert.Equal("GOPN,31/03/2024,31/03/2024,31/03/2024," + nItemId + ",2,100", Rows("Select Code, SerialDt, InvDt, LrDt, ItemId, TPcs, TMtr From " + cDb + "PurcMst Where PurcId = " + nPurcId));
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "TakaDet Where PurcId = @p0; Delete From " + cDb + "PurcMst Where PurcId = @p0", nPurcId);
+            });
+        }
+
+        /// <summary>Op. Mill Sent (frmMillSentMst, MSOP) dated 31/03/2024, From DIRECT: leaving From unlocks the quality, which is picked,
+        /// and one taka of 52.50 m is typed: the lot is stored with its quality.</summary>
+        [Fact]
+        public void MillSentOpening_DirectTakesItem()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nMillId = BaseClass.AddNewAccount("OPENING MILL", "MILL", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("OPENING MILL BOOK", "JOBWORK", "SUNDRY CREDITORS", "");
+                int nItemId = Item("OPENING MILL GREY");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = Open(frmMdi, "Transaction.frmMillSentMst", "MSOP", "MnuOPMillSent");
+                    Pick(frm, "cboBookId", nBookId);
+                    Pick(frm, "cboAccId", nMillId);
+                    Type(frm, "txtSerialDt", "31/03/2024");
+                    ComboBox cboRefFrom = L.Find<ComboBox>(frm, "cboRefFrom");
+                    cboRefFrom.Focus();
+                    cboRefFrom.SelectedItem = "DIRECT";
+                    Message msg = Message.Create(cboRefFrom.Handle, 0x100, (IntPtr)(int)Keys.Tab, IntPtr.Zero);
+                    cboRefFrom.PreProcessMessage(ref msg);
+                    L.Pump(300);
+                    Assert.True(L.Find<Control>(frm, "cboItemId").Enabled, "quality stays locked for DIRECT");
+                    Pick(frm, "cboItemId", nItemId);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "ColSMtr", "52.50");
+                    frm.RaiseSave_Click();
+                    L.Pump(800);
+                    frm.Close();
+                }
+                frmMdi.Close();
+
+                int nSentId = BaseClass.ExecScalar("Select MillSentId From " + cDb + "MillSentMst Where AccId = " + nMillId).ToInt32();
+                Assert.Equal("MSOP,31/03/2024,DIRECT," + nItemId + ",52.5", Rows("Select Code, SerialDt, RefFrom, ItemId, SMtr From " + cDb + "MillSentMst Where MillSentId = " + nSentId));
+                // The lot goes again: the mill reports count the lots.
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "MillSentDet Where MillSentId = @p0; Delete From " + cDb + "MillSentMst Where MillSentId = @p0", nSentId);
+            });
+        }
+
+        static int Item(string cName)
+        {
+            BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName) Values (@p0)", cName);
+            return BaseClass.ExecScalarParam("Select Max(ItemId) From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemName = @p0", cName).ToInt32();
+        }
+
+        /// <summary>Opens a screen as its menu entry does and adds an entry.</summary>
+        static frmNavigation Open(Form frmMdi, string cForm, string cMode, string cMenuKey)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cForm, cMode, null, cMenuKey);
+            L.Pump(1000);
+            frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+            frm.RaiseInsert_Click();
+            L.Pump(300);
+            return frm;
+        }
+
+        static void Pick(Form frm, string cName, int nValue)
+        {
+            ComboBox cbo = L.Find<ComboBox>(frm, cName);
+            cbo.Focus();
+            cbo.SelectedValue = nValue;
+            L.Leave(cbo);
+        }
+
+        /// <summary>Focuses a box, types into it and leaves it: the date checks run only while the box is focused.</summary>
+        static void Type(Form frm, string cName, string cText)
+        {
+            Control control = L.Find<Control>(frm, cName);
+            control.Focus();
+            L.Enter(control, cText);
+        }
+
+        /// <summary>The rows of cSql, "; " between rows and "," between values (dates as dd/MM/yyyy).</summary>
+        static string Rows(string cSql)
+        {
+            return string.Join("; ", L.Read(cSql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o is DateTime ?
+                ((DateTime)o).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) : o.Tostring()))));
+        }
+    }
+}
