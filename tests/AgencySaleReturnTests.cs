@@ -60,14 +60,7 @@ namespace Tests
                     Assert.Equal("1000.00", L.Find<Control>(frm, "txtNetAmt").Text);
 
                     // Adjust lists the invoice. Saved with nothing adjusted against it, the return does not balance and is refused.
-                    // (Under Mono the grid gets no current row when the list fills it, so the button's last step throws; the rows are in.)
-                    try
-                    {
-                        L.Find<Button>(frm, "btnAdjust").PerformClick();
-                    }
-                    catch (NullReferenceException)
-                    {
-                    }
+                    L.Find<Button>(frm, "btnAdjust").PerformClick();
                     L.Pump(300);
                     frm.RaiseSave_Click();
                     L.Pump(500);

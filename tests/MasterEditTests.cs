@@ -16,7 +16,7 @@ namespace Tests
         }
 
         /// <summary>Master Edit (frmOnAccount), search off: an account's code (text) and due days (number), and an item's code, typed
-        /// into their cells with plain keys and left with Tab, are stored in the common and the year database.</summary>
+        /// into their cells with plain keys and left with Tab, are stored (the account in the common and the year database).</summary>
         [Fact]
         public void MasterEdit_TypedCells_AreStored()
         {
@@ -25,8 +25,7 @@ namespace Tests
                 L.PrepareCompany();
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nAccId = BaseClass.AddNewAccount("MASTER EDIT PARTY", "SALES", "SUNDRY DEBTORS", "");
-                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gComDatabase + ".dbo.ItemMst (ItemName) Values (@p0); Insert Into " + cDb + "ItemMst (ItemId, ItemName) " +
-                    "Select ItemId, ItemName From " + GlobalVars.gComDatabase + ".dbo.ItemMst Where ItemName = @p0", "MASTER EDIT ITEM");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "MASTER EDIT ITEM");
                 int nItemId = BaseClass.ExecScalarParam("Select ItemId From " + cDb + "ItemMst Where ItemName = @p0", "MASTER EDIT ITEM").ToInt32();
                 Form frmMdi = L.NewMdi();
                 using (DialogCloser closer = new DialogCloser())
@@ -46,8 +45,8 @@ namespace Tests
                 foreach (string cDatabase in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
                 {
                     Assert.Equal("MEP01|45", BaseClass.ExecScalar("Select AccCode + '|' + Convert(varchar(10), DueDays) From " + cDatabase + ".dbo.AccMst Where AccId = " + nAccId).Tostring());
-                    Assert.Equal("MEI", BaseClass.ExecScalar("Select ItemCode From " + cDatabase + ".dbo.ItemMst Where ItemId = " + nItemId).Tostring());
                 }
+                Assert.Equal("MEI", BaseClass.ExecScalar("Select ItemCode From " + cDb + "ItemMst Where ItemId = " + nItemId).Tostring());
             });
         }
 

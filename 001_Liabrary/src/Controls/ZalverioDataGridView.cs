@@ -377,10 +377,36 @@ namespace Liabrary
             }
         }
 
+        CurrencyManager listManager;
+
         protected override void OnDataSourceChanged(System.EventArgs e)
         {
             addedItem = null;
             base.OnDataSourceChanged(e);
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            // After the grid's own handler: a line the list gets is in the grid when ListManager_ListChanged runs.
+            if (listManager != null)
+                listManager.ListChanged -= ListManager_ListChanged;
+            listManager = ListManager;
+            if (listManager != null)
+                listManager.ListChanged += ListManager_ListChanged;
+            base.OnDataBindingComplete(e);
+        }
+
+        void ListManager_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            // As on .NET the current cell follows the list's position onto a line the list gets (Mono's grid moves it before the
+            // line is in the grid, and leaves no current cell: a screen filling its grid found no current row).
+            CurrencyManager cm = (CurrencyManager)sender;
+            if (e.ListChangedType != ListChangedType.ItemAdded || sender != ListManager || lAddingItem || cm.Position < 0 || cm.Position >= Rows.Count ||
+                cm.Position == NewRowIndex || (CurrentCell != null && CurrentCell.RowIndex == cm.Position))
+                return;
+            DataGridViewColumn column = CurrentCell != null ? CurrentCell.OwningColumn : Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).OrderBy(p => p.DisplayIndex).FirstOrDefault();
+            if (column != null)
+                CurrentCell = this[column.Index, cm.Position];
         }
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
