@@ -16,7 +16,7 @@ namespace Tests
         }
 
         /// <summary>A billed check-in of room 701 for two nights at 2000 with 1000 advance in cash, saved through frmReserveMst as the
-        /// menu "Reservation" opens it (room picked on the Room Status dialog): the ReserveMst/ReserveDet rows, the sale bill, its
+        /// menu "Reservation" opens it (room picked on the Room Status dialog with PageUp): the ReserveMst/ReserveDet rows, the sale bill, its
         /// AdjBillMst row and the journal lines of the bill and the advance; edited and saved again, the bill is posted anew.</summary>
         [Fact]
         public void BilledCheckIn_SavedThroughScreen_PostsBillAndAdvance()
@@ -110,11 +110,25 @@ namespace Tests
                     grdDetail.CurrentCell = grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
                         .First(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
                     aPicked[0] = dlg;
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { new KeyEventArgs(Keys.PageUp) });
+                    grdDetail.Focus();
+                    Key(grdDetail, Keys.PageUp);
+                    // A dialog PageUp did not close is closed without a room, so the test fails instead of waiting.
+                    timer.Stop();
+                    dlg.Close();
                 }
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>Presses a key on a control as the message loop delivers it: PreProcessMessage, then the control's own WndProc.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            Message msg = Message.Create(control.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref msg))
+            {
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { msg });
+            }
         }
 
         /// <summary>Focuses a box or combo, types into it and leaves it: the date, time and advance boxes work only while focused.</summary>

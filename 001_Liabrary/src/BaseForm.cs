@@ -35,5 +35,11 @@ namespace Liabrary
         public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
         public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
         public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
+
+        /// <summary>The screens handle their keys on the form (PageUp, Escape …), so the form sees them before its controls.</summary>
+        public BaseForm()
+        {
+            KeyPreview = true;
+        }
     }
 }
