@@ -39,6 +39,12 @@ namespace Transaction.Models
                     lFlag = true;
                 }
             }
+            // A record's lines go with it: the links GetTables declares Cascade (table.column).
+            var lCascade = new ProjectClass().GetTables().SelectMany(t => Enumerable.Range(1, t.GetLength(0) - 1).Where(i => t[i, 2] == "Cascade").Select(i => (t[0, 0] + "." + t[i, 3]).ToUpper())).ToList();
+            foreach (var fk in modelBuilder.Model.GetEntityTypes().SelectMany(p => p.GetForeignKeys()).Where(p => lCascade.Contains((p.DeclaringEntityType.ClrType.Name + "." + p.Properties[0].Name).ToUpper())))
+            {
+                fk.DeleteBehavior = DeleteBehavior.Cascade;
+            }
         }
     }
 }

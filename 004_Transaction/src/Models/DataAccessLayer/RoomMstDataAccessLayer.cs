@@ -21,6 +21,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.RoomMst.Add(Roommst);
                 db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomMst", "RoomId", Roommst.RoomId.ToInt32(), "Insert", db.Entry(Roommst));
             }
             catch
             {
@@ -35,6 +36,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.Entry(Roommst).State = EntityState.Modified;
                 db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomMst", "RoomId", Roommst.RoomId.ToInt32(), "Update", db.Entry(Roommst));
             }
             catch
             {

@@ -21,6 +21,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.RoomTypeMst.Add(RoomTypemst);
                 db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomTypeMst", "RoomTypeId", RoomTypemst.RoomTypeId.ToInt32(), "Insert", db.Entry(RoomTypemst));
             }
             catch
             {
@@ -35,6 +36,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.Entry(RoomTypemst).State = EntityState.Modified;
                 db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomTypeMst", "RoomTypeId", RoomTypemst.RoomTypeId.ToInt32(), "Update", db.Entry(RoomTypemst));
             }
             catch
             {

@@ -21,6 +21,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.TableMst.Add(Tablemst);
                 db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "TableMst", "TableId", Tablemst.TableId.ToInt32(), "Insert", db.Entry(Tablemst));
             }
             catch
             {
@@ -35,6 +36,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.Entry(Tablemst).State = EntityState.Modified;
                 db.SaveChanges();
+                BaseClass.UpdateInCurrentDatabaseCore(db, "TableMst", "TableId", Tablemst.TableId.ToInt32(), "Update", db.Entry(Tablemst));
             }
             catch
             {

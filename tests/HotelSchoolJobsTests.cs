@@ -1,0 +1,104 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The hotel, restaurant and school jobs driven through their screens as a user does.</summary>
+    [Collection("SqlServer")]
+    public class HotelSchoolJobsTests
+    {
+        public HotelSchoolJobsTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>A restaurant menu saved with its dish lines (Refresh lists the FINISH items) and then deleted with the Delete
+        /// button: the menu and its lines are gone from the year's database.</summary>
+        [Fact]
+        public void Menu_Deleted_GoesWithItsLines()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nTypeId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ProdTypeMst (ProdTypeName) Values (@p0); Select Max(ProdTypeId) From " + cDb + "ProdTypeMst", "FINISH").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode, ProdTypeId, SaleRate) Values (@p0, @p1, @p2, 120)", "MENU TEST DISH", "MTD", nTypeId);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmMenuMst", "MENU", null, "mnuMenuMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgDeleteAlert = frm.msgInsertAfterSave = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialNo"), "91");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtMenuType"), "TEST MENU");
+                    LiabraryScreensTests.Find<Button>(frm, "btnRefresh").PerformClick();
+                    LiabraryScreensTests.Pump(300);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    int nMenuId = BaseClass.ExecScalar("Select HotelMenuId From " + cDb + "HotelMenuMst Where SerialNo = 91").ToInt32();
+                    Assert.True(BaseClass.ExecScalar("Select Count(*) From " + cDb + "HotelMenuDet Where HotelMenuId = " + nMenuId).ToInt32() > 0);
+
+                    LiabraryScreensTests.Click(frm, "btnDelete", 1500);
+                    Assert.Equal("0,0", BaseClass.ExecScalar("Select Count(*) From " + cDb + "HotelMenuMst Where HotelMenuId = " + nMenuId).Tostring() + "," +
+                        BaseClass.ExecScalar("Select Count(*) From " + cDb + "HotelMenuDet Where HotelMenuId = " + nMenuId).Tostring());
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "ItemMst Where ItemName = @p0", "MENU TEST DISH");
+            });
+        }
+
+        /// <summary>A room type saved through Room Type Master lists in its View (the list reads the common database's copy).</summary>
+        [Fact]
+        public void RoomType_Saved_ListsInView()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmRoomTypeMst", "ROOM", null, "mnuRoomTypeMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboRoomTypeName"), "VIEW TEST SUITE");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Contains("VIEW TEST SUITE", ViewList(frm));
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gCurDatabase + ".dbo.RoomTypeMst Where RoomTypeName = @p0; Delete From " + GlobalVars.gComDatabase + ".dbo.RoomTypeMst Where RoomTypeName = @p0", "VIEW TEST SUITE");
+            });
+        }
+
+        /// <summary>Clicks View and reads the selection list it shows (every cell of its rows), then closes the list.</summary>
+        static string ViewList(frmNavigation frm)
+        {
+            string cList = "";
+            using (Timer reader = new Timer { Interval = 100 })
+            {
+                reader.Tick += (s, e) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f is frmSelectionList).ToList())
+                    {
+                        reader.Stop();
+                        DataGridView grd = (DataGridView)dlg.Controls.Find("grdSelection", true).Single();
+                        cList = string.Join("; ", grd.Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value.Tostring()))));
+                        dlg.Close();
+                    }
+                };
+                reader.Start();
+                LiabraryScreensTests.Click(frm, "btnView", 1000);
+            }
+            return cList;
+        }
+    }
+}
