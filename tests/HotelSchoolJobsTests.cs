@@ -79,6 +79,52 @@ namespace Tests
             });
         }
 
+        /// <summary>A production formula with two item lines typed into its grid (the grid the load-time View leaves read-only is
+        /// open again in Add): both RecipeDet lines are saved.</summary>
+        [Fact]
+        public void ProductionFormula_TakesTwoLines()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode) Values (@p0, @p1); Insert Into " + cDb + "ItemMst (ItemName, ItemCode) Values (@p2, @p3)",
+                    "FORMULA FLOUR", "FFL", "FORMULA SUGAR", "FSU");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmRecipeMst", "RECP", null, "mnuRecipeMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtRecName"), "FORMULA TEST CAKE");
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    foreach (string[] line in new[] { new[] { "FORMULA FLOUR", "2", "40" }, new[] { "FORMULA SUGAR", "1", "45" } })
+                    {
+                        GridKeys.Enter(grd, "colItemId", line[0]);
+                        GridKeys.Enter(grd, "ColQty", line[1]);
+                        GridKeys.Enter(grd, "ColRate", line[2]);
+                    }
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal("FORMULA FLOUR,2,80; FORMULA SUGAR,1,45", Rows("Select ItemMst.ItemName, RecipeDet.Qty, RecipeDet.Amount From " + cDb + "RecipeDet Inner Join " + cDb +
+                        "ItemMst On ItemMst.ItemId = RecipeDet.ItemId Where RecipeDet.RecipeId = (Select RecipeId From " + cDb + "RecipeMst Where RecName = 'FORMULA TEST CAKE') Order By RecipeDet.SrNo"));
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>The rows of cSql, "; " between rows and "," between values.</summary>
+        static string Rows(string cSql)
+        {
+            DataTable dt = new DataTable();
+            BaseClass.FillTable(dt, cSql);
+            return string.Join("; ", dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o.Tostring()))));
+        }
+
         /// <summary>Clicks View and reads the selection list it shows (every cell of its rows), then closes the list.</summary>
         static string ViewList(frmNavigation frm)
         {
