@@ -117,6 +117,43 @@ namespace Tests
             });
         }
 
+        /// <summary>A subject with two standard/faculty lines typed into its grid: both SubjectDet lines are saved.</summary>
+        [Fact]
+        public void Subject_KeepsItsTwoLines()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "StandardMst (StandardName) Values (@p0); Insert Into " + cDb + "StandardMst (StandardName) Values (@p1); " +
+                    "Insert Into " + cDb + "FacultyMst (FacultyName) Values (@p2)", "SUBJECT TEST STD 1", "SUBJECT TEST STD 2", "SUBJECT TEST TEACHER");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmSubjectMst", null, null, "mnuSubject");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboSubjectName"), "SUBJECT TEST PHYSICS");
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdSubjectDet");
+                    grd.Focus();
+                    foreach (string cStandard in new[] { "SUBJECT TEST STD 1", "SUBJECT TEST STD 2" })
+                    {
+                        GridKeys.Enter(grd, "ColStandardId", cStandard);
+                        GridKeys.Enter(grd, "ColFacultyId", "SUBJECT TEST TEACHER");
+                    }
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal("SUBJECT TEST STD 1,SUBJECT TEST TEACHER; SUBJECT TEST STD 2,SUBJECT TEST TEACHER", Rows("Select StandardMst.StandardName, FacultyMst.FacultyName From " + cDb +
+                        "SubjectDet Inner Join " + cDb + "StandardMst On StandardMst.StandardId = SubjectDet.StandardId Inner Join " + cDb + "FacultyMst On FacultyMst.FacultyId = SubjectDet.FacultyId " +
+                        "Where SubjectDet.SubjectId = (Select SubjectId From " + cDb + "SubjectMst Where SubjectName = 'SUBJECT TEST PHYSICS') Order By SubjectDet.SrNo"));
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>The rows of cSql, "; " between rows and "," between values.</summary>
         static string Rows(string cSql)
         {

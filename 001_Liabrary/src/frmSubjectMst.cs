@@ -219,6 +219,8 @@ namespace Liabrary
             // so the grid always follows the current subject.
             bindingSourceDet.DataSource = bindingSource;
             bindingSourceDet.DataMember = "SubjectDet";
+            grdSubjectDet.AutoGenerateColumns = false;
+            grdSubjectDet.DataSource = bindingSourceDet;
 
             // Any failure to add the blank detail row is ignored, and the grid is then left
             // without rows.
