@@ -154,6 +154,36 @@ namespace Tests
             });
         }
 
+        /// <summary>Restaurant Bill Entry: once table R9 is chosen, its lines grid offers a line to type the first dish into (the new
+        /// bill's lines follow it).</summary>
+        [Fact]
+        public void RestaurantBill_TableChosen_GridTakesALine()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalarParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, 'SALES BOOK', 'R'); Select Max(AccId) From " + cDb + "AccMst", "RESTAURANT BOOK").ToInt32();
+                int nTableId = BaseClass.ExecScalarParam("Insert Into " + cDb + "TableMst (TableNo, BookId) Values (@p0, @p1); Select Max(TableId) From " + cDb + "TableMst", "R9", nBookId).ToInt32();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Form frm = BaseClass.OpenChildForm(frmMdi, "Transaction.frmHotelBillMstNew", "RSAL", new object[] { "SALE", "RSAL" }, "mnuRestBillEntry");
+                    LiabraryScreensTests.Pump(1000);
+                    ComboBox cboTable = LiabraryScreensTests.Find<ComboBox>(frm, "cboTableId");
+                    cboTable.Focus();
+                    cboTable.SelectedValue = nTableId;
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdSaleDet");
+                    grd.Focus();
+                    LiabraryScreensTests.Pump(300);
+                    Assert.True(grd.AllowUserToAddRows && grd.Rows.Count > 0 && grd.CurrentCell != null);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "TableMst Where TableId = @p0; Delete From " + cDb + "AccMst Where AccId = @p1", nTableId, nBookId);
+            });
+        }
+
         /// <summary>The rows of cSql, "; " between rows and "," between values.</summary>
         static string Rows(string cSql)
         {
