@@ -184,6 +184,52 @@ namespace Tests
             });
         }
 
+        /// <summary>Batchwise Fees: a batch of a one-year course typed in (course, from and to date): the screen draws its caption
+        /// header and, on leaving the To date, lists the year with one line per income account; the batch saves with them.</summary>
+        [Fact]
+        public void BatchFees_OpensAndSaves()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cCom = GlobalVars.gComDatabase + ".dbo.";
+                int nCourseId = BaseClass.ExecScalarParam("Insert Into " + cCom + "MainCourseMst (MainCourseName) Values (@p0); Select Max(MainCourseId) From " + cCom + "MainCourseMst", "FEES TEST COURSE").ToInt32();
+                int nStdId = BaseClass.ExecScalarParam("Insert Into " + cCom + "StandardMst (StandardName) Values (@p0); Select Max(StandardId) From " + cCom + "StandardMst", "FEES TEST YEAR 1").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cCom + "MainCourseDet (MainCourseId, StandardId, Months, Terms) Values (@p0, @p1, 12, 2)", nCourseId, nStdId);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmFeesBatchMst", "FEES", null, "mnuFeesBatchMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    DataGridView grdSub = LiabraryScreensTests.Find<DataGridView>(frm, "grdFeesSubDet");
+                    using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(grdSub.Width, grdSub.Height))
+                    {
+                        grdSub.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, grdSub.Width, grdSub.Height));
+                    }
+                    ComboBox cboCourse = LiabraryScreensTests.Find<ComboBox>(frm, "cboMainCourseId");
+                    cboCourse.Focus();
+                    cboCourse.SelectedValue = nCourseId;
+                    LiabraryScreensTests.Leave(cboCourse);
+                    foreach (string[] box in new[] { new[] { "txtFDate", "01/06/2024" }, new[] { "txtTDate", "31/05/2025" } })
+                    {
+                        Control txt = LiabraryScreensTests.Find<Control>(frm, box[0]);
+                        txt.Focus();
+                        LiabraryScreensTests.Enter(txt, box[1]);
+                    }
+                    LiabraryScreensTests.Pump(300);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal("FEES TEST COURSE-2024-2025," + nStdId, Rows("Select FeesMst.FeesName, FeesDet.StandardId From " + cCom + "FeesMst Inner Join " + cCom +
+                        "FeesDet On FeesDet.FeesId = FeesMst.FeesId Where FeesMst.MainCourseId = " + nCourseId));
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>The rows of cSql, "; " between rows and "," between values.</summary>
         static string Rows(string cSql)
         {

@@ -583,8 +583,7 @@ namespace Liabrary
                 nFontSz = Header.Item6;
                 cFontNm = Header.Item7;
 
-                // Only Normal and Italics set a font here. Other styles leave dgvStyle.Font unset,
-                // and the measuring box then keeps its own font.
+                // Regular (Bold) captions are measured bold, Italics italic.
                 if (Header.Item5 == enumFontStyle.Regular)
                 {
                     dgvStyle.Font = new Font(cFontNm, nFontSz, FontStyle.Bold);

@@ -188,8 +188,7 @@ namespace Liabrary
                 DataGridViewCellStyle RepHeaderStyle = new DataGridViewCellStyle();
                 FText = str.Item6;
                 FName = str.Item7;
-                // Only Regular and Italics set a font; the captions above use Bold, so for them
-                // RepHeaderStyle.Font stays unset.
+                // Regular (Bold) captions are drawn bold, Italics italic.
                 if (str.Item5 == enumFontStyle.Regular)
                 {
                     RepHeaderStyle.Font = new Font(FName, FText, FontStyle.Bold);
@@ -447,6 +446,8 @@ namespace Liabrary
                                 // before the sub-detail rows are added, so those rows hang off
                                 // this year and not the previous one.
                                 bindingSourceDet.EndEdit();
+                                // Mono raises no CurrentChanged when a list's first item is added, so the account lines are moved onto it here.
+                                bindingSourceDet.ResetBindings(false);
                                 FeesmstService.Reference((Models.FeesMst.FeesDet)bindingSourceDet.Current);
 
                                 foreach (DataRow Dr2 in Tbl2.Rows)

@@ -198,8 +198,8 @@ namespace Transaction
             if (bindingSource.Current == null && bindingSource.Count == 0)
             {
                 bindingSource.AddNew();
-                // The new bill is committed so the lines follow it (Mono moves a related list onto a new row only then; .NET on AddNew).
-                bindingSource.EndEdit();
+                // Mono raises no CurrentChanged when a list's first item is added, so the lines are moved onto the new bill here.
+                bindingSource.ResetBindings(false);
             }
             Liabrary.BaseClass objBase = new Liabrary.BaseClass();
             List<System.Windows.Forms.Control> lstControl = new List<System.Windows.Forms.Control>();
