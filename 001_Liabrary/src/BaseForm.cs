@@ -41,5 +41,27 @@ namespace Liabrary
         {
             KeyPreview = true;
         }
+
+        bool lClosing;
+
+        protected override void WndProc(ref Message m)
+        {
+            // WM_CLOSE: Mono validates every control of the form it closes (.NET only the one being left, which Mono's Validate() skips).
+            bool lWasClosing = lClosing;
+            lClosing = m.Msg == 0x0010;
+            try
+            {
+                base.WndProc(ref m);
+            }
+            finally
+            {
+                lClosing = lWasClosing;
+            }
+        }
+
+        public override bool ValidateChildren()
+        {
+            return lClosing ? Validate() : base.ValidateChildren();
+        }
     }
 }
