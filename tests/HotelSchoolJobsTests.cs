@@ -230,6 +230,97 @@ namespace Tests
             });
         }
 
+        /// <summary>A reservation (room picked on the Room Status dialog with PageUp) saved and deleted with the Delete button goes
+        /// with its room line; the screen, left as the delete leaves it, then closes with its window's close box.</summary>
+        [Fact]
+        public void Booking_DeletedThenClosed_Closes()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "RESERVATION BOOK", "SALES BOOK", "A");
+                int nTypeId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, 'ROOM'); Select Max(RoomTypeId) From " + cDb + "RoomTypeMst", "RESERVE TEST").ToInt32();
+                int nRoomId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, IsActive) Values ('ROOM', @p0, @p1, 2, 1800, 'Y'); Select Max(RoomId) From " + cDb + "RoomMst",
+                    "R-808", nTypeId).ToInt32();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "RSRV", new object[] { "RSRV" }, "mnuReserveMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    foreach (string[] box in new[] { new[] { "cboEType", "Reservation" }, new[] { "TextAccName", "RESERVE GUEST" }, new[] { "TextMobNo", "9876500808" },
+                        new[] { "txtCheckInDt", "20/06/2024" }, new[] { "txtCheckInTime", "12:00 PM" }, new[] { "txtCheckOutDt", "21/06/2024" }, new[] { "txtCheckOutTime", "11:00 AM" } })
+                    {
+                        Control control = LiabraryScreensTests.Find<Control>(frm, box[0]);
+                        control.Focus();
+                        LiabraryScreensTests.Enter(control, box[1]);
+                    }
+                    Form[] aPicked = new Form[1];
+                    using (Timer picker = PickRoom(nRoomId, aPicked))
+                    {
+                        LiabraryScreensTests.Find<Button>(frm, "btnRoomStatus").PerformClick();
+                    }
+                    LiabraryScreensTests.Pump(300);
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    string cRsrv = "Select ReserveId From " + cDb + "ReserveMst Where RoomString = 'R-808'";
+                    int nReserveId = BaseClass.ExecScalar(cRsrv).ToInt32();
+                    Assert.True(nReserveId > 0);
+                    using (Timer chooser = new Timer { Interval = 100 })
+                    {
+                        // The View list's first row taken with Enter, as a user does.
+                        chooser.Tick += (s1, e1) =>
+                        {
+                            foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f is frmSelectionList).ToList())
+                            {
+                                chooser.Stop();
+                                HotelReservationTests.Key(dlg.Controls.Find("grdSelection", true).Single(), Keys.Enter);
+                            }
+                        };
+                        chooser.Start();
+                        LiabraryScreensTests.Click(frm, "btnView", 1500);
+                    }
+                    frm.msgDeleteAlert = false;
+                    LiabraryScreensTests.Click(frm, "btnDelete", 1500);
+                    Assert.Equal(",0", Rows(cRsrv) + "," + BaseClass.ExecScalar("Select Count(*) From " + cDb + "ReserveDet Where ReserveId = " + nReserveId).Tostring());
+                    string cErrors = "";
+                    System.Threading.ThreadExceptionEventHandler onError = (s1, e1) => cErrors += e1.Exception.GetType().Name + " " + e1.Exception.StackTrace;
+                    Application.ThreadException += onError;
+                    frm.Close();
+                    LiabraryScreensTests.Pump(500);
+                    Application.ThreadException -= onError;
+                    Assert.Equal("True,", frm.IsDisposed + "," + cErrors);
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "RoomMst Where RoomId = @p0", nRoomId);
+            });
+        }
+
+        /// <summary>Answers the Room Status dialog as a user does: the room's tile made current, then PageUp pressed on the tiles.</summary>
+        static Timer PickRoom(int nRoomId, Form[] aPicked)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    timer.Stop();
+                    DataGridView grdDetail = (DataGridView)dlg.Controls.Find("grdDetail", true).Single();
+                    grdDetail.CurrentCell = grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                        .First(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
+                    aPicked[0] = dlg;
+                    grdDetail.Focus();
+                    HotelReservationTests.Key(grdDetail, Keys.PageUp);
+                    dlg.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>The rows of cSql, "; " between rows and "," between values.</summary>
         static string Rows(string cSql)
         {
