@@ -355,15 +355,15 @@ namespace Liabrary
             }
         }
 
-        /// <summary>Lets the user change the entry controls (add and edit) or locks them (browse): text boxes and entry grids turn read-only, combos, check boxes and date pickers are disabled.</summary>
+        /// <summary>Lets the user change the entry controls (add and edit) or locks them (browse): text boxes turn read-only, combos, check boxes and date pickers are disabled; the entry grids a View left read-only open again.</summary>
         public static void DisableControls(Control.ControlCollection controls, bool lEnable)
         {
             foreach (Control control in GetAllControls.GetControls(controls))
             {
                 if (control is TextBoxBase)
                     ((TextBoxBase)control).ReadOnly = !lEnable;
-                else if (control is ZalverioDataGridView)
-                    ((DataGridView)control).ReadOnly = !lEnable;
+                else if (control is ZalverioDataGridView && lEnable)
+                    ((DataGridView)control).ReadOnly = false;
                 else if (control is ComboBox || control is CheckBox || control is RadioButton || control is DateTimePicker)
                     control.Enabled = lEnable;
             }
