@@ -122,7 +122,7 @@ namespace Tests
         }
 
         /// <summary>Presses a key on a control as the message loop delivers it: PreProcessMessage, then the control's own WndProc.</summary>
-        public static void Key(Control control, Keys key)
+        internal static void Key(Control control, Keys key)
         {
             Message msg = Message.Create(control.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
             if (!control.PreProcessMessage(ref msg))
