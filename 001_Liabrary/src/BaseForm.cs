@@ -35,5 +35,33 @@ namespace Liabrary
         public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
         public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
         public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
+
+        /// <summary>The screens handle their keys on the form (PageUp, Escape …), so the form sees them before its controls.</summary>
+        public BaseForm()
+        {
+            KeyPreview = true;
+        }
+
+        bool lClosing;
+
+        protected override void WndProc(ref Message m)
+        {
+            // WM_CLOSE: Mono validates every control of the form it closes (.NET only the one being left, which Mono's Validate() skips).
+            bool lWasClosing = lClosing;
+            lClosing = m.Msg == 0x0010;
+            try
+            {
+                base.WndProc(ref m);
+            }
+            finally
+            {
+                lClosing = lWasClosing;
+            }
+        }
+
+        public override bool ValidateChildren()
+        {
+            return lClosing ? Validate() : base.ValidateChildren();
+        }
     }
 }
