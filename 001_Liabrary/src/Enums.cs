@@ -27,12 +27,10 @@ namespace Liabrary
         Right
     }
 
-    /// <summary>The style of a grid header caption; Regular is the screens' plain caption, drawn bold (the callers give Bold and test Regular).</summary>
     public enum enumFontStyle
     {
         Bold,
-        Italics,
-        Regular = Bold
+        Italics
     }
 
     /// <summary>The values of a screen's nAddEditMode, as frmNavigation sets them.</summary>

@@ -583,8 +583,8 @@ namespace Liabrary
                 nFontSz = Header.Item6;
                 cFontNm = Header.Item7;
 
-                // Regular (Bold) captions are measured bold, Italics italic.
-                if (Header.Item5 == enumFontStyle.Regular)
+                // Bold captions are measured bold, Italics italic.
+                if (Header.Item5 == enumFontStyle.Bold)
                 {
                     dgvStyle.Font = new Font(cFontNm, nFontSz, FontStyle.Bold);
                 }

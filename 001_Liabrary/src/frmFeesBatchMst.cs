@@ -188,8 +188,8 @@ namespace Liabrary
                 DataGridViewCellStyle RepHeaderStyle = new DataGridViewCellStyle();
                 FText = str.Item6;
                 FName = str.Item7;
-                // Regular (Bold) captions are drawn bold, Italics italic.
-                if (str.Item5 == enumFontStyle.Regular)
+                // Bold captions are drawn bold, Italics italic.
+                if (str.Item5 == enumFontStyle.Bold)
                 {
                     RepHeaderStyle.Font = new Font(FName, FText, FontStyle.Bold);
                 }
@@ -814,7 +814,7 @@ namespace Liabrary
                 DataGridViewCellStyle RepHeaderStyle = new DataGridViewCellStyle();
                 int FText = str.Item6;
                 string FName = str.Item7;
-                if (str.Item5 == enumFontStyle.Regular)
+                if (str.Item5 == enumFontStyle.Bold)
                 {
                     RepHeaderStyle.Font = new Font(FName, FText, FontStyle.Bold);
                 }
