@@ -204,8 +204,14 @@ namespace Liabrary
                 ZalverioList.NumberKeyPress((TextBox)sender, column.DataType, column.AllowNegative, e);
         }
 
+        /// <summary>Set while CellValidated runs: Mono raises it before the cell leaves edit mode, so a screen's EndEdit there would
+        /// validate the cell again without end (.NET ignores an EndEdit inside its own).</summary>
+        bool lInCellValidated;
+
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
+            if (lInCellValidated)
+                return;
             if (IsCurrentCellInEditMode)
             {
                 DataGridViewColumn column = Columns[e.ColumnIndex];
@@ -239,6 +245,8 @@ namespace Liabrary
 
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
+            if (lInCellValidated)
+                return;
             // Mono raises CellValidated before it writes the edited value (.NET writes it first); the screens read the new value here.
             ZalverioComboCell comboCell = null;
             if (IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex)
@@ -250,12 +258,14 @@ namespace Liabrary
             }
             if (comboCell != null)
                 comboCell.lFilledByList = true;
+            lInCellValidated = true;
             try
             {
                 base.OnCellValidated(e);
             }
             finally
             {
+                lInCellValidated = false;
                 if (comboCell != null)
                     comboCell.lFilledByList = false;
             }
