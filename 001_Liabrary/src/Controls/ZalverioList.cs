@@ -66,6 +66,17 @@ namespace Liabrary
             }
         }
 
+        /// <summary>Typed text that is an entry of the combo's list picks that entry, as choosing it from the list does (Mono's combo
+        /// leaves nothing selected; the screens read the picked entry when the combo is left).</summary>
+        internal static void SelectTypedEntry(ComboBox combo)
+        {
+            if (combo.Text.Trim() == "" || (combo.SelectedIndex >= 0 && combo.GetItemText(combo.SelectedItem) == combo.Text))
+                return;
+            int nIndex = combo.FindStringExact(combo.Text);
+            if (nIndex >= 0)
+                combo.SelectedIndex = nIndex;
+        }
+
         /// <summary>
         /// Asks whether text not in a lookup's list is a new entry and opens the master screen (Namespace.Type) for it,
         /// with the lookup control as its argument; onClosed runs when that screen closes.

@@ -150,6 +150,7 @@ namespace Liabrary
 
         protected override void OnValidating(CancelEventArgs e)
         {
+            ZalverioList.SelectTypedEntry(this);
             base.OnValidating(e);
             if (!e.Cancel && lOpenList && Enabled && DataSource != null && FormName_WithDll.Tostring().Trim() != "" && Text.Trim() != "" && FindStringExact(Text) < 0)
             {
