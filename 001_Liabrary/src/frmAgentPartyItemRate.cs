@@ -262,6 +262,8 @@ namespace Liabrary
                     // row, so the null-out checks below act on the row's own PartyItemDet and not
                     // on whichever row was last selected.
                     this.grdPurc.CurrentCell = grdPurc[ColAccId.Name, row.Index];
+                    // Each line carries the header's agent, as the print and Party Item Rate read it from PartyItemDet.AgentId.
+                    ((Models.PartyItemMst.PartyItemDet)bindingSourceDet.Current).AgentId = ((Models.PartyItemMst.PartyItemMst)bindingSource.Current).AgentId;
                     // A zero or empty AccId, AgentId or ItemId on a detail row is stored as null
                     // rather than 0, so an unset reference is saved as no value instead of as id
                     // 0.
