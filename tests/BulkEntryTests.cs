@@ -79,6 +79,75 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale / Challan Bulk in SALE mode, agent's lines MEHTA rayon 6.30, MEHTA voile 3.40, KAPOOR rayon 5: quantities 100, 100
+        /// and 50 typed, Save. Each invoice has one bill and one journal line of its total (970, 250); after the voile line is made 125
+        /// (1055) and then the rayon line 0 (425), they follow the invoice.</summary>
+        [Fact]
+        public void BulkSale_PostsOneBillAndJournalPerInvoice()
+        {
+            Sta.Run(() =>
+            {
+                int[] ids = Masters("BLKS");
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nRateId = BaseClass.ExecScalarParam("Insert Into " + cDb + "PartyItemMst (Entry, Code, AgentId, BookId) Values ('APIR', 'APIR', @p0, @p1); Select Max(PartyItemId) From " + cDb + "PartyItemMst",
+                    ids[0], ids[1]).ToInt32();
+                foreach (object[] line in new[] { new object[] { ids[2], ids[4], 6.3 }, new object[] { ids[2], ids[5], 3.4 }, new object[] { ids[3], ids[4], 5d } })
+                {
+                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "PartyItemDet (PartyItemId, AgentId, AccId, ItemId, CommPerc) Values (@p0, @p1, @p2, @p3, @p4)", nRateId, ids[0], line[0], line[1], line[2]);
+                }
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Form frm = BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleChlnOnLine", "FCHL", null, "mnuSaleChlnOnLine");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboModule").SelectedItem = "SALE";
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboBookId").SelectedValue = ids[1];
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboAgentId").SelectedValue = ids[0];
+                    LiabraryScreensTests.Find<Control>(frm, "txtChlDt").Text = "15/06/2024";
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    // Types the quantities of the lines (party, item order) and saves.
+                    Action<string[]> save = aQty =>
+                    {
+                        LiabraryScreensTests.Find<Button>(frm, "btnRefresh").PerformClick();
+                        LiabraryScreensTests.Pump(300);
+                        grd.Focus();
+                        string[] aOrder = grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColAccName"].Value + "/" + r.Cells["ColItemName"].Value).ToArray();
+                        Assert.Equal(new[] { "BLKS KAPOOR/BLKS RAYON", "BLKS MEHTA/BLKS RAYON", "BLKS MEHTA/BLKS VOILE" }, aOrder.OrderBy(c => c).ToArray());
+                        for (int i = 0; i < aQty.Length; i++)
+                        {
+                            int nRow = Array.IndexOf(aOrder, new[] { "BLKS MEHTA/BLKS RAYON", "BLKS MEHTA/BLKS VOILE", "BLKS KAPOOR/BLKS RAYON" }[i]);
+                            grd.CurrentCell = grd.Rows[nRow].Cells["ColQty"];
+                            GridKeys.Type(grd, aQty[i]);
+                            GridKeys.Tab(grd);
+                        }
+                        LiabraryScreensTests.Find<Button>(frm, "btnSave").PerformClick();
+                        LiabraryScreensTests.Pump(500);
+                    };
+                    Func<int, double[]> posted = nAccId =>
+                    {
+                        int nSaleId = BaseClass.ExecScalar("Select SaleId From " + cDb + "SaleMst Where AccId = " + nAccId).ToInt32();
+                        DataTable dtJrnl = LiabraryScreensTests.Read("Select Amount From " + cDb + "JournalMst Where Entry = 'SALE' And RecordId = " + nSaleId);
+                        DataTable dtBill = LiabraryScreensTests.Read("Select Amount From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId);
+                        return new[] { BaseClass.ExecScalar("Select NetAmt From " + cDb + "SaleMst Where SaleId = " + nSaleId).ToDouble(), dtJrnl.Rows.Count, dtJrnl.Rows.Count > 0 ? dtJrnl.Rows[0][0].ToDouble() : 0,
+                            dtBill.Rows.Count, dtBill.Rows.Count > 0 ? dtBill.Rows[0][0].ToDouble() : 0 };
+                    };
+                    save(new[] { "100", "100", "50" });
+                    Assert.Equal(new[] { 970d, 1, 970, 1, 970 }, posted(ids[2]));
+                    Assert.Equal(new[] { 250d, 1, 250, 1, 250 }, posted(ids[3]));
+                    save(new[] { "100", "125", "50" });
+                    Assert.Equal(new[] { 1055d, 1, 1055, 1, 1055 }, posted(ids[2]));
+                    save(new[] { "0", "125", "50" });
+                    Assert.Equal(new[] { 425d, 1, 425, 1, 425 }, posted(ids[2]));
+                    Assert.Equal(new[] { 250d, 1, 250, 1, 250 }, posted(ids[3]));
+                    frm.Close();
+                }
+                frmMdi.Close();
+                // The invoices go again (their triggers take the journal and bills), so the reports' tests count none of them.
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleDet Where SaleId In (Select SaleId From " + cDb + "SaleMst Where AccId In (@p0, @p1))", ids[2], ids[3]);
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleMst Where AccId In (@p0, @p1)", ids[2], ids[3]);
+            });
+        }
+
         static void Pick(Form frm, string cName, int nValue)
         {
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);

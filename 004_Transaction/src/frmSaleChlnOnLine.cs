@@ -15,7 +15,6 @@ namespace Transaction
     {
 
         DataTable TblSearch = new DataTable();
-        int  nInvoiceNo;
 
         List<String[]> SortedColumns = new List<string[]>();
         String CurCol = "";
@@ -650,8 +649,9 @@ namespace Transaction
                     }
 
                     // The sale master's totals are rebuilt from SaleDet after the account's lines
-                    // are done.
+                    // are done, and its journal and bill follow them.
                     UpdateSaleDetTotal(SaleId1);
+                    PostSale(SaleId1, AccId, BookId);
 
 
 
@@ -1142,13 +1142,10 @@ namespace Transaction
 
 
                     // Invoice numbers are drawn across every sale with Entry 'SALE' and Code
-                    // 'FSAL', not per book. nInvoiceNo keeps the drawn value for the journal and
-                    // bill postings made by InsertIntoSaleDet.
+                    // 'FSAL', not per book.
                     int InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", " Where isnull(Entry,'') = 'SALE' And isnull(Code,'') = 'FSAL' ");
-                    nInvoiceNo = InvNo;
 
-                    // When the helper returns 0 the number starts at 1; nInvoiceNo is assigned
-                    // before this step.
+                    // When the helper returns 0 the number starts at 1.
                     if (InvNo == 0)
                     {
                         InvNo = 1;
@@ -1165,8 +1162,7 @@ namespace Transaction
         }
 
         /// <summary>
-        /// This inserts, updates or deletes one sale line. New lines also post to the journal and
-        /// to the bill records.
+        /// This inserts, updates or deletes one sale line.
         /// </summary>
         private void InsertIntoSaleDet(int nSaleDetId, int nSaleId, int nPartyItemDetId, int nItemId, double nPcs, double nQty, double nWeight, double nCut, double nRate, String RateApp, double nAmount, int nAccId, int nBookId)
         {
@@ -1195,57 +1191,19 @@ namespace Transaction
                     String cs = "Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleDet(SaleId,SrNo,ItemId,PartyItemDetId,Pcs,Qty,Weight,Cut,Rate,RateApp,Amt,GAmt)" +
                     "Values(" + nSaleId.ToString() + "," + SrNo.ToString() + "," + nItemId.Tostring().v2c("N") + "," + nPartyItemDetId.Tostring().v2c("N") + "," + nPcs.ToString() + "," + nQty.ToString() + "," + nWeight.ToString() + "," + nCut.ToString() + "," + nRate.ToString() + "," + RateApp.Tostring().v2c("C") + "," + nAmount.ToString() + "," + nAmount.ToString() + ")";
                     BaseClass.ExecuteSQL(cs);
-
-                    // Journal and bill postings are made only when a new sale line is inserted,
-                    // and only if both account and book are set. Each new line posts its own entry
-                    // against the same sale id.
-                    string JrSql = "";
-                    JrSql = "B.No:" + ((int)nInvoiceNo).Tostring().Trim();
-
-                    if (nAccId > 0 && nBookId > 0)
-                    {
-                        BaseClass.AddToJournal(nSaleId, 0, "SALE", "FSAL", ((int)nInvoiceNo), "",
-                            txtChlDt.Text.ToDateTime(), ((int)nAccId), ((int)nBookId), Convert.ToDouble(nAmount),
-                            txtRemarks.Text.Trim(), "", "Transaction.frmSaleMst", JrSql,
-                            "", default(DateTime), 0, 0, 0);
-
-
-
-                        BaseClass.AddToAdjBillMst(nSaleId, "SALE", "FSAL", "RCPT", (int)nInvoiceNo, "",
-                            txtChlDt.Text.ToDateTime(), ((int)nAccId), ((int)nBookId),
-                            Convert.ToInt32(nAmount), txtRemarks.Text.Trim(), "P", 
-                            "", "", 
-                             "Transaction.frmSaleMst", "", nItemId,
-                            nPcs, nQty, 0, 0,
-                            0, 0, 0, 0, 0,
-                            0, 0);
-                    }
-                
                 }
             }
             else
             {
-                // An edited line rewrites the sale's FinalAmt and the journal and bill rows for
-                // this sale with this one line's amount. A deleted line (all quantities zero or
-                // less) removes only the SaleDet row; its journal and bill rows are left as they
-                // are.
+                // An edited line is rewritten; a deleted line (all quantities zero or less) removes
+                // the SaleDet row. The sale's journal and bill follow its total (PostSale).
                 if ((nQty + nPcs + nWeight) > 0)
                 {
                     String cs = "Update " + GlobalVars.gCurDatabase + ".dbo.SaleDet set Pcs = " + nPcs.ToString() + ",Qty = " + nQty.ToString() + ",Weight = " + nWeight.ToString() + ",Cut = " + nCut.ToString() + ", Rate = " + nRate.ToString() + ",RateApp = " + RateApp.Tostring().v2c("C") + ",Amt = " + nAmount.ToString() + ",GAmt = " + nAmount.ToString() + " where isnull(SaleDetId,0) = " + nSaleDetId.ToString();
 
                     BaseClass.ExecuteSQL(cs);
 
-                    cs = "Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set Remarks = " + txtRemarks.Text.Tostring().v2c("C") + ", FinalAmt = " + nAmount.ToString() + " where isnull(SaleId,0) = " + nSaleId.ToString();
-
-                    BaseClass.ExecuteSQL(cs);
-
-                    // Journal and bill rows are matched by Entry 'SALE', Code 'FSAL' and RecordId
-                    // equal to the sale id, the same keys the postings above are made with.
-                    cs = "Update " + GlobalVars.gCurDatabase + ".dbo.JournalMst set Remarks = " + txtRemarks.Text.Tostring().v2c("C") + ", Amount = " + nAmount.ToString() + " where Entry = 'SALE' and Code = 'FSAL' and isnull(RecordId,0) = " + nSaleId.ToString();
-
-                    BaseClass.ExecuteSQL(cs);
-
-                    cs = "Update " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst set itemid = " + nItemId.Tostring().v2c("N") + ", Pcs = " + nPcs.ToString() + ", Qty = " + nQty.ToString() + ", Amount = " + nAmount.ToString() + ", Remarks = " + txtRemarks.Text.Tostring().v2c("C") + " where Entry = 'SALE' and Code = 'FSAL' and isnull(RecordId,0) = " + nSaleId.ToString();
+                    cs = "Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set Remarks = " + txtRemarks.Text.Tostring().v2c("C") + " where isnull(SaleId,0) = " + nSaleId.ToString();
 
                     BaseClass.ExecuteSQL(cs);
                 }
@@ -1301,11 +1259,33 @@ namespace Transaction
                     // Disc2Amt), rounded to a whole number. For example, 512.6 becomes 513.
                     double GAmt = Math.Round((dtSaleChlnDet.Rows[0]["Amount"].ToDouble() + dtSaleChlnDet.Rows[0]["AddAmt"].ToDouble() - (dtSaleChlnDet.Rows[0]["DiscAmt"].ToDouble() + dtSaleChlnDet.Rows[0]["Disc1Amt"].ToDouble() + dtSaleChlnDet.Rows[0]["Disc2Amt"].ToDouble())));
 
-                    cs = "Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst Set TAmt = " + dtSaleChlnDet.Rows[0]["Amount"].ToDouble() + ", TAddAmt = " + dtSaleChlnDet.Rows[0]["AddAmt"].ToDouble() + ", TDiscAmt = " + dtSaleChlnDet.Rows[0]["DiscAmt"].ToDouble() + ", TDisc1Amt = " + dtSaleChlnDet.Rows[0]["Disc1Amt"].ToDouble() + ", TDisc2Amt = " + dtSaleChlnDet.Rows[0]["Disc2Amt"].ToDouble() + ", TGAmt = " + GAmt + ",NetAmt = " + GAmt + " where isnull(SaleId,0) = " + nSaleId.ToString();
+                    cs = "Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst Set TAmt = " + dtSaleChlnDet.Rows[0]["Amount"].ToDouble() + ", TAddAmt = " + dtSaleChlnDet.Rows[0]["AddAmt"].ToDouble() + ", TDiscAmt = " + dtSaleChlnDet.Rows[0]["DiscAmt"].ToDouble() + ", TDisc1Amt = " + dtSaleChlnDet.Rows[0]["Disc1Amt"].ToDouble() + ", TDisc2Amt = " + dtSaleChlnDet.Rows[0]["Disc2Amt"].ToDouble() + ", TGAmt = " + GAmt + ",NetAmt = " + GAmt + ",FinalAmt = " + GAmt + " where isnull(SaleId,0) = " + nSaleId.ToString();
                     BaseClass.ExecuteSQL(cs);
 
                 }
 
+            }
+        }
+
+        /// <summary>
+        /// Posts the sale as the sale screens do: one journal line and one bill of its total.
+        /// </summary>
+        private void PostSale(int nSaleId, int nAccId, int nBookId)
+        {
+            using (DataTable dtSaleMst = new DataTable())
+            {
+                BaseClass.FillTableParam(dtSaleMst, "Select isnull(InvNo,0) InvNo, isnull(FinalAmt,0) FinalAmt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where SaleId = @p0", nSaleId);
+                int nInvNo = dtSaleMst.Rows[0]["InvNo"].ToInt32();
+                double nAmount = dtSaleMst.Rows[0]["FinalAmt"].ToDouble();
+
+                BaseClass.DeleFromJournal(nSaleId, "SALE");
+                if (nAccId > 0 && nBookId > 0)
+                {
+                    BaseClass.AddToJournal(nSaleId, 0, "SALE", "FSAL", nInvNo, "", txtChlDt.Text.ToDateTime(), nAccId, nBookId, nAmount,
+                        txtRemarks.Text.Trim(), "", "Transaction.frmSaleMst", "B.No:" + nInvNo.ToString());
+                    BaseClass.AddToAdjBillMst(nSaleId, "SALE", "FSAL", "RCPT", nInvNo, "", txtChlDt.Text.ToDateTime(), nAccId, nBookId, nAmount,
+                        txtRemarks.Text.Trim(), "P", "", "", "Transaction.frmSaleMst");
+                }
             }
         }
 
