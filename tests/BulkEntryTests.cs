@@ -148,6 +148,32 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale / Challan Bulk with book and agent but the date cleared, Save and Yes: the "mendatory" message comes (two dialogs
+        /// answered) and nothing fails.</summary>
+        [Fact]
+        public void BulkSale_BlankDate_GetsItsMessage()
+        {
+            Sta.Run(() =>
+            {
+                int[] ids = Masters("BLKD");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Form frm = BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleChlnOnLine", "FCHL", null, "mnuSaleChlnOnLine");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboModule").SelectedItem = "SALE";
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboBookId").SelectedValue = ids[1];
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboAgentId").SelectedValue = ids[0];
+                    LiabraryScreensTests.Find<Control>(frm, "txtChlDt").Text = "";
+                    LiabraryScreensTests.Find<Button>(frm, "btnSave").PerformClick();
+                    LiabraryScreensTests.Pump(500);
+                    Assert.Equal(2, closer.Closed);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         static void Pick(Form frm, string cName, int nValue)
         {
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);

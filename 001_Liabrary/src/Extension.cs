@@ -58,9 +58,10 @@ namespace Liabrary
             return DateTime.MinValue;
         }
 
+        /// <summary>A blank date (DateTime.MinValue, as ToDateTime gives for a blank box) is not a date.</summary>
         public static bool IsDate(this object value)
         {
-            return value is DateTime || ToDateTime(value) != DateTime.MinValue;
+            return ToDateTime(value) != DateTime.MinValue;
         }
 
         public static bool IsDateTime(this object value)
