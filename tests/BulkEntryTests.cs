@@ -174,6 +174,39 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Retailer Order: Add, book and party picked, Save (the screen shows the saved order with the focus on its toolbar),
+        /// then closed: it closes and nothing fails.</summary>
+        [Fact]
+        public void RetailerOrder_ClosesAfterSave()
+        {
+            Sta.Run(() =>
+            {
+                int[] ids = Masters("RORD");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRetailerOrdMst", "DRSL", new object[] { "SALE" }, "mnuSaleRetailerOrd");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgInsertAfterSave = false;
+                    LiabraryScreensTests.Click(frm, "btnAdd", 500);
+                    Pick(frm, "cboBookId", ids[1]);
+                    Pick(frm, "cboAccId", ids[2]);
+                    LiabraryScreensTests.Click(frm, "btnSave", 1000);
+                    Exception error = null;
+                    System.Threading.ThreadExceptionEventHandler handler = (o, ev) => error = error ?? ev.Exception;
+                    Application.ThreadException += handler;
+                    frm.Close();
+                    LiabraryScreensTests.Pump(300);
+                    Application.ThreadException -= handler;
+                    Assert.Null(error);
+                    Assert.True(frm.IsDisposed);
+                }
+                frmMdi.Close();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleMst Where AccId = @p0", ids[2]);
+            });
+        }
+
         static void Pick(Form frm, string cName, int nValue)
         {
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);

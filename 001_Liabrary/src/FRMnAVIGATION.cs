@@ -1695,6 +1695,9 @@ namespace Liabrary
 
         private void frmNavigation_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A screen being closed takes the focus no more: disposing the navigator that holds it would move it on to a box and
+            // validate the boxes left before, whose Validating handlers read the navigator's disposed buttons.
+            this.Enabled = false;
             ((Form)sender).Dispose();
         }
 
