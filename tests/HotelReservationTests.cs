@@ -99,7 +99,7 @@ namespace Tests
         }
 
         /// <summary>Answers the Room Status dialog as a user does: the room's tile selected, then PageUp.</summary>
-        static Timer PickRoom(int nRoomId, Form[] aPicked)
+        internal static Timer PickRoom(int nRoomId, Form[] aPicked)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>

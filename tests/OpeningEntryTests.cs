@@ -139,6 +139,65 @@ namespace Tests
             });
         }
 
+        /// <summary>Room Booking Opening (frmReserveMst, OPEN): a check-in dated 31/03/2024 whose room is picked on the Room Status
+        /// dialog with PageUp is stored with its room, and the Room Booking/CheckIn Register with opening lists it.</summary>
+        [Fact]
+        public void RoomBookingOpening_TakesRoom()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                if (BaseClass.ExecScalar("Select Count(*) From " + cDb + "AccMst Where isnull(AccType,'') = 'SALES BOOK' And isnull(BookChr,'') = 'A'").ToInt32() == 0)
+                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, 'SALES BOOK', 'A')", "OPENING HOTEL BOOK");
+                int nTypeId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, 'ROOM'); Select Max(RoomTypeId) From " + cDb + "RoomTypeMst", "OPENING SUITE").ToInt32();
+                int nRoomId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, IsActive) Values ('ROOM', @p0, @p1, 2, 1800, 'Y'); Select Max(RoomId) From " +
+                    cDb + "RoomMst", "OP1", nTypeId).ToInt32();
+                Form frmMdi = L.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "OPEN", new object[] { "RSRV" }, "mnuReserveMstOp");
+                L.Pump(1000);
+                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                frm.RaiseInsert_Click();
+                L.Pump(300);
+                Type(frm, "cboEType", "CheckIn");
+                L.Enter(L.Find<Control>(frm, "TextAccName"), "OPENING HOTEL GUEST");
+                L.Enter(L.Find<Control>(frm, "TextMobNo"), "9876500031");
+                foreach (string[] box in new[] { new[] { "txtBookingDt", "31/03/2024" }, new[] { "txtCheckInDt", "31/03/2024" }, new[] { "txtCheckInTime", "12:00 PM" },
+                    new[] { "txtCheckOutDt", "01/04/2024" }, new[] { "txtCheckOutTime", "11:00 AM" } })
+                {
+                    Type(frm, box[0], box[1]);
+                }
+                Form[] aPicked = new Form[1];
+                using (Timer picker = HotelReservationTests.PickRoom(nRoomId, aPicked))
+                {
+                    L.Find<Button>(frm, "btnRoomStatus").PerformClick();
+                }
+                aPicked[0].Dispose();
+                L.Pump(300);
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm.RaiseSave_Click();
+                    L.Pump(800);
+                    int nReserveId = BaseClass.ExecScalar("Select Max(ReserveId) From " + cDb + "ReserveMst Where Code = 'OPEN'").ToInt32();
+                    Assert.Equal("OPEN,31/03/2024,OP1," + nRoomId, Rows("Select ReserveMst.Code, ReserveMst.BookingDt, ReserveMst.RoomString, ReserveDet.RoomId From " + cDb +
+                        "ReserveMst Inner Join " + cDb + "ReserveDet On ReserveDet.ReserveId = ReserveMst.ReserveId Where ReserveMst.ReserveId = " + nReserveId));
+                    frm.Close();
+                    RepOptions rep = (RepOptions)BaseClass.OpenChildForm(frmMdi, "Reports.RepRestCheckInReg", null, null, "RepRoomChkInReg");
+                    L.Pump(300);
+                    L.Find<CheckBox>(rep, "chkOpening").Checked = true;
+                    rep.btnShow.PerformClick();
+                    L.Pump(300);
+                    Assert.Single(((DataView)rep.gridControl1.DataSource).Table.Select("AccName = 'OPENING HOTEL GUEST' And BookingDt = #03/31/2024#"));
+                    rep.Close();
+                    frmMdi.Close();
+                    // The room goes again: the reports test counts the rooms.
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p1", nReserveId, nRoomId);
+                }
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            });
+        }
+
         static int Item(string cName)
         {
             BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName) Values (@p0)", cName);
