@@ -185,9 +185,16 @@ namespace Liabrary
                 (EditMode != DataGridViewEditMode.EditOnKeystroke && EditMode != DataGridViewEditMode.EditOnKeystrokeOrF2) || !BeginEdit(true))
                 return;
             e.Handled = true;
+            // The character replaces the cell's text (Mono's combo editor opens on its list's first entry).
+            ComboBox comboBox = EditingControl as ComboBox;
+            if (comboBox != null)
+            {
+                comboBox.SelectedIndex = -1;
+                comboBox.Text = "";
+            }
             KeyPressEventArgs args = new KeyPressEventArgs(e.KeyChar);
             typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(EditingControl, new object[] { args });
-            if (args.Handled)
+            if (args.Handled || (comboBox != null && comboBox.Text != ""))
                 return;
             EditingControl.Text = e.KeyChar.ToString();
             if (EditingControl is TextBoxBase)
