@@ -15,7 +15,7 @@ namespace Tests
         }
 
         /// <summary>A sale invoice entered through frmSaleMst as the Sale Invoice menu opens it: date, party, sales book and two lines
-        /// typed with the keyboard (10 at 50 and 4 at 25 on Qty, S-GST and C-GST 2.5 % each), Save. SaleMst holds 600 + 15 + 15 = 630 and
+        /// typed with the keyboard (10 and 4 on Qty); the item picked brings its sale rate (50, 25) and GST5 (S-GST and C-GST 2.5 %), Save. SaleMst holds 600 + 15 + 15 = 630 and
         /// SaleDet the two lines; the journal debits the party and credits the book 630, and moves each tax from the book to its GST
         /// account (VAT_AC_EFFECT on).</summary>
         [Fact]
@@ -27,7 +27,9 @@ namespace Tests
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nPartyId = BaseClass.AddNewAccount("SALE INVOICE PARTY", "SALES", "SUNDRY DEBTORS", "");
                 int nBookId = BaseClass.AddNewAccount("SALE INVOICE BOOK", "SALES BOOK", "SALES A/C", "");
-                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0), (@p1)", "SALE INVOICE ITEM", "SALE INVOICE ITEM B");
+                // Both items are taxed GST5 (the GST master's rate, valid from 2017).
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate, GstId) Select @p0, 50, GstId From " + cDb + "GstMst Where GstName = 'GST5'; "
+                    + "Insert Into " + cDb + "ItemMst (ItemName, SaleRate, GstId) Select @p1, 25, GstId From " + cDb + "GstMst Where GstName = 'GST5'", "SALE INVOICE ITEM", "SALE INVOICE ITEM B");
                 int nItemBId = BaseClass.ExecScalarParam("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "SALE INVOICE ITEM B").ToInt32();
                 int nItemId = BaseClass.ExecScalarParam("Select Max(ItemId) From " + cDb + "ItemMst Where ItemName = @p0", "SALE INVOICE ITEM").ToInt32();
                 // The screen's control centre setting that posts the tax to the tax accounts.
@@ -52,14 +54,11 @@ namespace Tests
                     LiabraryScreensTests.Leave(cboBookId);
                     DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
                     grd.Focus();
-                    foreach (string[] line in new[] { new[] { "SALE INVOICE ITEM", "10", "50" }, new[] { "SALE INVOICE ITEM B", "4", "25" } })
+                    foreach (string[] line in new[] { new[] { "SALE INVOICE ITEM", "10" }, new[] { "SALE INVOICE ITEM B", "4" } })
                     {
                         GridKeys.Enter(grd, "colItemId", line[0]);
                         GridKeys.Enter(grd, "ColQty", line[1]);
-                        GridKeys.Enter(grd, "ColRate", line[2]);
                         GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
-                        GridKeys.Enter(grd, "ColSGstPer", "2.5");
-                        GridKeys.Enter(grd, "ColCGstPer", "2.5");
                     }
                     GridKeys.TabTo(grd, "colItemId");
                     frm.RaiseSave_Click();
