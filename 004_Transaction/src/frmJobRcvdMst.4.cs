@@ -41,7 +41,7 @@ namespace Transaction
             {
                 // Read-only item columns are filled by a lookup, so the item details are refreshed
                 // here and not through an edit.
-                if (grdPurc.Columns[e.ColumnIndex].Name == colItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name)
+                if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].Name == colItemId.Name || grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].Name == ColItemCode.Name)
                 {
                     cboGridItemUpdate(false);
                 }
