@@ -33,6 +33,14 @@ namespace Transaction
                     // Same line total as grdPurcChln_CellValidated.
                     oDet.GAmt = oDet.MstAmt.ToDouble() + oDet.OtherCharge.ToDouble() + oDet.TaxAmt.ToDouble();
                 }
+                // The hall's GST (its lower GST below its limit amount) gives the booking's S-GST and C-GST, as frmReserveMst.UpdateGst
+                // gives a room line its rates.
+                DataRow drHall = f2.TblFill.Rows[0];
+                string cGst = drHall["Amount"].ToDouble() < drHall["LimitAmount"].ToDouble() ? "L" : "";
+                ((ReserveMst)bindingSource.Current).SGstPer = drHall[cGst + "SGstPer"].ToDouble();
+                ((ReserveMst)bindingSource.Current).CGstPer = drHall[cGst + "CGstPer"].ToDouble();
+                txtSGstPer.Text = drHall[cGst + "SGstPer"].ToDouble().ToString("0.00");
+                txtCGstPer.Text = drHall[cGst + "CGstPer"].ToDouble().ToString("0.00");
                 bindingSourceDet.CurrencyManager.Refresh();
                 UpdateValues();
                 CallFooterTotal();

@@ -1,0 +1,157 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+using L = Tests.LiabraryScreensTests;
+
+namespace Tests
+{
+    /// <summary>Room and banquet bookings take their GST from the room's or hall's GST master.</summary>
+    [Collection("SqlServer")]
+    public class HotelGstTests
+    {
+        public HotelGstTests(SqlServerFixture server)
+        {
+        }
+
+        /// <summary>A check-in of room 102 (3000 a night, GST12 from 1000 a night) for two nights, the room picked on Room Status and its
+        /// discount typed as 0 in the grid: its line is 6000 with S-GST and C-GST 6 %, 360 each.</summary>
+        [Fact]
+        public void RoomBooking_RoomPicked_TakesRoomGst()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                AddBook("A");
+                int nRoomId = AddRoom("ROOM", "HOTEL GST ROOMS", "102", 3000, "GST12");
+                BaseClass.ExecuteSQLParam("Update " + cDb + "RoomMst Set LimitAmount = 1000 Where RoomId = @p0", nRoomId);
+                int nReserveId = Book("Transaction.frmReserveMst", "RSRV", "mnuReserveMst", nRoomId, "HOTEL GST GUEST", "10/06/2024", "12/06/2024", "ColDiscPerc");
+                Assert.Equal(new[] { 6000d, 6d, 360d, 6d, 360d }, Values("Select Amt, SGstPer, SGstAmt, CGstPer, CGstAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId));
+                Remove(nReserveId, nRoomId);
+            });
+        }
+
+        /// <summary>A banquet booking of a hall at 20000 with GST18, picked on Room Status: the booking's S-GST and C-GST are 9 %, 1800
+        /// each, and its net 23600.</summary>
+        [Fact]
+        public void BanquetBooking_HallPicked_TakesHallGst()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                AddBook("B");
+                int nHallId = AddRoom("BNQT", "HOTEL GST HALLS", "GST HALL", 20000, "GST18");
+                int nReserveId = Book("Transaction.frmBanQuetMst", "BNQT", "mnuBanquetBooking", nHallId, "BANQUET GST GUEST", "15/06/2024", "15/06/2024", null);
+                Assert.Equal(new[] { 9d, 1800d, 9d, 1800d, 23600d }, Values("Select SGstPer, STaxAmt, CGstPer, VatAmt, NetAmt From " + cDb + "ReserveMst Where ReserveId = " + nReserveId));
+                Remove(nReserveId, nHallId);
+            });
+        }
+
+        /// <summary>The screens book on the first sales book of their book character (rooms A, banquets B).</summary>
+        static void AddBook(string cBookChr)
+        {
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            if (BaseClass.ExecScalarParam("Select Count(*) From " + cDb + "AccMst Where AccType = 'SALES BOOK' And BookChr = @p0", cBookChr).ToInt32() == 0)
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, 'SALES BOOK', @p1)", "HOTEL GST BOOK " + cBookChr, cBookChr);
+        }
+
+        static int AddRoom(string cEntry, string cType, string cName, double nAmount, string cGst)
+        {
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nTypeId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1); Select Max(RoomTypeId) From " + cDb + "RoomTypeMst", cType, cEntry).ToInt32();
+            return BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, IsActive, GstId) Select @p0, @p1, @p2, 2, @p3, 'Y', GstId From " + cDb +
+                "GstMst Where GstName = @p4; Select Max(RoomId) From " + cDb + "RoomMst", cEntry, cName, nTypeId, nAmount, cGst).ToInt32();
+        }
+
+        /// <summary>A billed cash check-in of the room from cFrom noon to cTo 11 am, entered as the menu opens the screen (with 0 typed
+        /// into the room line's cEditColumn) and saved; its ReserveId.</summary>
+        static int Book(string cForm, string cMode, string cMenuKey, int nRoomId, string cGuest, string cFrom, string cTo, string cEditColumn)
+        {
+            Form frmMdi = L.NewMdi();
+            using (Timer answer = PickRoom(nRoomId))
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cForm, cMode, new object[] { cMode }, cMenuKey);
+                L.Pump(1000);
+                frm.msgUpdateAlert = false;
+                frm.RaiseInsert_Click();
+                L.Pump(300);
+                Type(frm, "cboEType", "CheckIn");
+                Type(frm, "cboIsBilled", "Y");
+                Type(frm, "cboPayType", "Cash");
+                L.Enter(L.Find<Control>(frm, "TextAccName"), cGuest);
+                L.Enter(L.Find<Control>(frm, "TextMobNo"), "9876500102");
+                Type(frm, "txtBookingDt", cFrom);
+                Type(frm, "txtCheckInDt", cFrom);
+                Type(frm, "txtCheckInTime", "12:00 PM");
+                Type(frm, "txtCheckOutDt", cTo);
+                Type(frm, "txtCheckOutTime", "11:00 AM");
+                L.Find<Button>(frm, "btnRoomStatus").PerformClick();
+                L.Pump(300);
+                if (cEditColumn != null)
+                {
+                    // A cell of the room's line typed over works the line out again from the room list.
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    GridKeys.Enter(grd, cEditColumn, "0");
+                }
+                frm.RaiseSave_Click();
+                L.Pump(1000);
+                frm.Close();
+            }
+            frmMdi.Close();
+            return BaseClass.ExecScalar("Select Max(ReserveDet.ReserveId) From " + GlobalVars.gCurDatabase + ".dbo.ReserveDet Where RoomId = " + nRoomId).ToInt32();
+        }
+
+        /// <summary>Answers Room Status as a user does (the room's tile selected, then PageUp) and closes message boxes.</summary>
+        static Timer PickRoom(int nRoomId)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Control[] aGrid = dlg.Controls.Find("grdDetail", true);
+                    if (aGrid.Length == 0)
+                    {
+                        dlg.Close();
+                        continue;
+                    }
+                    DataGridView grdDetail = (DataGridView)aGrid[0];
+                    grdDetail.CurrentCell = grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                        .First(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { new KeyEventArgs(Keys.PageUp) });
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Focuses a box or combo, types into it and leaves it.</summary>
+        static void Type(Form frm, string cName, string cText)
+        {
+            Control control = L.Find<Control>(frm, cName);
+            control.Focus();
+            L.Enter(control, cText);
+        }
+
+        static double[] Values(string cSql)
+        {
+            return L.Read(cSql).Rows.Cast<DataRow>().Single().ItemArray.Select(v => v.ToDouble()).ToArray();
+        }
+
+        /// <summary>The booking, its bill and postings and the room go again: the reports test counts the rooms.</summary>
+        static void Remove(int nReserveId, int nRoomId)
+        {
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nSaleId = BaseClass.ExecScalarParam("Select isnull(Max(SaleId),0) From " + cDb + "SaleMst Where ReserveId = @p0", nReserveId).ToInt32();
+            BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where RecordId In (@p0, @p1) And Entry In ('RSRV', 'BNQT'); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
+                cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb +
+                "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
+        }
+    }
+}
