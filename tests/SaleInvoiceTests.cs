@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -83,6 +84,73 @@ namespace Tests
                 }
                 frmMdi.Close();
                 BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
+            });
+        }
+
+        /// <summary>Sale invoice from order (issue 25): a sale order of two lines (10 x 50 and 4 x 25, GST5) taken on frmSaleMst with "Order",
+        /// both lines ticked in the list (Multi, F4, Enter). The invoice takes both lines with their amounts and GST, and saves 630.</summary>
+        [Fact]
+        public void SaleInvoice_FromOrderOfTwoLines_TakesBoth()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("SALE ORDER PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("SALE ORDER BOOK", "SALES BOOK", "SALES A/C", "");
+                int nOrdId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleOrdMst (Entry, Code, OrdNo, OrdDt, ApprovalDt, BookId, AccId) Values ('SORD', 'SORD', 1, '10/06/2024', '10/06/2024', @p0, @p1); "
+                    + "Select Max(SaleOrdId) From " + cDb + "SaleOrdMst", nBookId, nPartyId).ToInt32();
+                foreach (object[] line in new[] { new object[] { 1, "SALE ORDER ITEM", 10, 50 }, new object[] { 2, "SALE ORDER ITEM B", 4, 25 } })
+                {
+                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate, GstId) Select @p0, @p1, GstId From " + cDb + "GstMst Where GstName = 'GST5'; "
+                        + "Insert Into " + cDb + "SaleOrdDet (SaleOrdId, SrNo, ItemId, Qty, Rate, RateApp, Amount, SGstPer, CGstPer) Select @p2, @p3, Max(ItemId), @p4, @p1, 'Qty', @p4 * @p1, 2.5, 2.5 From "
+                        + cDb + "ItemMst", line[1], line[3], nOrdId, line[0], line[2]);
+                }
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                Timer chooser = new Timer { Interval = 300 };
+                chooser.Tick += (s, e) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if (!(dlg is frmSelectionList))
+                        {
+                            dlg.Close();
+                            continue;
+                        }
+                        LiabraryScreensTests.Find<CheckBox>(dlg, "chkMultiSelect").Checked = true;
+                        DataGridView grdList = LiabraryScreensTests.Find<DataGridView>(dlg, "grdSelection");
+                        foreach (Keys key in new[] { Keys.F4, Keys.Enter })
+                            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grdList, new object[] { new KeyEventArgs(key) });
+                    }
+                };
+                chooser.Start();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
+                LiabraryScreensTests.Pump(1000);
+                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                frm.RaiseInsert_Click();
+                LiabraryScreensTests.Pump(300);
+                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), "15/06/2024");
+                foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
+                {
+                    ComboBox cbo = LiabraryScreensTests.Find<ComboBox>(frm, (string)pick[0]);
+                    cbo.SelectedValue = pick[1];
+                    LiabraryScreensTests.Leave(cbo);
+                }
+                ComboBox cboFrom = LiabraryScreensTests.Find<ComboBox>(frm, "cboFromOrdChl");
+                cboFrom.Focus();
+                cboFrom.Text = "Order";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cboFrom, new object[] { EventArgs.Empty });
+                LiabraryScreensTests.Pump(500);
+                frm.RaiseSave_Click();
+                LiabraryScreensTests.Pump(1000);
+                chooser.Dispose();
+
+                DataRow rowMst = Read("Select SaleId, NetAmt From " + cDb + "SaleMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                Assert.Equal(630d, rowMst["NetAmt"].ToDouble());
+                Assert.Equal("10,50,500,12.5; 4,25,100,2.5", string.Join("; ", Read("Select Qty, Rate, Amt, SGstAmt From " + cDb + "SaleDet Where SaleId = " + rowMst["SaleId"] + " Order By SrNo")
+                    .Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o.ToDouble())))));
+                frm.Close();
+                frmMdi.Close();
             });
         }
 

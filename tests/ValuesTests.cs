@@ -170,12 +170,11 @@ namespace Tests
                     Pick(frm, "cboAccId", nPartyId);
                     DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
                     grd.Focus();
-                    Cell(grd, "colItemId", e => ((ComboBox)e).SelectedValue = nItemId);
-                    Cell(grd, "colQty", e => e.Text = "10");
-                    Cell(grd, "ColRateApp", e => ((ComboBox)e).SelectedValue = grd.Columns["colQty"].HeaderText);
-                    Cell(grd, "ColRate", e => e.Text = "50");
-                    grd.CurrentCell = grd.Rows[0].Cells["ColSrNo"];
-                    LiabraryScreensTests.Pump(200);
+                    GridKeys.Enter(grd, "colItemId", "VALUES CHALLAN ITEM");
+                    GridKeys.Enter(grd, "colQty", "10");
+                    GridKeys.Enter(grd, "ColRate", "50");
+                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["colQty"].HeaderText);
+                    GridKeys.TabTo(grd, "colItemId");
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(1000);
                     DataRow row = LiabraryScreensTests.Read("Select PurcChlnId, TGAmt, NetAmt From " + cDb + "PurcChlnMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
@@ -232,16 +231,6 @@ namespace Tests
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
             combo.SelectedValue = nValue;
             LiabraryScreensTests.Leave(combo);
-        }
-
-        /// <summary>Makes cName the current cell of the first line and edits it as a user would; the next cell made current leaves it.</summary>
-        static void Cell(DataGridView grd, string cName, Action<Control> edit)
-        {
-            grd.CurrentCell = grd.Rows[0].Cells[cName];
-            grd.BeginEdit(true);
-            edit(grd.EditingControl);
-            grd.NotifyCurrentCellDirty(true);
-            LiabraryScreensTests.Pump(100);
         }
     }
 }

@@ -405,14 +405,15 @@ namespace Liabrary
             }
         }
 
-        /// <summary>The party's agreed rate, cut and discount for the item on dDate (PartyItemMst, the latest row whose SDate–EDate holds it).</summary>
+        /// <summary>The party's agreed rate, cut and discount for the item on dDate (PartyItemMst, the latest row whose SDate–EDate holds it);
+        /// a blank date (MinValue) finds only a row without dates.</summary>
         static DataRow PartyItemRow(int nItemId, int nAccId, DateTime dDate)
         {
             string sql = "Select Top 1 isnull(SRate,0) SRate, isnull(Cut,0) Cut, isnull(DiscPer,0) DiscPer From " + GlobalVars.gCurDatabase + ".dbo.PartyItemMst" +
                 " Where isnull(ItemId,0) = @p0 And isnull(AccId,0) = @p1 And (SDate Is Null Or convert(date,SDate,106) <= @p2) And (EDate Is Null Or convert(date,EDate,106) >= @p2)" +
                 " Order By SerialDt Desc, PartyItemId Desc";
             DataTable dt = new DataTable();
-            FillTableParam(dt, sql, nItemId, nAccId, dDate.Date);
+            FillTableParam(dt, sql, nItemId, nAccId, dDate == DateTime.MinValue ? (object)DBNull.Value : dDate.Date);
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
 

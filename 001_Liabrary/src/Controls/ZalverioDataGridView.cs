@@ -396,10 +396,26 @@ namespace Liabrary
 
         CurrencyManager listManager;
 
+        BindingSource bindingSource;
+        bool lListAddNew;
+
         protected override void OnDataSourceChanged(System.EventArgs e)
         {
             addedItem = null;
+            if (bindingSource != null)
+                bindingSource.AddingNew -= BindingSource_AddingNew;
+            bindingSource = DataSource as BindingSource;
+            if (bindingSource != null)
+                bindingSource.AddingNew += BindingSource_AddingNew;
             base.OnDataSourceChanged(e);
+        }
+
+        void BindingSource_AddingNew(object sender, AddingNewEventArgs e)
+        {
+            // A line the screen adds itself takes the place of a blank one the grid added on entering its new-row line.
+            if (!lAddingItem && addedItem != null)
+                RemoveUneditedItem();
+            lListAddNew = !lAddingItem;
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
@@ -415,9 +431,14 @@ namespace Liabrary
 
         void ListManager_ListChanged(object sender, ListChangedEventArgs e)
         {
-            // As on .NET the current cell follows the list's position onto a line the list gets (Mono's grid moves it before the
-            // line is in the grid, and leaves no current cell: a screen filling its grid found no current row).
+            // As on .NET the item a screen adds with its BindingSource's AddNew becomes the current item (Mono's keeps the position,
+            // so a screen filled the line before it), and the current cell follows the list's position onto a line the list gets
+            // (Mono's grid moves it before the line is in the grid, and leaves no current cell).
             CurrencyManager cm = (CurrencyManager)sender;
+            bool lAddNew = lListAddNew;
+            lListAddNew = false;
+            if (lAddNew && e.ListChangedType == ListChangedType.ItemAdded && sender == ListManager && e.NewIndex < cm.Count)
+                cm.Position = e.NewIndex;
             if (e.ListChangedType != ListChangedType.ItemAdded || sender != ListManager || lAddingItem || cm.Position < 0 || cm.Position >= Rows.Count ||
                 cm.Position == NewRowIndex || (CurrentCell != null && CurrentCell.RowIndex == cm.Position))
                 return;

@@ -14,6 +14,16 @@ namespace Transaction.Models.DataAccessLayer
     {
         ReserveMstContext db = new ReserveMstContext(GlobalVars.connectionString);
 
+        /// <summary>Lines deleted before they were ever saved (DeleteReserveDet leaves them Unchanged) are kept out of the save.</summary>
+        void RemoveDeletedUnsavedLines(ReserveMst.ReserveMst Reservemst)
+        {
+            foreach (ReserveDet Reservedet in Reservemst.ReserveDet.Where(p => p.ReserveDetId.ToInt32() == 0 && db.Entry(p).State == EntityState.Unchanged).ToList())
+            {
+                Reservemst.ReserveDet.Remove(Reservedet);
+                db.Entry(Reservedet).State = EntityState.Detached;
+            }
+        }
+
         public void DeleteReserveDet(ReserveDet Reservedet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
@@ -38,6 +48,7 @@ namespace Transaction.Models.DataAccessLayer
         public void AddReserveMst(ReserveMst.ReserveMst Reservemst)
         {
             RemoveUnUsedEntity();
+            RemoveDeletedUnsavedLines(Reservemst);
             try
             {
                 db.ReserveMst.Add(Reservemst);
@@ -52,6 +63,7 @@ namespace Transaction.Models.DataAccessLayer
         public void UpdateReserveMst(ReserveMst.ReserveMst Reservemst)
         {
             RemoveUnUsedEntity();
+            RemoveDeletedUnsavedLines(Reservemst);
             try
             {
                 db.Entry(Reservemst).State = EntityState.Modified;
