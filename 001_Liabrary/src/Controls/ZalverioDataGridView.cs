@@ -168,6 +168,20 @@ namespace Liabrary
             base.OnEditingControlShowing(e);
         }
 
+        public override bool BeginEdit(bool selectAll)
+        {
+            if (!base.BeginEdit(selectAll))
+                return false;
+            // A blank combo cell opens blank (Mono's combo editor shows its list's current entry, and typing went in front of it).
+            ComboBox comboBox = EditingControl as ComboBox;
+            if (comboBox != null && CurrentCell.FormattedValue.Tostring() == "")
+            {
+                comboBox.SelectedIndex = -1;
+                comboBox.Text = "";
+            }
+            return true;
+        }
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             // Mono's text cell fixes its value type to object; on .NET it is the column's (a bound column: the field's type).
