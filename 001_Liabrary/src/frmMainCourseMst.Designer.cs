@@ -232,7 +232,6 @@ namespace Liabrary
             this.ColStandardId.FormName_WithDll = "Liabrary.frmStandardMst";
             this.ColStandardId.HeaderText = "Stnd/Year";
             this.ColStandardId.Name = "ColStandardId";
-            this.ColStandardId.ReadOnly = true;
             this.ColStandardId.SQLQuery = ((System.Collections.Generic.List<string>)(resources.GetObject("ColStandardId.SQLQuery")));
             this.ColStandardId.TabStop = true;
             this.ColStandardId.ValMember = "StandardId";
@@ -247,7 +246,6 @@ namespace Liabrary
             this.ColMonths.HeaderText = "Months";
             this.ColMonths.MaxInputLength = 8;
             this.ColMonths.Name = "ColMonths";
-            this.ColMonths.ReadOnly = true;
             this.ColMonths.SumThisColumn = true;
             this.ColMonths.TabStop = true;
             this.ColMonths.Width = 75;
@@ -262,7 +260,6 @@ namespace Liabrary
             this.ColTerms.HeaderText = "Terms";
             this.ColTerms.MaxInputLength = 8;
             this.ColTerms.Name = "ColTerms";
-            this.ColTerms.ReadOnly = true;
             this.ColTerms.SumThisColumn = false;
             this.ColTerms.TabStop = true;
             this.ColTerms.Width = 75;
