@@ -453,6 +453,15 @@ namespace Liabrary
             lListAddNew = false;
             if (lAddNew && e.ListChangedType == ListChangedType.ItemAdded && sender == ListManager && e.NewIndex < cm.Count)
                 cm.Position = e.NewIndex;
+            // Mono's DataView reports its new item added again when it commits it (EndEdit), and Mono's grid adds a second line for
+            // it at the end; that line goes.
+            if (e.ListChangedType == ListChangedType.ItemAdded && sender == ListManager && NewRowIndex > cm.Count)
+                Rows.RemoveAt(cm.Count);
+            // Mono binds the columns to the list's fields only when the grid is bound: a detail list without fields then (its master
+            // had no row yet) leaves them unbound, and what is typed never reaches the list; they are bound once it has them.
+            PropertyDescriptorCollection properties = cm.GetItemProperties();
+            if (Columns.Cast<DataGridViewColumn>().Any(p => !p.IsDataBound && p.DataPropertyName != "" && properties.Find(p.DataPropertyName, true) != null))
+                OnBindingContextChanged(System.EventArgs.Empty);
             if (e.ListChangedType != ListChangedType.ItemAdded || sender != ListManager || lAddingItem || cm.Position < 0 || cm.Position >= Rows.Count ||
                 cm.Position == NewRowIndex || (CurrentCell != null && CurrentCell.RowIndex == cm.Position))
                 return;
@@ -468,6 +477,15 @@ namespace Liabrary
             if (DataSource != null && BindingContext != null && BindingContext[DataSource, DataMember].Count >= Rows.Count)
                 return;
             base.OnUserAddedRow(e);
+        }
+
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            // As on .NET the grid keeps the focus when it ends an edit: Mono's form moves it from the editing control taken away on to
+            // its first control, which the grid then takes back from (validating that control again).
+            if (e.Control.Focused)
+                Focus();
+            base.OnControlRemoved(e);
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
