@@ -451,18 +451,19 @@ namespace Liabrary
             CurrencyManager cm = (CurrencyManager)sender;
             bool lAddNew = lListAddNew;
             lListAddNew = false;
-            if (lAddNew && e.ListChangedType == ListChangedType.ItemAdded && sender == ListManager && e.NewIndex < cm.Count)
+            bool lItemAdded = e.ListChangedType == ListChangedType.ItemAdded && sender == ListManager;
+            if (lAddNew && lItemAdded && e.NewIndex < cm.Count)
                 cm.Position = e.NewIndex;
             // Mono's DataView reports its new item added again when it commits it (EndEdit), and Mono's grid adds a second line for
             // it at the end; that line goes.
-            if (e.ListChangedType == ListChangedType.ItemAdded && sender == ListManager && NewRowIndex > cm.Count)
+            if (lItemAdded && NewRowIndex > cm.Count)
                 Rows.RemoveAt(cm.Count);
             // Mono binds the columns to the list's fields only when the grid is bound: a detail list without fields then (its master
             // had no row yet) leaves them unbound, and what is typed never reaches the list; they are bound once it has them.
             PropertyDescriptorCollection properties = cm.GetItemProperties();
             if (Columns.Cast<DataGridViewColumn>().Any(p => !p.IsDataBound && p.DataPropertyName != "" && properties.Find(p.DataPropertyName, true) != null))
                 OnBindingContextChanged(System.EventArgs.Empty);
-            if (e.ListChangedType != ListChangedType.ItemAdded || sender != ListManager || lAddingItem || cm.Position < 0 || cm.Position >= Rows.Count ||
+            if (!lItemAdded || lAddingItem || cm.Position < 0 || cm.Position >= Rows.Count ||
                 cm.Position == NewRowIndex || (CurrentCell != null && CurrentCell.RowIndex == cm.Position))
                 return;
             DataGridViewColumn column = CurrentCell != null ? CurrentCell.OwningColumn : Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).OrderBy(p => p.DisplayIndex).FirstOrDefault();
