@@ -87,8 +87,9 @@ namespace Tests
             });
         }
 
-        /// <summary>Sale invoice from order (issue 25): a sale order of two lines (10 x 50 and 4 x 25, GST5) taken on frmSaleMst with "Order",
-        /// both lines ticked in the list (Multi, F4, Enter). The invoice takes both lines with their amounts and GST, and saves 630.</summary>
+        /// <summary>Sale invoice from order (issues 25, 43): a sale order of two lines (10 x 50 and 4 x 25, GST5) typed on frmSaleOrdMst, which
+        /// leaves its approval date blank; as the default user (IsApprove blank) frmSaleMst with "Order" lists it by its date, both lines
+        /// ticked in the list (Multi, F4, Enter). The invoice takes both lines with their amounts and GST, and saves 630.</summary>
         [Fact]
         public void SaleInvoice_FromOrderOfTwoLines_TakesBoth()
         {
@@ -98,15 +99,39 @@ namespace Tests
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 int nPartyId = BaseClass.AddNewAccount("SALE ORDER PARTY", "SALES", "SUNDRY DEBTORS", "");
                 int nBookId = BaseClass.AddNewAccount("SALE ORDER BOOK", "SALES BOOK", "SALES A/C", "");
-                int nOrdId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleOrdMst (Entry, Code, OrdNo, OrdDt, ApprovalDt, BookId, AccId) Values ('SORD', 'SORD', 1, '10/06/2024', '10/06/2024', @p0, @p1); "
-                    + "Select Max(SaleOrdId) From " + cDb + "SaleOrdMst", nBookId, nPartyId).ToInt32();
-                foreach (object[] line in new[] { new object[] { 1, "SALE ORDER ITEM", 10, 50 }, new object[] { 2, "SALE ORDER ITEM B", 4, 25 } })
-                {
-                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate, GstId) Select @p0, @p1, GstId From " + cDb + "GstMst Where GstName = 'GST5'; "
-                        + "Insert Into " + cDb + "SaleOrdDet (SaleOrdId, SrNo, ItemId, Qty, Rate, RateApp, Amount, SGstPer, CGstPer) Select @p2, @p3, Max(ItemId), @p4, @p1, 'Qty', @p4 * @p1, 2.5, 2.5 From "
-                        + cDb + "ItemMst", line[1], line[3], nOrdId, line[0], line[2]);
-                }
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate, GstId) Select @p0, 50, GstId From " + cDb + "GstMst Where GstName = 'GST5'; "
+                    + "Insert Into " + cDb + "ItemMst (ItemName, SaleRate, GstId) Select @p1, 25, GstId From " + cDb + "GstMst Where GstName = 'GST5'", "SALE ORDER ITEM", "SALE ORDER ITEM B");
                 Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frmOrd = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleOrdMst", "SORD", null, "mnuSaleOrder");
+                    LiabraryScreensTests.Pump(1000);
+                    frmOrd.msgUpdateAlert = frmOrd.msgInsertAfterSave = false;
+                    frmOrd.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frmOrd, "txtOrdDt"), "10/06/2024");
+                    foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
+                    {
+                        ComboBox cbo = LiabraryScreensTests.Find<ComboBox>(frmOrd, (string)pick[0]);
+                        cbo.SelectedValue = pick[1];
+                        LiabraryScreensTests.Leave(cbo);
+                    }
+                    DataGridView grdOrd = LiabraryScreensTests.Find<DataGridView>(frmOrd, "grdPurcChln");
+                    grdOrd.Focus();
+                    foreach (string[] line in new[] { new[] { "SALE ORDER ITEM", "10" }, new[] { "SALE ORDER ITEM B", "4" } })
+                    {
+                        GridKeys.Enter(grdOrd, "colItemId", line[0]);
+                        GridKeys.Enter(grdOrd, "colQty", line[1]);
+                        GridKeys.Enter(grdOrd, "ColRateApp", grdOrd.Columns["colQty"].HeaderText);
+                    }
+                    GridKeys.TabTo(grdOrd, "colItemId");
+                    frmOrd.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    frmOrd.Close();
+                }
+                // Both lines are stored, the order without an approval date.
+                Assert.Equal(2, Read("Select SaleOrdDetId From " + cDb + "SaleOrdDet Inner Join " + cDb + "SaleOrdMst On SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId Where AccId = "
+                    + nPartyId + " And SaleOrdMst.ApprovalDt Is Null").Rows.Count);
                 Timer chooser = new Timer { Interval = 300 };
                 chooser.Tick += (s, e) =>
                 {

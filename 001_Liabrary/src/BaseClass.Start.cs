@@ -92,9 +92,10 @@ namespace Liabrary
             GlobalVars.gnUserID = nUserId;
             GlobalVars.gCurrUserName = row["UserName"].Tostring();
             GlobalVars.IsAdminUser = row["IsAdmin"].ToBool();
-            GlobalVars.IsApprove = row["IsApprove"].Tostring() == "" ? "N" : row["IsApprove"].Tostring();
-            GlobalVars.IsPrintApprove = row["IsPrintApprove"].Tostring() == "" ? "N" : row["IsPrintApprove"].Tostring();
-            GlobalVars.IsMatInApprove = row["IsMatInApprove"].Tostring() == "" ? "N" : row["IsMatInApprove"].Tostring();
+            // Blank stays blank: the screens apply the approval rules to Y and N only, and list by document date otherwise.
+            GlobalVars.IsApprove = row["IsApprove"].Tostring();
+            GlobalVars.IsPrintApprove = row["IsPrintApprove"].Tostring();
+            GlobalVars.IsMatInApprove = row["IsMatInApprove"].Tostring();
             GlobalVars.gnBranchId = row["BranchId"].ToInt32();
         }
 

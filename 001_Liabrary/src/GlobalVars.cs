@@ -28,9 +28,9 @@ namespace Liabrary
         public static int gnUserID;
         public static string gCurrUserName = "";
         public static bool IsAdminUser;
-        public static string IsApprove = "N";
-        public static string IsPrintApprove = "N";
-        public static string IsMatInApprove = "N";
+        public static string IsApprove = "";
+        public static string IsPrintApprove = "";
+        public static string IsMatInApprove = "";
         public static string gUserRights = "";
         public static string gPassword = "";
         public static int gnBranchId;
