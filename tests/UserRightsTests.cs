@@ -88,6 +88,36 @@ namespace Tests
             }
         }
 
+        /// <summary>Tools > User Manager > User Master: Edit of the user shown (it locks User Name, Computer Name and Is Admin), Cancel, then
+        /// Add in the same window: the User Name box takes the focus and a new name, which Save stores in UserMst.</summary>
+        [Fact]
+        public void UserMaster_AddAfterEdit_TakesNewUserName()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gComDatabase + ".dbo.UserMst (UserName, IsAdmin, UserPwd) Values (@p0, 0, '')", "CLERK1");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmUserMst", null, null, "TlsMaster");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    LiabraryScreensTests.Click(frm, "btnCancel");
+                    LiabraryScreensTests.Click(frm, "btnAdd");
+                    Control txtUserName = LiabraryScreensTests.Find<Control>(frm, "txtUserName");
+                    Assert.True(txtUserName.Focus());
+                    LiabraryScreensTests.Enter(txtUserName, "CLERK2");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(500);
+                    Assert.Equal(1, BaseClass.ExecScalarParam("Select Count(*) From " + GlobalVars.gComDatabase + ".dbo.UserMst Where UserName = @p0", "CLERK2").ToInt32());
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Tools > User Manager > User Rights, the user and the current year and company chosen, Show: the rights grid.</summary>
         static DataGridView ShowRights(Form mdi, int nUserId)
         {

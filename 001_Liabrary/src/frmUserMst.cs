@@ -35,7 +35,8 @@ namespace Liabrary
 
         private void frmUserMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
-
+            // A new user's name, computer and admin flag are typed again after an Edit locked them.
+            txtUserName.Enabled = txtComputerName.Enabled = chkIsAdmin.Enabled = true;
         }
         private void frmUserMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
