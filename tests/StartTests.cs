@@ -30,11 +30,10 @@ namespace Tests
 
         void StartAndOpenMenus()
         {
-            FileManagement.SetXMLValue("SERVER", GlobalVars.gServerName);
-            FileManagement.SetXMLValue("DATABASE", "MAIN");
-            FileManagement.SetXMLValue("SQLUSER", GlobalVars.gSqlUserName);
-            FileManagement.SetXMLValue("SQLPASSWORD", GlobalVars.gSqlUserPassword);
+            WriteSettings();
             BaseClass.UpdateTables("MAIN_2024");
+            // StrongAdmin alone (other tests add users): the start asks for no sign-in.
+            BaseClass.ExecuteSQL("Delete From MAIN.dbo.UserMst Where UserName <> 'StrongAdmin'");
             BaseClass.ExecuteSQL("Insert Into MAIN.dbo.CompMst (CompName, DbName, FromDate, ToDate, GSTNo) Values (N'START TEST CO', N'MAIN_2024', '20240401', '20250331', N'24AAAAA0000A1Z5')");
             // The reservation and banquet screens need a sales book with book character A and one with B.
             BaseClass.ExecuteSQL("Insert Into MAIN_2024.dbo.AccMst (AccName, AccType, BookChr) Values (N'ROOM SALE BOOK', N'SALES BOOK', N'A')");
@@ -91,6 +90,78 @@ namespace Tests
                     failures.Add(oType.FullName + " did not open from its menu entry");
             }
             Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+
+        /// <summary>With CLERK1 made beside StrongAdmin (password CLERK123, rights on Master > Others > Area in his last company), the start
+        /// asks for the user: a wrong password is refused, CLERK123 signs CLERK1 in, and his main window shows Area but not Agent.</summary>
+        [Fact]
+        public void StartUp_SeveralUsers_ClerkSignsInAndSeesHisMenus()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                WriteSettings();
+                string cDb = GlobalVars.gComDatabase + ".dbo.";
+                int nAdminId = GlobalVars.gnUserID;
+                // MenuMst gets the menu entries when a main window loads.
+                Strong.frmMDI mdiAdmin = new Strong.frmMDI();
+                mdiAdmin.Show();
+                mdiAdmin.Hide();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "UserMst (UserName, IsAdmin, UserPwd, LastCompId) Values (@p0, 0, @p1, @p2)", "CLERK1", "CLERK123", GlobalVars.gnCompId);
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "UserDtl (MenuId, UserId, CompId, Rights) Select MenuId, (Select Max(UserId) From " + cDb + "UserMst), @p0, 'AV' From "
+                    + cDb + "MenuMst Where ChildName = 'mnuArea'", GlobalVars.gnCompId);
+
+                // The sign-in is typed twice: a wrong password, then the right one; the message between is counted and closed.
+                string[] cPasswords = { "WRONG", "CLERK123" };
+                int nTyped = 0, nRefused = 0;
+                Timer signer = new Timer { Interval = 300 };
+                signer.Tick += (s, e) =>
+                {
+                    Form[] modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray();
+                    Form message = modal.FirstOrDefault(f => !(f is frmLogin));
+                    frmLogin login = modal.OfType<frmLogin>().FirstOrDefault();
+                    if (message != null)
+                    {
+                        nRefused++;
+                        message.Close();
+                    }
+                    else if (login != null && nTyped < cPasswords.Length)
+                    {
+                        LiabraryScreensTests.Enter(login.Controls.Find("txtUserName", true)[0], "CLERK1");
+                        LiabraryScreensTests.Enter(login.Controls.Find("txtPassword", true)[0], cPasswords[nTyped++]);
+                        Button btnProceed = (Button)login.Controls.Find("btnProceed", true)[0];
+                        login.BeginInvoke((Action)btnProceed.PerformClick);
+                    }
+                };
+                signer.Start();
+                try
+                {
+                    Assert.True(BaseClass.StartUp());
+                    signer.Dispose();
+                    Assert.Equal(new object[] { 1, "CLERK1", false }, new object[] { nRefused, GlobalVars.gCurrUserName, GlobalVars.IsAdminUser });
+                    Strong.frmMDI mdi = new Strong.frmMDI();
+                    mdi.Show();
+                    ToolStripMenuItem[] items = BaseClass.GetAllMenuStripItems.GetItems(mdi.Controls.OfType<MenuStrip>().First(), true).ToArray();
+                    Assert.Equal(new[] { true, false }, new[] { items.Single(i => i.Name == "mnuArea").Available, items.Single(i => i.Name == "mnuAgent").Available });
+                    mdi.Hide();
+                }
+                finally
+                {
+                    signer.Dispose();
+                    GlobalVars.gnUserID = nAdminId;
+                    GlobalVars.IsAdminUser = true;
+                    GlobalVars.gUserRights = "AEDVP";
+                }
+            });
+        }
+
+        /// <summary>The settings frmDBSetting writes, pointing at the stand-in and the common database MAIN.</summary>
+        static void WriteSettings()
+        {
+            FileManagement.SetXMLValue("SERVER", GlobalVars.gServerName);
+            FileManagement.SetXMLValue("DATABASE", "MAIN");
+            FileManagement.SetXMLValue("SQLUSER", GlobalVars.gSqlUserName);
+            FileManagement.SetXMLValue("SQLPASSWORD", GlobalVars.gSqlUserPassword);
         }
 
         /// <summary>003_Strong/src, found upwards from the test folder.</summary>

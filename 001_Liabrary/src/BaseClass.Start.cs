@@ -32,8 +32,8 @@ namespace Liabrary
             return GlobalVars.gServerName.Trim() != "" && GlobalVars.gComDatabase.Trim() != "";
         }
 
-        /// <summary>Settings (asked through frmDBSetting when missing), the common database's tables, the user and the
-        /// company-year (Company Master opens when there is none). False when the user cancels.</summary>
+        /// <summary>Settings (asked through frmDBSetting when missing), the common database's tables, the user (signed in through
+        /// frmLogin when there are several) and the company-year (Company Master opens when there is none). False when the user cancels.</summary>
         public static bool StartUp()
         {
             SetCulture();
@@ -45,7 +45,17 @@ namespace Liabrary
                 }
             }
             UpdateTables();
-            SetUser(GetStartUser());
+            int nUserId = GetStartUser();
+            // With users made in User Master beside StrongAdmin, the user signs in; Cancel ends the program.
+            if (ReadCommon("Select Count(*) UserCount from " + GlobalVars.gComDatabase + ".dbo.UserMst", null).Rows[0]["UserCount"].ToInt32() > 1)
+            {
+                using (frmLogin frm = new frmLogin())
+                {
+                    if (frm.ShowDialog() != DialogResult.OK) return false;
+                    nUserId = frm.nUserId;
+                }
+            }
+            SetUser(nUserId);
 
             int nCompId = GetStartCompany();
             if (nCompId == 0)
