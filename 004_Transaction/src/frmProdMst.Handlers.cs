@@ -58,15 +58,6 @@ namespace Transaction
 
         private void cboRecipeId_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
-            {
-                return;
-            }
-            // The recipe's quantity becomes the record's recipe quantity.
-            if (cboRecipeId.Focused && cboRecipeId.SelectedItem is DataRowView drv && bindingSource.Current != null)
-            {
-                ((ProdMst)bindingSource.Current).RecQty = drv["RecQty"].ToDouble();
-            }
         }
 
         private void cboItemId_Leave(object sender, EventArgs e)

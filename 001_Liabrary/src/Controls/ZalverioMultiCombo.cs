@@ -152,6 +152,16 @@ namespace Liabrary
         {
             ZalverioList.SelectTypedEntry(this);
             base.OnValidating(e);
+            // Once the binding has written the pick, the record's other bound boxes show what the screen set on the record
+            // (.NET's binding source refreshes them on the write, Mono's does not: Production's Recipe Qty stayed blank).
+            if (!e.Cancel && DataBindings.Count > 0)
+            {
+                foreach (Binding binding in DataBindings[0].BindingManagerBase.Bindings)
+                {
+                    if (binding.Control != this)
+                        binding.ReadValue();
+                }
+            }
             if (!e.Cancel && lOpenList && Enabled && DataSource != null && FormName_WithDll.Tostring().Trim() != "" && Text.Trim() != "" && FindStringExact(Text) < 0)
             {
                 string cText = Text;
