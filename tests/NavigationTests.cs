@@ -49,6 +49,34 @@ namespace Tests
             });
         }
 
+        /// <summary>Room Booking with a booking on screen: View clicked twice through the toolbar lists the bookings the second time too
+        /// (Mono clears the button's Selected before Click).</summary>
+        [Fact]
+        public void RoomBooking_ViewClickedTwice_ListsBookings()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                // The screen closes without a sales book of book character A.
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2)", "VIEW SALES BOOK", "SALES BOOK", "A");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ReserveMst (Entry, Code, SerialNo) Values (@p0, @p0, 901)", "RSRV");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "RSRV", new object[] { "RSRV" }, "mnuReserveMst");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Click(frm, "btnView", 1000);
+                    int nLists = closer.Closed;
+                    LiabraryScreensTests.Click(frm, "btnView", 1000);
+                    Assert.Equal(nLists + 1, closer.Closed);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQL("Delete From " + cDb + "ReserveMst Where SerialNo = 901; Delete From " + cDb + "AccMst Where AccName = 'VIEW SALES BOOK'");
+            });
+        }
+
         static void Add(frmNavigation frm, Control cboName, string cName)
         {
             LiabraryScreensTests.Click(frm, "btnAdd");

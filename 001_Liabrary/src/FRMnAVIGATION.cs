@@ -13,6 +13,7 @@ namespace Liabrary
         #region Declaration
         bool EnblDsblButtns = true;
         int FromNavigation = -1;
+        bool lViewChecked;
         bool m_HideMovementButtons = false, m_DisableSaveButton = false;
         public List<string[,]> FieldsToDisplay = new List<string[,]>();
         public ZalverioMultiCombo ParamCombo;
@@ -905,14 +906,17 @@ namespace Liabrary
 
         private void btnView_Click(object sender, EventArgs e)
         {
-            // FromNavigation is reset only when the View button itself is selected. Calls that
-            // come from paging keep their direction code.
-            if (btnView.Selected)
+            // A click on View (mouse, key or mnemonic) flips its check (CheckOnClick) before Click
+            // runs; paging calls come here directly and leave it as it was, so they keep their
+            // direction code. (Mono clears Selected before Click, so Selected can't tell them apart.)
+            bool lViewClick = btnView.Checked != lViewChecked;
+            lViewChecked = btnView.Checked;
+            if (lViewClick)
             {
                 FromNavigation = -1;
             }
             BaseClass BC = new BaseClass();
-            if (!lEntityCore && btnView.Selected)
+            if (!lEntityCore && lViewClick)
             { BC.RefreshAllCombo(this.Controls); }
 
             List<Control> dgv = BaseClass.GetAllControls.GetControls(this.Controls, "DataGridView");
@@ -1102,7 +1106,7 @@ namespace Liabrary
                                 cWhere = cWhere + " And isnull(" + EntityName + "." + cNavigationTextName + ",'') = " + BaseClass.v2c(cNavigationTextValue, "C");
                             }
                         }
-                        else if (!btnView.Selected)
+                        else if (!lViewClick)
                         {
                             // A plain refresh (code -1) reloads the number shown on the screen. It
                             // happens only when the number is above 0, the screen is not a master
@@ -1138,7 +1142,7 @@ namespace Liabrary
                     // The source is cleared and View_Click is raised only on an explicit View,
                     // when a filter is set, or on EntityCore screens. Otherwise the current record
                     // stays on screen.
-                    if (btnView.Selected || cWhere.Trim() != "" || lEntityCore)
+                    if (lViewClick || cWhere.Trim() != "" || lEntityCore)
                     {
                         // On EntityCore screens the list is not cleared, so the handler decides
                         // what replaces it. Errors while clearing are ignored.
@@ -1622,8 +1626,8 @@ namespace Liabrary
             if (FromNavigation > -1 && nAddEditMode == 0)
             {
                 btnView_Click(btnView, e);
-                // The code is used once: a later View click (not Selected under Mono) or the
-                // Validated event of the position box losing focus does not repeat the move.
+                // The code is used once: the Validated event of the position box losing focus
+                // does not repeat the move.
                 FromNavigation = -1;
             }
         }
