@@ -77,6 +77,28 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Retailer Order closed with its toolbar Close while Account Group is open in the same main window: it closes
+        /// and no Validating handler runs against its disposed toolbar (which threw out of the click).</summary>
+        [Fact]
+        public void RetailerOrder_ToolbarCloseWithAnotherScreenOpen_Closes()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    Form frmGroup = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRetailerOrdMst", "DRSL", new object[] { "SALE" }, "mnuSaleRetailerOrd");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Click(frm, "btnClose", 500);
+                    Assert.True(frm.IsDisposed);
+                    frmGroup.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         static void Add(frmNavigation frm, Control cboName, string cName)
         {
             LiabraryScreensTests.Click(frm, "btnAdd");
