@@ -39,5 +39,14 @@ namespace Tests
             Assert.Single(dtCurCity.Rows);
             Assert.Equal("TEST CITY", dtCurCity.Rows[0]["CityName"].Tostring());
         }
+
+        /// <summary>Update Tables run twice (Tools > Update Tables) adds the Add Less 'DISC' rows once: Payment, Receipt and JV.</summary>
+        [Fact]
+        public void UpdateTables_RunTwice_KeepsThreeDiscRows()
+        {
+            BaseClass.UpdateTables();
+            BaseClass.UpdateTables();
+            Assert.Equal(3, BaseClass.ExecScalar("Select Count(*) From " + GlobalVars.gCurDatabase + ".dbo.AddLessMst Where Fld1Caption = 'DISC'").ToInt32());
+        }
     }
 }

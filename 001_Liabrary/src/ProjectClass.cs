@@ -1551,13 +1551,12 @@ namespace Liabrary
             }
 
             // Adds a 'DISC' less-field linked to DISCOUNT ACCOUNT for the Payment, Receipt and JV
-            // modules. There is no existence check here, so these three rows are inserted on every
-            // call in which the account exists.
+            // modules, once: a company-year that holds 'DISC' rows already is left as it is.
             using (DataTable dt = new DataTable())
             {
                 sqlStr = "Select isnull(AccId,0) AccId from " + GlobalVars.gComDatabase + ".dbo.AccMst where isnull(AccName,'') = 'DISCOUNT ACCOUNT'";
                 BaseClass.FillTable(dt, sqlStr);
-                if (dt.Rows.Count > 0)
+                if (dt.Rows.Count > 0 && BaseClass.ExecScalarParam("Select Count(*) from " + GlobalVars.gCurDatabase + ".dbo.AddLessMst where isnull(Fld1Caption,'') = @p0", "DISC").ToInt32() == 0)
                 {
                     int AccId = dt.Rows[0]["AccId"].ToInt32();
                     string sqlStrx = "Insert into " + GlobalVars.gCurDatabase + ".dbo.AddLessMst(Module,Fld1Caption,Fld1Perc,Fld1AdLsSign,Fld1AccId,Fld1Visible)Values('Payment','DISC',0,'-'," + AccId.ToString() + ",'Y')";
