@@ -32,11 +32,13 @@ namespace Liabrary
 
         protected override void Dispose(bool disposing)
         {
+            // The form leaves the main window first: Mono then validates the box it left, whose Validating handler reads
+            // the navigator, so the navigator (in components) is disposed after that.
+            base.Dispose(disposing);
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
-            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code

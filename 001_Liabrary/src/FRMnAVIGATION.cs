@@ -1516,9 +1516,6 @@ namespace Liabrary
             }
             bindingSource.DataSource = null;
             bindingSource.Dispose();
-            // Disabled first, as on the window's own close (frmNavigation_FormClosing): disposing the navigator
-            // then moves no focus and validates no box against its disposed buttons.
-            this.Enabled = false;
             this.Dispose(true);
             GC.SuppressFinalize(this);
             Close();
