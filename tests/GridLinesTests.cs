@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -84,6 +85,68 @@ namespace Tests
                     }
                     Assert.Equal(new[] { "GRIDTEST.xlsx" }, BaseClass.GetPrintFileName(null, "frmGridLinesTest", "mnuGridLinesTest"));
                 }
+            });
+        }
+        /// <summary>A purchase invoice of two lines typed in, line 2's row header clicked and Delete pressed: the screen's
+        /// UserDeletingRow takes the line out and re-totals, so Save stores one line of 10 x 45 + GST5 = 472.50 with its journal.</summary>
+        [Fact]
+        public void PurchaseInvoice_DeleteKeyOnLine_SavesTotalOfLinesLeft()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("GRID DELETE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                string cItemSql = "Insert Into " + cDb + "ItemMst (ItemName, PurchRate, GstId) Select @p0, @p1, GstId From " + cDb + "GstMst Where GstName = 'GST5'";
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID DELETE ITEM", 45);
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID DELETE ITEM B", 18);
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    L.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    foreach (string[] pick in new[] { new[] { "cboBookId", nBookId.ToString() }, new[] { "cboAccId", nPartyId.ToString() } })
+                    {
+                        ComboBox cbo = L.Find<ComboBox>(frm, pick[0]);
+                        cbo.SelectedValue = pick[1].ToInt32();
+                        L.Leave(cbo);
+                    }
+                    L.Enter(L.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+                    L.Enter(L.Find<Control>(frm, "txtInvNo"), "GD-1");
+                    L.Enter(L.Find<Control>(frm, "txtInvDt"), "15/06/2024");
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    foreach (string[] line in new[] { new[] { "GRID DELETE ITEM", "10" }, new[] { "GRID DELETE ITEM B", "5" } })
+                    {
+                        GridKeys.Enter(grd, "colItemId", line[0]);
+                        GridKeys.Enter(grd, "ColQty", line[1]);
+                        GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    Assert.Equal("567.00", L.Find<Control>(frm, "txtNetAmt").Text);
+                    // A click on line 2's row header, then Delete.
+                    System.Drawing.Rectangle rect = grd.GetCellDisplayRectangle(-1, 1, false);
+                    IntPtr lParam = (IntPtr)(((rect.Y + rect.Height / 2) << 16) | (rect.X + rect.Width / 2));
+                    foreach (int nMsg in new[] { 0x201, 0x202 })
+                    {
+                        Message msg = Message.Create(grd.Handle, nMsg, (IntPtr)(nMsg == 0x201 ? 1 : 0), lParam);
+                        typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grd, new object[] { msg });
+                    }
+                    HotelReservationTests.Key(grd, Keys.Delete);
+                    L.Pump(300);
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DataRow row = L.Read("Select PurcId, NetAmt From " + cDb + "PurcMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                Assert.Equal(472.5d, row["NetAmt"].ToDouble());
+                Assert.Equal(1, L.Read("Select SrNo From " + cDb + "PurcDet Where PurcId = " + row["PurcId"]).Rows.Count);
+                Assert.Equal(472.5d, BaseClass.ExecScalar("Select Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + row["PurcId"]).ToDouble());
             });
         }
     }

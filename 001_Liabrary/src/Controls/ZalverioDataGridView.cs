@@ -144,7 +144,43 @@ namespace Liabrary
                 return true;
             if ((e.KeyData == Keys.Tab || e.KeyData == (Keys.Tab | Keys.Shift)) && !StandardTab && CurrentCell != null)
                 return MoveTab(e.Shift);
+            if (e.KeyCode == Keys.Delete && AllowUserToDeleteRows && SelectedRows.Count > 0)
+                return DeleteSelectedRows();
             return base.ProcessDataGridViewKey(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // As on .NET a click on a row header makes that line the current one (Mono's grid only selects it), so the screens'
+            // UserDeletingRow finds the line Delete takes away as their list's current item.
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).OrderBy(p => p.DisplayIndex).FirstOrDefault();
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && column != null &&
+                !SetCurrentCellAddressCore(column.Index, hit.RowIndex, false, true, true))
+                return;
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>Delete on selected lines: as on .NET each raises UserDeletingRow, which may cancel, and UserDeletedRow once it is
+        /// taken away (Mono's grid only takes them out of the list, so the screens never re-totalled).</summary>
+        bool DeleteSelectedRows()
+        {
+            CurrencyManager cm = ListManager;
+            foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Reverse().ToList())
+            {
+                if (row.IsNewRow || row.Index < 0)
+                    continue;
+                DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(args);
+                if (args.Cancel || row.Index < 0)
+                    continue;
+                if (cm != null)
+                    cm.RemoveAt(row.Index);
+                else
+                    Rows.RemoveAt(row.Index);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
+            return true;
         }
 
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
@@ -311,7 +347,14 @@ namespace Liabrary
                 CurrencyManager cm = ListManager;
                 if (cm != null && !lAddingItem && rowIndex >= 0)
                 {
-                    if (rowIndex == NewRowIndex && cm.Count < Rows.Count)
+                    // Mono moves the current cell off a line the list takes away onto the line below before the line goes; onto
+                    // the new-row line that would add an item, so it goes to the line above (none when no line is left).
+                    if (rowIndex == NewRowIndex && cm.Count < Rows.Count - 1 && CurrentCell != null)
+                    {
+                        rowIndex = CurrentCell.RowIndex - 1;
+                        columnIndex = rowIndex < 0 ? -1 : columnIndex;
+                    }
+                    else if (rowIndex == NewRowIndex && cm.Count < Rows.Count)
                     {
                         // As on .NET, entering the new-row line adds the list's new item and the cell moves onto its row (Mono's grid
                         // removes the line under the current cell and throws). Below a line added and not yet edited there is no other.
