@@ -149,5 +149,53 @@ namespace Tests
                 Assert.Equal(472.5d, BaseClass.ExecScalar("Select Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + row["PurcId"]).ToDouble());
             });
         }
+        /// <summary>A purchase invoice of two lines: F2 on line 1's item opens the editor on that item, not on the list's current
+        /// one (line 2's), and Tab keeps it; a character typed on the filled item cell replaces its text ("X", not "XGRID…").</summary>
+        [Fact]
+        public void PurchaseInvoice_FilledItemCell_OpensOnItsOwnItem()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                string cItemSql = "Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, @p1)";
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID COMBO ITEM", 45);
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID COMBO ITEM B", 18);
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    L.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    ComboBox cbo = L.Find<ComboBox>(frm, "cboBookId");
+                    cbo.SelectedValue = nBookId;
+                    L.Leave(cbo);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    foreach (string cItem in new[] { "GRID COMBO ITEM", "GRID COMBO ITEM B" })
+                    {
+                        GridKeys.Enter(grd, "colItemId", cItem);
+                        GridKeys.Enter(grd, "ColQty", "1");
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    HotelReservationTests.Key(grd, Keys.Up);
+                    HotelReservationTests.Key(grd, Keys.Up);
+                    HotelReservationTests.Key(grd, Keys.F2);
+                    L.Pump(100);
+                    Assert.Equal("GRID COMBO ITEM", grd.EditingControl.Text);
+                    GridKeys.Tab(grd);
+                    Assert.Equal("GRID COMBO ITEM", grd.Rows[0].Cells["colItemId"].FormattedValue);
+                    HotelReservationTests.Key(grd, Keys.Left);
+                    Message msg = Message.Create(grd.Handle, 0x102, (IntPtr)'X', IntPtr.Zero);
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grd, new object[] { msg });
+                    L.Pump(100);
+                    Assert.Equal("X", grd.EditingControl.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
     }
 }

@@ -208,12 +208,16 @@ namespace Liabrary
         {
             if (!base.BeginEdit(selectAll))
                 return false;
-            // A blank combo cell opens blank (Mono's combo editor shows its list's current entry, and typing went in front of it).
+            // A combo cell opens on its own value, a blank one blank, selected when asked so that a typed character replaces it
+            // (Mono's combo editor shows its list's current entry, and typing went in front of it).
             ComboBox comboBox = EditingControl as ComboBox;
-            if (comboBox != null && CurrentCell.FormattedValue.Tostring() == "")
+            if (comboBox != null)
             {
-                comboBox.SelectedIndex = -1;
-                comboBox.Text = "";
+                string cText = CurrentCell.FormattedValue.Tostring();
+                comboBox.SelectedIndex = cText == "" ? -1 : comboBox.FindStringExact(cText);
+                comboBox.Text = cText;
+                if (selectAll)
+                    comboBox.SelectAll();
             }
             return true;
         }
