@@ -197,5 +197,51 @@ namespace Tests
                 frmMdi.Close();
             });
         }
+        /// <summary>Ctrl+R on a purchase invoice line opens the item's last-rate list; once it is closed the grid has the focus again,
+        /// and Tab pressed on the focused control moves on along the line.</summary>
+        [Fact]
+        public void PurchaseInvoice_AfterList_GridTakesTab()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName, PurchRate) Values (@p0, @p1)", "GRID FOCUS ITEM", 45);
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    L.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    // Direct entry, left with Tab, opens the grid.
+                    ComboBox cbo = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cbo.Focus();
+                    HotelReservationTests.Key(cbo, Keys.Tab);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "GRID FOCUS ITEM");
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grd, new object[] { new KeyEventArgs(Keys.Control | Keys.R) });
+                    L.Pump(300);
+                    Assert.Equal(1, closer.Closed);
+                    Control focused = Focused(frmMdi);
+                    int nColumn = grd.CurrentCell.ColumnIndex;
+                    HotelReservationTests.Key(focused ?? frmMdi, Keys.Tab);
+                    Assert.NotEqual(nColumn, grd.CurrentCell.ColumnIndex);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        static Control Focused(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Control focused = control.Focused ? control : Focused(control);
+                if (focused != null)
+                    return focused;
+            }
+            return null;
+        }
     }
 }

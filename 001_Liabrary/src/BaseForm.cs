@@ -59,6 +59,23 @@ namespace Liabrary
             }
         }
 
+        /// <summary>The control that had the focus when a modal dialog disabled the screen.</summary>
+        Control ctlBeforeDialog;
+
+        protected override void OnEnabledChanged(System.EventArgs e)
+        {
+            // A list or message box disables the screen while it is open; as on .NET the control that had the focus has it again
+            // once the dialog closes (Mono's screen gave it to none, so the grid took no Tab or arrows).
+            if (!Enabled)
+                ctlBeforeDialog = ActiveControl;
+            base.OnEnabledChanged(e);
+            if (Enabled && ctlBeforeDialog != null && ctlBeforeDialog.CanFocus)
+            {
+                ActiveControl = ctlBeforeDialog;
+                ctlBeforeDialog.Focus();
+            }
+        }
+
         public override bool ValidateChildren()
         {
             return lClosing ? Validate() : base.ValidateChildren();
