@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -200,8 +201,31 @@ namespace Liabrary
                 comboBox.DropDownStyle = ComboBoxStyle.DropDown;
                 comboBox.AutoCompleteSource = AutoCompleteSource.ListItems;
                 comboBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                comboTextBox = typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(comboBox) as TextBox;
             }
             base.OnEditingControlShowing(e);
+        }
+
+        /// <summary>The text box of the combo editor; Mono leaves its suggestion list on screen when the editor goes while focused.</summary>
+        TextBox comboTextBox;
+
+        /// <summary>Takes the combo editor's suggestion list off the screen, as .NET does when its cell is left or its screen closes.</summary>
+        void HideSuggestions()
+        {
+            if (comboTextBox != null)
+                typeof(TextBox).GetMethod("HideAutoCompleteList", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(comboTextBox, null);
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            HideSuggestions();
+            base.OnCellEndEdit(e);
+        }
+
+        protected override void OnHandleDestroyed(System.EventArgs e)
+        {
+            HideSuggestions();
+            base.OnHandleDestroyed(e);
         }
 
         public override bool BeginEdit(bool selectAll)
