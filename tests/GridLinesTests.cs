@@ -147,6 +147,9 @@ namespace Tests
                 Assert.Equal(472.5d, row["NetAmt"].ToDouble());
                 Assert.Equal(1, L.Read("Select SrNo From " + cDb + "PurcDet Where PurcId = " + row["PurcId"]).Rows.Count);
                 Assert.Equal(472.5d, BaseClass.ExecScalar("Select Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + row["PurcId"]).ToDouble());
+                // The bill goes again: the reports' tests total the purchases.
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcDet Where PurcId = @p0; Delete From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = @p0; Delete From " +
+                    cDb + "AdjBillMst Where Entry = 'PURC' And RecordId = @p0; Delete From " + cDb + "PurcMst Where PurcId = @p0", row["PurcId"].ToInt32());
             });
         }
         /// <summary>A purchase invoice of two lines: F2 on line 1's item opens the editor on that item, not on the list's current

@@ -59,17 +59,17 @@ namespace Liabrary
             }
         }
 
-        /// <summary>The control that had the focus when a modal dialog disabled the screen.</summary>
+        /// <summary>The grid that had the focus when a modal dialog disabled the screen.</summary>
         Control ctlBeforeDialog;
 
         protected override void OnEnabledChanged(System.EventArgs e)
         {
-            // A list or message box disables the screen while it is open; as on .NET the control that had the focus has it again
-            // once the dialog closes (Mono's screen gave it to none, so the grid took no Tab or arrows).
+            // A list or message box disables the screen while it is open; as on .NET the grid that had the focus has it again once
+            // the dialog closes (Mono's screen gave it to none, so the grid took no Tab or arrows).
             if (!Enabled)
-                ctlBeforeDialog = ActiveControl;
+                ctlBeforeDialog = ActiveControl != null && ActiveControl.ContainsFocus ? ActiveControl as DataGridView ?? ActiveControl.Parent as DataGridView : null;
             base.OnEnabledChanged(e);
-            if (Enabled && ctlBeforeDialog != null && ctlBeforeDialog.CanFocus)
+            if (Enabled && ctlBeforeDialog != null && !ContainsFocus && ctlBeforeDialog.CanFocus)
             {
                 ActiveControl = ctlBeforeDialog;
                 ctlBeforeDialog.Focus();

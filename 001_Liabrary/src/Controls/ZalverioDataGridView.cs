@@ -216,12 +216,6 @@ namespace Liabrary
                 typeof(TextBox).GetMethod("HideAutoCompleteList", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(comboTextBox, null);
         }
 
-        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
-        {
-            HideSuggestions();
-            base.OnCellEndEdit(e);
-        }
-
         protected override void OnHandleDestroyed(System.EventArgs e)
         {
             HideSuggestions();
@@ -557,6 +551,8 @@ namespace Liabrary
             // its first control, which the grid then takes back from (validating that control again).
             if (e.Control.Focused)
                 Focus();
+            if (e.Control is ComboBox)
+                HideSuggestions();
             base.OnControlRemoved(e);
         }
 
