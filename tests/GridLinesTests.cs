@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -85,6 +86,165 @@ namespace Tests
                     Assert.Equal(new[] { "GRIDTEST.xlsx" }, BaseClass.GetPrintFileName(null, "frmGridLinesTest", "mnuGridLinesTest"));
                 }
             });
+        }
+        /// <summary>A purchase invoice of two lines typed in, line 2's row header clicked and Delete pressed: the screen's
+        /// UserDeletingRow takes the line out and re-totals, so Save stores one line of 10 x 45 + GST5 = 472.50 with its journal.</summary>
+        [Fact]
+        public void PurchaseInvoice_DeleteKeyOnLine_SavesTotalOfLinesLeft()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("GRID DELETE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                string cItemSql = "Insert Into " + cDb + "ItemMst (ItemName, PurchRate, GstId) Select @p0, @p1, GstId From " + cDb + "GstMst Where GstName = 'GST5'";
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID DELETE ITEM", 45);
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID DELETE ITEM B", 18);
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    L.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    foreach (string[] pick in new[] { new[] { "cboBookId", nBookId.ToString() }, new[] { "cboAccId", nPartyId.ToString() } })
+                    {
+                        ComboBox cbo = L.Find<ComboBox>(frm, pick[0]);
+                        cbo.SelectedValue = pick[1].ToInt32();
+                        L.Leave(cbo);
+                    }
+                    L.Enter(L.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+                    L.Enter(L.Find<Control>(frm, "txtInvNo"), "GD-1");
+                    L.Enter(L.Find<Control>(frm, "txtInvDt"), "15/06/2024");
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    foreach (string[] line in new[] { new[] { "GRID DELETE ITEM", "10" }, new[] { "GRID DELETE ITEM B", "5" } })
+                    {
+                        GridKeys.Enter(grd, "colItemId", line[0]);
+                        GridKeys.Enter(grd, "ColQty", line[1]);
+                        GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    Assert.Equal("567.00", L.Find<Control>(frm, "txtNetAmt").Text);
+                    // A click on line 2's row header, then Delete.
+                    System.Drawing.Rectangle rect = grd.GetCellDisplayRectangle(-1, 1, false);
+                    IntPtr lParam = (IntPtr)(((rect.Y + rect.Height / 2) << 16) | (rect.X + rect.Width / 2));
+                    foreach (int nMsg in new[] { 0x201, 0x202 })
+                    {
+                        Message msg = Message.Create(grd.Handle, nMsg, (IntPtr)(nMsg == 0x201 ? 1 : 0), lParam);
+                        typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grd, new object[] { msg });
+                    }
+                    HotelReservationTests.Key(grd, Keys.Delete);
+                    L.Pump(300);
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DataRow row = L.Read("Select PurcId, NetAmt From " + cDb + "PurcMst Where AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                Assert.Equal(472.5d, row["NetAmt"].ToDouble());
+                Assert.Equal(1, L.Read("Select SrNo From " + cDb + "PurcDet Where PurcId = " + row["PurcId"]).Rows.Count);
+                Assert.Equal(472.5d, BaseClass.ExecScalar("Select Amount From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = " + row["PurcId"]).ToDouble());
+                // The bill goes again: the reports' tests total the purchases.
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcDet Where PurcId = @p0; Delete From " + cDb + "JournalMst Where Entry = 'PURC' And RecordId = @p0; Delete From " +
+                    cDb + "AdjBillMst Where Entry = 'PURC' And RecordId = @p0; Delete From " + cDb + "PurcMst Where PurcId = @p0", row["PurcId"].ToInt32());
+            });
+        }
+        /// <summary>A purchase invoice of two lines: F2 on line 1's item opens the editor on that item, not on the list's current
+        /// one (line 2's), and Tab keeps it; a character typed on the filled item cell replaces its text ("X", not "XGRID…").</summary>
+        [Fact]
+        public void PurchaseInvoice_FilledItemCell_OpensOnItsOwnItem()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                string cItemSql = "Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, @p1)";
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID COMBO ITEM", 45);
+                BaseClass.ExecuteSQLParam(cItemSql, "GRID COMBO ITEM B", 18);
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    L.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    ComboBox cbo = L.Find<ComboBox>(frm, "cboBookId");
+                    cbo.SelectedValue = nBookId;
+                    L.Leave(cbo);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    foreach (string cItem in new[] { "GRID COMBO ITEM", "GRID COMBO ITEM B" })
+                    {
+                        GridKeys.Enter(grd, "colItemId", cItem);
+                        GridKeys.Enter(grd, "ColQty", "1");
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    HotelReservationTests.Key(grd, Keys.Up);
+                    HotelReservationTests.Key(grd, Keys.Up);
+                    HotelReservationTests.Key(grd, Keys.F2);
+                    L.Pump(100);
+                    Assert.Equal("GRID COMBO ITEM", grd.EditingControl.Text);
+                    GridKeys.Tab(grd);
+                    Assert.Equal("GRID COMBO ITEM", grd.Rows[0].Cells["colItemId"].FormattedValue);
+                    HotelReservationTests.Key(grd, Keys.Left);
+                    Message msg = Message.Create(grd.Handle, 0x102, (IntPtr)'X', IntPtr.Zero);
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grd, new object[] { msg });
+                    L.Pump(100);
+                    Assert.Equal("X", grd.EditingControl.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+        /// <summary>Ctrl+R on a purchase invoice line opens the item's last-rate list; once it is closed the grid has the focus again,
+        /// and Tab pressed on the focused control moves on along the line.</summary>
+        [Fact]
+        public void PurchaseInvoice_AfterList_GridTakesTab()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName, PurchRate) Values (@p0, @p1)", "GRID FOCUS ITEM", 45);
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    L.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    // Direct entry, left with Tab, opens the grid.
+                    ComboBox cbo = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cbo.Focus();
+                    HotelReservationTests.Key(cbo, Keys.Tab);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "GRID FOCUS ITEM");
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grd, new object[] { new KeyEventArgs(Keys.Control | Keys.R) });
+                    L.Pump(300);
+                    Assert.Equal(1, closer.Closed);
+                    Control focused = Focused(frmMdi);
+                    int nColumn = grd.CurrentCell.ColumnIndex;
+                    HotelReservationTests.Key(focused ?? frmMdi, Keys.Tab);
+                    Assert.NotEqual(nColumn, grd.CurrentCell.ColumnIndex);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        static Control Focused(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Control focused = control.Focused ? control : Focused(control);
+                if (focused != null)
+                    return focused;
+            }
+            return null;
         }
     }
 }

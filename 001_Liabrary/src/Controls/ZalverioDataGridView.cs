@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -144,7 +145,43 @@ namespace Liabrary
                 return true;
             if ((e.KeyData == Keys.Tab || e.KeyData == (Keys.Tab | Keys.Shift)) && !StandardTab && CurrentCell != null)
                 return MoveTab(e.Shift);
+            if (e.KeyCode == Keys.Delete && AllowUserToDeleteRows && SelectedRows.Count > 0)
+                return DeleteSelectedRows();
             return base.ProcessDataGridViewKey(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            // As on .NET a click on a row header makes that line the current one (Mono's grid only selects it), so the screens'
+            // UserDeletingRow finds the line Delete takes away as their list's current item.
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).OrderBy(p => p.DisplayIndex).FirstOrDefault();
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && column != null &&
+                !SetCurrentCellAddressCore(column.Index, hit.RowIndex, false, true, true))
+                return;
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>Delete on selected lines: as on .NET each raises UserDeletingRow, which may cancel, and UserDeletedRow once it is
+        /// taken away (Mono's grid only takes them out of the list, so the screens never re-totalled).</summary>
+        bool DeleteSelectedRows()
+        {
+            CurrencyManager cm = ListManager;
+            foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Reverse().ToList())
+            {
+                if (row.IsNewRow || row.Index < 0)
+                    continue;
+                DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(args);
+                if (args.Cancel || row.Index < 0)
+                    continue;
+                if (cm != null)
+                    cm.RemoveAt(row.Index);
+                else
+                    Rows.RemoveAt(row.Index);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
+            return true;
         }
 
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
@@ -164,20 +201,41 @@ namespace Liabrary
                 comboBox.DropDownStyle = ComboBoxStyle.DropDown;
                 comboBox.AutoCompleteSource = AutoCompleteSource.ListItems;
                 comboBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                comboTextBox = typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(comboBox) as TextBox;
             }
             base.OnEditingControlShowing(e);
+        }
+
+        /// <summary>The text box of the combo editor; Mono leaves its suggestion list on screen when the editor goes while focused.</summary>
+        TextBox comboTextBox;
+
+        /// <summary>Takes the combo editor's suggestion list off the screen, as .NET does when its cell is left or its screen closes.</summary>
+        void HideSuggestions()
+        {
+            if (comboTextBox != null)
+                typeof(TextBox).GetMethod("HideAutoCompleteList", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(comboTextBox, null);
+        }
+
+        protected override void OnHandleDestroyed(System.EventArgs e)
+        {
+            HideSuggestions();
+            base.OnHandleDestroyed(e);
         }
 
         public override bool BeginEdit(bool selectAll)
         {
             if (!base.BeginEdit(selectAll))
                 return false;
-            // A blank combo cell opens blank (Mono's combo editor shows its list's current entry, and typing went in front of it).
+            // A combo cell opens on its own value, a blank one blank, selected when asked so that a typed character replaces it
+            // (Mono's combo editor shows its list's current entry, and typing went in front of it).
             ComboBox comboBox = EditingControl as ComboBox;
-            if (comboBox != null && CurrentCell.FormattedValue.Tostring() == "")
+            if (comboBox != null)
             {
-                comboBox.SelectedIndex = -1;
-                comboBox.Text = "";
+                string cText = CurrentCell.FormattedValue.Tostring();
+                comboBox.SelectedIndex = cText == "" ? -1 : comboBox.FindStringExact(cText);
+                comboBox.Text = cText;
+                if (selectAll)
+                    comboBox.SelectAll();
             }
             return true;
         }
@@ -311,7 +369,14 @@ namespace Liabrary
                 CurrencyManager cm = ListManager;
                 if (cm != null && !lAddingItem && rowIndex >= 0)
                 {
-                    if (rowIndex == NewRowIndex && cm.Count < Rows.Count)
+                    // Mono moves the current cell off a line the list takes away onto the line below before the line goes; onto
+                    // the new-row line that would add an item, so it goes to the line above (none when no line is left).
+                    if (rowIndex == NewRowIndex && cm.Count < Rows.Count - 1 && CurrentCell != null)
+                    {
+                        rowIndex = CurrentCell.RowIndex - 1;
+                        columnIndex = rowIndex < 0 ? -1 : columnIndex;
+                    }
+                    else if (rowIndex == NewRowIndex && cm.Count < Rows.Count)
                     {
                         // As on .NET, entering the new-row line adds the list's new item and the cell moves onto its row (Mono's grid
                         // removes the line under the current cell and throws). Below a line added and not yet edited there is no other.
@@ -486,6 +551,8 @@ namespace Liabrary
             // its first control, which the grid then takes back from (validating that control again).
             if (e.Control.Focused)
                 Focus();
+            if (e.Control is ComboBox)
+                HideSuggestions();
             base.OnControlRemoved(e);
         }
 
