@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
@@ -52,6 +53,56 @@ namespace Tests
                     frm.Close();
                 }
                 frmMdi.Close();
+            });
+        }
+
+        /// <summary>Production Formula: a recipe added and saved through the toolbar, then Cancel and View: the View list (read when
+        /// the screen opened) holds the recipe just saved, and Enter on its row shows it.</summary>
+        [Fact]
+        public void ProductionFormula_SavedRecipe_InViewList()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm;
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmRecipeMst", "RECP", null, "mnuRecipeMst");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Click(frm, "btnAdd");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtRecName"), "VIEW LIST RECIPE");
+                    LiabraryScreensTests.Click(frm, "btnSave", 1000);
+                    LiabraryScreensTests.Click(frm, "btnCancel", 1000);
+                }
+                string cPicked = "";
+                using (Timer chooser = new Timer { Interval = 100 })
+                {
+                    // The saved recipe's row made current in the View list and taken with Enter; without it the list is closed.
+                    chooser.Tick += (s, e) =>
+                    {
+                        foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f is frmSelectionList).ToList())
+                        {
+                            chooser.Stop();
+                            DataGridView grd = LiabraryScreensTests.Find<DataGridView>(dlg, "grdSelection");
+                            DataGridViewRow row = grd.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["RecName"].Value.Tostring() == "VIEW LIST RECIPE");
+                            if (row == null)
+                            {
+                                dlg.Close();
+                                continue;
+                            }
+                            cPicked = row.Cells["RecName"].Value.Tostring();
+                            grd.CurrentCell = row.Cells["RecName"];
+                            HotelReservationTests.Key(grd, Keys.Enter);
+                        }
+                    };
+                    chooser.Start();
+                    LiabraryScreensTests.Click(frm, "btnView", 1500);
+                }
+                Assert.Equal("VIEW LIST RECIPE,VIEW LIST RECIPE", cPicked + "," + LiabraryScreensTests.Find<Control>(frm, "txtRecName").Text);
+                frm.Close();
+                frmMdi.Close();
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.RecipeMst Where RecName = 'VIEW LIST RECIPE'");
             });
         }
     }

@@ -617,6 +617,8 @@ namespace Transaction
             else
             {
                 RecipemstService.Create(Recipemst);
+                // The View list (read when the screen opened) is read again, so it holds the new recipe.
+                FillViewTable();
                 nSearchId = Recipemst.RecipeId.ToInt32();
             }
             if (lPrintAlert &&
