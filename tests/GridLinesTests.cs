@@ -236,6 +236,37 @@ namespace Tests
             });
         }
 
+        /// <summary>A sale order dated outside the financial year: Tab shows the date alert; once it is closed the date box has
+        /// the focus again and typed keys land in it.</summary>
+        [Fact]
+        public void SaleOrder_AfterMessageBox_DateBoxTakesKeys()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleOrdMst", "SORD", null, "mnuSaleOrder");
+                    L.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    MaskedTextBox txt = L.Find<MaskedTextBox>(frm, "txtOrdDt");
+                    txt.Focus();
+                    txt.Text = "01/01/1990";
+                    HotelReservationTests.Key(txt, Keys.Tab);
+                    L.Pump(300);
+                    Assert.Equal(1, closer.Closed);
+                    Control focused = Focused(frmMdi) ?? frmMdi;
+                    txt.SelectionStart = 0;
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)'2', IntPtr.Zero) });
+                    Assert.StartsWith("2", txt.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         static Control Focused(Control parent)
         {
             foreach (Control control in parent.Controls)

@@ -59,21 +59,40 @@ namespace Liabrary
             }
         }
 
-        /// <summary>The grid that had the focus when a modal dialog disabled the screen.</summary>
+        /// <summary>The control that had the focus when a modal dialog disabled the screen.</summary>
         Control ctlBeforeDialog;
 
         protected override void OnEnabledChanged(System.EventArgs e)
         {
-            // A list or message box disables the screen while it is open; as on .NET the grid that had the focus has it again once
-            // the dialog closes (Mono's screen gave it to none, so the grid took no Tab or arrows).
+            // A list or message box disables the screen while it is open; as on .NET the control that had the focus (for a grid's
+            // editing box, the grid) has it again once the dialog closes (Mono's screen gave it to none, so it took no keys). Mono's
+            // ActiveControl is already the next box when a box's Validating shows the dialog, so the focused control is looked up.
+            // A box is given back only then: one that still is the ActiveControl ran its Validated again when next left (a booking's
+            // advance, the toolbar's page box).
             if (!Enabled)
-                ctlBeforeDialog = ActiveControl != null && ActiveControl.ContainsFocus ? ActiveControl as DataGridView ?? ActiveControl.Parent as DataGridView : null;
+            {
+                ctlBeforeDialog = FocusedControl(this);
+                if (!(ctlBeforeDialog is DataGridView) && ctlBeforeDialog == ActiveControl)
+                    ctlBeforeDialog = null;
+            }
             base.OnEnabledChanged(e);
             if (Enabled && ctlBeforeDialog != null && !ContainsFocus && ctlBeforeDialog.CanFocus)
             {
+                // Entered without validation: the box left is not validated again (Mono ran other boxes' Validated handlers).
+                bool lCausesValidation = ctlBeforeDialog.CausesValidation;
+                ctlBeforeDialog.CausesValidation = false;
                 ActiveControl = ctlBeforeDialog;
                 ctlBeforeDialog.Focus();
+                ctlBeforeDialog.CausesValidation = lCausesValidation;
             }
+        }
+
+        static Control FocusedControl(Control ctl)
+        {
+            foreach (Control ctlChild in ctl.Controls)
+                if (ctlChild.ContainsFocus)
+                    return ctlChild.Focused || ctlChild is DataGridView ? ctlChild : FocusedControl(ctlChild);
+            return null;
         }
 
         public override bool ValidateChildren()
