@@ -59,31 +59,28 @@ namespace Liabrary
             }
         }
 
-        /// <summary>The control that had the focus when a modal dialog disabled the screen.</summary>
+        /// <summary>The control that gets the focus when a modal dialog closes: the grid that had it, or the box a validation went to.</summary>
         Control ctlBeforeDialog;
 
         protected override void OnEnabledChanged(System.EventArgs e)
         {
             // A list or message box disables the screen while it is open; as on .NET the control that had the focus (for a grid's
-            // editing box, the grid) has it again once the dialog closes (Mono's screen gave it to none, so it took no keys). Mono's
-            // ActiveControl is already the next box when a box's Validating shows the dialog, so the focused control is looked up.
-            // A box is given back only then: one that still is the ActiveControl ran its Validated again when next left (a booking's
-            // advance, the toolbar's page box).
+            // editing box, the grid) has it again once the dialog closes (Mono's screen gave it to none, so it took no keys).
+            // When a box's Validating or Validated shows the dialog, Mono's ActiveControl is already the next box and the box still
+            // has the focus: the ActiveControl gets it, with no Enter or Validated run, and Mono then ends the validation as .NET
+            // does, on the box if it refused (Mono sets it back as ActiveControl and moves the focus to it), else on the next box.
+            // A box that still is the ActiveControl is not given back (Mono ran its Validated again: a booking's advance, the page box).
             if (!Enabled)
             {
                 ctlBeforeDialog = FocusedControl(this);
-                if (!(ctlBeforeDialog is DataGridView) && ctlBeforeDialog == ActiveControl)
-                    ctlBeforeDialog = null;
+                if (ctlBeforeDialog != null && !(ctlBeforeDialog is DataGridView))
+                    ctlBeforeDialog = ctlBeforeDialog == ActiveControl ? null : ActiveControl;
             }
             base.OnEnabledChanged(e);
             if (Enabled && ctlBeforeDialog != null && !ContainsFocus && ctlBeforeDialog.CanFocus)
             {
-                // Entered without validation: the box left is not validated again (Mono ran other boxes' Validated handlers).
-                bool lCausesValidation = ctlBeforeDialog.CausesValidation;
-                ctlBeforeDialog.CausesValidation = false;
                 ActiveControl = ctlBeforeDialog;
                 ctlBeforeDialog.Focus();
-                ctlBeforeDialog.CausesValidation = lCausesValidation;
             }
         }
 

@@ -64,7 +64,7 @@ namespace Liabrary
         protected override void OnValidating(CancelEventArgs e)
         {
             ZalverioList.SelectTypedEntry(this);
-            base.OnValidating(e);
+            ZalverioList.Validating(this, e, base.OnValidating);
             if (!e.Cancel && Enabled && DataSource != null && FormName_WithDll.Tostring().Trim() != "" && Text.Trim() != "" && FindStringExact(Text) < 0)
             {
                 string cText = Text;

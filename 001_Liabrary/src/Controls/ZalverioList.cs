@@ -10,6 +10,37 @@ namespace Liabrary
     /// <summary>What the lookup controls share: reading their list, checking typed values, opening the master screen.</summary>
     internal static class ZalverioList
     {
+        /// <summary>
+        /// Raises a box's Validating as .NET does. Mono's data binding sets Cancel to whether it wrote the value, clearing a refusal
+        /// of the screen's handler (a sale order's date out of the year went on, the focus left the box), so the binding waits while
+        /// the handlers run and writes the value after them; a failed write refuses, as on .NET.
+        /// </summary>
+        internal static void Validating(Control ctl, System.ComponentModel.CancelEventArgs e, Action<System.ComponentModel.CancelEventArgs> actValidating)
+        {
+            List<Binding> lstBinding = new List<Binding>();
+            foreach (Binding binding in ctl.DataBindings)
+                if (binding.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation)
+                {
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    lstBinding.Add(binding);
+                }
+            try
+            {
+                actValidating(e);
+            }
+            finally
+            {
+                lstBinding.ForEach(binding => binding.DataSourceUpdateMode = DataSourceUpdateMode.OnValidation);
+            }
+            BindingCompleteEventHandler handler = (s, a) => e.Cancel |= a.BindingCompleteState != BindingCompleteState.Success;
+            foreach (Binding binding in lstBinding)
+            {
+                binding.BindingComplete += handler;
+                binding.WriteValue();
+                binding.BindingComplete -= handler;
+            }
+        }
+
         /// <summary>The database a control's Database names: the common one or the current company-year one.</summary>
         internal static string DatabaseName(enumDatabase database)
         {

@@ -59,7 +59,7 @@ namespace Liabrary
                 e.Cancel = true;
                 return;
             }
-            base.OnValidating(e);
+            ZalverioList.Validating(this, e, base.OnValidating);
         }
     }
 }

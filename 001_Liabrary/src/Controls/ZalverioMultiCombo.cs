@@ -151,7 +151,7 @@ namespace Liabrary
         protected override void OnValidating(CancelEventArgs e)
         {
             ZalverioList.SelectTypedEntry(this);
-            base.OnValidating(e);
+            ZalverioList.Validating(this, e, base.OnValidating);
             // Once the binding has written the pick, the record's other bound boxes show what the screen set on the record
             // (.NET's binding source refreshes them on the write, Mono's does not: Production's Recipe Qty stayed blank).
             if (!e.Cancel && DataBindings.Count > 0)
