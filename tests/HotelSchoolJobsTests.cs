@@ -61,9 +61,10 @@ namespace Tests
             {
                 LiabraryScreensTests.PrepareCompany();
                 Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm;
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmRoomTypeMst", "ROOM", null, "mnuRoomTypeMst");
+                    frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmRoomTypeMst", "ROOM", null, "mnuRoomTypeMst");
                     LiabraryScreensTests.Pump(1000);
                     frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
                     frm.RaiseInsert_Click();
@@ -71,9 +72,10 @@ namespace Tests
                     LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboRoomTypeName"), "VIEW TEST SUITE");
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(1000);
-                    Assert.Contains("VIEW TEST SUITE", ViewList(frm));
-                    frm.Close();
                 }
+                // The View list is read with no closer running: the closer's timer at times closed it before the reader's.
+                Assert.Contains("VIEW TEST SUITE", ViewList(frm));
+                frm.Close();
                 frmMdi.Close();
                 BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gCurDatabase + ".dbo.RoomTypeMst Where RoomTypeName = @p0; Delete From " + GlobalVars.gComDatabase + ".dbo.RoomTypeMst Where RoomTypeName = @p0", "VIEW TEST SUITE");
             });
