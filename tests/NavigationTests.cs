@@ -99,6 +99,58 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Group saved with Alt+S: Enter, posted to the message loop as a key press, closes the "Inserted Successfully"
+        /// box (Mono's toolbar mnemonic kept the keyboard, so the box took no keys until clicked).</summary>
+        [Fact]
+        public void AccountGroup_SavedWithAltS_EnterClosesMessageBox()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                LiabraryScreensTests.Pump(1000);
+                Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
+                LiabraryScreensTests.Click(frm, "btnAdd");
+                LiabraryScreensTests.Enter(cboName, "ALT S GROUP");
+                // Enter goes in as the X server's key press does (XplatUI.PostMessage); a box still open a second later is stuck.
+                System.Type tMsg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                MethodInfo miPost = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                    null, new[] { typeof(System.IntPtr), tMsg, typeof(System.IntPtr), typeof(System.IntPtr) }, null);
+                object oKeyDown = System.Enum.ToObject(tMsg, 0x100);
+                int nTicks = 0;
+                string cStuck = "";
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (o, e) =>
+                {
+                    Form frmBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (frmBox == null)
+                        return;
+                    if (++nTicks == 1)
+                        miPost.Invoke(null, new object[] { (frmBox.ActiveControl ?? frmBox).Handle, oKeyDown, (System.IntPtr)(int)Keys.Enter, System.IntPtr.Zero });
+                    else if (nTicks == 4)
+                    {
+                        cStuck = frmBox.Text + ": " + string.Join(" ", frmBox.Controls.Cast<Control>().Select(c => c.Text));
+                        frmBox.Close();
+                    }
+                };
+                timer.Start();
+                Message msg = Message.Create(cboName.Handle, 0x106, (System.IntPtr)'s', System.IntPtr.Zero);
+                cboName.PreProcessMessage(ref msg);
+                LiabraryScreensTests.Pump(500);
+                timer.Dispose();
+                using (new DialogCloser())
+                {
+                    frm.Close();
+                    frmMdi.Close();
+                }
+                Assert.Equal("", cStuck);
+                Assert.Equal(1, nTicks);
+                Assert.Contains("ALT S GROUP", Groups());
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName = 'ALT S GROUP'");
+            });
+        }
+
         static void Add(frmNavigation frm, Control cboName, string cName)
         {
             LiabraryScreensTests.Click(frm, "btnAdd");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -75,6 +76,11 @@ namespace Liabrary
                 ctlBeforeDialog = FocusedControl(this);
                 if (ctlBeforeDialog != null && !(ctlBeforeDialog is DataGridView))
                     ctlBeforeDialog = ctlBeforeDialog == ActiveControl ? null : ActiveControl;
+                // Alt and a toolbar letter (Alt+S: Save): Mono's mnemonic makes the toolbar hold the keyboard while the button's
+                // Click runs, so the message box it shows took no Enter or Escape. The toolbar lets the keyboard go, as on .NET.
+                ToolStrip tsKeyboard = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null, null) as ToolStrip;
+                if (tsKeyboard != null && tsKeyboard.FindForm() == this)
+                    typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tsKeyboard, false, null);
             }
             base.OnEnabledChanged(e);
             if (Enabled && ctlBeforeDialog != null && !ContainsFocus && ctlBeforeDialog.CanFocus)
