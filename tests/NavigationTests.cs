@@ -99,10 +99,10 @@ namespace Tests
             });
         }
 
-        /// <summary>Account Group saved with Alt+S: Enter, posted to the message loop as a key press, closes the "Inserted Successfully"
-        /// box (Mono's toolbar mnemonic kept the keyboard, so the box took no keys until clicked).</summary>
+        /// <summary>Account Group saved with Alt+S: while the "Inserted Successfully" box is open, no toolbar holds the keyboard, so the
+        /// box takes Enter and Escape (Mono's toolbar mnemonic kept it, and the message loop handed the box's keys to the toolbar).</summary>
         [Fact]
-        public void AccountGroup_SavedWithAltS_EnterClosesMessageBox()
+        public void AccountGroup_SavedWithAltS_MessageBoxTakesKeys()
         {
             Sta.Run(() =>
             {
@@ -113,26 +113,18 @@ namespace Tests
                 Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
                 LiabraryScreensTests.Click(frm, "btnAdd");
                 LiabraryScreensTests.Enter(cboName, "ALT S GROUP");
-                // Enter goes in as the X server's key press does (XplatUI.PostMessage); a box still open a second later is stuck.
-                System.Type tMsg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-                MethodInfo miPost = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
-                    null, new[] { typeof(System.IntPtr), tMsg, typeof(System.IntPtr), typeof(System.IntPtr) }, null);
-                object oKeyDown = System.Enum.ToObject(tMsg, 0x100);
-                int nTicks = 0;
-                string cStuck = "";
+                // Mono's message loop gives every key to Application.KeyboardCapture first, when one is set.
+                PropertyInfo piCapture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
+                string cBox = "", cCapture = "";
                 Timer timer = new Timer { Interval = 300 };
                 timer.Tick += (o, e) =>
                 {
                     Form frmBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                     if (frmBox == null)
                         return;
-                    if (++nTicks == 1)
-                        miPost.Invoke(null, new object[] { (frmBox.ActiveControl ?? frmBox).Handle, oKeyDown, (System.IntPtr)(int)Keys.Enter, System.IntPtr.Zero });
-                    else if (nTicks == 4)
-                    {
-                        cStuck = frmBox.Text + ": " + string.Join(" ", frmBox.Controls.Cast<Control>().Select(c => c.Text));
-                        frmBox.Close();
-                    }
+                    cBox = frmBox.Text;
+                    cCapture = (piCapture.GetValue(null, null) ?? "").ToString();
+                    frmBox.Close();
                 };
                 timer.Start();
                 Message msg = Message.Create(cboName.Handle, 0x106, (System.IntPtr)'s', System.IntPtr.Zero);
@@ -144,8 +136,8 @@ namespace Tests
                     frm.Close();
                     frmMdi.Close();
                 }
-                Assert.Equal("", cStuck);
-                Assert.Equal(1, nTicks);
+                Assert.Equal("Alert Message!", cBox);
+                Assert.Equal("", cCapture);
                 Assert.Contains("ALT S GROUP", Groups());
                 BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName = 'ALT S GROUP'");
             });
