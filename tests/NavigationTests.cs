@@ -116,21 +116,23 @@ namespace Tests
                 // Mono's message loop gives every key to Application.KeyboardCapture first, when one is set.
                 PropertyInfo piCapture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
                 string cBox = "", cCapture = "";
-                Timer timer = new Timer { Interval = 300 };
-                timer.Tick += (o, e) =>
+                using (Timer timer = new Timer { Interval = 300 })
                 {
-                    Form frmBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (frmBox == null)
-                        return;
-                    cBox = frmBox.Text;
-                    cCapture = (piCapture.GetValue(null, null) ?? "").ToString();
-                    frmBox.Close();
-                };
-                timer.Start();
-                Message msg = Message.Create(cboName.Handle, 0x106, (System.IntPtr)'s', System.IntPtr.Zero);
-                cboName.PreProcessMessage(ref msg);
-                LiabraryScreensTests.Pump(500);
-                timer.Dispose();
+                    timer.Tick += (o, e) =>
+                    {
+                        Form frmBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                        if (frmBox == null)
+                            return;
+                        cBox = frmBox.Text;
+                        cCapture = (piCapture.GetValue(null, null) ?? "").ToString();
+                        frmBox.Close();
+                    };
+                    timer.Start();
+                    // Alt+S as the message loop delivers it: WM_SYSCHAR 's' to the focused box, on to the toolbar's mnemonic.
+                    Message msg = Message.Create(cboName.Handle, 0x106, (System.IntPtr)'s', System.IntPtr.Zero);
+                    cboName.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Pump(500);
+                }
                 using (new DialogCloser())
                 {
                     frm.Close();

@@ -56,8 +56,8 @@ namespace Tests
             });
         }
 
-        /// <summary>Production Formula: a recipe added and saved through the toolbar, then Cancel and View: the View list (read when
-        /// the screen opened) holds the recipe just saved, and Enter on its row shows it.</summary>
+        /// <summary>Production Formula: a recipe added and saved through the toolbar, then Cancel and View: the View list holds the
+        /// recipe just saved (it was read only when the screen opened), and Enter on its row shows it.</summary>
         [Fact]
         public void ProductionFormula_SavedRecipe_InViewList()
         {
