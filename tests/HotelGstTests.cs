@@ -52,6 +52,54 @@ namespace Tests
             });
         }
 
+        /// <summary>Room Status as the menu opens it, Space on free room 103 (3000 a night, GST12 from 1000): the booking opens as Add
+        /// opens it (paid by Self), its line 3000 with S-GST and C-GST 6 %, 180 each, and Save writes it.</summary>
+        [Fact]
+        public void RoomStatusFromMenu_SpaceOnFreeRoom_BooksWithRoomGst()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                AddBook("A");
+                int nRoomId = AddRoom("ROOM", "HOTEL STATUS ROOMS", "103", 3000, "GST12");
+                BaseClass.ExecuteSQLParam("Update " + cDb + "RoomMst Set LimitAmount = 1000 Where RoomId = @p0", nRoomId);
+                Form frmMdi = L.NewMdi();
+                Form frmStatus = BaseClass.OpenChildForm(frmMdi, "Transaction.frmRoomStatus", "MENU", new object[] { "ROOM" }, "mnuRoomStatus");
+                L.Pump(1000);
+                DataGridView grdDetail = L.Find<DataGridView>(frmStatus, "grdDetail");
+                grdDetail.CurrentCell = grdDetail.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                    .First(c => c.Tag is string[] && ((string[])c.Tag)[7] == nRoomId.ToString());
+                grdDetail.Focus();
+                // Space as the message loop delivers it: the key, then its character.
+                HotelReservationTests.Key(grdDetail, Keys.Space);
+                Message msg = Message.Create(grdDetail.Handle, 0x102, (IntPtr)' ', IntPtr.Zero);
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grdDetail, new object[] { msg });
+                L.Pump(1000);
+                frmNavigation frm = Application.OpenForms.OfType<frmNavigation>().Single(f => f.Name == "frmReserveMst");
+                frm.msgUpdateAlert = false;
+                DataGridViewRow line = L.Find<DataGridView>(frm, "grdPurcChln").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ColRoomId"].Value.ToInt32() == nRoomId);
+                Assert.Equal(new[] { 3000d, 6d, 180d, 6d, 180d }, new[] { "colAmt", "ColSGstPer", "ColSGstAmt", "ColCGstPer", "ColCGstAmt" }.Select(c => line.Cells[c].Value.ToDouble()));
+                Type(frm, "cboEType", "CheckIn");
+                L.Enter(L.Find<Control>(frm, "TextAccName"), "HOTEL STATUS GUEST");
+                L.Enter(L.Find<Control>(frm, "TextMobNo"), "9876500103");
+                Type(frm, "txtBookingDt", "10/06/2024");
+                Type(frm, "txtCheckInDt", "10/06/2024");
+                Type(frm, "txtCheckOutDt", "11/06/2024");
+                using (new DialogCloser())
+                {
+                    L.Click(frm, "btnSave", 1000);
+                }
+                frm.Close();
+                frmStatus.Close();
+                frmMdi.Close();
+                int nReserveId = BaseClass.ExecScalarParam("Select isnull(Max(ReserveId),0) From " + cDb + "ReserveDet Where RoomId = @p0", nRoomId).ToInt32();
+                Assert.Equal("CheckIn,Self", string.Join(",", L.Read("Select EType, PaidBy From " + cDb + "ReserveMst Where ReserveId = " + nReserveId).Rows[0].ItemArray));
+                Assert.Equal(new[] { 3000d, 6d, 180d, 6d, 180d }, Values("Select Amt, SGstPer, SGstAmt, CGstPer, CGstAmt From " + cDb + "ReserveDet Where ReserveId = " + nReserveId));
+                Remove(nReserveId, nRoomId);
+            });
+        }
+
         /// <summary>The screens book on the first sales book of their book character (rooms A, banquets B).</summary>
         static void AddBook(string cBookChr)
         {

@@ -158,6 +158,11 @@ namespace Transaction
 
             bindingSource.Position = -1;
             bindingSourceDet.Position = -1;
+            // The charges source lets go of the room lines while the booking is swapped and is chained again
+            // below: Mono's chained source reads the current room line of a list that has just got its first
+            // line before that list has a position ("list position"), which broke off the Add of a booking
+            // opened from Room Status before its defaults were set.
+            bindingSourceSubDet.DataSource = null;
             bindingSource.DataSource = Reservemst;
             bindingNavigator.BindingSource = bindingSource;
 
