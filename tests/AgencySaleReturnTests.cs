@@ -86,6 +86,48 @@ namespace Tests
             });
         }
 
+        /// <summary>An agency sales return From Direct: the item typed into the new line's item cell and Tab picks it (GST5 filled,
+        /// S-GST 2.5 %) and moves on along the line, as on Agency Sale (its item list lacked the GST dates the line's refresh reads, so
+        /// the cell stayed in edit).</summary>
+        [Fact]
+        public void AgencySaleReturn_DirectLine_ItemPickedByKeys()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("AGNC DIRECT BUYER", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("AGNC DIRECT SELLER", "PURCHASE", "SUNDRY CREDITORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, GstId) Select @p0, GstId From " + cDb + "GstMst Where GstName = 'GST5'", "AGNC DIRECT RAYON");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmAgncSaleRtnMst", "AGSR", null, "mnuAgncSalesRtn");
+                    L.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    Pick(frm, "cboAccId", nPartyId);
+                    Pick(frm, "cboBookId", nBookId);
+                    Control txtSerialDt = L.Find<Control>(frm, "txtSerialDt");
+                    txtSerialDt.Focus();
+                    L.Enter(txtSerialDt, "15/06/2024");
+                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    HotelReservationTests.Key(cboFromOrdChl, Keys.Tab);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    GridKeys.TabTo(grd, "colItemId");
+                    GridKeys.Type(grd, "AGNC DIRECT RAYON");
+                    GridKeys.Tab(grd);
+                    // The item, the cell moved on and out of edit, the item's S-GST.
+                    Assert.Equal("AGNC DIRECT RAYON,ColLotId,False,2.5", grd.Rows[0].Cells["colItemId"].FormattedValue + "," + grd.CurrentCell.OwningColumn.Name + "," +
+                        grd.IsCurrentCellInEditMode + "," + grd.Rows[0].Cells["ColSGstPer"].Value.ToDouble());
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Answers each list the screen opens (invoices, then their items) with Enter on its first row; message boxes are closed.</summary>
         static Timer ChooseFirst()
         {
