@@ -56,6 +56,46 @@ namespace Tests
             });
         }
 
+        /// <summary>Production with a line typed (100 x 80) and its Amount cell opened with F2 on "8,000.00", saved with Alt+S: the edit
+        /// ends with the save (Mono's cell refused the group separator, so the editor stayed over the next entry's grid and focusing
+        /// the grid ended the program); the next entry's grid takes the focus and Tab, and the line keeps its 8000.</summary>
+        [Fact]
+        public void Production_AltSWithCellInEdit_NextEntryGridTakesFocus()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "PROD ALT S ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmProdMst", "PROD", null, "mnuProdMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtRemarks"), "ALT S WITH CELL IN EDIT");
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "PROD ALT S ITEM");
+                    GridKeys.Enter(grd, "ColQty", "100");
+                    GridKeys.Enter(grd, "ColRate", "80");
+                    GridKeys.TabTo(grd, "colAmount");
+                    HotelReservationTests.Key(grd, Keys.F2);
+                    // Alt+S as the message loop delivers it: WM_SYSCHAR 's' to the editing box, on to the toolbar's mnemonic.
+                    Message msg = Message.Create(grd.EditingControl.Handle, 0x106, (IntPtr)'s', IntPtr.Zero);
+                    grd.EditingControl.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Pump(1000);
+                    grd.Focus();
+                    HotelReservationTests.Key(grd, Keys.Tab);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Assert.Equal(8000, BaseClass.ExecScalar("Select ProdDet.Amount From " + cDb + "ProdDet Join " + cDb + "ProdMst On ProdMst.ProdId = ProdDet.ProdId " +
+                    "Where ProdMst.Remarks = 'ALT S WITH CELL IN EDIT'").ToDouble());
+            });
+        }
+
         /// <summary>Production Formula: a recipe added and saved through the toolbar, then Cancel and View: the View list holds the
         /// recipe just saved (it was read only when the screen opened), and Enter on its row shows it.</summary>
         [Fact]

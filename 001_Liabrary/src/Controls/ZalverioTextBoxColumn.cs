@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Liabrary
@@ -9,6 +11,11 @@ namespace Liabrary
     /// </summary>
     public class ZalverioTextBoxColumn : DataGridViewTextBoxColumn
     {
+        public ZalverioTextBoxColumn()
+        {
+            CellTemplate = new ZalverioTextBoxCell();
+        }
+
         [DefaultValue(enumDataType.Normal)]
         public enumDataType DataType { get; set; } = enumDataType.Normal;
 
@@ -34,6 +41,26 @@ namespace Liabrary
             column.AllowNegative = AllowNegative;
             column.UpperCase = UpperCase;
             return column;
+        }
+    }
+
+    /// <summary>
+    /// A cell of ZalverioTextBoxColumn: a number is read as the cell shows it, with its group separators ("8,000.00" of an N2
+    /// column), as .NET's cell reads it (Mono's converter refused them, so a cell opened on such a number could not end its edit).
+    /// </summary>
+    public class ZalverioTextBoxCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            try
+            {
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+            catch (Exception) when (formattedValue.Tostring().Contains(NumberFormatInfo.GetInstance(cellStyle.FormatProvider).NumberGroupSeparator))
+            {
+                return base.ParseFormattedValue(formattedValue.Tostring().Replace(NumberFormatInfo.GetInstance(cellStyle.FormatProvider).NumberGroupSeparator, ""),
+                    cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
     }
 }
