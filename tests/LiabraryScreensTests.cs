@@ -167,6 +167,42 @@ namespace Tests
             frmMdi.Close();
         }
 
+        /// <summary>Account: a state picked, then typed on to a text not in its list and left: "Add it ?" answered other than Yes leaves
+        /// the state blank; the schedule (no master screen) typed on the same way keeps no value, so Save refuses the account as the
+        /// screen's own check has it (Mono kept the typed text, and the schedule its old pick, and the account was saved).</summary>
+        [Fact]
+        public void Account_TextNotInList_NoLeavesNoValue()
+        {
+            Sta.Run(() =>
+            {
+                PrepareCompany();
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                    Pump(1000);
+                    frm.RaiseInsert_Click();
+                    Pump(300);
+                    Enter(Find<Control>(frm, "cboAccName"), "NOT IN LIST PARTY");
+                    List<string> lstLeft = new List<string>();
+                    foreach (string cName in new[] { "cboStateId", "cboScheduleId" })
+                    {
+                        ComboBox cbo = Find<ComboBox>(frm, cName);
+                        cbo.SelectedIndex = 0;
+                        Enter(cbo, cbo.Text + "XYZ");
+                        lstLeft.Add(closer.Closed + ":" + cbo.Text.Replace(cbo.GetItemText(cbo.Items[0]), "") + ":" + cbo.SelectedValue);
+                    }
+                    // Dialogs closed : text past the first entry's : value.
+                    Assert.Equal(new[] { "1::", "1:XYZ:" }, lstLeft);
+                    frm.RaiseSave_Click();
+                    Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Assert.Empty(Read("Select AccId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccName = N'NOT IN LIST PARTY'").Rows);
+            });
+        }
+
         /// <summary>An item added, edited and deleted through frmItemMstGeneral's toolbar and bound controls reads back from ItemMst each time.</summary>
         [Fact]
         public void Item_AddEditDelete_ThroughFrmItemMstGeneral()

@@ -96,6 +96,34 @@ namespace Tests
             });
         }
 
+        /// <summary>Production: "40" typed into a line's LotNo cell (no such lot) and Tab; "'40' is not in the list. Add it ?" answered
+        /// other than Yes leaves the cell blank (Mono wrote the typed 40 as the LotId).</summary>
+        [Fact]
+        public void Production_LotNotInList_NoLeavesNoValue()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName) Values (@p0)", "PROD LOT ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmProdMst", "PROD", null, "mnuProdMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "PROD LOT ITEM");
+                    GridKeys.Enter(grd, "ColLotId", "40");
+                    LiabraryScreensTests.Pump(500);
+                    Assert.Equal("1,0", closer.Closed + "," + grd.Rows[0].Cells["ColLotId"].Value.ToInt32());
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Production Formula: a recipe added and saved through the toolbar, then Cancel and View: the View list holds the
         /// recipe just saved (it was read only when the screen opened), and Enter on its row shows it.</summary>
         [Fact]

@@ -195,6 +195,11 @@ namespace Liabrary
             object oValue;
             if (column != null && ValueMember.Tostring() != "" && column.FindInList(DataSource ?? column.DataSource, DisplayMember, ValueMember, formattedValue, true, out oValue))
                 return oValue;
+            // Text not in the list goes back to the cell's value, as the grid's CellValidating has it (Mono writes the value it parsed
+            // before that validation, so "40" typed into a lot cell and answered No to "Add it ?" stayed as LotId 40).
+            ComboBox comboBox = DataGridView?.EditingControl as ComboBox;
+            if (column != null && comboBox != null && DataGridView.CurrentCell == this && comboBox.Text.Trim() != "" && comboBox.FindStringExact(comboBox.Text) < 0)
+                return Value;
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }

@@ -98,7 +98,8 @@ namespace Liabrary
         }
 
         /// <summary>Typed text that is an entry of the combo's list picks that entry, as choosing it from the list does (Mono's combo
-        /// leaves nothing selected; the screens read the picked entry when the combo is left).</summary>
+        /// leaves nothing selected; the screens read the picked entry when the combo is left); text that is no entry keeps no earlier
+        /// pick (Mono's combo kept the entry the text was typed over, so "SUNDRY DEBTORSBANK BAL" saved as SUNDRY DEBTORS).</summary>
         internal static void SelectTypedEntry(ComboBox combo)
         {
             if (combo.Text.Trim() == "" || (combo.SelectedIndex >= 0 && combo.GetItemText(combo.SelectedItem) == combo.Text))
@@ -106,17 +107,36 @@ namespace Liabrary
             int nIndex = combo.FindStringExact(combo.Text);
             if (nIndex >= 0)
                 combo.SelectedIndex = nIndex;
+            else if (combo.SelectedIndex >= 0)
+            {
+                string cText = combo.Text;
+                combo.SelectedIndex = -1;
+                combo.Text = cText;
+            }
         }
 
         /// <summary>
         /// Asks whether text not in a lookup's list is a new entry and opens the master screen (Namespace.Type) for it,
-        /// with the lookup control as its argument; onClosed runs when that screen closes.
+        /// with the lookup control as its argument; onClosed runs when that screen closes. After No a combo holds no value its list
+        /// lacks: it is left blank, as a blank lookup, so the screen's own checks see it.
         /// </summary>
         internal static void OpenMaster(Control owner, string cFormName, object oLookup, string cText, Action onClosed)
         {
             if (MessageBox.Show(owner.FindForm(), "'" + cText.Trim() + "' is not in the list.\nAdd it ?", "Alert Message!", MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+            {
+                ComboBox combo = oLookup as ComboBox;
+                if (combo != null)
+                {
+                    combo.SelectedIndex = -1;
+                    combo.Text = "";
+                    foreach (Binding binding in combo.DataBindings)
+                    {
+                        binding.WriteValue();
+                    }
+                }
                 return;
+            }
             Form frm = BaseClass.OpenChildForm(owner.FindForm(), cFormName.Trim(), "", new object[] { oLookup }, "");
             if (frm != null && onClosed != null)
                 frm.FormClosed += (sender, e) => onClosed();
