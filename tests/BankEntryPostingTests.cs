@@ -96,6 +96,38 @@ namespace Tests
             });
         }
 
+        /// <summary>Cash Payment: the start of a party's name typed into the Account box is completed to the name and Tab picks the party,
+        /// as every other screen's lookup does (the screen's designer gave its boxes no AutoCompleteMode, so the typed start stayed).</summary>
+        [Fact]
+        public void CashPayment_AccountStartTyped_PicksTheParty()
+        {
+            Sta.Run(() =>
+            {
+                Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY APPEND PARTY", "SALES", "SUNDRY DEBTORS", "");
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmBankEntry", "CVP", null, "mnuCashPayment");
+                    Pump(1000);
+                    frm.RaiseInsert_Click();
+                    Pump(300);
+                    ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
+                    cboAccId.Focus();
+                    foreach (char c in "BANK ENTRY APP")
+                    {
+                        Message msg = Message.Create(cboAccId.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cboAccId, new object[] { msg });
+                    }
+                    HotelReservationTests.Key(cboAccId, Keys.Tab);
+                    Pump(300);
+                    Assert.Equal("BANK ENTRY APPEND PARTY," + nPartyId, cboAccId.Text + "," + cboAccId.SelectedValue);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         static string Db
         {
             get { return GlobalVars.gCurDatabase + ".dbo."; }

@@ -127,6 +127,8 @@ namespace Liabrary
             this.cboBookId.Size = new System.Drawing.Size(210, 24);
             this.cboBookId.Name = "cboBookId";
             this.cboBookId.TabIndex = 1;
+            this.cboBookId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboBookId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboBookId.DisplayMember = "BookName";
             this.cboBookId.ValueMember = "BookId";
             this.zalverioLabel4.AutoSize = true;
@@ -137,6 +139,8 @@ namespace Liabrary
             this.cboAccId.Size = new System.Drawing.Size(210, 24);
             this.cboAccId.Name = "cboAccId";
             this.cboAccId.TabIndex = 5;
+            this.cboAccId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboAccId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAccId.ColsToDisp = 1;
             this.cboAccId.Database = Liabrary.enumDatabase.Current;
             this.cboAccId.DisplayMember = "AccName";
@@ -189,6 +193,8 @@ namespace Liabrary
             this.cboChqBankId.Size = new System.Drawing.Size(210, 24);
             this.cboChqBankId.Name = "cboChqBankId";
             this.cboChqBankId.TabIndex = 10;
+            this.cboChqBankId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboChqBankId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboChqBankId.ColsToDisp = 1;
             this.cboChqBankId.Database = Liabrary.enumDatabase.Current;
             this.cboChqBankId.DisplayMember = "ChqBankName";
@@ -290,6 +296,8 @@ namespace Liabrary
             this.cboAreaId.Size = new System.Drawing.Size(210, 24);
             this.cboAreaId.Name = "cboAreaId";
             this.cboAreaId.TabIndex = 21;
+            this.cboAreaId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboAreaId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboAreaId.ColsToDisp = 1;
             this.cboAreaId.Database = Liabrary.enumDatabase.Current;
             this.cboAreaId.DisplayMember = "AreaName";
@@ -332,6 +340,8 @@ namespace Liabrary
             this.cboCostProId.Size = new System.Drawing.Size(210, 24);
             this.cboCostProId.Name = "cboCostProId";
             this.cboCostProId.TabIndex = 25;
+            this.cboCostProId.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboCostProId.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.cboCostProId.ColsToDisp = 1;
             this.cboCostProId.Database = Liabrary.enumDatabase.Current;
             this.cboCostProId.DisplayMember = "CostProName";
