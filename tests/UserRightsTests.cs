@@ -118,6 +118,37 @@ namespace Tests
             });
         }
 
+        /// <summary>User Master: a new user's password typed and saved with the toolbar's Alt+S, the focus still in the password box: UserMst
+        /// holds the password (Mono validated the multi-column combos first, which showed the record's blank password in the box again).</summary>
+        [Fact]
+        public void UserMaster_PasswordSavedWithAltS_IsStored()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmUserMst", null, null, "TlsMaster");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Click(frm, "btnAdd");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtUserName"), "CLERK3");
+                    Control txtUserPwd = LiabraryScreensTests.Find<Control>(frm, "txtUserPwd");
+                    Assert.True(txtUserPwd.Focus());
+                    txtUserPwd.Text = "PW3";
+                    // Alt+S as the message loop delivers it: WM_SYSCHAR 's' to the focused box, on to the toolbar's mnemonic.
+                    Message msg = Message.Create(txtUserPwd.Handle, 0x106, (IntPtr)'s', IntPtr.Zero);
+                    txtUserPwd.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                string cDb = GlobalVars.gComDatabase + ".dbo.";
+                Assert.Equal("PW3", BaseClass.ExecScalarParam("Select UserPwd From " + cDb + "UserMst Where UserName = @p0", "CLERK3").Tostring());
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "UserMst Where UserName = @p0", "CLERK3");
+            });
+        }
+
         /// <summary>Tools > User Manager > User Rights, the user and the current year and company chosen, Show: the rights grid.</summary>
         static DataGridView ShowRights(Form mdi, int nUserId)
         {

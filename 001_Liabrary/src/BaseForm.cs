@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -100,7 +101,28 @@ namespace Liabrary
 
         public override bool ValidateChildren()
         {
-            return lClosing ? Validate() : base.ValidateChildren();
+            if (lClosing)
+                return Validate();
+            // Save: Mono validates every control in turn, and a multi-column combo validated before the box that has the focus shows
+            // the record again in the other boxes (ZalverioMultiCombo.OnValidating), so what was typed in that box was lost. As when
+            // .NET leaves it, that box is validated first (its binding writes the typed value), then the others.
+            Control ctlFocused = FocusedControl(this);
+            if (ctlFocused == null || !ctlFocused.CausesValidation)
+                return base.ValidateChildren();
+            CancelEventArgs e = new CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctlFocused, new object[] { e });
+            if (e.Cancel)
+                return false;
+            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctlFocused, new object[] { System.EventArgs.Empty });
+            ctlFocused.CausesValidation = false;
+            try
+            {
+                return base.ValidateChildren();
+            }
+            finally
+            {
+                ctlFocused.CausesValidation = true;
+            }
         }
     }
 }
