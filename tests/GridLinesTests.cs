@@ -267,7 +267,7 @@ namespace Tests
             });
         }
 
-        static Control Focused(Control parent)
+        internal static Control Focused(Control parent)
         {
             foreach (Control control in parent.Controls)
             {

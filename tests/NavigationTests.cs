@@ -145,6 +145,34 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Group: Add, then Alt+S with the name blank shows "Group cannot be blank"; once it is closed, a typed key
+        /// lands in the name box (Mono gave the focus to none, so the keys went nowhere until a click).</summary>
+        [Fact]
+        public void AccountGroup_BlankNameRefused_NameBoxTakesKeys()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                    LiabraryScreensTests.Pump(1000);
+                    Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
+                    LiabraryScreensTests.Click(frm, "btnAdd");
+                    Message msg = Message.Create(cboName.Handle, 0x106, (System.IntPtr)'s', System.IntPtr.Zero);
+                    cboName.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Pump(500);
+                    Assert.Equal(1, closer.Closed);
+                    Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (System.IntPtr)'Q', System.IntPtr.Zero) });
+                    Assert.StartsWith("Q", cboName.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         static void Add(frmNavigation frm, Control cboName, string cName)
         {
             LiabraryScreensTests.Click(frm, "btnAdd");

@@ -1269,6 +1269,7 @@ namespace Liabrary
             if (!this.FindForm().ValidateChildren())
             {
                 MessageBox.Show("Saving not possible", "Alert Message!");
+                FocusActiveControl();
                return;
             }
 
@@ -1281,6 +1282,7 @@ namespace Liabrary
             {
                 // btnSave uses CheckOnClick, so it is unchecked again when the save is cancelled.
                 btnSave.Checked = false;
+                FocusActiveControl();
                 return;
             }
 
@@ -1383,6 +1385,17 @@ namespace Liabrary
                 FromNavigation = -1;
                 btnView_Click(null, null);
             }
+        }
+
+        /// <summary>
+        /// After the message of a refused save, the control the screen left active takes the keys again (Mono gave the focus to
+        /// none once the message closed). It gets the focus alone, as .NET's window gives it back: set through ActiveControl,
+        /// Mono validated again the boxes left for the toolbar.
+        /// </summary>
+        private void FocusActiveControl()
+        {
+            if (!ContainsFocus && ActiveControl != null && ActiveControl.CanFocus)
+                typeof(ContainerControl).GetMethod("SendControlFocus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, new object[] { ActiveControl });
         }
 
         private bool SaveChanges()
