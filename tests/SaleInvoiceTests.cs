@@ -179,6 +179,41 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Invoice, Add: a date outside the year, then a click on Customer: the year alert shows once and the date box keeps
+        /// the focus (Mono's text box took the focus twice for the click, and Customer was validated when the alert's handler took the
+        /// focus back: the alert again, "Customer should not be blank...", the focus in Customer).</summary>
+        [Fact]
+        public void SaleInvoice_DateOutsideYearLeftByClick_AlertOnceAndDateKeepsFocus()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Control txtInvDt = LiabraryScreensTests.Find<Control>(frm, "txtInvDt");
+                    txtInvDt.Focus();
+                    txtInvDt.Text = "01/01/1990";
+                    // The click as the message loop delivers it to the Customer combo's text box: the press through the message
+                    // filters to the box's window, then the release.
+                    Control txtCustomer = (Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId"));
+                    MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Message msgDown = Message.Create(txtCustomer.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
+                    if (!Application.FilterMessage(ref msgDown))
+                        wndProc.Invoke(txtCustomer, new object[] { msgDown });
+                    wndProc.Invoke(txtCustomer, new object[] { Message.Create(txtCustomer.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(1, closer.Closed);
+                    Assert.Same(txtInvDt, GridLinesTests.Focused(frmMdi));
+                    frmMdi.Close();
+                }
+            });
+        }
+
         static DataTable Read(string cSql)
         {
             DataTable dt = new DataTable();

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Liabrary
 {
     /// <summary>The base of frmNavigation and the screens that do not navigate.</summary>
-    public class BaseForm : Form
+    public class BaseForm : Form, IMessageFilter
     {
         /// <summary>The mode code the screen was opened with (BaseClass.OpenChildForm), e.g. "DRCT" or "WOPN"; "" when none.</summary>
         public string Param_NewInstance = "";
@@ -64,6 +64,9 @@ namespace Liabrary
         /// <summary>The control that gets the focus when a modal dialog closes: the grid that had it, or the box a validation went to.</summary>
         Control ctlBeforeDialog;
 
+        /// <summary>The box whose Validating or Validated showed the dialog.</summary>
+        Control ctlValidating;
+
         protected override void OnEnabledChanged(System.EventArgs e)
         {
             // A list or message box disables the screen while it is open; as on .NET the control that had the focus (for a grid's
@@ -75,8 +78,12 @@ namespace Liabrary
             if (!Enabled)
             {
                 ctlBeforeDialog = FocusedControl(this);
+                ctlValidating = null;
                 if (ctlBeforeDialog != null && !(ctlBeforeDialog is DataGridView))
-                    ctlBeforeDialog = ctlBeforeDialog == ActiveControl ? null : ActiveControl;
+                {
+                    ctlValidating = ctlBeforeDialog == ActiveControl ? null : ctlBeforeDialog;
+                    ctlBeforeDialog = ctlValidating == null ? null : ActiveControl;
+                }
                 // Alt and a toolbar letter (Alt+S: Save): Mono's mnemonic makes the toolbar hold the keyboard while the button's
                 // Click runs, so the message box it shows took no Enter or Escape. The toolbar lets the keyboard go, as on .NET.
                 ToolStrip tsKeyboard = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null, null) as ToolStrip;
@@ -86,9 +93,61 @@ namespace Liabrary
             base.OnEnabledChanged(e);
             if (Enabled && ctlBeforeDialog != null && !ContainsFocus && ctlBeforeDialog.CanFocus)
             {
+                // Until the box's validation ends (its Validated, or its Enter when it refused or took the focus back), the next box
+                // (and the combo around it) is not validated, as .NET has not entered it yet: a box that takes the focus back after its
+                // message (Sale Invoice's date out of the year, left by a click on Customer) left the next box, whose own checks ran
+                // (Customer should not be blank) and whose combo showed the record's blank date again in the box.
+                if (ctlValidating != null)
+                {
+                    Control ctlBox = ctlValidating;
+                    List<Control> lstNext = new List<Control>();
+                    for (Control ctlNext = ctlBeforeDialog; ctlNext != null && !ctlNext.Contains(ctlBox); ctlNext = ctlNext.Parent)
+                    {
+                        if (ctlNext.CausesValidation)
+                        {
+                            ctlNext.CausesValidation = false;
+                            lstNext.Add(ctlNext);
+                        }
+                    }
+                    System.EventHandler evEnd = null;
+                    evEnd = (sender, args) =>
+                    {
+                        lstNext.ForEach(ctlEntered => ctlEntered.CausesValidation = true);
+                        ctlBox.Validated -= evEnd;
+                        ctlBox.Enter -= evEnd;
+                    };
+                    ctlBox.Validated += evEnd;
+                    ctlBox.Enter += evEnd;
+                }
                 ActiveControl = ctlBeforeDialog;
                 ctlBeforeDialog.Focus();
             }
+        }
+
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Application.AddMessageFilter(this);
+        }
+
+        protected override void OnHandleDestroyed(System.EventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+            base.OnHandleDestroyed(e);
+        }
+
+        /// <summary>
+        /// A click in a text box of the screen moves the focus once, as on .NET: Mono's TextBox takes the focus on the button press,
+        /// then Control's handling of the press takes it again, so a box whose Validating gave itself the focus back after its
+        /// message (Sale Invoice's date out of the year) was left and validated twice. The press goes on once the box has the focus.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            TextBoxBase txtClicked = m.Msg == 0x201 ? Control.FromHandle(m.HWnd) as TextBoxBase : null;
+            if (txtClicked == null || txtClicked.Focused || txtClicked is IDataGridViewEditingControl || txtClicked.FindForm() != this || !ContainsFocus || !txtClicked.CanFocus)
+                return false;
+            txtClicked.Focus();
+            return !txtClicked.Focused;
         }
 
         static Control FocusedControl(Control ctl)
