@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -77,8 +79,9 @@ namespace Tests
             });
         }
 
-        /// <summary>Sale Retailer Order closed with its toolbar Close while Account Group is open in the same main window: it closes
-        /// and no Validating handler runs against its disposed toolbar (which threw out of the click).</summary>
+        /// <summary>Sale Retailer Order closed with its toolbar Close, its Invoice No box focused, while Account Group is open in the same
+        /// main window: it closes, no Validating handler runs against its disposed toolbar, and no Enter handler of its boxes runs as it
+        /// leaves the main window (both threw out of the click).</summary>
         [Fact]
         public void RetailerOrder_ToolbarCloseWithAnotherScreenOpen_Closes()
         {
@@ -91,6 +94,8 @@ namespace Tests
                     Form frmGroup = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
                     frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRetailerOrdMst", "DRSL", new object[] { "SALE" }, "mnuSaleRetailerOrd");
                     LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Find<Control>(frm, "txtInvNo").Focus();
+                    LiabraryScreensTests.Pump(300);
                     LiabraryScreensTests.Click(frm, "btnClose", 500);
                     Assert.True(frm.IsDisposed);
                     frmGroup.Close();
@@ -143,6 +148,89 @@ namespace Tests
                 Assert.Contains("ALT S GROUP", Groups());
                 BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName = 'ALT S GROUP'");
             });
+        }
+
+        /// <summary>Every screen the main menus open, with a box focused, closed by Alt+C (the toolbar's Close through its mnemonic): it is
+        /// gone, nothing reached the thread exception handler, and no disposed toolbar keeps the keyboard (Mono's message loop asked it for
+        /// its handle at the next key or click).</summary>
+        [Fact]
+        public void EveryMenuScreen_ClosedWithAltC_Closes()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                List<string> lstFailed = new List<string>();
+                System.Threading.ThreadExceptionEventHandler handler = (o, e) => lstFailed.Add(e.Exception.GetType().Name + ": " + e.Exception.Message);
+                PropertyInfo piCapture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
+                Strong.frmMDI mdi = new Strong.frmMDI();
+                mdi.Show();
+                Application.ThreadException += handler;
+                using (new DialogCloser())
+                {
+                    // Company Master is left out: closing it crashes Mono's libgdiplus inside the test runner (StartTests), and left open
+                    // it would take the Alt+C of the screens opened after it.
+                    foreach (ToolStripMenuItem item in BaseClass.GetAllMenuStripItems.GetItems(mdi.Controls.OfType<MenuStrip>().First(), true)
+                        .Where(i => !StartTests.SkippedItems.Contains(i.Name) && i.Name != "mnuCompany"))
+                    {
+                        item.PerformClick();
+                        LiabraryScreensTests.Pump(100);
+                        foreach (frmNavigation frm in mdi.MdiChildren.OfType<frmNavigation>())
+                        {
+                            int nBefore = lstFailed.Count;
+                            Control box = FirstBox(frm);
+                            box?.Focus();
+                            try
+                            {
+                                // Alt+C as the message loop delivers it: WM_SYSCHAR 'c' to the focused box, on to the toolbar's mnemonic. A screen
+                                // whose own label takes Alt+C (Room Type's "&Check In Time") has its Close clicked.
+                                if (BaseClass.GetAllControls.GetControls(frm.Controls).Any(c => (c is Label || c is ButtonBase) && Control.IsMnemonic('c', c.Text)))
+                                {
+                                    LiabraryScreensTests.Click(frm, "btnClose", 0);
+                                }
+                                else
+                                {
+                                    Message msg = Message.Create((box ?? frm).Handle, 0x106, (IntPtr)'c', IntPtr.Zero);
+                                    (box ?? frm).PreProcessMessage(ref msg);
+                                }
+                                LiabraryScreensTests.Pump(100);
+                            }
+                            catch (Exception ex)
+                            {
+                                lstFailed.Add(ex.GetType().Name + ": " + ex.Message);
+                            }
+                            if (!frm.IsDisposed)
+                            {
+                                lstFailed.Add("stays open");
+                                frm.Dispose();
+                            }
+                            if (piCapture.GetValue(null, null) != null)
+                            {
+                                lstFailed.Add("its disposed toolbar keeps the keyboard");
+                                piCapture.SetValue(null, null, null);
+                            }
+                            for (int i = nBefore; i < lstFailed.Count; i++)
+                                lstFailed[i] = item.Name + " (" + frm.GetType().Name + "): " + lstFailed[i];
+                        }
+                        foreach (Form child in mdi.MdiChildren)
+                            child.Close();
+                        GC.Collect();
+                        GC.WaitForPendingFinalizers();
+                    }
+                }
+                Application.ThreadException -= handler;
+                mdi.Hide();
+                Assert.True(lstFailed.Count == 0, string.Join("\n", lstFailed));
+            });
+        }
+
+        /// <summary>The first box of the screen that takes the focus, in tab order.</summary>
+        static Control FirstBox(Form frm)
+        {
+            Control ctl = frm;
+            while ((ctl = frm.GetNextControl(ctl, true)) != null)
+                if ((ctl is TextBoxBase || ctl is ComboBox) && ctl.CanFocus && !(ctl.Parent is ToolStrip))
+                    return ctl;
+            return null;
         }
 
         static void Add(frmNavigation frm, Control cboName, string cName)

@@ -13,7 +13,7 @@ namespace Tests
         readonly SqlServerFixture server;
 
         /// <summary>Close ends the program; the four web links need a browser, which this machine lacks.</summary>
-        static readonly string[] SkippedItems = { "mnuClose", "mnuSerachDistance", "mnuEwayBillErrorList", "mnuEInvoiceErrorList", "mnuwebsitelink" };
+        internal static readonly string[] SkippedItems = { "mnuClose", "mnuSerachDistance", "mnuEwayBillErrorList", "mnuEInvoiceErrorList", "mnuwebsitelink" };
 
         public StartTests(SqlServerFixture server)
         {

@@ -1487,6 +1487,9 @@ namespace Liabrary
 
         private void btnClose_Click(object sender, EventArgs e)
         {
+            // Disabled first, as on the window's own close (frmNavigation_FormClosing): the toolbar lets go of the keyboard Mono's
+            // mnemonic (Alt+C) gave it (BaseForm.OnEnabledChanged); the message loop asked the disposed toolbar for its handle.
+            this.Enabled = false;
             // Bindings and data sources are released before disposal so that bound controls do not
             // read from a source that is being disposed.
             BaseClass.UnBindControls(this.Controls);
@@ -1514,6 +1517,10 @@ namespace Liabrary
                 gridView.DataSource = null;
                 gridView.Dispose();
             }
+            // The released source gets no blank row (bindingSource_DataSourceChanged): under Mono that row reached a grid still
+            // bound to it through another source (Item Master's Rate on Qty) and a binding left on the screen, and the box Mono
+            // validates as the screen leaves the main window refused it, so Mono entered that box again (Sale Retailer Order).
+            bindingSource.DataSourceChanged -= bindingSource_DataSourceChanged;
             bindingSource.DataSource = null;
             bindingSource.Dispose();
             this.Dispose(true);
