@@ -150,9 +150,9 @@ namespace Tests
             });
         }
 
-        /// <summary>Every screen the main menus open, with a box focused, closed by Alt+C (the toolbar's Close through its mnemonic): it is
-        /// gone, nothing reached the thread exception handler, and no disposed toolbar keeps the keyboard (Mono's message loop asked it for
-        /// its handle at the next key or click).</summary>
+        /// <summary>Every screen the main menus open, with a box focused and Account Group open behind it, closed by Alt+C (the toolbar's
+        /// Close through its mnemonic): it is gone, Account Group is not, nothing reached the thread exception handler, and no disposed
+        /// toolbar keeps the keyboard (Mono's message loop asked it for its handle at the next key or click).</summary>
         [Fact]
         public void EveryMenuScreen_ClosedWithAltC_Closes()
         {
@@ -167,6 +167,8 @@ namespace Tests
                 Application.ThreadException += handler;
                 using (new DialogCloser())
                 {
+                    // Account Group stays open behind each screen: Alt+C closes the screen in use, not this one.
+                    Form frmBehind = BaseClass.OpenChildForm(mdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
                     // Company Master is left out: closing it crashes Mono's libgdiplus inside the test runner (StartTests), and left open
                     // it would take the Alt+C of the screens opened after it.
                     foreach (ToolStripMenuItem item in BaseClass.GetAllMenuStripItems.GetItems(mdi.Controls.OfType<MenuStrip>().First(), true)
@@ -174,7 +176,7 @@ namespace Tests
                     {
                         item.PerformClick();
                         LiabraryScreensTests.Pump(100);
-                        foreach (frmNavigation frm in mdi.MdiChildren.OfType<frmNavigation>())
+                        foreach (frmNavigation frm in mdi.MdiChildren.OfType<frmNavigation>().Where(f => f != frmBehind))
                         {
                             int nBefore = lstFailed.Count;
                             Control box = FirstBox(frm);
@@ -211,11 +213,14 @@ namespace Tests
                             for (int i = nBefore; i < lstFailed.Count; i++)
                                 lstFailed[i] = item.Name + " (" + frm.GetType().Name + "): " + lstFailed[i];
                         }
-                        foreach (Form child in mdi.MdiChildren)
+                        foreach (Form child in mdi.MdiChildren.Where(f => f != frmBehind))
                             child.Close();
                         GC.Collect();
                         GC.WaitForPendingFinalizers();
                     }
+                    if (frmBehind.IsDisposed)
+                        lstFailed.Add("Alt+C closed Account Group behind the screen in use");
+                    frmBehind.Close();
                 }
                 Application.ThreadException -= handler;
                 mdi.Hide();

@@ -43,6 +43,13 @@ namespace Liabrary
             KeyPreview = true;
         }
 
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            // Mono offers Alt and a letter to every screen of the main window, the active one last, so Alt+C closed a screen behind the
+            // one in use. As on .NET, only the active screen takes it.
+            return (MdiParent == null || MdiParent.ActiveMdiChild == this) && base.ProcessMnemonic(charCode);
+        }
+
         bool lClosing;
 
         protected override void WndProc(ref Message m)
