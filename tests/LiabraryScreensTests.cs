@@ -76,6 +76,13 @@ namespace Tests
             Pump(nWait);
         }
 
+        /// <summary>Alt and a letter as the message loop delivers it: WM_SYSCHAR to the focused control, on to the screen's mnemonics.</summary>
+        internal static void Alt(Control focused, char cLetter)
+        {
+            Message msg = Message.Create(focused.Handle, 0x106, (IntPtr)cLetter, IntPtr.Zero);
+            focused.PreProcessMessage(ref msg);
+        }
+
         internal static Form NewMdi()
         {
             Form frmMdi = new Form();

@@ -133,9 +133,7 @@ namespace Tests
                         frmBox.Close();
                     };
                     timer.Start();
-                    // Alt+S as the message loop delivers it: WM_SYSCHAR 's' to the focused box, on to the toolbar's mnemonic.
-                    Message msg = Message.Create(cboName.Handle, 0x106, (System.IntPtr)'s', System.IntPtr.Zero);
-                    cboName.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Alt(cboName, 's');
                     LiabraryScreensTests.Pump(500);
                 }
                 using (new DialogCloser())
@@ -165,8 +163,7 @@ namespace Tests
                     LiabraryScreensTests.Pump(1000);
                     Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
                     LiabraryScreensTests.Click(frm, "btnAdd");
-                    Message msg = Message.Create(cboName.Handle, 0x106, (System.IntPtr)'s', System.IntPtr.Zero);
-                    cboName.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Alt(cboName, 's');
                     LiabraryScreensTests.Pump(500);
                     Assert.Equal(1, closer.Closed);
                     Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
@@ -211,16 +208,14 @@ namespace Tests
                             box?.Focus();
                             try
                             {
-                                // Alt+C as the message loop delivers it: WM_SYSCHAR 'c' to the focused box, on to the toolbar's mnemonic. A screen
-                                // whose own label takes Alt+C (Room Type's "&Check In Time") has its Close clicked.
+                                // Alt+C to the focused box; a screen whose own label takes Alt+C (Room Type's "&Check In Time") has its Close clicked.
                                 if (BaseClass.GetAllControls.GetControls(frm.Controls).Any(c => (c is Label || c is ButtonBase) && Control.IsMnemonic('c', c.Text)))
                                 {
                                     LiabraryScreensTests.Click(frm, "btnClose", 0);
                                 }
                                 else
                                 {
-                                    Message msg = Message.Create((box ?? frm).Handle, 0x106, (IntPtr)'c', IntPtr.Zero);
-                                    (box ?? frm).PreProcessMessage(ref msg);
+                                    LiabraryScreensTests.Alt(box ?? frm, 'c');
                                 }
                                 LiabraryScreensTests.Pump(100);
                             }

@@ -82,9 +82,7 @@ namespace Tests
                     GridKeys.Enter(grd, "ColRate", "80");
                     GridKeys.TabTo(grd, "colAmount");
                     HotelReservationTests.Key(grd, Keys.F2);
-                    // Alt+S as the message loop delivers it: WM_SYSCHAR 's' to the editing box, on to the toolbar's mnemonic.
-                    Message msg = Message.Create(grd.EditingControl.Handle, 0x106, (IntPtr)'s', IntPtr.Zero);
-                    grd.EditingControl.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Alt(grd.EditingControl, 's');
                     LiabraryScreensTests.Pump(1000);
                     grd.Focus();
                     HotelReservationTests.Key(grd, Keys.Tab);

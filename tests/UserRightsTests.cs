@@ -136,9 +136,7 @@ namespace Tests
                     Control txtUserPwd = LiabraryScreensTests.Find<Control>(frm, "txtUserPwd");
                     Assert.True(txtUserPwd.Focus());
                     txtUserPwd.Text = "PW3";
-                    // Alt+S as the message loop delivers it: WM_SYSCHAR 's' to the focused box, on to the toolbar's mnemonic.
-                    Message msg = Message.Create(txtUserPwd.Handle, 0x106, (IntPtr)'s', IntPtr.Zero);
-                    txtUserPwd.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Alt(txtUserPwd, 's');
                     LiabraryScreensTests.Pump(500);
                     frm.Close();
                 }

@@ -52,14 +52,14 @@ namespace Liabrary
     {
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
+            string cSeparator = NumberFormatInfo.GetInstance(cellStyle.FormatProvider).NumberGroupSeparator;
             try
             {
                 return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
-            catch (Exception) when (formattedValue.Tostring().Contains(NumberFormatInfo.GetInstance(cellStyle.FormatProvider).NumberGroupSeparator))
+            catch (Exception) when (formattedValue.Tostring().Contains(cSeparator))
             {
-                return base.ParseFormattedValue(formattedValue.Tostring().Replace(NumberFormatInfo.GetInstance(cellStyle.FormatProvider).NumberGroupSeparator, ""),
-                    cellStyle, formattedValueTypeConverter, valueTypeConverter);
+                return base.ParseFormattedValue(formattedValue.Tostring().Replace(cSeparator, ""), cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
         }
     }
