@@ -268,6 +268,59 @@ namespace Tests
             frmMdi.Close();
         }
 
+        /// <summary>Item Master's Rate on Qty: two lines (Qty, Rate, Disc %) typed by keys into the dialog's grid from its Qty cell, Close,
+        /// then the item's Save stores both in ItemOtherDet.</summary>
+        [Fact]
+        public void Item_RateOnQty_TypedLinesAreSaved()
+        {
+            Sta.Run(() =>
+            {
+                PrepareCompany();
+                Form frmMdi = NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmItemMstGeneral", null, null, "itemToolStripMenuItem");
+                Pump(1000);
+                frm.RaiseInsert_Click();
+                Pump(300);
+                Enter(Find<Control>(frm, "cboItemName"), "RATE ON QTY ITEM");
+                // The dialog is typed into while it is open (a DialogCloser would close it).
+                using (System.Windows.Forms.Timer typer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    typer.Tick += (s, e) =>
+                    {
+                        Form dlg = Application.OpenForms.OfType<frmItemRateQty>().FirstOrDefault(f => f.Visible);
+                        if (dlg == null)
+                            return;
+                        typer.Stop();
+                        DataGridView grd = Find<DataGridView>(dlg, "grdRateQty");
+                        grd.Focus();
+                        grd.CurrentCell = grd.Rows[0].Cells["colQty"];
+                        foreach (string[] line in new[] { new[] { "10", "50", "2" }, new[] { "20", "45", "5" } })
+                        {
+                            GridKeys.Enter(grd, "colQty", line[0]);
+                            GridKeys.Enter(grd, "colSRate", line[1]);
+                            GridKeys.Enter(grd, "colDiscPer", line[2]);
+                        }
+                        // A click on Close takes the focus from the grid, then clicks.
+                        Button btnClose = Find<Button>(dlg, "btnClose");
+                        btnClose.Focus();
+                        btnClose.PerformClick();
+                    };
+                    typer.Start();
+                    Find<Button>(frm, "btnRateOnQty").PerformClick();
+                }
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm.RaiseSave_Click();
+                    Pump(500);
+                    Click(frm, "btnClose");
+                }
+                frmMdi.Close();
+                int nItemId = BaseClass.ExecScalarParam("Select ItemId From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemName = @p0", "RATE ON QTY ITEM").ToInt32();
+                Assert.Equal("10,50,2; 20,45,5", string.Join("; ", Read("Select Qty, SRate, DiscPer From " + GlobalVars.gCurDatabase + ".dbo.ItemOtherDet Where ItemId = " + nItemId +
+                    " Order By ItemOtherDetId").Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))));
+            });
+        }
+
         /// <summary>Every Liabrary screen and report opens through OpenChildForm on a hidden MDI parent without an exception.</summary>
         [Fact]
         public void EveryLiabraryScreen_OpensThroughOpenChildForm()

@@ -9,7 +9,7 @@ namespace Liabrary
     /// </summary>
     public class frmItemRateQty : Form
     {
-        private DataGridView grdRateQty;
+        private ZalverioDataGridView grdRateQty;
         private DataGridViewTextBoxColumn colQty;
         private DataGridViewTextBoxColumn colSRate;
         private DataGridViewTextBoxColumn colDiscPer;
@@ -34,6 +34,14 @@ namespace Liabrary
             Close();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // The dialog is closed, not disposed: its grid lets go of the item's lines (Mono's grid, still bound to them, moved its
+            // current cell onto a line they no longer had when Item Master's Close released them).
+            grdRateQty.DataSource = null;
+            base.OnFormClosed(e);
+        }
+
         private void grdRateQty_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             // A value that is not a number is refused in the cell instead of raising an error box.
@@ -42,7 +50,7 @@ namespace Liabrary
 
         private void InitializeComponent()
         {
-            this.grdRateQty = new System.Windows.Forms.DataGridView();
+            this.grdRateQty = new Liabrary.ZalverioDataGridView();
             this.colQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDiscPer = new System.Windows.Forms.DataGridViewTextBoxColumn();
