@@ -88,6 +88,36 @@ namespace Tests
             }
         }
 
+        /// <summary>User Rights: Visible ticked with Space on Master > Others > Area, that cell still current, then Save: UserDtl holds
+        /// the right (Mono's check box kept the tick in the cell's edit until the grid was left or another cell taken).</summary>
+        [Fact]
+        public void UserRights_TickStillCurrentAtSave_IsStored()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gComDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "UserMst (UserName, IsAdmin, UserPwd) Values (@p0, 0, '')", "CLERK4");
+                int nUserId = BaseClass.ExecScalarParam("Select Max(UserId) From " + cDb + "UserMst Where UserName = @p0", "CLERK4").ToInt32();
+                using (new DialogCloser())
+                {
+                    Strong.frmMDI mdi = new Strong.frmMDI();
+                    mdi.Show();
+                    DataGridView grd = ShowRights(mdi, nUserId);
+                    grd.Focus();
+                    grd.CurrentCell = grd.Rows[RowOf(grd, "Area")].Cells["Visible"];
+                    Key(grd, "OnKeyDown", Keys.Space);
+                    Key(grd, "OnKeyUp", Keys.Space);
+                    LiabraryScreensTests.Find<Button>(grd.FindForm(), "btnSave").PerformClick();
+                    LiabraryScreensTests.Pump(300);
+                    grd.FindForm().Close();
+                    mdi.Close();
+                }
+                Assert.Equal("V", BaseClass.ExecScalarParam("Select UserDtl.Rights From " + cDb + "UserDtl Inner Join " + cDb + "MenuMst On MenuMst.MenuId = UserDtl.MenuId"
+                    + " Where UserDtl.UserId = @p0 And MenuMst.ChildName = @p1", nUserId, "mnuArea").Tostring());
+            });
+        }
+
         /// <summary>Tools > User Manager > User Master: Edit of the user shown (it locks User Name, Computer Name and Is Admin), Cancel, then
         /// Add in the same window: the User Name box takes the focus and a new name, which Save stores in UserMst.</summary>
         [Fact]

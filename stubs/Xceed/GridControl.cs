@@ -59,6 +59,8 @@ namespace Xceed.Grid
             oView.RowPostPaint += View_RowPostPaint;
             oView.CellBeginEdit += View_CellBeginEdit;
             oView.CurrentCellDirtyStateChanged += View_CurrentCellDirtyStateChanged;
+            // Mono's check box cell, ticked by a click or Space, raises no dirty state change: the tick is committed at its click.
+            oView.CellContentClick += View_CurrentCellDirtyStateChanged;
             oView.CellMouseDown += View_CellMouseDown;
             oView.KeyDown += View_KeyDown;
             oView.ColumnWidthChanged += View_ColumnWidthChanged;
@@ -798,7 +800,7 @@ namespace Xceed.Grid
 
         private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            if (oView.IsCurrentCellDirty && oView.CurrentCell is DataGridViewCheckBoxCell)
+            if (oView.IsCurrentCellInEditMode && oView.CurrentCell is DataGridViewCheckBoxCell)
             {
                 oView.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
