@@ -128,6 +128,128 @@ namespace Tests
             });
         }
 
+        /// <summary>Cash Receive: the date typed as eight digits into the date box, as every other screen's date box takes it, is taken
+        /// and saved (the screen's designer gave its date boxes no "00/00/0000" mask, so the digits were refused as "Invalid Date...").</summary>
+        [Fact]
+        public void CashReceipt_DateTypedAsDigits_IsTakenAndSaved()
+        {
+            Sta.Run(() =>
+            {
+                int nCashId = Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY DATE PARTY", "SALES", "SUNDRY DEBTORS", "");
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmBankEntry", "CVR", null, "mnuCashReceive");
+                    Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    Pump(300);
+                    ComboBox cboBookId = Find<ComboBox>(frm, "cboBookId");
+                    cboBookId.SelectedValue = nCashId;
+                    Leave(cboBookId);
+                    ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
+                    cboAccId.SelectedValue = nPartyId;
+                    Leave(cboAccId);
+                    // Tab into the box selects what it shows; the digits are typed over it.
+                    MaskedTextBox txtDate = Find<MaskedTextBox>(frm, "txtDate");
+                    txtDate.Focus();
+                    txtDate.SelectAll();
+                    foreach (char c in "17062024")
+                    {
+                        Message msg = Message.Create(txtDate.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtDate, new object[] { msg });
+                    }
+                    Leave(txtDate);
+                    Enter(Find<Control>(frm, "txtAmount"), "400");
+                    frm.RaiseSave_Click();
+                    Pump(500);
+                    DataTable dt = Read("Select Date From " + Db + "BankMst Where Mode = 'CVR' And AccId = " + nPartyId);
+                    Assert.Equal("17/06/2024", string.Join(",", dt.Rows.Cast<DataRow>().Select(row => row["Date"].ToDateTime().ToString("dd/MM/yyyy"))));
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
+                    "Delete From " + Db + "BankMst Where AccId = @p0", nPartyId);
+            });
+        }
+
+        /// <summary>Bank Receive against a sale bill (1, 1953): saved and shown again (Cancel brings back the voucher saved), its line
+        /// shows the bill's number and amount as the pick put them (the line's bill columns are bound to BillNo and BillAmt, which
+        /// BankDet lacked, so only Entry and AdjAmt came back).</summary>
+        [Fact]
+        public void BankReceipt_AgainstSaleBill_SavedLineShowsTheBill()
+        {
+            Sta.Run(() =>
+            {
+                Prepare();
+                int nBookId = BaseClass.AddNewAccount("BANK ENTRY BILL BANK", "BANK", "BANK ACCOUNTS", "");
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY BILL PARTY", "SALES", "SUNDRY DEBTORS", "");
+                // The sale bill 1 of 1953 as a saved sale invoice records it.
+                BaseClass.AddToAdjBillMst(990059, "SALE", "SALE", "RCPT", 1, "", new DateTime(2024, 6, 10), nPartyId, 0, 1953, "", "P", "", "", "frmSaleMst");
+                Form frmMdi = NewMdi();
+                frmNavigation frm;
+                DataGridView grd;
+                using (System.Windows.Forms.Timer chooser = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // The bill list's first row is taken with Enter, as a user does; any other dialog is closed.
+                    chooser.Tick += (s, e) =>
+                    {
+                        foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            if (dlg is frmSelectionList)
+                                HotelReservationTests.Key(dlg.Controls.Find("grdSelection", true).Single(), Keys.Enter);
+                            else
+                                dlg.Close();
+                        }
+                    };
+                    chooser.Start();
+                    frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmBankEntry", "BVR", null, "mnuBankReceive");
+                    Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    Pump(300);
+                    ComboBox cboBookId = Find<ComboBox>(frm, "cboBookId");
+                    cboBookId.SelectedValue = nBookId;
+                    Leave(cboBookId);
+                    ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
+                    cboAccId.SelectedValue = nPartyId;
+                    Leave(cboAccId);
+                    Enter(Find<Control>(frm, "txtDate"), "15/06/2024");
+                    Enter(Find<Control>(frm, "txtChqNo"), "123456");
+                    Enter(Find<Control>(frm, "txtChqDate"), "15/06/2024");
+                    Enter(Find<Control>(frm, "txtAmount"), "1000");
+                    Control txtAdjBill = Find<Control>(frm, "txtAdjBill");
+                    txtAdjBill.Focus();
+                    Enter(txtAdjBill, "Y");
+                    Pump(300);
+                    grd = Find<DataGridView>(frm, "grdBankDet");
+                    GridKeys.Enter(grd, "ColEntry", "SALE");
+                    GridKeys.TabTo(grd, "ColBillNo");
+                    HotelReservationTests.Key(grd, Keys.Return);
+                    Pump(500);
+                }
+                Assert.Equal("1,1953", grd.Rows[0].Cells["ColBillNo"].Value.Tostring() + "," + grd.Rows[0].Cells["ColBillAmt"].Value.ToDouble());
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm.RaiseSave_Click();
+                    Pump(500);
+                    int nBankId = BaseClass.ExecScalar("Select Max(BankId) From " + Db + "BankMst Where Mode = 'BVR' And AccId = " + nPartyId).ToInt32();
+                    Assert.True(nBankId > 0, "BVR voucher not saved");
+
+                    Click(frm, "btnCancel");
+                    Assert.Equal(nBankId, ((Liabrary.Models.BankMst.BankMst)frm.bindingSource.Current).BankId);
+                    Assert.Equal("1,1953,1000", grd.Rows[0].Cells["ColBillNo"].Value.Tostring() + "," + grd.Rows[0].Cells["ColBillAmt"].Value.ToDouble() + "," +
+                        grd.Rows[0].Cells["ColAdjAmt"].Value.ToDouble());
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'BANK' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
+                    "Delete From " + Db + "BankDet Where BankId In (Select BankId From " + Db + "BankMst Where AccId = @p0); Delete From " + Db + "BankMst Where AccId = @p0; " +
+                    "Delete From " + Db + "AdjBillMst Where Entry = 'SALE' And RecordId = 990059", nPartyId);
+            });
+        }
+
         static string Db
         {
             get { return GlobalVars.gCurDatabase + ".dbo."; }

@@ -119,6 +119,9 @@ namespace Liabrary
             this.txtDate.Name = "txtDate";
             this.txtDate.TabIndex = 3;
             this.txtDate.DataType = Liabrary.enumDataType.Date;
+            this.txtDate.DisplayFormat = "dd/MM/yyyy";
+            this.txtDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtDate.Mask = "00/00/0000";
             this.zalverioLabel3.AutoSize = true;
             this.zalverioLabel3.Location = new System.Drawing.Point(12, 78);
             this.zalverioLabel3.Name = "zalverioLabel3";
@@ -176,6 +179,9 @@ namespace Liabrary
             this.txtChqDate.Name = "txtChqDate";
             this.txtChqDate.TabIndex = 8;
             this.txtChqDate.DataType = Liabrary.enumDataType.Date;
+            this.txtChqDate.DisplayFormat = "dd/MM/yyyy";
+            this.txtChqDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtChqDate.Mask = "00/00/0000";
             this.lblClrDate.AutoSize = true;
             this.lblClrDate.Location = new System.Drawing.Point(672, 108);
             this.lblClrDate.Name = "lblClrDate";
@@ -185,6 +191,9 @@ namespace Liabrary
             this.txtClrDate.Name = "txtClrDate";
             this.txtClrDate.TabIndex = 9;
             this.txtClrDate.DataType = Liabrary.enumDataType.Date;
+            this.txtClrDate.DisplayFormat = "dd/MM/yyyy";
+            this.txtClrDate.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
+            this.txtClrDate.Mask = "00/00/0000";
             this.lblChqBank.AutoSize = true;
             this.lblChqBank.Location = new System.Drawing.Point(12, 138);
             this.lblChqBank.Name = "lblChqBank";

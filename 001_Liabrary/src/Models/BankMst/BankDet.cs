@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Liabrary.Models.BankMst
 {
@@ -61,5 +62,20 @@ namespace Liabrary.Models.BankMst
 
         public virtual BankMst Bank { get; set; }
         public virtual AdjBillMst AdjBill { get; set; }
+
+        // The line's bill as its grid shows it: the pick puts the bill's number, date, amount and outstanding in the line's cells;
+        // a saved line shown again reads them from its AdjBill, the outstanding as it stood before this line (kept once read, so an
+        // AdjAmt edited afterwards does not move it).
+        string cBillNo;
+        DateTime? dBillDate;
+        double? nBillAmt, nNetOsAmt;
+        [NotMapped]
+        public string BillNo { get { return cBillNo ?? AdjBill?.BillNoChr; } set { cBillNo = value; } }
+        [NotMapped]
+        public DateTime? BillDate { get { return dBillDate ?? AdjBill?.Date; } set { dBillDate = value; } }
+        [NotMapped]
+        public double? BillAmt { get { return nBillAmt ?? AdjBill?.Amount; } set { nBillAmt = value; } }
+        [NotMapped]
+        public double? NetOsAmt { get { return nNetOsAmt ?? (nNetOsAmt = AdjBill?.BalAmt + AdjAmt.ToDouble() + AcEfctTotLess.ToDouble() + TotLess.ToDouble() - TotAdd.ToDouble()); } set { nNetOsAmt = value; } }
     }
 }

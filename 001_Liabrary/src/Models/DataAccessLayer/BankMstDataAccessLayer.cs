@@ -54,6 +54,7 @@ namespace Liabrary.Models.DataAccessLayer
                     db.Entry(book)
                        .Collection(p => p.BankDet)
                        .Query()
+                       .Include(p => p.AdjBill)
                        .AsTracking()
                        .Load();
                 }
