@@ -251,6 +251,130 @@ namespace Tests
             });
         }
 
+        /// <summary>Transport saved with Mob.No 9999900000, then Edit, a new number typed into Mob.No and Update clicked with the box still
+        /// focused, the update question answered: TransportMst holds the new number (Mono's question took the focus, and the transport
+        /// combo validated after it showed the record's number again).</summary>
+        [Fact]
+        public void Transport_EditedMobNoUpdatedWithFocus_IsStored()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
+                    LiabraryScreensTests.Pump(1000);
+                    Control txtMobNo = LiabraryScreensTests.Find<Control>(frm, "txtMobNo");
+                    LiabraryScreensTests.Click(frm, "btnAdd");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboTransportName"), "EDIT MOB TRANSPORT");
+                    LiabraryScreensTests.Enter(txtMobNo, "9999900000");
+                    LiabraryScreensTests.Click(frm, "btnSave", 800);
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    txtMobNo.Focus();
+                    txtMobNo.Text = "9111111111";
+                    LiabraryScreensTests.Click(frm, "btnSave", 1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                string cTable = GlobalVars.gCurDatabase + ".dbo.TransportMst";
+                Assert.Equal("9111111111", BaseClass.ExecScalarParam("Select MobNo From " + cTable + " Where TransportName = @p0", "EDIT MOB TRANSPORT").Tostring());
+                BaseClass.ExecuteSQLParam("Delete From " + cTable + " Where TransportName = @p0", "EDIT MOB TRANSPORT");
+            });
+        }
+
+        /// <summary>Sale Invoice: an invalid date (31/02/2025) left by a click on Customer shows "Invalid Date..." once, and then a typed
+        /// key lands in the date box (Mono left no control with the focus).</summary>
+        [Fact]
+        public void SaleInvoice_InvalidDateLeftByClick_DateBoxTakesKeys()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    MaskedTextBox txtInvDt = LiabraryScreensTests.Find<MaskedTextBox>(frm, "txtInvDt");
+                    txtInvDt.Focus();
+                    txtInvDt.Text = "31/02/2025";
+                    // The click as the message loop delivers it to the Customer combo's text box.
+                    Control txtCustomer = (Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId"));
+                    MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Message msgDown = Message.Create(txtCustomer.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
+                    if (!Application.FilterMessage(ref msgDown))
+                        wndProc.Invoke(txtCustomer, new object[] { msgDown });
+                    wndProc.Invoke(txtCustomer, new object[] { Message.Create(txtCustomer.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(1, closer.Closed);
+                    txtInvDt.SelectionStart = 0;
+                    Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
+                    wndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)'2', IntPtr.Zero) });
+                    Assert.Equal("21/02/2025", txtInvDt.Text);
+                    frmMdi.Close();
+                }
+            });
+        }
+
+        /// <summary>Account Group's "Group cannot be blank" (an OK message box): an "i" typed while it is open is ignored, as other letters
+        /// are (Mono's message box read the Ignore button it does not have, and the NullReferenceException left its message loop).</summary>
+        [Fact]
+        public void MessageBox_LetterITyped_IsIgnored()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                List<string> lstFailed = new List<string>();
+                System.Threading.ThreadExceptionEventHandler handler = (o, e) => lstFailed.Add(e.Exception.GetType().Name + ": " + e.Exception.Message);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                LiabraryScreensTests.Pump(1000);
+                LiabraryScreensTests.Click(frm, "btnAdd");
+                // "i" goes into the open box's message loop as a typed key does, then the box is closed.
+                MethodInfo postMessage = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                    null, new[] { typeof(IntPtr), typeof(Form).Assembly.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null);
+                List<Form> lstTyped = new List<Form>();
+                Application.ThreadException += handler;
+                using (Timer timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (o, e) =>
+                    {
+                        foreach (Form frmBox in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            if (lstTyped.Contains(frmBox))
+                            {
+                                frmBox.Close();
+                                continue;
+                            }
+                            lstTyped.Add(frmBox);
+                            Control ctlKeys = frmBox.ActiveControl ?? frmBox;
+                            postMessage.Invoke(null, new object[] { ctlKeys.Handle, Enum.ToObject(postMessage.GetParameters()[1].ParameterType, 0x102), (IntPtr)'i', IntPtr.Zero });
+                        }
+                    };
+                    timer.Start();
+                    try
+                    {
+                        LiabraryScreensTests.Click(frm, "btnSave", 1500);
+                    }
+                    catch (Exception ex)
+                    {
+                        lstFailed.Add(ex.GetType().Name + ": " + ex.Message);
+                    }
+                }
+                Application.ThreadException -= handler;
+                using (new DialogCloser())
+                {
+                    frm.Close();
+                    frmMdi.Close();
+                }
+                Assert.NotEmpty(lstTyped);
+                Assert.True(lstFailed.Count == 0, string.Join("\n", lstFailed));
+            });
+        }
+
         /// <summary>The first box of the screen that takes the focus, in tab order.</summary>
         static Control FirstBox(Form frm)
         {

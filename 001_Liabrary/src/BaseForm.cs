@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -37,6 +38,25 @@ namespace Liabrary
         public string SmsMsgAddNew = "", SmsMsgModify = "", SmsTemplateAdd = "", SmsTemplateModify = "", BookWise_InvNo = "", TaxWise_InvNo = "";
         public string RecipeAvgRate = "", ChqNoIncrement = "", PartyTaxType = "", ChlnSortByField = "", LockUpToDate = "", AutoPurchase = "";
         public string DiscountFromSchemeOnly = "", LotNoGenerate = "";
+
+        /// <summary>Mono's message filters serve every window of the program, so one filter mends its message boxes' keys.</summary>
+        static BaseForm()
+        {
+            Application.AddMessageFilter(new MessageBoxKeys());
+        }
+
+        /// <summary>
+        /// An i or I typed into a message box with no Ignore button (OK, Yes/No) is dropped, as .NET's box ignores it: Mono's box
+        /// reads the Ignore button it does not have, and the NullReferenceException left its message loop.
+        /// </summary>
+        class MessageBoxKeys : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                Form frmBox = m.Msg == 0x102 && char.ToUpper((char)m.WParam.ToInt32()) == 'I' ? Control.FromHandle(m.HWnd)?.FindForm() : null;
+                return frmBox != null && frmBox.GetType().DeclaringType == typeof(MessageBox) && !frmBox.Controls.OfType<Button>().Any(btn => btn.Text == "Ignore");
+            }
+        }
 
         /// <summary>The screens handle their keys on the form (PageUp, Escape …), so the form sees them before its controls.</summary>
         public BaseForm()
@@ -125,6 +145,14 @@ namespace Liabrary
                     };
                     ctlBox.Validated += evEnd;
                     ctlBox.Enter += evEnd;
+                    // The dialog still holds the keyboard here, so the focus given below does not take, and Mono gives a refusing box the
+                    // focus back only when the screen holds it: an invalid date left by a click left no control with the keys. Once the
+                    // validation has ended, the ActiveControl (the box, or the next control) gets the focus alone, with no Enter or validation.
+                    BeginInvoke((MethodInvoker)(() =>
+                    {
+                        if (!ContainsFocus && ActiveControl != null && ActiveControl.CanFocus)
+                            typeof(ContainerControl).GetMethod("SendControlFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, new object[] { ActiveControl });
+                    }));
                 }
                 ActiveControl = ctlBeforeDialog;
                 ctlBeforeDialog.Focus();

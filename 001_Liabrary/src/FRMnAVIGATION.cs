@@ -1262,6 +1262,9 @@ namespace Liabrary
                     USMsg = msgcUpdateAlert;
                 if (MessageBox.Show(this, USMsg, "Update Alert Box", MessageBoxButtons.YesNo) == DialogResult.No)
                     return;
+                // The box left for the toolbar has the focus again, so ValidateChildren validates it first and keeps what was typed
+                // (Transport's Mob.No).
+                FocusActiveControl();
             }
 
             // The save is stopped if any child control fails validation, before SaveBefore_Click
@@ -1388,9 +1391,9 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// After the message of a refused save, the control the screen left active takes the keys again (Mono gave the focus to
-        /// none once the message closed). It gets the focus alone, as .NET's window gives it back: set through ActiveControl,
-        /// Mono validated again the boxes left for the toolbar.
+        /// After the update question or the message of a refused save, the control the screen left active takes the keys again
+        /// (Mono gave the focus to none once the message closed). It gets the focus alone, as .NET's window gives it back: set
+        /// through ActiveControl, Mono validated again the boxes left for the toolbar.
         /// </summary>
         private void FocusActiveControl()
         {

@@ -12,6 +12,8 @@ namespace Strong
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // BaseForm's message filter (message box keys) serves the start's dialogs too, before any screen is opened.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(BaseForm).TypeHandle);
             if (BaseClass.StartUp())
             {
                 Application.Run(new frmMDI());
