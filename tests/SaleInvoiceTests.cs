@@ -214,6 +214,98 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Invoice, a bill of one line saved (3 x 150), then Add, the new entry's item cell current and Alt+C (Cancel): the bill
+        /// shown again keeps its first line's item, and Edit + Update keeps its SaleDet lines (Mono's combo cell started editing on Alt+C,
+        /// and the new entry's blank item went into the bill's line: shown blank, ItemId saved NULL).</summary>
+        [Fact]
+        public void SaleInvoice_CancelWithNewItemCellCurrent_BillKeepsItsItem()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("SALE CANCEL PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("SALE CANCEL BOOK", "SALES BOOK", "SALES A/C", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate) Values (@p0, 150)", "SALE CANCEL ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    foreach (string cDate in new[] { "15/06/2024", "16/06/2024" })
+                    {
+                        frm.RaiseInsert_Click();
+                        LiabraryScreensTests.Pump(300);
+                        LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), cDate);
+                        foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
+                        {
+                            ComboBox cbo = LiabraryScreensTests.Find<ComboBox>(frm, (string)pick[0]);
+                            cbo.SelectedValue = pick[1];
+                            LiabraryScreensTests.Leave(cbo);
+                        }
+                        // Leaving From ("Direct") opens the grid, as Tab through the header does.
+                        ComboBox cboFrom = LiabraryScreensTests.Find<ComboBox>(frm, "cboFromOrdChl");
+                        cboFrom.Focus();
+                        typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cboFrom, new object[] { EventArgs.Empty });
+                        grd.Focus();
+                        if (cDate == "15/06/2024")
+                        {
+                            GridKeys.Enter(grd, "colItemId", "SALE CANCEL ITEM");
+                            GridKeys.Enter(grd, "ColQty", "3");
+                            GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                            GridKeys.TabTo(grd, "colItemId");
+                            frm.RaiseSave_Click();
+                            LiabraryScreensTests.Pump(1000);
+                        }
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    AltKey(grd, 'C');
+                    LiabraryScreensTests.Pump(1000);
+                    // The bill Cancel shows again (the last one) keeps its first line's item on screen, and its lines through Edit + Update.
+                    object shown = frm.bindingSource.Current;
+                    string cLines = "Select ItemMst.ItemName, SaleDet.ItemId, SaleDet.Qty, SaleDet.Rate From " + cDb + "SaleDet Left Join " + cDb
+                        + "ItemMst On ItemMst.ItemId = SaleDet.ItemId Where SaleDet.SaleId = " + shown.GetType().GetProperty("SaleId").GetValue(shown).ToInt32()
+                        + " Order By SaleDet.SrNo, SaleDet.SaleDetId";
+                    DataTable dtLines = Read(cLines);
+                    Assert.Equal(dtLines.Rows[0]["ItemName"].Tostring(), grd.Rows[0].Cells["colItemId"].FormattedValue);
+
+                    LiabraryScreensTests.Click(frm, "btnEdit", 1000);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(Lines(dtLines), Lines(Read(cLines)));
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>Alt and a letter as the message loop delivers them to the focused control: Alt held in Mono's keyboard state, the
+        /// letter's key-down to the control (PreProcessMessage, then its window procedure), then its character as the screen's mnemonic.</summary>
+        static void AltKey(Control focused, char cLetter)
+        {
+            object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            byte[] keyState = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+            keyState[(int)Keys.Menu] = 0x80;
+            try
+            {
+                Message msgDown = Message.Create(focused.Handle, 0x104, (IntPtr)cLetter, IntPtr.Zero);
+                if (!focused.PreProcessMessage(ref msgDown))
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { msgDown });
+                LiabraryScreensTests.Alt(focused, char.ToLower(cLetter));
+            }
+            finally
+            {
+                keyState[(int)Keys.Menu] = 0;
+            }
+        }
+
+        static string Lines(DataTable dt)
+        {
+            return string.Join("; ", dt.Rows.Cast<DataRow>().Select(r => r["ItemId"].ToInt32() + "," + r["Qty"].ToDouble() + "," + r["Rate"].ToDouble()));
+        }
+
         static DataTable Read(string cSql)
         {
             DataTable dt = new DataTable();

@@ -179,6 +179,13 @@ namespace Liabrary
             set { base.ReadOnly = value; }
         }
 
+        /// <summary>As on .NET a key with Ctrl, or with Alt but Alt+Down and Alt+Up, does not start editing the cell (Mono's cell started
+        /// on Alt+C, and the screen's Cancel then wrote the new entry's blank item into the line of the bill it showed again).</summary>
+        public override bool KeyEntersEditMode(KeyEventArgs e)
+        {
+            return !e.Control && (!e.Alt || e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) && base.KeyEntersEditMode(e);
+        }
+
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter,
             TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {

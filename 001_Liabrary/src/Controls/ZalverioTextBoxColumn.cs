@@ -50,6 +50,13 @@ namespace Liabrary
     /// </summary>
     public class ZalverioTextBoxCell : DataGridViewTextBoxCell
     {
+        /// <summary>As on .NET a key with Alt or Ctrl does not start editing the cell (Mono's cell started on Alt+C, and the screen's
+        /// Cancel then wrote the new entry's blank Qty into the line of the bill it showed again).</summary>
+        public override bool KeyEntersEditMode(KeyEventArgs e)
+        {
+            return !e.Alt && !e.Control && base.KeyEntersEditMode(e);
+        }
+
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
             string cSeparator = NumberFormatInfo.GetInstance(cellStyle.FormatProvider).NumberGroupSeparator;
