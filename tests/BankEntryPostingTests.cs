@@ -250,6 +250,55 @@ namespace Tests
             });
         }
 
+        /// <summary>Cash Receive with two vouchers: the second deleted with the toolbar, then Edit and Cancel show the one left with
+        /// its count, and nothing reaches the thread exception handler.</summary>
+        [Fact]
+        public void CashReceipt_DeleteThenEditAndCancel_ShowsTheVoucherLeft()
+        {
+            Sta.Run(() =>
+            {
+                int nCashId = Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY CANCEL PARTY", "SALES", "SUNDRY DEBTORS", "");
+                DateTime dDate = new DateTime(2024, 6, 18);
+                Form frmMdi = NewMdi();
+                string cErrors = "";
+                System.Threading.ThreadExceptionEventHandler onError = (s, e) => cErrors += e.Exception.GetType().Name + ": " + e.Exception.Message + " ";
+                Application.ThreadException += onError;
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Tuple<int, frmNavigation> first = SaveVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId, dDate, 100);
+                    frmNavigation frm = first.Item2;
+                    frm.RaiseInsert_Click();
+                    Pump(300);
+                    ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
+                    cboAccId.SelectedValue = nPartyId;
+                    Leave(cboAccId);
+                    Enter(Find<Control>(frm, "txtDate"), dDate.ToString("dd/MM/yyyy"));
+                    Enter(Find<Control>(frm, "txtAmount"), "200");
+                    frm.RaiseSave_Click();
+                    Pump(500);
+                    Assert.Equal(2, BaseClass.ExecScalar("Select Count(*) From " + Db + "BankMst Where AccId = " + nPartyId).ToInt32());
+
+                    // Cancel brings back the second voucher; it is deleted (the questions answered), then Edit and Cancel.
+                    Click(frm, "btnCancel");
+                    frm.msgDeleteAlert = false;
+                    Click(frm, "btnDelete");
+                    Assert.Equal(1, BaseClass.ExecScalar("Select Count(*) From " + Db + "BankMst Where AccId = " + nPartyId).ToInt32());
+                    Click(frm, "btnEdit");
+                    Click(frm, "btnCancel");
+                    Application.ThreadException -= onError;
+                    Assert.Equal("", cErrors);
+                    Assert.Equal(first.Item1 + ",100,of{1}", ((Liabrary.Models.BankMst.BankMst)frm.bindingSource.Current).BankId + "," +
+                        Find<Control>(frm, "txtAmount").Text.ToDouble() + "," + Find<ToolStrip>(frm, "bindingNavigator").Items["bindingNavigatorCountItem"].Text);
+                    frm.Close();
+                }
+                Application.ThreadException -= onError;
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
+                    "Delete From " + Db + "BankMst Where AccId = @p0", nPartyId);
+            });
+        }
+
         static string Db
         {
             get { return GlobalVars.gCurDatabase + ".dbo."; }

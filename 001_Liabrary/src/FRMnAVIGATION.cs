@@ -899,6 +899,9 @@ namespace Liabrary
             if (bindingSource.Count == 0)
             {
                 bindingSource.AddNew();
+                // Ended at once: Mono's source kept the row pending through the view's new DataSource, and Edit's Cancel
+                // (CancelCurrentEdit) then took the record shown out of the list.
+                bindingSource.EndEdit();
             }
             FromNavigation = 3;
             btnbindingNavigatorPositionItem_Validated(null, null);
