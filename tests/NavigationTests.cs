@@ -301,18 +301,12 @@ namespace Tests
                     MaskedTextBox txtInvDt = LiabraryScreensTests.Find<MaskedTextBox>(frm, "txtInvDt");
                     txtInvDt.Focus();
                     txtInvDt.Text = "31/02/2025";
-                    // The click as the message loop delivers it to the Customer combo's text box.
-                    Control txtCustomer = (Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId"));
-                    MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Message msgDown = Message.Create(txtCustomer.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
-                    if (!Application.FilterMessage(ref msgDown))
-                        wndProc.Invoke(txtCustomer, new object[] { msgDown });
-                    wndProc.Invoke(txtCustomer, new object[] { Message.Create(txtCustomer.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+                    SaleInvoiceTests.ClickCustomer(frm);
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(1, closer.Closed);
                     txtInvDt.SelectionStart = 0;
                     Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
-                    wndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)'2', IntPtr.Zero) });
+                    SaleInvoiceTests.WndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)'2', IntPtr.Zero) });
                     Assert.Equal("21/02/2025", txtInvDt.Text);
                     frmMdi.Close();
                 }

@@ -198,14 +198,7 @@ namespace Tests
                     Control txtInvDt = LiabraryScreensTests.Find<Control>(frm, "txtInvDt");
                     txtInvDt.Focus();
                     txtInvDt.Text = "01/01/1990";
-                    // The click as the message loop delivers it to the Customer combo's text box: the press through the message
-                    // filters to the box's window, then the release.
-                    Control txtCustomer = (Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId"));
-                    MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Message msgDown = Message.Create(txtCustomer.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
-                    if (!Application.FilterMessage(ref msgDown))
-                        wndProc.Invoke(txtCustomer, new object[] { msgDown });
-                    wndProc.Invoke(txtCustomer, new object[] { Message.Create(txtCustomer.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+                    ClickCustomer(frm);
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(1, closer.Closed);
                     Assert.Same(txtInvDt, GridLinesTests.Focused(frmMdi));
@@ -213,6 +206,19 @@ namespace Tests
                 }
             });
         }
+
+        /// <summary>A click on the Customer combo's text box as the message loop delivers it: the press through the message filters to
+        /// the box's window, then the release.</summary>
+        internal static void ClickCustomer(Form frm)
+        {
+            Control txtCustomer = (Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId"));
+            Message msgDown = Message.Create(txtCustomer.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
+            if (!Application.FilterMessage(ref msgDown))
+                WndProc.Invoke(txtCustomer, new object[] { msgDown });
+            WndProc.Invoke(txtCustomer, new object[] { Message.Create(txtCustomer.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+        }
+
+        internal static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>Sale Invoice, a bill of one line saved (3 x 150), then Add, the new entry's item cell current and Alt+C (Cancel): the bill
         /// shown again keeps its first line's item, and Edit + Update keeps its SaleDet lines (Mono's combo cell started editing on Alt+C,
