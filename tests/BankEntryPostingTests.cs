@@ -140,17 +140,7 @@ namespace Tests
                 Form frmMdi = NewMdi();
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmBankEntry", "CVR", null, "mnuCashReceive");
-                    Pump(1000);
-                    frm.msgUpdateAlert = false;
-                    frm.RaiseInsert_Click();
-                    Pump(300);
-                    ComboBox cboBookId = Find<ComboBox>(frm, "cboBookId");
-                    cboBookId.SelectedValue = nCashId;
-                    Leave(cboBookId);
-                    ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
-                    cboAccId.SelectedValue = nPartyId;
-                    Leave(cboAccId);
+                    frmNavigation frm = NewVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId);
                     // Tab into the box selects what it shows; the digits are typed over it.
                     MaskedTextBox txtDate = Find<MaskedTextBox>(frm, "txtDate");
                     txtDate.Focus();
@@ -204,17 +194,7 @@ namespace Tests
                         }
                     };
                     chooser.Start();
-                    frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmBankEntry", "BVR", null, "mnuBankReceive");
-                    Pump(1000);
-                    frm.msgUpdateAlert = false;
-                    frm.RaiseInsert_Click();
-                    Pump(300);
-                    ComboBox cboBookId = Find<ComboBox>(frm, "cboBookId");
-                    cboBookId.SelectedValue = nBookId;
-                    Leave(cboBookId);
-                    ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
-                    cboAccId.SelectedValue = nPartyId;
-                    Leave(cboAccId);
+                    frm = NewVoucher(frmMdi, "BVR", "mnuBankReceive", nBookId, nPartyId);
                     Enter(Find<Control>(frm, "txtDate"), "15/06/2024");
                     Enter(Find<Control>(frm, "txtChqNo"), "123456");
                     Enter(Find<Control>(frm, "txtChqDate"), "15/06/2024");
@@ -322,9 +302,8 @@ namespace Tests
             return BaseClass.ExecScalar("Select AccId From " + Db + "AccMst Where AccName = 'CASH A/C'").ToInt32();
         }
 
-        /// <summary>Opens frmBankEntry in cMode as frmMDI does, adds a voucher of the cash book and the party for nAmount on dDate
-        /// and saves it; returns the saved BankId and the screen.</summary>
-        static Tuple<int, frmNavigation> SaveVoucher(Form frmMdi, string cMode, string cMenuKey, int nCashId, int nPartyId, DateTime dDate, double nAmount)
+        /// <summary>Opens frmBankEntry in cMode as frmMDI does and starts a new voucher of the book and the party.</summary>
+        static frmNavigation NewVoucher(Form frmMdi, string cMode, string cMenuKey, int nBookId, int nPartyId)
         {
             frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmBankEntry", cMode, null, cMenuKey);
             Pump(1000);
@@ -332,11 +311,19 @@ namespace Tests
             frm.RaiseInsert_Click();
             Pump(300);
             ComboBox cboBookId = Find<ComboBox>(frm, "cboBookId");
-            cboBookId.SelectedValue = nCashId;
+            cboBookId.SelectedValue = nBookId;
             Leave(cboBookId);
             ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
             cboAccId.SelectedValue = nPartyId;
             Leave(cboAccId);
+            return frm;
+        }
+
+        /// <summary>Opens frmBankEntry in cMode as frmMDI does, adds a voucher of the cash book and the party for nAmount on dDate
+        /// and saves it; returns the saved BankId and the screen.</summary>
+        static Tuple<int, frmNavigation> SaveVoucher(Form frmMdi, string cMode, string cMenuKey, int nCashId, int nPartyId, DateTime dDate, double nAmount)
+        {
+            frmNavigation frm = NewVoucher(frmMdi, cMode, cMenuKey, nCashId, nPartyId);
             Enter(Find<Control>(frm, "txtDate"), dDate.ToString("dd/MM/yyyy"));
             Enter(Find<Control>(frm, "txtAmount"), nAmount.ToString());
             frm.RaiseSave_Click();
