@@ -145,11 +145,7 @@ namespace Tests
                     MaskedTextBox txtDate = Find<MaskedTextBox>(frm, "txtDate");
                     txtDate.Focus();
                     txtDate.SelectAll();
-                    foreach (char c in "17062024")
-                    {
-                        Message msg = Message.Create(txtDate.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
-                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtDate, new object[] { msg });
-                    }
+                    Type(txtDate, "17062024");
                     Leave(txtDate);
                     Enter(Find<Control>(frm, "txtAmount"), "400");
                     frm.RaiseSave_Click();
@@ -162,6 +158,53 @@ namespace Tests
                 BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
                     "Delete From " + Db + "BankMst Where AccId = @p0", nPartyId);
             });
+        }
+
+        /// <summary>Cash Receive: after a voucher is saved the screen offers the next one, and its date typed as digits after Tab is taken
+        /// and saved (Mono left the caret at the end, where the first date had been typed, and the digits found no place to go).</summary>
+        [Fact]
+        public void CashReceipt_NextVoucherDateTypedAfterTab_IsTakenAndSaved()
+        {
+            Sta.Run(() =>
+            {
+                int nCashId = Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY NEXT DATE PARTY", "SALES", "SUNDRY DEBTORS", "");
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = NewVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId);
+                    foreach (string cDate in new[] { "17062024", "18062024" })
+                    {
+                        ComboBox cboAccId = Find<ComboBox>(frm, "cboAccId");
+                        cboAccId.SelectedValue = nPartyId;
+                        Leave(cboAccId);
+                        Control txtVoucherChr = Find<Control>(frm, "txtVoucherChr");
+                        txtVoucherChr.Focus();
+                        HotelReservationTests.Key(txtVoucherChr, Keys.Tab);
+                        Type(frm.ActiveControl, cDate);
+                        Leave(frm.ActiveControl);
+                        Enter(Find<Control>(frm, "txtAmount"), "300");
+                        frm.RaiseSave_Click();
+                        Pump(500);
+                    }
+                    DataTable dt = Read("Select Date From " + Db + "BankMst Where Mode = 'CVR' And AccId = " + nPartyId + " Order By BankId");
+                    Assert.Equal("17/06/2024,18/06/2024", string.Join(",", dt.Rows.Cast<DataRow>().Select(row => row["Date"].ToDateTime().ToString("dd/MM/yyyy"))));
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
+                    "Delete From " + Db + "BankMst Where AccId = @p0", nPartyId);
+            });
+        }
+
+        /// <summary>Types cKeys into a box as the keyboard does, one WM_CHAR each through its own WndProc.</summary>
+        static void Type(Control control, string cKeys)
+        {
+            foreach (char c in cKeys)
+            {
+                Message msg = Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { msg });
+            }
         }
 
         /// <summary>Bank Receive against a sale bill (1, 1953): saved and shown again (Cancel brings back the voucher saved), its line

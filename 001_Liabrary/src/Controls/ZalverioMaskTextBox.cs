@@ -39,6 +39,22 @@ namespace Liabrary
         [DefaultValue('/')]
         public char DCSeparatorCharacter { get; set; } = '/';
 
+        /// <summary>As on .NET a new value put into the box leaves the caret at its start (Mono kept it where it was, at the end once a
+        /// date had been typed there, and the digits typed after Tab found no place to overwrite).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                string cText = base.Text;
+                base.Text = value;
+                if (base.Text != cText)
+                {
+                    SelectionStart = 0;
+                }
+            }
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
