@@ -38,23 +38,8 @@ namespace Tests
                     frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
                     LiabraryScreensTests.Pump(1000);
                     frm.msgUpdateAlert = false;
-                    frm.RaiseInsert_Click();
-                    LiabraryScreensTests.Pump(300);
-                    Pick(frm, "cboBookId", nBookId);
-                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
-                    Pick(frm, "cboAccId", nPartyId);
-                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvNo"), "PB-101");
-                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), "15/06/2024");
-                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
-                    grd.Focus();
                     // The item picked fills the line's rate and GST from the item master; the quantity is typed.
-                    foreach (string[] line in new[] { new[] { "PURC TEST ITEM", "10" }, new[] { "PURC TEST ITEM B", "5" } })
-                    {
-                        GridKeys.Enter(grd, "colItemId", line[0]);
-                        GridKeys.Enter(grd, "ColQty", line[1]);
-                        GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
-                    }
-                    GridKeys.TabTo(grd, "colItemId");
+                    NewBill(frm, nBookId, nPartyId, "PB-101", new[] { "PURC TEST ITEM", "10" }, new[] { "PURC TEST ITEM B", "5" });
                     Assert.Equal("567.00", LiabraryScreensTests.Find<Control>(frm, "txtNetAmt").Text);
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(1000);
@@ -82,6 +67,71 @@ namespace Tests
                 }
                 frmMdi.Close();
             });
+        }
+
+        /// <summary>Purchase Invoice, a bill saved with one line (Qty 10), then Add, the new entry's Qty typed (7) and left in edit, Alt+C
+        /// (Cancel): the bill shown again keeps Qty 10 on screen and in PurcDet through Edit + Update (Mono's grid ended the open edit after
+        /// Cancel had put the bill's lines under it, and wrote 7 into its first line).</summary>
+        [Fact]
+        public void PurchaseInvoice_CancelWithQtyInEdit_BillKeepsItsQty()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC CANCEL PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, 100)", "PURC CANCEL ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    DataGridView grd = NewBill(frm, nBookId, nPartyId, "PC-101", new[] { "PURC CANCEL ITEM", "10" });
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    grd.Focus();
+                    GridKeys.TabTo(grd, "ColQty");
+                    GridKeys.Type(grd, "7");
+                    SaleInvoiceTests.AltKey(grd.EditingControl, 'C');
+                    LiabraryScreensTests.Pump(1000);
+                    string cQty = "Select PurcDet.Qty From " + cDb + "PurcDet Inner Join " + cDb + "PurcMst On PurcMst.PurcId = PurcDet.PurcId Where PurcMst.AccId = " + nPartyId;
+                    Assert.Equal(10d, grd.Rows[0].Cells["ColQty"].Value.ToDouble());
+                    LiabraryScreensTests.Click(frm, "btnEdit", 1000);
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(10d, BaseClass.ExecScalar(cQty).ToDouble());
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>Add, then the bill's book, date, supplier, bill no and date, and its lines (item, Qty) typed by keys into the grid, the
+        /// rate applied on Qty; the grid is left on the item column.</summary>
+        static DataGridView NewBill(frmNavigation frm, int nBookId, int nPartyId, string cInvNo, params string[][] lines)
+        {
+            frm.RaiseInsert_Click();
+            LiabraryScreensTests.Pump(300);
+            Pick(frm, "cboBookId", nBookId);
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+            Pick(frm, "cboAccId", nPartyId);
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvNo"), cInvNo);
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), "15/06/2024");
+            DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+            grd.Focus();
+            foreach (string[] line in lines)
+            {
+                GridKeys.Enter(grd, "colItemId", line[0]);
+                GridKeys.Enter(grd, "ColQty", line[1]);
+                GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+            }
+            GridKeys.TabTo(grd, "colItemId");
+            return grd;
         }
 
         static void Pick(Form frm, string cName, int nValue)

@@ -289,7 +289,7 @@ namespace Tests
 
         /// <summary>Alt and a letter as the message loop delivers them to the focused control: Alt held in Mono's keyboard state, the
         /// letter's key-down to the control (PreProcessMessage, then its window procedure), then its character as the screen's mnemonic.</summary>
-        static void AltKey(Control focused, char cLetter)
+        internal static void AltKey(Control focused, char cLetter)
         {
             object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             byte[] keyState = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);

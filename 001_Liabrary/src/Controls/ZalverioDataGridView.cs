@@ -222,10 +222,14 @@ namespace Liabrary
             base.OnHandleDestroyed(e);
         }
 
+        /// <summary>The list item of the line whose cell is being edited.</summary>
+        object editedItem;
+
         public override bool BeginEdit(bool selectAll)
         {
             if (!base.BeginEdit(selectAll))
                 return false;
+            editedItem = CurrentCell.OwningRow.DataBoundItem;
             // A combo cell opens on its own value, a blank one blank, selected when asked so that a typed character replaces it
             // (Mono's combo editor shows its list's current entry, and typing went in front of it).
             ComboBox comboBox = EditingControl as ComboBox;
@@ -366,6 +370,10 @@ namespace Liabrary
             // ("list position") and the screen's binding stops half way; the current cell then stays where it was.
             try
             {
+                // When its list puts other lines under the grid, Mono's grid ends an open edit into the line now under the current cell
+                // (a screen's Cancel, showing a saved bill again, wrote the new entry's typed Qty into its first line); as on .NET the edit goes.
+                if (IsCurrentCellInEditMode && CurrentCell.OwningRow.DataBoundItem != editedItem)
+                    CancelEdit();
                 CurrencyManager cm = ListManager;
                 if (cm != null && !lAddingItem && rowIndex >= 0)
                 {
