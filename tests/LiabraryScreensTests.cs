@@ -268,7 +268,7 @@ namespace Tests
             frmMdi.Close();
         }
 
-        /// <summary>Item Master's Rate on Qty: two lines (Qty, Rate, Disc %) typed by keys into the dialog's grid from its Qty cell, Close,
+        /// <summary>Item Master's Rate on Qty: two lines (Qty, Rate, Disc %) typed by keys into the dialog's grid as it opens, Close,
         /// then the item's Save stores both in ItemOtherDet.</summary>
         [Fact]
         public void Item_RateOnQty_TypedLinesAreSaved()
@@ -291,9 +291,8 @@ namespace Tests
                         if (dlg == null)
                             return;
                         typer.Stop();
+                        // The keys go to the grid the dialog opened with the focus, with no click on a cell.
                         DataGridView grd = Find<DataGridView>(dlg, "grdRateQty");
-                        grd.Focus();
-                        grd.CurrentCell = grd.Rows[0].Cells["colQty"];
                         foreach (string[] line in new[] { new[] { "10", "50", "2" }, new[] { "20", "45", "5" } })
                         {
                             GridKeys.Enter(grd, "colQty", line[0]);

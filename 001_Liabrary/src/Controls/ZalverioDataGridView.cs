@@ -244,6 +244,16 @@ namespace Liabrary
             return true;
         }
 
+        protected override void OnEnter(System.EventArgs e)
+        {
+            base.OnEnter(e);
+            // As on .NET a grid with lines that takes the focus without a current cell makes its first cell current (Mono's grid leaves
+            // none: typed keys, Tab, arrows and F2 did nothing until a click).
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).OrderBy(p => p.DisplayIndex).FirstOrDefault();
+            if (CurrentCell == null && Rows.Count > 0 && column != null)
+                CurrentCell = this[column.Index, 0];
+        }
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             // Mono's text cell fixes its value type to object; on .NET it is the column's (a bound column: the field's type).
