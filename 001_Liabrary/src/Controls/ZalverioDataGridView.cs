@@ -222,10 +222,14 @@ namespace Liabrary
             base.OnHandleDestroyed(e);
         }
 
+        /// <summary>The list item of the line whose cell is being edited.</summary>
+        object editedItem;
+
         public override bool BeginEdit(bool selectAll)
         {
             if (!base.BeginEdit(selectAll))
                 return false;
+            editedItem = CurrentCell.OwningRow.DataBoundItem;
             // A combo cell opens on its own value, a blank one blank, selected when asked so that a typed character replaces it
             // (Mono's combo editor shows its list's current entry, and typing went in front of it).
             ComboBox comboBox = EditingControl as ComboBox;
@@ -238,6 +242,16 @@ namespace Liabrary
                     comboBox.SelectAll();
             }
             return true;
+        }
+
+        protected override void OnEnter(System.EventArgs e)
+        {
+            base.OnEnter(e);
+            // As on .NET a grid with lines that takes the focus without a current cell makes its first cell current (Mono's grid leaves
+            // none: typed keys, Tab, arrows and F2 did nothing until a click).
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().Where(p => p.Visible).OrderBy(p => p.DisplayIndex).FirstOrDefault();
+            if (CurrentCell == null && Rows.Count > 0 && column != null)
+                CurrentCell = this[column.Index, 0];
         }
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
@@ -366,6 +380,10 @@ namespace Liabrary
             // ("list position") and the screen's binding stops half way; the current cell then stays where it was.
             try
             {
+                // When its list puts other lines under the grid, Mono's grid ends an open edit into the line now under the current cell
+                // (a screen's Cancel, showing a saved bill again, wrote the new entry's typed Qty into its first line); as on .NET the edit goes.
+                if (IsCurrentCellInEditMode && CurrentCell.OwningRow.DataBoundItem != editedItem)
+                    CancelEdit();
                 CurrencyManager cm = ListManager;
                 if (cm != null && !lAddingItem && rowIndex >= 0)
                 {
