@@ -178,37 +178,15 @@ namespace Tests
                 // The sale bill 1 of 1953 as a saved sale invoice records it.
                 BaseClass.AddToAdjBillMst(990059, "SALE", "SALE", "RCPT", 1, "", new DateTime(2024, 6, 10), nPartyId, 0, 1953, "", "P", "", "", "frmSaleMst");
                 Form frmMdi = NewMdi();
-                frmNavigation frm;
-                DataGridView grd;
-                using (System.Windows.Forms.Timer chooser = new System.Windows.Forms.Timer { Interval = 100 })
+                frmNavigation frm = null;
+                DataGridView grd = null;
+                WithBillList(() =>
                 {
-                    // The bill list's first row is taken with Enter, as a user does; any other dialog is closed.
-                    chooser.Tick += (s, e) =>
-                    {
-                        foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        {
-                            if (dlg is frmSelectionList)
-                                HotelReservationTests.Key(dlg.Controls.Find("grdSelection", true).Single(), Keys.Enter);
-                            else
-                                dlg.Close();
-                        }
-                    };
-                    chooser.Start();
-                    frm = NewVoucher(frmMdi, "BVR", "mnuBankReceive", nBookId, nPartyId);
-                    Enter(Find<Control>(frm, "txtDate"), "15/06/2024");
-                    Enter(Find<Control>(frm, "txtChqNo"), "123456");
-                    Enter(Find<Control>(frm, "txtChqDate"), "15/06/2024");
-                    Enter(Find<Control>(frm, "txtAmount"), "1000");
-                    Control txtAdjBill = Find<Control>(frm, "txtAdjBill");
-                    txtAdjBill.Focus();
-                    Enter(txtAdjBill, "Y");
-                    Pump(300);
+                    frm = NewBillReceipt(frmMdi, nBookId, nPartyId, "1000");
                     grd = Find<DataGridView>(frm, "grdBankDet");
                     GridKeys.Enter(grd, "ColEntry", "SALE");
-                    GridKeys.TabTo(grd, "ColBillNo");
-                    HotelReservationTests.Key(grd, Keys.Return);
-                    Pump(500);
-                }
+                    PickBill(grd);
+                });
                 Assert.Equal("1,1953", grd.Rows[0].Cells["ColBillNo"].Value.Tostring() + "," + grd.Rows[0].Cells["ColBillAmt"].Value.ToDouble());
                 using (DialogCloser closer = new DialogCloser())
                 {
@@ -384,6 +362,97 @@ namespace Tests
         {
             typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new System.ComponentModel.CancelEventArgs() });
             typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Bank Receive of 1550 against two sale bills (1 of 1050, 2 of 1575) in one voucher, typed into the bill grid by keys:
+        /// bill 1 on the first line, Tab on into a second line, bill 2 there (bill 1 is not offered again) with 500 adjusted. BankDet
+        /// holds both lines and both bills' balances follow (the screen's designer, written for this port, took the grid's new line away,
+        /// so no second line could be started).</summary>
+        [Fact]
+        public void BankReceipt_AgainstTwoSaleBills_SavesBothLines()
+        {
+            Sta.Run(() =>
+            {
+                Prepare();
+                int nBookId = BaseClass.AddNewAccount("BANK ENTRY BILLS BANK", "BANK", "BANK ACCOUNTS", "");
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY BILLS PARTY", "SALES", "SUNDRY DEBTORS", "");
+                BaseClass.AddToAdjBillMst(990063, "SALE", "SALE", "RCPT", 1, "", new DateTime(2024, 6, 10), nPartyId, 0, 1050, "", "P", "", "", "frmSaleMst");
+                BaseClass.AddToAdjBillMst(990064, "SALE", "SALE", "RCPT", 2, "", new DateTime(2024, 6, 11), nPartyId, 0, 1575, "", "P", "", "", "frmSaleMst");
+                Form frmMdi = NewMdi();
+                frmNavigation frm = null;
+                WithBillList(() =>
+                {
+                    frm = NewBillReceipt(frmMdi, nBookId, nPartyId, "1550");
+                    DataGridView grd = Find<DataGridView>(frm, "grdBankDet");
+                    GridKeys.Enter(grd, "ColEntry", "SALE");
+                    PickBill(grd);
+                    GridKeys.TabTo(grd, "ColEntry");
+                    PickBill(grd);
+                    GridKeys.Enter(grd, "ColAdjAmt", "500");
+                });
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frm.RaiseSave_Click();
+                    Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DataTable dt = Read("Select Adj.BillNoChr, BankDet.AdjAmt, Adj.BalAmt From " + Db + "BankDet Inner Join " + Db + "BankMst On BankMst.BankId = BankDet.BankId" +
+                    " Left Join " + Db + "AdjBillMst Adj On Adj.AdjBillId = BankDet.AdjBillId Where BankMst.AccId = " + nPartyId + " Order By BankDet.BankDetId");
+                Assert.Equal("1:1050:0 2:500:1075", string.Join(" ", dt.Rows.Cast<DataRow>().Select(row => row["BillNoChr"] + ":" + row["AdjAmt"].ToDouble() + ":" + row["BalAmt"].ToDouble())));
+                DeleteVouchers("BANK", nPartyId);
+            });
+        }
+
+        /// <summary>Starts a Bank Receive of the book and the party for cAmount, cheque 123456 of 15/06/2024, with Adjust Bills Y.</summary>
+        static frmNavigation NewBillReceipt(Form frmMdi, int nBookId, int nPartyId, string cAmount)
+        {
+            frmNavigation frm = NewVoucher(frmMdi, "BVR", "mnuBankReceive", nBookId, nPartyId);
+            Enter(Find<Control>(frm, "txtDate"), "15/06/2024");
+            Enter(Find<Control>(frm, "txtChqNo"), "123456");
+            Enter(Find<Control>(frm, "txtChqDate"), "15/06/2024");
+            Enter(Find<Control>(frm, "txtAmount"), cAmount);
+            Control txtAdjBill = Find<Control>(frm, "txtAdjBill");
+            txtAdjBill.Focus();
+            Enter(txtAdjBill, "Y");
+            Pump(300);
+            return frm;
+        }
+
+        /// <summary>Runs act while the bill list's first row is taken with Enter, as a user does; any other dialog is closed.</summary>
+        static void WithBillList(Action act)
+        {
+            using (System.Windows.Forms.Timer chooser = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                chooser.Tick += (s, e) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if (dlg is frmSelectionList)
+                            HotelReservationTests.Key(dlg.Controls.Find("grdSelection", true).Single(), Keys.Enter);
+                        else
+                            dlg.Close();
+                    }
+                };
+                chooser.Start();
+                act();
+            }
+        }
+
+        /// <summary>Enter on the current line's Bill No opens the bill list.</summary>
+        static void PickBill(DataGridView grd)
+        {
+            GridKeys.TabTo(grd, "ColBillNo");
+            HotelReservationTests.Key(grd, Keys.Return);
+            Pump(500);
+        }
+
+        /// <summary>Takes away the party's vouchers of cEntry with their lines and journal lines, and the test bills.</summary>
+        static void DeleteVouchers(string cEntry, int nPartyId)
+        {
+            BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = @p1 And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
+                "Delete From " + Db + "BankDet Where BankId In (Select BankId From " + Db + "BankMst Where AccId = @p0); Delete From " + Db + "BankMst Where AccId = @p0; " +
+                "Delete From " + Db + "AdjBillMst Where Entry = 'SALE' And RecordId In (990063, 990064)", nPartyId, cEntry);
         }
     }
 }

@@ -359,7 +359,6 @@ namespace Liabrary
             this.cboCostProId.SQLQuery.Add("from CurrDb.CostProMst");
             this.cboCostProId.SQLQuery.Add("order by isnull(CostProMst.CostProName,'')");
             this.cboCostProId.ValueMember = "CostProId";
-            this.grdBankDet.AllowUserToAddRows = false;
             this.grdBankDet.Location = new System.Drawing.Point(12, 320);
             this.grdBankDet.Name = "grdBankDet";
             this.grdBankDet.Size = new System.Drawing.Size(980, 220);
