@@ -404,6 +404,27 @@ namespace Tests
             });
         }
 
+        /// <summary>Cash Receive of 700 saved with Adjust Bills N stores no BankDet line (the blank line a new voucher starts with for its
+        /// grid was stored with Entry, AdjBillId and AdjAmt blank).</summary>
+        [Fact]
+        public void CashReceipt_WithoutBills_StoresNoBankDetLine()
+        {
+            Sta.Run(() =>
+            {
+                int nCashId = Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY NO BILL PARTY", "SALES", "SUNDRY DEBTORS", "");
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Tuple<int, frmNavigation> saved = SaveVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId, new DateTime(2024, 6, 19), 700);
+                    Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + Db + "BankDet Where BankId = " + saved.Item1).ToInt32());
+                    saved.Item2.Close();
+                }
+                frmMdi.Close();
+                DeleteVouchers("CASH", nPartyId);
+            });
+        }
+
         /// <summary>Starts a Bank Receive of the book and the party for cAmount, cheque 123456 of 15/06/2024, with Adjust Bills Y.</summary>
         static frmNavigation NewBillReceipt(Form frmMdi, int nBookId, int nPartyId, string cAmount)
         {
