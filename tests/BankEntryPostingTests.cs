@@ -425,6 +425,30 @@ namespace Tests
             });
         }
 
+        /// <summary>Bank Receive with Adjust Bills Y: Down on the first line's entry, which has no amount, starts no second line, as the
+        /// screen's KeyDown handles it (Mono's grid went on with the handled key onto its new line, which added one).</summary>
+        [Fact]
+        public void BankReceipt_DownOnLineWithoutAmount_AddsNoLine()
+        {
+            Sta.Run(() =>
+            {
+                Prepare();
+                int nBookId = BaseClass.AddNewAccount("BANK ENTRY BILLS BANK", "BANK", "BANK ACCOUNTS", "");
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY BILLS PARTY", "SALES", "SUNDRY DEBTORS", "");
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = NewBillReceipt(frmMdi, nBookId, nPartyId, "300");
+                    DataGridView grd = Find<DataGridView>(frm, "grdBankDet");
+                    HotelReservationTests.Key(grd, Keys.Down);
+                    Pump(300);
+                    Assert.Equal("2,0", grd.Rows.Count + "," + grd.CurrentCell.RowIndex);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Starts a Bank Receive of the book and the party for cAmount, cheque 123456 of 15/06/2024, with Adjust Bills Y.</summary>
         static frmNavigation NewBillReceipt(Form frmMdi, int nBookId, int nPartyId, string cAmount)
         {

@@ -141,6 +141,10 @@ namespace Liabrary
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // As on .NET a key a screen's KeyDown has handled is not processed by the grid (Mono's OnKeyDown processes it all the same:
+            // Down on a voucher's bill line with no amount started a new line).
+            if (e.Handled)
+                return true;
             if (TabOnEnterKey && e.KeyData == Keys.Enter && CurrentCell != null && MoveToNextCell())
                 return true;
             if ((e.KeyData == Keys.Tab || e.KeyData == (Keys.Tab | Keys.Shift)) && !StandardTab && CurrentCell != null)
