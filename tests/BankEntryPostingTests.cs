@@ -367,7 +367,8 @@ namespace Tests
         /// <summary>Bank Receive of 1550 against two sale bills (1 of 1050, 2 of 1575) in one voucher, typed into the bill grid by keys:
         /// bill 1 on the first line, Tab on into a second line, bill 2 there (bill 1 is not offered again) with 500 adjusted. BankDet
         /// holds both lines and both bills' balances follow (the screen's designer, written for this port, took the grid's new line away,
-        /// so no second line could be started).</summary>
+        /// so no second line could be started); Cancel shows both again, only the settled bill's line in LightPink (Mono's lines shared
+        /// one style).</summary>
         [Fact]
         public void BankReceipt_AgainstTwoSaleBills_SavesBothLines()
         {
@@ -390,13 +391,19 @@ namespace Tests
                     PickBill(grd);
                     GridKeys.Enter(grd, "ColAdjAmt", "500");
                 });
+                string cShown;
                 using (DialogCloser closer = new DialogCloser())
                 {
                     frm.RaiseSave_Click();
                     Pump(500);
+                    // Cancel shows the voucher saved again, the settled bill's line in LightPink.
+                    Click(frm, "btnCancel");
+                    cShown = string.Join(" ", Find<DataGridView>(frm, "grdBankDet").Rows.Cast<DataGridViewRow>().Select(row =>
+                        row.Cells["ColBillNo"].Value + ":" + row.DefaultCellStyle.BackColor.Name));
                     frm.Close();
                 }
                 frmMdi.Close();
+                Assert.Equal("1:LightPink 2:0 :0", cShown);
                 DataTable dt = Read("Select Adj.BillNoChr, BankDet.AdjAmt, Adj.BalAmt From " + Db + "BankDet Inner Join " + Db + "BankMst On BankMst.BankId = BankDet.BankId" +
                     " Left Join " + Db + "AdjBillMst Adj On Adj.AdjBillId = BankDet.AdjBillId Where BankMst.AccId = " + nPartyId + " Order By BankDet.BankDetId");
                 Assert.Equal("1:1050:0 2:500:1075", string.Join(" ", dt.Rows.Cast<DataRow>().Select(row => row["BillNoChr"] + ":" + row["AdjAmt"].ToDouble() + ":" + row["BalAmt"].ToDouble())));

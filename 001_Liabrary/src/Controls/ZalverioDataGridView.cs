@@ -24,11 +24,26 @@ namespace Liabrary
 
         public ZalverioDataGridView()
         {
+            RowTemplate = new TemplateRow();
         }
 
-        public ZalverioDataGridView(IContainer container)
+        public ZalverioDataGridView(IContainer container) : this()
         {
             container.Add(this);
+        }
+
+        /// <summary>A line made from the template gets its own copy of the template's style, as on .NET (Mono's lines share the
+        /// template's style once it has one, which reading RowTemplate.Height gives it: a colour a screen gave one line coloured every
+        /// line, such as a voucher's settled bill in LightPink).</summary>
+        class TemplateRow : DataGridViewRow
+        {
+            public override object Clone()
+            {
+                DataGridViewRow row = (DataGridViewRow)base.Clone();
+                if (HasDefaultCellStyle)
+                    row.DefaultCellStyle = new DataGridViewCellStyle(DefaultCellStyle);
+                return row;
+            }
         }
 
         public List<string> Fields_TO_Display
