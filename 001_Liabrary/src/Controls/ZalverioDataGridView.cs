@@ -24,11 +24,26 @@ namespace Liabrary
 
         public ZalverioDataGridView()
         {
+            RowTemplate = new TemplateRow();
         }
 
-        public ZalverioDataGridView(IContainer container)
+        public ZalverioDataGridView(IContainer container) : this()
         {
             container.Add(this);
+        }
+
+        /// <summary>A line made from the template gets its own copy of the template's style, as on .NET (Mono's lines share the
+        /// template's style once it has one, which reading RowTemplate.Height gives it: a colour a screen gave one line coloured every
+        /// line, such as a voucher's settled bill in LightPink).</summary>
+        class TemplateRow : DataGridViewRow
+        {
+            public override object Clone()
+            {
+                DataGridViewRow row = (DataGridViewRow)base.Clone();
+                if (HasDefaultCellStyle)
+                    row.DefaultCellStyle = new DataGridViewCellStyle(DefaultCellStyle);
+                return row;
+            }
         }
 
         public List<string> Fields_TO_Display
@@ -141,6 +156,10 @@ namespace Liabrary
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            // As on .NET a key a screen's KeyDown has handled is not processed by the grid (Mono's OnKeyDown processes it all the same:
+            // Down on a voucher's bill line with no amount started a new line).
+            if (e.Handled)
+                return true;
             if (TabOnEnterKey && e.KeyData == Keys.Enter && CurrentCell != null && MoveToNextCell())
                 return true;
             if ((e.KeyData == Keys.Tab || e.KeyData == (Keys.Tab | Keys.Shift)) && !StandardTab && CurrentCell != null)
