@@ -166,8 +166,7 @@ namespace Tests
                     LiabraryScreensTests.Alt(cboName, 's');
                     LiabraryScreensTests.Pump(500);
                     Assert.Equal(1, closer.Closed);
-                    Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
-                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (System.IntPtr)'Q', System.IntPtr.Zero) });
+                    Type(frmMdi, 'Q');
                     Assert.StartsWith("Q", cboName.Text);
                     frm.Close();
                 }
@@ -283,6 +282,32 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Group: Edit clicked on the toolbar, then a typed key lands in the name box, the first box after the toolbar
+        /// (Mono's toolbar, selectable through its TabStop, kept the focus: Tab moved among its buttons and typed keys reached no box).</summary>
+        [Fact]
+        public void AccountGroup_Edit_TypedKeyLandsInFirstBox()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                    LiabraryScreensTests.Pump(1000);
+                    Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
+                    Add(frm, cboName, "EDIT KEYS GROUP");
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    Type(frmMdi, 'Q');
+                    Assert.StartsWith("Q", cboName.Text);
+                    LiabraryScreensTests.Click(frm, "btnCancel");
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName = 'EDIT KEYS GROUP'");
+            });
+        }
+
         /// <summary>Sale Invoice: an invalid date (31/02/2025) left by a click on Customer shows "Invalid Date..." once, and then a typed
         /// key lands in the date box (Mono left no control with the focus).</summary>
         [Fact]
@@ -305,8 +330,7 @@ namespace Tests
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(1, closer.Closed);
                     txtInvDt.SelectionStart = 0;
-                    Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
-                    SaleInvoiceTests.WndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)'2', IntPtr.Zero) });
+                    Type(frmMdi, '2');
                     Assert.Equal("21/02/2025", txtInvDt.Text);
                     frmMdi.Close();
                 }
@@ -367,6 +391,13 @@ namespace Tests
                 Assert.NotEmpty(lstTyped);
                 Assert.True(lstFailed.Count == 0, string.Join("\n", lstFailed));
             });
+        }
+
+        /// <summary>A key typed as the message loop delivers it: WM_CHAR to the control that has the focus.</summary>
+        static void Type(Form frmMdi, char cKey)
+        {
+            Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
+            SaleInvoiceTests.WndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)cKey, IntPtr.Zero) });
         }
 
         /// <summary>The first box of the screen that takes the focus, in tab order.</summary>

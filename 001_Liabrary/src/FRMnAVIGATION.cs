@@ -95,6 +95,9 @@ namespace Liabrary
         public frmNavigation()
         {
             InitializeComponent();
+            // Mono's ToolStrip.TabStop (set in the designer) makes the toolbar selectable too, and .NET's does not, so there
+            // SelectNextControl passes it by: Edit moves the focus to the first box after it, not into the toolbar.
+            typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bindingNavigator, new object[] { ControlStyles.Selectable, false });
         }
 
         #region EventRegion
