@@ -282,6 +282,38 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Group with a group on screen: "No" to Delete's question, then Alt+E to the control that has the keys starts
+        /// the edit (Mono left no control with the focus once the box closed, so the keys went nowhere until a click).</summary>
+        [Fact]
+        public void AccountGroup_DeleteAnsweredNo_AltEStartsEdit()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                LiabraryScreensTests.Pump(1000);
+                using (new DialogCloser())
+                    Add(frm, LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName"), "NO DELETE GROUP");
+                using (Timer timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (o, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)?.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
+                    timer.Start();
+                    LiabraryScreensTests.Click(frm, "btnDelete", 1000);
+                }
+                Control focused = GridLinesTests.Focused(frmMdi);
+                Assert.True(focused != null, "no control has the keys");
+                LiabraryScreensTests.Alt(focused, 'e');
+                Assert.Equal("&Update", Button(frm, "btnSave").Text);
+                using (new DialogCloser())
+                {
+                    frm.Close();
+                    frmMdi.Close();
+                }
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName = 'NO DELETE GROUP'");
+            });
+        }
+
         /// <summary>Account Group: Edit clicked on the toolbar, then a typed key lands in the name box, the first box after the toolbar
         /// (Mono's toolbar, selectable through its TabStop, kept the focus: Tab moved among its buttons and typed keys reached no box).</summary>
         [Fact]

@@ -94,6 +94,9 @@ namespace Liabrary
         /// <summary>The box whose Validating or Validated showed the dialog.</summary>
         Control ctlValidating;
 
+        /// <summary>The screen had the keys, not in a box, when a dialog disabled it, and has not had them back yet.</summary>
+        bool lFocusBack;
+
         protected override void OnEnabledChanged(System.EventArgs e)
         {
             // A list or message box disables the screen while it is open; as on .NET the control that had the focus (for a grid's
@@ -104,6 +107,7 @@ namespace Liabrary
             // A box that still is the ActiveControl is not given back (Mono ran its Validated again: a booking's advance, the page box).
             if (!Enabled)
             {
+                lFocusBack |= ContainsFocus && !(ActiveControl is TextBoxBase || ActiveControl is ComboBox);
                 ctlBeforeDialog = FocusedControl(this);
                 ctlValidating = null;
                 if (ctlBeforeDialog != null && !(ctlBeforeDialog is DataGridView))
@@ -118,6 +122,23 @@ namespace Liabrary
                     typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tsKeyboard, false, null);
             }
             base.OnEnabledChanged(e);
+            // Once a message box or dialog is gone, the toolbar or button the screen left active has the keys again, alone (no Enter or
+            // validation), as .NET's window gives them back: Mono gives them back only when a window manager activates the screen's
+            // window again, so under bare X no control took Tab or Alt and a letter until a click ("No" to Delete, Access Denied, Rate on
+            // Qty). The dialog still holds the keyboard here, so the focus is given once the message loop runs again. A box is given
+            // back where its screen knows it (the update question, a refused save, its own validation below): given back here, Mono
+            // ran its Validated again when it was left (a booking's advance).
+            if (Enabled && lFocusBack)
+            {
+                BeginInvoke((MethodInvoker)(() =>
+                {
+                    if (Enabled)
+                    {
+                        lFocusBack = false;
+                        FocusActiveControl();
+                    }
+                }));
+            }
             if (Enabled && ctlBeforeDialog != null && !ContainsFocus && ctlBeforeDialog.CanFocus)
             {
                 // Until the box's validation ends (its Validated, or its Enter when it refused or took the focus back), the next box
@@ -148,15 +169,22 @@ namespace Liabrary
                     // The dialog still holds the keyboard here, so the focus given below does not take, and Mono gives a refusing box the
                     // focus back only when the screen holds it: an invalid date left by a click left no control with the keys. Once the
                     // validation has ended, the ActiveControl (the box, or the next control) gets the focus alone, with no Enter or validation.
-                    BeginInvoke((MethodInvoker)(() =>
-                    {
-                        if (!ContainsFocus && ActiveControl != null && ActiveControl.CanFocus)
-                            typeof(ContainerControl).GetMethod("SendControlFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, new object[] { ActiveControl });
-                    }));
+                    BeginInvoke((MethodInvoker)FocusActiveControl);
                 }
                 ActiveControl = ctlBeforeDialog;
                 ctlBeforeDialog.Focus();
             }
+        }
+
+        /// <summary>
+        /// The control the screen left active takes the keys again when no control of the screen has them (Mono gave the focus to none
+        /// once a message closed). It gets the focus alone, as .NET's window gives it back: set through ActiveControl, Mono validated
+        /// again the boxes left for the toolbar.
+        /// </summary>
+        protected void FocusActiveControl()
+        {
+            if (!ContainsFocus && ActiveControl != null && ActiveControl.CanFocus)
+                typeof(ContainerControl).GetMethod("SendControlFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, new object[] { ActiveControl });
         }
 
         protected override void OnHandleCreated(System.EventArgs e)

@@ -1396,17 +1396,6 @@ namespace Liabrary
             }
         }
 
-        /// <summary>
-        /// After the update question or the message of a refused save, the control the screen left active takes the keys again
-        /// (Mono gave the focus to none once the message closed). It gets the focus alone, as .NET's window gives it back: set
-        /// through ActiveControl, Mono validated again the boxes left for the toolbar.
-        /// </summary>
-        private void FocusActiveControl()
-        {
-            if (!ContainsFocus && ActiveControl != null && ActiveControl.CanFocus)
-                typeof(ContainerControl).GetMethod("SendControlFocus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, new object[] { ActiveControl });
-        }
-
         private bool SaveChanges()
         {
 
