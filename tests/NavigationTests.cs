@@ -262,23 +262,40 @@ namespace Tests
                 Form frmMdi = LiabraryScreensTests.NewMdi();
                 using (new DialogCloser())
                 {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
-                    LiabraryScreensTests.Pump(1000);
+                    frmNavigation frm = TransportInEdit(frmMdi, "EDIT MOB TRANSPORT");
                     Control txtMobNo = LiabraryScreensTests.Find<Control>(frm, "txtMobNo");
-                    LiabraryScreensTests.Click(frm, "btnAdd");
-                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboTransportName"), "EDIT MOB TRANSPORT");
-                    LiabraryScreensTests.Enter(txtMobNo, "9999900000");
-                    LiabraryScreensTests.Click(frm, "btnSave", 800);
-                    LiabraryScreensTests.Click(frm, "btnEdit");
                     txtMobNo.Focus();
                     txtMobNo.Text = "9111111111";
                     LiabraryScreensTests.Click(frm, "btnSave", 1000);
                     frm.Close();
                 }
                 frmMdi.Close();
-                string cTable = GlobalVars.gCurDatabase + ".dbo.TransportMst";
-                Assert.Equal("9111111111", BaseClass.ExecScalarParam("Select MobNo From " + cTable + " Where TransportName = @p0", "EDIT MOB TRANSPORT").Tostring());
-                BaseClass.ExecuteSQLParam("Delete From " + cTable + " Where TransportName = @p0", "EDIT MOB TRANSPORT");
+                Assert.Equal("9111111111", MobNo("EDIT MOB TRANSPORT"));
+            });
+        }
+
+        /// <summary>Transport in Edit in the program's main window: Alt+U, the toolbar's "&amp;Update", stores the Mob.No typed (Mono
+        /// offered the letter to the main window first, whose "&amp;Update/Help" menu opened and nothing was stored).</summary>
+        [Fact]
+        public void Transport_AltUInEdit_StoresTheChange()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Strong.frmMDI frmMdi = new Strong.frmMDI();
+                frmMdi.Show();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = TransportInEdit(frmMdi, "ALT U TRANSPORT");
+                    Control txtMobNo = LiabraryScreensTests.Find<Control>(frm, "txtMobNo");
+                    txtMobNo.Focus();
+                    txtMobNo.Text = "9333333333";
+                    LiabraryScreensTests.Alt(txtMobNo, 'u');
+                    LiabraryScreensTests.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Hide();
+                Assert.Equal("9333333333", MobNo("ALT U TRANSPORT"));
             });
         }
 
@@ -430,6 +447,28 @@ namespace Tests
         {
             Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
             SaleInvoiceTests.WndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)cKey, IntPtr.Zero) });
+        }
+
+        /// <summary>Transport opened in the main window, a transport added with Mob.No 9999900000 and saved, then Edit clicked.</summary>
+        static frmNavigation TransportInEdit(Form frmMdi, string cName)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
+            LiabraryScreensTests.Pump(1000);
+            LiabraryScreensTests.Click(frm, "btnAdd");
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboTransportName"), cName);
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtMobNo"), "9999900000");
+            LiabraryScreensTests.Click(frm, "btnSave", 800);
+            LiabraryScreensTests.Click(frm, "btnEdit");
+            return frm;
+        }
+
+        /// <summary>The stored Mob.No of a transport, which is then deleted.</summary>
+        static string MobNo(string cName)
+        {
+            string cTable = GlobalVars.gCurDatabase + ".dbo.TransportMst";
+            string cMobNo = BaseClass.ExecScalarParam("Select MobNo From " + cTable + " Where TransportName = @p0", cName).Tostring();
+            BaseClass.ExecuteSQLParam("Delete From " + cTable + " Where TransportName = @p0", cName);
+            return cMobNo;
         }
 
         /// <summary>The first box of the screen that takes the focus, in tab order.</summary>

@@ -71,6 +71,13 @@ namespace Liabrary
             return (MdiParent == null || MdiParent.ActiveMdiChild == this) && base.ProcessMnemonic(charCode);
         }
 
+        protected override bool ProcessDialogChar(char charCode)
+        {
+            // As .NET's Form, a screen of the main window takes Alt and a letter before the main window does: Mono offered it to the
+            // main window first, whose menu took Alt+U ("&Update/Help") from the toolbar's "&Update" in Edit.
+            return MdiParent != null && charCode != ' ' && ProcessMnemonic(charCode) || base.ProcessDialogChar(charCode);
+        }
+
         bool lClosing;
 
         protected override void WndProc(ref Message m)
