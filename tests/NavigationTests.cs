@@ -166,8 +166,7 @@ namespace Tests
                     LiabraryScreensTests.Alt(cboName, 's');
                     LiabraryScreensTests.Pump(500);
                     Assert.Equal(1, closer.Closed);
-                    Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
-                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (System.IntPtr)'Q', System.IntPtr.Zero) });
+                    Type(frmMdi, 'Q');
                     Assert.StartsWith("Q", cboName.Text);
                     frm.Close();
                 }
@@ -263,23 +262,98 @@ namespace Tests
                 Form frmMdi = LiabraryScreensTests.NewMdi();
                 using (new DialogCloser())
                 {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
-                    LiabraryScreensTests.Pump(1000);
+                    frmNavigation frm = TransportInEdit(frmMdi, "EDIT MOB TRANSPORT");
                     Control txtMobNo = LiabraryScreensTests.Find<Control>(frm, "txtMobNo");
-                    LiabraryScreensTests.Click(frm, "btnAdd");
-                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboTransportName"), "EDIT MOB TRANSPORT");
-                    LiabraryScreensTests.Enter(txtMobNo, "9999900000");
-                    LiabraryScreensTests.Click(frm, "btnSave", 800);
-                    LiabraryScreensTests.Click(frm, "btnEdit");
                     txtMobNo.Focus();
                     txtMobNo.Text = "9111111111";
                     LiabraryScreensTests.Click(frm, "btnSave", 1000);
                     frm.Close();
                 }
                 frmMdi.Close();
-                string cTable = GlobalVars.gCurDatabase + ".dbo.TransportMst";
-                Assert.Equal("9111111111", BaseClass.ExecScalarParam("Select MobNo From " + cTable + " Where TransportName = @p0", "EDIT MOB TRANSPORT").Tostring());
-                BaseClass.ExecuteSQLParam("Delete From " + cTable + " Where TransportName = @p0", "EDIT MOB TRANSPORT");
+                Assert.Equal("9111111111", MobNo("EDIT MOB TRANSPORT"));
+            });
+        }
+
+        /// <summary>Transport in Edit in the program's main window: Alt+U, the toolbar's "&amp;Update", stores the Mob.No typed (Mono
+        /// offered the letter to the main window first, whose "&amp;Update/Help" menu opened and nothing was stored).</summary>
+        [Fact]
+        public void Transport_AltUInEdit_StoresTheChange()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Strong.frmMDI frmMdi = new Strong.frmMDI();
+                frmMdi.Show();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = TransportInEdit(frmMdi, "ALT U TRANSPORT");
+                    Control txtMobNo = LiabraryScreensTests.Find<Control>(frm, "txtMobNo");
+                    txtMobNo.Focus();
+                    txtMobNo.Text = "9333333333";
+                    LiabraryScreensTests.Alt(txtMobNo, 'u');
+                    LiabraryScreensTests.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Hide();
+                Assert.Equal("9333333333", MobNo("ALT U TRANSPORT"));
+            });
+        }
+
+        /// <summary>Account Group with a group on screen: "No" to Delete's question, then Alt+E to the control that has the keys starts
+        /// the edit (Mono left no control with the focus once the box closed, so the keys went nowhere until a click).</summary>
+        [Fact]
+        public void AccountGroup_DeleteAnsweredNo_AltEStartsEdit()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                LiabraryScreensTests.Pump(1000);
+                using (new DialogCloser())
+                    Add(frm, LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName"), "NO DELETE GROUP");
+                using (Timer timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (o, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)?.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
+                    timer.Start();
+                    LiabraryScreensTests.Click(frm, "btnDelete", 1000);
+                }
+                Control focused = GridLinesTests.Focused(frmMdi);
+                Assert.True(focused != null, "no control has the keys");
+                LiabraryScreensTests.Alt(focused, 'e');
+                Assert.Equal("&Update", Button(frm, "btnSave").Text);
+                using (new DialogCloser())
+                {
+                    frm.Close();
+                    frmMdi.Close();
+                }
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName = 'NO DELETE GROUP'");
+            });
+        }
+
+        /// <summary>Account Group: Edit clicked on the toolbar, then a typed key lands in the name box, the first box after the toolbar
+        /// (Mono's toolbar, selectable through its TabStop, kept the focus: Tab moved among its buttons and typed keys reached no box).</summary>
+        [Fact]
+        public void AccountGroup_Edit_TypedKeyLandsInFirstBox()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+                    LiabraryScreensTests.Pump(1000);
+                    Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
+                    Add(frm, cboName, "EDIT KEYS GROUP");
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    Type(frmMdi, 'Q');
+                    Assert.StartsWith("Q", cboName.Text);
+                    LiabraryScreensTests.Click(frm, "btnCancel");
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst Where AcGrpName = 'EDIT KEYS GROUP'");
             });
         }
 
@@ -305,8 +379,7 @@ namespace Tests
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(1, closer.Closed);
                     txtInvDt.SelectionStart = 0;
-                    Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
-                    SaleInvoiceTests.WndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)'2', IntPtr.Zero) });
+                    Type(frmMdi, '2');
                     Assert.Equal("21/02/2025", txtInvDt.Text);
                     frmMdi.Close();
                 }
@@ -367,6 +440,35 @@ namespace Tests
                 Assert.NotEmpty(lstTyped);
                 Assert.True(lstFailed.Count == 0, string.Join("\n", lstFailed));
             });
+        }
+
+        /// <summary>A key typed as the message loop delivers it: WM_CHAR to the control that has the focus.</summary>
+        static void Type(Form frmMdi, char cKey)
+        {
+            Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
+            SaleInvoiceTests.WndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)cKey, IntPtr.Zero) });
+        }
+
+        /// <summary>Transport opened in the main window, a transport added with Mob.No 9999900000 and saved, then Edit clicked.</summary>
+        static frmNavigation TransportInEdit(Form frmMdi, string cName)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
+            LiabraryScreensTests.Pump(1000);
+            LiabraryScreensTests.Click(frm, "btnAdd");
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "cboTransportName"), cName);
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtMobNo"), "9999900000");
+            LiabraryScreensTests.Click(frm, "btnSave", 800);
+            LiabraryScreensTests.Click(frm, "btnEdit");
+            return frm;
+        }
+
+        /// <summary>The stored Mob.No of a transport, which is then deleted.</summary>
+        static string MobNo(string cName)
+        {
+            string cTable = GlobalVars.gCurDatabase + ".dbo.TransportMst";
+            string cMobNo = BaseClass.ExecScalarParam("Select MobNo From " + cTable + " Where TransportName = @p0", cName).Tostring();
+            BaseClass.ExecuteSQLParam("Delete From " + cTable + " Where TransportName = @p0", cName);
+            return cMobNo;
         }
 
         /// <summary>The first box of the screen that takes the focus, in tab order.</summary>

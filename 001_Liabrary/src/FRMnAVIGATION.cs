@@ -95,6 +95,9 @@ namespace Liabrary
         public frmNavigation()
         {
             InitializeComponent();
+            // Mono's ToolStrip.TabStop (set in the designer) makes the toolbar selectable too, and .NET's does not, so there
+            // SelectNextControl passes it by: Edit moves the focus to the first box after it, not into the toolbar.
+            typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bindingNavigator, new object[] { ControlStyles.Selectable, false });
         }
 
         #region EventRegion
@@ -1391,17 +1394,6 @@ namespace Liabrary
                 FromNavigation = -1;
                 btnView_Click(null, null);
             }
-        }
-
-        /// <summary>
-        /// After the update question or the message of a refused save, the control the screen left active takes the keys again
-        /// (Mono gave the focus to none once the message closed). It gets the focus alone, as .NET's window gives it back: set
-        /// through ActiveControl, Mono validated again the boxes left for the toolbar.
-        /// </summary>
-        private void FocusActiveControl()
-        {
-            if (!ContainsFocus && ActiveControl != null && ActiveControl.CanFocus)
-                typeof(ContainerControl).GetMethod("SendControlFocus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, new object[] { ActiveControl });
         }
 
         private bool SaveChanges()
