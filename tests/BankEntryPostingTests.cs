@@ -198,13 +198,10 @@ namespace Tests
         }
 
         /// <summary>Types cKeys into a box as the keyboard does, one WM_CHAR each through its own WndProc.</summary>
-        static void Type(Control control, string cKeys)
+        internal static void Type(Control control, string cKeys)
         {
             foreach (char c in cKeys)
-            {
-                Message msg = Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { msg });
-            }
+                SaleInvoiceTests.WndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
         }
 
         /// <summary>Bank Receive against a sale bill (1, 1953): saved and shown again (Cancel brings back the voucher saved), its line

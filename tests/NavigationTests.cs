@@ -445,8 +445,7 @@ namespace Tests
         /// <summary>A key typed as the message loop delivers it: WM_CHAR to the control that has the focus.</summary>
         static void Type(Form frmMdi, char cKey)
         {
-            Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
-            SaleInvoiceTests.WndProc.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x102, (IntPtr)cKey, IntPtr.Zero) });
+            BankEntryPostingTests.Type(GridLinesTests.Focused(frmMdi) ?? frmMdi, cKey.ToString());
         }
 
         /// <summary>Transport opened in the main window, a transport added with Mob.No 9999900000 and saved, then Edit clicked.</summary>
