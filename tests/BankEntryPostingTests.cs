@@ -451,27 +451,6 @@ namespace Tests
             });
         }
 
-        /// <summary>Cash Receive of 700 saved with Adjust Bills N stores no BankDet line (the blank line a new voucher starts with for its
-        /// grid was stored with Entry, AdjBillId and AdjAmt blank).</summary>
-        [Fact]
-        public void CashReceipt_WithoutBills_StoresNoBankDetLine()
-        {
-            Sta.Run(() =>
-            {
-                int nCashId = Prepare();
-                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY NO BILL PARTY", "SALES", "SUNDRY DEBTORS", "");
-                Form frmMdi = NewMdi();
-                using (DialogCloser closer = new DialogCloser())
-                {
-                    Tuple<int, frmNavigation> saved = SaveVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId, new DateTime(2024, 6, 19), 700);
-                    Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + Db + "BankDet Where BankId = " + saved.Item1).ToInt32());
-                    saved.Item2.Close();
-                }
-                frmMdi.Close();
-                DeleteVouchers("CASH", nPartyId);
-            });
-        }
-
         /// <summary>Bank Receive with Adjust Bills Y: Down on the first line's entry, which has no amount, starts no second line, as the
         /// screen's KeyDown handles it (Mono's grid went on with the handled key onto its new line, which added one).</summary>
         [Fact]

@@ -19,7 +19,6 @@ namespace Liabrary.Models.DataAccessLayer
             try
             {
                 db.BankMst.Add(Bankmst);
-                LeaveOutLinesWithoutBill();
                 db.SaveChanges();
             }
             catch
@@ -33,25 +32,11 @@ namespace Liabrary.Models.DataAccessLayer
             try
             {
                 db.Entry(Bankmst).State = EntityState.Modified;
-                LeaveOutLinesWithoutBill();
                 db.SaveChanges();
             }
             catch
             {
                 throw;
-            }
-        }
-
-        /// <summary>
-        /// A new line that settles no bill is not stored: the blank line a new voucher starts with for its grid, left blank when no
-        /// bill is adjusted. It stays in the voucher's lines, as the grid shows them.
-        /// </summary>
-        void LeaveOutLinesWithoutBill()
-        {
-            db.ChangeTracker.DetectChanges();
-            foreach (var entry in db.ChangeTracker.Entries<BankMst.BankDet>().Where(p => p.State == EntityState.Added && p.Entity.AdjBillId.ToInt32() == 0).ToList())
-            {
-                entry.State = EntityState.Detached;
             }
         }
 
