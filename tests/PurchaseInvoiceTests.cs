@@ -105,6 +105,10 @@ namespace Tests
                     frm.RaiseSave_Click();
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(10d, BaseClass.ExecScalar(cQty).ToDouble());
+                    // The bill is deleted again with the screen's Delete button, so the reports' tests see none of it.
+                    frm.msgDeleteAlert = false;
+                    LiabraryScreensTests.Click(frm, "btnDelete", 1000);
+                    Assert.Null(BaseClass.ExecScalar(cQty));
                     frm.Close();
                 }
                 frmMdi.Close();
