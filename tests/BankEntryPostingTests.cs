@@ -128,42 +128,12 @@ namespace Tests
             });
         }
 
-        /// <summary>Cash Receive: the date typed as eight digits into the date box, as every other screen's date box takes it, is taken
-        /// and saved (the screen's designer gave its date boxes no "00/00/0000" mask, so the digits were refused as "Invalid Date...").</summary>
+        /// <summary>Cash Receive: the date typed as eight digits after Tab, as every other screen's date box takes it, is taken and saved
+        /// (the screen's designer gave its date boxes no "00/00/0000" mask, so the digits were refused as "Invalid Date..."); so is the
+        /// date of the next voucher the screen offers after the save (Mono left the caret at the end, where the first date had been
+        /// typed, and the digits found no place to go).</summary>
         [Fact]
-        public void CashReceipt_DateTypedAsDigits_IsTakenAndSaved()
-        {
-            Sta.Run(() =>
-            {
-                int nCashId = Prepare();
-                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY DATE PARTY", "SALES", "SUNDRY DEBTORS", "");
-                Form frmMdi = NewMdi();
-                using (DialogCloser closer = new DialogCloser())
-                {
-                    frmNavigation frm = NewVoucher(frmMdi, "CVR", "mnuCashReceive", nCashId, nPartyId);
-                    // Tab into the box selects what it shows; the digits are typed over it.
-                    MaskedTextBox txtDate = Find<MaskedTextBox>(frm, "txtDate");
-                    txtDate.Focus();
-                    txtDate.SelectAll();
-                    Type(txtDate, "17062024");
-                    Leave(txtDate);
-                    Enter(Find<Control>(frm, "txtAmount"), "400");
-                    frm.RaiseSave_Click();
-                    Pump(500);
-                    DataTable dt = Read("Select Date From " + Db + "BankMst Where Mode = 'CVR' And AccId = " + nPartyId);
-                    Assert.Equal("17/06/2024", string.Join(",", dt.Rows.Cast<DataRow>().Select(row => row["Date"].ToDateTime().ToString("dd/MM/yyyy"))));
-                    frm.Close();
-                }
-                frmMdi.Close();
-                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
-                    "Delete From " + Db + "BankMst Where AccId = @p0", nPartyId);
-            });
-        }
-
-        /// <summary>Cash Receive: after a voucher is saved the screen offers the next one, and its date typed as digits after Tab is taken
-        /// and saved (Mono left the caret at the end, where the first date had been typed, and the digits found no place to go).</summary>
-        [Fact]
-        public void CashReceipt_NextVoucherDateTypedAfterTab_IsTakenAndSaved()
+        public void CashReceipt_DateTypedAsDigitsAfterTab_IsTakenAndSaved()
         {
             Sta.Run(() =>
             {
@@ -192,8 +162,7 @@ namespace Tests
                     frm.Close();
                 }
                 frmMdi.Close();
-                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
-                    "Delete From " + Db + "BankMst Where AccId = @p0", nPartyId);
+                DeleteVouchers("CASH", nPartyId);
             });
         }
 
@@ -242,9 +211,7 @@ namespace Tests
                     frm.Close();
                 }
                 frmMdi.Close();
-                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'BANK' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
-                    "Delete From " + Db + "BankDet Where BankId In (Select BankId From " + Db + "BankMst Where AccId = @p0); Delete From " + Db + "BankMst Where AccId = @p0; " +
-                    "Delete From " + Db + "AdjBillMst Where Entry = 'SALE' And RecordId = 990059", nPartyId);
+                DeleteVouchers("BANK", nPartyId);
             });
         }
 
@@ -292,8 +259,7 @@ namespace Tests
                 }
                 Application.ThreadException -= onError;
                 frmMdi.Close();
-                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'CASH' And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
-                    "Delete From " + Db + "BankMst Where AccId = @p0", nPartyId);
+                DeleteVouchers("CASH", nPartyId);
             });
         }
 
@@ -523,7 +489,7 @@ namespace Tests
         {
             BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = @p1 And RecordId In (Select BankId From " + Db + "BankMst Where AccId = @p0); " +
                 "Delete From " + Db + "BankDet Where BankId In (Select BankId From " + Db + "BankMst Where AccId = @p0); Delete From " + Db + "BankMst Where AccId = @p0; " +
-                "Delete From " + Db + "AdjBillMst Where Entry = 'SALE' And RecordId In (990063, 990064)", nPartyId, cEntry);
+                "Delete From " + Db + "AdjBillMst Where Entry = 'SALE' And RecordId In (990059, 990063, 990064)", nPartyId, cEntry);
         }
     }
 }

@@ -308,10 +308,9 @@ namespace Tests
             {
                 LiabraryScreensTests.PrepareCompany();
                 Form frmMdi = LiabraryScreensTests.NewMdi();
-                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
-                LiabraryScreensTests.Pump(1000);
+                frmNavigation frm;
                 using (new DialogCloser())
-                    Add(frm, LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName"), "NO DELETE GROUP");
+                    frm = AccountGroupWith(frmMdi, "NO DELETE GROUP");
                 using (Timer timer = new Timer { Interval = 300 })
                 {
                     timer.Tick += (o, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal)?.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
@@ -342,10 +341,8 @@ namespace Tests
                 Form frmMdi = LiabraryScreensTests.NewMdi();
                 using (new DialogCloser())
                 {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
-                    LiabraryScreensTests.Pump(1000);
+                    frmNavigation frm = AccountGroupWith(frmMdi, "EDIT KEYS GROUP");
                     Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
-                    Add(frm, cboName, "EDIT KEYS GROUP");
                     LiabraryScreensTests.Click(frm, "btnEdit");
                     Type(frmMdi, 'Q');
                     Assert.StartsWith("Q", cboName.Text);
@@ -478,6 +475,15 @@ namespace Tests
                 if ((ctl is TextBoxBase || ctl is ComboBox) && ctl.CanFocus && !(ctl.Parent is ToolStrip))
                     return ctl;
             return null;
+        }
+
+        /// <summary>Account Group opened in the main window, with the group cName added and saved.</summary>
+        static frmNavigation AccountGroupWith(Form frmMdi, string cName)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAcGrpMst", null, null, "accountGroupToolStripMenuItem");
+            LiabraryScreensTests.Pump(1000);
+            Add(frm, LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName"), cName);
+            return frm;
         }
 
         static void Add(frmNavigation frm, Control cboName, string cName)
