@@ -100,6 +100,35 @@ namespace Tests
             });
         }
 
+        /// <summary>Room Master as the menu opens it, Add, room 104 typed with both GST boxes left blank and Alt+S: the room is stored with
+        /// GstId and LGstId 1, the screen's blank-GST default, and nothing throws.</summary>
+        [Fact]
+        public void RoomMaster_SavedWithNoGst_TakesGst1()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                Form frmMdi = L.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmRoomMst", "ROOM", null, "mnuRoomMst");
+                L.Pump(1000);
+                using (new DialogCloser())
+                {
+                    L.Click(frm, "btnAdd");
+                    Type(frm, "cboRoomName", "104");
+                    Type(frm, "txtNoOfBed", "2");
+                    Type(frm, "txtAmount", "3000");
+                    Type(frm, "txtHsnCode", "9963");
+                    L.Alt(L.Find<Control>(frm, "txtHsnCode"), 's');
+                    L.Pump(1000);
+                }
+                frm.Close();
+                frmMdi.Close();
+                string cWhere = ".dbo.RoomMst Where Entry = 'ROOM' And RoomName = '104'";
+                Assert.Equal(new[] { 1d, 1d }, Values("Select GstId, LGstId From " + GlobalVars.gCurDatabase + cWhere));
+                BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + cWhere + "; Delete From " + GlobalVars.gComDatabase + cWhere);
+            });
+        }
+
         /// <summary>The screens book on the first sales book of their book character (rooms A, banquets B).</summary>
         static void AddBook(string cBookChr)
         {

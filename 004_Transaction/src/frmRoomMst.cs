@@ -216,25 +216,25 @@ namespace Transaction
             string   trnRoomName    = ((Models.RoomMst.RoomMst)bindingSource.Current).RoomName.Tostring().Trim();
             int      trnRoomTypeId  = ((Models.RoomMst.RoomMst)bindingSource.Current).RoomTypeId.ToInt32();
             int      trnGstId       = 0;
-            if (cboGstId.SelectedValue.ToString() != "")
+            if (cboGstId.SelectedValue.Tostring() != "")
             {
                 trnGstId   = ((Models.RoomMst.RoomMst)bindingSource.Current).GstId.ToInt32();
             }
             
             int     trnLGstId       = 0;
-            if (cboLGstId.SelectedValue.ToString() != "")
+            if (cboLGstId.SelectedValue.Tostring() != "")
             {
                 trnLGstId = ((Models.RoomMst.RoomMst)bindingSource.Current).LGstId.ToInt32();
             }
         
-           if (cboGstId.SelectedValue.ToString() == "")
+           if (cboGstId.SelectedValue.Tostring() == "")
             {
                 cboGstId.SelectedValue = 1;
                 ((Models.RoomMst.RoomMst)bindingSource.Current).GstId = cboGstId.SelectedValue.ToInt32();
                 trnGstId = ((Models.RoomMst.RoomMst)bindingSource.Current).GstId.ToInt32();
             }
 
-            if (cboLGstId.SelectedValue.ToString() == "")
+            if (cboLGstId.SelectedValue.Tostring() == "")
             {
                 cboLGstId.SelectedValue = 1;
                 ((Models.RoomMst.RoomMst)bindingSource.Current).LGstId = cboLGstId.SelectedValue.ToInt32();
@@ -259,7 +259,8 @@ namespace Transaction
                 if (tblGstMst.Rows.Count > 0)
                 {
                     trnRoomId = tblGstMst.Rows[0]["RoomId"].ToInt32();
-                    if (nAddEditMode == 2 && trnRoomId > 0)
+                    // A new room is already stored by RoommstService.Create, so an Add updates it too (a blank GST to 1).
+                    if (trnRoomId > 0)
                     {
                         BaseClass.ExecuteSQL(" Update " + GlobalVars.gComDatabase + ".dbo.RoomMst set "+
                                 " RoomName = " + BaseClass.v2c(trnRoomName.Tostring().Trim(), "C") + " ,"+
