@@ -263,6 +263,35 @@ namespace Tests
             });
         }
 
+        /// <summary>Cash Payment with a Cash Receive of a higher voucher number: Cancel after the payment's save shows the payment
+        /// (Last took the highest number of every mode, the receipt's, and the payment screen showed a blank voucher).</summary>
+        [Fact]
+        public void CashPayment_CancelAfterSave_ShowsItsOwnVoucher()
+        {
+            Sta.Run(() =>
+            {
+                int nCashId = Prepare();
+                int nPartyId = BaseClass.AddNewAccount("BANK ENTRY LAST PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nReceipt = BaseClass.ExecScalar("Select isnull(Max(Voucher),0) From " + Db + "BankMst").ToInt32() + 100;
+                BaseClass.ExecuteSQLParam("Insert Into " + Db + "BankMst (Entry, Mode, Voucher, Date, BookId, AccId, Amount) Values ('CASH', 'CVR', @p0, @p1, @p2, @p3, 50)",
+                    nReceipt, new DateTime(2024, 6, 15), nCashId, nPartyId);
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = NewVoucher(frmMdi, "CVP", "mnuCashPayment", nCashId, nPartyId);
+                    Enter(Find<Control>(frm, "txtDate"), "15/06/2024");
+                    Enter(Find<Control>(frm, "txtAmount"), "75");
+                    Click(frm, "btnSave");
+                    string cSaved = BaseClass.ExecScalar("Select Voucher From " + Db + "BankMst Where Mode = 'CVP' And AccId = " + nPartyId).Tostring();
+                    Click(frm, "btnCancel");
+                    Assert.Equal(cSaved + ",75", Find<Control>(frm, "txtVoucher").Text + "," + Find<Control>(frm, "txtAmount").Text.ToDouble());
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DeleteVouchers("CASH", nPartyId);
+            });
+        }
+
         static string Db
         {
             get { return GlobalVars.gCurDatabase + ".dbo."; }

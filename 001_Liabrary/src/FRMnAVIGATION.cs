@@ -1092,19 +1092,19 @@ namespace Liabrary
                             if (cNavigationTextValue != "")
                             {
                                 cWhere = cWhere + " And isnull(" + EntityName + "." + cNavigationTextName + ",'') = " + BaseClass.v2c(cNavigationTextValue, "C");
+                            }
 
-                                string cParam_NewInstance_Tag = Extension.Tostring(Param_NewInstance).Trim();
-                                // On Last, a non-empty Param_NewInstance narrows the subquery by
-                                // Code, or by Mode for BankMst. This happens only when a series
-                                // text is also present.
-                                if (cParam_NewInstance_Tag != "" && EntityName.Trim().ToUpper() != "BANKMST")
-                                {
-                                    cWhere = cWhere + " And isnull(" + EntityName + ".Code,'') = " + BaseClass.v2c(cParam_NewInstance_Tag, "C");
-                                }
-                                else if (cParam_NewInstance_Tag != "" && EntityName.Trim().ToUpper() == "BANKMST")
-                                {
-                                    cWhere = cWhere + " And isnull(" + EntityName + ".Mode,'') = " + BaseClass.v2c(cParam_NewInstance_Tag, "C");
-                                }
+                            string cParam_NewInstance_Tag = Extension.Tostring(Param_NewInstance).Trim();
+                            // On Last, a non-empty Param_NewInstance narrows the subquery by
+                            // Code, or by Mode for BankMst, with or without a series text, so the
+                            // last number is that of the screen's own kind.
+                            if (cParam_NewInstance_Tag != "" && EntityName.Trim().ToUpper() != "BANKMST")
+                            {
+                                cWhere = cWhere + " And isnull(" + EntityName + ".Code,'') = " + BaseClass.v2c(cParam_NewInstance_Tag, "C");
+                            }
+                            else if (cParam_NewInstance_Tag != "" && EntityName.Trim().ToUpper() == "BANKMST")
+                            {
+                                cWhere = cWhere + " And isnull(" + EntityName + ".Mode,'') = " + BaseClass.v2c(cParam_NewInstance_Tag, "C");
                             }
                             cWhere = cWhere + ")";
                             if (cNavigationTextValue != "")
