@@ -177,6 +177,51 @@ namespace Tests
             });
         }
 
+        /// <summary>User Master: Alt+A, then a user name, Tab and a password typed with no click, and Alt+S: UserMst holds the new user and
+        /// every other (the keys stayed in the toolbar, whose Cancel took the name's C).</summary>
+        [Fact]
+        public void UserMaster_TypedAfterAltA_IsStored()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gComDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "UserMst (UserName, IsAdmin, UserPwd) Values (@p0, 0, '')", "CLERK6");
+                int nUsers = BaseClass.ExecScalar("Select Count(*) From " + cDb + "UserMst").ToInt32();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmUserMst", null, null, "TlsMaster");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Alt(GridLinesTests.Focused(frmMdi), 'a');
+                    HotelReservationTests.Key(GridLinesTests.Focused(frmMdi), Keys.Tab);
+                    Type(frmMdi, "CLERK5");
+                    HotelReservationTests.Key(GridLinesTests.Focused(frmMdi), Keys.Tab);
+                    Type(frmMdi, "PW5");
+                    LiabraryScreensTests.Alt(GridLinesTests.Focused(frmMdi), 's');
+                    LiabraryScreensTests.Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Assert.Equal(nUsers + 1, BaseClass.ExecScalar("Select Count(*) From " + cDb + "UserMst").ToInt32());
+                Assert.Equal("PW5", BaseClass.ExecScalarParam("Select UserPwd From " + cDb + "UserMst Where UserName = @p0", "CLERK5").Tostring());
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "UserMst Where UserName In (@p0, @p1)", "CLERK5", "CLERK6");
+            });
+        }
+
+        /// <summary>Keys typed as the message loop delivers them to the control that has the focus: PreProcessMessage (where a toolbar takes
+        /// its letters), then the control's WndProc.</summary>
+        static void Type(Form frmMdi, string cKeys)
+        {
+            foreach (char c in cKeys)
+            {
+                Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
+                Message msg = Message.Create(focused.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                if (!focused.PreProcessMessage(ref msg))
+                    BankEntryPostingTests.Type(focused, c.ToString());
+            }
+        }
+
         /// <summary>Tools > User Manager > User Rights, the user and the current year and company chosen, Show: the rights grid.</summary>
         static DataGridView ShowRights(Form mdi, int nUserId)
         {

@@ -733,6 +733,10 @@ namespace Liabrary
             }
             if (e1.Cancel)
                 return;
+            // As Edit does, the keys go to the first box when the screen's InsertAfter gave none the focus (User Master): left in the
+            // toolbar, which Shown focuses, typed letters pressed its buttons (C: Cancel, D: Delete) and Mono's toolbar passed no Tab on.
+            if (bindingNavigator.ContainsFocus)
+                this.FindForm().SelectNextControl(this, true, true, true, true);
         }
 
         bool ValidateModify()
