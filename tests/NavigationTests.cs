@@ -166,7 +166,7 @@ namespace Tests
                     LiabraryScreensTests.Alt(cboName, 's');
                     LiabraryScreensTests.Pump(500);
                     Assert.Equal(1, closer.Closed);
-                    Type(frmMdi, 'Q');
+                    Type(frmMdi, "Q");
                     Assert.StartsWith("Q", cboName.Text);
                     frm.Close();
                 }
@@ -344,7 +344,7 @@ namespace Tests
                     frmNavigation frm = AccountGroupWith(frmMdi, "EDIT KEYS GROUP");
                     Control cboName = LiabraryScreensTests.Find<Control>(frm, "cboAcGrpName");
                     LiabraryScreensTests.Click(frm, "btnEdit");
-                    Type(frmMdi, 'Q');
+                    Type(frmMdi, "Q");
                     Assert.StartsWith("Q", cboName.Text);
                     LiabraryScreensTests.Click(frm, "btnCancel");
                     frm.Close();
@@ -376,7 +376,7 @@ namespace Tests
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(1, closer.Closed);
                     txtInvDt.SelectionStart = 0;
-                    Type(frmMdi, '2');
+                    Type(frmMdi, "2");
                     Assert.Equal("21/02/2025", txtInvDt.Text);
                     frmMdi.Close();
                 }
@@ -439,10 +439,17 @@ namespace Tests
             });
         }
 
-        /// <summary>A key typed as the message loop delivers it: WM_CHAR to the control that has the focus.</summary>
-        static void Type(Form frmMdi, char cKey)
+        /// <summary>Keys typed as the message loop delivers them to the control that has the focus: PreProcessMessage (where a toolbar takes
+        /// its letters), then the control's WndProc.</summary>
+        internal static void Type(Form frmMdi, string cKeys)
         {
-            BankEntryPostingTests.Type(GridLinesTests.Focused(frmMdi) ?? frmMdi, cKey.ToString());
+            foreach (char c in cKeys)
+            {
+                Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
+                Message msg = Message.Create(focused.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                if (!focused.PreProcessMessage(ref msg))
+                    BankEntryPostingTests.Type(focused, c.ToString());
+            }
         }
 
         /// <summary>Transport opened in the main window, a transport added with Mob.No 9999900000 and saved, then Edit clicked.</summary>

@@ -195,9 +195,9 @@ namespace Tests
                     LiabraryScreensTests.Pump(1000);
                     LiabraryScreensTests.Alt(GridLinesTests.Focused(frmMdi), 'a');
                     HotelReservationTests.Key(GridLinesTests.Focused(frmMdi), Keys.Tab);
-                    Type(frmMdi, "CLERK5");
+                    NavigationTests.Type(frmMdi, "CLERK5");
                     HotelReservationTests.Key(GridLinesTests.Focused(frmMdi), Keys.Tab);
-                    Type(frmMdi, "PW5");
+                    NavigationTests.Type(frmMdi, "PW5");
                     LiabraryScreensTests.Alt(GridLinesTests.Focused(frmMdi), 's');
                     LiabraryScreensTests.Pump(500);
                     frm.Close();
@@ -207,19 +207,6 @@ namespace Tests
                 Assert.Equal("PW5", BaseClass.ExecScalarParam("Select UserPwd From " + cDb + "UserMst Where UserName = @p0", "CLERK5").Tostring());
                 BaseClass.ExecuteSQLParam("Delete From " + cDb + "UserMst Where UserName In (@p0, @p1)", "CLERK5", "CLERK6");
             });
-        }
-
-        /// <summary>Keys typed as the message loop delivers them to the control that has the focus: PreProcessMessage (where a toolbar takes
-        /// its letters), then the control's WndProc.</summary>
-        static void Type(Form frmMdi, string cKeys)
-        {
-            foreach (char c in cKeys)
-            {
-                Control focused = GridLinesTests.Focused(frmMdi) ?? frmMdi;
-                Message msg = Message.Create(focused.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
-                if (!focused.PreProcessMessage(ref msg))
-                    BankEntryPostingTests.Type(focused, c.ToString());
-            }
         }
 
         /// <summary>Tools > User Manager > User Rights, the user and the current year and company chosen, Show: the rights grid.</summary>
