@@ -17,9 +17,10 @@ namespace Tests
         }
 
         /// <summary>A credit note (frmSaleRtnMst, CRNT) with one line typed in: its Save makes each adjustment line current, the
-        /// new-row line too, and stores the note with its line.</summary>
+        /// new-row line too, and stores the note with its line. Opened again, the screen shows that note, its last (issue 70: its
+        /// lines were bound over the new note's empty list, and under Mono no box showed it).</summary>
         [Fact]
-        public void CreditNote_TypedLine_Saves()
+        public void CreditNote_TypedLine_SavedAndShownWhenOpenedAgain()
         {
             Sta.Run(() =>
             {
@@ -51,6 +52,10 @@ namespace Tests
                     GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
                     frm.RaiseSave_Click();
                     L.Pump(1000);
+                    frm.Close();
+                    frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRtnMst", "CRNT", new object[] { "CRNT" }, "mnuCreditNote");
+                    L.Pump(1000);
+                    Assert.Equal(BaseClass.ExecScalar("Select SerialNo From " + cDb + "SaleRtnMst Where AccId = " + nPartyId).ToString(), L.Find<Control>(frm, "txtSerialNo").Text);
                     frm.Close();
                 }
                 frmMdi.Close();

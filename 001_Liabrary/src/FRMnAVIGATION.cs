@@ -115,6 +115,17 @@ namespace Liabrary
             bindingSource.DataSourceChanged -= new EventHandler(bindingSource_DataSourceChanged);
             bindingSource.DataSourceChanged += new EventHandler(bindingSource_DataSourceChanged);
 
+            // Before OnLoadNav chains the screen's sources, each source's manager first moves onto
+            // a line when its list gets lines, as .NET's does.
+            foreach (System.Reflection.FieldInfo oField in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                if (oField.GetValue(this) is BindingSource oSource)
+                {
+                    oSource.CurrencyManager.MetaDataChanged -= CurrencyManager_MetaDataChanged;
+                    oSource.CurrencyManager.MetaDataChanged += CurrencyManager_MetaDataChanged;
+                }
+            }
+
             // OnLoadNav runs before binding, so subscribers can set the data source and
             // IncrementControls before the controls are bound.
             if (OnLoadNav != null)
@@ -569,6 +580,23 @@ namespace Liabrary
                 {
                     lLumSum = Extension.Tostring(cLumSum[0][1]).Trim().ToUpper() == "Y";
                 }
+            }
+        }
+
+        /// <summary>
+        /// A source chained to another (a bill's lines to the bill, their sub-lines to the lines)
+        /// reads the current line of the source it hangs on when that source gets a new list. Mono's
+        /// manager tells the chained sources before it leaves position -1 for the first line, and
+        /// its Current then throws: the first bill with lines that Sale Challan or Sale Return showed
+        /// over their empty new bill was bound to no box. As .NET's does, the manager is moved onto
+        /// its list first.
+        /// </summary>
+        void CurrencyManager_MetaDataChanged(object sender, EventArgs e)
+        {
+            CurrencyManager oManager = (CurrencyManager)sender;
+            if (oManager.Count > 0 && (oManager.Position < 0 || oManager.Position >= oManager.Count))
+            {
+                oManager.Position = Math.Min(Math.Max(oManager.Position, 0), oManager.Count - 1);
             }
         }
 
