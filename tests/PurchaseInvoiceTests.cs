@@ -115,6 +115,43 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Invoice, Add, the blank date left by Tab: the year alert shows once, also when the main window is activated
+        /// again as a window manager does once the alert has closed (Mono's activation validated the date box again: the alert came back
+        /// after every OK), and a date then typed in the box is taken.</summary>
+        [Fact]
+        public void PurchaseInvoice_BlankDateAlert_OnceWhenMainWindowActivatedAgain()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    MaskedTextBox txtSerialDt = LiabraryScreensTests.Find<MaskedTextBox>(frm, "txtSerialDt");
+                    txtSerialDt.Focus();
+                    HotelReservationTests.Key(txtSerialDt, Keys.Tab);
+                    LiabraryScreensTests.Pump(500);
+                    // WM_ACTIVATE (active) to the main window through the message loop.
+                    Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+                    typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic,
+                        null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null).Invoke(null, new object[] { frmMdi.Handle, Enum.ToObject(msg, 0x0006), (IntPtr)1, IntPtr.Zero });
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(1, closer.Closed);
+                    txtSerialDt.SelectionStart = 0;
+                    NavigationTests.Type(frmMdi, "15062024");
+                    HotelReservationTests.Key(txtSerialDt, Keys.Tab);
+                    LiabraryScreensTests.Pump(500);
+                    Assert.Equal(new object[] { 1, "15/06/2024" }, new object[] { closer.Closed, txtSerialDt.Text });
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Add, then the bill's book, date, supplier, bill no and date, and its lines (item, Qty) typed by keys into the grid, the
         /// rate applied on Qty; the grid is left on the item column.</summary>
         static DataGridView NewBill(frmNavigation frm, int nBookId, int nPartyId, string cInvNo, params string[][] lines)

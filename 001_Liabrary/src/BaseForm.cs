@@ -80,6 +80,9 @@ namespace Liabrary
 
         bool lClosing;
 
+        /// <summary>The main window is being activated again with this screen in use (its WM_ACTIVATE, seen by PreFilterMessage).</summary>
+        bool lParentActivating;
+
         protected override void WndProc(ref Message m)
         {
             // WM_CLOSE: Mono validates every control of the form it closes (.NET only the one being left, which Mono's Validate() skips).
@@ -92,6 +95,15 @@ namespace Liabrary
             finally
             {
                 lClosing = lWasClosing;
+            }
+            // The screen's WM_SETFOCUS while the main window is activated again (a window manager activates it when a message box closes):
+            // Mono's activation gives the screen the focus, which its box has again, then sets the main window's ActiveControl to the screen,
+            // walking from that box up to the screen with its Leave and validation, so a date check's message came back after every OK. As
+            // .NET's activation leaves and validates no box, the main window here notes no active control, and Mono's walk starts at none.
+            if (m.Msg == 0x0007 && lParentActivating)
+            {
+                lParentActivating = false;
+                typeof(ContainerControl).GetField("active_control", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MdiParent, null);
             }
         }
 
@@ -213,6 +225,11 @@ namespace Liabrary
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
+            if (m.Msg == 0x0006 && (m.WParam.ToInt32() & 0xFFFF) != 0 && MdiParent != null && m.HWnd == MdiParent.Handle && MdiParent.ActiveMdiChild == this)
+            {
+                lParentActivating = true;
+                BeginInvoke((MethodInvoker)(() => lParentActivating = false));
+            }
             TextBoxBase txtClicked = m.Msg == 0x201 ? Control.FromHandle(m.HWnd) as TextBoxBase : null;
             if (txtClicked == null || txtClicked.Focused || txtClicked is IDataGridViewEditingControl || txtClicked.FindForm() != this || !ContainsFocus || !txtClicked.CanFocus)
                 return false;
