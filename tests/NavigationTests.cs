@@ -398,8 +398,6 @@ namespace Tests
                 LiabraryScreensTests.Pump(1000);
                 LiabraryScreensTests.Click(frm, "btnAdd");
                 // "i" goes into the open box's message loop as a typed key does, then the box is closed.
-                MethodInfo postMessage = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
-                    null, new[] { typeof(IntPtr), typeof(Form).Assembly.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null);
                 List<Form> lstTyped = new List<Form>();
                 Application.ThreadException += handler;
                 using (Timer timer = new Timer { Interval = 300 })
@@ -415,7 +413,7 @@ namespace Tests
                             }
                             lstTyped.Add(frmBox);
                             Control ctlKeys = frmBox.ActiveControl ?? frmBox;
-                            postMessage.Invoke(null, new object[] { ctlKeys.Handle, Enum.ToObject(postMessage.GetParameters()[1].ParameterType, 0x102), (IntPtr)'i', IntPtr.Zero });
+                            PostMessage(ctlKeys.Handle, 0x102, (IntPtr)'i');
                         }
                     };
                     timer.Start();
@@ -450,6 +448,15 @@ namespace Tests
                 if (!focused.PreProcessMessage(ref msg))
                     BankEntryPostingTests.Type(focused, c.ToString());
             }
+        }
+
+        /// <summary>A message posted to a window's message loop (Mono's XplatUI.PostMessage), which offers it to the message filters as
+        /// it does what X delivers.</summary>
+        internal static void PostMessage(IntPtr hWnd, int nMsg, IntPtr wParam)
+        {
+            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
+                new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null).Invoke(null, new object[] { hWnd, Enum.ToObject(msg, nMsg), wParam, IntPtr.Zero });
         }
 
         /// <summary>Transport opened in the main window, a transport added with Mob.No 9999900000 and saved, then Edit clicked.</summary>

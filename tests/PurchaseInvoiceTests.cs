@@ -136,9 +136,7 @@ namespace Tests
                     HotelReservationTests.Key(txtSerialDt, Keys.Tab);
                     LiabraryScreensTests.Pump(500);
                     // WM_ACTIVATE (active) to the main window through the message loop.
-                    Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
-                    typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic,
-                        null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null).Invoke(null, new object[] { frmMdi.Handle, Enum.ToObject(msg, 0x0006), (IntPtr)1, IntPtr.Zero });
+                    NavigationTests.PostMessage(frmMdi.Handle, 0x0006, (IntPtr)1);
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(1, closer.Closed);
                     txtSerialDt.SelectionStart = 0;
