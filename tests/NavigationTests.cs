@@ -437,6 +437,35 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Invoice with bills 901 and 902, opened on 902: one Left in the toolbar's position box shows bill 901, the box
+        /// says 901 and no list opens (Mono validated the box when the screen's view moved the focus to the toolbar, and its Validated,
+        /// the paging code still set, paged again: the box said 900; from a screen's second bill, Previous on the first opened the VIEW
+        /// LIST and the box said 0).</summary>
+        [Fact]
+        public void PurchaseInvoice_LeftInPositionBox_PagesOnce()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cPurcMst = GlobalVars.gCurDatabase + ".dbo.PurcMst";
+                BaseClass.ExecuteSQLParam("Insert Into " + cPurcMst + " (Entry, Code, SerialNo, InvNo) Values (@p0, @p0, 901, @p1), (@p0, @p0, 902, @p2)", "PURC", "PI-901", "PI-902");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    ToolStripTextBox txtPosition = (ToolStripTextBox)LiabraryScreensTests.Find<ToolStrip>(frm, "bindingNavigator").Items["btnbindingNavigatorPositionItem"];
+                    txtPosition.Focus();
+                    HotelReservationTests.Key(txtPosition.Control, Keys.Left);
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(new object[] { "PI-901", "901", 0 }, new object[] { LiabraryScreensTests.Find<Control>(frm, "txtInvNo").Text, txtPosition.Text, closer.Closed });
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cPurcMst + " Where InvNo In (@p0, @p1)", "PI-901", "PI-902");
+            });
+        }
+
         /// <summary>Keys typed as the message loop delivers them to the control that has the focus: PreProcessMessage (where a toolbar takes
         /// its letters), then the control's WndProc.</summary>
         internal static void Type(Form frmMdi, string cKeys)

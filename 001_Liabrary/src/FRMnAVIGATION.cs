@@ -1194,11 +1194,16 @@ namespace Liabrary
                             {
                             }
                         }
+                        // The code is used up before the screen's view runs: Mono validates the
+                        // position box when the view moves the focus to the toolbar (Purchase
+                        // Invoice's bindingNavigator.Focus()), and its Validated paged again.
+                        int nFromNavigation = FromNavigation;
+                        FromNavigation = -1;
                         View_Click(sender, e1);
                         // After First or Last, the number that was really loaded is copied from
                         // the navigation text box into the position box. The box otherwise still
                         // holds the number that was typed or worked out.
-                        if (FromNavigation == 0 || FromNavigation == 3) //First, Last
+                        if (nFromNavigation == 0 || nFromNavigation == 3) //First, Last
                         {
                             if (this.FindForm().Controls["txt" + NavigationField.Trim()] != null)
                             {
