@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Liabrary;
@@ -152,6 +153,27 @@ namespace Tests
                     GlobalVars.IsAdminUser = true;
                     GlobalVars.gUserRights = "AEDVP";
                 }
+            });
+        }
+
+        /// <summary>The status line stands on the bottom strip whether the main window has grown before Load or grows after it (as a
+        /// window manager maximizes it), and timer1 shows it again, so its time stays current.</summary>
+        [Fact]
+        public void MainWindow_Grown_StatusLineOnBottomStripAndShownAgain()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Strong.frmMDI mdi = new Strong.frmMDI { WindowState = FormWindowState.Normal };
+                mdi.ClientSize += new Size(200, 300);
+                mdi.Show();
+                mdi.ClientSize += new Size(200, 300);
+                Label label = LiabraryScreensTests.Find<Label>(mdi, "lblBottomStip");
+                label.Text = "";
+                LiabraryScreensTests.Pump(1500);
+                Assert.Contains(DateTime.Now.ToString("dd/MM/yyyy"), label.Text);
+                Assert.True(LiabraryScreensTests.Find<ToolStrip>(mdi, "toolStripBottom").Bounds.Contains(label.Bounds), label.Bounds.ToString());
+                mdi.Hide();
             });
         }
 

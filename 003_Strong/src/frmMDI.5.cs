@@ -16,6 +16,14 @@ namespace Strong
         private void frmMDI_Load(object sender, EventArgs e)
         {
             ShowCompany();
+            // The status line stands on the bottom strip, its foot on the strip's, and keeps to the window's
+            // bottom as the window grows (a window manager maximizes it after Load; a maximized window is
+            // already grown). Anchored to the bottom, the AutoSize label grows upwards under Mono's layout.
+            lblBottomStip.Top = toolStripBottom.Bottom - lblBottomStip.Height;
+            lblBottomStip.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            // timer1 keeps the line's time current to the minute.
+            timer1.Interval = 1000;
+            timer1.Start();
 
             // MenuMst names each menu item under the item it drops from (the rights screen and the rights
             // look-ups go by these names); items it lacks are added.
