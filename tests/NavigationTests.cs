@@ -466,6 +466,37 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Master as the program opens it (box 0): a click on the right edge of the "0" in the page-number box, where a click
+        /// at the middle of the box fell in the program (Mono's toolbar sized it to its text), and a digit typed, as the message loop
+        /// delivers them, are taken (Mono's TextBox put the caret past the text, and the key threw); after Left has emptied the box it
+        /// keeps its width (with none it was not drawn).</summary>
+        [Fact]
+        public void AccountMaster_DigitTypedInPositionBox_IsTaken()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                    LiabraryScreensTests.Pump(1000);
+                    ToolStripTextBox txtPosition = (ToolStripTextBox)LiabraryScreensTests.Find<ToolStrip>(frm, "bindingNavigator").Items["btnbindingNavigatorPositionItem"];
+                    Control box = txtPosition.Control;
+                    IntPtr lParam = (IntPtr)((box.Height / 2) << 16 | ((TextBox)box).GetPositionFromCharIndex(box.Text.Length).X);
+                    foreach (int nMsg in new[] { 0x201, 0x202 })
+                        SaleInvoiceTests.WndProc.Invoke(box, new object[] { Message.Create(box.Handle, nMsg, (IntPtr)(nMsg == 0x201 ? 1 : 0), lParam) });
+                    BankEntryPostingTests.Type(box, "1");
+                    Assert.EndsWith("1", box.Text);
+                    HotelReservationTests.Key(box, Keys.Left);
+                    LiabraryScreensTests.Pump(500);
+                    Assert.Equal(new object[] { "", 63 }, new object[] { box.Text, box.Width });
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Keys typed as the message loop delivers them to the control that has the focus: PreProcessMessage (where a toolbar takes
         /// its letters), then the control's WndProc.</summary>
         internal static void Type(Form frmMdi, string cKeys)

@@ -98,6 +98,20 @@ namespace Liabrary
             // Mono's ToolStrip.TabStop (set in the designer) makes the toolbar selectable too, and .NET's does not, so there
             // SelectNextControl passes it by: Edit moves the focus to the first box after it, not into the toolbar.
             typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bindingNavigator, new object[] { ControlStyles.Selectable, false });
+            // Mono's toolbar sizes the page-number box to its text, where the designer fixes its width (AutoSize off): emptied
+            // by paging it had no width and was not drawn. The box keeps its width. A click on the right edge of a one-digit number
+            // puts Mono's caret past the text, where the next key threw: the caret goes back to the text's end.
+            btnbindingNavigatorPositionItem.Control.MinimumSize = new Size(btnbindingNavigatorPositionItem.Width, 0);
+            btnbindingNavigatorPositionItem.Control.MouseDown += btnbindingNavigatorPositionItem_MouseDown;
+        }
+
+        void btnbindingNavigatorPositionItem_MouseDown(object sender, MouseEventArgs e)
+        {
+            TextBox txtPosition = (TextBox)sender;
+            if (txtPosition.SelectionStart > txtPosition.TextLength)
+            {
+                txtPosition.Select(txtPosition.TextLength, 0);
+            }
         }
 
         #region EventRegion
