@@ -150,6 +150,47 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Invoice, Add, a supplier with no State chosen and Invoice No. clicked: the supplier's Validated shows its State
+        /// alert; then PI-501 typed and Tab on into the grid: the bill holds PI-501 (the box clicked was left unvalidated for good once the
+        /// alert closed, so its binding never wrote it and the bill's blank InvNo came back into the box).</summary>
+        [Fact]
+        public void PurchaseInvoice_InvNoClickedAfterSupplierStateAlert_BillHoldsIt()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC NO STATE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Pick(frm, "cboBookId", nBookId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+                    ComboBox cboAccId = LiabraryScreensTests.Find<ComboBox>(frm, "cboAccId");
+                    cboAccId.Focus();
+                    cboAccId.SelectedValue = nPartyId;
+                    SaleInvoiceTests.ClickBox(LiabraryScreensTests.Find<Control>(frm, "txtInvNo"));
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.NotEqual(0, closer.Closed);
+                    NavigationTests.Type(frmMdi, "PI-501");
+                    for (int nTab = 0; nTab < 3; nTab++)
+                    {
+                        HotelReservationTests.Key(GridLinesTests.Focused(frmMdi), Keys.Tab);
+                        LiabraryScreensTests.Pump(300);
+                    }
+                    Assert.True(LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc").ContainsFocus);
+                    Assert.Equal("PI-501", ((Transaction.Models.PurcMst.PurcMst)frm.bindingSource.Current).InvNo);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Add, then the bill's book, date, supplier, bill no and date, and its lines (item, Qty) typed by keys into the grid, the
         /// rate applied on Qty; the grid is left on the item column.</summary>
         static DataGridView NewBill(frmNavigation frm, int nBookId, int nPartyId, string cInvNo, params string[][] lines)

@@ -211,11 +211,16 @@ namespace Tests
         /// the box's window, then the release.</summary>
         internal static void ClickCustomer(Form frm)
         {
-            Control txtCustomer = (Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId"));
-            Message msgDown = Message.Create(txtCustomer.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
+            ClickBox((Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId")));
+        }
+
+        /// <summary>A click on a text box as the message loop delivers it: the press through the message filters, then the release.</summary>
+        internal static void ClickBox(Control box)
+        {
+            Message msgDown = Message.Create(box.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
             if (!Application.FilterMessage(ref msgDown))
-                WndProc.Invoke(txtCustomer, new object[] { msgDown });
-            WndProc.Invoke(txtCustomer, new object[] { Message.Create(txtCustomer.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+                WndProc.Invoke(box, new object[] { msgDown });
+            WndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
         }
 
         internal static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -164,9 +164,10 @@ namespace Liabrary
                 // (and the combo around it) is not validated, as .NET has not entered it yet: a box that takes the focus back after its
                 // message (Sale Invoice's date out of the year, left by a click on Customer) left the next box, whose own checks ran
                 // (Customer should not be blank) and whose combo showed the record's blank date again in the box.
+                System.EventHandler evEnd = null;
                 if (ctlValidating != null)
                 {
-                    Control ctlBox = ctlValidating;
+                    Control ctlBox = ctlValidating, ctlNextBox = ctlBeforeDialog;
                     List<Control> lstNext = new List<Control>();
                     for (Control ctlNext = ctlBeforeDialog; ctlNext != null && !ctlNext.Contains(ctlBox); ctlNext = ctlNext.Parent)
                     {
@@ -176,12 +177,13 @@ namespace Liabrary
                             lstNext.Add(ctlNext);
                         }
                     }
-                    System.EventHandler evEnd = null;
                     evEnd = (sender, args) =>
                     {
                         lstNext.ForEach(ctlEntered => ctlEntered.CausesValidation = true);
+                        lstNext.Clear();
                         ctlBox.Validated -= evEnd;
                         ctlBox.Enter -= evEnd;
+                        ctlNextBox.Enter -= evEnd;
                     };
                     ctlBox.Validated += evEnd;
                     ctlBox.Enter += evEnd;
@@ -192,6 +194,11 @@ namespace Liabrary
                 }
                 ActiveControl = ctlBeforeDialog;
                 ctlBeforeDialog.Focus();
+                // A dialog shown from the box's Validated: no Validated or Enter of the box is to come, and Mono enters the next control
+                // once that Validated has returned (the Enter that ActiveControl gave it above is over), so that Enter ends it too (a
+                // supplier's State alert on a click into Invoice No.: Invoice No. was never validated again, nor its binding written).
+                if (evEnd != null)
+                    ctlBeforeDialog.Enter += evEnd;
             }
         }
 
