@@ -15,11 +15,10 @@ namespace Strong
         /// </summary>
         private void frmMDI_Load(object sender, EventArgs e)
         {
-            ShowCompany();
-            // The status line stands on the bottom strip, its foot on the strip's, and keeps to the window's
-            // bottom as the window grows (a window manager maximizes it after Load; a maximized window is
+            // The status line stands on the bottom strip, its foot on the strip's (ShowCompany), and keeps to the
+            // window's bottom as the window grows (a window manager maximizes it after Load; a maximized window is
             // already grown). Anchored to the bottom, the AutoSize label grows upwards under Mono's layout.
-            lblBottomStip.Top = toolStripBottom.Bottom - lblBottomStip.Height;
+            ShowCompany();
             lblBottomStip.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             // timer1 keeps the line's time current to the minute.
             timer1.Interval = 1000;
@@ -81,6 +80,8 @@ namespace Strong
             Text = GlobalVars.gcCompName + "  [" + GlobalVars.FyStartDate.ToString("dd/MM/yyyy") + " - " + GlobalVars.FyEndDate.ToString("dd/MM/yyyy") + "]";
             lblBottomStip.Text = GlobalVars.gcCompName + "   Year : " + GlobalVars.FyStartDate.Year + "-" + GlobalVars.FyEndDate.Year +
                 "   User : " + GlobalVars.gCurrUserName + "   " + DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+            // Set again with the line each second: after the window was resized, Mono's anchor once left it a pixel above the strip.
+            lblBottomStip.Top = toolStripBottom.Bottom - lblBottomStip.Height;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
