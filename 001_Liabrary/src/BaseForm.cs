@@ -180,7 +180,6 @@ namespace Liabrary
                     evEnd = (sender, args) =>
                     {
                         lstNext.ForEach(ctlEntered => ctlEntered.CausesValidation = true);
-                        lstNext.Clear();
                         ctlBox.Validated -= evEnd;
                         ctlBox.Enter -= evEnd;
                         ctlNextBox.Enter -= evEnd;
