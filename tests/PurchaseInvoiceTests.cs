@@ -151,8 +151,9 @@ namespace Tests
         }
 
         /// <summary>Purchase Invoice, Add, a supplier with no State chosen and Invoice No. clicked: the supplier's Validated shows its State
-        /// alert; then PI-501 typed and Tab on into the grid: the bill holds PI-501 (the box clicked was left unvalidated for good once the
-        /// alert closed, so its binding never wrote it and the bill's blank InvNo came back into the box).</summary>
+        /// alert, whose loop takes the button's release; once the press is handled Invoice No. does not hold the mouse (it did, and the next
+        /// click anywhere went back to it). Then PI-501 typed and Tab on into the grid: the bill holds PI-501 (the box clicked was left
+        /// unvalidated for good once the alert closed, so its binding never wrote it and the bill's blank InvNo came back into the box).</summary>
         [Fact]
         public void PurchaseInvoice_InvNoClickedAfterSupplierStateAlert_BillHoldsIt()
         {
@@ -174,9 +175,11 @@ namespace Tests
                     ComboBox cboAccId = LiabraryScreensTests.Find<ComboBox>(frm, "cboAccId");
                     cboAccId.Focus();
                     cboAccId.SelectedValue = nPartyId;
-                    SaleInvoiceTests.ClickBox(LiabraryScreensTests.Find<Control>(frm, "txtInvNo"));
+                    Control txtInvNo = LiabraryScreensTests.Find<Control>(frm, "txtInvNo");
+                    SaleInvoiceTests.ClickBox(txtInvNo, false);
                     LiabraryScreensTests.Pump(1000);
                     Assert.NotEqual(0, closer.Closed);
+                    Assert.False(txtInvNo.Capture);
                     NavigationTests.Type(frmMdi, "PI-501");
                     for (int nTab = 0; nTab < 3; nTab++)
                     {

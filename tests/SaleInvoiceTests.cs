@@ -214,13 +214,15 @@ namespace Tests
             ClickBox((Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId")));
         }
 
-        /// <summary>A click on a text box as the message loop delivers it: the press through the message filters, then the release.</summary>
-        internal static void ClickBox(Control box)
+        /// <summary>A click on a text box as the message loop delivers it: the press through the message filters, then the release (none
+        /// where a message shown on the press takes it in its own loop).</summary>
+        internal static void ClickBox(Control box, bool lRelease = true)
         {
             Message msgDown = Message.Create(box.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
             if (!Application.FilterMessage(ref msgDown))
                 WndProc.Invoke(box, new object[] { msgDown });
-            WndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+            if (lRelease)
+                WndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
         }
 
         internal static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -228,6 +228,8 @@ namespace Liabrary
         /// A click in a text box of the screen moves the focus once, as on .NET: Mono's TextBox takes the focus on the button press,
         /// then Control's handling of the press takes it again, so a box whose Validating gave itself the focus back after its
         /// message (Sale Invoice's date out of the year) was left and validated twice. The press goes on once the box has the focus.
+        /// A control pressed lets the mouse go when a message shown on the press (the check of the box left) took the button's release
+        /// in its own loop: Mono's press makes it hold the mouse after that, and the next click anywhere went back to it.
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
@@ -236,8 +238,19 @@ namespace Liabrary
                 lParentActivating = true;
                 BeginInvoke((MethodInvoker)(() => lParentActivating = false));
             }
-            TextBoxBase txtClicked = m.Msg == 0x201 ? Control.FromHandle(m.HWnd) as TextBoxBase : null;
-            if (txtClicked == null || txtClicked.Focused || txtClicked is IDataGridViewEditingControl || txtClicked.FindForm() != this || !ContainsFocus || !txtClicked.CanFocus)
+            Control ctlPressed = m.Msg == 0x201 ? Control.FromHandle(m.HWnd) : null;
+            if (ctlPressed == null || ctlPressed.FindForm() != this)
+                return false;
+            MouseEventHandler evDown = null;
+            evDown = (sender, args) =>
+            {
+                ctlPressed.MouseDown -= evDown;
+                if ((MouseButtons & MouseButtons.Left) == 0)
+                    ctlPressed.Capture = false;
+            };
+            ctlPressed.MouseDown += evDown;
+            TextBoxBase txtClicked = ctlPressed as TextBoxBase;
+            if (txtClicked == null || txtClicked.Focused || txtClicked is IDataGridViewEditingControl || !ContainsFocus || !txtClicked.CanFocus)
                 return false;
             txtClicked.Focus();
             return !txtClicked.Focused;
