@@ -497,6 +497,37 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Master, Add, a name typed in Name and the focus in Full Name: a left press and release on the screen itself, as the
+        /// message loop delivers them, leave the focus in Full Name: R then typed goes there and Name keeps its text (Mono's press selected the
+        /// screen, which gave its first box the focus, and R replaced the name).</summary>
+        [Fact]
+        public void AccountMaster_ScreenClicked_FocusStaysInBox()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Click(frm, "btnAdd");
+                    Control cboAccName = LiabraryScreensTests.Find<Control>(frm, "cboAccName"), txtFullName = LiabraryScreensTests.Find<Control>(frm, "txtFullName");
+                    cboAccName.Focus();
+                    Type(frmMdi, "PATEL SILK");
+                    txtFullName.Focus();
+                    Type(frmMdi, "FN");
+                    PostMessage(frm.Handle, 0x201, (IntPtr)1);
+                    PostMessage(frm.Handle, 0x202, IntPtr.Zero);
+                    LiabraryScreensTests.Pump(500);
+                    Type(frmMdi, "R");
+                    Assert.Equal(new[] { "FNR", "PATEL SILK" }, new[] { txtFullName.Text, cboAccName.Text });
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Keys typed as the message loop delivers them to the control that has the focus: PreProcessMessage (where a toolbar takes
         /// its letters), then the control's WndProc.</summary>
         internal static void Type(Form frmMdi, string cKeys)

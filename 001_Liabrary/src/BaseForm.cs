@@ -241,10 +241,14 @@ namespace Liabrary
             Control ctlPressed = m.Msg == 0x201 ? Control.FromHandle(m.HWnd) : null;
             if (ctlPressed == null || ctlPressed.FindForm() != this)
                 return false;
+            // A press on the screen itself (its background, or a control switched off, whose press Mono hands to the screen) leaves the
+            // focus where it is, as on .NET: Mono's press selects the screen, which gave its first box the focus.
+            lPressedInFocus = ctlPressed == this && ContainsFocus;
             MouseEventHandler evDown = null;
             evDown = (sender, args) =>
             {
                 ctlPressed.MouseDown -= evDown;
+                lPressedInFocus = false;
                 if ((MouseButtons & MouseButtons.Left) == 0)
                     ctlPressed.Capture = false;
             };
@@ -254,6 +258,15 @@ namespace Liabrary
                 return false;
             txtClicked.Focus();
             return !txtClicked.Focused;
+        }
+
+        /// <summary>A left press on the screen, which already has the focus, is being handled (PreFilterMessage).</summary>
+        bool lPressedInFocus;
+
+        protected override void Select(bool directed, bool forward)
+        {
+            if (!lPressedInFocus)
+                base.Select(directed, forward);
         }
 
         static Control FocusedControl(Control ctl)
