@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -188,6 +190,45 @@ namespace Tests
                     }
                     Assert.True(LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc").ContainsFocus);
                     Assert.Equal("PI-501", ((Transaction.Models.PurcMst.PurcMst)frm.bindingSource.Current).InvNo);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>Purchase Invoice, line 1 RAYON PRINT, line 2 added, a click on line 2's Item arrow (which begins its edit and opens its
+        /// list) and a click on the list's first entry: the line holds that entry once the edit ends (Mono's combo editor took its list's
+        /// position, left at line 1's item, back as its entry when BeginEdit cleared it; the list opened with its first entry highlighted
+        /// over the blank cell, and the click on it left the cell blank).</summary>
+        [Fact]
+        public void PurchaseInvoice_FirstListEntryClickedOnNewLine_LineTakesIt()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("MEHTA TRADERS", "PURCHASE", "SUNDRY CREDITORS", "");
+                foreach (string cItem in new[] { "COTTON VOILE", "RAYON PRINT" })
+                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, 280)", cItem);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    DataGridView grd = NewBill(frm, nBookId, nPartyId, "PI-802", new[] { "RAYON PRINT", "7" });
+                    Assert.Equal(1, grd.CurrentCell.RowIndex);
+                    Rectangle rect = grd.GetCellDisplayRectangle(grd.CurrentCell.ColumnIndex, 1, false);
+                    SaleInvoiceTests.ClickBox(grd, true, rect.Right - 6, rect.Top + rect.Height / 2);
+                    LiabraryScreensTests.Pump(300);
+                    ComboBox combo = (ComboBox)grd.EditingControl;
+                    Control list = (Control)typeof(ComboBox).GetField("listbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(combo);
+                    string cFirst = combo.GetItemText(combo.Items[0]);
+                    Assert.NotEqual("RAYON PRINT", cFirst);
+                    SaleInvoiceTests.WndProc.Invoke(list, new object[] { Message.Create(list.Handle, 0x202, IntPtr.Zero, (IntPtr)(combo.GetItemHeight(0) / 2 << 16 | 5)) });
+                    LiabraryScreensTests.Pump(300);
+                    GridKeys.Tab(grd);
+                    Assert.Equal(cFirst, grd.Rows[1].Cells["colItemId"].FormattedValue);
                     frm.Close();
                 }
                 frmMdi.Close();

@@ -214,15 +214,15 @@ namespace Tests
             ClickBox((Control)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(LiabraryScreensTests.Find<Control>(frm, "cboAccId")));
         }
 
-        /// <summary>A click on a text box as the message loop delivers it: the press through the message filters, then the release (none
-        /// where a message shown on the press takes it in its own loop).</summary>
-        internal static void ClickBox(Control box, bool lRelease = true)
+        /// <summary>A click on a text box (at 5,5 or the point given) as the message loop delivers it: the press through the message filters,
+        /// then the release (none where a message shown on the press takes it in its own loop).</summary>
+        internal static void ClickBox(Control box, bool lRelease = true, int nX = 5, int nY = 5)
         {
-            Message msgDown = Message.Create(box.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
+            Message msgDown = Message.Create(box.Handle, 0x201, (IntPtr)1, (IntPtr)(nY << 16 | nX));
             if (!Application.FilterMessage(ref msgDown))
                 WndProc.Invoke(box, new object[] { msgDown });
             if (lRelease)
-                WndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x202, IntPtr.Zero, (IntPtr)0x50005) });
+                WndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x202, IntPtr.Zero, (IntPtr)(nY << 16 | nX)) });
         }
 
         internal static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);

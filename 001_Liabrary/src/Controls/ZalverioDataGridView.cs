@@ -255,7 +255,11 @@ namespace Liabrary
             if (comboBox != null)
             {
                 string cText = CurrentCell.FormattedValue.Tostring();
-                comboBox.SelectedIndex = cText == "" ? -1 : comboBox.FindStringExact(cText);
+                int nIndex = cText == "" ? -1 : comboBox.FindStringExact(cText);
+                // Mono's list, asked for no entry, moves its position (left at the entry last picked) to 0 and takes that back as the
+                // entry; set again, none is kept.
+                comboBox.SelectedIndex = nIndex;
+                comboBox.SelectedIndex = nIndex;
                 comboBox.Text = cText;
                 if (selectAll)
                     comboBox.SelectAll();
