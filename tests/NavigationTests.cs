@@ -499,7 +499,8 @@ namespace Tests
 
         /// <summary>Account Master, Add, a name typed in Name and the focus in Full Name: a left press and release on the screen itself, as the
         /// message loop delivers them, leave the focus in Full Name: R then typed goes there and Name keeps its text (Mono's press selected the
-        /// screen, which gave its first box the focus, and R replaced the name).</summary>
+        /// screen, which gave its first box the focus, and R replaced the name). With Transport opened over it, the same press brings Account
+        /// Master to the front with the focus in Full Name again (Mono's press gave Name the focus, and Q replaced the name).</summary>
         [Fact]
         public void AccountMaster_ScreenClicked_FocusStaysInBox()
         {
@@ -522,6 +523,14 @@ namespace Tests
                     LiabraryScreensTests.Pump(500);
                     Type(frmMdi, "R");
                     Assert.Equal(new[] { "FNR", "PATEL SILK" }, new[] { txtFullName.Text, cboAccName.Text });
+                    Form frmOver = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
+                    LiabraryScreensTests.Pump(1000);
+                    PostMessage(frm.Handle, 0x201, (IntPtr)1);
+                    PostMessage(frm.Handle, 0x202, IntPtr.Zero);
+                    LiabraryScreensTests.Pump(500);
+                    Type(frmMdi, "Q");
+                    Assert.Equal(new object[] { frm, "FNRQ", "PATEL SILK" }, new object[] { frmMdi.ActiveMdiChild, txtFullName.Text, cboAccName.Text });
+                    frmOver.Close();
                     frm.Close();
                 }
                 frmMdi.Close();

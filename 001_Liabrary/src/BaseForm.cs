@@ -242,13 +242,14 @@ namespace Liabrary
             if (ctlPressed == null || ctlPressed.FindForm() != this)
                 return false;
             // A press on the screen itself (its background, or a control switched off, whose press Mono hands to the screen) leaves the
-            // focus where it is, as on .NET: Mono's press selects the screen, which gave its first box the focus.
-            lPressedInFocus = ctlPressed == this && ContainsFocus;
+            // focus where it is, as on .NET: Mono's press selects the screen, which gave its first box the focus. On a screen behind the
+            // active one it leaves the focus where the screen's activation puts it (OnActivated).
+            lPressKeepsFocus = ctlPressed == this && (ContainsFocus || MdiParent != null && MdiParent.ActiveMdiChild != this);
             MouseEventHandler evDown = null;
             evDown = (sender, args) =>
             {
                 ctlPressed.MouseDown -= evDown;
-                lPressedInFocus = false;
+                lPressKeepsFocus = false;
                 if ((MouseButtons & MouseButtons.Left) == 0)
                     ctlPressed.Capture = false;
             };
@@ -260,13 +261,32 @@ namespace Liabrary
             return !txtClicked.Focused;
         }
 
-        /// <summary>A left press on the screen, which already has the focus, is being handled (PreFilterMessage).</summary>
-        bool lPressedInFocus;
+        /// <summary>A left press on the screen itself, which has the focus or is being activated, is being handled (PreFilterMessage).</summary>
+        bool lPressKeepsFocus;
 
         protected override void Select(bool directed, bool forward)
         {
-            if (!lPressedInFocus)
+            if (!lPressKeepsFocus)
                 base.Select(directed, forward);
+        }
+
+        /// <summary>The control the screen had active when another screen of the main window was activated.</summary>
+        Control ctlDeactivated;
+
+        protected override void OnDeactivate(System.EventArgs e)
+        {
+            ctlDeactivated = ActiveControl;
+            base.OnDeactivate(e);
+        }
+
+        protected override void OnActivated(System.EventArgs e)
+        {
+            // Mono forgets a screen's active control when another screen is activated, and the screen's activation (a click on it or
+            // on its title bar) then gave its first box the focus, so the next key replaced Name or Book. As on .NET, the control the
+            // screen had takes the focus again.
+            if (ActiveControl == null && ctlDeactivated != null && Contains(ctlDeactivated) && ctlDeactivated.CanSelect)
+                ActiveControl = ctlDeactivated;
+            base.OnActivated(e);
         }
 
         static Control FocusedControl(Control ctl)
