@@ -227,6 +227,12 @@ namespace Tests
                 Pump(1000);
                 frm.msgDeleteAlert = frm.msgUpdateAlert = false;
 
+                // At the size the screen opens with, the control at the centre of the toolbar's Add is the toolbar (issue 95).
+                ToolStrip navigator = Find<ToolStrip>(frm, "bindingNavigator");
+                System.Drawing.Rectangle rcAdd = navigator.Items["btnAdd"].Bounds;
+                System.Drawing.Point ptAdd = new System.Drawing.Point(navigator.Left + rcAdd.Left + rcAdd.Width / 2, navigator.Top + rcAdd.Top + rcAdd.Height / 2);
+                Assert.Same(navigator, frm.GetChildAtPoint(ptAdd));
+
                 frm.RaiseInsert_Click();
                 Pump(300);
                 Enter(Find<Control>(frm, "cboItemName"), "SCREEN TEST ITEM");

@@ -383,7 +383,7 @@ namespace Liabrary
             this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
             this.btnUploadonWeb.Click += new System.EventHandler(this.btnUploadonWeb_Click);
             this.btnUpdateOpNetPcs.Click += new System.EventHandler(this.btnUpdateOpNetPcs_Click);
-            this.ClientSize = new System.Drawing.Size(840, 510);
+            this.ClientSize = new System.Drawing.Size(840, 530);
             this.Controls.Add(this.lblcboItemName);
             this.Controls.Add(this.cboItemName);
             this.Controls.Add(this.lbltxtItemCode);
