@@ -235,6 +235,49 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Invoice, From left, line 1's Qty clicked and 6 typed (the cell in its edit), Transport opened over the screen, a
+        /// left press and release on the bill screen's own handle, 0 typed: the bill screen is active again, the line's Qty is 60 and Book
+        /// keeps its text (Mono ended the edit when the screen was left, and its activation gave Book the focus: Book held "0").</summary>
+        [Fact]
+        public void PurchaseInvoice_ScreenClickedBackWithQtyInEdit_CellTakesNextDigit()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC BACK PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, 250)", "PURC BACK ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    DataGridView grd = NewBill(frm, nBookId, nPartyId, "PI-903", new[] { "PURC BACK ITEM", "7" });
+                    Control cboFromOrdChl = LiabraryScreensTests.Find<Control>(frm, "cboFromOrdChl"), cboBookId = LiabraryScreensTests.Find<Control>(frm, "cboBookId");
+                    cboFromOrdChl.Focus();
+                    HotelReservationTests.Key(cboFromOrdChl, Keys.Tab);
+                    LiabraryScreensTests.Pump(300);
+                    Rectangle rect = grd.GetCellDisplayRectangle(grd.Columns["ColQty"].Index, 0, false);
+                    SaleInvoiceTests.ClickBox(grd, true, rect.Left + rect.Width / 2, rect.Top + rect.Height / 2);
+                    NavigationTests.Type(frmMdi, "6");
+                    Assert.True(grd.IsCurrentCellInEditMode);
+                    string cBook = cboBookId.Text;
+                    Form frmOver = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
+                    LiabraryScreensTests.Pump(1000);
+                    NavigationTests.PostMessage(frm.Handle, 0x201, (IntPtr)1);
+                    NavigationTests.PostMessage(frm.Handle, 0x202, IntPtr.Zero);
+                    LiabraryScreensTests.Pump(500);
+                    NavigationTests.Type(frmMdi, "0");
+                    GridKeys.Tab(grd);
+                    Assert.Equal(new object[] { frm, 60d, cBook }, new object[] { frmMdi.ActiveMdiChild, grd.Rows[0].Cells["ColQty"].Value.ToDouble(), cboBookId.Text });
+                    frmOver.Close();
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Add, then the bill's book, date, supplier, bill no and date, and its lines (item, Qty) typed by keys into the grid, the
         /// rate applied on Qty; the grid is left on the item column.</summary>
         static DataGridView NewBill(frmNavigation frm, int nBookId, int nPartyId, string cInvNo, params string[][] lines)

@@ -100,12 +100,19 @@ namespace Liabrary
             // Mono's activation gives the screen the focus, which its box has again, then sets the main window's ActiveControl to the screen,
             // walking from that box up to the screen with its Leave and validation, so a date check's message came back after every OK. As
             // .NET's activation leaves and validates no box, the main window here notes no active control, and Mono's walk starts at none.
-            if (m.Msg == 0x0007 && lParentActivating)
+            // The same when the screen left with a grid's cell in its edit is activated again: Mono's activation gives it the focus, which
+            // the editing box takes, then walks from that box up to the screen with its Leave, and the grid's Leave ended the edit.
+            if (m.Msg == 0x0007 && (lParentActivating || lEditKept))
             {
-                lParentActivating = false;
-                typeof(ContainerControl).GetField("active_control", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MdiParent, null);
+                lParentActivating = lEditKept = false;
+                fldActiveControl.SetValue(MdiParent, null);
             }
         }
+
+        static readonly FieldInfo fldActiveControl = typeof(ContainerControl).GetField("active_control", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>The screen was left with a grid's cell in its edit (OnDeactivate) and has not had the focus back.</summary>
+        bool lEditKept;
 
         /// <summary>The control that gets the focus when a modal dialog closes: the grid that had it, or the box a validation went to.</summary>
         Control ctlBeforeDialog;
@@ -276,6 +283,18 @@ namespace Liabrary
         protected override void OnDeactivate(System.EventArgs e)
         {
             ctlDeactivated = ActiveControl;
+            // A grid's cell in its edit stays in it while another screen is in use, as on .NET: Mono's activation of the other screen
+            // leaves this screen's controls, and the grid's Leave ended the edit and took its editing box away, so the screen came back
+            // with its first box focused. The main window notes no active control, so Mono's walk leaves none (WndProc does the same
+            // when the screen is activated again). The box keeps its selection when it has the focus back: Mono's box, whose text the
+            // edit set after giving it the focus, selected its whole text, and the next key replaced it.
+            lEditKept = ActiveControl is IDataGridViewEditingControl && MdiParent != null;
+            TextBoxBase txtEdit = ActiveControl as TextBoxBase;
+            if (lEditKept)
+            {
+                fldActiveControl.SetValue(MdiParent, null);
+                txtEdit?.Select(txtEdit.SelectionStart, txtEdit.SelectionLength);
+            }
             base.OnDeactivate(e);
         }
 
