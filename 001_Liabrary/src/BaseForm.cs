@@ -289,10 +289,10 @@ namespace Liabrary
             // when the screen is activated again). The box keeps its selection when it has the focus back: Mono's box, whose text the
             // edit set after giving it the focus, selected its whole text, and the next key replaced it.
             lEditKept = ActiveControl is IDataGridViewEditingControl && MdiParent != null;
-            TextBoxBase txtEdit = ActiveControl as TextBoxBase;
             if (lEditKept)
             {
                 fldActiveControl.SetValue(MdiParent, null);
+                TextBoxBase txtEdit = ActiveControl as TextBoxBase;
                 txtEdit?.Select(txtEdit.SelectionStart, txtEdit.SelectionLength);
             }
             base.OnDeactivate(e);
