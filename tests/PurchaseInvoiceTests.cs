@@ -237,7 +237,11 @@ namespace Tests
 
         /// <summary>Purchase Invoice, From left, line 1's Qty clicked and 6 typed (the cell in its edit), Transport opened over the screen, a
         /// left press and release on the bill screen's own handle, 0 typed: the bill screen is active again, the line's Qty is 60 and Book
-        /// keeps its text (Mono ended the edit when the screen was left, and its activation gave Book the focus: Book held "0").</summary>
+        /// keeps its text (Mono ended the edit when the screen was left, and its activation gave Book the focus: Book held "0"). Then a
+        /// trip to Transport from Remarks (R1, back, R2), and one more from the Qty cell in its edit (7, back, 5: 75; Mono's activation
+        /// ended the edit after a trip from a box, and the 5 was lost); a click on Remarks with the Qty cell in its edit (8) and Q typed
+        /// (the grid took the focus back, and Q was lost); Transport brought up and closed, W typed (Mono's main window selected the
+        /// bill's first box: Book held "W").</summary>
         [Fact]
         public void PurchaseInvoice_ScreenClickedBackWithQtyInEdit_CellTakesNextDigit()
         {
@@ -258,24 +262,60 @@ namespace Tests
                     cboFromOrdChl.Focus();
                     HotelReservationTests.Key(cboFromOrdChl, Keys.Tab);
                     LiabraryScreensTests.Pump(300);
-                    Rectangle rect = grd.GetCellDisplayRectangle(grd.Columns["ColQty"].Index, 0, false);
-                    SaleInvoiceTests.ClickBox(grd, true, rect.Left + rect.Width / 2, rect.Top + rect.Height / 2);
+                    ClickQty(grd);
                     NavigationTests.Type(frmMdi, "6");
                     Assert.True(grd.IsCurrentCellInEditMode);
                     string cBook = cboBookId.Text;
                     Form frmOver = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
                     LiabraryScreensTests.Pump(1000);
-                    NavigationTests.PostMessage(frm.Handle, 0x201, (IntPtr)1);
-                    NavigationTests.PostMessage(frm.Handle, 0x202, IntPtr.Zero);
-                    LiabraryScreensTests.Pump(500);
-                    NavigationTests.Type(frmMdi, "0");
+                    Trip(null, frm, "0");
                     GridKeys.Tab(grd);
                     Assert.Equal(new object[] { frm, 60d, cBook }, new object[] { frmMdi.ActiveMdiChild, grd.Rows[0].Cells["ColQty"].Value.ToDouble(), cboBookId.Text });
+                    Control txtRemarks = LiabraryScreensTests.Find<Control>(frm, "txtRemarks");
+                    SaleInvoiceTests.ClickBox(txtRemarks, true, txtRemarks.Width - 5);
+                    NavigationTests.Type(frmMdi, "R1");
+                    Trip(frmOver, frm, "R2");
+                    ClickQty(grd);
+                    NavigationTests.Type(frmMdi, "7");
+                    Trip(frmOver, frm, "5");
+                    GridKeys.Tab(grd);
+                    Assert.Equal(new object[] { 75d, "R1R2" }, new object[] { grd.Rows[0].Cells["ColQty"].Value.ToDouble(), txtRemarks.Text });
+                    ClickQty(grd);
+                    NavigationTests.Type(frmMdi, "8");
+                    SaleInvoiceTests.ClickBox(txtRemarks, true, txtRemarks.Width - 5);
+                    NavigationTests.Type(frmMdi, "Q");
+                    Assert.Equal(new object[] { 8d, "R1R2Q" }, new object[] { grd.Rows[0].Cells["ColQty"].Value.ToDouble(), txtRemarks.Text });
+                    NavigationTests.PostMessage(frmOver.Handle, 0x201, (IntPtr)1);
+                    NavigationTests.PostMessage(frmOver.Handle, 0x202, IntPtr.Zero);
+                    LiabraryScreensTests.Pump(500);
                     frmOver.Close();
+                    LiabraryScreensTests.Pump(500);
+                    NavigationTests.Type(frmMdi, "W");
+                    Assert.Equal(new[] { "R1R2QW", cBook }, new[] { txtRemarks.Text, cboBookId.Text });
                     frm.Close();
                 }
                 frmMdi.Close();
             });
+        }
+
+        /// <summary>A click on line 1's Qty cell as the message loop delivers it.</summary>
+        static void ClickQty(DataGridView grd)
+        {
+            Rectangle rect = grd.GetCellDisplayRectangle(grd.Columns["ColQty"].Index, 0, false);
+            SaleInvoiceTests.ClickBox(grd, true, rect.Left + rect.Width / 2, rect.Top + rect.Height / 2);
+        }
+
+        /// <summary>A left press and release on the other screen's handle (none: it is in front already), then on the bill screen's, and
+        /// the keys typed.</summary>
+        static void Trip(Form frmOver, Form frm, string cKeys)
+        {
+            foreach (Form frmClicked in new[] { frmOver, frm }.Where(p => p != null))
+            {
+                NavigationTests.PostMessage(frmClicked.Handle, 0x201, (IntPtr)1);
+                NavigationTests.PostMessage(frmClicked.Handle, 0x202, IntPtr.Zero);
+                LiabraryScreensTests.Pump(500);
+            }
+            NavigationTests.Type(frm.MdiParent, cKeys);
         }
 
         /// <summary>Add, then the bill's book, date, supplier, bill no and date, and its lines (item, Qty) typed by keys into the grid, the

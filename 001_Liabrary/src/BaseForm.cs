@@ -88,6 +88,7 @@ namespace Liabrary
             // WM_CLOSE: Mono validates every control of the form it closes (.NET only the one being left, which Mono's Validate() skips).
             bool lWasClosing = lClosing;
             lClosing = m.Msg == 0x0010;
+            bool lActivating = m.Msg == 0x0007 && MdiParent != null && (lParentActivating || fldActiveControl.GetValue(MdiParent) != this);
             try
             {
                 base.WndProc(ref m);
@@ -96,23 +97,20 @@ namespace Liabrary
             {
                 lClosing = lWasClosing;
             }
-            // The screen's WM_SETFOCUS while the main window is activated again (a window manager activates it when a message box closes):
-            // Mono's activation gives the screen the focus, which its box has again, then sets the main window's ActiveControl to the screen,
-            // walking from that box up to the screen with its Leave and validation, so a date check's message came back after every OK. As
-            // .NET's activation leaves and validates no box, the main window here notes no active control, and Mono's walk starts at none.
-            // The same when the screen left with a grid's cell in its edit is activated again: Mono's activation gives it the focus, which
-            // the editing box takes, then walks from that box up to the screen with its Leave, and the grid's Leave ended the edit.
-            if (m.Msg == 0x0007 && (lParentActivating || lEditKept))
+            // The screen's WM_SETFOCUS when it is activated (a click on it, the Windows menu, the screen in front closed, the main window
+            // activated again when a message box closes): Mono's activation gives the screen the focus, which its box or cell has again,
+            // then sets the main window's ActiveControl to the screen, walking from that box up to the screen with its Leave and
+            // validation, so a date check's message came back after every OK and a grid's Leave ended the cell's edit. As .NET's
+            // activation leaves and validates no box, the main window here notes no active control, and Mono's walk starts at none.
+            // The WM_SETFOCUS that the walk's end sends, with the screen noted already, is left alone.
+            if (lActivating)
             {
-                lParentActivating = lEditKept = false;
+                lParentActivating = false;
                 fldActiveControl.SetValue(MdiParent, null);
             }
         }
 
         static readonly FieldInfo fldActiveControl = typeof(ContainerControl).GetField("active_control", BindingFlags.Instance | BindingFlags.NonPublic);
-
-        /// <summary>The screen was left with a grid's cell in its edit (OnDeactivate) and has not had the focus back.</summary>
-        bool lEditKept;
 
         /// <summary>The control that gets the focus when a modal dialog closes: the grid that had it, or the box a validation went to.</summary>
         Control ctlBeforeDialog;
@@ -273,7 +271,14 @@ namespace Liabrary
 
         protected override void Select(bool directed, bool forward)
         {
-            if (!lPressKeepsFocus)
+            // A screen of the main window selected from outside it (Mono's main window selects the next screen in tab order when the
+            // screen in front is closed) activates the screen now in front with the control it had, as .NET does: Mono's selection gave
+            // its first box the focus, and the next key replaced Book.
+            if (lPressKeepsFocus)
+                return;
+            if (directed && MdiParent != null)
+                MdiParent.ActiveMdiChild?.Activate();
+            else
                 base.Select(directed, forward);
         }
 
@@ -288,8 +293,7 @@ namespace Liabrary
             // with its first box focused. The main window notes no active control, so Mono's walk leaves none (WndProc does the same
             // when the screen is activated again). The box keeps its selection when it has the focus back: Mono's box, whose text the
             // edit set after giving it the focus, selected its whole text, and the next key replaced it.
-            lEditKept = ActiveControl is IDataGridViewEditingControl && MdiParent != null;
-            if (lEditKept)
+            if (ActiveControl is IDataGridViewEditingControl && MdiParent != null)
             {
                 fldActiveControl.SetValue(MdiParent, null);
                 TextBoxBase txtEdit = ActiveControl as TextBoxBase;

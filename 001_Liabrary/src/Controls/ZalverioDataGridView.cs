@@ -589,8 +589,10 @@ namespace Liabrary
         protected override void OnControlRemoved(ControlEventArgs e)
         {
             // As on .NET the grid keeps the focus when it ends an edit: Mono's form moves it from the editing control taken away on to
-            // its first control, which the grid then takes back from (validating that control again).
-            if (e.Control.Focused)
+            // its first control, which the grid then takes back from (validating that control again). An edit ended because the focus
+            // goes to another control (the grid's Leave) leaves it to that control (a click on Remarks left the focus in the grid).
+            Control ctlActive = (GetContainerControl() as ContainerControl)?.ActiveControl;
+            if (e.Control.Focused && (ctlActive == null || ctlActive == e.Control || Contains(ctlActive)))
                 Focus();
             if (e.Control is ComboBox)
                 HideSuggestions();
