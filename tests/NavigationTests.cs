@@ -518,16 +518,12 @@ namespace Tests
                     Type(frmMdi, "PATEL SILK");
                     txtFullName.Focus();
                     Type(frmMdi, "FN");
-                    PostMessage(frm.Handle, 0x201, (IntPtr)1);
-                    PostMessage(frm.Handle, 0x202, IntPtr.Zero);
-                    LiabraryScreensTests.Pump(500);
+                    PressScreen(frm);
                     Type(frmMdi, "R");
                     Assert.Equal(new[] { "FNR", "PATEL SILK" }, new[] { txtFullName.Text, cboAccName.Text });
                     Form frmOver = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
                     LiabraryScreensTests.Pump(1000);
-                    PostMessage(frm.Handle, 0x201, (IntPtr)1);
-                    PostMessage(frm.Handle, 0x202, IntPtr.Zero);
-                    LiabraryScreensTests.Pump(500);
+                    PressScreen(frm);
                     Type(frmMdi, "Q");
                     Assert.Equal(new object[] { frm, "FNRQ", "PATEL SILK" }, new object[] { frmMdi.ActiveMdiChild, txtFullName.Text, cboAccName.Text });
                     frmOver.Close();
@@ -557,6 +553,14 @@ namespace Tests
             Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
             typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
                 new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null).Invoke(null, new object[] { hWnd, Enum.ToObject(msg, nMsg), wParam, IntPtr.Zero });
+        }
+
+        /// <summary>A left press and release on a screen's own handle, as the message loop delivers them.</summary>
+        internal static void PressScreen(Form frm)
+        {
+            PostMessage(frm.Handle, 0x201, (IntPtr)1);
+            PostMessage(frm.Handle, 0x202, IntPtr.Zero);
+            LiabraryScreensTests.Pump(500);
         }
 
         /// <summary>Transport opened in the main window, a transport added with Mob.No 9999900000 and saved, then Edit clicked.</summary>

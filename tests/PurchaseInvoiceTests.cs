@@ -268,16 +268,21 @@ namespace Tests
                     string cBook = cboBookId.Text;
                     Form frmOver = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmTransport", null, null, "mstTransport");
                     LiabraryScreensTests.Pump(1000);
-                    Trip(null, frm, "0");
+                    NavigationTests.PressScreen(frm);
+                    NavigationTests.Type(frmMdi, "0");
                     GridKeys.Tab(grd);
                     Assert.Equal(new object[] { frm, 60d, cBook }, new object[] { frmMdi.ActiveMdiChild, grd.Rows[0].Cells["ColQty"].Value.ToDouble(), cboBookId.Text });
                     Control txtRemarks = LiabraryScreensTests.Find<Control>(frm, "txtRemarks");
                     SaleInvoiceTests.ClickBox(txtRemarks, true, txtRemarks.Width - 5);
                     NavigationTests.Type(frmMdi, "R1");
-                    Trip(frmOver, frm, "R2");
+                    NavigationTests.PressScreen(frmOver);
+                    NavigationTests.PressScreen(frm);
+                    NavigationTests.Type(frmMdi, "R2");
                     ClickQty(grd);
                     NavigationTests.Type(frmMdi, "7");
-                    Trip(frmOver, frm, "5");
+                    NavigationTests.PressScreen(frmOver);
+                    NavigationTests.PressScreen(frm);
+                    NavigationTests.Type(frmMdi, "5");
                     GridKeys.Tab(grd);
                     Assert.Equal(new object[] { 75d, "R1R2" }, new object[] { grd.Rows[0].Cells["ColQty"].Value.ToDouble(), txtRemarks.Text });
                     ClickQty(grd);
@@ -285,9 +290,7 @@ namespace Tests
                     SaleInvoiceTests.ClickBox(txtRemarks, true, txtRemarks.Width - 5);
                     NavigationTests.Type(frmMdi, "Q");
                     Assert.Equal(new object[] { 8d, "R1R2Q" }, new object[] { grd.Rows[0].Cells["ColQty"].Value.ToDouble(), txtRemarks.Text });
-                    NavigationTests.PostMessage(frmOver.Handle, 0x201, (IntPtr)1);
-                    NavigationTests.PostMessage(frmOver.Handle, 0x202, IntPtr.Zero);
-                    LiabraryScreensTests.Pump(500);
+                    NavigationTests.PressScreen(frmOver);
                     frmOver.Close();
                     LiabraryScreensTests.Pump(500);
                     NavigationTests.Type(frmMdi, "W");
@@ -303,19 +306,6 @@ namespace Tests
         {
             Rectangle rect = grd.GetCellDisplayRectangle(grd.Columns["ColQty"].Index, 0, false);
             SaleInvoiceTests.ClickBox(grd, true, rect.Left + rect.Width / 2, rect.Top + rect.Height / 2);
-        }
-
-        /// <summary>A left press and release on the other screen's handle (none: it is in front already), then on the bill screen's, and
-        /// the keys typed.</summary>
-        static void Trip(Form frmOver, Form frm, string cKeys)
-        {
-            foreach (Form frmClicked in new[] { frmOver, frm }.Where(p => p != null))
-            {
-                NavigationTests.PostMessage(frmClicked.Handle, 0x201, (IntPtr)1);
-                NavigationTests.PostMessage(frmClicked.Handle, 0x202, IntPtr.Zero);
-                LiabraryScreensTests.Pump(500);
-            }
-            NavigationTests.Type(frm.MdiParent, cKeys);
         }
 
         /// <summary>Add, then the bill's book, date, supplier, bill no and date, and its lines (item, Qty) typed by keys into the grid, the
