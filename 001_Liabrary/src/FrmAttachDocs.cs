@@ -12,7 +12,7 @@ namespace Liabrary
     {
         int RecordId, EntryNo;
         /// <summary>
-        /// Remove_btnName holds only the most recently removed slot, and it is never reset after a
+        /// Remove_btnName lists every slot removed since the last save, and it is reset after a
         /// save.
         /// </summary>
         string Entry = "", Code = "", FolderName = "", Remove_btnName = "", EntryChr = "", EntryNoChr = "";
@@ -106,11 +106,11 @@ namespace Liabrary
 
         private void btnSelectDoc1_Click(object sender, EventArgs e)
         {
-            // The filter offers "All files", so any file can be picked, and Load throws if the
-            // file is not an image.
+            // The filter offers "All files", so any file can be picked, and a file that is not an
+            // image is ignored.
             dialogCompLogo.Filter = "JPEG files (*.jpg)|*.jpg|GIF files (*.gif)|*.gif|BMP files(*.bmp)|*.bmp|All files (*.*)|*.*";
 
-            if (dialogCompLogo.ShowDialog() == DialogResult.OK)
+            if (dialogCompLogo.ShowDialog() == DialogResult.OK && IsImageFile(dialogCompLogo.FileName))
             {
                 // Load sets ImageLocation to the chosen file, and Save reads ImageLocation as the
                 // copy source. A selected file is therefore only copied when Save is pressed.
@@ -122,7 +122,7 @@ namespace Liabrary
         {
             dialogCompLogo.Filter = "JPEG files (*.jpg)|*.jpg|GIF files (*.gif)|*.gif|BMP files(*.bmp)|*.bmp|All files (*.*)|*.*";
 
-            if (dialogCompLogo.ShowDialog() == DialogResult.OK)
+            if (dialogCompLogo.ShowDialog() == DialogResult.OK && IsImageFile(dialogCompLogo.FileName))
             {
                 picDoc2.Load(dialogCompLogo.FileName);
             }
@@ -132,7 +132,7 @@ namespace Liabrary
         {
             dialogCompLogo.Filter = "JPEG files (*.jpg)|*.jpg|GIF files (*.gif)|*.gif|BMP files(*.bmp)|*.bmp|All files (*.*)|*.*";
 
-            if (dialogCompLogo.ShowDialog() == DialogResult.OK)
+            if (dialogCompLogo.ShowDialog() == DialogResult.OK && IsImageFile(dialogCompLogo.FileName))
             {
                 picDoc3.Load(dialogCompLogo.FileName);
             }
@@ -142,7 +142,7 @@ namespace Liabrary
         {
             dialogCompLogo.Filter = "JPEG files (*.jpg)|*.jpg|GIF files (*.gif)|*.gif|BMP files(*.bmp)|*.bmp|All files (*.*)|*.*";
 
-            if (dialogCompLogo.ShowDialog() == DialogResult.OK)
+            if (dialogCompLogo.ShowDialog() == DialogResult.OK && IsImageFile(dialogCompLogo.FileName))
             {
                 picDoc4.Load(dialogCompLogo.FileName);
             }
@@ -152,7 +152,7 @@ namespace Liabrary
         {
             dialogCompLogo.Filter = "JPEG files (*.jpg)|*.jpg|GIF files (*.gif)|*.gif|BMP files(*.bmp)|*.bmp|All files (*.*)|*.*";
 
-            if (dialogCompLogo.ShowDialog() == DialogResult.OK)
+            if (dialogCompLogo.ShowDialog() == DialogResult.OK && IsImageFile(dialogCompLogo.FileName))
             {
                 picDoc5.Load(dialogCompLogo.FileName);
             }
@@ -189,14 +189,11 @@ namespace Liabrary
                 sourcePath = Extension.Tostring(picDoc1.ImageLocation).Trim();
                 path1 = destinationDirectory + "\\" + imgnme1;
 
-                // An existing file with the same name is neither overwritten nor renamed. The path
-                // is stored anyway, so it then refers to whichever file was already there. For
-                // example, choosing C:\Scans\Test.jpg for EntryNoChr "12A" stores
+                // An existing file with the same name is reused only when its content matches;
+                // otherwise the copy gets a numbered name such as Test_1.jpg. For example,
+                // choosing C:\Scans\Test.jpg for EntryNoChr "12A" stores
                 // ...\Documents\<FolderName>\12A\Test.jpg.
-                if (!File.Exists(path1))
-                {
-                    File.Copy(sourcePath, path1);
-                }
+                path1 = CopyWithoutClash(sourcePath, path1);
             }
 
             if (Extension.Tostring(picDoc2.ImageLocation).Trim() != "")
@@ -207,10 +204,7 @@ namespace Liabrary
                 sourcePath = Extension.Tostring(picDoc2.ImageLocation).Trim();
                 path2 = destinationDirectory + "\\" + imgnme2;
 
-                if (!File.Exists(path2))
-                {
-                    File.Copy(sourcePath, path2);
-                }
+                path2 = CopyWithoutClash(sourcePath, path2);
             }
 
             if (Extension.Tostring(picDoc3.ImageLocation).Trim() != "")
@@ -221,10 +215,7 @@ namespace Liabrary
                 sourcePath = Extension.Tostring(picDoc3.ImageLocation).Trim();
                 path3 = destinationDirectory + "\\" + imgnme3;
 
-                if (!File.Exists(path3))
-                {
-                    File.Copy(sourcePath, path3);
-                }
+                path3 = CopyWithoutClash(sourcePath, path3);
             }
 
             if (Extension.Tostring(picDoc4.ImageLocation).Trim() != "")
@@ -235,10 +226,7 @@ namespace Liabrary
                 sourcePath = Extension.Tostring(picDoc4.ImageLocation).Trim();
                 path4 = destinationDirectory + "\\" + imgnme4;
 
-                if (!File.Exists(path4))
-                {
-                    File.Copy(sourcePath, path4);
-                }
+                path4 = CopyWithoutClash(sourcePath, path4);
             }
 
             if (Extension.Tostring(picDoc5.ImageLocation).Trim() != "")
@@ -249,10 +237,7 @@ namespace Liabrary
                 sourcePath = Extension.Tostring(picDoc5.ImageLocation).Trim();
                 path5 = destinationDirectory + "\\" + imgnme5;
 
-                if (!File.Exists(path5))
-                {
-                    File.Copy(sourcePath, path5);
-                }
+                path5 = CopyWithoutClash(sourcePath, path5);
             }
 
             using (DataTable pt1 = new DataTable())
@@ -284,22 +269,21 @@ namespace Liabrary
                 }
             }
 
-            // This runs after the upsert. A removed slot already had an empty ImageLocation, so
-            // the upsert wrote '' for it. Only the slot named in Remove_btnName gets its file
-            // deleted, so if several Remove buttons were pressed before one Save, only the last
-            // one's file is removed.
-            if (Remove_btnName == "btnRemoveDoc1")
+            // This runs after the upsert. Every slot listed in Remove_btnName has its column set
+            // to its current path ('' if still empty) and its old stored file deleted, unless
+            // that file is the one now attached.
+            if (Remove_btnName.Contains("btnRemoveDoc1;"))
             {
                 string Qry5;
 
-                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc1 = ''  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
+                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc1 = " + BaseClass.v2c(path1, "C") + "  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
 
                 BaseClass.ExecuteSQL(Qry5);
 
                 // PictureN_imagepath is set only in frmAttachDocs_Load, so this deletes the file
                 // that was stored for the slot when the form opened, not a file selected
                 // afterwards.
-                if (File.Exists(Picture1_imagepath))
+                if (File.Exists(Picture1_imagepath) && !string.Equals(Picture1_imagepath, path1, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(Picture1_imagepath);
                 }
@@ -307,15 +291,15 @@ namespace Liabrary
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            else if (Remove_btnName == "btnRemoveDoc2")
+            if (Remove_btnName.Contains("btnRemoveDoc2;"))
             {
                 string Qry5;
 
-                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc2 = ''  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
+                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc2 = " + BaseClass.v2c(path2, "C") + "  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
 
                 BaseClass.ExecuteSQL(Qry5);
 
-                if (File.Exists(Picture2_imagepath))
+                if (File.Exists(Picture2_imagepath) && !string.Equals(Picture2_imagepath, path2, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(Picture2_imagepath);
                 }
@@ -323,15 +307,15 @@ namespace Liabrary
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            else if (Remove_btnName == "btnRemoveDoc3")
+            if (Remove_btnName.Contains("btnRemoveDoc3;"))
             {
                 string Qry5;
 
-                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc3 = ''  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
+                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc3 = " + BaseClass.v2c(path3, "C") + "  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
 
                 BaseClass.ExecuteSQL(Qry5);
 
-                if (File.Exists(Picture3_imagepath))
+                if (File.Exists(Picture3_imagepath) && !string.Equals(Picture3_imagepath, path3, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(Picture3_imagepath);
                 }
@@ -339,15 +323,15 @@ namespace Liabrary
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            else if (Remove_btnName == "btnRemoveDoc4")
+            if (Remove_btnName.Contains("btnRemoveDoc4;"))
             {
                 string Qry5;
 
-                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc4 = ''  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
+                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc4 = " + BaseClass.v2c(path4, "C") + "  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
 
                 BaseClass.ExecuteSQL(Qry5);
 
-                if (File.Exists(Picture4_imagepath))
+                if (File.Exists(Picture4_imagepath) && !string.Equals(Picture4_imagepath, path4, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(Picture4_imagepath);
                 }
@@ -355,15 +339,15 @@ namespace Liabrary
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            else if (Remove_btnName == "btnRemoveDoc5")
+            if (Remove_btnName.Contains("btnRemoveDoc5;"))
             {
                 string Qry5;
 
-                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc5 = ''  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
+                Qry5 = " Update " + GlobalVars.gCurDatabase + ".dbo.AttachDocMst Set Doc5 = " + BaseClass.v2c(path5, "C") + "  Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " and isnull(RecordId,0) = " + RecordId + "";
 
                 BaseClass.ExecuteSQL(Qry5);
 
-                if (File.Exists(Picture5_imagepath))
+                if (File.Exists(Picture5_imagepath) && !string.Equals(Picture5_imagepath, path5, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(Picture5_imagepath);
                 }
@@ -371,6 +355,8 @@ namespace Liabrary
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
+
+            Remove_btnName = "";
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -397,7 +383,7 @@ namespace Liabrary
                 }
 
                 picDoc1.ImageLocation = null;
-                Remove_btnName = "btnRemoveDoc1";
+                Remove_btnName += "btnRemoveDoc1;";
             }
             else if (Extension.Right(Getbutnname, 1) == "2")
             {
@@ -408,7 +394,7 @@ namespace Liabrary
                 }
 
                 picDoc2.ImageLocation = null;
-                Remove_btnName = "btnRemoveDoc2";
+                Remove_btnName += "btnRemoveDoc2;";
             }
             else if (Extension.Right(Getbutnname, 1) == "3")
             {
@@ -419,7 +405,7 @@ namespace Liabrary
                 }
 
                 picDoc3.ImageLocation = null;
-                Remove_btnName = "btnRemoveDoc3";
+                Remove_btnName += "btnRemoveDoc3;";
             }
             else if (Extension.Right(Getbutnname, 1) == "4")
             {
@@ -430,7 +416,7 @@ namespace Liabrary
                 }
 
                 picDoc4.ImageLocation = null;
-                Remove_btnName = "btnRemoveDoc4";
+                Remove_btnName += "btnRemoveDoc4;";
             }
             else if (Extension.Right(Getbutnname, 1) == "5")
             {
@@ -441,7 +427,7 @@ namespace Liabrary
                 }
 
                 picDoc5.ImageLocation = null;
-                Remove_btnName = "btnRemoveDoc5";
+                Remove_btnName += "btnRemoveDoc5;";
             }
         }
 
@@ -511,6 +497,40 @@ namespace Liabrary
 
             // Save the path for Save/Remove logic
             pictureBox.ImageLocation = filePath;
+        }
+
+        private static bool IsImageFile(string fileName)
+        {
+            try
+            {
+                using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (Image.FromStream(fs))
+                {
+                }
+
+                return true;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+
+        private static string CopyWithoutClash(string sourcePath, string destPath)
+        {
+            string candidate = destPath;
+
+            for (int i = 1; File.Exists(candidate) && !File.ReadAllBytes(candidate).SequenceEqual(File.ReadAllBytes(sourcePath)); i++)
+            {
+                candidate = Path.Combine(Path.GetDirectoryName(destPath), Path.GetFileNameWithoutExtension(destPath) + "_" + i + Path.GetExtension(destPath));
+            }
+
+            if (!File.Exists(candidate))
+            {
+                File.Copy(sourcePath, candidate);
+            }
+
+            return candidate;
         }
 
     }
