@@ -53,50 +53,57 @@ namespace Liabrary
 
         public static void SendMail(string SenderEmailAddress,string SenderEmailPassword,string RecepentAddress,string cMsg)
         {
-            System.Net.Mail.MailMessage _mailMsg = new System.Net.Mail.MailMessage();
-            _mailMsg.To.Add(RecepentAddress);
-            _mailMsg.Subject = "Northwind Traders";
-            _mailMsg.From = new System.Net.Mail.MailAddress(SenderEmailAddress);
-            _mailMsg.Body = cMsg;
+            using (System.Net.Mail.MailMessage _mailMsg = new System.Net.Mail.MailMessage())
+            {
+                _mailMsg.To.Add(RecepentAddress);
+                _mailMsg.Subject = "Northwind Traders";
+                _mailMsg.From = new System.Net.Mail.MailAddress(SenderEmailAddress);
+                _mailMsg.Body = cMsg;
 
-            System.Net.Mail.SmtpClient _smtpClient = new System.Net.Mail.SmtpClient();
-            _smtpClient.Host = "smtp.gmail.com";
-            _smtpClient.EnableSsl = true;
-            _smtpClient.Credentials = new System.Net.NetworkCredential(SenderEmailAddress,SenderEmailPassword);
-            _smtpClient.Send(_mailMsg);
+                using (System.Net.Mail.SmtpClient _smtpClient = new System.Net.Mail.SmtpClient())
+                {
+                    _smtpClient.Host = "smtp.gmail.com";
+                    _smtpClient.EnableSsl = true;
+                    _smtpClient.Credentials = new System.Net.NetworkCredential(SenderEmailAddress,SenderEmailPassword);
+                    _smtpClient.Send(_mailMsg);
+                }
+            }
         }
 
         public static string SendMailToCustomer(string SenderEmailAddress, string SenderEmailPassword, string Host ,int Port, string RecepentAddress, string cSubject, string cMsg, string CCTo = "")
         {
             UserState = "Fail to sending mail";
+            string _cErrDetail = "";
             try
             {
-                System.Net.Mail.MailMessage _mailMsg = new System.Net.Mail.MailMessage();
-                _mailMsg.To.Add(RecepentAddress);
-                if (CCTo != "")
+                using (System.Net.Mail.MailMessage _mailMsg = new System.Net.Mail.MailMessage())
                 {
-                    _mailMsg.CC.Add(CCTo);
+                    _mailMsg.To.Add(RecepentAddress);
+                    if (CCTo != "")
+                    {
+                        _mailMsg.CC.Add(CCTo);
+                    }
+                    _mailMsg.From = new System.Net.Mail.MailAddress(SenderEmailAddress);
+                    _mailMsg.Body = cMsg;
+                    _mailMsg.Subject = cSubject;
+
+                    using (System.Net.Mail.SmtpClient _smtpClient = new System.Net.Mail.SmtpClient())
+                    {
+                        _smtpClient.SendCompleted += new SendCompletedEventHandler(Smtp_SendCompleted);
+
+                        _smtpClient.Host = Host;
+                        _smtpClient.Port = Port;
+                        _smtpClient.EnableSsl = true;
+                        _smtpClient.Credentials = new System.Net.NetworkCredential(SenderEmailAddress, SenderEmailPassword);
+                        _smtpClient.Send(_mailMsg);
+                        _mailMsg.Dispose();
+                        UserState = "Mail has been sent successfully";
+                    }
                 }
-                _mailMsg.From = new System.Net.Mail.MailAddress(SenderEmailAddress);
-                _mailMsg.Body = cMsg;
-                _mailMsg.Subject = cSubject;
-
-                System.Net.Mail.SmtpClient _smtpClient = new System.Net.Mail.SmtpClient();
-
-                _smtpClient.SendCompleted += new SendCompletedEventHandler(Smtp_SendCompleted);
-
-                _smtpClient.Host = Host;
-                _smtpClient.Port = Port;
-                _smtpClient.EnableSsl = true;
-                _smtpClient.Credentials = new System.Net.NetworkCredential(SenderEmailAddress, SenderEmailPassword);
-                _smtpClient.Send(_mailMsg);
-                _mailMsg.Dispose();
-                UserState = "Mail has been sent successfully";
-                
 
             }
-            catch (Exception) {   }
-            MessageBox.Show(UserState, "Alert Message!");
+            catch (Exception ex) { _cErrDetail = "\n" + ex.Message; }
+            MessageBox.Show(UserState + _cErrDetail, "Alert Message!");
             return UserState;
         }
         private static void Smtp_SendCompleted(object sender, AsyncCompletedEventArgs e)
@@ -196,11 +203,15 @@ namespace Liabrary
             if (_sTrack.GetFrame(_nLevel).GetMethod().Name == "ShowError" == true)
                 _nLevel = _nLevel + 1;
 
-            Microsoft.Win32.RegistryKey path = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, GlobalVars.gRemoteName).OpenSubKey(@"Software\4gSolutions", false);
+            Microsoft.Win32.RegistryKey _baseKey = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, GlobalVars.gRemoteName);
+            Microsoft.Win32.RegistryKey path = _baseKey.OpenSubKey(@"Software\4gSolutions", false);
+            if (path != null)
+                path.Close();
+            _baseKey.Close();
             GetCustomerDetail();
             
             string _cErrFile = _sTrack.GetFrame(_nLevel).GetFileName();
-            string[] _cTemp = _cErrFile.Split('\\');
+            string[] _cTemp = (_cErrFile ?? "").Split('\\');
             _cErrFile = _cTemp[_cTemp.Length - 1];
             string msg = "Error Description :\n" + ex.Message;
             string cFunctionName = _sTrack.GetFrame(_nLevel).GetMethod().Name;
@@ -417,7 +428,7 @@ namespace Liabrary
             DateTime _nowTime = DateTime.Now;
             string _cStatus = lSuccess == true ? "Success" : "Fail";
             double nCharCount = Extension.ToDouble(Math.Round(Extension.ToDouble(SMSMsg.Length) / 160, 4,MidpointRounding.AwayFromZero));
-            int nCount = Extension.ToInt32((nCharCount > Math.Abs(nCharCount)) ? nCharCount + 1 : nCharCount);
+            int nCount = Extension.ToInt32(Math.Ceiling(nCharCount));
             if (nCount == 0)
                 nCount = 1;
 
