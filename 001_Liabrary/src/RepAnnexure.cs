@@ -159,8 +159,8 @@ namespace Liabrary
             TDate = txtTDate.Text.ToDateTime();
             ScheduleIds = GetIds(cboScheduleId);
 
-            // Only the to-date is checked here. FDate is taken from the box as it is.
-            if (TDate.IsDateTime() == false)
+            // Both the from-date and the to-date are checked here.
+            if (FDate.IsDateTime() == false || TDate.IsDateTime() == false)
             {
                 MessageBox.Show("Select Date", "Alert Message!");
                 return;
