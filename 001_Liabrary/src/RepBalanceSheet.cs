@@ -238,9 +238,9 @@ namespace Liabrary
 			dataRow3["AssAmt"] = num;
 			dataRow3["GrpRow"] = 1;
 			this.TblReport.Rows.Add(dataRow3);
-			// The difference is taken from totals of values already rounded to 2 places. Because
-			// these are doubles, tiny residues can still leave it non-zero.
-			if (num - num2 != 0.0)
+			// The difference is taken from totals of values already rounded to 2 places, and is
+			// rounded again to 2 places so tiny double residues count as zero.
+			if (Math.Round(num - num2, 2) != 0.0)
 			{
 				double num6 = Math.Abs(num - num2);
 				dataRow3 = this.TblReport.NewRow();
