@@ -106,9 +106,9 @@ namespace Liabrary
             BaseClass.FillTable(dt , cQry);
 
 
-            // The opening row uses RecordId 0, so it sorts ahead of every voucher. A positive
-            // balance goes to DrAmount. A zero or negative balance goes to CrAmount as its
-            // absolute value.
+            // The opening row has the from-date, no VouNo and RecordId 0, so it sorts ahead of every
+            // voucher in the period. A positive balance goes to DrAmount. A zero or negative
+            // balance goes to CrAmount as its absolute value.
             Double BookOpAmt = BaseClass.GetBalance(FDate, Extension.ToInt32(cboBookId.SelectedValue), "", null);
             System.Data.DataRow dr = dt.NewRow();
             dr["Date"] = FDate;
@@ -128,7 +128,7 @@ namespace Liabrary
 
             // The scan below needs every row of one voucher (same RecordId and Code) next to the
             // others. This sort makes that so, whatever order the rows were added in.
-            dt.DefaultView.Sort = "RecordId,Code";
+            dt.DefaultView.Sort = "Date,VouNo,VouChr,RecordId,Code";
             int i;
             int cnt = dt.DefaultView.Count;
 
@@ -184,9 +184,9 @@ namespace Liabrary
             }
 
 
-            // The display is re-sorted by date only after the balances are filled in. The running
-            // balance therefore follows RecordId order, not the order the rows are shown in.
-            dt.DefaultView.Sort = "Date,VouNo,VouChr" ;
+            // The display uses the same order the balances were filled in, so the running
+            // balance follows the order the rows are shown in.
+            dt.DefaultView.Sort = "Date,VouNo,VouChr,RecordId,Code" ;
 
             SumRowGroupColorName = "LightBlue";
 
