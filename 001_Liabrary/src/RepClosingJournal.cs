@@ -214,9 +214,9 @@ namespace Liabrary
             m_dr["DrAmt"] = pramt;
             m_dt.Rows.Add(m_dr);
 
-            // The matching credit to the appropriation account is added only when there are at
-            // least two appropriation entries.
-            if (dt2.Rows.Count > 1)
+            // The matching credit to the appropriation account is added only when there is at
+            // least one appropriation entry.
+            if (dt2.Rows.Count > 0)
             {
                 m_dr = m_dt.NewRow();
                 m_dr["GrpRow"] = 2;
