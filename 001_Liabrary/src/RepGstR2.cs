@@ -171,6 +171,8 @@ namespace Liabrary
                     double TSGstAmt = 0.0;
                     double TCGstAmt = 0.0;
                     ExcelPackage excelPackage = new ExcelPackage(existingFile);
+                    try
+                    {
                     // The monthly file is read from Worksheets[1] and the quarterly file from
                     // Worksheets[4]. A workbook with fewer sheets fails here.
                     ExcelWorksheet excelWorksheet = excelPackage.Workbook.Worksheets[1];
@@ -319,6 +321,7 @@ namespace Liabrary
                         // of blank or TOTAL rows. Rows after the first fully blank row are never
                         // reached here.
                         i = 6;
+                        bool foundInExcel = false;
                         while (true)
                         {
                             string gstNoExl2 = Extension.Tostring(excelWorksheet.Cells[i, 1].Value).Trim().ToUpper();
@@ -331,13 +334,26 @@ namespace Liabrary
                             double sgstExl2 = Extension.ToDouble(excelWorksheet.Cells[i, 13].Value);
                             if (invNoExl2 == "" && gstNoExl2 == "")
                             {
+                                if (!foundInExcel)
+                                {
+                                    DataRow notInExcelRow = resultTable.NewRow();
+                                    notInExcelRow["InvNo"] = NewGstNo3;
+                                    notInExcelRow["SerialNo"] = SerialNo2;
+                                    notInExcelRow["AccName"] = AccName2;
+                                    notInExcelRow["NewGstNo"] = gstNo;
+                                    notInExcelRow["InvValue"] = NetAmt2;
+                                    notInExcelRow["TaxValue"] = issue;
+                                    notInExcelRow["Remarks"] = "Not Found In Excel";
+                                    resultTable.Rows.Add(notInExcelRow);
+                                }
                                 break;
                             }
-                            // For every Excel row whose invoice and GST number both equal this
-                            // software row's, exactly one result row is added. A software row with
-                            // no equal Excel row adds nothing in this pass.
+                            // An Excel row whose invoice and GST number both equal this software
+                            // row's adds a result row only when the amounts differ. A software row
+                            // with no equal Excel row is reported as not found in Excel.
                             if (invNoExl2 == NewGstNo3 && gstNoExl2 == gstNo)
                             {
+                                foundInExcel = true;
                                 bool notMatchcheck = false;
                                 // This pass compares invoice value, IGST and Excel column 12
                                 // against TCGstAmt, using the same "over 1.0 after rounding to 2
@@ -366,23 +382,6 @@ namespace Liabrary
                                     mismatchRow["Remarks"] = "Software Invoice Value or Gst Value Not Match with Excel File";
                                     resultTable.Rows.Add(mismatchRow);
                                 }
-                                else
-                                {
-                                    DataRow notInExcelRow = resultTable.NewRow();
-                                    notInExcelRow["InvNo"] = NewGstNo3;
-                                    notInExcelRow["SerialNo"] = SerialNo2;
-                                    notInExcelRow["AccName"] = AccName2;
-                                    notInExcelRow["AccName_Exl"] = notMatchrow;
-                                    notInExcelRow["NewGstNo"] = gstNo;
-                                    notInExcelRow["NewGstNo_Exl"] = gstNoExl2;
-                                    notInExcelRow["ExcelRow"] = Extension.Tostring(i).Trim();
-                                    notInExcelRow["InvValue"] = NetAmt2;
-                                    notInExcelRow["InvValue_Exl"] = invValueExl2;
-                                    notInExcelRow["TaxValue"] = issue;
-                                    notInExcelRow["TaxValue_Exl"] = taxValueExl2;
-                                    notInExcelRow["Remarks"] = "Not Found In Excel";
-                                    resultTable.Rows.Add(notInExcelRow);
-                                }
                             }
                             i++;
                         }
@@ -403,6 +402,11 @@ namespace Liabrary
                         selectionList.ShowDialog();
                         return;
                     }
+                    }
+                    finally
+                    {
+                        excelPackage.Dispose();
+                    }
                 }
                 else if (Extension.Tostring(periodBox.Tag).Trim() == "Quarterly")
                 {
@@ -415,6 +419,8 @@ namespace Liabrary
                     double TSGstAmt = 0.0;
                     double TCGstAmt = 0.0;
                     ExcelPackage excelPackage = new ExcelPackage(existingFile);
+                    try
+                    {
                     ExcelWorksheet excelWorksheet = excelPackage.Workbook.Worksheets[4];
                     DataTable resultTable = new DataTable();
                     resultTable.Columns.Add("SerialNo", typeof(string));
@@ -541,6 +547,7 @@ namespace Liabrary
                         double NewGstNos1 = Extension.ToDouble(softwareRow["TCGstAmt"]);
                         double issue = Extension.ToDouble(softwareRow["TGstGAmt"]);
                         i = 6;
+                        bool foundInExcel = false;
                         while (true)
                         {
                             string gstNoExl2 = Extension.Tostring(excelWorksheet.Cells[i, 1].Value).Trim().ToUpper();
@@ -553,10 +560,23 @@ namespace Liabrary
                             double sgstExl2 = Extension.ToDouble(excelWorksheet.Cells[i, 13].Value);
                             if (invNoExl2 == "" && gstNoExl2 == "")
                             {
+                                if (!foundInExcel)
+                                {
+                                    DataRow notInExcelRow = resultTable.NewRow();
+                                    notInExcelRow["InvNo"] = NewGstNo3;
+                                    notInExcelRow["SerialNo"] = SerialNo2;
+                                    notInExcelRow["AccName"] = AccName2;
+                                    notInExcelRow["NewGstNo"] = gstNo;
+                                    notInExcelRow["InvValue"] = NetAmt2;
+                                    notInExcelRow["TaxValue"] = issue;
+                                    notInExcelRow["Remarks"] = "Not Found In Excel";
+                                    resultTable.Rows.Add(notInExcelRow);
+                                }
                                 break;
                             }
                             if (invNoExl2 == NewGstNo3 && gstNoExl2 == gstNo)
                             {
+                                foundInExcel = true;
                                 bool notMatchcheck = false;
                                 double diffInvValue2 = Math.Abs(Math.Round(invValueExl2 - NetAmt2, 2));
                                 double diffIGst2 = Math.Abs(Math.Round(igstExl2 - TIGstAmt2, 2));
@@ -583,23 +603,6 @@ namespace Liabrary
                                     mismatchRow["Remarks"] = "Software Invoice Value or Gst Value Not Match with Excel File";
                                     resultTable.Rows.Add(mismatchRow);
                                 }
-                                else
-                                {
-                                    DataRow notInExcelRow = resultTable.NewRow();
-                                    notInExcelRow["InvNo"] = NewGstNo3;
-                                    notInExcelRow["SerialNo"] = SerialNo2;
-                                    notInExcelRow["AccName"] = AccName2;
-                                    notInExcelRow["AccName_Exl"] = notMatchrow;
-                                    notInExcelRow["NewGstNo"] = gstNo;
-                                    notInExcelRow["NewGstNo_Exl"] = gstNoExl2;
-                                    notInExcelRow["ExcelRow"] = Extension.Tostring(i).Trim();
-                                    notInExcelRow["InvValue"] = NetAmt2;
-                                    notInExcelRow["InvValue_Exl"] = invValueExl2;
-                                    notInExcelRow["TaxValue"] = issue;
-                                    notInExcelRow["TaxValue_Exl"] = taxValueExl2;
-                                    notInExcelRow["Remarks"] = "Not Found In Excel";
-                                    resultTable.Rows.Add(notInExcelRow);
-                                }
                             }
                             i++;
                         }
@@ -615,6 +618,11 @@ namespace Liabrary
                         };
                         selectionList.ShowDialog();
                         return;
+                    }
+                    }
+                    finally
+                    {
+                        excelPackage.Dispose();
                     }
                 }
             }
