@@ -150,6 +150,8 @@ namespace Liabrary
 
             if(!(vPName == "LOOMS" || vPName == "STRONG"))
             {
+                WB.Close(false);
+                xlExcel.Quit();
                 return;
             }
 
@@ -158,6 +160,8 @@ namespace Liabrary
             if (chkmfgToJW.Checked == false && ChkJw_To_Mfg.Checked == false)
             {
                 MessageBox.Show("Please select at least one option","Alert Message!");
+                WB.Close(false);
+                xlExcel.Quit();
                 return;
             }
 
@@ -440,7 +444,7 @@ namespace Liabrary
                         // the production database.
                         cQry = "select A.NewGstNo,A.StateName,'Goods Sent out to another JW' Nature, " +
                                 " A.ChallanNo,A.StateName,A.ChallanDt,A.CommodityName,A.UQC, A.Qty,A.GstGAmt,'Inputs' as TypeOfGoods" +
-                                ",A.IGstAmt,A.CGstAmt,A.IGstAmt, A.SGstPer,A.CGstPer,A.IGstPer,A.TaxAmt From " +
+                                ",A.IGstAmt,A.CGstAmt,A.IGstAmt, A.SGstPer,A.CGstPer,A.IGstPer,A.TaxAmt,A.GpNo,A.JobRcvdDt From " +
                                 " ( " +
                                 "  Select isnull(AccMst.NewGstNo,'') NewGstNo,isnull(StateMst.StateName,'') StateName, " +
                                 "convert(varchar(10),isnull(PurcChlnMst.SerialNo,0)) ChallanNo,PurcChlnMst.SerialDt ChallanDt, " +
@@ -448,7 +452,7 @@ namespace Liabrary
                                 " isnull(sum(PurcChlnDet.GstGAmt),0) GstGAmt, isnull(sum(PurcChlnDet.IGstAmt),0) IGstAmt," +
                                 "isnull(sum(PurcChlnDet.CGstAmt),0) CGstAmt, isnull(sum(PurcChlnDet.SGstAmt),0) SGstAmt, " +
                                 "isnull(PurcChlnDet.SGstPer,0) SGstPer,isnull(PurcChlnDet.CGstPer,0) CGstPer, isnull(PurcChlnDet.IGstPer,0) IGstPer, " +
-                                "round( isnull(sum(PurcChlnDet.CessAmt),0) + isnull(sum(PurcChlnDet.VatAmt),0),0)  TaxAmt From " +
+                                "round( isnull(sum(PurcChlnDet.CessAmt),0) + isnull(sum(PurcChlnDet.VatAmt),0),0)  TaxAmt, '' GpNo, PurcChlnMst.SerialDt JobRcvdDt From " +
                                 "" + OrdDatabase + ".dbo.PurcChlnDet left join " + OrdDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId left join " +
                                 "" + OrdDatabase + ".dbo.AccMst on AccMst.AccId = PurcChlnMst.AccId left join " + OrdDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId left join " +
                                 "" + OrdDatabase + ".dbo.ItemMst ItemMst on ItemMst.ItemId = PurcChlnDet.ItemId left join " + OrdDatabase + ".dbo.CommodityMst on CommodityMst.CommodityId = ItemMst.CommodityId" +
@@ -462,14 +466,14 @@ namespace Liabrary
                                 " isnull(sum(MillRcvdDet.GstGAmt),0) GstGAmt, isnull(sum(MillRcvdDet.IGstAmt),0) IGstAmt," +
                                 "isnull(sum(MillRcvdDet.CGstAmt),0) CGstAmt, isnull(sum(MillRcvdDet.SGstAmt),0) SGstAmt, " +
                                 "isnull(MillRcvdDet.SGstPer,0) SGstPer,isnull(MillRcvdDet.CGstPer,0) CGstPer, isnull(MillRcvdDet.IGstPer,0) IGstPer, " +
-                                "0.00 TaxAmt From " +
+                                "0.00 TaxAmt, isnull(MillRcvdMst.GpNo,'') GpNo, MillRcvdMst.SerialDt JobRcvdDt From " +
                                 "" + ProdDatabase + ".dbo.MillRcvdDet left join " + ProdDatabase + ".dbo.MillRcvdMst on MillRcvdMst.MillRcvdId = MillRcvdDet.MillRcvdId left join " +
                                 "" + ProdDatabase + ".dbo.MillSentMst on MillSentMst.MillSentId = MillRcvdDet.MillSentId left join " + ProdDatabase + ".dbo.AccMst on AccMst.AccId = MillRcvdMst.AccId left join " +
                                 "" + ProdDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId left join " + ProdDatabase + ".dbo.ItemMst ItemMst on ItemMst.ItemId = MillRcvdDet.ItemId left join " +
                                 "" + ProdDatabase + ".dbo.CommodityMst on CommodityMst.CommodityId = ItemMst.CommodityId" +
                                  "" + STRSql2 + " group by isnull(AccMst.NewGstNo,''),isnull(StateMst.StateName,''),isnull(MillSentMst.SerialNo,0), " +
                                 "MillSentMst.SerialDt ,isnull(CommodityMst.CommodityName,''),isnull(ItemMst.UQC,'') "+
-                                ", isnull(MillRcvdDet.SGstPer,0),isnull(MillRcvdDet.CGstPer,0),isnull(MillRcvdDet.IGstPer,0), isnull(MillRcvdDet.RateAppOnField,'')" +
+                                ", isnull(MillRcvdDet.SGstPer,0),isnull(MillRcvdDet.CGstPer,0),isnull(MillRcvdDet.IGstPer,0), isnull(MillRcvdDet.RateAppOnField,''),isnull(MillRcvdMst.GpNo,''),MillRcvdMst.SerialDt" +
                                ") as A order by A.ChallanNo";
 
                     }

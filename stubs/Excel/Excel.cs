@@ -90,6 +90,12 @@ namespace Microsoft.Office.Interop.Excel
         {
             package.Save();
         }
+
+        /// <summary>Closes the workbook without saving what was written to it.</summary>
+        public void Close(object SaveChanges = null)
+        {
+            package.Dispose();
+        }
     }
 
     /// <summary>The workbook's sheets, numbered from 1 as in Excel.</summary>
