@@ -250,9 +250,8 @@ namespace Liabrary {
                 }
                 BalCrDr = Math.Abs(BalCrDr);
                 Capital = Math.Abs(Capital);
-                // If Capital is zero, the double division gives Infinity or NaN and no exception
-                // is raised.
-                double PCAmt = Math.Round(BalCrDr * 100 / Capital, 2);
+                // If Capital is zero, the percentage is shown as 0.00.
+                double PCAmt = Capital != 0 ? Math.Round(BalCrDr * 100 / Capital, 2) : 0;
 
                 dr1 = dtYearEnd.NewRow();
                 dr1["GrpRow"] = 2;
