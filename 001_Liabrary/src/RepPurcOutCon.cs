@@ -47,6 +47,7 @@ namespace Liabrary
         {
             FillComboFromXml(false);
             RepOptionsLoad();
+            gridControl1.GroupAdded += gridControl1_GroupAdded;
 
             Product_Name = Extension.Tostring(Application.ProductName).Trim().ToUpper();
 
@@ -197,7 +198,7 @@ namespace Liabrary
             }
 
             string cPurcCond = " And isnull(PurcMst.Mode,'') <> 'CASH'";
-            if (this.ProductName == "STRONG")
+            if (Product_Name == "STRONG")
             {
                 cPurcCond = " And isnull(PurcMst.CashCredit,'') <> 'CASH'";
             }
@@ -521,7 +522,7 @@ namespace Liabrary
                         " case when isnull(AccMst.NewGSTNo,'') <> '' Then 'GST' else 'NON GST' end GSTType,  '(M: ' + ltrim(isnull(AccMst.MobNo,'')) + ') ' + ltrim(isnull(AccMst.BlockNo,'')) + ' ' + ltrim(isnull(AccMst.Street,'')) + ' ' + ltrim(isnull(AccMst.LandMark,'')) + ' ' + ltrim(isnull(AreaMst.AreaName,'')) + ' ' + ltrim( isnull(CityMst.CityName,'') ) Address, " +
                         " isnull(AcGrpMst.AcGrpName,'') AcGrpName,isnull(AgentMst.AccName,'') AgentName,isnull(AgentMst.MobNo,'') AgentMobNo,isnull(AreaMst.AreaName,'') AreaName, isnull(CityMst.CityName,'') CityName,isnull(AccMst.CategoryType,'') CategoryType,isnull(AccMst.MobNo,'') Mobile, " +
                         " '' ItemName,'' SubName,0.00 Pcs,0.00 Qty,0.00 Mtr,0.00 Wt,0.00 Cheese, " +
-                        " Round( isnull(PurcRtnMst.PaybleAmt,0),2) as RecAmt, 0 as BalAmt, " +
+                        " Round( -1 * isnull(PurcRtnMst.PaybleAmt,0),2) as RecAmt, 0 as BalAmt, " +
                         " ROW_NUMBER() OVER(ORDER BY PurcRtnMst.PurcRtnId DESC) AS  AdjBillId, isnull(PurcRtnMst.DueDays,0) DueDays," +
                         BaseClass.v2c(CompCode, "C") + " as CompCode ," + BaseClass.v2c(CompName, "C") + " As CompName," + BaseClass.v2c(cDb, "C") + " As DbName, " +
                         " convert(nvarchar,case when Month(PurcRtnMst.SerialDt) > 3 then RIGHT(CONCAT('0',(Month(PurcRtnMst.SerialDt) - 3)),2) else " +
@@ -582,7 +583,7 @@ namespace Liabrary
                         rowNew["BookName"] = Extension.Tostring(rowOnAccSale["BookName"]).Trim();
                         rowNew["BookCode"] = Extension.Tostring(rowOnAccSale["BookCode"]).Trim();
                         rowNew["SerialNo"] = Extension.ToInt32(rowOnAccSale["SerialNo"]);
-                        rowNew["SerialChr"] = Extension.ToInt32(rowOnAccSale["SerialChr"]);
+                        rowNew["SerialChr"] = Extension.Tostring(rowOnAccSale["SerialChr"]).Trim();
                         rowNew["InvNo"] = Extension.Tostring(rowOnAccSale["InvNo"]).Trim();
                         rowNew["InvDate"] = Extension.ToDateTime(rowOnAccSale["InvDate"]);
                         rowNew["AccName"] = Extension.Tostring(rowOnAccSale["AccName"]).Trim();
@@ -809,8 +810,9 @@ namespace Liabrary
                             rowTotal.Font = new Font(SumRowGroupFontName, SumRowGroupFontSize, fs);
                             gridControl1.FooterRows.Add(rowTotal);
                             rowTotal.Cells["AccName"].Value = rowAccSumm["AccName"].ToString().Trim();
-                            double nBillAmt = Extension.ToDouble(dt.Compute("sum(BillAmt)", "AccId = " + Extension.ToInt32(rowAccSumm["AccId"]).ToString()));
-                            double nRecAmt = Extension.ToDouble(dt.Compute("sum(RecAmt)", "AccId = " + Extension.ToInt32(rowAccSumm["AccId"]).ToString()));
+                            string cAccFilt = "AccId = " + Extension.ToInt32(rowAccSumm["AccId"]).ToString() + (string.IsNullOrEmpty(dt.DefaultView.RowFilter) ? "" : " And (" + dt.DefaultView.RowFilter + ")");
+                            double nBillAmt = Extension.ToDouble(dt.Compute("sum(BillAmt)", cAccFilt));
+                            double nRecAmt = Extension.ToDouble(dt.Compute("sum(RecAmt)", cAccFilt));
 
                             rowTotal.Cells["BillAmt"].Value = nBillAmt;
                             rowTotal.Cells["RecAmt"].Value = nRecAmt;
@@ -842,8 +844,9 @@ namespace Liabrary
                             rowTotal.Font = new Font(SumRowGroupFontName, SumRowGroupFontSize, fs);
                             gridControl1.FooterRows.Add(rowTotal);
                             rowTotal.Cells["AccName"].Value = rowCompSumm["CompName"].ToString().Trim();
-                            double nBillAmt = Extension.ToDouble(dt.Compute("sum(BillAmt)", "CompName = " + BaseClass.v2c(CompName, "C")));
-                            double nRecAmt = Extension.ToDouble(dt.Compute("sum(RecAmt)", "CompName = " + BaseClass.v2c(CompName, "C")));
+                            string cCompFilt = "CompName = " + BaseClass.v2c(CompName, "C") + (string.IsNullOrEmpty(dt.DefaultView.RowFilter) ? "" : " And (" + dt.DefaultView.RowFilter + ")");
+                            double nBillAmt = Extension.ToDouble(dt.Compute("sum(BillAmt)", cCompFilt));
+                            double nRecAmt = Extension.ToDouble(dt.Compute("sum(RecAmt)", cCompFilt));
                             rowTotal.Cells["BillAmt"].Value = nBillAmt;
                             rowTotal.Cells["RecAmt"].Value = nRecAmt;
                         }
@@ -901,13 +904,17 @@ namespace Liabrary
                                                 if (dtDel.Rows.Count > 0)
                                                 {
                                                     String SQLDel = "Delete From purcosmst Where entryemail = @entryemail and compid = " + nCompId.ToString();
-                                                    ExecutePHPSwift(SQLDel, new MySqlParameter("@entryemail", cPHPEmail));
+                                                    if (!ExecutePHPSwift(SQLDel, new MySqlParameter("@entryemail", cPHPEmail)))
+                                                    {
+                                                        return;
+                                                    }
                                                 }
                                             }
                                         }
                                         catch (Exception exDel)
                                         {
                                             MessageBox.Show(exDel.Message);
+                                            return;
                                         }
 
                                         string zSQLExec = "Insert into purcosmst(EntryId,EntryEmail,CompId,BookName,AccId,AgentId,CompName,AgentName,InvNoChr,InvDate,AccName,CityName,AreaName,CompCode,Mobile,PrevRecAmt,ReturnAmt,RecAmt,BillAmt,RunBalAmt,BalAmt,Days) Values ";
@@ -937,13 +944,16 @@ namespace Liabrary
                                             double nBillAmt = Extension.ToDouble(rowDView["BillAmt"]);
                                             double nRunBalAmt = Extension.ToDouble(rowDView["RunBalAmt"]);
                                             double nBalAmt = Extension.ToDouble(rowDView["BalAmt"]);
-                                            double nDays = Extension.ToDouble(rowDView["Days"]);
+                                            double nDays = dt.Columns.Contains("Days") ? Extension.ToDouble(rowDView["Days"]) : 0;
 
                                             zSQLExec = zSQLExec + "(" + nEntryId.ToString() + "," + BaseClass.v2c(cPHPEmail, "C") + "," + nCompId.ToString() + "," + BaseClass.v2c(cBookName, "C") + "," + nAccId.ToString() + "," + nAgentId.ToString() + "," + BaseClass.v2c(cCompName1, "C") + "," + BaseClass.v2c(cAgentName, "C") + "," + BaseClass.v2c(cInvNoChr, "C") + "," + BaseClass.v2c(Extension.Tostring(dInvDate), "D") + "," + BaseClass.v2c(cAccName, "C") + "," + BaseClass.v2c(cCityName, "C") + "," + BaseClass.v2c(cAreaName, "C") + "," + BaseClass.v2c(cCompCode, "C") + "," + BaseClass.v2c(cMobile, "C") + "," + nPrevRecAmt.ToString() + "," + nReturnAmt.ToString() + "," + nRecAmt.ToString() + "," + nBillAmt.ToString() + "," + nRunBalAmt.ToString() + "," + nBalAmt.ToString() + "," + nDays.ToString() + "),";
                                         }
 
                                         string SQLExec = zSQLExec.Remove(zSQLExec.Length - 1);
-                                        ExecutePHPSwift(SQLExec);
+                                        if (dt.DefaultView.Count > 0 && !ExecutePHPSwift(SQLExec))
+                                        {
+                                            return;
+                                        }
 
                                         using (DataTable dtEYU = new DataTable())
                                         {
@@ -1010,8 +1020,9 @@ namespace Liabrary
                         da.SelectCommand.Parameters.AddRange(parameters);
                         da.Fill(Table);
                     }
-                    catch (MySqlException)
+                    catch (MySqlException e)
                     {
+                        MessageBox.Show(e.Message + "\n" + cSQL);
                     }
                 }
             }
