@@ -250,6 +250,7 @@ namespace Liabrary
             TDate = txtTDate.Text.ToDateTime();
             AsonDate = txtAsOnDate.Text.ToDateTime();
             ShwAcBal = chkShwLedgerBal.Checked;
+            AcWisePageBreak = chkPageBreak.Checked;
 
             // An empty id list means no filter on that field. Each filter is added to all three
             // WHERE strings so bills, on-account bank rows and purchase returns stay consistent.
@@ -573,7 +574,7 @@ namespace Liabrary
                     }
                     else
                     {
-                        cQry2 += " isnull(AccMst.AccName,'')  AccName,isnull(AccMst.AccCode,'') AccCode,";
+                        cQry2 += " isnull(AccMst.AccName,'') + ' : ' + isnull(AccMst.NewGstNo,'') AccName,isnull(AccMst.AccCode,'') AccCode,";
                     }
                     cQry2 = cQry2 + " case when isnull(AccMst.NewGSTNo,'') <> '' Then 'GST' else 'NON GST' end GSTType, "
                           + " '(M: ' + ltrim(isnull(AccMst.MobNo,'')) + ') ' + ltrim(isnull(AccMst.BlockNo,'')) + ' ' + ltrim(isnull(AccMst.Street,'')) + ' '"
@@ -618,7 +619,7 @@ namespace Liabrary
                     cQry2 = cQry2 + " Union All Select isnull(BookMst.AccName,'') BookName,isnull(BookMst.AccCode,'') BookCode,"
                                           + "isnull(PurcRtnMst.SerialNo,0) SerialNo,'' SerialChr,"
                                           + "'ON A/C - ' + ltrim(isnull(PurcRtnMst.Code,'')) InvNo, PurcRtnMst.SerialDt as InvDate,"
-                                          + "isnull(AccMst.AccName,'')  AccName,isnull(AccMst.AccCode,'') AccCode, "
+                                          + "isnull(AccMst.AccName,'') + ' : ' + isnull(AccMst.NewGstNo,'') AccName,isnull(AccMst.AccCode,'') AccCode, "
                                           + " case when isnull(AccMst.NewGSTNo,'') <> '' Then 'GST' else 'NON GST' end GSTType, "
                                           + " '(M: ' + ltrim(isnull(AccMst.MobNo,'')) + ') ' + ltrim(isnull(AccMst.BlockNo,'')) + ' ' + ltrim(isnull(AccMst.Street,'')) + ' '"
                                           + " + ltrim(isnull(AccMst.LandMark,'')) + ' ' + ltrim(isnull(AreaMst.AreaName,'')) + ' ' + ltrim( isnull(CityMst.CityName,'') ) Address,"
@@ -627,7 +628,7 @@ namespace Liabrary
                                           + " isnull(CityMst.CityName,'') CityName,isnull(AccMst.CategoryType,'') CategoryType,"
                                           + "isnull(AccMst.MobNo,'') Mobile,CONVERT(varchar(11),PurcRtnMst.SerialDt,103) "
                                           + "PayDate, isnull(PurcRtnMst.SerialNo,0) PayVouNo, isnull(PurcRtnMst.FinalAmt,0) ChqAmount,"
-                                          + "Round( isnull(PurcRtnMst.FinalAmt,0),2) "
+                                          + "Round( -1 * isnull(PurcRtnMst.FinalAmt,0),2) "
                                           + "as PayAmt, 0 as BalAmt, ROW_NUMBER() OVER(ORDER BY PurcRtnMst.PurcRtnId DESC) AS "
                                           + " AdjBillId," + CompId.v2c("C") + " as CompCode ," + CompDb.v2c("C") + " As DbName,"
                                           + "convert(nvarchar,case when Month(PurcRtnMst.SerialDt) > 3 then RIGHT(CONCAT('0',(Month(PurcRtnMst.SerialDt) - 3)),2) else "
@@ -751,7 +752,7 @@ namespace Liabrary
                     if (dt.DefaultView[i]["PayDate"].ToDateTime().Year > 2000)
                     {
                         dt.DefaultView[i]["Days"] = dt.DefaultView[i]["PayDate"].ToDateTime().Subtract(dt.DefaultView[i]["InvDate"].ToDateTime()).Days;
-                        dt.DefaultView[i]["DiffDays"] = dt.DefaultView[i]["PayDate"].ToDateTime().Subtract(dt.DefaultView[i]["InvDate"].ToDateTime()).Days;
+                        dt.DefaultView[i]["DiffDays"] = dt.DefaultView[i]["PayDate"].ToDateTime().Subtract(dt.DefaultView[i]["InvDate"].ToDateTime()).Days - dt.DefaultView[i]["DueDays"].ToInt32();
                     }
 
                     // A due-day entry of more than 0 replaces every row's DueDays with that value.
@@ -828,8 +829,7 @@ namespace Liabrary
                 int nDays = (AsonDate - dt.DefaultView[i - 1]["InvDate"].ToDateTime()).Days;
                 string AgeColName = "";
                 // The bands are checked in order and the first match wins. A row exactly on a
-                // limit (e.g. 30 with Day1=30) goes to the lower band. Band 5 is tested separately
-                // and needs more than Day4.
+                // limit (e.g. 30 with Day1=30) goes to the lower band. Band 5 needs more than Day4.
                 if (txtDay1.Text.ToInt32() > 0 && nDays <= txtDay1.Text.ToInt32())
                 {
                     AgeColName = "A0" + txtDay1.Text.Tostring() + "Days";
@@ -850,7 +850,7 @@ namespace Liabrary
                     AgeColName = "A" + (txtDay3.Text.ToInt32() + 1).Tostring() + txtDay4.Text.Tostring() + "Days";
                     dt.DefaultView[i - 1][AgeColName] = dt.DefaultView[i - 1]["BalAmt"];
                 }
-                if (txtDay5.Text.ToInt32() > 0 && nDays > txtDay4.Text.ToInt32() && nDays <= txtDay5.Text.ToInt32())
+                else if (txtDay5.Text.ToInt32() > 0 && nDays > txtDay4.Text.ToInt32() && nDays <= txtDay5.Text.ToInt32())
                 {
                     AgeColName = "A" + (txtDay4.Text.ToInt32() + 1).Tostring() + txtDay5.Text.Tostring() + "Days";
                     dt.DefaultView[i - 1][AgeColName] = dt.DefaultView[i - 1]["BalAmt"];
@@ -1049,6 +1049,7 @@ namespace Liabrary
             // 
             this.btnShow.TabIndex = 16;
             this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            this.gridControl1.GroupAdded += new Xceed.Grid.GroupAddedEventHandler(this.gridControl1_GroupAdded);
             // 
             // btnPreview
             // 
