@@ -32,6 +32,7 @@ namespace Liabrary
             this.zalverioLabel10 = new ZalverioLabel(this.components);
             this.chkPayment = new ZalverioRadioButton(this.components);
             this.ChkReceive = new ZalverioRadioButton(this.components);
+            this.pnlType = new System.Windows.Forms.Panel();
             this.cboAcGrpId = new ZalverioMultiCombo(this.components);
             this.cboAccId = new ZalverioMultiCombo(this.components);
             this.cboBookId = new ZalverioMultiCombo(this.components);
@@ -101,8 +102,7 @@ namespace Liabrary
             this.splitContainer1.Panel1.Controls.Add(this.cboAcGrpId);
             this.splitContainer1.Panel1.Controls.Add(this.cboAccId);
             this.splitContainer1.Panel1.Controls.Add(this.cboBookId);
-            this.splitContainer1.Panel1.Controls.Add(this.ChkReceive);
-            this.splitContainer1.Panel1.Controls.Add(this.chkPayment);
+            this.splitContainer1.Panel1.Controls.Add(this.pnlType);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel10);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel9);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel8);
@@ -297,6 +297,16 @@ namespace Liabrary
             this.zalverioLabel10.Size = new System.Drawing.Size(35, 17);
             this.zalverioLabel10.TabIndex = 65;
             this.zalverioLabel10.Text = "City";
+            // 
+            // pnlType
+            // 
+            this.pnlType.BackColor = System.Drawing.Color.Transparent;
+            this.pnlType.Controls.Add(this.ChkReceive);
+            this.pnlType.Controls.Add(this.chkPayment);
+            this.pnlType.Location = new System.Drawing.Point(0, 0);
+            this.pnlType.Name = "pnlType";
+            this.pnlType.Size = new System.Drawing.Size(258, 38);
+            this.pnlType.TabIndex = 0;
             // 
             // chkPayment
             // 
@@ -512,5 +522,6 @@ namespace Liabrary
         private ZalverioMultiCombo cboCategoryId;
         private ZalverioMultiCombo cboCostProId;
         private ZalverioLabel lblProject;
+        private System.Windows.Forms.Panel pnlType;
     }
 }
