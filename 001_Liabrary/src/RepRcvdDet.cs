@@ -291,7 +291,7 @@ namespace Liabrary
             // The company address joins a trimmed first line with the second line as it stands.
             string zCompName = GlobalVars.gcCompName.ToUpper();
             string zCompAdd = Extension.Tostring(GlobalVars.gcCompAdd1).Trim() + " " + GlobalVars.gcCompAdd2;
-            string zHeading = "Cash/Bank Recieve For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString();
+            string zHeading = "Cash/Bank " + (chkPayment.Checked ? "Payment" : "Recieve") + " For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString();
             TitleRows.Add(new string[] { zCompName, "verdana", "20", "Black", "", "Bold" });
             TitleRows.Add(new string[] { zCompAdd, "Arial New", "15", "Black", "", "Bold" });
             TitleRows.Add(new string[] { zHeading, "Arial New", "10", "DarkGreen", "", "" });
