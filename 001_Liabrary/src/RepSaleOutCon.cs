@@ -366,7 +366,7 @@ namespace Liabrary
 
             var prodName = Extension.Tostring(Application.ProductName).Trim().ToUpper();
             string NonCashCond = " And isnull(SaleMst.Mode,'') <> 'CASH'";
-            if (this.ProductName == "STRONG")
+            if (prodName == "STRONG")
             {
                 NonCashCond = " And isnull(SaleMst.CashCredit,'') <> 'CASH'";
             }
@@ -386,9 +386,9 @@ namespace Liabrary
             DAccIds = GetIds(cboDAccId);
             if (DAccIds != "")
             {
+                // Receipts and returns carry no delivery account, so this filter applies to bills
+                // only.
                 BillFilter = BillFilter + " And DAccMst.AccId In (" + DAccIds + ")";
-                BankFilter = BankFilter + " And DAccMst.AccId In (" + AccIds + ")";
-                RtnFilter = RtnFilter + " And DAccMst.AccId In (" + AccIds + ")";
             }
 
             //AcGrp
@@ -1015,8 +1015,6 @@ namespace Liabrary
             if (chkSummary.Checked && Table.Columns["AccId"] != null)
             {
                 string[] columns = { "AccName", "AccId", "AccCode" };
-                // Table.Compute ignores the view's RowFilter, so each account's sums cover every
-                // loaded row for it, not only the visible ones.
                 using (DataTable dataTable = Table.DefaultView.ToTable(true, columns))
                 {
                     if (dataTable.Rows.Count > 0)
@@ -1034,8 +1032,9 @@ namespace Liabrary
                             sumRow.Font = new Font(SumRowGroupFontName, SumRowGroupFontSize, fontStyle);
                             gridControl1.FooterRows.Add(sumRow);
                             sumRow.Cells["AccName"].Value = dataRow["AccName"].ToString().Trim();
-                            double billAmt = Extension.ToDouble(Table.Compute("sum(BillAmt)", "AccId = " + Extension.ToInt32(dataRow["AccId"]).ToString()));
-                            double recAmt = Extension.ToDouble(Table.Compute("sum(RecAmt)", "AccId = " + Extension.ToInt32(dataRow["AccId"]).ToString()));
+                            string accFilt = "AccId = " + Extension.ToInt32(dataRow["AccId"]).ToString() + (string.IsNullOrEmpty(Table.DefaultView.RowFilter) ? "" : " And (" + Table.DefaultView.RowFilter + ")");
+                            double billAmt = Extension.ToDouble(Table.Compute("sum(BillAmt)", accFilt));
+                            double recAmt = Extension.ToDouble(Table.Compute("sum(RecAmt)", accFilt));
                             sumRow.Cells["BillAmt"].Value = billAmt;
                             sumRow.Cells["RecAmt"].Value = recAmt;
                         }
@@ -1065,8 +1064,9 @@ namespace Liabrary
                             sumRow.Cells["AccName"].Value = dataRow["CompName"].ToString().Trim();
                             // Company names are quoted through v2c so names with quotes still form
                             // a valid filter expression.
-                            double billAmt = Extension.ToDouble(Table.Compute("sum(BillAmt)", "CompName = " + compName.v2c("C")));
-                            double recAmt = Extension.ToDouble(Table.Compute("sum(RecAmt)", "CompName = " + compName.v2c("C")));
+                            string compFilt = "CompName = " + compName.v2c("C") + (string.IsNullOrEmpty(Table.DefaultView.RowFilter) ? "" : " And (" + Table.DefaultView.RowFilter + ")");
+                            double billAmt = Extension.ToDouble(Table.Compute("sum(BillAmt)", compFilt));
+                            double recAmt = Extension.ToDouble(Table.Compute("sum(RecAmt)", compFilt));
                             sumRow.Cells["BillAmt"].Value = billAmt;
                             sumRow.Cells["RecAmt"].Value = recAmt;
                         }
@@ -1126,13 +1126,14 @@ namespace Liabrary
                                                     // company are deleted first, so each upload replaces
                                                     // the previous one.
                                                     string deleteQry = " Delete From saleosmst Where entryemail = @entryemail and compid = " + CompId.ToString();
-                                                    ExecutePHPSwift(deleteQry, new MySqlParameter("@entryemail", exEntryEmail));
+                                                    if (!ExecutePHPSwift(deleteQry, new MySqlParameter("@entryemail", exEntryEmail))) { return; }
                                                 }
                                             }
                                         }
                                         catch (Exception _ep10)
                                         {
                                             MessageBox.Show(_ep10.Message);
+                                            return;
                                         }
                                         string cSqlFinal = "Insert into saleosmst(EntryId,EntryEmail,CompId,BookName,AccId,AgentId,CompName,AgentName,InvNoChr,InvDate,AccName,CityName,AreaName,CompCode,Mobile," +
                                             "PrevRecAmt,ReturnAmt,RecAmt,BillAmt,RunBalAmt,BalAmt,Days) Values ";
@@ -1169,7 +1170,7 @@ namespace Liabrary
                                         }                                       
                                         // Drops the trailing comma left by the last value group.
                                         string cSqlExecute = cSqlFinal.Remove(cSqlFinal.Length - 1);
-                                        ExecutePHPSwift(cSqlExecute);
+                                        if (Table.DefaultView.Count > 0 && !ExecutePHPSwift(cSqlExecute)) { return; }
                                         using (DataTable dataTable1 = new DataTable())
                                         {
                                             DateTime date_ = DateTime.Now;
@@ -1219,8 +1220,7 @@ namespace Liabrary
 
         }
         /// <summary>
-        /// On a MySqlException the error is swallowed and the table is left empty. Callers see that
-        /// as "no rows".
+        /// On a MySqlException the error and the SQL are shown and the table is left empty.
         /// </summary>
         void FillTablePHPSwift(DataTable Table, string cSQL, params MySqlParameter[] parameters)
         {
@@ -1235,8 +1235,10 @@ namespace Liabrary
                     dAdapter.SelectCommand.Parameters.AddRange(parameters);
                     dAdapter.Fill(Table);
                 }
-                catch (MySqlException)
-                { }
+                catch (MySqlException ex)
+                {
+                    MessageBox.Show(ex.Message + "\n" + cSQL);
+                }
             }
         }
         /// <summary>
@@ -1399,6 +1401,7 @@ namespace Liabrary
             // 
             this.btnShow.TabIndex = 19;
             this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            this.gridControl1.GroupAdded += new Xceed.Grid.GroupAddedEventHandler(this.gridControl1_GroupAdded);
             // 
             // btnPreview
             // 
