@@ -200,6 +200,7 @@ namespace Liabrary
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.ClientSize = new System.Drawing.Size(1070, 542);
             this.Name = "RepSaleOutMonthPivot";
+            this.Load += new System.EventHandler(this.frmGridLedger_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);
