@@ -474,7 +474,7 @@ namespace Liabrary
                     rSNo = Extension.ToDateTime(dtaging.Rows[k]["InvDate"]).Day;
                 }
                 string ColName = "";
-                // A bill lands in at most one of buckets 1 to 4, because these are an else-if
+                // A bill lands in at most one of buckets 1 to 5, because these are an else-if
                 // chain. Buckets 2 to 4 test ">=" on the lower limit, but bucket 1 already took
                 // the shared boundary. With limits 30/60, age 30 goes to bucket 1 and age 31 to
                 // bucket 2.
@@ -507,11 +507,10 @@ namespace Liabrary
                     dtaging.Rows[k][ColName] = dtaging.Rows[k]["BalAmt"];
                     if (BaseClass.FindInList(DayPeriod, ColName) == false) { DayPeriod.Add(ColName); }
                 }
-                // This test is a separate "if", not part of the chain above, and it uses a strict
-                // ">" on Day4. A bill is placed in bucket 5 only when its age lies in (Day4,
-                // Day5]. A bill older than the largest limit shows in no bucket, though it still
-                // counts in BalAmt.
-                if (Extension.ToInt32(txtDay5.Text) > 0 && rSNo > Extension.ToInt32(txtDay4.Text) && rSNo <= Extension.ToInt32(txtDay5.Text))
+                // This test ends the chain above, and it uses a strict ">" on Day4. A bill is
+                // placed in bucket 5 only when its age lies in (Day4, Day5]. A bill older than the
+                // largest limit shows in no bucket, though it still counts in BalAmt.
+                else if (Extension.ToInt32(txtDay5.Text) > 0 && rSNo > Extension.ToInt32(txtDay4.Text) && rSNo <= Extension.ToInt32(txtDay5.Text))
                 {
                     ColName = "A" + Convert.ToString(Extension.ToInt32(txtDay4.Text) + 1) + Convert.ToString(txtDay5.Text) + "Days";
                     dtaging.Rows[k][ColName] = dtaging.Rows[k]["BalAmt"];
