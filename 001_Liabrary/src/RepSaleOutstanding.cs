@@ -302,9 +302,9 @@ namespace Liabrary
             DAccIds = GetIds(cboDAccId);
             if (DAccIds != "")
             {
+                // Receipts and returns carry no delivery account, so this filter applies to bills
+                // only.
                 strWh  = strWh + " And DAccMst.AccId In (" + DAccIds + ")";
-                BankWh = BankWh + " And DAccMst.AccId In (" + AccIds + ")";
-                strWhOn = strWhOn + " And DAccMst.AccId In (" + AccIds + ")";
             }
 
             AcGrpIds = GetIds(cboAcGrpId);
@@ -576,8 +576,8 @@ namespace Liabrary
                 } else
                 {
                     // Without ledger balance, the GST number is added to the account name. The
-                    // on-account select adds nothing here, so its rows carry a shorter name than
-                    // the bills of the same account.
+                    // on-account selects build the same name, so their rows join the bills of the
+                    // same account.
                     strSql = strSql + " isnull(AccMst.AccName,'') + ' : ' + isnull(AccMst.NewGstNo,'')  AccName,isnull(AccMst.AccCode,'') AccCode,";
                 }
                 strSql = strSql +  " case when isnull(AccMst.NewGSTNo,'') <> '' Then 'GST' else 'NON GST' end GSTType, " +
@@ -671,7 +671,7 @@ namespace Liabrary
                     }
                     else
                     {
-                        strSql1 = strSql1 + " isnull(AccMst.AccName,'')  AccName,isnull(AccMst.AccCode,'') AccCode,";
+                        strSql1 = strSql1 + " isnull(AccMst.AccName,'') + ' : ' + isnull(AccMst.NewGstNo,'')  AccName,isnull(AccMst.AccCode,'') AccCode,";
                     }
                     strSql1 = strSql1 + " case when isnull(AccMst.NewGSTNo,'') <> '' Then 'GST' else 'NON GST' end GSTType, " +
                    "  '(M: ' + ltrim(isnull(AccMst.MobNo,'')) + ') ' + ltrim(isnull(AccMst.BlockNo,'')) + ' ' + ltrim(isnull(AccMst.Street,'')) + ' ' + ltrim(isnull(AccMst.LandMark,'')) + " +
@@ -702,7 +702,7 @@ namespace Liabrary
                     // Direct sale returns for sales are listed as on-account credits, with InvNo
                     // marked "ON A/C - " and the return code.
                     strSql1 = strSql1 + " Union All Select isnull(BookMst.AccName,'') BookName,isnull(BookMst.AccCode,'') BookCode,isnull(SaleRtnMst.SerialNo,0) SerialNo, 'ON A/C - ' + ltrim(isnull(SaleRtnMst.Code,'')) InvNo, SaleRtnMst.SerialDt as InvDate," +
-                   "  isnull(AccMst.AccName,'')  AccName,isnull(AccMst.AccCode,'') AccCode," +
+                   (ShwAcBal ? " isnull(AccMst.AccName,'') + ' : ' + str(isnull(AccMst.CurBal,0),10) + ' ' + isnull(AccMst.Curcrdr,'')  AccName,isnull(AccMst.AccCode,'') AccCode," : " isnull(AccMst.AccName,'') + ' : ' + isnull(AccMst.NewGstNo,'')  AccName,isnull(AccMst.AccCode,'') AccCode,") +
                    " case when isnull(AccMst.NewGSTNo,'') <> '' Then 'GST' else 'NON GST' end GSTType, " +
                    "  '(M: ' + ltrim(isnull(AccMst.MobNo,'')) + ') ' + ltrim(isnull(AccMst.BlockNo,'')) + ' ' + ltrim(isnull(AccMst.Street,'')) + ' ' + ltrim(isnull(AccMst.LandMark,'')) + " +
                    "' ' + ltrim(isnull(AreaMst.AreaName,''))" +
@@ -858,7 +858,7 @@ namespace Liabrary
                     if (dt.DefaultView[i]["RecDate"].ToDateTime().Year > 2000)
                     {
                         dt.DefaultView[i]["Days"] = (dt.DefaultView[i]["RecDate"].ToDateTime() - dt.DefaultView[i]["InvDate"].ToDateTime()).Days;
-                        dt.DefaultView[i]["DiffDays"] = (dt.DefaultView[i]["RecDate"].ToDateTime() - dt.DefaultView[i]["InvDate"].ToDateTime()).Days;
+                        dt.DefaultView[i]["DiffDays"] = (dt.DefaultView[i]["RecDate"].ToDateTime() - dt.DefaultView[i]["InvDate"].ToDateTime()).Days - dt.DefaultView[i]["DueDays"].ToInt32();
                     }
 
                     // A DueDays entry above zero replaces each bill's own due days.
@@ -1199,6 +1199,7 @@ namespace Liabrary
             // 
             this.btnShow.TabIndex = 18;
             this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            this.gridControl1.GroupAdded += new Xceed.Grid.GroupAddedEventHandler(this.gridControl1_GroupAdded);
             // 
             // btnPreview
             // 
