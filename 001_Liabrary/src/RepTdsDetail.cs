@@ -436,7 +436,7 @@ namespace Liabrary
 
             // This sort applies to the whole union. Serial numbers from different document tables
             // interleave, and ties between them keep no set order.
-            SqlStr = SqlStr + " order by isnull(SerialNo,0)";
+            SqlStr = SqlStr + " order by SerialNo";
 
             DataTable Dt = new DataTable();
 
