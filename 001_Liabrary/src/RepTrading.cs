@@ -96,8 +96,7 @@ namespace Liabrary
                     dr["DrAmt"] = Math.Round(VDmAmt, 2);
                     dr["CrAmt"] = 0;
                     // OrdBy places opening stock first, then purchases, then other debit accounts.
-                    // The value is only stored here; Dt1 is built from Dt0.DefaultView, which has
-                    // no sort applied.
+                    // Dt1 is built from Dt0.DefaultView, which is sorted by this value.
                     string Ord = "C";
                     if (dr["AccName"].Tostring().Trim().ToUpper().Contains("OPENING STOCK"))
                     {
@@ -142,6 +141,7 @@ namespace Liabrary
 
             // Credit rows are added first. Tr ends up equal to their count, and the debit loop
             // below uses that count to decide whether to fill an existing row or add a new one.
+            Dt0.DefaultView.Sort = "OrdBy, AccName";
             Dt0.DefaultView.RowFilter = "CrAmt <> 0";
             int TT = Dt0.DefaultView.Count;
             int Tr = 0, R = 0;
@@ -250,10 +250,9 @@ namespace Liabrary
                 }
                 VNpL = Math.Abs(VNpL);
                 VSalTot = Math.Abs(VSalTot);
-                // If there are no sales balances, VSalTot is 0 and the division gives Infinity or
-                // NaN, which is then shown as text. For example, a gross result of 850.50 against
-                // sales of 10000 gives 8.51.
-                double VGPPer = Math.Round((VNpL * 100) / VSalTot, 2);
+                // If there are no sales balances, VSalTot is 0 and the percentage is shown as 0.00.
+                // For example, a gross result of 850.50 against sales of 10000 gives 8.51.
+                double VGPPer = VSalTot != 0 ? Math.Round((VNpL * 100) / VSalTot, 2) : 0;
                 dR = Dt1.NewRow();
                 dR["GrpRow"] = 2;
                 dR["DrName"] = "G.P.% " + VGPPer.ToDouble().ToString("0.00");
