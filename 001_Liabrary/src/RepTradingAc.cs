@@ -204,9 +204,8 @@ namespace Liabrary
                     // income with a credit balance shows as a positive amount.
                     vFindAmt = ((vTb.DefaultView[i]["BalAmt"].ToDouble() + vTb.DefaultView[i]["DrAmt"].ToDouble()) - Math.Abs(vTb.DefaultView[i]["CrAmt"].ToDouble()));
                     vFindAmt *= -1;
-                    // The header row is written while the running total for the group is still
-                    // zero, which is the case at the group's first account.
-                    if (vTotSAmt == 0)
+                    // The header row is written once, at the group's first account.
+                    if (vSSRow == -1)
                     {
                         vSRow++;
                         vRow = vDr.NewRow();
@@ -260,7 +259,7 @@ namespace Liabrary
                 while (i < vCount && vFindExpr == vTb.DefaultView[i]["SubSchedule"].Tostring().Trim().ToUpper())
                 {
                     vFindAmt = ((vTb.DefaultView[i]["BalAmt"].ToDouble() + vTb.DefaultView[i]["DrAmt"].ToDouble()) - Math.Abs(vTb.DefaultView[i]["CrAmt"].ToDouble()));
-                    if (vTotSAmt == 0)
+                    if (vSRow == -1)
                     {
                         vDrRow++;
                         if (vDrRow < vTotDrRow)
@@ -620,8 +619,8 @@ namespace Liabrary
                 vNPAmt = Math.Abs(vNPAmt);
                 vTurnoverAmt = Math.Abs(vTurnoverAmt);
 
-                var vGPPerAmt = Math.Round(vGP_GL_Amt * 100 / vTurnoverAmt, 2);
-                var vNPPerAmt = Math.Round(vNPAmt * 100 / vTurnoverAmt, 2);
+                var vGPPerAmt = vTurnoverAmt == 0 ? 0 : Math.Round(vGP_GL_Amt * 100 / vTurnoverAmt, 2);
+                var vNPPerAmt = vTurnoverAmt == 0 ? 0 : Math.Round(vNPAmt * 100 / vTurnoverAmt, 2);
 
 
                 if (ChkGP.Checked)
