@@ -107,7 +107,7 @@ namespace Liabrary
                 // Loops until a matching AreaMst row is found; a missing non-blank area is
                 // inserted and the next pass reads back its AreaId. A blank area leaves AreaId at
                 // 0, so the account's area is not changed.
-                string qry = "Select isnull(AreaId,0) AreaId from " + GlobalVars.gComDatabase + ".dbo.AreaMst Where isnull(AreaName,'') = " + BaseClass.v2c(txtArea.Text.Tostring(), "C");
+                string qry = "Select isnull(AreaId,0) AreaId from " + GlobalVars.gComDatabase + ".dbo.AreaMst Where isnull(AreaName,'') = " + BaseClass.v2c(txtArea.Text.Tostring().Trim(), "C");
                 using (System.Data.DataTable values = new System.Data.DataTable())
                 {
                     BaseClass.FillTable(values, qry);
@@ -137,7 +137,7 @@ namespace Liabrary
             Int32 CityId = 0;
             while (true)
             {
-                string qry = "Select isnull(CityId,0) CityId from " + GlobalVars.gComDatabase + ".dbo.CityMst Where isnull(CityName,'') = " + BaseClass.v2c(txtCity.Text.Tostring(), "C");
+                string qry = "Select isnull(CityId,0) CityId from " + GlobalVars.gComDatabase + ".dbo.CityMst Where isnull(CityName,'') = " + BaseClass.v2c(txtCity.Text.Tostring().Trim(), "C");
                 using (System.Data.DataTable values = new System.Data.DataTable())
                 {
                     BaseClass.FillTable(values, qry);
@@ -162,7 +162,7 @@ namespace Liabrary
             {
                 // The lookup uses the state text as shown, including any code prefix added in the
                 // constructor, so StateName must match that form or a new row is inserted.
-                string qry = "Select isnull(StateId,0) StateId from " + GlobalVars.gComDatabase + ".dbo.StateMst Where isnull(StateName,'') = " + BaseClass.v2c(txtState.Text.Tostring(), "C");
+                string qry = "Select isnull(StateId,0) StateId from " + GlobalVars.gComDatabase + ".dbo.StateMst Where isnull(StateName,'') = " + BaseClass.v2c(txtState.Text.Tostring().Trim(), "C");
                 using (System.Data.DataTable values = new System.Data.DataTable())
                 {
                     BaseClass.FillTable(values, qry);
@@ -182,22 +182,22 @@ namespace Liabrary
                     }
                 }
             }
-            // IDs are applied only after all three masters are resolved. Each block casts
-            // AccBs.Current without the null check used above.
+            // IDs are applied only after all three masters are resolved. Each block sets the ID on
+            // AccBs.Current only when there is a current item, as above.
             if (AreaId > 0)
             {
                 Area.SelectedValue = AreaId;
-                ((Models.AccMst.AccMst)AccBs.Current).AreaId = AreaId;
+                if (AccBs.Current != null) ((Models.AccMst.AccMst)AccBs.Current).AreaId = AreaId;
             }
             if (CityId > 0)
             {
                 City.SelectedValue = CityId;
-                ((Models.AccMst.AccMst)AccBs.Current).CityId = CityId;
+                if (AccBs.Current != null) ((Models.AccMst.AccMst)AccBs.Current).CityId = CityId;
             }
             if (StateId > 0)
             {
                 State.SelectedValue = StateId;
-                ((Models.AccMst.AccMst)AccBs.Current).StateId = StateId;
+                if (AccBs.Current != null) ((Models.AccMst.AccMst)AccBs.Current).StateId = StateId;
             }
             Close();
         }
