@@ -138,10 +138,10 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Saves every grid row whose values differ from the Org* snapshot taken at load, or which
-        /// carries the "Edited" tag. In dollar mode only the schedule and the USD pair are compared
-        /// and written; otherwise the local and reconciliation pairs are. Unchanged rows issue no
-        /// SQL.
+        /// Saves every row, including rows a filter hides, whose values differ from the Org*
+        /// snapshot taken at load and refreshed on save, or which carries the "Edited" tag. In
+        /// dollar mode only the schedule and the USD pair are compared and written; otherwise the
+        /// local and reconciliation pairs are. Unchanged rows issue no SQL.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -152,11 +152,15 @@ namespace Liabrary
                 ToAllRecords = false;
             }
 
+            DataView dvOpening = (DataView)grdOpening.DataSource;
+            string sRowFilter = dvOpening.RowFilter;
+            dvOpening.RowFilter = "";
+
             foreach (DataGridViewRow dr in grdOpening.Rows)
             {
-                // The Org* columns hold the values as loaded, read from the same AccMst fields as
-                // the editable columns. They are the baseline for deciding whether a row needs an
-                // update.
+                // The Org* columns hold the values as loaded or last saved, read from the same
+                // AccMst fields as the editable columns. They are the baseline for deciding whether
+                // a row needs an update.
                 int nOldScheduleId = dr.Cells[ColOrgScheduleId.Name].Value.ToInt32();
                 string strOldOpCrDr = (dr.Cells[ColOrgOpCrDr.Name].Value ?? "").ToString().Trim();
                 double dOldOpening = dr.Cells[ColOrgOpening.Name].Value.ToDouble();
@@ -204,6 +208,10 @@ namespace Liabrary
                         // opening figure.
                         BaseClass.UpdateBalInAccMst(GlobalVars.FyEndDate, nAccId);
 
+                        dr.Cells[ColOrgScheduleId.Name].Value = dr.Cells[ColScheduleId.Name].Value;
+                        dr.Cells[ColOrgOpCrDrUSD.Name].Value = dr.Cells[ColOpCrDrUSD.Name].Value;
+                        dr.Cells[ColOrgOpeningUSD.Name].Value = dr.Cells[ColOpeningUSD.Name].Value;
+
                         if (ToAllRecords)
                         {
                             using (DataTable dtb = new DataTable())
@@ -245,6 +253,12 @@ namespace Liabrary
 
                         BaseClass.UpdateBalInAccMst(GlobalVars.FyEndDate, nAccId);
 
+                        dr.Cells[ColOrgScheduleId.Name].Value = dr.Cells[ColScheduleId.Name].Value;
+                        dr.Cells[ColOrgOpCrDr.Name].Value = dr.Cells[ColOpCrDr.Name].Value;
+                        dr.Cells[ColOrgOpening.Name].Value = dr.Cells[ColOpening.Name].Value;
+                        dr.Cells[ColOrgOpCrDrReco.Name].Value = dr.Cells[ColOpCrDrReco.Name].Value;
+                        dr.Cells[ColOrgOpeningReco.Name].Value = dr.Cells[ColOpeningReco.Name].Value;
+
                         if (ToAllRecords)
                         {
                             using (DataTable dtb = new DataTable())
@@ -266,7 +280,9 @@ namespace Liabrary
                 }
             }
 
-            // Save is disabled until the next cell edit or text change enables it again.
+            dvOpening.RowFilter = sRowFilter;
+
+            // Save is disabled until the next cell edit, side toggle or text change enables it again.
             btnSave.Enabled = false;
 
         }
@@ -375,6 +391,7 @@ namespace Liabrary
                 DataGridViewComboBoxEditingControl cbo = e.Control as DataGridViewComboBoxEditingControl;
                 cbo.Name = "cbo" + grdOpening.CurrentCell.OwningColumn.Name;
                 cbo.DropDownStyle = ComboBoxStyle.DropDown;
+                cbo.SelectedIndexChanged -= new EventHandler(cbo_SelectedIndexChanged);
                 cbo.SelectedIndexChanged += new EventHandler(cbo_SelectedIndexChanged);
             }
         }
@@ -431,7 +448,7 @@ namespace Liabrary
         /// </summary>
         private void grdOpening_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && ((DataGridView)sender).CurrentCell != null)
             {
                 string columnName = ((DataGridView)sender).CurrentCell.OwningColumn.Name;
                 if (columnName == ColOpCrDr.Name || columnName == ColOpCrDrUSD.Name || columnName == ColOpCrDrReco.Name)
@@ -449,6 +466,8 @@ namespace Liabrary
                     {
                         grdOpening.InvalidateRow(grdOpening.CurrentCell.RowIndex);
                     }
+
+                    btnSave.Enabled = true;
                 }
 
                 // Totals are refreshed on every Space press, even outside the CrDr columns.
@@ -476,7 +495,7 @@ namespace Liabrary
 
             if (sSeach != "")
             {
-                ((DataView)grdOpening.DataSource).RowFilter = "AccName like '%" + sSeach.Replace("'", "''") + "%'";
+                ((DataView)grdOpening.DataSource).RowFilter = "AccName like '%" + frmOnAccount.EscapeLikeValue(sSeach) + "%'";
 
                 if (grdOpening.Rows.Count > 0)
                 {
@@ -545,6 +564,8 @@ namespace Liabrary
                 grdOpening.Columns[ColOpCrDr.Name].Visible = true;
                 grdOpening.Columns[ColOpening.Name].Visible = true;
             }
+
+            UpdateValues();
         }
 
         /// <summary>
