@@ -211,7 +211,7 @@ namespace Liabrary
                         // Fill opens and closes the connection by itself.
                         mySqlDataAdapter.Fill(Table);
                     }
-                    catch (SqlException ex)
+                    catch (MySqlException ex)
                     {
                     }
                 }
@@ -237,7 +237,7 @@ namespace Liabrary
                             mySqlCommand.Dispose();
                             myConnection.Close();
                         }
-                        catch (SqlException ex)
+                        catch (MySqlException ex)
                         {
                             MessageBox.Show(ex.Message + "\n" + cSQL);
                             flag = false;
