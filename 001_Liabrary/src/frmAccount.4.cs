@@ -158,6 +158,8 @@ public partial class frmAccount : frmNavigation
         if ((MessageBox.Show(this, "Are you sure to Import ?", "Update Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
         {
             frmProgBar pgb = new frmProgBar("Account Import");
+            try
+            {
             pgb.Show();
             string file = "";
             OpenFileDialog oDlg = new OpenFileDialog();
@@ -511,6 +513,11 @@ public partial class frmAccount : frmNavigation
                                 BaseClass.v2c(AcGrpId.Tostring(), "N") + "," + BaseClass.v2c(CST, "C") + "," + BaseClass.v2c(GST, "C") + "," + BaseClass.v2c(NewGST, "C") + "," + BaseClass.v2c(TaxType, "C") + "," + BaseClass.v2c(RdUrd, "C") + "," + BaseClass.v2c(LocalOgs, "C") + "," + BaseClass.v2c(PAN, "C") + "," + BaseClass.v2c(AdharNo, "C") + "," + BaseClass.v2c(eMail, "C") + "," + BaseClass.v2c(BankName, "C") + "," + BaseClass.v2c(Branch, "C") + "," + BaseClass.v2c(AcNo, "C") + "," + BaseClass.v2c(IFSC, "C") + "," + BaseClass.v2c(ContactPerson, "C") + "," + BaseClass.v2c(Extension.Tostring(CategoryType).Trim(), "C") +
                                 ");";
                             BaseClass.ExecuteSQL(TSQL);
+                            BaseClass.FillTable(DT12, SQL1);
+                            if (DT12.Rows.Count > 0)
+                            {
+                                BaseClass.UpdateInCurrent("AccMst", "AccId", DT12.Rows[0]["AccId"].Tostring().ToInt32());
+                            }
                             if (Opening > 0 || DiscPer > 0)
                             {
                                 using (DataTable DT8 = new DataTable())
@@ -540,7 +547,11 @@ public partial class frmAccount : frmNavigation
                 }
                 MessageBox.Show("Transferred successfully", "Alert Message!");
             }
+            }
+            finally
+            {
             pgb.Dispose();
+            }
         }
     }
 }
