@@ -630,8 +630,8 @@ namespace Liabrary
                     nRecordNo = TblAccMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblAccMst.DefaultView.RowFilter = null;
-                cboAccName.Text = Accmst.AccName.Tostring().Trim();
-                if (this.bindingSource.Current != null)
+                cboAccName.Text = Accmst == null ? "" : Accmst.AccName.Tostring().Trim();
+                if (this.Accmst != null && this.bindingSource.Current != null)
                 {
                     using (DataTable dtAccMst = new DataTable())
                     {
