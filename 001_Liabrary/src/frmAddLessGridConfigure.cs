@@ -390,11 +390,13 @@ namespace Liabrary
 
 
         /// <summary>
-        /// The Formula column's editing control gets the F2 hook. The key handler is attached each
-        /// time the editor is shown, and DataGridView reuses its editing control.
+        /// The Formula column's editing control gets the F2 hook. DataGridView reuses its editing
+        /// control, so the key handler is detached each time an editor is shown and attached again
+        /// only for Formula.
         /// </summary>
         private void grdConfigure_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            e.Control.KeyDown -= txtBox_KeyDown;
             if (grdConfigure.Columns[grdConfigure.CurrentCell.ColumnIndex].GetType().Equals(typeof(ZalverioTextBoxColumn)) && grdConfigure.CurrentCell.OwningColumn.Name == ColFormula.Name)
             {
                 DataGridViewTextBoxEditingControl txtBox = e.Control as DataGridViewTextBoxEditingControl;
@@ -409,10 +411,9 @@ namespace Liabrary
 
             if (e.KeyCode == Keys.F2)
             {
-                // The picker is positioned at the Formula cell. Top is then reset in form
-                // coordinates, because the picker is a child of the form, not the screen.
-                grd.Location = this.grdConfigure.PointToScreen(grdConfigure.GetCellDisplayRectangle(ColFormula.Index, grdConfigure.CurrentRow.Index, false).Location);
-                grd.Top = grdConfigure.Top + grdConfigure.CurrentCell.GetContentBounds(grdConfigure.CurrentRow.Index).Top;
+                // The picker is positioned at the Formula cell, in form coordinates, because the
+                // picker is a child of the form, not the screen.
+                grd.Location = this.PointToClient(this.grdConfigure.PointToScreen(grdConfigure.GetCellDisplayRectangle(ColFormula.Index, grdConfigure.CurrentRow.Index, false).Location));
                 grd.Visible = true;
                 grd.BringToFront();
                 // The Tag holds the active editor so grd_KeyDown knows where to insert the picked
