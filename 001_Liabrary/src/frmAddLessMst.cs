@@ -125,6 +125,7 @@ namespace Liabrary
             // duplicates.
             AddLessMstContext context = new AddLessMstContext(GlobalVars.connectionString);
             var dialogs = context.AddLessMst.ToList();
+            context.Dispose();
             if (dialogs == null || dialogs.Count == 0)
             {
                 AddLessmst = new AddLessMst();
@@ -452,7 +453,7 @@ namespace Liabrary
 
         }
 
-        private void btnImport_Click(object sender, EventArgs e)
+        private async void btnImport_Click(object sender, EventArgs e)
         {
 
             List<string> lstFlds = new List<string>();
@@ -519,11 +520,13 @@ namespace Liabrary
                     if (stradd.Trim() != "")
                     {
                         // The update targets the record bound on screen, not the module chosen in
-                        // the search list. The bound entity is not reloaded here, so the screen
-                        // still shows the old values after the import.
+                        // the search list. The bound entity is reloaded after the update, so the
+                        // screen shows the imported values.
                         int addlessid = ((AddLessMst)bindingSource.Current).AddLessId.ToInt32();
                         string UpdtStr = "Update " + GlobalVars.gCurDatabase + $".dbo.AddLessMst Set {stradd} Where isnull(AddLessMst.AddLessId,0) = " + addlessid.ToString();
                         BaseClass.ExecuteSQL(UpdtStr);
+                        nSearchId = addlessid;
+                        await FilterAddLessMst();
                         MessageBox.Show("Import Data completed", "Alert Message!");
                     }
 
