@@ -377,11 +377,12 @@ namespace Liabrary
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
                 == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     e.Cancel = true;
-                    PartyItemmstService.DeletePartyItemDet((Models.PartyItemMst.PartyItemDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    Models.PartyItemMst.PartyItemDet DelDet = (Models.PartyItemMst.PartyItemDet)e.Row.DataBoundItem;
+                    PartyItemmstService.DeletePartyItemDet(DelDet);
+                    bindingSourceDet.Remove(DelDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
             }
@@ -448,6 +449,7 @@ namespace Liabrary
                         nSearchId = Extension.ToInt32(frmselectionlist.Result[0]["PartyItemId"]);
                     }
                 }
+                frmselectionlist.Dispose();
             }
 
             await FilterPartyItemMst();
@@ -538,6 +540,7 @@ namespace Liabrary
                 frm.ShowDialog();
                 if (Extension.Tostring(frm.Tag).Trim() == "" || Extension.Tostring(frm.Tag).Trim() == "Cancel")
                 {
+                    frm.Dispose();
                     return;
                 }
                 bool lPrintPreview = false;
@@ -554,11 +557,13 @@ namespace Liabrary
                 {
                     frmeMailStatus mailfrm = new frmeMailStatus(PrintTable, strTag, "PartyItemId");
                     mailfrm.ShowDialog();
+                    mailfrm.Dispose();
                 }
                 else
                 {
                     PrintExcelFile.OpenExcelPrint(PrintTable, strTag, "PartyItemId", lPrintPreview, nCopy, false, "", printerName);
                 }
+                frm.Dispose();
             }
         }
 
