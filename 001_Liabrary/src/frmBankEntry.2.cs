@@ -251,8 +251,10 @@ namespace Liabrary {
             }
             catch (Exception){
                 MessageBox.Show("Some Problem found in Transaction\n Transaction will not save", "Alert Message!");
-                string cDel = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.BankId,0) = " + nRecordId.ToString(); 
-                BaseClass.ExecuteSQL(cDel);
+                if(nAddEditMode == 1) {
+                    string cDel = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.BankId,0) = " + nRecordId.ToString(); 
+                    BaseClass.ExecuteSQL(cDel);
+                }
                 throw;
             }
             string cMsg = "Print";
@@ -475,9 +477,12 @@ namespace Liabrary {
                 rec.Y += nTop + 1;
                 rec.Width += (nWidth - 2);
                 nRowHt = rec.Height;
-                e.Graphics.FillRectangle(new SolidBrush(Rep.Rest.Item2), rec);
-                StringFormat sFormat = BaseClass.SetFormat(Rep.Rest.Item1);
-                e.Graphics.DrawString(cText, cSt.Font, new SolidBrush(Rep.Rest.Item3), rec, sFormat);
+                using(SolidBrush bBack = new SolidBrush(Rep.Rest.Item2))
+                    e.Graphics.FillRectangle(bBack, rec);
+                using(StringFormat sFormat = BaseClass.SetFormat(Rep.Rest.Item1))
+                using(SolidBrush bFore = new SolidBrush(Rep.Rest.Item3))
+                    e.Graphics.DrawString(cText, cSt.Font, bFore, rec, sFormat);
+                cSt.Font?.Dispose();
             }
         }
 
