@@ -153,7 +153,7 @@ namespace Liabrary
             txtChqNo.Text = "0";
             TextNextSlip.Text = "Y";
             TextRndOff.Text = "Y";
-            txtAdjBill.Text = "N";
+            txtAdjBill.Text = LastAdjBill.Tostring().Trim() == "" ? "N" : LastAdjBill.Tostring().Trim();
             DisableGridFields();
 
             grpFooter.Enabled = false;
@@ -300,17 +300,20 @@ namespace Liabrary
                         if (f.Result[0]["RecAmt"].ToDouble() > 0)
                         {
                             MessageBox.Show("Amount Received against this bill....\n Account differ with bill account", "Alert Message!");
+                            f.Dispose();
                             return;
                         }
 
                         if (cEntryVal == "MRCV")
                         {
                             MessageBox.Show("Account differ with bill account", "Alert Box");
+                            f.Dispose();
                             return;
                         }
                         
                         if (MessageBox.Show(this, "Overwrite Bill A/c with this Cheque Account ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                         {
+                            f.Dispose();
                             return;
                         }
                     }
