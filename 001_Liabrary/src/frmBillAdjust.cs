@@ -80,8 +80,8 @@ namespace Liabrary
         private void FillCombo()
         {
             string Cndn = "";
-            // Book and account lists are limited by AccType for the four mapped modules. Any other
-            // module gets every AccMst row.
+            // The book list is limited by AccType for the four mapped modules. Any other module,
+            // and the account list, gets every AccMst row.
             if (Extension.Tostring(cboModule.Text).Trim() == "SALE")
             { Cndn = " where isnull(AccMst.AccType,'') In ('SALES BOOK')"; }
             else if (Extension.Tostring(cboModule.Text).Trim() == "PURCHASE")
@@ -97,7 +97,7 @@ namespace Liabrary
             cboBookId.DataSource = Ds; cboBookId.ValueMember = "BookId"; cboBookId.DisplayMember = "BookName";
 
             SqlStr = "Select isnull(AccMst.AccName,'') AccName,isnull(AccMst.AccId,0) AccId From "
-                   + GlobalVars.gCurDatabase + ".dbo.AccMst " + Cndn + " order by isnull(AccMst.AccName,'')";
+                   + GlobalVars.gCurDatabase + ".dbo.AccMst " + " order by isnull(AccMst.AccName,'')";
             DataTable Dss = new DataTable(); BaseClass.FillTable(Dss, SqlStr);
             cboAccId.DataSource = Dss; cboAccId.ValueMember = "AccId"; cboAccId.DisplayMember = "AccName";
             // Both selections are cleared, so Refresh sees value 0 and applies no book or account
@@ -168,7 +168,7 @@ namespace Liabrary
                 }
                 else if (e.KeyChar == 27) { if (TblSearch.DefaultView.Count > 0) { TblSearch.DefaultView[0]["SrchString"] = ""; } }
             }
-            else if (System.Text.RegularExpressions.Regex.IsMatch(e.KeyChar.ToString(), "[8\b]"))
+            else if (e.KeyChar == '\b')
             {
                 if (TblSearch.DefaultView.Count > 0)
                 {
@@ -191,13 +191,14 @@ namespace Liabrary
                 if (Extension.Tostring(Dr["SrchString"]) != "")
                 {
                     if (Cndn != "") { Cndn = Cndn + " And "; }
+                    string FldName = grdOpening.Columns[Extension.Tostring(Dr["FldName"])].DataPropertyName;
                     // With Embedded checked, each term matches anywhere in the value; unchecked,
                     // it matches from the start. A single-space first term matches only a value
                     // that is exactly a space.
-                    if (chkEmbedded.Checked == true) { Cndn = Cndn + "Convert(" + Extension.Tostring(Dr["FldName"]) + ", 'System.String')" + " like '%" + Extension.Tostring(Dr["SrchString"]) + "%'"; }
+                    if (chkEmbedded.Checked == true) { Cndn = Cndn + "Convert(" + FldName + ", 'System.String')" + " like '%" + Extension.Tostring(Dr["SrchString"]) + "%'"; }
                     else if ((Extension.Tostring(Dr["SrchString"]) == " ") && (Cndn == ""))
-                    { Cndn = Cndn + "Convert(" + Extension.Tostring(Dr["FldName"]) + ", 'System.String')" + " like '" + Extension.Tostring(Dr["SrchString"]) + "'"; }
-                    else { Cndn = Cndn + "Convert(" + Extension.Tostring(Dr["FldName"]) + ", 'System.String')" + " like '" + Extension.Tostring(Dr["SrchString"]) + "%'"; }
+                    { Cndn = Cndn + "Convert(" + FldName + ", 'System.String')" + " like '" + Extension.Tostring(Dr["SrchString"]) + "'"; }
+                    else { Cndn = Cndn + "Convert(" + FldName + ", 'System.String')" + " like '" + Extension.Tostring(Dr["SrchString"]) + "%'"; }
 
                     if (CndnView != "") { CndnView = CndnView + " And "; }
                     if (chkEmbedded.Checked == true) { CndnView = CndnView + "[" + Extension.Tostring(Dr["FldName"]) + " like '%" + Extension.Tostring(Dr["SrchString"]) + "%']"; }
@@ -263,10 +264,10 @@ namespace Liabrary
                     // AdjBillStatus is "Y" for any positive entry and empty for zero or a negative
                     // entry. Only the local-currency path below writes it.
                     if (Val > 0) { AdVStat = "Y"; } else { AdVStat = ""; }
-                    // Status becomes "C" only when the entered amount exactly equals the OsAmt
-                    // cell, compared as doubles; otherwise it stays "P". With OsAmt 1500.00,
+                    // Status becomes "C" only when the entered amount exactly equals the matching
+                    // OsAmt cell, compared as doubles; otherwise it stays "P". With OsAmt 1500.00,
                     // entering 1500 gives "C" and entering 1499.99 gives "P".
-                    if (Val == Extension.ToDouble(grdOpening.CurrentRow.Cells[ColNetOsAmt.Name].Value))
+                    if (Val == Extension.ToDouble(grdOpening.CurrentRow.Cells[grdOpening.CurrentCell.OwningColumn.Name == ColPrevRecAmtUSD.Name ? ColBalAmtUSD.Name : ColNetOsAmt.Name].Value))
                     { VStat = "C"; }
 
                     //Update Header
@@ -378,8 +379,8 @@ namespace Liabrary
                     { SqlCndn = SqlCndn + " And isnull(MillRcvdMst.BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString(); }
                     if (Extension.ToInt32(cboAccId.SelectedValue) > 0)
                     { SqlCndn = SqlCndn + " And isnull(MillRcvdMst.AccId,0) = " + Extension.ToInt32(cboAccId.SelectedValue).ToString(); }
-                    SqlStr = "Select isnull(AccMst.AccName,'') AccName, isnull(MillRcvdMst.SerialNo,'') SerialNo," +
-                             "MillRcvdMst.SerialDt, isnull(Adj.Amount,0) BillAmt, 0.00 as BillAmtUSD, " +
+                    SqlStr = "Select isnull(AccMst.AccName,'') AccName, isnull(MillRcvdMst.SerialNo,'') InvNo," +
+                             "MillRcvdMst.SerialDt InvDt, isnull(Adj.Amount,0) BillAmt, 0.00 as BillAmtUSD, " +
                              "isnull(Adj.Amount,0) " +
                              " - Round( isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),0) " +
                              " - Round( isnull(Adj.PrevTotLess,0) + isnull(Adj.AcEfctTotLess,0) + isnull(Adj.TotLess,0),2)" +
@@ -403,7 +404,7 @@ namespace Liabrary
                 { SqlCndn = SqlCndn + " And isnull(PurcRtnMst.AccId,0) = " + Extension.ToInt32(cboAccId.SelectedValue).ToString(); }
                 SqlStr = "Select isnull(AccMst.AccName,'') AccName, case when isnull(PurcRtnMst.SerialChr,'') <> '' then " +
                          "isnull(PurcRtnMst.SerialChr,'') else '' End + ltrim(convert(varchar(20),PurcRtnMst.SerialNo)) InvNo," +
-                         "PurcRtnMst.SerialDt, isnull(Adj.Amount,0) BillAmt, 0.00 as BillAmtUSD, " +
+                         "PurcRtnMst.SerialDt InvDt, isnull(Adj.Amount,0) BillAmt, 0.00 as BillAmtUSD, " +
                          "isnull(Adj.Amount,0) " +
                          " - Round( isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),0) " +
                          " - Round( isnull(Adj.PrevTotLess,0) + isnull(Adj.AcEfctTotLess,0) + isnull(Adj.TotLess,0),2)" +
@@ -426,7 +427,7 @@ namespace Liabrary
                 { SqlCndn = SqlCndn + " And isnull(SaleRtnMst.AccId,0) = " + Extension.ToInt32(cboAccId.SelectedValue).ToString(); }
                 SqlStr = "Select isnull(AccMst.AccName,'') AccName, case when isnull(SaleRtnMst.SerialChr,'') <> '' then " +
                          "isnull(SaleRtnMst.SerialChr,'') else '' End + ltrim(convert(varchar(20),SaleRtnMst.SerialNo)) InvNo," +
-                         "SaleRtnMst.SerialDt, isnull(Adj.Amount,0) BillAmt, 0.00 BillAmtUSD, " +
+                         "SaleRtnMst.SerialDt InvDt, isnull(Adj.Amount,0) BillAmt, 0.00 BillAmtUSD, " +
                          "isnull(Adj.Amount,0) " +
                          " - Round( isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),0) " +
                          " - Round( isnull(Adj.PrevTotLess,0) + isnull(Adj.AcEfctTotLess,0) + isnull(Adj.TotLess,0),2)" +
