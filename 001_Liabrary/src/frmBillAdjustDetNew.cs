@@ -177,9 +177,7 @@ namespace Liabrary
             string cColPerc = "ColFld" + nFldNo.ToString() + "Perc";
             string txtFldAmount = "txtFld" + nFldNo.ToString() + "Amount";
             string txtFldPerc = "txtFld" + nFldNo.ToString() + "Perc";
-            // aFldValues holds caption, percentage, sign, account id and formula in slots 0 to 4;
-            // slot 4 is the formula text here and is overwritten with the computed amount at the
-            // end.
+            // aFldValues holds caption, percentage, sign, account id and formula in slots 0 to 4.
             string cFormula = aFldValues[4].Tostring().Trim();
             // Each #ColumnName# token is replaced by that column's value in the current row,
             // formatted with three decimals; the loop ends when no token remains. Example:
@@ -196,9 +194,9 @@ namespace Liabrary
                 string colVal = grdPurc.CurrentRow.Cells[aColName].Value.ToDouble().ToString("0.000");
                 cFormula = cFormula.Replace("#"+aColName+"#", colVal);
             }
-            // An empty formula, or one whose text contains "0.00", falls back to the row's balance
+            // An empty formula, or one that is just "0.00", falls back to the row's balance
             // amount as the base.
-            if(cFormula=="" || cFormula.Contains("0.00"))
+            if(cFormula=="" || cFormula.Trim()=="0.00")
             {
                 string netOsAmt = grdPurc.CurrentRow.Cells[ColNetOsAmt.Name].Value.ToDouble().ToString("0.00");
                 cFormula = netOsAmt;
@@ -286,10 +284,9 @@ namespace Liabrary
             grdPurc.CurrentRow.Cells[cColName].Value = TmpAmt;
             string cColName2 = grdPurc.Columns[cColName].DataPropertyName;
             ((DataRowView)grdPurc.CurrentRow.DataBoundItem).Row[cColName2] = TmpAmt;
-            // The column tag is replaced with the new percentage and amount, so a later call for
-            // the same field reads the computed amount in slot 4 as its formula.
+            // The column tag is updated with the new percentage; slot 4 keeps the formula, so a
+            // later call for the same field starts from it again.
             aFldValues[1] = grdPurc.CurrentRow.Cells[cColPerc].Value.ToDouble().ToString("0.00");
-            aFldValues[4] = TmpAmt.ToString("0.00");
             grdPurc.Columns[cColName].Tag = aFldValues;
             // Pushes the DataRow change to the bound text boxes for the current row.
             bindingSourceDet.ResetCurrentItem();
@@ -920,6 +917,10 @@ namespace Liabrary
             int nAdjBillId = gr.Cells[ColAdjBillId.Name].Value.ToInt32();
             string DEntry = gr.Cells[ColEntry.Name].Value.Tostring().Trim().ToUpper();
            
+            if (nBankId == 0 && nBankDetId > 0)
+            {
+                nBankId = gr.Cells[ColBankId.Name].Value.ToInt32();
+            }
             Bankmst = null;
             Bankdet = null;
             // Loop ends with either a loaded voucher and detail line or new ones; it repeats once
@@ -1605,12 +1606,18 @@ namespace Liabrary
                 " And isnull(Mode,'') IN( 'BVR','CVR')"+ cmdRelProject + " Group by isnull(BankMst.Mode,'')";
                 BaseClass.FillTable(TextGetBankCashcmd, GetBankCashcmd);
 
-                // Grouping by mode gives one row per mode, and only the first row is read, so the
-                // other mode's total can stay zero.
+                // Grouping by mode gives one row per mode, so the totals are summed over every
+                // row.
                 if (TextGetBankCashcmd.Rows.Count > 0)
                 {
-                    TextChqAmt.Text = TextGetBankCashcmd.Rows[0]["BankAmount"].ToDouble().ToString("0.00");
-                    TextCashAmt.Text = TextGetBankCashcmd.Rows[0]["CashAmount"].ToDouble().ToString("0.00");
+                    double nBankAmt = 0, nCashAmt = 0;
+                    foreach (DataRow dr in TextGetBankCashcmd.Rows)
+                    {
+                        nBankAmt = nBankAmt + dr["BankAmount"].ToDouble();
+                        nCashAmt = nCashAmt + dr["CashAmount"].ToDouble();
+                    }
+                    TextChqAmt.Text = nBankAmt.ToString("0.00");
+                    TextCashAmt.Text = nCashAmt.ToString("0.00");
                 }
             }
         }
@@ -1629,6 +1636,7 @@ namespace Liabrary
             {
                 return;
             }
+            string cAcFld = (cMode == "CVP" || cMode == "BVP") ? "CrAcId" : "DrAcId";
             string CmdText = "select Adj.BillNoChr,Adj.VouNo,isnull(Adj.Code,'') Code,isnull(Adj.Entry,'') Entry,Adj.Date,AcMst.AccName,"
                + " isnull(Adj.Amount,0) Amount,(isnull(Adj.ReturnAmt,0) + isnull(Adj.PrevReturnAmt,0)) ReturnAmt,"
                + " round(isnull(Adj.Amount,0) - (isnull(Adj.ReturnAmt,0) + isnull(Adj.PrevReturnAmt,0)),0) as NetBillAmt,"
@@ -1645,12 +1653,12 @@ namespace Liabrary
                + " isnull(Adj.AdjBillId,0) AdjBillId,isnull(Adj.RecordId,0) RecordId,isnull(Adj.AcEfctTotAdd,0) AcEfctTotAdd,"
                + " isnull(Adj.AcEfctTotLess,0) AcEfctTotLess,isnull(Adj.TotAdd,0) TotAdd,isnull(Adj.TotLess,0) TotLess,"
                + " Round(isnull(Adj.PrevRecAmt,0) + isnull(Adj.RecAmt,0),2) NetRecAmt,"
-               + " isnull(Adj.PrevRecAmt,0) PrevRecAmt, isnull(Adj.RecAmt,0) RecAmt,isnull(Adj.DrAcId,0) AccId,"
+               + " isnull(Adj.PrevRecAmt,0) PrevRecAmt, isnull(Adj.RecAmt,0) RecAmt,isnull(Adj." + cAcFld + ",0) AccId,"
                + " isnull(Adj.TGAmt,0) TGAmt,isnull(BankDet.BankDetId,0) BankDetId, isnull(BankDet.BankId,0) BankId,"
                + " isnull(AcMst.AcGrpId,0) AcGrpId,isnull(AgentMst.AccId,0) AgentId,"
                + " isnull(BankMst.BookId,0) BookId,isnull(BankMst.VoucherChr,'') VoucherChr,isnull(BankMst.Voucher,0) Voucher,"
                + " isnull(BankMst.SlipNo,0) SlipNo, isnull(BankMst.ChqNo,'') ChqNo,BankMst.ChqDate,isnull(BankMst.ChqBankId,0) ChqBankId from " + GlobalVars.gCurDatabase + ".dbo.AdjBillMst Adj"
-               + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AcMst on Adj.DrAcId = AcMst.AccId"
+               + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AcMst on Adj." + cAcFld + " = AcMst.AccId"
                + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = AcMst.AgentId"
                + " left join " + GlobalVars.gCurDatabase + ".dbo.BankDet on BankDet.AdjBillId = Adj.AdjBillId"
                + " left join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId"
