@@ -439,7 +439,7 @@ namespace Liabrary
                 {
                     using (DataTable TblP = new DataTable())
                     {
-                        string cQry = "Select isnull(CaratMst.CaratId,0) CaratId From " + GlobalVars.gCurDatabase + ".dbo.CaratMst Where 1 = 1 " + cWhere + " Order By isnull(CaratMst.SerialNo,0)";
+                        string cQry = "Select isnull(CaratMst.CaratId,0) CaratId From " + GlobalVars.gComDatabase + ".dbo.CaratMst Where 1 = 1 " + cWhere + " Order By isnull(CaratMst.SerialNo,0)";
 
                         BaseClass.FillTable(TblP, cQry);
 
