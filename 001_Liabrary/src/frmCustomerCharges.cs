@@ -36,6 +36,8 @@ namespace Liabrary
             grdOpening.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             TblSearch.Columns.Add("FldName", typeof(string));
             TblSearch.Columns.Add("SrchString", typeof(string));
+            SelectTblSearch.Columns.Add("FldName", typeof(string));
+            SelectTblSearch.Columns.Add("SrchString", typeof(string));
             BaseClass.SetFormFromXML(this.Name, this);
             FillCombo();
         }
@@ -88,7 +90,7 @@ namespace Liabrary
                 string sEntry = "CHRG";
                 string sCode = "";
 
-                if (rboExport.Checked == true || (chkBoth.Checked == true && zz == 0))
+                if (chkBoth.Checked == true ? zz == 0 : rboExport.Checked == true)
                     sCode = "EXPO";
                 else
                     sCode = "IMPO";
@@ -118,9 +120,9 @@ namespace Liabrary
                         // missing or null id to the same 0.
                         if (nPartyItemId > 0)
                         {
-                            // When an existing row's first amount is zero, the row is deleted,
-                            // whatever the other four amounts hold.
-                            if (nDiscPer == 0)
+                            // When all five amounts of an existing row are zero, the row is
+                            // deleted.
+                            if (nDiscPer == 0 && nDiscPer1 == 0 && nDiscPer2 == 0 && nDiscPer3 == 0 && nDiscPer4 == 0)
                             {
                                 string sSql = "delete from  " + GlobalVars.gCurDatabase + ".dbo.PartyItemMst" +
                                               "  where PartyItemId = " + nPartyItemId.ToString();
@@ -186,7 +188,7 @@ namespace Liabrary
                     // In group mode the group is taken from the combo's selected customer. Every
                     // AccMst account with that AcGrpId, the customer included, gets the same
                     // amounts.
-                    if (chkApplyToGroup.Checked == true)
+                    if (chkApplyToGroup.Checked == true && cboAccId.SelectedItem != null)
                     {
                         // SelectedItem is a DataRowView of the combo's table, so AcGrpId is
                         // available only because FillCombo selects it.
@@ -311,7 +313,7 @@ namespace Liabrary
                         int nAcGrpId = 0;
                         // Group mode uses the group of the customer in the combo, not the group of
                         // the ticked row. Ticking several rows then repeats the same group.
-                        if (chkApplyToGroup.Checked == true)
+                        if (chkApplyToGroup.Checked == true && cboAccId.SelectedItem != null)
                         {
                             nAcGrpId = Extension.ToInt32(((DataRowView)(cboAccId.SelectedItem))["AcGrpId"]);
                             using (DataTable VwAccMst = new DataTable())
@@ -391,8 +393,8 @@ namespace Liabrary
                 }
             }
             // Enter is left to the grid. Type-ahead search only runs while the current cell is in
-            // ColItemId.
-            if (e.KeyChar == (char)13 || grdOpening.CurrentCell.OwningColumn.Name != ColItemId.Name)
+            // ColItemName.
+            if (e.KeyChar == (char)13 || (grdOpening.CurrentCell != null && grdOpening.CurrentCell.OwningColumn.Name != ColItemName.Name))
                 return;
 
             if (grdOpening.CurrentCell != null)
@@ -468,7 +470,7 @@ namespace Liabrary
             }
             else
             {
-                if (Regex.IsMatch(e.KeyChar.ToString(), @"[8\b]") && TblSearch.DefaultView.Count>0)
+                if (e.KeyChar == '\b' && TblSearch.DefaultView.Count>0)
                 {
                     string SrchString = Convert.ToString(TblSearch.DefaultView[0]["SrchString"]);
                     int length = SrchString.Length;
@@ -502,17 +504,19 @@ namespace Liabrary
                         {
                             SrchStr += " And ";
                         }
+                        // The filter names the bound column, not the grid column.
+                        string FldName = grdOpening.Columns[Convert.ToString(rRes["FldName"])].DataPropertyName;
                         // A lone space as the first term is matched exactly, without a trailing %.
                         // Every other term is a prefix match, e.g. "ab" becomes like 'ab%'.
                         if (Convert.ToString(rRes["SrchString"]) == " " && SrchStr == "")
                         {
-                            SrchStr = SrchStr + "Convert(" + Convert.ToString(rRes["FldName"]) + ", 'System.String') like '" +
-                                            Convert.ToString(rRes["SrchString"]) + "'";
+                            SrchStr = SrchStr + "Convert(" + FldName + ", 'System.String') like '" +
+                                            frmOnAccount.EscapeLikeValue(Convert.ToString(rRes["SrchString"])) + "'";
                         }
                         else
                         {
-                            SrchStr = SrchStr + "Convert(" + Convert.ToString(rRes["FldName"]) + ", 'System.String') like '" +
-                                            Convert.ToString(rRes["SrchString"]) + "%'";
+                            SrchStr = SrchStr + "Convert(" + FldName + ", 'System.String') like '" +
+                                            frmOnAccount.EscapeLikeValue(Convert.ToString(rRes["SrchString"])) + "%'";
                         }
                         if (strDispStr != "")
                         {
@@ -531,7 +535,7 @@ namespace Liabrary
             {
                 CurCol = grdOpening.CurrentCell.OwningColumn.Name;
             }
-            ((DataView)(this.grdOpening.DataSource)).RowFilter = SrchStr;
+            ((DataTable)(this.grdOpening.DataSource)).DefaultView.RowFilter = SrchStr;
             //move to the first cell of the searched col else stay in current col
             if (CurCol != "" && grdOpening.Rows.Count > 0 && grdOpening.Columns[CurCol].Visible == true)
             {
@@ -553,11 +557,11 @@ namespace Liabrary
                     return;
                 }
             }
-            if (e.KeyChar == (char)13 || grdSelect.CurrentCell.OwningColumn.Name != ColAccName.Name)
+            if (e.KeyChar == (char)13 || (grdSelect.CurrentCell != null && grdSelect.CurrentCell.OwningColumn.Name != ColAccName.Name))
                 return;
 
-            // SelectTblSearch is given no columns in this form. Typed characters therefore take
-            // the else branch, and there backspace acts only on an existing row.
+            // SelectTblSearch gets its columns in the Load handler. With no current cell the
+            // else branch runs, and there backspace acts only on an existing row.
             if (grdSelect.CurrentCell != null && SelectTblSearch.Columns.Count > 0)
             {
                 SelectTblSearch.DefaultView.RowFilter = "FldName = " + BaseClass.v2c(grdSelect.CurrentCell.OwningColumn.Name, "C");
@@ -625,7 +629,7 @@ namespace Liabrary
             }
             else
             {
-                if (Regex.IsMatch(e.KeyChar.ToString(), @"[8\b]") && SelectTblSearch.DefaultView.Count > 0)
+                if (e.KeyChar == '\b' && SelectTblSearch.DefaultView.Count > 0)
                 {
                     string SrchString = Convert.ToString(SelectTblSearch.DefaultView[0]["SrchString"]);
                     int length = SrchString.Length;
@@ -655,15 +659,17 @@ namespace Liabrary
                         {
                             SrchStr += " And ";
                         }
+                        // The filter names the bound column, not the grid column.
+                        string FldName = grdSelect.Columns[Convert.ToString(rRes["FldName"])].DataPropertyName;
                         if (Convert.ToString(rRes["SrchString"]) == " " && SrchStr == "")
                         {
-                            SrchStr = SrchStr + "Convert(" + Convert.ToString(rRes["FldName"]) + ", 'System.String') like '" +
-                                            Convert.ToString(rRes["SrchString"]) + "'";
+                            SrchStr = SrchStr + "Convert(" + FldName + ", 'System.String') like '" +
+                                            frmOnAccount.EscapeLikeValue(Convert.ToString(rRes["SrchString"])) + "'";
                         }
                         else
                         {
-                            SrchStr = SrchStr + "Convert(" + Convert.ToString(rRes["FldName"]) + ", 'System.String') like '" +
-                                            Convert.ToString(rRes["SrchString"]) + "%'";
+                            SrchStr = SrchStr + "Convert(" + FldName + ", 'System.String') like '" +
+                                            frmOnAccount.EscapeLikeValue(Convert.ToString(rRes["SrchString"])) + "%'";
                         }
                         if (strDispStr != "")
                         {
