@@ -214,6 +214,7 @@ namespace Liabrary
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(293, 21);
             this.txtPassword.TabIndex = 7;
+            this.txtPassword.UseSystemPasswordChar = true;
             this.txtPassword.ToolTip = "";
             // 
             // zalverioLabel1
