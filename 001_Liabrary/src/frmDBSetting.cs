@@ -52,7 +52,8 @@ namespace Liabrary
                 if ((sc.Status.ToString().Trim() == "Running" && ServiceName.Contains("SQL") && ServiceName.Contains("EXPRESS")))
                 {
                     MachineName = System.Environment.MachineName + "\\SqlExpress";
-                    cboServerName.Items.Add(MachineName);
+                    if (!cboServerName.Items.Contains(MachineName))
+                        cboServerName.Items.Add(MachineName);
                     IsInstanceFound = true;
                 }
                 else if ((sc.Status.ToString().Trim() == "Running" && ServiceName.Contains("SQL") && ServiceName.Contains("SERVER")))
