@@ -550,7 +550,7 @@ namespace Liabrary
             this.Controls.Add(this.lblArea);
             this.Controls.Add(this.cboFacultyName);
             this.Controls.Add(this.lblCollName);
-            this.EntityName = "DriverMst";
+            this.EntityName = "FacultyMst";
             this.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
             this.msgInsertAfterSave = false;
             this.Name = "frmFacultyMst";
