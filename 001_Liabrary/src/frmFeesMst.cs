@@ -222,6 +222,14 @@ namespace Liabrary
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
 
+            // The student combo's value member is AccId, so StudentId is read from the selected
+            // row's own StudentId column instead.
+            DataRowView drCheck1 = cboAccId.SelectedItem as DataRowView;
+            if (drCheck1 != null)
+            {
+                ((PartyItemMst)bindingSource.Current).StudentId = drCheck1["StudentId"].ToInt32();
+            }
+
             // The duplicate check runs only in mode 1, which is the mode that stamps CrtBy on
             // save. It matches on standard, student and the exact from and to dates.
             if (nAddEditMode == 1)
@@ -259,13 +267,6 @@ namespace Liabrary
                 ((PartyItemMst)bindingSource.Current).SerialNo = val;
             }
 
-            // The student combo's value member is AccId, so StudentId is read from the selected
-            // row's own StudentId column instead.
-            DataRowView drCheck1 = cboAccId.SelectedItem as DataRowView;
-            if (drCheck1 != null)
-            {
-                ((PartyItemMst)bindingSource.Current).StudentId = drCheck1["StudentId"].ToInt32();
-            }
             // Remember this entry's period and standard so the next new entry opens with the same
             // values.
             LastFDate = txtSDate.Text.ToDateTime();
@@ -362,13 +363,14 @@ namespace Liabrary
                                , MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             if (dialogResult == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     // The grid's own removal is cancelled, and the detail is deleted through the
                     // service and removed from the binding source, so the row is removed once.
                     e.Cancel = true;
-                    PartyItemmstService.DeletePartyItemDet((PartyItemDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    PartyItemDet DelDet = (PartyItemDet)e.Row.DataBoundItem;
+                    PartyItemmstService.DeletePartyItemDet(DelDet);
+                    bindingSourceDet.Remove(DelDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
 
@@ -651,10 +653,10 @@ namespace Liabrary
             {
                 using (DataTable TblCheck = new DataTable())
                 {
-                    // Deletion is blocked when a receipt line points at the current fee detail
-                    // row, which would otherwise lose its source.
+                    // Deletion is blocked when a receipt line points at any detail row of the
+                    // current fee record, which would otherwise lose its source.
                     string sql = " Select isnull(RcptMst.SerialNo,0) SerialNo from " + GlobalVars.gCurDatabase + ".dbo.RcptMst left join " + GlobalVars.gCurDatabase +".dbo.RcptDet on RcptDet.RcptId = RcptMst.RcptId " +
-                                 " where isnull(RcptDet.PartyItemDetId,0) = " + ((PartyItemDet)bindingSourceDet.Current).PartyItemDetId.ToInt32().ToString();
+                                 " where isnull(RcptDet.PartyItemDetId,0) in (Select PartyItemDet.PartyItemDetId From " + GlobalVars.gCurDatabase + ".dbo.PartyItemDet where isnull(PartyItemDet.PartyItemId,0) = " + ((PartyItemMst)bindingSource.Current).PartyItemId.ToInt32().ToString() + ")";
                     BaseClass.FillTable(TblCheck, sql);
                     if (TblCheck.Rows.Count > 0)
                     {
@@ -691,7 +693,8 @@ namespace Liabrary
                     // One fee entry is allowed per standard and student account, whatever the
                     // period.
                     string sql = " Select *   From " + GlobalVars.gCurDatabase + ".dbo.PartyItemMst where isnull(PartyItemMst.StandardId, 0) = " + cboStandardId.SelectedValue.ToInt32().ToString() + 
-                                " And isnull(PartyItemMst.AccId, 0) = " + cboAccId.SelectedValue.ToInt32().ToString();
+                                " And isnull(PartyItemMst.AccId, 0) = " + cboAccId.SelectedValue.ToInt32().ToString() +
+                                " And isnull(PartyItemMst.PartyItemId, 0) <> " + ((PartyItemMst)bindingSource.Current).PartyItemId.ToInt32().ToString();
                     BaseClass.FillTable(TblCheck, sql);
                     if (TblCheck.Rows.Count > 0)
                     {
