@@ -34,7 +34,7 @@ namespace Liabrary
 			{
 				lblEnterValue.Visible = lblResult.Visible = TextInput.Visible = txtResult.Visible = false;
 			}
-			if (lMonth) cboStartMonth.Focus();
+			if (lMonth) ActiveControl = cboStartMonth;
 		}
 		private void btnOk_Click(object sender, EventArgs e)
 		{
@@ -71,7 +71,7 @@ namespace Liabrary
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
-				Close();
+				btnCancel_Click(sender, e);
 			}
 		}
 	}
