@@ -239,7 +239,7 @@ namespace Liabrary
             // "Y" on both the combo and the bound item.
             if (nAddEditMode == (int)AddEditMode.Add)
             {
-                string cIsActive = Extension.Tostring(cboIsActive.SelectedText);
+                string cIsActive = Extension.Tostring(cboIsActive.Text);
                 if (cIsActive != "")
                     ((Liabrary.Models.ItemMst.ItemMst)bindingSource.Current).IsActive = cIsActive;
                 else
@@ -340,6 +340,8 @@ namespace Liabrary
                                                 foreach (DataRowView oRow in obrowseform.Result)
                                                 {
                                                     int nItemId = Extension.ToInt32(oRow["ItemId"]);
+                                                    nMrp = nSaleRate = nDisc = nSgstPer = nCgstPer = nIgstPer = nPackPer = nRatePer = 0d;
+                                                    cUnit = "'PCS'";
                                                     string cItemName = BaseClass.v2c(Extension.Tostring(oRow["ItemName"]).Trim(), "C");
                                                     string cItemCode = BaseClass.v2c(Extension.Tostring(oRow["ItemCode"]).Trim(), "C");
                                                     string cItemGrpName = BaseClass.v2c(Extension.Tostring(oRow["ItemGrpname"]).Trim(), "C");
@@ -392,7 +394,8 @@ namespace Liabrary
                                                 if (cInsert.EndsWith(","))
                                                 {
                                                     string cSql2 = cInsert.Remove(cInsert.Length - 1);
-                                                    this.ExecutePHPSwift(cSql2);
+                                                    if (!this.ExecutePHPSwift(cSql2))
+                                                        return;
                                                 }
                                                 MessageBox.Show("Upload Items Successfully.");
                                             }
@@ -407,8 +410,8 @@ namespace Liabrary
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "Alert Message!");
-                // The error message is shown, then the exception is rethrown to the caller.
-                throw;
+                // The error message is shown and the click ends there.
+                return;
             }
         }
 
@@ -429,7 +432,7 @@ namespace Liabrary
                         da.SelectCommand.Parameters.AddRange(aParams);
                     da.Fill(Table);
                 }
-                catch (SqlException)
+                catch (MySqlException)
                 {
                     return;
                 }
