@@ -42,6 +42,7 @@ namespace Liabrary
                            dtExcel.Columns["Remarks"] == null || dtExcel.Columns["RemarksTwo"] == null))
                     {
                         MessageBox.Show("         Excel file Must have Columns in Below Order\nItemName    Code(10)    ItemGrp  ItemSubGrp Commodity Mrp  SalesRate     OpPcs    PurcRate    Vat  Gst  Unit   HsnCode    UQCMinStkWt   MaxStkWt  CashDisc CreditDisc Cut  RatePerUnit PackPer  PcsPerBox BoxPerCase NetPcs Remarks RemarksTwo");
+                        fb.Dispose();
                         return;
                     }
                     // Rows with a blank item name are filtered out before counting, so the
@@ -364,38 +365,43 @@ namespace Liabrary
                                     if (MessageBox.Show(this, "This Item found in other firm\n Want to Add this Item in current firm ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                                     {
                                         nSearchId = dtCom.Rows[0]["ItemId"].ToInt32();
+                                        DataTable dtSrc = new DataTable();
+                                        BaseClass.FillTable(dtSrc, "Select isnull(ItemSubGrpId,0) ItemSubGrpId, isnull(ItemGrpId,0) ItemGrpId, isnull(UnitId,0) UnitId, isnull(GstId,0) GstId, isnull(PackingId,0) PackingId, isnull(ProdTypeId,0) ProdTypeId, isnull(VatId,0) VatId, isnull(CommodityId,0) CommodityId From " + GlobalVars.gComDatabase + ".dbo.ItemMst Where isnull(ItemId,0) = " + nSearchId.ToString());
+                                        DataRow src = dtSrc.Rows[0];
 
                                         // Before the item itself is copied, each master it
                                         // references with a positive ID is copied into the current
                                         // database, so the item's links resolve there.
-                                        if (((ItemMst)bindingSource.Current).ItemSubGrpID.ToInt32() > 0)
+                                        if (src["ItemSubGrpId"].ToInt32() > 0)
                                         {
-                                            Int32 SGrpId = ((ItemMst)bindingSource.Current).ItemSubGrpID.ToInt32();
+                                            Int32 SGrpId = src["ItemSubGrpId"].ToInt32();
                                             BaseClass.UpdateInCurrent("ItemSubGrpMst", "ItemSubGrpId", SGrpId);
                                         }
-                                        if (((ItemMst)bindingSource.Current).ItemGrpID.ToInt32() > 0)
+                                        if (src["ItemGrpId"].ToInt32() > 0)
                                         {
-                                            Int32 GrpId = ((ItemMst)bindingSource.Current).ItemGrpID.ToInt32();
+                                            Int32 GrpId = src["ItemGrpId"].ToInt32();
                                             BaseClass.UpdateInCurrent("ItemGrpMst", "ItemGrpId", GrpId);
                                         }
-                                        if (((ItemMst)bindingSource.Current).UnitID.ToInt32() > 0)
+                                        if (src["UnitId"].ToInt32() > 0)
                                         {
-                                            Int32 UnitId = ((ItemMst)bindingSource.Current).UnitID.ToInt32();
+                                            Int32 UnitId = src["UnitId"].ToInt32();
                                             BaseClass.UpdateInCurrent("UnitMst", "UnitId", UnitId);
                                         }
-                                        if (((ItemMst)bindingSource.Current).GstId.ToInt32() > 0)
+                                        if (src["VatId"].ToInt32() > 0) BaseClass.UpdateInCurrent("VatMst", "VatId", src["VatId"].ToInt32());
+                                        if (src["CommodityId"].ToInt32() > 0) BaseClass.UpdateInCurrent("CommodityMst", "CommodityId", src["CommodityId"].ToInt32());
+                                        if (src["GstId"].ToInt32() > 0)
                                         {
-                                            Int32 GstId = ((ItemMst)bindingSource.Current).GstId.ToInt32();
+                                            Int32 GstId = src["GstId"].ToInt32();
                                             BaseClass.UpdateInCurrent("GstMst", "GstId", GstId);
                                         }
-                                        if (((ItemMst)bindingSource.Current).PackingId.ToInt32() > 0)
+                                        if (src["PackingId"].ToInt32() > 0)
                                         {
-                                            Int32 PackId = ((ItemMst)bindingSource.Current).PackingId.ToInt32();
+                                            Int32 PackId = src["PackingId"].ToInt32();
                                             BaseClass.UpdateInCurrent("PackingMst", "PackingId", PackId);
                                         }
-                                        if (((ItemMst)bindingSource.Current).ProdTypeId.ToInt32() > 0)
+                                        if (src["ProdTypeId"].ToInt32() > 0)
                                         {
-                                            Int32 ProdId = ((ItemMst)bindingSource.Current).ProdTypeId.ToInt32();
+                                            Int32 ProdId = src["ProdTypeId"].ToInt32();
                                             BaseClass.UpdateInCurrent("ProdTypeMst", "ProdTypeId", ProdId);
                                         }
 
