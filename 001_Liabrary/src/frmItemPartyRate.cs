@@ -328,14 +328,15 @@ namespace Liabrary
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
             {
-                if ((bindingSourceDet.Current != null))
+                if ((e.Row.DataBoundItem != null))
                 {
                     // The grid's own delete is cancelled; the detail is removed through the
                     // service and then from the binding source, so the grid and the database stay
                     // in step.
                     e.Cancel = true;
-                    PartyItemmstService.DeletePartyItemDet((PartyItemDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    PartyItemDet DelDet = (PartyItemDet)e.Row.DataBoundItem;
+                    PartyItemmstService.DeletePartyItemDet(DelDet);
+                    bindingSourceDet.Remove(DelDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
 
@@ -381,6 +382,7 @@ namespace Liabrary
 
                         string SQL = "Select isnull(PartyItemMst.PartyItemId,0) PartyItemId From " + GlobalVars.gCurDatabase + ".dbo.PartyItemMst " +
 										"Where 1 = 1 " +
+										" And isnull(PartyItemMst.Entry,'') = " + BaseClass.v2c(Entry, "C") +
 										" And isnull(PartyItemMst.Code,'') = " + BaseClass.v2c(Code, "C") + Str + TagFilter + " Order By isnull(PartyItemMst.PartyItemId,0)";
 
                         BaseClass.FillTable(dtView, SQL);
