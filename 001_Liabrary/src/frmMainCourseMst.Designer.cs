@@ -347,7 +347,7 @@ namespace Liabrary
             this.Controls.Add(this.grdMainCourseSubDet);
             this.Controls.Add(this.txtRemarks);
             this.Controls.Add(this.zalverioLabel3);
-            this.EntityName = "PartyItemMst";
+            this.EntityName = "MainCourseMst";
             this.msgInsertNotify = false;
             this.Name = "frmMainCourseMst";
             this.Text = "Main Course Master";
