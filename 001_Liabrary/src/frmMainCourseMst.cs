@@ -252,7 +252,7 @@ namespace Liabrary
                     nRecordNo = Extension.ToInt32(TblMainCourseMst.DefaultView[0]["RecordNo"]);
                 }
                 TblMainCourseMst.DefaultView.RowFilter = null;
-                cboMainCourseName.Text = Extension.Tostring(MainCoursemst.MainCourseName).Trim();
+                cboMainCourseName.Text = Extension.Tostring(MainCoursemst?.MainCourseName).Trim();
             }
             // Details may return null for an id that no longer exists. A blank course with one
             // standard row, which holds one subject row, keeps the chained grids bindable.
@@ -360,6 +360,7 @@ namespace Liabrary
             }
             // An id of 0 means the course was never stored, so it is created. The id assigned on
             // create becomes the search id, so the view returns to the new record.
+            int nNewId = 0;
             if (MainCoursemst.MainCourseId != 0)
             {
                 MainCoursemstService.Edit(MainCoursemst);
@@ -367,13 +368,17 @@ namespace Liabrary
             else
             {
                 MainCoursemstService.Create(MainCoursemst);
-                nSearchId = Extension.ToInt32(MainCoursemst.MainCourseId);
+                nNewId = Extension.ToInt32(MainCoursemst.MainCourseId);
             }
             if (lPrintAlert && MessageBox.Show(this, "Print this transaction ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
             {
                 CallPrint(sender);
             }
             FillViewTable();
+            if (nNewId > 0)
+            {
+                nSearchId = nNewId;
+            }
         }
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -407,7 +412,7 @@ namespace Liabrary
                 int nStandardId = Extension.ToInt32(grdMainCourseDet.CurrentRow.Cells[ColStandardId.Name].Value);
                 using (DataTable TblSubject = new DataTable())
                 {
-                    string cCond = "Select isnull(SubjectId,0) SubjectId From " + GlobalVars.gComDatabase + ".dbo.SubjectMst left join " + GlobalVars.gComDatabase + ".dbo.SubjectDet on SubjectDet.SubjectId = SubjectMst.SubjectId Where isnull(StandardId,0) = " + nStandardId + " order by isnull(SubjectMst.SubjectName,'')";
+                    string cCond = "Select isnull(SubjectMst.SubjectId,0) SubjectId From " + GlobalVars.gComDatabase + ".dbo.SubjectMst left join " + GlobalVars.gComDatabase + ".dbo.SubjectDet on SubjectDet.SubjectId = SubjectMst.SubjectId Where isnull(StandardId,0) = " + nStandardId + " order by isnull(SubjectMst.SubjectName,'')";
                     BaseClass.FillTable(TblSubject, cCond);
                     int nSrNo = 0;
                     foreach (DataRow dr in TblSubject.Rows)
@@ -660,11 +665,11 @@ namespace Liabrary
                                 ((ToolStripButton)bindingNavigator.Items["btnSave"]).Enabled = false;
                                 if (MessageBox.Show(this, "This MainCourse found in other firm" + "\n Want to Add this MainCourse in current firm ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                                 {
+                                    FillViewTable();
                                     nSearchId = Extension.ToInt32(TmpTable2.Rows[0]["MainCourseId"]);
                                     nAddEditMode = 0;
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
-                                    FillViewTable();
                                 }
                             }
                         }
@@ -761,9 +766,14 @@ namespace Liabrary
                 Rtng.Y += nTopPaint + 1;
                 Rtng.Width = Rtng.Width + nColHeight - 2;
 
-                e.Graphics.FillRectangle(new SolidBrush(rp.Rest.Item2), Rtng);
-                StringFormat format = BaseClass.SetFormat(rp.Rest.Item1);
-                e.Graphics.DrawString(cCaptn, style.Font, new SolidBrush(rp.Rest.Item3), Rtng, format);
+                using (SolidBrush oBackBrush = new SolidBrush(rp.Rest.Item2))
+                using (SolidBrush oForeBrush = new SolidBrush(rp.Rest.Item3))
+                using (StringFormat format = BaseClass.SetFormat(rp.Rest.Item1))
+                {
+                    e.Graphics.FillRectangle(oBackBrush, Rtng);
+                    e.Graphics.DrawString(cCaptn, style.Font, oForeBrush, Rtng, format);
+                }
+                style.Font?.Dispose();
             }
         }
 
