@@ -39,6 +39,7 @@ namespace Liabrary
             cboModule.Focus();
             grdOpening.ReadOnly = true;
             BaseClass.SetFormFromXML(this.Name, this);
+            FormText = Text;
         }
 
         private void cboModule_Validated(object sender, EventArgs e)
@@ -108,7 +109,7 @@ namespace Liabrary
                     dgvc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
                 if (dgvc.Name.Right(2).ToUpper() == "ID" || dgvc.Name == "AccType")
-                    if (dgvc.Name.ToUpper() != IdFldName)
+                    if (dgvc.Name.ToUpper() != IdFldName.ToUpper())
                         FieldsToExclude.Add(dgvc.Name);
             }
 
@@ -219,7 +220,7 @@ namespace Liabrary
                     {
                         if (grid.CurrentCell.OwningColumn.GetType() == typeof(ZalverioComboColumn))
                         {
-                            srchString = TblSearch.DefaultView[0]["SrchString"] + (grid.CurrentCell.Value).Tostring();
+                            srchString = (grid.CurrentCell.Value).Tostring();
                             TblSearch.DefaultView[0]["SrchString"] = (srchString).Tostring();
                         }
                         else
@@ -254,7 +255,7 @@ namespace Liabrary
             }
             else
             {
-                if (Regex.IsMatch(e.KeyChar.ToString(), @"[8\b]"))
+                if (e.KeyChar == '\b')
                     if (TblSearch.DefaultView.Count > 0)
                     {
                         string prev = TblSearch.DefaultView[0]["SrchString"].Tostring();
@@ -267,7 +268,7 @@ namespace Liabrary
             FilterGrid(sender);
         }
 
-        private static string EscapeLikeValue(string value)
+        public static string EscapeLikeValue(string value)
         {
             StringBuilder sb = new StringBuilder(value.Length);
             foreach (char ch in value)
@@ -381,7 +382,7 @@ namespace Liabrary
 
             if (btnSearch.Text == "Search Is ON") return;
 
-            if (grdOpening.CurrentCell.ReadOnly || grdOpening.IsCurrentCellInEditMode)
+            if (grdOpening.IsCurrentCellInEditMode)
             {
                 string cTableName = "";
                 string cIdFldName = "";
