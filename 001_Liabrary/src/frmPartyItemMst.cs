@@ -234,9 +234,9 @@ namespace Liabrary
 
         private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // For a new entry, an existing row with the same account, item, from date and to date
-            // blocks the save. An edit skips this check, so changing an existing entry to match
-            // another one is not caught here.
+            // For a new entry, an existing row of the same Entry and Code with the same account,
+            // item, from date and to date blocks the save. An edit skips this check, so changing
+            // an existing entry to match another one is not caught here.
             if (nAddEditMode == 1)
             {
                 using (System.Data.DataTable TblGet = new System.Data.DataTable())
@@ -246,7 +246,8 @@ namespace Liabrary
                     string cSql = "select isnull(PartyItemMst.SerialNo,0) SerialNo From "
                                   + GlobalVars.gCurDatabase + ".dbo.PartyItemMst where isnull(AccId,0) = " + ((Liabrary.Models.PartyItemMst.PartyItemMst)bindingSource.Current).AccId.ToInt32().ToString()
                                   + " And isnull(ItemId,0) = " + ((Liabrary.Models.PartyItemMst.PartyItemMst)bindingSource.Current).ItemId.ToInt32().ToString() + " And convert(date,SDate,106) = " + BaseClass.v2c(((Liabrary.Models.PartyItemMst.PartyItemMst)bindingSource.Current).SDate.Tostring(), "D")
-                                  + " And convert(date,EDate,106) = " + BaseClass.v2c(((Liabrary.Models.PartyItemMst.PartyItemMst)bindingSource.Current).EDate.Tostring(), "D");
+                                  + " And convert(date,EDate,106) = " + BaseClass.v2c(((Liabrary.Models.PartyItemMst.PartyItemMst)bindingSource.Current).EDate.Tostring(), "D")
+                                  + " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                     BaseClass.FillTable(TblGet, cSql);
                     if (TblGet.Rows.Count > 0)
                     {
@@ -333,20 +334,22 @@ namespace Liabrary
             // The view table is refilled after saving so the selection list and the fallback
             // record include the change.
             FillViewTable();
+            nSearchId = PartyItemmst.PartyItemId.ToInt32();
         }
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     // The grid's own delete is cancelled and the row is removed through the
                     // service and the binding source instead, so the database and the bound list
                     // change together.
                     e.Cancel = true;
-                    PartyItemmstService.DeletePartyItemDet((Liabrary.Models.PartyItemMst.PartyItemDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    Liabrary.Models.PartyItemMst.PartyItemDet DelDet = (Liabrary.Models.PartyItemMst.PartyItemDet)e.Row.DataBoundItem;
+                    PartyItemmstService.DeletePartyItemDet(DelDet);
+                    bindingSourceDet.Remove(DelDet);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
             }
@@ -406,6 +409,7 @@ namespace Liabrary
                 {
                     nSearchId = Extension.ToInt32(frmSelectionList.Result[0]["PartyItemId"]);
                 }
+                frmSelectionList.Dispose();
             }
 
             await this.FilterPartyItemMst();
@@ -513,6 +517,7 @@ namespace Liabrary
                     objPrintOption.ShowDialog();
                     if (objPrintOption.Tag.Tostring().Trim() == "" || objPrintOption.Tag.Tostring().Trim() == "Cancel")
                     {
+                        objPrintOption.Dispose();
                         return;
                     }
 
@@ -539,6 +544,7 @@ namespace Liabrary
                             PrintExcelFile.OpenExcelPrint(TblPrint, file_name, "PartyItemId", bPreview, nCopies, false, "", printer_Name, true);
                         }
                     }
+                    objPrintOption.Dispose();
                 }
             }
         }
