@@ -195,6 +195,7 @@ namespace Liabrary
         /// </summary>
         protected async Task FilterPassMst()
         {
+            var oPrevPassmst = Passmst;
             if (nSearchId == 0)
             {
                 int cnt = TblPassMst.Rows.Count - 1;
@@ -217,6 +218,7 @@ namespace Liabrary
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Passmst != null && Passmst.BranchId.ToInt32() > 0 && Passmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Passmst = oPrevPassmst;
                 return;
             }
 
@@ -615,6 +617,7 @@ namespace Liabrary
             BaseClass.FillTable(Tbl, cStrCmd);
             // Clone copies only the columns, so TblePrint starts empty with the same shape.
             DataTable TblePrint = Tbl.Clone();
+            int nKey = 0;
             foreach (DataRow Dr in Tbl.Rows)
             {
                 var nNumOfPassToPrint = Dr["Person"].ToInt32();
@@ -633,10 +636,12 @@ namespace Liabrary
                 for (int i = 0; i < n1; i++)
                 {
                     DataRow Row = TblePrint.NewRow();
-                    // PassId is offset by the copy index so each printed pass has a distinct key.
-                    // The serial shows as "12-(1)", "12-(2)" and so on; a single pass prints as
-                    // "12-(1)".
-                    Row["PassId"] = Dr["PassId"].ToInt32() + i;
+                    Row.ItemArray = Dr.ItemArray;
+                    // PassId is raised past every key already used so each printed pass has a
+                    // distinct key. The serial shows as "12-(1)", "12-(2)" and so on; a single
+                    // pass prints as "12-(1)".
+                    nKey = Math.Max(nKey + 1, Dr["PassId"].ToInt32() + i);
+                    Row["PassId"] = nKey;
                     Row["CompanyName"] = Dr["CompanyName"];
                     Row["CompAdd1"] = Dr["CompAdd1"];
                     Row["UserName"] = Dr["UserName"];
