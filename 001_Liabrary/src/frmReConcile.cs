@@ -19,6 +19,7 @@ namespace Liabrary
         string CurCol = "";
         string FormText = "";
         string PrevYrDb = "";
+        int nOpeningAccId = 0;
 
         public frmReConcile()
         {
@@ -45,6 +46,7 @@ namespace Liabrary
             cboAccId.DisplayMember = "BookName";
             cboAccId.ValueMember = "BookId";
             cboAccId.DataSource = BTbl;
+            FormText = this.Text;
 
             TblSearch.Columns.Add("FldName", typeof(string));
             TblSearch.Columns.Add("SrchString", typeof(string));
@@ -56,7 +58,7 @@ namespace Liabrary
             // RECEIPT selects the receipt-side modes; any other text, including blank, selects the
             // payment-side set.
             string SRecMode = cboType.Text.Trim() == "RECEIPT" ? "'BVR','PRTN','DEBIT'" : "'BVP','RRTN','CREDIT'";
-            string SRecMode1 = SRecMode == "R" ? "CVP" : "CVR";
+            string SRecMode1 = SRecMode.Contains("BVR") ? "CVP" : "CVR";
             // With no bank selected, the value is 0 and nothing is queried.
             int nContraId = cboAccId.SelectedValue.ToInt32();
             if (nContraId == 0)
@@ -70,6 +72,7 @@ namespace Liabrary
                 {
                     // The opening figure is kept in AccMst.Deposit and shown with two decimals.
                     txtOpening.Text = dtOpening.Rows[0]["Deposit"].ToDouble().ToString("0.00");
+                    nOpeningAccId = nContraId;
                 }
             }
             // Account Date Condition
@@ -195,9 +198,11 @@ namespace Liabrary
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Runs on every call, including each cell validation, so the hidden opening figure is
-            // rewritten with whatever txtOpening holds.
+            // rewritten with whatever txtOpening holds, as long as the selected bank is the one
+            // that figure was loaded for.
             string BSql = "Update " + GlobalVars.gCurDatabase + ".dbo.AccMst set Deposit = " + txtOpening.Text.ToDouble() + " where isnull(AccId,0) = " + cboAccId.SelectedValue.ToInt32();
-            BaseClass.ExecuteSQL(BSql);
+            if (cboAccId.SelectedValue.ToInt32() == nOpeningAccId)
+                BaseClass.ExecuteSQL(BSql);
             // Clicking Save passes real EventArgs, so only the opening deposit is written. The
             // row's clearing date is written only when e is null, which is how Txtbox_Validated
             // calls this after each edit.
@@ -277,7 +282,7 @@ namespace Liabrary
                 SQry1 += " Union All " +
                 " SELECT case when year(isnull(BankMst.ChqDate,0)) < 2000 then BankMst.Date else BankMst.Chqdate end ChqDate,isnull(BankMst.Voucher,0) Voucher," +
                 " isnull(BankMst.ChqNo,'') ChqNo,isnull(BankMst.Amount,0) Amount,0 as Balance, 'RRTN' " +
-                " Mode, ISNULL( AccMst.AccName,'') AccName from ( " + PrevYrDb + ".dbo.BankMst left join " + PrevYrDb + ".dbo.AccMst on AccMst.AccId= BankMst.AccId) " +
+                " Mode, ISNULL( AccMst.AccName,'') AccName from ( " + PrevYrDb + ".dbo.BankMst left join " + PrevYrDb + ".dbo.AccMst on AccMst.AccId= BankMst.BookId) " +
                 " Where BankMst.AccId = " + nContraId + " And (( convert(date,BankMst.Date,106) " +
                 " between " + BaseClass.v2c(txtFDate.Text, "D") + " And " + BaseClass.v2c(txtTDate.Text, "D") + " ) or " +
                 " (  convert(date,BankMst.Date,106) < " + BaseClass.v2c(txtFDate.Text, "D") + " and " +
@@ -421,7 +426,7 @@ namespace Liabrary
                             TblSearch.DefaultView[0]["SrchString"] = TblSearch.DefaultView[0]["SrchString"] + e.KeyChar.Tostring();
                     }
                 }
-                else if (Regex.IsMatch(e.KeyChar.ToString(),"[8\b]"))
+                else if (e.KeyChar == '\b')
                 {
                     CurCol = grdReconcile.CurrentCell.OwningColumn.DataPropertyName;
                     if (TblSearch.DefaultView.Count > 0)
@@ -443,7 +448,7 @@ namespace Liabrary
                         TblSearch.DefaultView[0]["SrchString"] = "";
                 }
             }
-            else if (Regex.IsMatch(e.KeyChar.ToString(),"[8\b]"))
+            else if (e.KeyChar == '\b')
             {
                 if (TblSearch.DefaultView.Count > 0)
                 {
@@ -482,7 +487,7 @@ namespace Liabrary
                         Str += " And ";
                     // Converting to System.String lets the LIKE match work on date and numeric
                     // columns too.
-                    Str = Str + "Convert(" + r["FldName"].Tostring() + ", 'System.String') like '%" + r["SrchString"].Tostring() + "%'";
+                    Str = Str + "Convert(" + r["FldName"].Tostring() + ", 'System.String') like '%" + frmOnAccount.EscapeLikeValue(r["SrchString"].Tostring()) + "%'";
                     if (FilterCtl != "")
                         FilterCtl += " And ";
                     FilterCtl = FilterCtl + "[" + r["FldName"].Tostring() + " like '" + r["SrchString"].Tostring() + "%']";
@@ -582,6 +587,7 @@ namespace Liabrary
                             }
                         }
                     }
+                    Navigation_To_Transaction.Dispose();
                 }
             }
         }
