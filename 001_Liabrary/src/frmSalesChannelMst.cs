@@ -320,7 +320,7 @@ namespace Liabrary
                         string cWhere = "";
 
                         string cSql = "Select isnull(SalesChannelMst.SalesChannelId,0) SalesChannelId From " + GlobalVars.gCurDatabase + ".dbo.SalesChannelMst Where 1 = 1 "
-                                        + " And isnull(SalesChannelMst.Code,'') = " + Code.v2c("C") + "" + cWhere + QuerryStr + " Order By isnull(SalesChannelMst.SerialNo,0)";
+                                        + " And isnull(SalesChannelMst.Entry,'') = " + Entry.v2c("C") + " And isnull(SalesChannelMst.Code,'') = " + Code.v2c("C") + "" + cWhere + QuerryStr + " Order By isnull(SalesChannelMst.SerialNo,0)";
 
                         BaseClass.FillTable(tblFind, cSql);
 
