@@ -637,7 +637,7 @@ namespace Liabrary
                                 // is written into the bound object's property by reflection. The
                                 // key press is suppressed so Enter does not also move the host
                                 // grid to another row.
-                                if (((ZalverioDataGridView)grdcmbCell.DataGridView).DataSource.GetType() == typeof(BindingSource))
+                                if (((ZalverioDataGridView)grdCombo.Parent.Parent).DataSource.GetType() == typeof(BindingSource))
                                 {
                                     var drItem = ((BindingSource)(((ZalverioDataGridView)grdCombo.Parent.Parent).DataSource)).Current;
 
@@ -662,11 +662,11 @@ namespace Liabrary
                                         }
                                     }
                                 }
-                                else if (grdcmbCell.ValueType == typeof(String))
+                                else if (grdcmbCell != null && grdcmbCell.ValueType == typeof(String))
                                 {
                                     grdcmbCell.Value = Extension.Tostring(Result[0][grdCombo.ValueMember]).Trim();
                                 }
-                                else
+                                else if (grdcmbCell != null)
                                 {
                                     grdcmbCell.Value = Extension.ToInt32(Result[0][grdCombo.ValueMember]);
                                 }
@@ -781,8 +781,10 @@ namespace Liabrary
 
             if (e.KeyCode == Keys.F3 && e.Modifiers == Keys.Control)
             {
-                frmGridConfigure frmObj = new frmGridConfigure(FormName, grdSelection.Name, grdSelection);
-                frmObj.ShowDialog();
+                using (frmGridConfigure frmObj = new frmGridConfigure(FormName, grdSelection.Name, grdSelection))
+                {
+                    frmObj.ShowDialog();
+                }
             }
             
             // F4 works only while the tick column is shown. The totals are recalculated afterwards
@@ -896,7 +898,7 @@ namespace Liabrary
                 }
                 else
                 {
-                    if (Regex.IsMatch(e.KeyChar.ToString(), @"[8\b]"))
+                    if (e.KeyChar == '\b')
                     {
                         if (TblSearch.DefaultView.Count > 0)
                         {
@@ -986,7 +988,7 @@ namespace Liabrary
                     {
                         // With Embedded checked the typed text may appear anywhere in the value:
                         // "ab" becomes like '%ab%'.
-                        rowFilter = rowFilter + @"Convert(" + Extension.Tostring(Row["FldName"]) + ", 'System.String') like '%" + Extension.Tostring(Row["SrchString"]) + "%'";
+                        rowFilter = rowFilter + @"Convert(" + Extension.Tostring(Row["FldName"]) + ", 'System.String') like '%" + frmOnAccount.EscapeLikeValue(Extension.Tostring(Row["SrchString"])) + "%'";
                     }
                     else
                     {
@@ -995,13 +997,13 @@ namespace Liabrary
                         // stray space from turning into a "starts with blank" filter.
                         if(Extension.Tostring(Row["SrchString"]) == " " && rowFilter == "")
                         {
-                            rowFilter = rowFilter + @"Convert(" + Extension.Tostring(Row["FldName"]) + ", 'System.String') like '" + Extension.Tostring(Row["SrchString"]) + "'";
+                            rowFilter = rowFilter + @"Convert(" + Extension.Tostring(Row["FldName"]) + ", 'System.String') like '" + frmOnAccount.EscapeLikeValue(Extension.Tostring(Row["SrchString"])) + "'";
                         }
                         else
                         {
                             // Default prefix match: typing "ab" on column Name gives Convert(Name,
                             // 'System.String') like 'ab%'.
-                            rowFilter = rowFilter + @"Convert(" + Extension.Tostring(Row["FldName"]) + ", 'System.String') like '" + Extension.Tostring(Row["SrchString"]) + "%'";
+                            rowFilter = rowFilter + @"Convert(" + Extension.Tostring(Row["FldName"]) + ", 'System.String') like '" + frmOnAccount.EscapeLikeValue(Extension.Tostring(Row["SrchString"])) + "%'";
                         }                        
                     }
 
@@ -1045,11 +1047,11 @@ namespace Liabrary
             {
                 if (Combo != null)
                 {
-                    grdSelection.DataSource = new DataView((DataTable)Combo.DataSource);
+                    ((DataView)grdSelection.DataSource).RowFilter = null;
                 }
                 else if(grdcmbCell != null)
                 {
-                    grdSelection.DataSource = new DataView((DataTable)grdcmbCell.DataSource);
+                    ((DataView)grdSelection.DataSource).RowFilter = null;
                 }
                 else if (Table != null)
                 {
@@ -1260,15 +1262,18 @@ namespace Liabrary
         {
             try
             {
-                if (grdSelection.Rows.Count > 0 && grdSelection.Rows[e.RowIndex] != null && grdSelection.CurrentCell != null)
+                for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
                 {
-                    if (Extension.ToBool(grdSelection.Rows[e.RowIndex].Cells[ColChk.Name].Value))
+                    if (grdSelection.Rows.Count > 0 && grdSelection.Rows[i] != null && grdSelection.CurrentCell != null)
                     {
-                        grdSelection.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.LightGray;
-                    }
-                    else
-                    {
-                        grdSelection.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
+                        if (Extension.ToBool(grdSelection.Rows[i].Cells[ColChk.Name].Value))
+                        {
+                            grdSelection.Rows[i].DefaultCellStyle.BackColor = Color.LightGray;
+                        }
+                        else
+                        {
+                            grdSelection.Rows[i].DefaultCellStyle.BackColor = Color.White;
+                        }
                     }
                 }
             }
