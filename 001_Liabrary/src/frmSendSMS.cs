@@ -29,7 +29,7 @@ namespace Liabrary
             // account filter is skipped.
             cboAccId.SelectedIndex = -1;
             DataTable dt4 = new DataTable();
-            sqlstr = "select 0 as ColChk,isnull(SmsLogMst.Entry,'') Entry from " + GlobalVars.gCurDatabase + ".dbo.SmsLogMst  group by isnull(SmsLogMst.Entry,'') order by isnull(SmsLogMst.Entry,'')";
+            sqlstr = "select 0 as ColChk,isnull(SmsLogMst.Entry,'') Entry from " + GlobalVars.gComDatabase + ".dbo.SmsLogMst  group by isnull(SmsLogMst.Entry,'') order by isnull(SmsLogMst.Entry,'')";
             BaseClass.FillTable(dt4, sqlstr);
             cboEntry.DataSource = dt4;
             cboEntry.DisplayMember = "Entry";
@@ -169,6 +169,9 @@ namespace Liabrary
         {
             if (MessageBox.Show(this, "Are you sure to Proceed ?", "Bluefield Alert", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
+                btnSave.Enabled = false;
+                btnRefresh.Enabled = false;
+                btnDelete.Enabled = false;
                 foreach (DataGridViewRow r in grdConfigure.Rows)
                 {
                     if (r.Cells[ColSend.Name].Value.ToInt32() == 1)
@@ -216,6 +219,9 @@ namespace Liabrary
                     }
                 }
 
+                btnSave.Enabled = true;
+                btnRefresh.Enabled = true;
+                btnDelete.Enabled = true;
                 lblMsg.Text = "...........Process completed........... ";
                 MessageBox.Show("Process completed successfully", "Save");
             }
