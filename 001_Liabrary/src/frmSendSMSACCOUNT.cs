@@ -12,6 +12,7 @@ namespace Liabrary
     {
         string lSql = "";
         string smsTemplateId1 = "", smsMessageText1 = "", smsTemplateId2 = "", smsMessageText2 = "", smsTemplateId3 = "", smsMessageText3 = "";
+        Font msgFont = new Font("Verna", 8, FontStyle.Bold);
         public frmSendSMSACCOUNT()
         {
             InitializeComponent();
@@ -230,14 +231,14 @@ namespace Liabrary
             else
             {
                 // The barcode list ignores every filter, and it puts HasteId in the AccId column.
-                // The later balance lookup by AccId therefore uses these ids too.
+                // The later balance lookup by AccId is therefore skipped for it.
                 lSql = "Select 0 as Send,isnull(HasteMst.MobNo,'') MobNo,isnull(HasteMst.HasteName,'') AccName, '' Address,'' CityName,0 Balance, '' Status,isnull(HasteMst.HasteId,0) AccId From " + GlobalVars.gComDatabase + ".dbo.HasteMst order by HasteMst.HasteName";
             }
             BaseClass.FillTable(dt, lSql);
 
             // Balances are worked out again as of txtFDate only when the date parses to a year
             // after 2000. Otherwise the current balance from CurAccMst is kept.
-            if (txtFDate.Text.ToDateTime().Year > 2000)
+            if (txtFDate.Text.ToDateTime().Year > 2000 && chkHasteList.Checked == false)
             {
                 if (dt.Columns["Balance"] != null)
                 {
@@ -285,7 +286,7 @@ namespace Liabrary
                         string AccName = dr.Cells[ColAccName.Name].Value.Tostring().Trim();
                         lblMsg.Text = "Please wait...SMS sending To " + AccName;
                         lblMsg.ForeColor = Color.Red;
-                        lblMsg.Font = new Font("Verna", 8, FontStyle.Bold);
+                        lblMsg.Font = msgFont;
                         lblMsg.Visible = true;
 
                         // The template is read from txtMsg again for each ticked row, so every row
@@ -308,10 +309,8 @@ namespace Liabrary
                                 if (value.Length > 2 && value.Left(3).Trim().ToUpper() == "TXT")
                                 {
                                     string F_Value = "";
-                                    // A TXT placeholder that names no control on the form is never
-                                    // replaced, so the next Between call finds the same name
-                                    // again. The loop only ends once that placeholder is gone from
-                                    // the text.
+                                    // A TXT placeholder that names no control on the form is
+                                    // replaced with an empty value, as an unknown COL name is.
                                     if (this.Controls[value] != null)
                                     {
                                         if (this.Controls[value].GetType() == typeof(ZalverioMaskTextBox))
@@ -322,8 +321,8 @@ namespace Liabrary
                                         {
                                             F_Value = ((ZalverioTextBox)this.Controls[value]).Text.ToString();
                                         }
-                                        SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
                                     }
+                                    SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
 
                                 }
                                 else
@@ -455,7 +454,7 @@ namespace Liabrary
                         string AccName = dr.Cells[ColAccName.Name].Value.Tostring().Trim();
                         lblMsg.Text = "Please wait...WhatsApp Message sending To " + AccName;
                         lblMsg.ForeColor = Color.Red;
-                        lblMsg.Font = new Font("Verna", 8, FontStyle.Bold);
+                        lblMsg.Font = msgFont;
                         lblMsg.Visible = true;
 
                         string SMS_Formula = txtMsg.Text.Tostring().Trim();
@@ -478,8 +477,8 @@ namespace Liabrary
                                         {
                                             F_Value = ((ZalverioTextBox)this.Controls[value]).Text.ToString();
                                         }
-                                        SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
                                     }
+                                    SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
 
                                 }
                                 else
