@@ -113,7 +113,7 @@ namespace Liabrary
                     amt = Row.Cells[this.ColAmount.Name].Value.ToDouble();
 
                     // The grid amount keeps its sign, so a balance of -500 gives mode "Credit" and
-                    // amount -500 passed as is.
+                    // is posted as amount 500.
                     if (amt > 0)
                     {
                         partyid = Row.Cells[this.ColAccId.Name].Value.ToInt32();
@@ -125,6 +125,7 @@ namespace Liabrary
                         bankid = cboBookId.SelectedValue.ToInt32();
                         partyid = Row.Cells[this.ColAccId.Name].Value.ToInt32();
                         mode = "Credit";
+                        amt = Math.Abs(amt);
                     }
 
                     string entry = "JRNL";
