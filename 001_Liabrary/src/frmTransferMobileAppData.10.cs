@@ -137,8 +137,8 @@ namespace Liabrary
                                 var TestSQL = " Select * from compmst where entryemail = @EntryEmail  and compyeardbname = @CompYearDbName ";
                                 
                                 // This looks up the company on the online database by entry email
-                                // and year database name. If no row matches, the method ends with
-                                // no message and no upload.
+                                // and year database name. If no row matches, an alert is shown and
+                                // nothing is uploaded.
                                 FillTablePHPSwift(TablePHPSwift1, TestSQL,
                                     new MySqlParameter("@EntryEmail", ExRCMCNo),
                                     new MySqlParameter("@CompYearDbName", CurDataBase));
@@ -157,7 +157,7 @@ namespace Liabrary
                                     var cOwnerCode = ExRCMCNo.ToString().Trim().ToUpper();
                                     // Both values are compared after trimming and upper-casing, so
                                     // differences in case or surrounding spaces still match. On a
-                                    // mismatch nothing is uploaded and no message is shown.
+                                    // mismatch an alert is shown and nothing is uploaded.
                                     if (cOwnerCode == cEntryEmail.ToString().Trim().ToUpper() && cMaindbName == cCompYearDBName.ToString().Trim().ToUpper())
                                     {
                                         #region  " SQL Conversion From Windows to PHPSwift "
@@ -180,13 +180,17 @@ namespace Liabrary
                                                     // upload replaces the company's earlier data instead
                                                     // of adding to it.
                                                     string cDeleteRow = "Delete From coldstksummst Where entryemail = @EntryEmail and compid = " + cCompId.ToString();
-                                                    ExecutePHPSwift(cDeleteRow, new MySqlParameter("@EntryEmail", cEntryEmail));
+                                                    if (!ExecutePHPSwift(cDeleteRow, new MySqlParameter("@EntryEmail", cEntryEmail)))
+                                                    {
+                                                        return;
+                                                    }
                                                 }
                                             }
                                         }
                                         catch (Exception cErr)
                                         {
                                             MessageBox.Show(cErr.Message);
+                                            return;
                                         }
 
                                         // All rows go in one multi-row INSERT, so the remote table
@@ -260,7 +264,10 @@ namespace Liabrary
                                             // This drops the trailing comma left after the last
                                             // values group.
                                             string SQLInwOurSumm = SQLInwOutSumm.Remove(SQLInwOutSumm.Length - 1);
-                                            ExecutePHPSwift(SQLInwOurSumm, InwOutSummParams.ToArray());
+                                            if (!ExecutePHPSwift(SQLInwOurSumm, InwOutSummParams.ToArray()))
+                                            {
+                                                return;
+                                            }
                                         }
                                         #endregion " SQL Conversion From Windows to PHPSwift "
 
@@ -291,10 +298,18 @@ namespace Liabrary
                                             }
                                         }
 
-                                        // The success text is added here even if an
-                                        // ExecutePHPSwift call above returned false.
                                         SuccessMsg += "Upload InwOutSumm Data Successfully.\n\n";
                                     }
+                                    else
+                                    {
+                                        MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                        return;
+                                    }
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
                                 }
                             }
                         }
