@@ -114,13 +114,15 @@ namespace Liabrary
 												if (dtRec.Rows.Count > 0)
 												{
 													string cSqlUpdt = "Delete From saleregmst Where entryemail = " + fExRCMCNo.v2c() + " and compid = " + fCompId.ToString() + "";
-													ExecutePHPSwift(cSqlUpdt);
+													if (!ExecutePHPSwift(cSqlUpdt))
+														return;
 												}
 											}
 										}
 										catch (Exception ex)
 										{
 											MessageBox.Show(ex.Message);
+											return;
 										}
 
 
@@ -180,7 +182,8 @@ namespace Liabrary
 										if (sqlu != "")
 										{
 											string Cmd2 = sqlu.Remove(sqlu.Length - 1);
-											ExecutePHPSwift(Cmd2);
+											if (!ExecutePHPSwift(Cmd2))
+												return;
 										}
 
 										using (DataTable dtEntryUpd = new DataTable())
@@ -205,6 +208,16 @@ namespace Liabrary
 										SuccessMsg = SuccessMsg + "Upload Sale Register Data Successfully." + "\n\n";
 
 									}
+									else
+									{
+										MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+										return;
+									}
+								}
+								else
+								{
+									MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+									return;
 								}
 							}
 						}
