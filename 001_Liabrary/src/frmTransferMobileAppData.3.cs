@@ -139,14 +139,14 @@ namespace Liabrary
                                     string getGcUserCode = gcUserCode.ToString().Trim().ToUpper();
                                     // Proceeds only when the remote company matches both the user
                                     // code and the database name, trimmed and case-insensitive. If
-                                    // either differs, nothing is deleted or inserted and no
-                                    // message is shown.
+                                    // either differs, an alert is shown and nothing is deleted or
+                                    // inserted.
                                     if (getGcUserCode == gcMobileNo.ToString().Trim().ToUpper() && getGcDBName == gcCompCode.ToString().Trim().ToUpper())
                                     {
                                         string xReplicate = "";
                                         // The delete has its own catch. If it fails, the error is
-                                        // shown and the insert still runs, so the new rows can
-                                        // land beside the old ones.
+                                        // shown and the method returns without inserting, so the
+                                        // new rows cannot land beside the old ones.
                                         try
                                         {
                                             using (DataTable xDt1 = new DataTable())
@@ -163,13 +163,15 @@ namespace Liabrary
                                                     // register rather than adding to it, whatever date
                                                     // range was chosen before.
                                                     string xSqlDE = "Delete From saleregmst Where entryemail = '" + EscSql(gcMobileNo) + "' and compid = " + nCompid.ToString();
-                                                    ExecutePHPSwift(xSqlDE);
+                                                    if (!ExecutePHPSwift(xSqlDE))
+                                                        return;
                                                 }
                                             }
                                         }
                                         catch (Exception Ex)
                                         {
                                             MessageBox.Show(Ex.Message);
+                                            return;
                                         }
                                         // All rows go in one multi-row INSERT. Its column list
                                         // must stay in the same order as the values built in the
@@ -233,7 +235,8 @@ namespace Liabrary
                                             // Drops the trailing comma left by the last value
                                             // group.
                                             string abc = xReplicate.Remove(xReplicate.Length - 1);
-                                            ExecutePHPSwift(abc);
+                                            if (!ExecutePHPSwift(abc))
+                                                return;
                                         }
 
                                         using (DataTable xDtE = new DataTable())
@@ -270,6 +273,16 @@ namespace Liabrary
                                         SuccessMsg += "Upload Sale Register Data Successfully.\n\n";
 
                                     }
+                                    else
+                                    {
+                                        MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                        return;
+                                    }
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
                                 }
                             }
                         }
@@ -398,11 +411,11 @@ namespace Liabrary
                                     string getGcDBName = cDBName.ToString().Trim().ToUpper();
                                     string getGcUserCode = gcUserCode.ToString().Trim().ToUpper();
                                     // Trimmed, case-insensitive match on user code and database
-                                    // name. If it does not match, the method exits silently.
+                                    // name. If it does not match, an alert is shown and the method ends.
                                     if (getGcUserCode == gcMobileNo.ToString().Trim().ToUpper() && getGcDBName == gcCompCode.ToString().Trim().ToUpper())
                                     {
                                         string xReplicate = "";
-                                        // A failed delete is shown but does not stop the insert.
+                                        // A failed delete is shown and stops the insert.
                                         try
                                         {
                                             using (DataTable xDt1 = new DataTable())
@@ -414,13 +427,15 @@ namespace Liabrary
                                                     // Removes this company's earlier purchase rows, so
                                                     // the send replaces them.
                                                     string xSqlDE = "Delete From purcregmst Where entryemail = '" + EscSql(gcMobileNo) + "' and compid = " + nCompid.ToString();
-                                                    ExecutePHPSwift(xSqlDE);
+                                                    if (!ExecutePHPSwift(xSqlDE))
+                                                        return;
                                                 }
                                             }
                                         }
                                         catch (Exception Ex)
                                         {
                                             MessageBox.Show(Ex.Message);
+                                            return;
                                         }
                                         // The column order here must match the value order built
                                         // per row below.
@@ -477,7 +492,8 @@ namespace Liabrary
                                         if (xReplicate != "")
                                         {
                                             string abc = xReplicate.Remove(xReplicate.Length - 1);
-                                            ExecutePHPSwift(abc);
+                                            if (!ExecutePHPSwift(abc))
+                                                return;
                                         }
 
                                         using (DataTable xDtE = new DataTable())
@@ -510,6 +526,16 @@ namespace Liabrary
                                         SuccessMsg += "Upload Purc Register Data Successfully.\n\n";
 
                                     }
+                                    else
+                                    {
+                                        MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                        return;
+                                    }
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
                                 }
                             }
                         }
