@@ -82,7 +82,8 @@ namespace Liabrary
                                                 if (dt_Check.Rows.Count > 0)
                                                 {
                                                     string delupd = "Delete From itemmst Where entryemail = '" + SqlText(compemail) + "' and compid = " + CompId.ToString();
-                                                    ExecutePHPSwift(delupd);
+                                                    if (!ExecutePHPSwift(delupd))
+                                                        return;
                                                     string resetid = "ALTER TABLE itemmst AUTO_INCREMENT = 1";
                                                     ExecutePHPSwift(resetid);
                                                 }
@@ -91,6 +92,7 @@ namespace Liabrary
                                         catch (Exception delex)
                                         {
                                             MessageBox.Show(delex.Message);
+                                            return;
                                         }
 
 
@@ -187,7 +189,7 @@ namespace Liabrary
 
                                             if (dr["UnitName"].ToString().Trim() != "")
                                             {
-                                                Unitname = BaseClass.v2c(dr["UnitName"].Tostring().Trim(), "C");
+                                                Unitname = dr["UnitName"].Tostring().Trim();
                                             }
                                             else
                                             {
@@ -246,6 +248,16 @@ namespace Liabrary
                                         }
                                     }
                                 }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
+                                }
+                            }
+                            else
+                            {
+                                MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                return;
                             }
                         }
                     }
@@ -334,7 +346,8 @@ namespace Liabrary
                                                 if (dt_Check.Rows.Count > 0)
                                                 {
                                                     string delupd = "Delete From itemmst Where entryemail = '" + SqlText(compemail) + "' and compid = " + CompId.ToString();
-                                                    ExecutePHPSwift(delupd);
+                                                    if (!ExecutePHPSwift(delupd))
+                                                        return;
                                                     string resetid = "ALTER TABLE itemmst AUTO_INCREMENT = 1";
                                                     ExecutePHPSwift(resetid);
                                                 }
@@ -343,6 +356,7 @@ namespace Liabrary
                                         catch (Exception delex)
                                         {
                                             MessageBox.Show(delex.Message);
+                                            return;
                                         }
 
 
@@ -448,7 +462,7 @@ namespace Liabrary
 
                                             if (dr["UnitName"].ToString().Trim() != "")
                                             {
-                                                Unitname = BaseClass.v2c(dr["UnitName"].Tostring().Trim(), "C");
+                                                Unitname = dr["UnitName"].Tostring().Trim();
                                             }
                                             else
                                             {
@@ -505,6 +519,16 @@ namespace Liabrary
                                         }
                                     }
                                 }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
+                                }
+                            }
+                            else
+                            {
+                                MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                return;
                             }
                         }
                     }
