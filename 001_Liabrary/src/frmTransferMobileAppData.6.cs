@@ -144,7 +144,7 @@ namespace Liabrary
                             {
 								string PHPCompQry = " Select * from compmst where entryemail = " + EntryEmail.v2c("C") + "  and compyeardbname = " + CompDBName.v2c("C") + " ";
 								// The online company must exist for this email and year database,
-								// or nothing is uploaded and no message is shown.
+								// or an alert is shown and nothing is uploaded.
 								FillTablePHPSwift(PHPCompDt, PHPCompQry);
 
 								if (PHPCompDt.Rows.Count > 0)
@@ -180,7 +180,8 @@ namespace Liabrary
 												if (PHPEntryDt.Rows.Count > 0)
 												{
 													string PHPUpdQry = "Delete From saleosmst Where entryemail = " + DBEntryEmail.v2c("C") + " and compid = " + CompId;
-													ExecutePHPSwift(PHPUpdQry);
+													if (!ExecutePHPSwift(PHPUpdQry))
+														return;
 												}
 
 											}
@@ -189,6 +190,7 @@ namespace Liabrary
                                         catch (Exception ex)
                                         {
 											MessageBox.Show(ex.Message);
+											return;
                                         }
 
 
@@ -237,7 +239,8 @@ namespace Liabrary
 											// Dropping the final character removes the trailing
 											// comma after the last value group.
 											string spPhpInsStr = PhpInsStr.Remove((PhpInsStr.Length - 1));
-											ExecutePHPSwift(spPhpInsStr);
+											if (!ExecutePHPSwift(spPhpInsStr))
+												return;
 										}
 
 										using (DataTable PhpUpdDt = new DataTable())
@@ -280,6 +283,16 @@ namespace Liabrary
 										// several transfers gathers all their successes.
 										SuccessMsg = SuccessMsg + "Upload Sale Outstanding Data Successfully." + "\n\n";
 									}
+									else
+									{
+										MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+										return;
+									}
+								}
+								else
+								{
+									MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+									return;
 								}
 							}
 						}
