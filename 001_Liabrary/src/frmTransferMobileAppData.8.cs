@@ -206,8 +206,8 @@ namespace Liabrary
 
                                     // The remote company row must match both the entry email and
                                     // the year database name, compared trimmed and without regard
-                                    // to case. If either differs, nothing is deleted or inserted
-                                    // and no message is shown.
+                                    // to case. If either differs, an alert is shown and nothing is
+                                    // deleted or inserted.
                                     if (mUpdEntryEmail == mentryemail.ToString().Trim().ToUpper()
                                         &&
                                         mUpdCompYearDBName == mcompyeardbname.ToString().Trim().ToUpper()
@@ -227,16 +227,17 @@ namespace Liabrary
                                                 if (tblCheckData.Rows.Count > 0)
                                                 {
                                                     var mSQLDeleteData = "Delete From ledgermst Where entryemail = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(mentryemail) + "' and  compid = " + mcompid.ToString() + "";
-                                                    ExecutePHPSwift(mSQLDeleteData);
+                                                    if (!ExecutePHPSwift(mSQLDeleteData))
+                                                        return;
                                                 }
                                             }
                                         }
                                         catch (Exception ex)
                                         {
-                                            // A failure while deleting is only shown. The code
-                                            // then goes on to insert, so old and new rows can both
-                                            // end up in ledgermst.
+                                            // A failed check or delete is shown and ends this
+                                            // upload, so nothing is inserted beside the old rows.
                                             MessageBox.Show(ex.Message);
+                                            return;
                                         }
 
                                         string mINSRT = " INSERT INTO ledgermst (EntryEmail,CompId,AccId,LDate,Account,DrAmt,CrAmt,BalAmt,CRDr,Narration,Remarks)  VALUES (@EntryEmail,@CompId,@AccId,@LDate,@Account,@DrAmt,@CrAmt,@BalAmt,@CRDr,@Narration,@Remarks);";
@@ -365,6 +366,16 @@ namespace Liabrary
                                         // to the caller.
                                         SuccessMsg += "Upload Ledger Data Successfully." + "\n\n";
                                     }
+                                    else
+                                    {
+                                        MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                        return;
+                                    }
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
                                 }
                             }
                         }
