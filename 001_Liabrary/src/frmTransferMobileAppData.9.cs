@@ -169,13 +169,15 @@ namespace Liabrary
 												{
 													string Qr1 = "Delete From coldmst Where entryemail = '" + sentryemail.Replace("'", "''") + "' and "
 															+ " compid = " + CompId.ToString();
-													ExecutePHPSwift(Qr1);
+													if (!ExecutePHPSwift(Qr1))
+														return;
 												}
 											}
 										}
 										catch (Exception APException)
 										{
 											MessageBox.Show(APException.Message);
+											return;
 										}
 										string AddQry = "Insert into coldmst(EntryId,EntryEmail,CompId,BookName,AccId,AgentId,"
 														+ "CompName,CompCode,AccName,DelParty,AgentName,SrNoChr,SerialDt,ChlDt,OutwardNoChr,LotNo,ItemName, "
@@ -187,20 +189,20 @@ namespace Liabrary
 											int n = 0;
 											string SrNoChr = row["SrNoChr"].Tostring();
 											DateTime SerialDt = row["SerialDt"].ToDateTime();
-											DateTime ChlDt = row["SerialDt"].ToDateTime();
+											DateTime ChlDt = row["ChlDate"].ToDateTime();
 											string OutwardNoChr = row["OutwardNoChr"].Tostring();
 											string LotNo = row["LotNo"].Tostring();
 											string ItemName = row["ItemName"].Tostring();
 											string PartyLot = row["PartyLot"].Tostring();
 											string Vakkal = row["Vakkal"].Tostring();
 											string ChamberLocation = row["ChamberLocation"].Tostring();
-											int Qty = row["Qty"].ToInt32();
-											int Weight = row["Weight"].ToInt32();
-											int OutQty = row["OutQty"].ToInt32();
-											int OutWeight = row["OutWeight"].ToInt32();
-											int BalQty = row["BalQty"].ToInt32();
-											int BalWeight = row["BalWeight"].ToInt32();
-											int NetBalQty = row["NetBalQty"].ToInt32();
+											double Qty = row["Qty"].ToDouble();
+											double Weight = row["Weight"].ToDouble();
+											double OutQty = row["OutQty"].ToDouble();
+											double OutWeight = row["OutWeight"].ToDouble();
+											double BalQty = row["BalQty"].ToDouble();
+											double BalWeight = row["BalWeight"].ToDouble();
+											double NetBalQty = row["NetBalQty"].ToDouble();
 											string OutwrdVehicleNo = row["OutwrdVehicleNo"].Tostring();
 											string OutwardLrNo = row["OutwardLrNo"].Tostring();
 											DateTime OutwardLrDt = row["OutwardLrDt"].ToDateTime();
@@ -233,7 +235,8 @@ namespace Liabrary
 										if (AddQry != "")
 										{
 											string SQRY = AddQry.Remove(AddQry.Length - 1);
-											ExecutePHPSwift(SQRY);
+											if (!ExecutePHPSwift(SQRY))
+												return;
 											using (DataTable DT2 = new DataTable())
 											{
 												DateTime Dt = System.DateTime.Now;
@@ -260,6 +263,16 @@ namespace Liabrary
 											SuccessMsg = SuccessMsg + "Upload InwOutDet Data Successfully.\n\n";
 										}
 									}
+									else
+									{
+										MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+										return;
+									}
+								}
+								else
+								{
+									MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+									return;
 								}
 							}
 						}
