@@ -301,11 +301,13 @@ namespace Liabrary
             gridControl1.Columns["SubDetChild"].ReadOnly = true;
             gridControl1.Title = "User Rights";
 
+            gridControl1.KeyDown -= new KeyEventHandler(gridControl1_KeyDown);
             gridControl1.KeyDown += new KeyEventHandler(gridControl1_KeyDown);
 
             //mouse click
             foreach(Xceed.Grid.Cell cell in gridControl1.DataRowTemplate.Cells)
                 {
+                cell.MouseDown -= new MouseEventHandler(cell_MouseDown);
                 cell.MouseDown += new MouseEventHandler(cell_MouseDown); 
             }
         }
@@ -706,6 +708,7 @@ namespace Liabrary
                     chkUserGrp.Enabled = false;
                     btnCopyCompanies.Enabled = false;
                 }
+                frm.Dispose();
             }
         }
 
