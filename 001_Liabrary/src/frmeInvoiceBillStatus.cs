@@ -164,7 +164,7 @@ namespace Liabrary
                                         "isnull(StateMst.StateName,'')  StateName,isnull(AccMst.MobNo,'') MobNo,isnull(AccMst.eMail,'') eMail,isnull(ItemSubGrpMst.ItemSubGrpName,'') ItemSubGrpName,isnull(CommodityMst.CommodityName,'') CommodityName,isnull(ItemMst.HsnCode,'') HsnCode,isnull(ItemMst.ExciseCode,'') ColdHsnCode,isnull(ItemMst.IsService,'') IsService, case when len(ltrim(ItemMst.UQC)) > 3 then left(isnull(ItemMst.UQC,''),3) else isnull(ItemMst.UQC,'') end UQC,isnull(UnitMst.UnitName,'') UnitName," + cQty + " " +
                                         "isnull(SaleRtnDet.SrNo,0) SrNo,isnull(sum(SaleRtnDet.GstGAmt),0) GstGAmt,  isnull(SaleRtnDet.SGstPer,0) SGstPer,isnull(SaleRtnDet.CGstPer,0) CGstPer,isnull(SaleRtnDet.IGstPer,0) IGstPer, Round(isnull(Sum(SaleRtnDet.SGstPer), 0) + isnull(Sum(SaleRtnDet.CGstPer), 0) + isnull(sum(SaleRtnDet.IGstPer), 0), 2) GstRt, " +
                                         "Round(isnull(SaleRtnDet.SGstAmt,0), 2) SGstAmt, Round(isnull(SaleRtnDet.CGstAmt,0), 2) CGstAmt, Round(isnull(SaleRtnDet.IGstAmt,0), 2) IGstAmt, isnull(SaleRtnDet.VatPer,0) + isnull(SaleRtnDet.CessPer,0) CessPer, Round(isnull(SaleRtnDet.Rate,0),2) Rate, Round(isnull(SaleRtnDet.Amt,0) + isnull(Sum(SaleRtnDet.AddAmt),0), 2) Amt, " +
-                                        "Round(isnull(Sum(SaleRtnDet.DiscAmt), 2) + isnull(Sum(SaleRtnDet.Disc1Amt), 2) + isnull(sum(SaleRtnDet.Disc2Amt), 2), 2) TGDiscAmt, " +
+                                        "Round(isnull(Sum(SaleRtnDet.DiscAmt), 0) + isnull(Sum(SaleRtnDet.Disc1Amt), 0) + isnull(sum(SaleRtnDet.Disc2Amt), 0), 2) TGDiscAmt, " +
                                         "isnull(SaleRtnDet.DiscAmt,0) DiscAmt, Round(isnull(SaleRtnDet.gAmt,0),2) GAmt, Round(isnull(Sum(SaleRtnDet.VatAmt), 0) + isnull(sum(SaleRtnDet.CessAmt), 0), 2) CessAmt," +
                                         "isnull(TransportMst.ModeOfTrans,'') ModeOfTrans, isnull(CityMst.Distance,0) Distance,isnull(TransportMst.TransportName,'') TransportName,isnull(TransportMst.GstNo,'') GstNoTransport,  Round(isnull(SaleRtnMst.TSGstAmt,0),2) TSGstAmt,Round(isnull(SaleRtnMst.TCGstAmt,0),2) TCGstAmt,Round(isnull(SaleRtnMst.TIGstAmt,0),2) TIGstAmt, " +
                                         "isnull(SaleRtnMst.TAmt,0) TAmt,Round(isnull(SaleRtnMst.TGAmt,0),2) TGAmt, Round(isnull(SumSaleRtnMst.GstGAmt,0), 2) TGstGAmt, Round(isnull(SumSaleRtnMst.CessAmt,0),2) TCessAmt, '' as GrSrNo, isnull(SaleRtnMst.NetAmt,0) NetAmt,isnull(SaleRtnMst.FinalAmt,0) FinalAmt,isnull(SaleRtnMst.LrNo,'') LrNo,SaleRtnMst.LrDt LrDt, isnull(SaleRtnMst.SaleRtnId,0) SaleRtnId " +
@@ -261,9 +261,9 @@ namespace Liabrary
                                         "'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompGstDate).ToShortDateString() + "',3) as CompGstDt,'" + SqlText(Extension.Tostring(GlobalVars.gcCompNewGstNo)) + "' as NewCompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompNewGstDate).ToShortDateString() + "',3) as NewCompGstDt,'" + SqlText(GlobalVars.gcCompExFileNo) + "' as CompExFileNo,'" + SqlText(GlobalVars.gcCompExIECNo) + "' as CompExIECNo,'" + SqlText(GlobalVars.gcCompExRCMCNo) + "' as CompExRCMCNo,'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN, " +
                                         "( select isnull(PinCode,'') PinCode from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompPinCode,  isnull(AccMst.AccName,'') AccName,isnull(AccMst.NewGstNo,'') GstNo,isnull(AccMst.Range,'') Range, isnull(AccMst.BlockNo,'') Add1, isnull(AccMst.Street,'') Add2,isnull(CityMst.CityName,'') CityName, isnull(AccMst.PinCode,'') PinCode," +
                                         "isnull(StateMst.StateName,'')  StateName,isnull(AccMst.MobNo,'') MobNo,isnull(AccMst.eMail,'') eMail,isnull(ItemSubGrpMst.ItemSubGrpName,'') ItemSubGrpName,isnull(CommodityMst.CommodityName,'') CommodityName,isnull(ItemMst.HsnCode,'') HsnCode,isnull(ItemMst.ExciseCode,'') ColdHsnCode,  isnull(ItemMst.IsService,'') IsService, case when len(ltrim(ItemMst.UQC)) > 3 then left(isnull(ItemMst.UQC,''),3) else isnull(ItemMst.UQC,'') end UQC,isnull(UnitMst.UnitName,'') UnitName," + cQty + " " +
-                                        "isnull(sum(PurcRtnDet.GstGAmt),0) GstGAmt,  isnull(PurcRtnDet.SGstPer,0) SGstPer,isnull(PurcRtnDet.CGstPer,0) CGstPer,isnull(PurcRtnDet.IGstPer,0) IGstPer, Round(isnull(Sum(PurcRtnDet.SGstPer), 0) + isnull(Sum(PurcRtnDet.CGstPer), 0) + isnull(sum(PurcRtnDet.IGstPer), 0), 2) GstRt, " +
+                                        "isnull(sum(PurcRtnDet.GstGAmt),0) GstGAmt,  isnull(PurcRtnDet.SGstPer,0) SGstPer,isnull(PurcRtnDet.CGstPer,0) CGstPer,isnull(PurcRtnDet.IGstPer,0) IGstPer, Round(isnull(PurcRtnDet.SGstPer,0) + isnull(PurcRtnDet.CGstPer,0) + isnull(PurcRtnDet.IGstPer,0), 2) GstRt, " +
                                         "isnull(sum(PurcRtnDet.SGstAmt),0) SGstAmt,isnull(sum(PurcRtnDet.CGstAmt),0) CGstAmt,isnull(sum(PurcRtnDet.IGstAmt),0) IGstAmt, isnull(PurcRtnDet.VatPer,0) + isnull(PurcRtnDet.CessPer,0) CessPer, Round(isnull(PurcRtnDet.Rate,0),2) Rate, Round(isnull(Sum(PurcRtnDet.Amt), 0) + isnull(Sum(PurcRtnDet.AddAmt), 0), 2) Amt, " +
-                                        "Round(isnull(Sum(PurcRtnDet.DiscAmt), 2) + isnull(Sum(PurcRtnDet.Disc1Amt), 2) + isnull(sum(PurcRtnDet.Disc2Amt), 2), 2) TGDiscAmt, " +
+                                        "Round(isnull(Sum(PurcRtnDet.DiscAmt), 0) + isnull(Sum(PurcRtnDet.Disc1Amt), 0) + isnull(sum(PurcRtnDet.Disc2Amt), 0), 2) TGDiscAmt, " +
                                         "isnull(PurcRtnDet.DiscAmt,0) DiscAmt, Round(isnull(Sum(PurcRtnDet.gAmt),0),2) GAmt, Round(isnull(Sum(PurcRtnDet.VatAmt), 0) + isnull(sum(PurcRtnDet.CessAmt), 0), 2) CessAmt," +
                                         "isnull(TransportMst.ModeOfTrans,'') ModeOfTrans, isnull(CityMst.Distance,0) Distance,isnull(TransportMst.TransportName,'') TransportName,isnull(TransportMst.GstNo,'') GstNoTransport,  Round(isnull(PurcRtnMst.TSGstAmt,0),2) TSGstAmt,Round(isnull(PurcRtnMst.TCGstAmt,0),2) TCGstAmt,Round(isnull(PurcRtnMst.TIGstAmt,0),2) TIGstAmt, " +
                                         "isnull(PurcRtnMst.TAmt,0) TAmt,Round(isnull(PurcRtnMst.TGAmt,0),2) TGAmt, Round(isnull(SumPurcRtnMst.GstGAmt,0), 2) TGstGAmt, Round(isnull(SumPurcRtnMst.CessAmt,0),2) TCessAmt, isnull(PurcRtnMst.NetAmt,0) NetAmt,isnull(PurcRtnMst.FinalAmt,0) FinalAmt,isnull(PurcRtnMst.LrNo,'') LrNo,PurcRtnMst.LrDt LrDt, '' as GrSrNo, isnull(PurcRtnMst.PurcRtnId,0) PurcRtnId " +
@@ -333,7 +333,7 @@ namespace Liabrary
                     cChallanChr = "And isnull(InvChr,'') = " + BaseClass.v2c(cInvChr);
                 }
                
-                string lc_query1 = "Select eInvoiceAckNo,eInvoiceIrn From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(InvNo,0) = " + this.nFInvNo + "" + cChallanChr + "";
+                string lc_query1 = "Select eInvoiceAckNo,eInvoiceIrn From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(InvNo,0) = " + this.nFInvNo + "" + cChallanChr + " And isnull(BookId,0) = " + this.nBookId + " And isnull(Code,'') = " + BaseClass.v2c(this.Code) + "";
                 BaseClass.FillTable(TblIrn, lc_query1);
 
                 if (TblIrn.Rows.Count > 0)
@@ -380,7 +380,7 @@ namespace Liabrary
                               "'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompGstDate).ToShortDateString() + "',3) as CompGstDt,'" + SqlText(Extension.Tostring(GlobalVars.gcCompNewGstNo)) + "' as NewCompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompNewGstDate).ToShortDateString() + "',3) as NewCompGstDt,'" + SqlText(GlobalVars.gcCompExFileNo) + "' as CompExFileNo,'" + SqlText(GlobalVars.gcCompExIECNo) + "' as CompExIECNo,'" + SqlText(GlobalVars.gcCompExRCMCNo) + "' as CompExRCMCNo,'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN, " +
                               "( select isnull(PinCode,'') PinCode from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompPinCode,  isnull(AccMst.AccName,'') AccName,isnull(AccMst.NewGstNo,'') GstNo,isnull(AccMst.Range,'') Range, isnull(AccMst.BlockNo,'') Add1, isnull(AccMst.Street,'') Add2,isnull(CityMst.CityName,'') CityName, isnull(AccMst.PinCode,'') PinCode," +
                               "isnull(StateMst.StateName,'')  StateName,isnull(DStateMst.StateName,'')  DStateName,isnull(AccMst.MobNo,'') MobNo,isnull(AccMst.eMail,'') eMail,isnull(ItemSubGrpMst.ItemSubGrpName,'') ItemSubGrpName,isnull(CommodityMst.CommodityName,'') CommodityName,isnull(ItemMst.HsnCode,'') HsnCode, isnull(ItemMst.ExciseCode,'') ColdHsnCode, isnull(ItemMst.IsService,'') IsService, case when len(ltrim(ItemMst.UQC)) > 3 then left(isnull(ItemMst.UQC,''),3) else isnull(ItemMst.UQC,'') end UQC,isnull(UnitMst.UnitName,'') UnitName," + cQty + " " +
-                              "isnull(SaleDet.SrNo,0) SrNo,isnull(sum(SaleDet.GstGAmt),2) GstGAmt,  isnull(SaleDet.SGstPer,0) SGstPer,isnull(SaleDet.CGstPer,0) CGstPer,isnull(SaleDet.IGstPer,0) IGstPer, Round(isnull(Sum(SaleDet.SGstPer), 0) + isnull(Sum(SaleDet.CGstPer), 0) + isnull(sum(SaleDet.IGstPer), 0), 2) GstRt, " +
+                              "isnull(SaleDet.SrNo,0) SrNo,isnull(sum(SaleDet.GstGAmt),0) GstGAmt,  isnull(SaleDet.SGstPer,0) SGstPer,isnull(SaleDet.CGstPer,0) CGstPer,isnull(SaleDet.IGstPer,0) IGstPer, Round(isnull(Sum(SaleDet.SGstPer), 0) + isnull(Sum(SaleDet.CGstPer), 0) + isnull(sum(SaleDet.IGstPer), 0), 2) GstRt, " +
                               "Round(isnull(SaleDet.SGstAmt,0), 2) SGstAmt, Round(isnull(SaleDet.CGstAmt,0), 2) CGstAmt, Round(isnull(SaleDet.IGstAmt,0), 2) IGstAmt, isnull(SaleDet.VatPer,0) + isnull(SaleDet.CessPer,0) CessPer, Round(isnull(SaleDet.Rate,0),2) Rate, Round(isnull(SaleDet.Amt,0) + isnull(Sum(SaleDet.AddAmt),0), 2) Amt, " +
                               "isnull(Sum(SaleDet.DiscAmt), 0) + isnull(Sum(SaleDet.Disc1Amt), 0) + isnull(sum(SaleDet.Disc2Amt), 0) + Round(isnull(sum(SaleDet.RateDiffAmt), 0)  ,2) TGDiscAmt, " +
                               "isnull(SaleDet.DiscAmt,0) DiscAmt, Round(isnull(SaleDet.gAmt,0),2) GAmt, Round(isnull(Sum(SaleDet.VatAmt), 0) + isnull(sum(SaleDet.CessAmt), 0), 2) CessAmt," +
@@ -468,10 +468,10 @@ namespace Liabrary
                 string cEmail = Extension.Tostring(TblData.Rows[0]["CompeMail"]);
                 string cPincode = "";
 
-                // The pin code must not be negative; zero passes this check. All the other company
+                // The pin code must be greater than zero. All the other company
                 // fields only need to be non-empty; they are not trimmed, so whitespace counts as
                 // filled.
-                if (cGstNo == "" || cAdd1 == "" || cAdd2 == "" || cCity == "" || nPinCode < 0 || cState == "" || cMobNo == "" || cEmail == "")
+                if (cGstNo == "" || cAdd1 == "" || cAdd2 == "" || cCity == "" || nPinCode <= 0 || cState == "" || cMobNo == "" || cEmail == "")
                 {
                     // Each field variable is reused to hold either its label with a trailing
                     // separator or an empty string. The message is then built from them, e.g. a
@@ -492,7 +492,7 @@ namespace Liabrary
                         cCity = "CompCity, ";
                     else { cCity = ""; }
 
-                    if (nPinCode < 0)
+                    if (nPinCode <= 0)
                     {
                         cPincode = "CompPinCode, ";
                     }
