@@ -234,13 +234,13 @@ namespace Liabrary
                                 +"isnull(PurcRtnDet.SGstPer,0) SGstPer,"
                                 +"isnull(PurcRtnDet.CGstPer,0) CGstPer,"
                                 +"isnull(PurcRtnDet.IGstPer,0) IGstPer,"
-                                +"Round(isnull(Sum(PurcRtnDet.SGstPer), 0) + isnull(Sum(PurcRtnDet.CGstPer), 0) + isnull(sum(PurcRtnDet.IGstPer), 0), 2) GstRt, "
+                                +"Round(isnull(PurcRtnDet.SGstPer, 0) + isnull(PurcRtnDet.CGstPer, 0) + isnull(PurcRtnDet.IGstPer, 0), 2) GstRt, "
                                 +"isnull(sum(PurcRtnDet.SGstAmt),0) SGstAmt,"
                                 +"isnull(sum(PurcRtnDet.CGstAmt),0) CGstAmt,"
                                 +"isnull(sum(PurcRtnDet.IGstAmt),0) IGstAmt,"
                                 +"isnull(PurcRtnDet.VatPer,0) + isnull(PurcRtnDet.CessPer,0) CessPer," 
                                 +"Round(isnull(Sum(PurcRtnDet.Amt),0) + isnull(Sum(PurcRtnDet.AddAmt),0), 2) Amt, "
-                                +"Round(isnull(Sum(PurcRtnDet.DiscAmt), 2) + isnull(Sum(PurcRtnDet.Disc1Amt), 2) + isnull(sum(PurcRtnDet.Disc2Amt), 2), 2) TGDiscAmt ,"
+                                +"Round(isnull(Sum(PurcRtnDet.DiscAmt), 0) + isnull(Sum(PurcRtnDet.Disc1Amt), 0) + isnull(sum(PurcRtnDet.Disc2Amt), 0), 2) TGDiscAmt ,"
                                 +"Round(isnull(Sum(PurcRtnDet.VatAmt), 0) + isnull(sum(PurcRtnDet.CessAmt), 0), 2) CessAmt,"
                                 +"isnull(TransportMst.ModeOfTrans,'') ModeOfTrans,"
                                 +"isnull(CityMst.Distance,0) Distance,"
@@ -611,7 +611,7 @@ namespace Liabrary
                 // Any failing company field builds a list of field names to show, such as
                 // "NewCompGstNo, CompCity, ". Each variable is reused to hold either its label or
                 // "" in place of its value.
-                if (cCompGstNo == "" || cCompState == "" || cCompCity == "" || nCompPinCode < 0)
+                if (cCompGstNo == "" || cCompState == "" || cCompCity == "" || nCompPinCode <= 0)
                 {
                     if (cCompGstNo == "")
                     { cCompGstNo = "NewCompGstNo, "; }
@@ -630,7 +630,7 @@ namespace Liabrary
 
                     // The pin code label goes into cResult because nCompPinCode is an int and
                     // cannot hold the text.
-                    if (nCompPinCode < 0)
+                    if (nCompPinCode <= 0)
                     { cResult = "CompPinCode, "; }
                     else
                     { cResult = ""; }
