@@ -352,16 +352,15 @@ namespace Liabrary
             dtbl.DefaultView.Sort = "Voucher";
 
             // Sum rows are listed by column name. A name missing from the grid has no column to
-            // total. TotAddAmt and TotLessAmt do not match the TotAdd and TotLess aliases in the
-            // query.
+            // total.
             SumRowGroupColorName = "LightBlue";
             SumRowFieldNames.Add(new string[] { "Amount", "Sum", "0.000" });
             SumRowFieldNames.Add(new string[] { "AmountUSD", "Sum", "0.000" });
             SumRowFieldNames.Add(new string[] { "OnAccountAmt", "Sum", "0.000" });
             SumRowFieldNames.Add(new string[] { "DiffAmt", "Sum", "0.000" });
             SumRowFieldNames.Add(new string[] { "AdjAmt", "Sum", "0.000" });
-            SumRowFieldNames.Add(new string[] { "TotAddAmt", "Sum", "0.000" });
-            SumRowFieldNames.Add(new string[] { "TotLessAmt", "Sum", "0.000" });
+            SumRowFieldNames.Add(new string[] { "TotAdd", "Sum", "0.000" });
+            SumRowFieldNames.Add(new string[] { "TotLess", "Sum", "0.000" });
             foreach (string[] s1 in lstNorAmt)
             {
                 SumRowFieldNames.Add(new string[] { s1[1].Tostring().Trim(), "Sum", "0.00" });
@@ -371,7 +370,7 @@ namespace Liabrary
             // with font, size, colour and style.
             string cTitle1 = GlobalVars.gcCompName.ToUpper();
             string cTitle2 = GlobalVars.gcCompAdd1.Tostring().Trim() + " " + GlobalVars.gcCompAdd2;
-            string cTitle3 = "Cash/Bank Receive Register For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString();
+            string cTitle3 = "Cash/Bank " + (chkPayment.Checked ? "Payment" : "Receive") + " Register For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString();
             TitleRows.Add(new string[] { cTitle1, "verdana", "20", "Black", "", "Bold" });
             TitleRows.Add(new string[] { cTitle2, "Arial New", "15", "Black", "", "Bold" });
             TitleRows.Add(new string[] { cTitle3, "Arial New", "10", "DarkGreen", "", "" });
@@ -490,6 +489,7 @@ namespace Liabrary
             this.rboAll = new ZalverioRadioButton(this.components);
             this.chkPayment = new ZalverioRadioButton(this.components);
             this.ChkReceive = new ZalverioRadioButton(this.components);
+            this.pnlType = new System.Windows.Forms.Panel();
             this.cboCategoryId = new ZalverioMultiCombo(this.components);
             this.cboAreaId = new ZalverioMultiCombo(this.components);
             this.cboCityId = new ZalverioMultiCombo(this.components);
@@ -535,8 +535,6 @@ namespace Liabrary
             this.splitContainer1.Panel1.Controls.Add(this.chkJournal);
             this.splitContainer1.Panel1.Controls.Add(this.cboCostProId);
             this.splitContainer1.Panel1.Controls.Add(this.lblProject);
-            this.splitContainer1.Panel1.Controls.Add(this.chkCRNOTE);
-            this.splitContainer1.Panel1.Controls.Add(this.chkDBNOTE);
             this.splitContainer1.Panel1.Controls.Add(this.cboCategoryId);
             this.splitContainer1.Panel1.Controls.Add(this.cboAreaId);
             this.splitContainer1.Panel1.Controls.Add(this.cboCityId);
@@ -556,8 +554,7 @@ namespace Liabrary
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel3);
             this.splitContainer1.Panel1.Controls.Add(this.txtTDate);
             this.splitContainer1.Panel1.Controls.Add(this.zalverioLabel2);
-            this.splitContainer1.Panel1.Controls.Add(this.ChkReceive);
-            this.splitContainer1.Panel1.Controls.Add(this.chkPayment);
+            this.splitContainer1.Panel1.Controls.Add(this.pnlType);
             this.splitContainer1.Panel1.Controls.Add(this.rboPending);
             this.splitContainer1.Panel1.Controls.Add(this.rboClose);
             this.splitContainer1.Panel1.Controls.Add(this.rboAll);
@@ -602,6 +599,18 @@ namespace Liabrary
             this.rboAll.TabStop = true;
             this.rboAll.Text = "All";
             this.rboAll.UseVisualStyleBackColor = true;
+            // 
+            // pnlType
+            // 
+            this.pnlType.BackColor = System.Drawing.Color.Transparent;
+            this.pnlType.Controls.Add(this.chkCRNOTE);
+            this.pnlType.Controls.Add(this.chkDBNOTE);
+            this.pnlType.Controls.Add(this.ChkReceive);
+            this.pnlType.Controls.Add(this.chkPayment);
+            this.pnlType.Location = new System.Drawing.Point(0, 0);
+            this.pnlType.Name = "pnlType";
+            this.pnlType.Size = new System.Drawing.Size(458, 38);
+            this.pnlType.TabIndex = 0;
             // 
             // chkPayment
             // 
@@ -973,6 +982,7 @@ namespace Liabrary
         private ZalverioRadioButton rboAll;
         private ZalverioRadioButton ChkReceive;
         private ZalverioRadioButton chkPayment;
+        private System.Windows.Forms.Panel pnlType;
         private ZalverioMultiCombo cboCategoryId;
         private ZalverioMultiCombo cboAreaId;
         private ZalverioMultiCombo cboCityId;
