@@ -115,7 +115,7 @@ namespace Reports
                              " ISNULL( AgPayRecDet.DiscAmt,0) DiscAmt, ISNULL(AgPayRecDet.RDPer,0) RDPer, ISNULL(AgPayRecDet.RDAmt,0) RDAmt, ISNULL(AgPayRecDet.ClaimAmt,0) ClaimAmt," +
                              " ISNULL(AgPayRecDet.GRAmt,0) GRAmt, ISNULL(AgPayRecDet.VatavPer, 0) VatavPer, ISNULL(AgPayRecDet.VatavAmt,0) VatavAmt," +
                              " ISNULL(AgPayRecDet.IntPer,0) IntPer, ISNULL(AgPayRecDet.IntAmt,0) IntAmt,isnull(AgPayRecDet.BankCommAmt,0) BankCommAmt," +
-                             " isnull(AgPayRecMst.SubAgentCommPer,0) SubAgentCommPer,isnull(AgPayRecMst.SubAgentCommAmt,0) SubAgentCommAmt," +
+                             " isnull(AgPayRecMst.SubAgentCommPer,0) SubAgentCommPer,case when row_number() over (partition by AgPayRecMst.AgPayRecId order by (select 0)) = 1 then isnull(AgPayRecMst.SubAgentCommAmt,0) else 0 end SubAgentCommAmt," +
                              " isnull(AgPayRecMst.PayRec,'') PayRec, isnull(AdjBillMst.Code,'') Code,isnull(AdjBillMst.Entry,'') Entry,isnull(AdjBillMst.FormName,'') FormName,isnull(AdjBillMst.RecordId,0) RecordId," +
                              " datediff(d,AgPayRecMst.SerialDt,convert(date," + BaseClass.v2c(TDate.Tostring(), "D") + ") ) as Days," +
                              " convert(nvarchar,case when Month(AgPayRecMst.SerialDt) > 3 then RIGHT(CONCAT('0',(Month(AgPayRecMst.SerialDt) - 3)),2) else RIGHT(CONCAT('0',(Month(AgPayRecMst.SerialDt) + 9)),2) end ) + '-' + DateName(month,AgPayRecMst.SerialDt) as MonthName" +
