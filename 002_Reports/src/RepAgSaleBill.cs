@@ -152,9 +152,9 @@ namespace Reports
                 // Settled test: net amount less discounts, adjustments and both return amounts,
                 // rounded to 2 places, is zero or below. For example NetAmt 1000, TDiscAmt 20,
                 // TAdjAmt 930, PrevReturnAmt 0, ReturnAmt 50 gives 0, so the invoice counts as
-                // closed. PrevRecAmt is not subtracted here, although BalAmt below subtracts it.
+                // closed. PrevRecAmt is subtracted too, as in BalAmt below.
                 Having = Having + " Having Round( isnull(SaleMst.NetAmt,0) - ( isnull(SumDet.TDiscAmt,0) + isnull(SumDet.TAdjAmt,0) " +
-                    " + isnull(SaleMst.PrevReturnAmt,0) + isnull(SaleMst.ReturnAmt,0)),2) <= 0";
+                    " + isnull(SaleMst.PrevReturnAmt,0) + isnull(SaleMst.PrevRecAmt,0) + isnull(SaleMst.ReturnAmt,0)),2) <= 0";
             }
             if (rboPending.Checked)
             {
@@ -162,7 +162,7 @@ namespace Reports
                 // falls into exactly one of closed or pending, and the All option adds no HAVING
                 // clause.
                 Having = Having + " Having Round( isnull(SaleMst.NetAmt,0) - ( isnull(SumDet.TDiscAmt,0) " +
-                    " +  isnull(SumDet.TAdjAmt,0) + isnull(SaleMst.PrevReturnAmt,0) + isnull(SaleMst.ReturnAmt,0)),2) > 0";
+                    " +  isnull(SumDet.TAdjAmt,0) + isnull(SaleMst.PrevReturnAmt,0) + isnull(SaleMst.PrevRecAmt,0) + isnull(SaleMst.ReturnAmt,0)),2) > 0";
             }
             // Builds one row per invoice: detail lines are summed (Pcs, Mtr, Weight, GstGAmt)
             // while every header column sits in the GROUP BY, so adding a header column to the
@@ -213,7 +213,7 @@ namespace Reports
             + " left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst BuyerAcGrpMst on BuyerAcGrpMst.AcGrpId = AccMst.AcGrpId "
             + " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleMst.TransportId"
             + " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst BuyerAreaMst on BuyerAreaMst.AreaId = SaleMst.AreaId"
-            + " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst SallerAreaMst on SallerAreaMst.AreaId = SaleMst.AreaId"
+            + " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst SallerAreaMst on SallerAreaMst.AreaId = BookMst.AreaId"
             + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CityMst on CityMst.CityId = SaleMst.StationId"
             + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst BuyerCityMst on BuyerCityMst.CityId = SaleMst.StationId"
             + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst SallerCityMst on SallerCityMst.CityId = SaleMst.StationId"
