@@ -316,16 +316,16 @@ namespace Reports
                     " isnull(AcGrpMst.AcGrpName,'') AcGrpName, isnull(AgentMst.AccName,'') AgentName, isnull(IssueDet.Qty,0) Qty, isnull(IssueDet.Weight,0) Weight, isnull(IssueDet.Pcs,0) Pcs," +
                     " isnull( ItemMst.ItemName,'') ItemName, isnull(LotMst.LotNo,'') LotNo,isnull(ScreenMst.ScreenName,'') ScreenName, isnull(ItemGrpMst.ItemGrpName,'') ItemGrpName," +
                     " isnull(CommodityMst.CommodityName, '') CommodityName, isnull(ItemMst.UQC,'') UQC, isnull(ItemSubGrpMst.ItemSubGrpName,'') Manufacturer, isnull(IssueDet.Rate,0) Rate," +
-                    " isnull(IssueDet.RateApp,'') RateApp, isnull(IssueMst.TAmt,0) Amt," +
-                    "isnull(IssueMst.TDiscAmt,0) DiscAmt, isnull(IssueMst.TDisc1Amt,0) Disc1Amt,isnull(IssueMst.TDisc2Amt,0) Disc2Amt,isnull(IssueDet.VatAmt,0) VatAmt," +
+                    " isnull(IssueDet.RateApp,'') RateApp, isnull(IssueDet.Amt,0) Amt," +
+                    "isnull(IssueDet.DiscAmt,0) DiscAmt, isnull(IssueDet.Disc1Amt,0) Disc1Amt,isnull(IssueDet.Disc2Amt,0) Disc2Amt,isnull(IssueDet.VatAmt,0) VatAmt," +
                     " isnull(IssueDet.CessAmt,0) CessAmt," +
-                    "isnull(IssueMst.TGAmt,0) GAmt, isnull(IssueMst.SGst0Amt,0) SGst0Amt,isnull(IssueMst.SGst5Amt,0) SGst5Amt,isnull(IssueMst.SGst12Amt,0) SGst12Amt," +
+                    "isnull(IssueDet.GAmt,0) GAmt, isnull(IssueMst.SGst0Amt,0) SGst0Amt,isnull(IssueMst.SGst5Amt,0) SGst5Amt,isnull(IssueMst.SGst12Amt,0) SGst12Amt," +
                     " isnull(IssueMst.SGst18Amt,0) SGst18Amt,isnull(IssueMst.SGst28Amt,0) SGst28Amt," +
                     " isnull(IssueMst.CGst0Amt,0) CGst0Amt,isnull(IssueMst.CGst5Amt,0) CGst5Amt,isnull(IssueMst.CGst12Amt,0) CGst12Amt," +
                     " isnull(IssueMst.CGst18Amt,0) CGst18Amt,isnull(IssueMst.CGst28Amt,0) CGst28Amt," +
                     " isnull(IssueMst.IGst0Amt,0) IGst0Amt,isnull(IssueMst.IGst5Amt,0) IGst5Amt,isnull(IssueMst.IGst12Amt,0) IGst12Amt," +
                     " isnull(IssueMst.IGst18Amt,0) IGst18Amt,isnull(IssueMst.IGst28Amt,0) IGst28Amt," +
-                    " isnull(IssueMst.TSGstAmt,0) TSGstAmt,isnull(IssueMst.TCGstAmt,0) TCGstAmt,isnull(IssueMst.TIGstAmt,0) TIGstAmt," +
+                    " isnull(IssueDet.SGstAmt,0) TSGstAmt,isnull(IssueDet.CGstAmt,0) TCGstAmt,isnull(IssueDet.IGstAmt,0) TIGstAmt," +
                     " isnull(IssueDet.FSGstAmt,0) FSGstAmt,isnull(IssueDet.FCGstAmt,0) FCGstAmt,isnull(IssueDet.FIGstAmt,0) FIGstAmt," +
                     " isnull(IssueDet.AddAmt,0) AddAmt, isnull(IssueMst.NetAmt,0) BillAmt, " +
                     "Round(isnull(IssueDet.Amt,0) + isnull(IssueDet.AddAmt,0) -  ( isnull(IssueDet.DiscAmt,0) + isnull(IssueDet.Disc1Amt,0) + isnull(IssueDet.Disc2Amt,0) ),0) GstGrossAmt," +
