@@ -155,7 +155,7 @@ And isnull(AccMst.AccName,'') <> '' order by isnull(PartyItemMst.PartyItemId,0)"
             SumRowFieldNames.Add(new string[]{"BalAmt","Sum","0.00"});
             SumRowFieldNames.Add(new string[]{"RecAmt","Sum","0.00"});
             SumRowFieldNames.Add(new string[]{"PrevRecAmt","Sum","0.00"});
-            SumRowFieldNames.Add(new string[]{"BalAmt","Sum","0.00"});
+            SumRowFieldNames.Add(new string[]{"TotRecAmt","Sum","0.00"});
 
 
 
