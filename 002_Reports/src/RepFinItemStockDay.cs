@@ -152,14 +152,14 @@ namespace Reports
             // years up to 1900.
             Fltr1 += " And isnull(Year(sDate),0) > 1900";
 
-            // The inner query groups View_ItemStock by date, item name, group and the Iss/Rec
-            // values. It splits each movement into a Prev sum (before FDate) and a period sum
+            // The inner query groups View_ItemStock by date, item name and group. It splits
+            // each movement into a Prev sum (before FDate) and a period sum
             // (FDate to TDate). The outer query builds the Op columns from the Prev sums and the
             // Bal columns as Op plus period movements. PRate, PRateValue and StockAmt start at
             // 0.00 and are filled in code.
             string SQuery1 = "Select  ItmStk.sDate, isnull(ItmStk.ItemName,'') ItemName,isnull(ItmStk.ItemGrpName,'') ItemGrpName, " +
                 "( isnull(ItmStk.PrevPPcs,0) + isnull(ItmStk.PrevSrtnPcs,0) + isnull(ItmStk.PrevMRcvPcs,0) + isnull(ItmStk.PrevJRcvPcs,0)" +
-                " - ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMsentPcs,0) + isnull(ItmStk.PrevJIssPcs,0)) ) as OpPcs, " +
+                " - ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMsentPcs,0) + isnull(ItmStk.PrevJIssPcs,0) + isnull(ItmStk.PrevConsPcs,0)) ) as OpPcs, " +
                 "isnull(ItmStk.PPcs,0) PPcs, isnull(ItmStk.IssQty, 0) IssQty,isnull(ItmStk.IssWeight, 0) IssWeight,isnull(ItmStk.IssPcs, 0) IssPcs, isnull(ItmStk.RecQty, 0) RecQty,isnull(ItmStk.RecWeight, 0) RecWeight,isnull(ItmStk.RecPcs, 0) RecPcs, isnull(ItmStk.SrtnPcs,0) SrtnPcs, isnull(ItmStk.MrcvPcs,0) MRcvPcs," +
                 "isnull(ItmStk.JRcvPcs,0) JRcvPcs, isnull(ItmStk.ConsPcs,0) ConsPcs,isnull(ItmStk.SPcs,0) SPcs,isnull(ItmStk.PrtnPcs,0) PrtnPcs,isnull(ItmStk.MSentPcs,0) MSentPcs,isnull(ItmStk.JIssPcs,0) JIssPcs, " +
                 "(  isnull(ItmStk.PrevPPcs,0) + isnull(ItmStk.PrevSrtnPcs,0) +  isnull(ItmStk.PrevMRcvPcs,0) + isnull(ItmStk.PrevJRcvPcs,0) " +
@@ -168,7 +168,7 @@ namespace Reports
                 "  - ( isnull(ItmStk.SPcs,0) + isnull(ItmStk.PrtnPcs,0) + isnull(ItmStk.MSentPcs,0) + isnull(ItmStk.JIssPcs,0) + isnull(ItmStk.ConsPcs,0) + isnull(ItmStk.IssPcs, 0) )" +
                 " ) as BalPcs, " +
                 "( isnull(ItmStk.PrevPMtr,0) + isnull(ItmStk.PrevSrtnMtr,0) +  isnull(ItmStk.PrevMRcvMtr,0) + isnull(ItmStk.PrevJRcvMtr,0) + isnull(ItmStk.PrevProdMtr,0) " +
-                " - ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMsentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) ) " +
+                " - ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMsentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) + isnull(ItmStk.PrevConsMtr,0) + isnull(ItmStk.PrevWQty,0) ) " +
                 ") as OpMtr, " +
                 "isnull(ItmStk.PMtr,0) PMtr,isnull(ItmStk.SrtnMtr,0) SrtnMtr,isnull(ItmStk.MRcvMtr,0) MRcvMtr,isnull(ItmStk.JRcvMtr,0) JRcvMtr,isnull(ItmStk.ProdMtr,0) ProdMtr, " +
                 "isnull(ItmStk.ConsMtr,0) ConsMtr,isnull(ItmStk.WQty,0) WQty,isnull(ItmStk.SMtr,0) SMtr, isnull(ItmStk.PrtnMtr,0) PrtnMtr,isnull(ItmStk.MSentMtr,0) MSentMtr,isnull(ItmStk.JIssMtr,0) JIssMtr, " +
@@ -178,7 +178,7 @@ namespace Reports
                 " - ( isnull(ItmStk.SMtr,0) + isnull(ItmStk.PrtnMtr,0) + isnull(ItmStk.MSentMtr,0) + isnull(ItmStk.JIssMtr,0) + isnull(ItmStk.ConsMtr,0) + isnull(ItmStk.WQty,0) + isnull(ItmStk.IssQty, 0) )" +
                 " ) as BalMtr, " +
                 "( isnull(ItmStk.PrevPWt,0) + isnull(ItmStk.PrevSrtnWt,0) +  isnull(ItmStk.PrevMRcvWt,0) + isnull(ItmStk.PrevJRcvWt,0) " +
-                " - ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) ) " +
+                " - ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) + isnull(ItmStk.PrevConsWt,0) ) " +
                 ") as OpWt, " +
                 "isnull(ItmStk.PWt,0) PWt,isnull(ItmStk.SrtnWt,0) SrtnWt,isnull(ItmStk.MRcvWt,0) MRcvWt,isnull(ItmStk.JRcvWt,0) JRcvWt, isnull(ItmStk.ConsWt,0) ConsWt,isnull(ItmStk.SWt,0) SWt, " +
                 "isnull(ItmStk.PrtnWt,0) PrtnWt,isnull(ItmStk.MSentWt,0) MSentWt,isnull(ItmStk.JIssWt,0) JIssWt, " +
@@ -192,7 +192,12 @@ namespace Reports
                 "from " +
                 " ( " +
                 "select View_ItemStock.sDate, isnull(View_ItemStock.ItemName,'') ItemName, isnull(View_ItemStock.ItemGrpName,'') ItemGrpName, " +
-                " isnull(IssQty, 0) IssQty,isnull(IssWeight, 0) IssWeight,isnull(IssPcs, 0) IssPcs, isnull(RecQty, 0) RecQty,isnull(RecWeight, 0) RecWeight,isnull(RecPcs, 0) RecPcs, " +
+                "isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then isnull(IssQty, 0) else 0 end),0) IssQty, " +
+                "isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then isnull(IssWeight, 0) else 0 end),0) IssWeight, " +
+                "isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then isnull(IssPcs, 0) else 0 end),0) IssPcs, " +
+                "isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then isnull(RecQty, 0) else 0 end),0) RecQty, " +
+                "isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then isnull(RecWeight, 0) else 0 end),0) RecWeight, " +
+                "isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then isnull(RecPcs, 0) else 0 end),0) RecPcs, " +
                 "isnull(sum(case when convert(date,View_ItemStock.sDate,106) < " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + Fltr2A + " then PPcs else 0 end),0) PrevPPcs, " +
                 "isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then PPcs else 0 end),0) PPcs," +
                 "isnull(Sum(case when convert(date,View_ItemStock.sDate,106) between " + Liabrary.BaseClass.v2c(FDate.Tostring(), "D") + " And " + Liabrary.BaseClass.v2c(TDate.Tostring(), "D") + Fltr2A + " then SrtnPcs else 0 end),0) SrtnPcs," +
@@ -258,8 +263,7 @@ namespace Reports
                 " left join " + GlobalVars.gCurDatabase + ".dbo.ProdTypeMst on ProdTypeMst.ProdTypeId = ItemMst.ProdTypeId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.VatMst on VatMst.VatId = ItemMst.VatId " +
                 Fltr1 +
-                " group by sDate,isnull(View_ItemStock.ItemName,''),isnull(View_ItemStock.ItemGrpName,''), " +
-                "isnull(IssQty, 0),isnull(IssWeight, 0),isnull(IssPcs, 0),isnull(RecQty, 0),isnull(RecWeight, 0), isnull(RecPcs, 0) ) " +
+                " group by sDate,isnull(View_ItemStock.ItemName,''),isnull(View_ItemStock.ItemGrpName,'') ) " +
                 " as ItmStk order by ItmStk.sDate";
 
             DataTable DT1 = new DataTable();
@@ -273,10 +277,12 @@ namespace Reports
             if (cboPRate.Text.Trim().ToUpper() == "LASTPURC")
             {
                 // Rows are ordered by newest invoice date, then highest detail id. After the date
-                // filter, row 0 is therefore the detail line with the highest id for that date.
-                string S9 = " select isnull(PurcDet.Rate,0) Rate,PurcMst.InvDt " +
+                // and item filter, row 0 is therefore the detail line with the highest id for that
+                // date and item.
+                string S9 = " select isnull(PurcDet.Rate,0) Rate,PurcMst.InvDt,isnull(ItemMst.ItemName,'') ItemName " +
                     " from " + GlobalVars.gCurDatabase + ".dbo.PurcDet " +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId " +
+                    " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcDet.ItemId " +
                     " where isnull(PurcDet.ItemId,0) > 0 order by PurcMst.InvDt desc,PurcDet.PurcDetId desc";
                 BaseClass.FillTable(DTPRate, S9);
             }
@@ -345,7 +351,7 @@ namespace Reports
                     // which is why the format and culture are fixed. The match is on the exact
                     // timestamp, so a purchase whose InvDt differs from sDate in time of day is
                     // not found and PRate stays 0.
-                    DTPRate.DefaultView.RowFilter = "InvDt = #" + D9.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
+                    DTPRate.DefaultView.RowFilter = "InvDt = #" + D9.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "# And ItemName = '" + DT1.DefaultView[i1]["ItemName"].ToString().Replace("'", "''") + "'";
 
                     if (DTPRate.DefaultView.Count > 0)
                     {
@@ -401,6 +407,15 @@ namespace Reports
                     // at the number of earlier rows, and the view is sorted by date. At this row
                     // the running chain restarts from the master opening plus the sum of every
                     // earlier row's Op values, instead of taking the previous row's balance.
+                    // A row dated before FDate adds its own day movement, held in its Op columns,
+                    // to the carried balance.
+                    if (i1 < i3)
+                    {
+                        d15 += DT1.DefaultView[i1]["OpPcs"].ToDouble();
+                        d16 += DT1.DefaultView[i1]["OpMtr"].ToDouble();
+                        d17 += DT1.DefaultView[i1]["OpWt"].ToDouble();
+                    }
+
                     if (i1 == i3)
                     {
                         d15 = d8 + d5;
