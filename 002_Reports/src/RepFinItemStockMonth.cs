@@ -198,7 +198,7 @@ namespace Reports
                                 " ItmStk.MthName, " +
                                 " ( " +
                                 " isnull(ItmStk.PrevPPcs,0) + isnull(ItmStk.PrevSrtnPcs,0) + isnull(ItmStk.PrevMRcvPcs,0) + isnull(ItmStk.PrevJRcvPcs,0) - " +
-                                " ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMsentPcs,0) + isnull(ItmStk.PrevJIssPcs,0)) " +
+                                " ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMsentPcs,0) + isnull(ItmStk.PrevJIssPcs,0) + isnull(ItmStk.PrevConsPcs,0)) " +
                                 " ) as OpPcs, " +
                                 " isnull(ItmStk.PPcs,0) PPcs,isnull(ItmStk.SrtnPcs,0) SrtnPcs, " +
                                 " isnull(ItmStk.MrcvPcs,0) MRcvPcs,isnull(ItmStk.JRcvPcs,0) JRcvPcs, " +
@@ -206,7 +206,7 @@ namespace Reports
                                 " ( " +
                                 " isnull(ItmStk.PrevPPcs,0) + isnull(ItmStk.PrevSrtnPcs,0) +  " +
                                 " isnull(ItmStk.PrevMRcvPcs,0) + isnull(ItmStk.PrevJRcvPcs,0)  - " +
-                                " ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMSentPcs,0) + isnull(ItmStk.PrevJIssPcs,0)  ) " +
+                                " ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMSentPcs,0) + isnull(ItmStk.PrevJIssPcs,0) + isnull(ItmStk.PrevConsPcs,0) ) " +
                                 " ) " +
                                 " + " +
                                 " ( isnull(ItmStk.PPcs,0) + isnull(ItmStk.SrtnPcs,0) + isnull(ItmStk.MRcvPcs,0) + isnull(ItmStk.JRcvPcs,0) +  " +
@@ -214,14 +214,14 @@ namespace Reports
                                 " ) as BalPcs, " +
                                 " ( " +
                                 " isnull(ItmStk.PrevPMtr,0) + isnull(ItmStk.PrevSrtnMtr,0) +  isnull(ItmStk.PrevMRcvMtr,0) + isnull(ItmStk.PrevJRcvMtr,0) + isnull(ItmStk.PrevProdMtr,0)  - " +
-                                " ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMsentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) ) " +
+                                " ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMsentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) + isnull(ItmStk.PrevConsMtr,0) + isnull(ItmStk.PrevWQty,0) ) " +
                                 " ) as OpMtr, " +
                                 " isnull(ItmStk.PMtr,0) PMtr,isnull(ItmStk.SrtnMtr,0) SrtnMtr,isnull(ItmStk.MRcvMtr,0) MRcvMtr,isnull(ItmStk.JRcvMtr,0) JRcvMtr,isnull(ItmStk.ProdMtr,0) ProdMtr, " +
                                 " isnull(ItmStk.ConsMtr,0) ConsMtr,isnull(ItmStk.WQty,0) WQty,isnull(ItmStk.SMtr,0) SMtr, " +
                                 " isnull(ItmStk.PrtnMtr,0) PrtnMtr,isnull(ItmStk.MSentMtr,0) MSentMtr,isnull(ItmStk.JIssMtr,0) JIssMtr, " +
                                 " ( " +
                                 " isnull(ItmStk.PrevPMtr,0) + isnull(ItmStk.PrevSrtnMtr,0) +  isnull(ItmStk.PrevMRcvMtr,0) + isnull(ItmStk.PrevJRcvMtr,0)  + isnull(ItmStk.PrevProdMtr,0)  - " +
-                                " ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMSentMtr,0) + isnull(ItmStk.PrevJIssMtr,0)  ) " +
+                                " ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMSentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) + isnull(ItmStk.PrevConsMtr,0) + isnull(ItmStk.PrevWQty,0) ) " +
                                 " ) " +
                                 " + " +
                                 " ( isnull(ItmStk.PMtr,0) + isnull(ItmStk.SrtnMtr,0) + isnull(ItmStk.MRcvMtr,0) + isnull(ItmStk.JRcvMtr,0)  + isnull(ItmStk.ProdMtr,0) - " +
@@ -229,13 +229,13 @@ namespace Reports
                                 " ) as BalMtr, " +
                                 " ( " +
                                 " isnull(ItmStk.PrevPWt,0) + isnull(ItmStk.PrevSrtnWt,0) +  isnull(ItmStk.PrevMRcvWt,0) + isnull(ItmStk.PrevJRcvWt,0)  - " +
-                                " ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) ) " +
+                                " ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) + isnull(ItmStk.PrevConsWt,0) ) " +
                                 " ) as OpWt, " +
                                 " isnull(ItmStk.PWt,0) PWt,isnull(ItmStk.SrtnWt,0) SrtnWt,isnull(ItmStk.MRcvWt,0) MRcvWt,isnull(ItmStk.JRcvWt,0) JRcvWt, isnull(ItmStk.ConsWt,0) ConsWt, " +
                                 " isnull(ItmStk.SWt,0) SWt, isnull(ItmStk.PrtnWt,0) PrtnWt,isnull(ItmStk.MSentWt,0) MSentWt,isnull(ItmStk.JIssWt,0) JIssWt, " +
                                 " ( " +
                                 " isnull(ItmStk.PrevPWt,0) + isnull(ItmStk.PrevSrtnWt,0) +  isnull(ItmStk.PrevMRcvWt,0) + isnull(ItmStk.PrevJRcvWt,0)  - " +
-                                " ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) ) " +
+                                " ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) + isnull(ItmStk.PrevConsWt,0) ) " +
                                 " ) " +
                                 " + " +
                                 " ( isnull(ItmStk.PWt,0) + isnull(ItmStk.SrtnWt,0) + isnull(ItmStk.MrcvWt,0) + isnull(ItmStk.JRcvWt,0)  - " +
@@ -247,7 +247,7 @@ namespace Reports
                                 " isnull(ItmStk.SAmt,0) SAmt,ItmStk.MthNo " +
                                 " from " +
                                 " ( " +
-                            " select Replace(STR(convert(nvarchar,case when Month(View_ItemStock.sDate) >= 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end ),2),space(1),'0') + '-' + DateName(month,View_ItemStock.sDate) as MthName, " +
+                            " select Replace(STR(convert(nvarchar,case when Month(View_ItemStock.sDate) > 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end ),2),space(1),'0') + '-' + DateName(month,View_ItemStock.sDate) as MthName, " +
                                 " isnull(sum(case when convert(date,View_ItemStock.sDate,106) < " + BaseClass.v2c(FDate.Tostring(), "D") + strWhereCondII + " then PPcs else 0 end),0) PrevPPcs, " +
                                 " isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D") + strWhereCondII + " then PPcs else 0 end),0) PPcs, " +
                                 " isnull(Sum(case when convert(date,View_ItemStock.sDate,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D") + strWhereCondII + " then SrtnPcs else 0 end),0) SrtnPcs, " +
@@ -307,7 +307,7 @@ namespace Reports
                                 " isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D") + strWhereCondII + " then JIssWt else 0 end),0) JIssWt, " +
                                 " isnull(sum(case when convert(date,View_ItemStock.sDate,106) < " + BaseClass.v2c(FDate.Tostring(), "D") + strWhereCondII + " then JIssWt else 0 end),0) PrevJIssWt, " +
                                 " isnull(sum(case when convert(date,View_ItemStock.sDate,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D") + strWhereCondII + " then SAmt else 0 end),0) SAmt, " +
-                                " case when Month(View_ItemStock.sDate) >= 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end MthNo " +
+                                " case when Month(View_ItemStock.sDate) > 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end MthNo " +
                                 " From " + GlobalVars.gCurDatabase + ".dbo.View_ItemStock " +
                                 " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = View_ItemStock.ItemId " +
                                 " left join " + GlobalVars.gCurDatabase + ".dbo.ScreenMst on ScreenMst.ScreenId = View_ItemStock.ScreenId " +
@@ -315,8 +315,8 @@ namespace Reports
                                 " left join " + GlobalVars.gCurDatabase + ".dbo.ProdTypeMst on ProdTypeMst.ProdTypeId = ItemMst.ProdTypeId " +
                                 " left join " + GlobalVars.gCurDatabase + ".dbo.VatMst on VatMst.VatId = ItemMst.VatId" +
                                 strWhereCond +
-                                " group by  Replace(STR(convert(nvarchar,case when Month(View_ItemStock.sDate) >= 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end ),2),space(1),'0') + '-' + DateName(month,View_ItemStock.sDate), " +
-                                " case when Month(View_ItemStock.sDate) >= 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end " +
+                                " group by  Replace(STR(convert(nvarchar,case when Month(View_ItemStock.sDate) > 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end ),2),space(1),'0') + '-' + DateName(month,View_ItemStock.sDate), " +
+                                " case when Month(View_ItemStock.sDate) > 3 then (Month(View_ItemStock.sDate) - 3) else (Month(View_ItemStock.sDate) + 9) end " +
                                 " ) " +
                                 " as ItmStk order by ItmStk.MthNo";
 
@@ -327,11 +327,12 @@ namespace Reports
 
             var dtRate = new DataTable();
             // Purchase rates are loaded only when the rate box reads LASTPURC, ignoring case and
-            // surrounding spaces.
+            // surrounding spaces, and only for items that pass the item, group and product type
+            // filters.
             if (cboPRate.Text.Trim().ToUpper() == "LASTPURC")
             {
-                string strRateQuery = " select isnull(PurcDet.Rate,0) Rate,convert(nvarchar,case when Month(PurcMst.InvDt) > 3 then (Month(PurcMst.InvDt) - 3) else (Month(PurcMst.InvDt) + 9) end ) + '-' + DateName(month,PurcMst.InvDt) MthName from " +
-                                        " " + GlobalVars.gCurDatabase + ".dbo.PurcDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId where isnull(PurcDet.ItemId,0) > 0" +
+                string strRateQuery = " select isnull(PurcDet.Rate,0) Rate,convert(nvarchar,case when Month(PurcMst.InvDt) > 3 then (Month(PurcMst.InvDt) - 3) else (Month(PurcMst.InvDt) + 9) end ) + '-' + DateName(month,PurcMst.InvDt) MthName, case when Month(PurcMst.InvDt) > 3 then (Month(PurcMst.InvDt) - 3) else (Month(PurcMst.InvDt) + 9) end MthNo from " +
+                                        " " + GlobalVars.gCurDatabase + ".dbo.PurcDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcDet.ItemId" + strWhereCondInfo + " And isnull(PurcDet.ItemId,0) > 0" +
                                         " order by convert(nvarchar,case when Month(PurcMst.InvDt) > 3 then (Month(PurcMst.InvDt) - 3) else (Month(PurcMst.InvDt) + 9) end ) + '-' + DateName(month,PurcMst.InvDt) desc,PurcDet.PurcDetId desc";
                 BaseClass.FillTable(dtRate, strRateQuery);
             }
@@ -431,13 +432,21 @@ namespace Reports
                 {
                     // At the first month on or after the from-date month, the opening is not
                     // carried from the row above. It is rebuilt from the months before plus the
-                    // master opening stock, and that row's own pre-period opening is replaced.
-                    // With nCount 0 this never fires, and row 0 takes the master opening instead.
+                    // master opening stock. With nCount 0 this never fires, and row 0 takes the
+                    // master opening instead.
                     if (j == nCount)
                     {
                         dCurPcs = PrevOpPcs + OpPcs;
                         dCurMtr = PrevOpMtr + OpMtr;
                         dCurWt = PrevOpWt + OpWt;
+                    }
+                    // A month row up to the from-date month adds its own pre-period movement, held
+                    // in its Op columns, to the carried opening.
+                    if (j <= nCount)
+                    {
+                        dCurPcs += dtInfo.DefaultView[j]["OpPcs"].ToDouble();
+                        dCurMtr += dtInfo.DefaultView[j]["OpMtr"].ToDouble();
+                        dCurWt += dtInfo.DefaultView[j]["OpWt"].ToDouble();
                     }
                     dtInfo.DefaultView[j]["OpPcs"] = dCurPcs;
                     dtInfo.DefaultView[j]["OpMtr"] = dCurMtr;
