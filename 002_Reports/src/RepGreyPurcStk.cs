@@ -123,7 +123,7 @@ namespace Reports
             AcGrpIds = GetIds(cboAcGrpId);
             if (AcGrpIds != "")
             {
-                Condt += " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")";
+                Condt += " And AccMst.AcGrpId In (" + AcGrpIds + ")";
             }
             AgentIds = GetIds(cboAgentId);
             if (AgentIds != "")
@@ -205,8 +205,8 @@ namespace Reports
                 int PurcId = Extension.ToInt32(MastTable.Rows[ix]["PurcId"]);
                 int BalPcs = Extension.ToInt32(MastTable.Rows[ix]["Pcs"]);
                 // Return and sale quantities are taken off before the issue loop. Only this
-                // starting value is rounded to 2 places; the issue subtractions below are not
-                // rounded again.
+                // starting value and the final balances after the issue subtractions below are
+                // rounded to 2 places.
                 double BalMtr = Math.Round(Extension.ToDouble(MastTable.Rows[ix]["Mtr"]) - Extension.ToDouble(MastTable.Rows[ix]["RtnMtr"]) -
                                             Extension.ToDouble(MastTable.Rows[ix]["SaleMtr"]), 2);
                 double BalWt = Math.Round(Extension.ToDouble(MastTable.Rows[ix]["Wt"]) - Extension.ToDouble(MastTable.Rows[ix]["RtnWt"]) -
@@ -240,6 +240,8 @@ namespace Reports
                     First = false;
                 }
                 MastTable.Rows[ij]["BalPcs"] = BalPcs;
+                BalMtr = Math.Round(BalMtr, 2);
+                BalWt = Math.Round(BalWt, 2);
                 MastTable.Rows[ij]["BalMtr"] = BalMtr;
                 MastTable.Rows[ij]["BalWt"] = BalWt;
                 Status = "A";
