@@ -118,7 +118,7 @@ namespace Reports
                 whMill += " And MillSentMst.ItemId In (" + ItemIds + ")";
 			}
 			AcGrpIds = GetIds(cboAcGrpId);
-			if (AcGrpIds != "") { whAcc += " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")";
+			if (AcGrpIds != "") { whAcc += " And AccMst.AcGrpId In (" + AcGrpIds + ")";
                 whMill += " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")"; }
 			AgentIds = GetIds(cboAgentId);
             if (AgentIds != "") { whAcc += " And PurcMst.AgentId In (" + AgentIds + ")";
