@@ -107,6 +107,7 @@ namespace Reports
             // or not an earlier one was added.
             string strWhere = " where 1 = 1";
 
+            AccIds = GetIds(cboAccId);
             if (AccIds != "")
             {
                 strWhere = strWhere + " And AccMst.AccId In (" + AccIds + ")";
@@ -117,7 +118,7 @@ namespace Reports
             BookIds = GetIds(cboBookId);
             if (BookIds != "")
             {
-                strWhere = strWhere + " And SaleMst.BookId In (" + BookIds + ")";
+                strWhere = strWhere + " And " + cboModule.Text + "Mst_History.BookId In (" + BookIds + ")";
             }
 
             if (cboModule.Text == "Bank")
@@ -140,12 +141,12 @@ namespace Reports
                     // Sales are ranged on InvDt. Purchases are ranged on SerialDt instead.
                     if (cboModule.Text == "Sale")
                     {
-                        strWhere = strWhere + " And convert(date,SaleMst.InvDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
+                        strWhere = strWhere + " And convert(date,SaleMst_History.InvDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
                                             " And " + BaseClass.v2c(TDate.Tostring(), "D");
                     }
                     else
                     {
-                        strWhere = strWhere + " And convert(date,PurcMst.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
+                        strWhere = strWhere + " And convert(date,PurcMst_History.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
                                             " And " + BaseClass.v2c(TDate.Tostring(), "D");
                     }
                 }
@@ -158,12 +159,12 @@ namespace Reports
                     // Both return modules are ranged on SerialDt.
                     if (cboModule.Text == "SaleRtn")
                     {
-                        strWhere = strWhere + " And convert(date,SaleRtn.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
+                        strWhere = strWhere + " And convert(date,SaleRtnMst_History.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
                                             " And " + BaseClass.v2c(TDate.Tostring(), "D");
                     }
                     else
                     {
-                        strWhere = strWhere + " And convert(date,PurcRtnMst.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
+                        strWhere = strWhere + " And convert(date,PurcRtnMst_History.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") +
                                             " And " + BaseClass.v2c(TDate.Tostring(), "D");
                     }
                 }
@@ -222,7 +223,7 @@ namespace Reports
                         " From " + GlobalVars.gCurDatabase + ".dbo.SaleMst_History left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleMst_History.AccId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = SaleMst_History.BookId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = SaleMst_History.AgentId " +
-                        " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst DAccMst  on DAccMst.AccId = SaleMst_History.AccId " +
+                        " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst DAccMst  on DAccMst.AccId = SaleMst_History.DAccId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.HasteMst on HasteMst.HasteId = SaleMst_History.HasteId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst on AreaMst.AreaId = SaleMst_History.AreaId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = SaleMst_History.CategoryId " +
@@ -230,7 +231,7 @@ namespace Reports
                         " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst on VehicleMst.VehicleId = SaleMst_History.VehicleId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.DriverMst on DriverMst.DriverId = SaleMst_History.DriverId " +
                         " left join " + GlobalVars.gComDatabase + ".dbo.UserMst CrtByMst on CrtByMst.UserId = SaleMst_History.CrtBy" +
-                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = SaleMst_History.MdfBy" +
+                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = SaleMst_History.MdfBy" + strWhere +
                         " group by  " +
                         "isnull(SaleMst_History.SaleId,0),isnull(SaleMst_History.Entry,''), isnull(SaleMst_History.Code,'')," +
                         "isnull(SaleMst_History.Mode,''), isnull(BookMst.AccName,''),isnull(AccMst.AccName,''),isnull(AgentMst.AccName,''), isnull(DAccMst.AccName,'')," +
@@ -309,7 +310,7 @@ namespace Reports
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = SaleRtnMst_History.AgentId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = SaleRtnMst_History.TransportId " +
                         " left join " + GlobalVars.gComDatabase + ".dbo.UserMst CrtByMst on CrtByMst.UserId = SaleRtnMst_History.CrtBy" +
-                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = SaleRtnMst_History.MdfBy" +
+                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = SaleRtnMst_History.MdfBy" + strWhere +
                         " group by " +
                         "isnull(SaleRtnMst_History.SaleRtnId,0),isnull(SaleRtnMst_History.Entry,''), isnull(SaleRtnMst_History.Code,'')," +
                         "isnull(SaleRtnMst_History.EntryFor,''), isnull(SaleRtnMst_History.TaxType,''),isnull(SaleRtnMst_History.Mode,'') , " +
@@ -361,7 +362,7 @@ namespace Reports
                         " isnull(PurcMst_History.TransportId, 0) TransportId,isnull(PurcMst_History.VehicleId, 0) VehicleId,  isnull(PurcMst_History.DriverId, 0) DriverId,isnull(PurcMst_History.LocalOgs, '') LocalOgs, " +
                         " isnull(PurcMst_History.DueDays, 0) DueDays,DueDate, isnull(PurcMst_History.CashCredit, '') CashCredit, isnull(PurcMst_History.RdUrd, '') RdUrd,isnull(PurcMst_History.LrNo, '') LrNo,LrDt, " +
                         " isnull(PurcMst_History.Pcs, 0) Pcs, isnull(PurcMst_History.Meter, 0) Meter,  isnull(PurcMst_History.Wt, 0) Wt,isnull(PurcMst_History.TPcs, 0) TPcs,  isnull(PurcMst_History.TMtr, 0) TMtr, " + 
-                        " isnull(PurcMst_History.Twt, 0) Twt,  isnull(PurcMst_History.Rate, 0) Rate,isnull(PurcMst_History.Mrp, 0) Mrp,  isnull(PurcMst_History.RndOff, 0) Rate,isnull(PurcMst_History.RateApp, '') RateApp,  " +
+                        " isnull(PurcMst_History.Twt, 0) Twt,  isnull(PurcMst_History.Rate, 0) Rate,isnull(PurcMst_History.Mrp, 0) Mrp,  isnull(PurcMst_History.RndOff, 0) RndOff,isnull(PurcMst_History.RateApp, '') RateApp,  " +
                         " isnull(PurcMst_History.TAmt, 0) TAmt,isnull(PurcMst_History.RateAppOnField, '') RateAppOnField,  isnull(PurcMst_History.TAddAmt, 0) TAddAmt,isnull(PurcMst_History.TGAmt, 0) TGAmt, " +
                         " isnull(PurcMst_History.TDiscAmt, 0) TDiscAmt,isnull(PurcMst_History.TDisc1Amt, 0) TDisc1Amt, isnull(PurcMst_History.TDisc2Amt, 0) TDisc2Amt,isnull(PurcMst_History.TVatAmt, 0) TVatAmt, " +
                         " isnull(PurcMst_History.TCessAmt, 0) TCessAmt,  isnull(PurcMst_History.TSGstAmt, 0) TSGstAmt,isnull(PurcMst_History.TCGstAmt, 0) TCGstAmt, isnull(PurcMst_History.TIGstAmt, 0) TIGstAmt, " +
@@ -397,7 +398,7 @@ namespace Reports
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst on AreaMst.AreaId = PurcMst_History.AreaId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = PurcMst_History.TransportId " +
                         " left join " + GlobalVars.gComDatabase + ".dbo.UserMst CrtByMst on CrtByMst.UserId = PurcMst_History.CrtBy" +
-                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = PurcMst_History.MdfBy" +
+                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = PurcMst_History.MdfBy" + strWhere +
                         " group by  " +
                         "isnull(PurcMst_History.PurcId, 0),isnull(PurcMst_History.Entry, ''), isnull(PurcMst_History.Code, ''), " +
                         "isnull(PurcMst_History.TaxType, ''),isnull(PurcMst_History.Mode, ''), isnull(BookMst.AccName,''),isnull(AccMst.AccName,''),isnull(AgentMst.AccName,''), " +
@@ -472,7 +473,7 @@ namespace Reports
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = PurcRtnMst_History.AgentId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = PurcRtnMst_History.TransportId " +
                         " left join " + GlobalVars.gComDatabase + ".dbo.UserMst CrtByMst on CrtByMst.UserId = PurcRtnMst_History.CrtBy" +
-                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = PurcRtnMst_History.MdfBy" +
+                        " left join " + GlobalVars.gComDatabase + ".dbo.UserMst MdfByMst on MdfByMst.UserId = PurcRtnMst_History.MdfBy" + strWhere +
                         " group by  " +
                         "isnull(PurcRtnMst_History.PurcRtnId, 0),isnull(PurcRtnMst_History.Entry, ''), isnull(PurcRtnMst_History.Code, ''),isnull(PurcRtnMst_History.TaxType, ''), " +
                         "isnull(PurcRtnMst_History.EntryFor, ''),isnull(PurcRtnMst_History.Mode,''), isnull(BookMst.AccName,''),isnull(AccMst.AccName,''),isnull(AgentMst.AccName,''), " +
@@ -517,13 +518,13 @@ namespace Reports
                         "isnull(BankMst_History.AcEffect,'') AcEffect,isnull(BankMst_History.ChqName,'') ChqName, isnull(BankMst_History.ChqBankId,0) ChqBankId,isnull(BankMst_History.ChqNo,0) ChqNo, ChqDate,ClrDate," +
                         "isnull(BankMst_History.ExRate,0) ExRate,isnull(BankMst_History.Amount,0) Amount, isnull(BankMst_History.AdjAmt,0) AdjAmt,isnull(BankMst_History.UnAdjAmt,0) UnAdjAmt,  " +
                         "isnull(BankMst_History.AmountUSD,0) AmountUSD,isnull(BankMst_History.AdjAmtUSD,0) AdjAmtUSD, isnull(BankMst_History.UnAdjAmtUSD,0) UnAdjAmtUSD,isnull(BankMst_History.SlipTotAmtUSD,0) SlipTotAmtUSD,  " +
-                        "isnull(BankMst_History.SlipTotAmt,0) SlipTotAmt,isnull(BankMst_History.AdjBills,0) AdjBills, isnull(BankMst_History.Remarks,''),  isnull(BankMst_History.RtnFromBankId,0) RtnFromBankId, " +
+                        "isnull(BankMst_History.SlipTotAmt,0) SlipTotAmt,isnull(BankMst_History.AdjBills,0) AdjBills, isnull(BankMst_History.Remarks,'') Remarks,  isnull(BankMst_History.RtnFromBankId,0) RtnFromBankId, " +
                         "isnull(BankMst_History.RtnCharge,0) RtnCharge, isnull(BankMst_History.SrNo,0) SrNo,isnull(BankMst_History.ChqRtnId,0) ChqRtnId,isnull(BankMst_History.BranchId,0) BranchId, isnull(BankMst_History.RcptId,0) RcptId," +
                         "isnull(BankMst_History.CurrencyId,0) CurrencyId, isnull(BankMst_History.CurrencyRate,0) CurrencyRate,  isnull(BankMst_History.Multi,0) Multi,isnull(BankMst_History.ReconcilePrevYr,0) ReconcilePrevYr, " +
                         "isnull(BankMst_History.IsDeleted, 0) IsDeleted " +
                         " From " + GlobalVars.gCurDatabase + ".dbo.BankMst_History left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = BankMst_History.AccId " +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = BankMst_History.BookId " +
-                        " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst AreaMst on AreaMst.AreaId = BankMst_History.AreaId" +
+                        " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst AreaMst on AreaMst.AreaId = BankMst_History.AreaId" + strWhere +
                         " group by " +
                         "isnull(BankMst_History.BankId,0),isnull(BankMst_History.SlipId,0),isnull(BankMst_History.Voucher,0), isnull(BankMst_History.VoucherChr,''),isnull(BankMst_History.Entry,''),isnull(BankMst_History.Mode,''), " +
                         "isnull(BookMst.AccName,''),isnull(AccMst.AccName,''), isnull(AreaMst.AreaName,''), isnull(BankMst_History.AdjBill,''),isnull(BankMst_History.BillType,''), " +
@@ -552,7 +553,7 @@ namespace Reports
             // The company name is upper-cased for the first title line.
             string gcCompName = GlobalVars.gcCompName.ToUpper();
             string gcCompAdd1 = GlobalVars.gcCompAdd1.Tostring();
-            string RepTitle = "Delivery Load Detail For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString();
+            string RepTitle = "History Data For the Period " + FDate.ToShortDateString() + " To " + TDate.ToShortDateString();
 
             // Three title rows are added in a fixed order: name, address, then period. Each entry
             // gives text, font, size, colour, an empty slot and a style.
