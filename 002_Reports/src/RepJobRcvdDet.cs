@@ -275,7 +275,7 @@ namespace Reports
             var swt = 0.00; var rcvdwt = 0.00;
             foreach (DataRow dr in dt.Rows)
             {
-                swt = dr["SWt"].ToDouble();
+                swt = dr[dt.Columns["RcvPerc"].Ordinal - 1].ToDouble();
                 rcvdwt = dr["RcvdWt"].ToDouble();
                 if (swt > 0 && rcvdwt > 0)
                 {
