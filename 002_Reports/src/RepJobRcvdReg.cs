@@ -145,7 +145,7 @@ namespace Reports
                           "             isnull(Sum(MillRcvdDet.Mtr),0) Mtr, isnull(Sum(MillRcvdDet.Wt),0) Wt,isnull(Sum(MillRcvdDet.Amt),0) Amt "+
                           "             from "+GlobalVars.gCurDatabase +".dbo.MillRcvdDet "+ 
                           "              left join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdMst on MillRcvdDet.MillRcvdId = MillRcvdMst.MillRcvdId "+
-                          "             where MillRcvdMst.Code = 'JRCV' Group by isnull(MillRcvdDet.MillRcvdId,0) " +
+                          "             where MillRcvdMst.Code In ('JRCV','JROP') Group by isnull(MillRcvdDet.MillRcvdId,0) " +
                           " ) SumDet on SumDet.MillRcvdId = MillRcvdMst.MillRcvdId "+
                           Cond + " order by isnull(MillRcvdMst.SerialNo,0)";
             DataTable dt = new DataTable();
