@@ -197,7 +197,7 @@ namespace Reports
                     " isnull(MillRcvdMst.TgAmt,0) TGAmt,isnull(MillRcvdMst.TDiscAmt,0) TDiscAmt,isnull(MillRcvdMst.VatavPer,0) VatavPer,"+
 
                     " isnull(MillRcvdMst.TSGstAmt,0) TSGstAmt,isnull(MillRcvdMst.TCGstAmt,0) TCGstAmt,isnull(MillRcvdMst.TIGstAmt,0) TIGstAmt,"+
-                    " isnull(MillRcvdMst.Remarks,'') Remarks,isnull(MillRcvdDet.MillRcvdId,0) MillRcvdId"+
+                    " isnull(MillRcvdMst.Remarks,'') Remarks,isnull(MillRcvdMst.MillRcvdId,0) MillRcvdId"+
 
                     " From " + GlobalVars.gCurDatabase + ".dbo.MillRcvdMst " +
                     " Left Join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet on MillRcvdDet.MillRcvdId = MillRcvdMst.MillRcvdId " +                    
@@ -223,7 +223,7 @@ namespace Reports
                     " Left Join " + GlobalVars.gCurDatabase + ".dbo.DesignMst on DesignMst.DesignId = MillRcvdDet.DesignId "+
                     " Left Join " + GlobalVars.gCurDatabase + ".dbo.ProcessMst on ProcessMst.ProcessId = MillRcvdDet.ProcessId "+
                  qsWhere +
-                 " order by isnull(MillRcvdDet.MillRcvdId,0)";
+                 " order by isnull(MillRcvdMst.MillRcvdId,0)";
 
             DataTable dt = new DataTable();
             BaseClass.FillTable(dt, qur);
