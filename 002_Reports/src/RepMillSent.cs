@@ -159,14 +159,15 @@ namespace Reports
                 sWhere = sWhere + " And convert(date,MillSentMst.SerialDt,106) between " + BaseClass.v2c(Extension.Tostring(FDate), "D")
                     + " And " + BaseClass.v2c(Extension.Tostring(TDate), "D");
             }
-            // This SQL condition is evaluated per joined receipt row, not per entry total, so it
-            // only pre-narrows the rows; the Status filter set after the loop decides which
-            // entries are shown as closed or pending.
+            // The closed condition compares against the totals of all receipts of the entry; the
+            // pending condition is evaluated per joined receipt row. Both only pre-narrow the
+            // rows; the Status filter set after the loop decides which entries are shown as
+            // closed or pending.
             if (rboClose.Checked)
             {
-                sWhere = sWhere + " And ((isnull(MillSentMst.sPcs,0)  - isnull(SumDet.Pcs,0) ) = 0 "
-                    + " and  (isnull(MillSentMst.sMtr,0) - isnull(SumDet.Mtr,0) ) = 0  and " +
-                    " (isnull(MillSentMst.sWt,0)  - isnull(SumDet.Wt,0) )  = 0 ) ";
+                sWhere = sWhere + " And (round(isnull(MillSentMst.sPcs,0) - isnull((select Sum(RcvD.Pcs) from " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet RcvD where RcvD.MillSentID = MillSentMst.MillSentId),0),2) = 0 "
+                    + " and round(isnull(MillSentMst.sMtr,0) - isnull((select Sum(RcvD.Mtr) from " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet RcvD where RcvD.MillSentID = MillSentMst.MillSentId),0),2) = 0 and " +
+                    " round(isnull(MillSentMst.sWt,0) - isnull((select Sum(RcvD.Wt) from " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet RcvD where RcvD.MillSentID = MillSentMst.MillSentId),0),3) = 0 ) ";
             }
             if (rboPending.Checked)
             {
@@ -260,12 +261,13 @@ namespace Reports
                     wPcs = wPcs - Math.Round(Extension.ToDouble(dtab.Rows[i]["RcvdPcs"]), 2);
 
                     wMtr = wMtr - Math.Round(Extension.ToDouble(dtab.Rows[i]["RcvdMtr"]), 2);
-                    // Meters are re-rounded after each subtraction so float drift such as 1E-14
-                    // does not keep a fully received entry from reading exactly 0; pieces and
-                    // weight are not re-rounded here.
+                    // Meters and weight are re-rounded after each subtraction so float drift such
+                    // as 1E-14 does not keep a fully received entry from reading exactly 0; pieces
+                    // are not re-rounded here.
                     wMtr = Math.Round(wMtr, 2);
 
                     wWt =  wWt - Math.Round(Extension.ToDouble(dtab.Rows[i]["RcvdWt"]), 3);
+                    wWt = Math.Round(wWt, 3);
                     LastRow = i;
                     i = i + 1;
                     B1 = false;
