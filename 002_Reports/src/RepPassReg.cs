@@ -117,7 +117,7 @@ namespace Reports
             AcGrpIds = GetIds(cboAcGrpId);
             if (AcGrpIds != "")
             {
-                extraSql = extraSql + " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")";
+                extraSql = extraSql + " And AccMst.AcGrpId In (" + AcGrpIds + ")";
             }
             RecTypeIds = GetIds(cboRecTypeId);
             if (RecTypeIds != "")
