@@ -198,7 +198,7 @@ namespace Reports
             bool First = true;
             var SqlSc1 = "";
             SqlSc1 = "Select A.SerialNo, A.SerialDt,A.ItemGrpName,A.ItemName, A.RecipeName,A.PackingName, A.UnitName,A.PLotNo,A.ProdQty,A.RecQty, A.GAmt,A.ProjectName, A.WastePerc,A.WasteQty,A.PackQty,A.ProdRate,A.NetQty,A.PackAmt,A.NetAmt, A.Rate,A.InwDt,A.Amount,A.Kgs,A.GridRemarks,A.ProdId,A.OrdNo, " +
-                      "A.ConsItemName,A.GLotNo,A.Qty,A.WQty,A.BalQty,A.DiffQty, A.ExpDays,A.BatchNo,A.ExpDt,A.Remarks,A.Code,A.Entry,A.FormName,A.RecordId " +
+                      "A.ConsItemName,A.GLotNo,A.Qty,A.WQty,A.BalQty,A.DiffQty, A.ExpDays,A.BatchNo,A.ExpDt,A.Remarks,A.Code,A.Entry,A.FormName,A.RecordId,A.DbNo " +
                      "From (";
             foreach (var DB in DBs)
             {
@@ -224,7 +224,7 @@ namespace Reports
                       "isnull(ConsItemMst.ItemName,'') ConsItemName,isnull(GLotMst.LotNo,'') GLotNo, isnull(sum(ProdDet.Qty),0) Qty,isnull(sum(ProdDet.WQty),0) WQty, " +
                       "isnull(sum(ProdDet.BalQty),0) BalQty,isnull(sum(ProdDet.DiffQty),0) DiffQty, isnull(Avg(ProdDet.Rate),0) Rate,ProdDet.InwDt, " +
                       "isnull(sum(ProdDet.Amount),0) Amount,isnull(sum(ProdDet.Kgs),0) Kgs, isnull(ProdDet.Remarks,'') GridRemarks,isnull(ProdMst.ProdId,0) ProdId, isnull(ProdMst.OrdNo,0) OrdNo, " +
-                      "isnull(ProdMst.Code,'') Code,isnull(ProdMst.Entry,'') Entry, 'Transaction.frmProdMst' FormName,isnull(ProdMst.ProdId,0) RecordId" +
+                      "isnull(ProdMst.Code,'') Code,isnull(ProdMst.Entry,'') Entry, 'Transaction.frmProdMst' FormName,isnull(ProdMst.ProdId,0) RecordId, " + DBs.IndexOf(DB).ToString() + " DbNo" +
                       " From " + Database + ".dbo.ProdMst " +
                       " left join " + Database + ".dbo.ItemGrpMst on ItemGrpMst.ItemGrpId = ProdMst.ItemGrpId " +
                       " left join " + Database + ".dbo.ProdDet on ProdDet.ProdId = ProdMst.ProdId " +
@@ -244,15 +244,16 @@ namespace Reports
                 First = false;
             }
             SqlSc1 = SqlSc1 + " ) as A " +
-                              " order by A.SerialDt,isnull(A.SerialNo,0)";
+                              " order by A.SerialDt,isnull(A.SerialNo,0),A.DbNo,A.RecordId";
             DataTable dt12 = new DataTable();
             BaseClass.FillTable(dt12, SqlSc1);
             int rc = dt12.Rows.Count, I = 0;
             while (I < rc)
             {
                 int RId = dt12.Rows[I]["RecordId"].ToInt32();
+                int DbNo = dt12.Rows[I]["DbNo"].ToInt32();
                 int J = 0;
-                for (; I < rc && RId == dt12.Rows[I]["RecordId"].ToInt32(); I++)
+                for (; I < rc && RId == dt12.Rows[I]["RecordId"].ToInt32() && DbNo == dt12.Rows[I]["DbNo"].ToInt32(); I++)
                 {
                     // The first row of each run (J == 0) keeps the header values; every later row
                     // of the same entry is blanked so header quantities and amounts print once.
@@ -284,9 +285,10 @@ namespace Reports
                     J++;
                 }
             }
-            // The view is re-sorted by SerialNo after blanking; blanking itself relied on the SQL
-            // order, so it has to be done before this sort.
-            dt12.DefaultView.Sort = "SerialNo";
+            dt12.Columns.Remove("DbNo");
+            // The view is re-sorted by SerialDt and SerialNo after blanking; blanking itself relied
+            // on the SQL order, so it has to be done before this sort.
+            dt12.DefaultView.Sort = "SerialDt,SerialNo";
             GetCustomFields(dt12);
             SumRowGroupColorName = "LightBlue";
             // Amount, Qty and WQty come from consumption lines and are summed over every row; the
