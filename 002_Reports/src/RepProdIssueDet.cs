@@ -132,7 +132,7 @@ namespace Reports
 					{
 						Dt.Rows[i]["ProdQty"] = Dt.Rows[i]["TotQty"] = Dt.Rows[i]["Amount"] = 0;
 						Dt.Rows[i]["WastePerc"] = Dt.Rows[i]["WasteQty"] = Dt.Rows[i]["NetQty"] = 0;
-						Dt.Rows[i]["PackQty"] = Dt.Rows[i]["PackQty"] = Dt.Rows[i]["PackAmt"] = Dt.Rows[i]["NetAmt"] = 0;
+						Dt.Rows[i]["PackQty"] = Dt.Rows[i]["PackRate"] = Dt.Rows[i]["PackAmt"] = Dt.Rows[i]["NetAmt"] = 0;
 					}
 					i += 1;
 					j += 1;
