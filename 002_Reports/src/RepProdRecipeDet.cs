@@ -105,7 +105,7 @@ namespace Reports
             SumRowFieldNames.Add(new string[] { "Qty", "Sum", "0.00" });
             SumRowFieldNames.Add(new string[] { "WQty", "Sum", "0.00" });
             SumRowFieldNames.Add(new string[] { "Amount", "Sum", "0.00" });
-            SumRowFieldNames.Add(new string[] { "AvgRate", "Avg", "0.00" });
+            SumRowFieldNames.Add(new string[] { "Rate", "Avg", "0.00" });
 
             string compName = GlobalVars.gcCompName.ToUpper();
             string address = GlobalVars.gcCompAdd1.Tostring().Trim() + " " + GlobalVars.gcCompAdd2;
