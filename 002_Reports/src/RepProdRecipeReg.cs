@@ -105,7 +105,7 @@ namespace Reports {
                         " isnull(ItemGrpMst.ItemGrpName,'') as ItemGrpName, isnull(ItemMst.ItemName,'') as ItemName, isnull(RecipeMst.RecName,'') as RecipeName," +
                         " isnull(RecipeMst.RecQty,0) as RecipeQty,isnull(RecipeMst.CostAmt,0) as CostAmt,isnull(RecipeMst.CostRate,0) as CostRate," +
                         " isnull(RecipeMst.Remarks,'') as Remarks," +
-                        " isnull(sum(RecipeDet.Qty),0) as Qty,isnull(sum(RecipeDet.WQty),0) as WQty,isnull(sum(RecipeDet.Rate),0) as AvgRate,isnull(sum(RecipeDet.Amount),0) as Amount," +
+                        " isnull(sum(RecipeDet.Qty),0) as Qty,isnull(sum(RecipeDet.WQty),0) as WQty,isnull(avg(RecipeDet.Rate),0) as AvgRate,isnull(sum(RecipeDet.Amount),0) as Amount," +
                         " isnull(RecipeMst.Code,'') as Code,isnull(RecipeMst.Entry,'') as Entry, 'Transaction.frmRecipeMst' as FormName,isnull(RecipeMst.RecipeId,0) as RecordId" +
                         " From " + GlobalVars.gCurDatabase + ".dbo.RecipeMst" +
                         " left join " + GlobalVars.gCurDatabase + ".dbo.RecipeDet on RecipeDet.RecipeId = RecipeMst.RecipeId" +
