@@ -116,6 +116,7 @@ namespace Reports
             if (gridControl1.Columns["PurcId"] == null)
             {
                 MessageBox.Show("Please open PurcId field", "Alert Message!");
+                return;
             }
             // A year of 2000 or earlier counts as an empty date. This holds for the text box here
             // and for the grid cells below, so blank or zero dates are never written.
