@@ -23,8 +23,8 @@ namespace Reports
         public RepPurcChlnDet() => InitializeComponent();
 
         /// <summary>
-        /// Saved combo values are restored first, and then RepOptionsLoad rebinds every combo and
-        /// sets SelectedIndex to -1.
+        /// The saved report styles are listed in cboStyle first, and then RepOptionsLoad binds
+        /// every filter combo and sets SelectedIndex to -1.
         /// </summary>
         private void frmGridLedger_Load(object sender, EventArgs e)
         {
@@ -281,9 +281,9 @@ namespace Reports
 
             // Each purchase challan detail line is one row; sale and mill quantities are
             // pre-summed per PurcChlnDetId in the derived tables below, so a line with several
-            // sale or mill entries is not multiplied by the joins. The sale subquery also groups
-            // by PExpDt and PkgDt, so a line whose sales carry two different date pairs still
-            // appears once per pair.
+            // sale or mill entries is not multiplied by the joins. The sale subquery takes the
+            // greatest PExpDt and PkgDt text per line, so a line whose sales carry different date
+            // pairs still appears once.
             string sSql1 = "Select isnull(PurcChlnMst.SerialNo,0) SerialNo,isnull(PurcChlnMst.ChlNo,0) ChlNo, PurcChlnMst.ChlDt ChlDate, " +
                     " isnull(BookMst.AccName,'') BookName, isnull(AccMst.AccName,'') AccName, " +
                     " isnull(PurcChlnMst.eBillNo,'') eBillNo,PurcChlnMst.eBillDt, convert(varchar(10),PurcChlnMst.PayDt,3) PayDt," +
@@ -337,8 +337,8 @@ namespace Reports
                     " From " + GlobalVars.gCurDatabase + ".dbo.MillSentMst " + 
                     " Group By isnull(MillSentMst.PurcChlnDetId,0)) MillSentMst on MillSentMst.PurcChlnDetId = PurcChlnDet.PurcChlnDetId " +
                     " left join ( select isnull(SaleChlnDet.PurcChlnDetId,0) PurcChlnDetId,isnull(sum(SaleChlnDet.Pcs),0) Pcs,isnull(sum(SaleChlnDet.Qty),0) Qty, " +
-                    " isnull(SaleChlnDet.PExpDt,'') PExpDt,isnull(SaleChlnDet.PkgDt,'') PkgDt,isnull(sum(SaleChlnDet.Weight),0) Weight " +
-                    " from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet group by isnull(SaleChlnDet.PurcChlnDetId,0),isnull(SaleChlnDet.PExpDt,''),isnull(SaleChlnDet.PkgDt,'')) SaleChlnDet on SaleChlnDet.PurcChlnDetId = PurcChlnDet.PurcChlnDetId" + sSql +
+                    " isnull(max(SaleChlnDet.PExpDt),'') PExpDt,isnull(max(SaleChlnDet.PkgDt),'') PkgDt,isnull(sum(SaleChlnDet.Weight),0) Weight " +
+                    " from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet group by isnull(SaleChlnDet.PurcChlnDetId,0)) SaleChlnDet on SaleChlnDet.PurcChlnDetId = PurcChlnDet.PurcChlnDetId" + sSql +
 
                     " order by isnull(PurcChlnMst.SerialNo,0)";
 
