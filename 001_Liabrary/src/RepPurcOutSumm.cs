@@ -469,10 +469,9 @@ namespace Liabrary
                         lstCols.Add(tDateCol);
                     }
                 }
-                // The Day5 bucket is tested on its own, outside the chain above. Its range starts
-                // strictly after Day4, so a bill is placed here only when its age is above Day4
-                // and not above Day5.
-                if (Extension.ToInt32(txtDay5.Text) > 0 && (tDateDiff > Extension.ToInt32(txtDay4.Text) && tDateDiff <= Extension.ToInt32(txtDay5.Text)))
+                // The Day5 bucket ends the chain above. Its range starts strictly after Day4, so a
+                // bill is placed here only when its age is above Day4 and not above Day5.
+                else if (Extension.ToInt32(txtDay5.Text) > 0 && (tDateDiff > Extension.ToInt32(txtDay4.Text) && tDateDiff <= Extension.ToInt32(txtDay5.Text)))
                 {
                     tDateCol = "A" + Extension.Tostring((Extension.ToInt32(txtDay4.Text) + 1)) + Extension.Tostring(txtDay5.Text) + "Days";
                     dtTemp.Rows[i][tDateCol] = dtTemp.Rows[i]["BalAmt"];
