@@ -205,9 +205,10 @@ namespace Liabrary
             }
             this.TblReport.Rows.Add(_TblRow1);
 
-            // If totals differ, one more row puts the gap on the smaller side so both columns
-            // would agree. For example, assets 5000 and liabilities 4800 give 200 under LiabAmt.
-            if (_Ass - _Liab != 0.0)
+            // If totals differ when rounded to 2 places, one more row puts the gap on the smaller
+            // side so both columns would agree. For example, assets 5000 and liabilities 4800 give
+            // 200 under LiabAmt.
+            if (Math.Round(_Ass - _Liab, 2) != 0.0)
             {
                 double _Diff = Math.Abs(_Ass - _Liab);
                 _TblRow1 = this.TblReport.NewRow();
