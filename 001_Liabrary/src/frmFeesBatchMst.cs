@@ -840,10 +840,13 @@ namespace Liabrary
                 r.Width = r.Width + w2 - 2;
 
                 yHeight = r.Height;
-                e.Graphics.FillRectangle(new SolidBrush(str.Rest.Item2), r);
+                using (SolidBrush bBack = new SolidBrush(str.Rest.Item2))
+                    e.Graphics.FillRectangle(bBack, r);
 
-                StringFormat format = BaseClass.SetFormat(str.Rest.Item1);
-                e.Graphics.DrawString(Caption, RepHeaderStyle.Font, new SolidBrush(str.Rest.Item3), r, format);
+                using (StringFormat format = BaseClass.SetFormat(str.Rest.Item1))
+                using (SolidBrush bFore = new SolidBrush(str.Rest.Item3))
+                    e.Graphics.DrawString(Caption, RepHeaderStyle.Font, bFore, r, format);
+                RepHeaderStyle.Font?.Dispose();
             }
         }
         private void frmFeesBatchMst_Shown(object sender, EventArgs e)
