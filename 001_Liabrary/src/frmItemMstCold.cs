@@ -829,6 +829,7 @@ namespace Liabrary
                                             foreach (DataRowView drv in oF.Result)
                                             {
                                                 int nItemId = drv["ItemId"].ToInt32();
+                                                cUnitName = "'PCS'";
                                                 string citemname = BaseClass.v2c(drv["ItemName"].Tostring().Trim(), "C");
                                                 string citemgrpname = BaseClass.v2c(drv["ItemGrpname"].Tostring().Trim(), "C");
                                                 string citmCode = BaseClass.v2c(drv["ItemCode"].Tostring().Trim(), "C");
@@ -845,7 +846,7 @@ namespace Liabrary
                                             if (qry.EndsWith("),"))
                                             {
                                                 string Qry1 = qry.Remove(qry.Length - 1);
-                                                ExecutePHPSwift(Qry1);
+                                                if (!ExecutePHPSwift(Qry1)) { return; }
                                             }
                                             MessageBox.Show("Upload Items Successfully.");
                                         }
@@ -856,7 +857,7 @@ namespace Liabrary
                     }
                 }
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message, "Alert Message!"); throw; }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Alert Message!"); }
         }
         private void FillTablePHPSwift(DataTable Table, string cSQL, params MySqlParameter[] parameters)
         {
