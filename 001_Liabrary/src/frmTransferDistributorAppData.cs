@@ -154,7 +154,8 @@ namespace Liabrary
                             if (dtSurv2.Rows.Count > 0)
                             {
                                 string qry3 = "Delete From compmst";
-                                ExecutePHPSwift(qry3);
+                                if (!ExecutePHPSwift(qry3))
+                                    return;
                                 string qry4 = "ALTER TABLE compmst AUTO_INCREMENT = 1";
                                 ExecutePHPSwift(qry4);
                             }
@@ -163,6 +164,7 @@ namespace Liabrary
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
 
                     // upload Company Master start //
@@ -395,7 +397,8 @@ namespace Liabrary
                             if (dtSurv2.Rows.Count > 0)
                             {
                                 string qry3 = "Delete From accmst where acctype <> 'Admin' ";
-                                ExecutePHPSwift(qry3);
+                                if (!ExecutePHPSwift(qry3))
+                                    return;
                                 string qry4 = "ALTER TABLE accmst AUTO_INCREMENT = 2";
                                 ExecutePHPSwift(qry4);
                             }
@@ -404,6 +407,7 @@ namespace Liabrary
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
                     // End Check Company Account Master Web //
 
@@ -551,7 +555,8 @@ namespace Liabrary
                             if (dtSurv2.Rows.Count > 0)
                             {
                                 string qry3 = "Delete From itemmst";
-                                ExecutePHPSwift(qry3);
+                                if (!ExecutePHPSwift(qry3))
+                                    return;
                                 string qry4 = "ALTER TABLE itemmst AUTO_INCREMENT = 1";
                                 ExecutePHPSwift(qry4);
                             }
@@ -560,6 +565,7 @@ namespace Liabrary
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
                     // Check Product Master
 
@@ -755,7 +761,8 @@ namespace Liabrary
                             if (dtSurv2.Rows.Count > 0)
                             {
                                 string qry3 = "Delete From statemst";
-                                ExecutePHPSwift(qry3);
+                                if (!ExecutePHPSwift(qry3))
+                                    return;
                                 string qry4 = "ALTER TABLE statemst AUTO_INCREMENT = 1";
                                 ExecutePHPSwift(qry4);
                             }
@@ -764,6 +771,7 @@ namespace Liabrary
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
                     // Check State Master
 
@@ -853,7 +861,8 @@ namespace Liabrary
                             if (dtSurv2.Rows.Count > 0)
                             {
                                 string qry3 = "Delete From categorymst";
-                                ExecutePHPSwift(qry3);
+                                if (!ExecutePHPSwift(qry3))
+                                    return;
                                 string qry4 = "ALTER TABLE categorymst AUTO_INCREMENT = 1";
                                 ExecutePHPSwift(qry4);
                             }
@@ -862,6 +871,7 @@ namespace Liabrary
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
                     // Check Category Master
 
@@ -959,7 +969,8 @@ namespace Liabrary
                             if (dtSurv2.Rows.Count > 0)
                             {
                                 string qry3 = "Delete From saleschannelmst";
-                                ExecutePHPSwift(qry3);
+                                if (!ExecutePHPSwift(qry3))
+                                    return;
                                 string qry4 = "ALTER TABLE saleschannelmst AUTO_INCREMENT = 1";
                                 ExecutePHPSwift(qry4);
                             }
@@ -968,6 +979,7 @@ namespace Liabrary
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
                     // Check SalesmanChannel Master
 
@@ -1092,7 +1104,8 @@ namespace Liabrary
                             if (dtSurv2.Rows.Count > 0)
                             {
                                 string qry3 = "Delete From saleMst";
-                                ExecutePHPSwift(qry3);
+                                if (!ExecutePHPSwift(qry3))
+                                    return;
                                 string qry4 = "ALTER TABLE saleMst AUTO_INCREMENT = 1";
                                 ExecutePHPSwift(qry4);
                             }
@@ -1101,6 +1114,7 @@ namespace Liabrary
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return;
                     }
 
                     string iSql = "";
