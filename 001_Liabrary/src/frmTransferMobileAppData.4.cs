@@ -94,13 +94,15 @@ namespace Liabrary
                                                     string cmdfdelLicCompMst = "Delete From annexuremst " +
                                                                                "Where entryemail = " + MySqlText(dEntryEmail) + " and " +
                                                                                " compid = " + dCompId.ToString();
-                                                    ExecutePHPSwift(cmdfdelLicCompMst);
+                                                    if (!ExecutePHPSwift(cmdfdelLicCompMst))
+                                                        return;
                                                 }
                                             }
                                         }
                                         catch (Exception ex)
                                         {
                                             MessageBox.Show(ex.Message);
+                                            return;
                                         }
 
                                         #region cmd
@@ -243,6 +245,16 @@ namespace Liabrary
 
                                         SuccessMsg += "Upload Ledger Data Successfully.\n\n";
                                     }
+                                    else
+                                    {
+                                        MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                        return;
+                                    }
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
                                 }
                             }
                         }
@@ -415,7 +427,8 @@ namespace Liabrary
                                                 {
                                                     //delete Data from online
                                                     string cmdfdelLicCompMst = "Delete From users Where accrights <> 'Owner' and entryemail = " + MySqlText(dEntryEmail) + " ";
-                                                    ExecutePHPSwift(cmdfdelLicCompMst);
+                                                    if (!ExecutePHPSwift(cmdfdelLicCompMst))
+                                                        return;
 
                                                     string cmdfreset = "ALTER TABLE users AUTO_INCREMENT = 11";
                                                     ExecutePHPSwift(cmdfreset);
@@ -431,6 +444,7 @@ namespace Liabrary
                                         catch (Exception e)
                                         {
                                             MessageBox.Show(e.Message);
+                                            return;
                                         }
                                         #endregion Delete Account Password Table
 
@@ -571,6 +585,16 @@ namespace Liabrary
                                     }
                                     #endregion
                                 }
+                                else
+                                {
+                                    MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
+                                }
+                            }
+                            else
+                            {
+                                MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                return;
                             }
                         }
                     }
