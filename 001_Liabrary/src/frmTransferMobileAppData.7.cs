@@ -181,13 +181,15 @@ namespace Liabrary
                                                 if (dtSrvChk.Rows.Count > 0)
                                                 {
                                                     string Qry5 = "Delete From purcosmst Where entryemail = " + BaseClass.v2c(CurEntryemail, "C") + " and compid = " + CurCompId.ToString();
-                                                    ExecutePHPSwift(Qry5);
+                                                    if (!ExecutePHPSwift(Qry5))
+                                                        return;
                                                 }
                                             }
                                         }
                                         catch (Exception ex)
                                         {
                                             MessageBox.Show(ex.Message);
+                                            return;
                                         }
 
                                         string Qry4 = "Insert into purcosmst"
@@ -228,7 +230,8 @@ namespace Liabrary
                                         if (Qry4 != "")
                                         {
                                             string Qry6 = Qry4.Remove(Qry4.Length - 1);
-                                            ExecutePHPSwift(Qry6);
+                                            if (!ExecutePHPSwift(Qry6))
+                                                return;
                                         }
 
                                         using (DataTable dtSrvChk = new DataTable())
@@ -257,6 +260,16 @@ namespace Liabrary
 
                                         SuccessMsg += "Upload Purchase Outstanding Data Successfully.\n\n";
                                     }
+                                    else
+                                    {
+                                        System.Windows.Forms.MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                        return;
+                                    }
+                                }
+                                else
+                                {
+                                    System.Windows.Forms.MessageBox.Show("Please check EntryEmail or DBName.", "Alert Message!");
+                                    return;
                                 }
                             }
                         }
