@@ -182,7 +182,7 @@ namespace Reports
                 " isnull(ItmStk.BookName,'') BookName,isnull(ItmStk.AccName,'') AccName,isnull(ItmStk.AccId,0) AccId," +
                 " isnull(ItmStk.ItemName,'') ItemName,isnull(ItmStk.ItemGrpName,'') ItemGrpName, isnull(ItmStk.PChlDetAmt,0) PChlDetAmt,isnull(ItmStk.PDetAmt,0) PDetAmt, isnull(ItmStk.PRtDetAmt,0) PRtDetAmt,isnull(ItmStk.MRcvDetAmt,0) MRcvDetAmt,  isnull(ItmStk.ProdDetAmt,0) ProdDetAmt,isnull(ItmStk.SChlDetAmt,0) SChlDetAmt, isnull(ItmStk.SDetAmt,0) SDetAmt,isnull(ItmStk.IssDetAmt,0) IssDetAmt, isnull(ItmStk.RcvDetAmt,0) RcvDetAmt, isnull(ItmStk.IssQty, 0) IssQty,isnull(ItmStk.IssWeight, 0) IssWeight,isnull(ItmStk.IssPcs, 0) IssPcs, isnull(ItmStk.RecQty, 0) RecQty,isnull(ItmStk.RecWeight, 0) RecWeight,isnull(ItmStk.RecPcs, 0) RecPcs, isnull(ItmStk.Code,'') Code,isnull(ItmStk.Entry,'') Entry,isnull(ItmStk.OrdBy,0) OrdBy, " +
                 " ( isnull(ItmStk.PrevPPcs,0) + isnull(ItmStk.PrevSrtnPcs,0) + isnull(ItmStk.PrevMRcvPcs,0) + isnull(ItmStk.PrevJRcvPcs,0) - " +
-                " ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMsentPcs,0) + isnull(ItmStk.PrevJIssPcs,0)) ) as OpPcs, " +
+                " ( isnull(ItmStk.PrevSPcs,0) + isnull(ItmStk.PrevPrtnPcs,0) + isnull(ItmStk.PrevMsentPcs,0) + isnull(ItmStk.PrevJIssPcs,0) + isnull(ItmStk.PrevConsPcs,0)) ) as OpPcs, " +
                 " isnull(ItmStk.PPcs,0) PPcs, isnull(ItmStk.PPcsAmt, 0) PPcsAmt,isnull(ItmStk.PMtrAmt, 0) PMtrAmt, isnull(ItmStk.PWeightAmt, 0) PWtAmt, " +
                 " isnull(ItmStk.SrtnPcs,0) SrtnPcs, isnull(ItmStk.MrcvPcs,0) MRcvPcs,isnull(ItmStk.JRcvPcs,0) JRcvPcs, isnull(ItmStk.ConsPcs,0) ConsPcs,isnull(ItmStk.SPcs,0) SPcs,isnull(ItmStk.PrtnPcs,0) PrtnPcs,isnull(ItmStk.MSentPcs,0) MSentPcs,isnull(ItmStk.JIssPcs,0) JIssPcs, " +
                 " (  isnull(ItmStk.PrevPPcs,0) + isnull(ItmStk.PrevSrtnPcs,0) +  isnull(ItmStk.PrevMRcvPcs,0) + isnull(ItmStk.PrevJRcvPcs,0) " +
@@ -190,7 +190,7 @@ namespace Reports
                 " + ( isnull(ItmStk.PPcs,0) + isnull(ItmStk.SrtnPcs,0) + isnull(ItmStk.MRcvPcs,0) + isnull(ItmStk.JRcvPcs,0) + isnull(ItmStk.RecPcs, 0) - " +
                 " ( isnull(ItmStk.SPcs,0) + isnull(ItmStk.PrtnPcs,0) + isnull(ItmStk.MSentPcs,0) + isnull(ItmStk.JIssPcs,0) + isnull(ItmStk.ConsPcs,0)+ isnull(ItmStk.IssPcs, 0) ) ) as BalPcs, " +
                 " ( isnull(ItmStk.PrevPMtr,0) + isnull(ItmStk.PrevSrtnMtr,0) +  isnull(ItmStk.PrevMRcvMtr,0) + isnull(ItmStk.PrevJRcvMtr,0) + isnull(ItmStk.PrevProdMtr,0) " +
-                "  - ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMsentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) ) ) as OpMtr, " +    
+                "  - ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMsentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) + isnull(ItmStk.PrevConsMtr,0) + isnull(ItmStk.PrevWQty,0) ) ) as OpMtr, " +    
                 " isnull(ItmStk.PMtr,0) PMtr,isnull(ItmStk.SrtnMtr,0) SrtnMtr,isnull(ItmStk.MRcvMtr,0) MRcvMtr,isnull(ItmStk.JRcvMtr,0) JRcvMtr,isnull(ItmStk.ProdMtr,0) ProdMtr, isnull(ItmStk.ConsMtr,0) ConsMtr,isnull(ItmStk.WQty,0) WQty,isnull(ItmStk.SMtr,0) SMtr, isnull(ItmStk.PrtnMtr,0) PrtnMtr,isnull(ItmStk.MSentMtr,0) MSentMtr,isnull(ItmStk.JIssMtr,0) JIssMtr, " +
                 " ( isnull(ItmStk.PrevPMtr,0) + isnull(ItmStk.PrevSrtnMtr,0) +  isnull(ItmStk.PrevMRcvMtr,0) + isnull(ItmStk.PrevJRcvMtr,0)  + isnull(ItmStk.PrevProdMtr,0) " +
                 " - ( isnull(ItmStk.PrevSMtr,0) + isnull(ItmStk.PrevPrtnMtr,0) + isnull(ItmStk.PrevMSentMtr,0) + isnull(ItmStk.PrevJIssMtr,0) ) ) " +
@@ -198,7 +198,7 @@ namespace Reports
                 " + isnull(ItmStk.ProdMtr,0) + isnull(ItmStk.RecQty, 0) - " +
                 " ( isnull(ItmStk.SMtr,0) + isnull(ItmStk.PrtnMtr,0) + isnull(ItmStk.MSentMtr,0) + isnull(ItmStk.JIssMtr,0) + isnull(ItmStk.ConsMtr,0) + isnull(ItmStk.WQty,0) + isnull(ItmStk.IssQty, 0) ) ) as BalMtr, " +  
                 " ( isnull(ItmStk.PrevPWt,0) + isnull(ItmStk.PrevSrtnWt,0) +  isnull(ItmStk.PrevMRcvWt,0) + isnull(ItmStk.PrevJRcvWt,0) " +
-                " - ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) ) ) as OpWt, isnull(ItmStk.PWt,0) PWt,isnull(ItmStk.SrtnWt,0) SrtnWt,isnull(ItmStk.MRcvWt,0) MRcvWt,isnull(ItmStk.JRcvWt,0) JRcvWt, isnull(ItmStk.ConsWt,0) ConsWt,isnull(ItmStk.SWt,0) SWt, isnull(ItmStk.PrtnWt,0) PrtnWt,isnull(ItmStk.MSentWt,0) MSentWt,isnull(ItmStk.JIssWt,0) JIssWt, " +
+                " - ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) + isnull(ItmStk.PrevConsWt,0) ) ) as OpWt, isnull(ItmStk.PWt,0) PWt,isnull(ItmStk.SrtnWt,0) SrtnWt,isnull(ItmStk.MRcvWt,0) MRcvWt,isnull(ItmStk.JRcvWt,0) JRcvWt, isnull(ItmStk.ConsWt,0) ConsWt,isnull(ItmStk.SWt,0) SWt, isnull(ItmStk.PrtnWt,0) PrtnWt,isnull(ItmStk.MSentWt,0) MSentWt,isnull(ItmStk.JIssWt,0) JIssWt, " +
                 " (  isnull(ItmStk.PrevPWt,0) + isnull(ItmStk.PrevSrtnWt,0) +  isnull(ItmStk.PrevMRcvWt,0) + isnull(ItmStk.PrevJRcvWt,0) " +
                 " - ( isnull(ItmStk.PrevSWt,0) + isnull(ItmStk.PrevPrtnWt,0) + isnull(ItmStk.PrevMSentWt,0) + isnull(ItmStk.PrevJIssWt,0) ) ) " +
                 " + ( isnull(ItmStk.PWt,0) + isnull(ItmStk.SrtnWt,0) + isnull(ItmStk.MrcvWt,0) + isnull(ItmStk.JRcvWt,0) + isnull(ItmStk.RecWeight,0) " +
@@ -289,12 +289,13 @@ namespace Reports
             GetCustomFields(DT);
 
             DataTable DT1 = new DataTable();
-            // Fetches every purchase line rate with its invoice date, newest date first and,
-            // within a date, the highest line id first. It is only fetched when the rate option is
-            // LastPurc. For any other text, DT1 stays empty and PRate stays 0.
+            // Fetches every purchase line rate with its invoice date and item name, newest date
+            // first and, within a date, the highest line id first. It is only fetched when the rate
+            // option is LastPurc. For any other text, DT1 stays empty and PRate stays 0.
             if (cboPRate.Text.Trim().ToUpper() == "LASTPURC")
             {
-                String SQry1 = " select isnull(PurcDet.Rate,0) Rate,PurcMst.InvDt from " + GlobalVars.gCurDatabase + ".dbo.PurcDet " +
+                String SQry1 = " select isnull(PurcDet.Rate,0) Rate,PurcMst.InvDt,isnull(ItemMst.ItemName,'') ItemName from " + GlobalVars.gCurDatabase + ".dbo.PurcDet " +
+                         " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcDet.ItemId " +
                          " left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId where isnull(PurcDet.ItemId,0) > 0 " +
                          " order by PurcMst.InvDt desc,PurcDet.PurcDetId desc";
                 BaseClass.FillTable(DT1, SQry1);
@@ -359,12 +360,12 @@ namespace Reports
                 if (cboPRate.Text.Trim().ToUpper() == "LASTPURC")
                 {
                     DateTime InvDt = DT.DefaultView[i]["sDate"].ToDateTime();
-                    // Matches a purchase by invoice date equal to the row date, formatted in
-                    // invariant month/day/year so the DataView filter parses it whatever the
-                    // culture. With no sort set, the filtered view keeps the table's order, so [0]
-                    // is the first line of that date in the fetched order. When no purchase falls
-                    // on that date, PRate keeps its 0.
-                    DT1.DefaultView.RowFilter = "InvDt = #" + InvDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
+                    // Matches a purchase of the row's item by invoice date equal to the row date,
+                    // formatted in invariant month/day/year so the DataView filter parses it
+                    // whatever the culture. With no sort set, the filtered view keeps the table's
+                    // order, so [0] is the first line of that date and item in the fetched order.
+                    // When no purchase of the item falls on that date, PRate keeps its 0.
+                    DT1.DefaultView.RowFilter = "InvDt = #" + InvDt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# And ItemName = '" + DT.DefaultView[i]["ItemName"].ToString().Replace("'", "''") + "'";
                     if (DT1.DefaultView.Count > 0)
                     {
                         DT.DefaultView[i]["PRate"] = DT1.DefaultView[0]["Rate"].ToDouble();
@@ -411,6 +412,14 @@ namespace Reports
                     // pre-period total plus the master opening. This way the period opens at the
                     // same figure whatever order the earlier rows summed in. For example, TotOpPcs
                     // 15 plus OPPcs 10 gives an opening of 25 for that row.
+                    // A row dated before FDate adds its own movement, held in its Op columns,
+                    // to the carried balance.
+                    if (i < DTRow)
+                    {
+                        cPcs += DT.DefaultView[i]["OpPcs"].ToDouble();
+                        cMtr += DT.DefaultView[i]["OpMtr"].ToDouble();
+                        cWt += DT.DefaultView[i]["OpWt"].ToDouble();
+                    }
                     if (i == DTRow)
                     {
                         cPcs = TotOpPcs + OPPcs;
