@@ -116,7 +116,7 @@ namespace Reports
             AcGrpIds = GetIds(cboAcGrpId);
             if (AcGrpIds != "")
             {
-               strWhere = strWhere + " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")";
+               strWhere = strWhere + " And RcptMst.AccId In (Select AccId From " + GlobalVars.gCurDatabase + ".dbo.AccMst Where AcGrpId In (" + AcGrpIds + "))";
             }
 
             BookIds = GetIds(cboBookId);
