@@ -135,7 +135,7 @@ namespace Reports
             AcGrpIds = GetIds(cboAcGrpId);
             if (AcGrpIds != "")
             {
-                whr = whr + " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")";
+                whr = whr + " And RcptMst.AccId In (Select AccId From " + GlobalVars.gCurDatabase + ".dbo.AccMst Where AcGrpId In (" + AcGrpIds + "))";
             }
             BookIds = GetIds(cboBookId);
             if (BookIds != "")
