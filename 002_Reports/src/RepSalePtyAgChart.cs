@@ -142,7 +142,7 @@ namespace Reports
             string whereCond = " where 1 = 1"; if (AccIds != "") { whereCond += " And AccMst.AccId In (" + AccIds + ")"; }
 
             AcGrpIds = GetIds(cboAcGrpId);
-            if (AcGrpIds != "") { whereCond += " And AcGrpMst.AcGrpId In (" + AcGrpIds + ")"; }
+            if (AcGrpIds != "") { whereCond += " And AccMst.AcGrpId In (" + AcGrpIds + ")"; }
 
             AgentIds = GetIds(cboAgentId);
             // The agent filter is on PartyItemDet, so it limits which agent columns appear, not
