@@ -375,7 +375,7 @@ namespace Transaction
             }
             else
             {
-                if (System.Text.RegularExpressions.Regex.IsMatch(e.KeyChar.ToString(), "[8\\b]"))
+                if (e.KeyChar == '\b')
                 {
                     if (TblSearch.DefaultView.Count > 0)
                     {
@@ -429,7 +429,7 @@ namespace Transaction
                     // Convert to System.String lets numeric columns be matched with LIKE too.
                     sFilterString = sFilterString + "Convert("
                             + (dr["FldName"]) + ", 'System.String') like '%"
-                            + (dr["SrchString"]) + "%'";
+                            + frmOnAccount.EscapeLikeValue(dr["SrchString"].Tostring()) + "%'";
 
                     if (s != "") s = s + " And ";
                     s = s + "[" + dr["FldName"] + " like '" + dr["SrchString"] + "%']";
