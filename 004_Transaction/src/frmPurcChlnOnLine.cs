@@ -430,7 +430,7 @@ namespace Transaction
             }
             else
             {
-                if (Regex.IsMatch(e.KeyChar.ToString(), @"[8\b]") && TblSearch.DefaultView.Count > 0)
+                if (e.KeyChar == '\b' && TblSearch.DefaultView.Count > 0)
                 {
                     string strSearch = TblSearch.DefaultView[0]["SrchString"].Tostring();
                     int iLen = strSearch.Length;
@@ -465,9 +465,7 @@ namespace Transaction
                 if (Row["SrchString"].Tostring() != "")
                 {
                     if (strFilter != "") strFilter = strFilter + " And ";
-                    // The row filter takes the search text as it is, so a quote typed into the
-                    // search can break the filter expression.
-                    strFilter = strFilter + "Convert(" + Row["FldName"].Tostring() + ", 'System.String') like '%" + Row["SrchString"].Tostring() + "%'";
+                    strFilter = strFilter + "Convert(" + Row["FldName"].Tostring() + ", 'System.String') like '%" + frmOnAccount.EscapeLikeValue(Row["SrchString"].Tostring()) + "%'";
                     if (strSearch != "") strSearch = strSearch + " And ";
                     strSearch = strSearch + "[" + Row["FldName"].Tostring() + " like '" + Row["SrchString"].Tostring() + "%']";
                 }
