@@ -1383,7 +1383,7 @@ namespace Transaction
             }
             else
             {
-                if (Regex.IsMatch(e.KeyChar.ToString(), "[8\b]"))
+                if (e.KeyChar == '\b')
                 {
                     if (TblSearch.DefaultView.Count > 0)
                     {
@@ -1543,7 +1543,7 @@ namespace Transaction
                         strFilter = strFilter + " And ";
                     }
 
-                    strFilter = strFilter + "Convert(" + dr["FldName"].Tostring() + ", 'System.String') like '%" + dr["SrchString"].Tostring() + "%'";
+                    strFilter = strFilter + "Convert(" + dr["FldName"].Tostring() + ", 'System.String') like '%" + frmOnAccount.EscapeLikeValue(dr["SrchString"].Tostring()) + "%'";
 
                     if (strSort != "")
                     {
