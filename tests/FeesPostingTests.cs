@@ -17,7 +17,7 @@ namespace Tests
         }
 
         /// <summary>Fees Master with the standard and the student typed (not picked from the list) and one fee line: the fee posts
-        /// Dr the student's account, Cr the fee account, 25000, on the fee's date.</summary>
+        /// Dr the student's account, Cr the fee account, 25000, on the fee's date; Edit then leaves the student box with no alert.</summary>
         [Fact]
         public void Fee_TypedStandardAndStudent_PostsToStudentOnItsDate()
         {
@@ -63,6 +63,14 @@ namespace Tests
                     LiabraryScreensTests.Pump(1000);
                     Assert.Equal(nStudentId + "," + nFeeId + ",25000,15/06/2024", Rows("Select DrAcId, CrAcId, Amount, Date From " +
                         cDb + "JournalMst Where Entry = 'PRAT' And CrAcId = " + nFeeId));
+                    // Editing the saved entry: leaving the student box must not find the entry itself a duplicate.
+                    int nClosed = closer.Closed;
+                    LiabraryScreensTests.Click(frm, "btnEdit");
+                    Control cboAccId = LiabraryScreensTests.Find<Control>(frm, "cboAccId");
+                    cboAccId.Focus();
+                    LiabraryScreensTests.Leave(cboAccId);
+                    LiabraryScreensTests.Pump(600);
+                    Assert.Equal(nClosed, closer.Closed);
                     frm.Close();
                 }
                 frmMdi.Close();

@@ -210,6 +210,46 @@ namespace Tests
             });
         }
 
+        /// <summary>Account's GSTIN details (frmAccGstinDetails, given the account screen's controls as its lookup gives them): the area typed
+        /// " SURAT" and Update: one AreaMst row SURAT, which the account takes (the lookup used the untrimmed text and inserted rows without end).</summary>
+        [Fact]
+        public void AccGstinDetails_AreaWithLeadingSpace_AddsOneArea()
+        {
+            Sta.Run(() =>
+            {
+                PrepareCompany();
+                Form frmMdi = NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                Pump(1000);
+                frm.RaiseInsert_Click();
+                Pump(300);
+                DataTable dtGstin = new DataTable();
+                dtGstin.Columns.Add("Key");
+                dtGstin.Columns.Add("Value");
+                string[] aPairs = { "tradenam", "GSTIN AREA PARTY", "bno", "", "bnm", "", "st", "", "loc", "", "pncd", "395003", "dst", "SURAT", "sts", "Active",
+                    "stcd", "24-GUJARAT", "lgnm", "", "rgdt", "01/07/2017" };
+                for (int i = 0; i < aPairs.Length; i += 2)
+                    dtGstin.Rows.Add(aPairs[i], aPairs[i + 1]);
+                frmAccGstinDetails dlg = new frmAccGstinDetails(frm.bindingSource, dtGstin, Find<ZalverioMultiCombo>(frm, "cboAccName"), Find<ZalverioCombo>(frm, "cboBlockNo"),
+                    Find<ZalverioCombo>(frm, "cboStreet"), Find<ZalverioCombo>(frm, "cboLandMark"), Find<ZalverioTextBox>(frm, "txtPinCode"), Find<ZalverioTextBox>(frm, "txtContactPerson"),
+                    Find<ZalverioMaskTextBox>(frm, "txtNewGstDate"), Find<ZalverioMultiCombo>(frm, "cboAreaId"), Find<ZalverioMultiCombo>(frm, "cboCityId"), Find<ZalverioMultiCombo>(frm, "cboStateId"));
+                dlg.Show();
+                Enter(Find<Control>(dlg, "txtArea"), " SURAT");
+                Find<Button>(dlg, "btnProceed").PerformClick();
+                Pump(300);
+                DataTable dtArea = Read("Select AreaId From " + GlobalVars.gComDatabase + ".dbo.AreaMst Where AreaName = 'SURAT'");
+                Assert.Single(dtArea.Rows);
+                Assert.Equal(dtArea.Rows[0]["AreaId"].ToInt32(), ((Liabrary.Models.AccMst.AccMst)frm.bindingSource.Current).AreaId);
+                // The masters the dialog added go again, so the other tests' lists stay their own.
+                foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
+                    BaseClass.ExecuteSQL("Delete From " + cDb + ".dbo.AreaMst Where AreaName = 'SURAT'; Delete From " + cDb + ".dbo.CityMst Where CityName = 'SURAT'; " +
+                        "Delete From " + cDb + ".dbo.StateMst Where StateName = '24-GUJARAT'");
+                dlg.Close();
+                frm.Close();
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>An item added, edited and deleted through frmItemMstGeneral's toolbar and bound controls reads back from ItemMst each time.</summary>
         [Fact]
         public void Item_AddEditDelete_ThroughFrmItemMstGeneral()

@@ -52,7 +52,8 @@ namespace Tests
             });
         }
 
-        /// <summary>A bank payment of 1500 saved through frmBankEntry: the Payment Receipt Register and Detail list it.</summary>
+        /// <summary>A bank payment of 1500 saved through frmBankEntry: the Payment Receipt Register and Detail, with Pending picked, list it
+        /// under a Payment heading.</summary>
         [Fact]
         public void PaymentReceiptRegisterAndDetail_ListTheBankPayment()
         {
@@ -76,7 +77,10 @@ namespace Tests
                     frm.Close();
                     foreach (string cReport in new[] { "Liabrary.RepRcvdReg", "Liabrary.RepRcvdDet" })
                     {
-                        RepOptions rep = Show(frmMdi, cReport, "01/04/2024", "31/03/2025");
+                        // Picking a status (Pending) leaves the Payment choice as it is.
+                        RepOptions rep = Show(frmMdi, cReport, "01/04/2024", "31/03/2025", r => L.Find<RadioButton>(r, "rboPending").PerformClick());
+                        Assert.True(L.Find<RadioButton>(rep, "chkPayment").Checked, cReport);
+                        Assert.StartsWith("Cash/Bank Payment", rep.TitleRows[2][0]);
                         DataRow row = ((DataView)rep.gridControl1.DataSource).Table.Select("BookName = 'REGISTER TEST BANK'").Single();
                         Assert.Equal(1500d, row["Amount"].ToDouble());
                         rep.Close();

@@ -39,7 +39,7 @@ namespace Tests
             return BaseClass.ExecScalar(cSql).ToInt32();
         }
 
-        /// <summary>Builds the schema, the company and the rows the reports read: a party, books, an item, two sales, one purchase.</summary>
+        /// <summary>Builds the schema, the company and the rows the reports read: a party in an account group, books, an item, two sales, one purchase.</summary>
         static void EnterData()
         {
             BaseClass.UpdateTables();
@@ -57,6 +57,8 @@ namespace Tests
             BaseClass.AddNewAccount("SALE BOOK", "SALES BOOK", "");
             BaseClass.AddNewAccount("PURC BOOK", "PURCHASE BOOK", "");
             int nAccId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'TEST PARTY'");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("AcGrpMst") + " (AcGrpName) Values ('TEST GROUP')");
+            BaseClass.ExecuteSQL("Update " + Cur("AccMst") + " Set AcGrpId = " + Id("Select AcGrpId From " + Cur("AcGrpMst") + " Where AcGrpName = 'TEST GROUP'") + " Where AccId = " + nAccId);
             int nSaleBook = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'SALE BOOK'");
             int nPurcBook = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'PURC BOOK'");
             BaseClass.ExecuteSQL("Insert Into " + Cur("ItemMst") + " (ItemName) Values ('TEST ITEM')");
@@ -171,6 +173,21 @@ namespace Tests
             RepOptions rep = Open("RepFinItemStockMonth");
             Assert.Equal(2, Total(rep, "PPcs"));
             Assert.Equal(5, Total(rep, "SPcs"));
+            // Valued at the last purchase rate: May's row takes the purchase's 100.
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(rep, "cboPRate"), "LastPurc");
+            rep.btnShow.PerformClick();
+            Application.DoEvents();
+            Assert.Equal(100, rep.gridControl1.DataRows.Single(r => r.Cells["MthName"].Value.ToString() == "02-May").Cells["PRate"].Value.ToDouble());
+        }
+
+        [Fact]
+        public void Grey_Stock_FiltersByAccountGroup()
+        {
+            RepOptions rep = Open("RepGreyStk");
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(rep, "cboAcGrpId"), "TEST GROUP");
+            rep.btnShow.PerformClick();
+            Application.DoEvents();
+            Assert.Contains(rep.gridControl1.DataRows, r => r.Cells["AccName"].Value.ToString() == "TEST PARTY");
         }
 
         [Fact]
