@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Tools > Import Transaction (frmImportTransaction): a purchase bill and a bank payment imported from CSV files in the
-    /// columns the screen's prompts list, through its buttons, the Yes of its prompt and the file picker.</summary>
+    /// columns the screen's prompts list, through its buttons, the Yes of its prompt and the file picker; and Account Master's import.</summary>
     [Collection("SqlServer")]
     public class ImportTransactionTests
     {
@@ -105,6 +105,35 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Master's Import: one new account with Opening 500 Dr lands in the company-year's AccMst with its opening (the
+        /// import put it only into the common list, so the opening was lost).</summary>
+        [Fact]
+        public void AccountImport_NewAccountWithOpening_LandsInYear()
+        {
+            string[] aCols = ("Name FullName AccType AccCode Schedule Area AgentName TransportName StationName City State Category CollactionMan CST GST NewGST TaxType " +
+                "RdUrd LocalOgs AccGroup PAN AdharNo ContactPerson Refferance CategoryType eMail CrDr BankName Branch AcNo IFSC Opening DiscPer Address Address1 Address2 " +
+                "PhoneNo MobNo MobNo1 WhatsAppNo PinCode").Split(' ');
+            // The masters the import looks up by name get names of their own (a blank one would be added as a blank master).
+            string[] aValues = aCols.Select(c => "Area AgentName TransportName StationName City State Category CollactionMan AccGroup".Split(' ').Contains(c) ? "IMPORT " + c.ToUpper() :
+                c == "Name" ? "IMPORT OPENING PARTY" : c == "AccType" ? "SALES" : c == "Opening" ? "500" : c == "CrDr" ? "Dr" : "").ToArray();
+            string cFile = WriteCsv("accounts.csv", aCols, aValues);
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                Form frm = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                LiabraryScreensTests.Pump(1000);
+                using (PickFile(cFile))
+                {
+                    LiabraryScreensTests.Find<Button>(frm, "btnImport").PerformClick();
+                    LiabraryScreensTests.Pump(300);
+                }
+                frm.Close();
+                frmMdi.Close();
+                Assert.Equal(500d, LiabraryScreensTests.Read("Select Opening From " + Db + "AccMst Where AccName = 'IMPORT OPENING PARTY'").Rows.Cast<DataRow>().Single()["Opening"].ToDouble());
+            });
+        }
+
         static int AccId(string cAccName)
         {
             return BaseClass.ExecScalarParam("Select AccId From " + Db + "AccMst Where AccName = @p0", cAccName).ToInt32();
@@ -117,11 +146,32 @@ namespace Tests
             return cFile;
         }
 
-        /// <summary>Opens the screen from the Tools menu entry's type as frmMDI does and clicks cButton; its prompt is answered Yes,
-        /// the file picker gets cFile typed into its file name and Open, other messages are closed.</summary>
+        /// <summary>Opens the screen from the Tools menu entry's type as frmMDI does and clicks cButton, its dialogs answered by PickFile.</summary>
         static void Import(string cButton, string cFile)
         {
             Form frmMdi = LiabraryScreensTests.NewMdi();
+            Timer timer = PickFile(cFile);
+            try
+            {
+                Form frmImport = BaseClass.OpenChildForm(frmMdi, "Transaction.frmImportTransaction", null, null, "mnuImportTransaction");
+                Assert.NotNull(frmImport);
+                LiabraryScreensTests.Pump(500);
+                LiabraryScreensTests.Find<Button>(frmImport, cButton).PerformClick();
+                LiabraryScreensTests.Pump(300);
+                frmImport.Close();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                frmMdi.Close();
+            }
+        }
+
+        /// <summary>A timer answering the dialogs a screen opens: its prompt Yes, the file picker cFile typed into its file name and Open,
+        /// other messages closed.</summary>
+        static Timer PickFile(string cFile)
+        {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
@@ -145,21 +195,7 @@ namespace Tests
                 }
             };
             timer.Start();
-            try
-            {
-                Form frmImport = BaseClass.OpenChildForm(frmMdi, "Transaction.frmImportTransaction", null, null, "mnuImportTransaction");
-                Assert.NotNull(frmImport);
-                LiabraryScreensTests.Pump(500);
-                LiabraryScreensTests.Find<Button>(frmImport, cButton).PerformClick();
-                LiabraryScreensTests.Pump(300);
-                frmImport.Close();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-                frmMdi.Close();
-            }
+            return timer;
         }
     }
 }
