@@ -50,6 +50,35 @@ namespace Tests
             });
         }
 
+        /// <summary>Account Opening (frmAccOpening): an opening of 1500 typed into an account's row, then a search ("[OTHER]", no throw)
+        /// that hides the row, then Save: the opening is stored.</summary>
+        [Fact]
+        public void AccountOpening_RowHiddenBySearch_IsSaved()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nAccId = BaseClass.AddNewAccount("OPENING HIDDEN PARTY", "SALES", "SUNDRY DEBTORS", "");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Form frm = BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccOpening", null, null, "mnuAccOpening");
+                    L.Pump(500);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdOpening");
+                    grd.Focus();
+                    grd.CurrentCell = grd.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ColAccId"].Value.ToInt32() == nAccId).Cells["ColOpening"];
+                    GridKeys.Type(grd, "1500");
+                    GridKeys.Tab(grd);
+                    L.Enter(L.Find<Control>(frm, "txtSearch"), "[OTHER]");
+                    L.Find<Button>(frm, "btnSave").PerformClick();
+                    L.Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Assert.Equal(1500, BaseClass.ExecScalar("Select Opening From " + GlobalVars.gCurDatabase + ".dbo.AccMst Where AccId = " + nAccId).ToDouble());
+            });
+        }
+
         /// <summary>Stock Transfer in a company-year with no next year says so and opens nothing (it sent "0.dbo." tables before).</summary>
         [Fact]
         public void StockTransfer_NoNextYear_StopsWithItsMessage()
