@@ -90,8 +90,9 @@ namespace Tests
             });
         }
 
-        /// <summary>A purchase bill of 500 on 14/02/2025 saved through frmPurcMst: Purchase Outstanding Concise as on 31/03/2025 shows it
-        /// pending, 45 days old; the bill is deleted again with the screen's Delete button.</summary>
+        /// <summary>A purchase bill of 500 on 14/02/2025 saved through frmPurcMst and a direct return of 100 on 20/02/2025 through frmPurcRtnMst:
+        /// Purchase Outstanding Concise and Purchase Outstanding as on 31/03/2025, on account included and aged 0-60 / -90, show the bill pending,
+        /// 45 days old, in the 0-60 band only, and the supplier owed 400; both are deleted again with the screens' Delete button.</summary>
         [Fact]
         public void PurchaseOutstandingConcise_ShowsTheBillAndItsDays()
         {
@@ -112,13 +113,38 @@ namespace Tests
                     Line(L.Find<DataGridView>(frm, "grdPurc"), nItemId, "10", "50", "", "");
                     frm.RaiseSave_Click();
                     L.Pump(1000);
+                    frmNavigation rtn = Add(frmMdi, "Transaction.frmPurcRtnMst", "PRTN", new object[] { "PRTN" }, "mnuPurcReturn");
+                    Pick(rtn, "cboBookId", BaseClass.ExecScalar("Select AccId From " + Db + "AccMst Where AccName = 'PURCHASE RETURN'").ToInt32());
+                    L.Enter(L.Find<Control>(rtn, "txtSerialDt"), "20/02/2025");
+                    Pick(rtn, "cboAccId", nPartyId);
+                    L.Enter(L.Find<Control>(rtn, "cboEntryFor"), "PURCHASE");
+                    Line(L.Find<DataGridView>(rtn, "grdPurc"), nItemId, "2", "50", "", "");
+                    rtn.RaiseSave_Click();
+                    L.Pump(1000);
 
-                    RepOptions rep = Show(frmMdi, "Liabrary.RepPurcOutCon", "01/04/2024", "31/03/2025", r => L.Find<Control>(r, "txtAsOnDate").Text = "31/03/2025");
-                    DataRow row = ((DataView)rep.gridControl1.DataSource).Table.Select("AccName = 'OUTSTANDING TEST SUPPLIER'").Single();
-                    Assert.Equal(new[] { 500d, 45d }, new[] { row["BalAmt"].ToDouble(), row["Days"].ToDouble() });
-                    rep.Close();
+                    foreach (string cReport in new[] { "Liabrary.RepPurcOutCon", "Liabrary.RepPurcOutstanding" })
+                    {
+                        RepOptions rep = Show(frmMdi, cReport, "01/04/2024", "31/03/2025", r =>
+                        {
+                            L.Find<Control>(r, "txtAsOnDate").Text = "31/03/2025";
+                            L.Find<CheckBox>(r, "chkIncludeOnAccount").Checked = true;
+                            L.Find<Control>(r, "txtDay1").Text = "60";
+                            L.Find<Control>(r, "txtDay5").Text = "90";
+                        });
+                        DataTable tbl = ((DataView)rep.gridControl1.DataSource).Table;
+                        DataRow row = tbl.Select("AccId = " + nPartyId + " And Code = 'PURC'").Single();
+                        // 45 days: the 0-60 band only, not the 1-90 band as well (the fourth limit is blank).
+                        Assert.Equal(new[] { 500d, 45d, 500d, 0d }, new[] { row["BalAmt"], row["Days"], row["A060Days"], row["A190Days"] }.Select(o => o.ToDouble()));
+                        // The direct return, on account, lessens what is payable.
+                        Assert.Equal(400d, tbl.Compute("Sum(BalAmt)", "AccId = " + nPartyId).ToDouble());
+                        rep.Close();
+                    }
 
-                    // The bill goes again (Cancel brings it back, then Delete), so the purchase reports of the other tests stay their own.
+                    // The return and the bill go again (Cancel brings each back, then Delete), so the purchase reports of the other tests stay their own.
+                    rtn.msgDeleteAlert = false;
+                    L.Click(rtn, "btnCancel", 1000);
+                    L.Click(rtn, "btnDelete", 1000);
+                    rtn.Close();
                     frm.msgDeleteAlert = false;
                     L.Click(frm, "btnCancel", 1000);
                     L.Click(frm, "btnDelete", 1000);
