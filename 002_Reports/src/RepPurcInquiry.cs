@@ -431,7 +431,7 @@ namespace Reports
                 string CurCompName = "";
 
                 string RqrySql = "Select isnull(DbName,'') DbName,isnull(CompId,0) CompId,isnull(CompName,'') CompName from " + GlobalVars.gComDatabase + ".dbo.CompMst Where FromDate = " + Extension.Tostring(GlobalVars.FyStartDate).v2c("D")
-              + " And   ToDate = " + Extension.Tostring(GlobalVars.FyEndDate).v2c("D") + " And isnull(CompId,0) <> " + GlobalVars.gnCompId.ToString() + " And isnull(IsOrdCompany,'') = 'Y'";
+              + " And   ToDate = " + Extension.Tostring(GlobalVars.FyEndDate).v2c("D") + " And isnull(CompId,0) <> " + GlobalVars.gnCompId.ToString() + " And isnull(CompGroup,'') = " + Extension.Tostring(GlobalVars.gCompGroup).v2c("C") + " And isnull(IsOrdCompany,'') = 'Y'";
                 BaseClass.FillTable(DtCur, RqrySql);
                 if (DtCur.Rows.Count > 0)
                 {
@@ -491,6 +491,8 @@ namespace Reports
             PBar.BringToFront();
 
 
+            try
+            {
             var rows = TblView.Count;
             TblView.Sort = "PurcInqId";
 
@@ -519,14 +521,14 @@ namespace Reports
                 + " ) Values ( " + Entry.v2c("C") + "," + Code.v2c("C") + "," + PurcOrdId.ToString() + "," + Extension.Tostring(Drv["BookId"]).v2c("N")
                 + "," + Extension.Tostring(AccId).v2c("N") + "," + Extension.Tostring(Drv["AgentId"]).v2c("N") + "," + Extension.Tostring(Drv["HasteId"]).v2c("N") + "," + Extension.Tostring(Drv["TransportId"]).v2c("N")
                 + "," + Extension.Tostring(Drv["StationId"]).v2c("N") + "," + Extension.ToInt32(Drv["OrdNo"]).ToString() + "," + OrdChr.v2c("C")
-                + "," + Extension.Tostring(Drv["OrdDate"]).Trim().v2c("D") + "," + Extension.Tostring(Drv["PtyRefNo"]).Trim().v2c("D") +
+                + "," + Extension.Tostring(Drv["OrdDate"]).Trim().v2c("D") + "," + Extension.Tostring(Drv["PtyRefNo"]).Trim().v2c("C") +
                 "," + Extension.Tostring(Drv["Remarks"]).Trim().v2c("C")
                  + ")");
 
                 int HeadId = 0;
                 using (DataTable Dt = new DataTable())
                 {
-                    string Rqry = "Select isnull(PurcInqId,0) PurcInqId from " + NextYearDb + ".dbo.PurcInqMst Where isnull(PrevPurcOrdId,0) = " + PurcOrdId.ToString();
+                    string Rqry = "Select isnull(PurcInqId,0) PurcInqId from " + NextYearDb + ".dbo.PurcInqMst Where isnull(PrevPurcOrdId,0) = " + PurcOrdId.ToString() + " order by isnull(PurcInqId,0) desc";
                     BaseClass.FillTable(Dt, Rqry);
                     if (Dt.Rows.Count > 0)
                     {
@@ -612,11 +614,16 @@ namespace Reports
                     + "," + CGstAmt.ToString() 
                     + "," + IGstPer.ToString()
                     + "," + IGstAmt.ToString() 
-                    + "," + Extension.Tostring(Drv["DispDate"]).Trim().v2c("D") + "," + Extension.Tostring(TblView[i]["GridRemarks"]).Trim().v2c("C") + ")");
+                    + "," + Extension.Tostring(TblView[i]["DispDate"]).Trim().v2c("D") + "," + Extension.Tostring(TblView[i]["GridRemarks"]).Trim().v2c("C") + ")");
+                    PBar.progressBar1.PerformStep();
 
                 }
             }
-            PBar.Dispose();
+            }
+            finally
+            {
+                PBar.Dispose();
+            }
         }
         #endregion
 
