@@ -299,7 +299,7 @@ namespace Reports
                 "left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = PurcInqMst.AgentId " +
                 "left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = PurcInqMst.TransportId " +
-                "left join " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet " + 
+                "left join (select distinct PurcInqDetId from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet) PurcOrdDet " + 
                 " on PurcOrdDet.PurcInqDetId = PurcInqDet.PurcInqDetId" +
                 Cond + " " + 
                 "group by isnull(PurcInqMst.OrdNo,0), PurcInqMst.OrdDt, isnull(BookMst.AccName,''),isnull(AccMst.AccName,''),isnull(AccMst.GstNo,''),isnull(AccMst.CstNo,''), " +
