@@ -226,7 +226,6 @@ namespace Reports
                               + " isnull(CityMst.CityName,'') City, isnull(AreaMst.AreaName,'') AreaName,isnull(CategoryMst.CategoryName,'') CategoryName,"
                               + " isnull(HasteMst.HasteName,'') HasteName,isnull(CostProMst.CostProName,'') ProjectName,"
                               + " isnull(sum(PurcOrdDet.Pcs),0) Pcs,isnull(sum(PurcOrdDet.Qty),0) Qty, isnull(sum(PurcOrdDet.Weight),0) Weight,isnull(Sum(PurcOrdDet.Amount),0) Amount,"
-                              + " isnull(sum(PurcOrdDet.Pcs),0) Pcs,isnull(sum(PurcOrdDet.Qty),0) Qty, isnull(sum(PurcOrdDet.Weight),0) Weight,isnull(sum(PurcOrdDet.Amount),0) Amount,"
                               + " isnull(sum(PChlnDet.ChlnPcs),0) ChlnPcs,isnull(sum(PChlnDet.ChlnQty),0) ChlnQty,isnull(sum(PChlnDet.ChlnWeight),0) ChlnWeight,"
                               + " isnull(sum(PDet.BillPcs),0) BillPcs,isnull(sum(PDet.BillQty),0) BillQty,isnull(sum(PDet.BillWeight),0) BillWeight,"                              
                               + " isnull(sum(PurcOrdDet.Pcs),0) - ( isnull(sum(PChlnDet.ChlnPcs),0) + isnull(sum(PDet.BillPcs),0)) BalPcs,"
@@ -437,6 +436,7 @@ namespace Reports
                     + " Where FromDate = " + BaseClass.v2c(Extension.Tostring(GlobalVars.FyStartDate), "D")
                     + " And   ToDate = " + BaseClass.v2c(Extension.Tostring(GlobalVars.FyEndDate), "D")
                     + " And isnull(CompId,0) <> " + GlobalVars.gnCompId.ToString()
+                    + " And isnull(CompGroup,'') = " + BaseClass.v2c(Extension.Tostring(GlobalVars.gCompGroup), "C")
                     + " And isnull(IsOrdCompany,'') = 'Y'";
                 BaseClass.FillTable(TblCompN, Qry);
 
@@ -478,6 +478,8 @@ namespace Reports
                           + " left join " + nDbName + ".dbo.PurcChlnDet on PurcChlnDet.PurcOrdDetId = PurcOrdDet.PurcOrdDetId "
                           + " where isnull(PurcOrdMst.Entry,'') = " + BaseClass.v2c(cDbName,"C") + " And isnull(PurcOrdMst.Code,'') = " + BaseClass.v2c(cGrp,"C")
                           + " And isnull(PurcChlnDet.PurcOrdDetId,0) = 0 And (isnull(PurcOrdMst.PrevPurcOrdId,0) > 0 )" 
+                          + " And isnull(PurcOrdMst.PurcOrdId,0) not in ( select isnull(D.PurcOrdId,0) from " + nDbName + ".dbo.PurcOrdDet D "
+                          + " inner join " + nDbName + ".dbo.PurcChlnDet C on C.PurcOrdDetId = D.PurcOrdDetId )"
                           + " Group by isnull(PurcOrdMst.PurcOrdId,0) ";
             BaseClass.FillTable(tblOrd, QryOrd);
             foreach (DataRow dr in tblOrd.Rows)
@@ -495,6 +497,8 @@ namespace Reports
             progObj.progressBar1.Value = 0;
             progObj.Show();
             progObj.BringToFront();
+            try
+            {
             int Count = TblView.Count;
             // Sorting by PurcOrdId makes every detail row of one order sit next to the others, so
             // the inner loop can treat each run of equal ids as one order: one master row is
@@ -533,7 +537,7 @@ namespace Reports
                                      + BaseClass.v2c(Extension.Tostring(drMst["StationId"]), "N") + ","
                                      + Extension.ToInt32(drMst["OrdNo"]).ToString() + "," + BaseClass.v2c(OrdChr, "C") + ","
                                      + BaseClass.v2c(Extension.Tostring(drMst["OrdDate"]).Trim(), "D") + ","
-                                     + BaseClass.v2c(Extension.Tostring(drMst["PtyRefNo"]).Trim(), "D") + ","
+                                     + BaseClass.v2c(Extension.Tostring(drMst["PtyRefNo"]).Trim(), "C") + ","
                                      + BaseClass.v2c(Extension.Tostring(drMst["Remarks"]).Trim(), "C")
                                      + ")");
 
@@ -542,7 +546,7 @@ namespace Reports
                 // The new master id is read back by PrevPurcOrdId, the old order id written into
                 // the insert above. If no row is found, PurcOrdId stays 0 and the detail rows are
                 // written against id 0.
-                string QrynOrder = "Select isnull(PurcOrdId,0) PurcOrdId from " + nDbName + ".dbo.PurcOrdMst Where isnull(PrevPurcOrdId,0) = " + nOrderId.ToString();
+                string QrynOrder = "Select isnull(PurcOrdId,0) PurcOrdId from " + nDbName + ".dbo.PurcOrdMst Where isnull(PrevPurcOrdId,0) = " + nOrderId.ToString() + " order by isnull(PurcOrdId,0) desc";
                 BaseClass.FillTable(TblnOrder, QrynOrder);
                 if (TblnOrder.Rows.Count > 0)
                     PurcOrdId = Extension.ToInt32(TblnOrder.Rows[0]["PurcOrdId"]);
@@ -583,11 +587,16 @@ namespace Reports
                                        + "" + Extension.ToDouble(TblView[i]["Disc1Per"]) + "," + Extension.ToDouble(TblView[i]["Disc1Amt"]) + "," + Extension.ToDouble(TblView[i]["Disc2Per"]) + "," + Extension.ToDouble(TblView[i]["Disc2Amt"]) + ","
                                        + "" + Extension.ToDouble(TblView[i]["VatPer"]) + "," + Extension.ToDouble(TblView[i]["VatAmt"]) + "," + Extension.ToDouble(TblView[i]["VatGAmt"]) + "," + Extension.ToDouble(TblView[i]["CessPer"]) + "," + Extension.ToDouble(TblView[i]["CessAmt"]) + ","
                                        + "" + Extension.ToDouble(TblView[i]["SGstPer"]) + "," + Extension.ToDouble(TblView[i]["SGstAmt"]) + "," + Extension.ToDouble(TblView[i]["CGstPer"]) + "," + Extension.ToDouble(TblView[i]["CGstAmt"]) + "," + Extension.ToDouble(TblView[i]["IGstPer"]) + "," + Extension.ToDouble(TblView[i]["IGstAmt"]) + ","
-                                       + "" + BaseClass.v2c(Extension.Tostring(drMst["DispDate"]).Trim(), "D") + "," + BaseClass.v2c(Extension.Tostring(TblView[i]["GridRemarks"]).Trim(), "C") + ")");
+                                       + "" + BaseClass.v2c(Extension.Tostring(TblView[i]["DispDate"]).Trim(), "D") + "," + BaseClass.v2c(Extension.Tostring(TblView[i]["GridRemarks"]).Trim(), "C") + ")");
                     i += 1;
+                    progObj.progressBar1.PerformStep();
                 }
             }
-            progObj.Dispose();
+            }
+            finally
+            {
+                progObj.Dispose();
+            }
         }
     }
 }
