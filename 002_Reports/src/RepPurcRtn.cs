@@ -210,11 +210,17 @@ namespace Reports
                 return;
             }
 
-            // The update needs the id of each return. It stops if the user's saved layout has
-            // removed the PurcRtnId column.
+            // The update needs the id and 3B date of each return. It stops if the user's saved
+            // layout has removed the PurcRtnId or Gst3BDt column.
             if (gridControl1.Columns["PurcRtnId"] == null)
             {
                 MessageBox.Show("Please open PurcRtnId field", "Alert Message!");
+                return;
+            }
+
+            if (gridControl1.Columns["Gst3BDt"] == null)
+            {
+                MessageBox.Show("Please open Gst3BDt field", "Alert Message!");
                 return;
             }
 
