@@ -122,7 +122,7 @@ namespace Reports
             BookIds = GetIds(cboBookId);
             if (BookIds != "")
             {
-                strWhere = strWhere + " And RcptMst.BookId In (" + BookIds + ")";
+                strWhere = strWhere + " And RcptMst.CashId In (" + BookIds + ")";
             }
 
             TithiIds = GetIds(cboTithiId);
@@ -169,7 +169,7 @@ namespace Reports
             // BalAmt is NetAmt minus received, less and return totals, plus add totals, each
             // rounded to 2 places. Example: NetAmt 1000, RecAmt 600, TotLess 50, ReturnAmt 0,
             // TotAdd 20 gives BalAmt 370. These adjustment figures are receipt-level too, so they
-            // repeat on every detail line and the first-line pass above does not clear them.
+            // repeat on every detail line and the first-line pass below clears them after the first.
             string sqlstr = "Select isnull(BookMst.AccName,'') BookName,"
             +" isnull(RcptMst.SerialNo,0) RcptNo, convert(varchar(10),RcptMst.SerialDt,3) RcptDate,"
             +" isnull(RcptMst.Mode,'') Mode, isnull(RcptMst.Name,'') Name,isnull(RcptMst.Add1,'') Add1,isnull(RcptMst.Add2,'') Add2,"
@@ -222,9 +222,9 @@ namespace Reports
 
             GetCustomFields(dt);
 
-            // The query returns one row per receipt-detail line, so receipt-level BillAmt and
-            // Remarks repeat on every line of a receipt. This pass keeps them only on the first
-            // line of each RcptId run and zeroes or blanks the rest, so the BillAmt sum counts
+            // The query returns one row per receipt-detail line, so receipt-level BillAmt,
+            // Remarks and adjustment totals repeat on every line of a receipt. This pass keeps them only on the first
+            // line of each RcptId run and zeroes or blanks the rest, so these sums count
             // each receipt once. It relies on the query's "order by RcptId"; rows of one receipt
             // that are not adjacent would each keep their own BillAmt. Example: receipt 7 with
             // three lines of NetAmt 500 sums to 500, not 1500.
@@ -240,6 +240,11 @@ namespace Reports
                     {
                         dt.Rows[i]["BillAmt"] = 0;
                         dt.Rows[i]["Remarks"] = "";
+                        dt.Rows[i]["RecAmt"] = 0;
+                        dt.Rows[i]["TotAdd"] = 0;
+                        dt.Rows[i]["TotLess"] = 0;
+                        dt.Rows[i]["ReturnAmt"] = 0;
+                        dt.Rows[i]["BalAmt"] = 0;
                     }
 
                     i++;
