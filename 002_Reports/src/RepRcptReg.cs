@@ -15,8 +15,8 @@ namespace Reports
 
         private void frmGridLedger_Load(object sender, EventArgs e)
         {
-            // The saved combo selections are restored before RepOptionsLoad runs, and
-            // RepOptionsLoad then sets a data source on each combo and clears its selection.
+            // FillComboFromXml fills the style list; RepOptionsLoad then binds each filter combo
+            // and clears its selection.
             FillComboFromXml(false);
             RepOptionsLoad();
         }
@@ -72,8 +72,7 @@ namespace Reports
 
             var BookTable = new DataTable();
             // Books are accounts whose AccType is 'CASH BOOK'. The selected ids are matched
-            // against RcptMst.BookId, while the BookName column in the report comes from
-            // RcptMst.CashId.
+            // against RcptMst.CashId, the same column the BookName in the report comes from.
             var BookQuery = "select 0 as ColChk,isnull(AccMst.AccName,'') BookName,isnull(AccMst.AccId,0) BookId from "
                  + GlobalVars.gCurDatabase + ".dbo.AccMst "
                  + " where isnull(AccMst.AccType,'') = 'CASH BOOK' order by isnull(AccMst.AccName,'')";
@@ -140,7 +139,7 @@ namespace Reports
             BookIds = GetIds(cboBookId);
             if (BookIds != "")
             {
-                whr = whr + " And RcptMst.BookId In (" + BookIds + ")";
+                whr = whr + " And RcptMst.CashId In (" + BookIds + ")";
             }
             TithIds = GetIds(cboTithiId);
             if (TithIds != "")
