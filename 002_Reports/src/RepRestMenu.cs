@@ -76,7 +76,7 @@ namespace Reports
             // menu id it came from.
             string Str = "Select isnull(HotelMenuMst.SerialNo,0) SerialNo, HotelMenuMst.SerialDt,isnull(HotelMenuMst.MenuType,'') MenuType, isnull(HotelMenuMst.CstPer,0) CstPer,"
 
-                + "isnull(HotelMenuMst.AddPer,0) AddPer,isnull(HotelMenuMst.Remarks,0) Remarks, "
+                + "isnull(HotelMenuMst.AddPer,0) AddPer,isnull(HotelMenuMst.Remarks,'') Remarks, "
                 + "isnull(ItemMst.ItemName,'') ItemName,isnull(ItemGrpMst.ItemGrpName,'') ItemGrpName,isnull(HotelMenuDet.Rate,0) Rate, "
                 + "isnull(HotelMenuDet.Remarks,'') GridRemarks, isnull(HotelMenuMst.Code,'') Code,isnull(HotelMenuMst.Entry,'') Entry,"
                 + "'Master.frmHotelMenuMst' FormName, isnull(HotelMenuMst.HotelMenuId,0) RecordId "
