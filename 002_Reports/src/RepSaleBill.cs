@@ -541,7 +541,7 @@ namespace Reports
                         " convert(char(5),SaleMst.DispTime,108) DispTime, isnull(SaleMst.Status,'') Status, " +
                         " isnull(TableMst.TableNo,'') TableNo,isnull(HotelMenuMst.MenuType,'') MenuType,  " +
                         " isnull(AdjBillMst.Code,'') Code,isnull(AdjBillMst.Entry,'') Entry, " +
-                        " isnull(AdjBillMst.FormName,'') FormName,isnull(AdjBillMst.RecordId,0) RecordId,  " +
+                        " isnull(AdjBillMst.FormName,'') FormName,isnull(SaleMst.SaleId,0) RecordId,  " +
                         " isnull(SaleMst.DueDays,0) DueDays,SaleMst.DueDate, " +
                         " datediff(d,SaleMst.InvDt,convert(date," + TDate.ToString().v2c("D") + ") ) as Days, " +
                         " Round(datediff(d,SaleMst.InvDt,convert(date," + TDate.ToString().v2c("D") + ") ) - isnull(SaleMst.DueDays,0),0) DiffDays, " +
@@ -557,7 +557,7 @@ namespace Reports
                                    "                 isnull(sum(SaleDet.Weight), 0) Weight, " +
                                    "                 Round(isnull(avg(SaleDet.MstRate), 0), 2) MstRate," +
                                    "                 Round(isnull(avg(SaleDet.Rate), 0), 2) Rate, isnull(Sum(SaleDet.Bale), 0) Bale, " +
-                                   "                 round(isnull((Sum(SaleDet.Prate) * 100) / Sum(SaleDet.Amt), 0),2) RetPer, " +
+                                   "                 round(isnull((Sum(SaleDet.Prate) * 100) / nullif(Sum(SaleDet.Amt), 0), 0),2) RetPer, " +
                                    "                 isnull(Sum(SaleDet.PRate), 0) PRate from " + currdbname + ".dbo.SaleDet" +
                                    "                 group by isnull(SaleDet.SaleId, 0)) SaleDet on SaleDet.SaleId = SaleMst.SaleId " +
                         " left join " + currdbname + ".dbo.TableMst on TableMst.TableId = SaleMst.TableId " +
@@ -756,17 +756,16 @@ namespace Reports
                     if (row == null)
                         return;
 
-                    // The row is located by RecordId. The query takes RecordId from the joined
-                    // AdjBillMst row and shows 0 when none matched.
+                    // The row is located by RecordId. The query takes RecordId from the sale's
+                    // own id.
                     if (row.ParentGrid.Columns["RecordId"] != null)
                     {
 
                         DateTime cCD = cell.Value.ToDateTime();
                         int nId = row.Cells["RecordId"].Value.ToInt32();
 
-                        // The update always goes to the current database, whichever company the
-                        // row was read from.
-                        BaseClass.ExecuteSQL("update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set LrDt = " + cCD.ToString().v2c("D") + " Where isnull(SaleId,0) = " + nId);
+                        // The update goes to the database of the company the row was read from.
+                        BaseClass.ExecuteSQL("update " + GetRowDatabase(row) + ".dbo.SaleMst set LrDt = " + cCD.ToString().v2c("D") + " Where isnull(SaleId,0) = " + nId);
 
                         MessageBox.Show("LrNo Update in Sale", "Alert Message!");
                     }
@@ -799,13 +798,31 @@ namespace Reports
                         string cName = cell.Value.ToString().Trim().ToUpper();
                         int nId = row.Cells["RecordId"].Value.ToInt32();
 
-                        BaseClass.ExecuteSQL("update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set LrNo = " + cName.v2c("C") + " Where isnull(SaleId,0) = " + nId);
+                        BaseClass.ExecuteSQL("update " + GetRowDatabase(row) + ".dbo.SaleMst set LrNo = " + cName.v2c("C") + " Where isnull(SaleId,0) = " + nId);
 
                         MessageBox.Show("LrNo Update in Sale", "Alert Message!");
                     }
 
                 }
             }
+        }
+
+        /// <summary>
+        /// This returns the database of the ticked company whose code matches the row, or the
+        /// current database when none matches.
+        /// </summary>
+        private string GetRowDatabase(CellRow row)
+        {
+            if (row.ParentGrid.Columns["CompCode"] == null)
+                return GlobalVars.gCurDatabase;
+
+            string cCompCode = row.Cells["CompCode"].Value.ToString().Trim();
+            foreach (System.Data.DataRow dr in ((DataTable)cboCompId.DataSource).Rows)
+            {
+                if (dr["ColChk"].ToInt32() == 1 && dr["CompSymbol"].ToString().Trim() == cCompCode)
+                    return dr["DbName"].ToString().Trim();
+            }
+            return GlobalVars.gCurDatabase;
         }
 
         private ZalverioRadioButton rboPending;
