@@ -172,9 +172,10 @@ namespace Reports
                 // select list. An empty list adds nothing and still leaves a valid query.
                 Adfs = Adfs + " Round( isnull(SaleMst." + Adf[0] + ",0),0) as [" + Adf[1].Tostring().Trim() + "],";
                 // Every extra charge column is selected without aggregation, so it must also
-                // appear in the group by. Keep this list in step with Adfs. Its trailing comma is
-                // followed by SaleMst.InvDt.
-                AdfGrp = AdfGrp + "isnull(SaleMst." + Adf[0] + ",0),";
+                // appear in the group by. Keep this list in step with Adfs. SaleMst.SaleId leads
+                // it, so two invoices with equal charges stay apart and each charge is shown once
+                // per invoice. Its trailing comma is followed by SaleMst.InvDt.
+                AdfGrp = (AdfGrp == "" ? "SaleMst.SaleId," : AdfGrp) + "isnull(SaleMst." + Adf[0] + ",0),";
             }
             // The MonthName prefix numbers months from April, so sorting by it follows the
             // financial year: May gives 5 - 3 = 2, so "02-May"; February gives 2 + 9 = 11, so
