@@ -152,7 +152,7 @@ namespace Reports
             TransportIds = GetIds(cboTransportId);
             if (TransportIds != "")
             {
-                stGrp += " And TransportMst.TransportId in (" + TransportIds + ")";
+                stGrp += " And SaleMst.TransportId in (" + TransportIds + ")";
             }
 
             DeptIds = GetIds(cboDeptId);
@@ -323,7 +323,7 @@ namespace Reports
             SumRowFieldNames.Add(new[] { "RecAmt", "Sum", "0.00" });          
             SumRowFieldNames.Add(new[] { "RtnAmt", "Sum", "0.00" });          
             SumRowFieldNames.Add(new[] { "BalAmt", "Sum", "0.00" });          
-            SumRowFieldNames.Add(new[] { "BalAmt", "Sum", "0.00" });
+            SumRowFieldNames.Add(new[] { "TotBalAmt", "Sum", "0.00" });
             SumRowFieldNames.Add(new[] { "LedgerBalAmt", "Sum", "0.00" });
 
 
