@@ -253,7 +253,7 @@ namespace Reports
             " isnull(SaleInqMst.LocalOgs,'') LocalOgs,isnull(TransportMst.TransportName,'') TransportName, isnull(UserMst.Username,'') Username, isnull(SaleInqMst.BookId,0) BookId,isnull(SaleInqMst.AccId,0) AccId, " +
             " isnull(SaleInqMst.AgentId,0) AgentId, isnull(SaleInqMst.TransportId,0) TransportId,  isnull(SaleInqMst.HasteId,0) HasteId, " +
             " isnull(sum(SaleInqDet.AddAmt),0) AddAmt, isnull(sum(SaleInqDet.DiscAmt),0) DiscAmt,  isnull(sum(SaleInqDet.Disc1Amt),0) Disc1Amt, isnull(sum(SaleInqDet.Disc2Amt),0) Disc2Amt, isnull(sum(SaleInqDet.VatAmt),0) VatAmt, isnull(sum(SaleInqDet.CessAmt),0) CessAmt, isnull(sum(SaleInqDet.VatGAmt),0) VatGAmt, isnull(sum(SaleInqDet.SGstAmt),0) SGstAmt,  isnull(sum(SaleInqDet.CGstAmt),0) CGstAmt,  isnull(sum(SaleInqDet.IGstAmt),0) IGstAmt,  isnull(sum(SaleInqDet.Amount),0) Amount, isnull(sum(SaleInqDet.GAmt),0) GAmt, isnull(SaleInqMst.StationId,0) StationId " +
-            " From "+OrdDatabase+".dbo.SaleInqDet left join "+OrdDatabase+".dbo.SaleInqMst on SaleInqMst.SaleInqId = SaleInqDet.SaleInqId left join "+OrdDatabase+".dbo.AccMst on AccMst.AccId = SaleInqMst.AccId left join "+OrdDatabase+".dbo.CostProMst on CostProMst.CostProId = SaleInqMst.CostProId left join "+OrdDatabase+".dbo.AttachDocMst on AttachDocMst.RecordId = SaleInqMst.SaleInqId left join "+OrdDatabase+".dbo.ItemMst on ItemMst.ItemId = SaleInqDet.ItemId left join "+OrdDatabase+".dbo.CityMst on CityMst.CityId = AccMst.CityId left join "+OrdDatabase+".dbo.AreaMst on AreaMst.AreaId = AccMst.AreaId left join "+OrdDatabase+".dbo.CategoryMst on CategoryMst.CategoryId = AccMst.CategoryId left join "+OrdDatabase+".dbo.AccMst BookMst on BookMst.AccId = SaleInqMst.BookId left join "+OrdDatabase+".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId left join "+OrdDatabase+".dbo.AccMst AgentMst on AgentMst.AccId = SaleInqMst.AgentId left join "+OrdDatabase+".dbo.HasteMst on HasteMst.HasteId = SaleInqMst.HasteId left join "+OrdDatabase+".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleInqMst.TransportId left join " + GlobalVars.gComDatabase + ".dbo.UserMst on UserMst.UserId = SaleInqMst.CrtBy" +
+            " From "+OrdDatabase+".dbo.SaleInqDet left join "+OrdDatabase+".dbo.SaleInqMst on SaleInqMst.SaleInqId = SaleInqDet.SaleInqId left join "+OrdDatabase+".dbo.AccMst on AccMst.AccId = SaleInqMst.AccId left join "+OrdDatabase+".dbo.CostProMst on CostProMst.CostProId = SaleInqMst.CostProId left join (select distinct RecordId from "+OrdDatabase+".dbo.AttachDocMst) AttachDocMst on AttachDocMst.RecordId = SaleInqMst.SaleInqId left join "+OrdDatabase+".dbo.ItemMst on ItemMst.ItemId = SaleInqDet.ItemId left join "+OrdDatabase+".dbo.CityMst on CityMst.CityId = AccMst.CityId left join "+OrdDatabase+".dbo.AreaMst on AreaMst.AreaId = AccMst.AreaId left join "+OrdDatabase+".dbo.CategoryMst on CategoryMst.CategoryId = AccMst.CategoryId left join "+OrdDatabase+".dbo.AccMst BookMst on BookMst.AccId = SaleInqMst.BookId left join "+OrdDatabase+".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId left join "+OrdDatabase+".dbo.AccMst AgentMst on AgentMst.AccId = SaleInqMst.AgentId left join "+OrdDatabase+".dbo.HasteMst on HasteMst.HasteId = SaleInqMst.HasteId left join "+OrdDatabase+".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleInqMst.TransportId left join " + GlobalVars.gComDatabase + ".dbo.UserMst on UserMst.UserId = SaleInqMst.CrtBy" +
             filter + " group by isnull(SaleInqMst.OrdNo,0),isnull(SaleInqMst.OrdChr,''),isnull(SaleInqMst.PtyRefNo,''), SaleInqMst.OrdDt, SaleInqMst.ApprovalDt,SaleInqMst.ProdApprovalDt, isnull(BookMst.AccName,''),isnull(AccMst.AccName,''), isnull(CostProMst.CostProName,''),isnull(AccMst.GstNo,''),isnull(AccMst.CstNo,''), isnull(AcGrpMst.AcGrpName,''),isnull(AgentMst.AccName,''),isnull(SaleInqMst.Remarks,''), isnull(CityMst.CityName,'') , isnull(AreaMst.AreaName,'') ,isnull(CategoryMst.CategoryName,''), isnull(SaleInqMst.Lrno,''),isnull(SaleInqMst.LocalOgs,''),isnull(TransportMst.TransportName,''),  isnull(HasteMst.HasteName,''), isnull(SaleInqDet.ItemId,0), isnull(UserMst.Username,''), isnull(SaleInqMst.BookId,0),isnull(SaleInqMst.AccId,0), isnull(SaleInqMst.AgentId,0), isnull(SaleInqMst.TransportId,0), isnull(SaleInqMst.HasteId,0), isnull(SaleInqDet.Remarks,''), isnull(SaleInqDet.Amount,0),isnull(SaleInqDet.GAmt,0), isnull(SaleInqMst.StationId,0) order by isnull(SaleInqMst.OrdNo,0)";
 
             DataTable Table = new DataTable();
@@ -377,14 +377,14 @@ namespace Reports
 
             string NextYearDatabase = "";
             // The target is the order company, which is any other company of the same financial
-            // year flagged IsOrdCompany, else the current one. Its NextYrDbName, upper-cased, is
-            // where all rows are written.
+            // year and group flagged IsOrdCompany, else the current one. Its NextYrDbName,
+            // upper-cased, is where all rows are written.
             using (DataTable tbl = new DataTable())
             {
                 int CompId = 0;
                 string CompName = "";
                 string sqlText = "Select isnull(DbName,'') DbName,isnull(CompId,0) CompId,isnull(CompName,'') CompName from " + GlobalVars.gComDatabase + ".dbo.CompMst Where FromDate = " + BaseClass.v2c(GlobalVars.FyStartDate.Tostring(), "D") + " And   ToDate = " + BaseClass.v2c(GlobalVars.FyEndDate.Tostring(), "D") +
-                    " And isnull(CompId,0) <> " + GlobalVars.gnCompId + " And isnull(IsOrdCompany,'') = 'Y'";
+                    " And isnull(CompId,0) <> " + GlobalVars.gnCompId + " And isnull(CompGroup,'') = " + BaseClass.v2c(GlobalVars.gCompGroup.Tostring(), "C") + " And isnull(IsOrdCompany,'') = 'Y'";
                 BaseClass.FillTable(tbl, sqlText);
                 if (tbl.Rows.Count > 0)
                 {
@@ -441,6 +441,8 @@ namespace Reports
             frm.progressBar1.Value = 0;
             frm.Show();
             frm.BringToFront();
+            try
+            {
 
             TotRows = TblView.Count;
             // Sorting by SaleInqId makes all lines of one inquiry contiguous. The outer loop has
@@ -466,14 +468,14 @@ namespace Reports
                 BaseClass.ExecuteSQL("Insert into " + NextYearDatabase + ".dbo.SaleInqMst(Entry, Code, PrevSaleOrdId,   BookId, AccId, AgentId, HasteId, TransportId, StationId, OrdNo, OrdChr, OrdDt, PtyRefNo, Remarks   ) " +
                     " Values ( " + BaseClass.v2c(Entry, "C") + ", " + BaseClass.v2c(Code, "C") + "," + SaleInqId + "," + BaseClass.v2c(Row["BookId"].Tostring(), "N") + "," + BaseClass.v2c(AccId.Tostring(), "N") + "," + BaseClass.v2c(Row["AgentId"].Tostring(), "N") + "," + BaseClass.v2c(Row["HasteId"].Tostring(), "N") + "," + BaseClass.v2c(Row["TransportId"].Tostring(), "N") + "," +
                     BaseClass.v2c(Row["StationId"].Tostring(), "N") + "," + Row["OrdNo"].ToInt32() + "," + BaseClass.v2c(OrdChr, "C") + "," + BaseClass.v2c(Row["OrdDate"].Tostring().Trim(), "D") + "," +
-                    BaseClass.v2c(Row["PtyRefNo"].Tostring().Trim(), "D") + "," + BaseClass.v2c(Row["Remarks"].Tostring().Trim(), "C") + ")");
+                    BaseClass.v2c(Row["PtyRefNo"].Tostring().Trim(), "C") + "," + BaseClass.v2c(Row["Remarks"].Tostring().Trim(), "C") + ")");
 
                 // The new header's id is found again through PrevSaleOrdId. If several headers
-                // point to the same source, the first row returned is used.
+                // point to the same source, the one with the highest id, the newest, is used.
                 int PrevSaleOrdId = 0;
                 using (DataTable Table = new DataTable())
                 {
-                    string sqlText = "Select isnull(SaleInqId,0) SaleInqId from " + NextYearDatabase + ".dbo.SaleInqMst Where isnull(PrevSaleOrdId,0) = " + SaleInqId;
+                    string sqlText = "Select isnull(SaleInqId,0) SaleInqId from " + NextYearDatabase + ".dbo.SaleInqMst Where isnull(PrevSaleOrdId,0) = " + SaleInqId + " order by isnull(SaleInqId,0) desc";
                     BaseClass.FillTable(Table, sqlText);
                     if (Table.Rows.Count > 0)
                         PrevSaleOrdId = Table.Rows[0]["SaleInqId"].ToInt32();
@@ -502,8 +504,7 @@ namespace Reports
                         BalWeight = 0;
 
                     // Pcs, Qty and Weight are the remaining balances, not the ordered amounts.
-                    // Rates, amounts and tax values are copied unchanged from the row. DispDate is
-                    // taken from the first row of the group, not from each line.
+                    // Rates, amounts, tax values and DispDate are copied unchanged from the row.
                     BaseClass.ExecuteSQL("Insert into " + NextYearDatabase + ".dbo.SaleInqDet(SaleInqId, SrNo, ItemId,  GradeId, LotId, Pcs, Qty, Weight,  Rate, RateApp, Amount,Mrp,GAmt, AddPer,AddAmt, DiscPer,DiscAmt, Disc1Per,Disc1Amt, Disc2Per,Disc2Amt, VatPer,VatAmt, CessPer,CessAmt, VatGAmt, SGstPer,SGstAmt, CGstPer,CGstAmt, IGstPer,IGstAmt, DispDate, Remarks) " +
                           " Values ( " + PrevSaleOrdId.ToString() + "," + DetailRecs + "," + BaseClass.v2c(TblView[i]["ItemId"].Tostring(), "N") + "," + BaseClass.v2c(TblView[i]["GradeId"].Tostring().Trim(), "N") + "," +
                           BaseClass.v2c(TblView[i]["LotId"].Tostring(), "N") + "," + BalPcs + "," + BalQty + "," + BalWeight + "," + TblView[i]["Rate"].ToDouble() + "," +
@@ -518,13 +519,17 @@ namespace Reports
                           TblView[i]["SGstPer"].ToDouble() + "," + TblView[i]["SGstAmt"].ToDouble() + "," +
                           TblView[i]["CGstPer"].ToDouble() + "," + TblView[i]["CGstAmt"].ToDouble() + "," +
                           TblView[i]["IGstPer"].ToDouble() + "," + TblView[i]["IGstAmt"].ToDouble() + "," +
-                          BaseClass.v2c(Row["DispDate"].Tostring().Trim(), "D") + "," +
+                          BaseClass.v2c(TblView[i]["DispDate"].Tostring().Trim(), "D") + "," +
                           BaseClass.v2c(TblView[i]["GridRemarks"].Tostring().Trim(), "C") + ")");
+                    frm.progressBar1.PerformStep();
                 }
             }
-            // The progress form is closed only when the loop finishes. On an early return nothing
-            // has been shown yet.
-            frm.Dispose();
+            }
+            finally
+            {
+                // On an early return above nothing has been shown yet.
+                frm.Dispose();
+            }
         }
 
         protected override void Dispose(bool disposing)
