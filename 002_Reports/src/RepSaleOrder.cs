@@ -286,7 +286,7 @@ namespace Reports
                 isnull(HasteMst.HasteName,'') HasteName,isnull(CostProMst.CostProName,'') ProjectName, 
 
                 isnull(sum(SaleOrdDet.Pcs),0) Pcs,isnull(sum(SaleOrdDet.Qty),0) Qty, 
-                isnull(sum(SaleOrdDet.Weight),0) Weight,isnull(sum(SaleOrdDet.Rate),0) Rate, 
+                isnull(sum(SaleOrdDet.Weight),0) Weight,isnull(max(SaleOrdDet.Rate),0) Rate, 
                 isnull(sum(SaleOrdDet.Pcs),0) - ( isnull(sum(PChlnDet.ChlnPcs),0) + 
                     isnull(sum(PDet.BillPcs),0)) BalPcs,
                 isnull(sum(SaleOrdDet.Qty),0) - ( isnull(sum(PChlnDet.ChlnQty),0) + 
@@ -316,7 +316,7 @@ namespace Reports
                  OrdDatabase + ".dbo.SaleOrdDet left join " +
                  OrdDatabase + ".dbo.SaleOrdMst on SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId " +
                  " left join " + OrdDatabase + ".dbo.AccMst on AccMst.AccId = SaleOrdMst.AccId " +
-                 " left join " + OrdDatabase + ".dbo.AttachDocMst on AttachDocMst.RecordId = SaleOrdMst.SaleOrdId " +
+                 " left join (select distinct RecordId from " + OrdDatabase + ".dbo.AttachDocMst) AttachDocMst on AttachDocMst.RecordId = SaleOrdMst.SaleOrdId " +
                  " left join " + OrdDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleOrdDet.ItemId " +
                  " left join " + OrdDatabase + ".dbo.CityMst on CityMst.CityId = AccMst.CityId " +
                  " left join " + OrdDatabase + ".dbo.AreaMst on AreaMst.AreaId = AccMst.AreaId " +
@@ -526,6 +526,7 @@ namespace Reports
                 var strSql = "Select isnull(DbName,'') DbName,isnull(CompId,0) CompId,isnull(CompName,'') CompName from " + GlobalVars.gComDatabase + @".dbo.CompMst 
                             Where FromDate = " + GlobalVars.FyStartDate.ToString().v2c("D") + @" And 
                             ToDate = " + GlobalVars.FyEndDate.ToString().v2c("D") + @" And isnull(CompId,0) <> " + GlobalVars.gnCompId.ToString() +
+                        " And isnull(CompGroup,'') = " + GlobalVars.gCompGroup.Tostring().v2c("C") +
                         " And isnull(IsOrdCompany,'') = 'Y'";
                 BaseClass.FillTable(tblCompMst, strSql);
 
@@ -577,7 +578,7 @@ namespace Reports
                     left join " + NYDatabase + @".dbo.SaleChlnDet on SaleChlnDet.SaleOrdDetId = SaleOrdDet.SaleOrdDetId 
                     where isnull(SaleOrdMst.Entry,'') = " + NYSORD.v2c("C") +
                     " And isnull(SaleOrdMst.Code,'') = " + NYGOPEN.v2c("C") + @" 
-                    And isnull(SaleChlnDet.SaleOrdDetId,0) = 0 
+                    And not exists (select 1 from " + NYDatabase + @".dbo.SaleOrdDet ChlnOrdDet join " + NYDatabase + @".dbo.SaleChlnDet ChlnDet on ChlnDet.SaleOrdDetId = ChlnOrdDet.SaleOrdDetId where ChlnOrdDet.SaleOrdId = SaleOrdMst.SaleOrdId) 
                     And (isnull(SaleOrdMst.PrevSaleOrdId,0) > 0 ) Group by isnull(SaleOrdMst.SaleOrdId,0) ";
 
                 FillTable(tblPrevSaleOrd, strPrevSaleOrd);
@@ -589,8 +590,8 @@ namespace Reports
                 }
             }
 
-            // The progress bar counts one step per view row, but the loop below jumps over each
-            // order's lines as a block.
+            // The progress bar counts one step per view row; the inner loop steps it for each
+            // line it writes.
             frmProgBar PB = new frmProgBar("Please Wait");
             PB.BringToFront();
             PB.progressBar1.Step = 1;
@@ -599,6 +600,8 @@ namespace Reports
             PB.progressBar1.Value = 0;
             PB.Show();
             PB.BringToFront();
+            try
+            {
             var lFMax = TblView.Count;
             // Sorting by SaleOrdId puts all rows of one order next to each other. The inner loop
             // depends on this to gather an order's lines.
@@ -646,7 +649,7 @@ namespace Reports
                 using (var tblChkChln = new DataTable())
                 {
                     var strChkChln = @"Select isnull(SaleOrdId,0) SaleOrdId from " + NYDatabase + @".dbo.SaleOrdMst 
-                                     Where isnull(PrevSaleOrdId,0) = " + SaleOrdId.ToString();
+                                     Where isnull(PrevSaleOrdId,0) = " + SaleOrdId.ToString() + " order by isnull(SaleOrdId,0) desc";
 
                     FillTable(tblChkChln, strChkChln);
                     if (tblChkChln.Rows.Count > 0)
@@ -732,9 +735,10 @@ namespace Reports
                         TblView[j]["IGstPer"].ToDouble().ToString() + "," +
                         TblView[j]["IGstAmt"].ToDouble().ToString() + "," +
 
-                        dr["DispDate"].Tostring().Trim().v2c("D") + "," +
+                        TblView[j]["DispDate"].Tostring().Trim().v2c("D") + "," +
                         TblView[j]["GridRemarks"].Tostring().Trim().v2c("C") +
                         ")");
+                    PB.progressBar1.PerformStep();
 
                 }
                 // Setting i to j - 1 means the loop's i++ lands on the first row of the next
@@ -742,8 +746,11 @@ namespace Reports
                 // next pass starts at row 2.
                 i = j - 1;
             }
-
-            PB.Dispose();
+            }
+            finally
+            {
+                PB.Dispose();
+            }
 
         }
 
