@@ -493,8 +493,8 @@ namespace Reports
                 }
             }
             // This second lookup runs after the first and overwrites NextYrDbName, so the target
-            // database comes from the order company in the same financial year when one exists,
-            // and otherwise from the current company.
+            // database comes from the order company in the same financial year and group when one
+            // exists, and otherwise from the current company.
             using (DataTable Tbl = new DataTable())
             {
                 int IntBCompId = 0;
@@ -505,6 +505,7 @@ namespace Reports
                 SQL += " Where FromDate = " + BaseClass.v2c(GlobalVars.FyStartDate.Tostring(), "D");
                 SQL += " And   ToDate = " + BaseClass.v2c(GlobalVars.FyEndDate.Tostring(), "D");
                 SQL += " And isnull(CompId,0) <> " + GlobalVars.gnCompId.ToString();
+                SQL += " And isnull(CompGroup,'') = " + BaseClass.v2c(GlobalVars.gCompGroup.Tostring(), "C");
                 SQL += " And isnull(IsOrdCompany,'') = 'Y'";
 
                 BaseClass.FillTable(Tbl, SQL);
@@ -550,7 +551,7 @@ namespace Reports
                 SQL += " left join " + NextYrDbName + ".dbo.SaleChlnDet on SaleChlnDet.SaleOrdDetId = SaleOrdDet.SaleOrdDetId ";
                 SQL += " where isnull(SaleOrdMst.Entry,'') = " + BaseClass.v2c(SaleOrdEntry, "C");
                 SQL += " And isnull(SaleOrdMst.Code,'') = " + BaseClass.v2c(SaleOrdCode, "C");                
-                SQL += " And isnull(SaleChlnDet.SaleOrdDetId,0) = 0 ";
+                SQL += " And not exists (select 1 from " + NextYrDbName + ".dbo.SaleOrdDet D inner join " + NextYrDbName + ".dbo.SaleChlnDet C on C.SaleOrdDetId = D.SaleOrdDetId where D.SaleOrdId = SaleOrdMst.SaleOrdId) ";
                 SQL += " And (isnull(SaleOrdMst.PrevSaleOrdId,0) > 0 )";
                 SQL += " Group by isnull(SaleOrdMst.SaleOrdId,0) ";
                 BaseClass.FillTable(TblDel, SQL);
@@ -571,6 +572,8 @@ namespace Reports
             ProgressBar.progressBar1.Value = 0;
             ProgressBar.Show();
             ProgressBar.BringToFront();
+            try
+            {
 
             int cnt = TblView.Count;
             // Sorting by SaleOrdId groups all detail rows of an order together, which the
@@ -608,17 +611,17 @@ namespace Reports
                         BaseClass.v2c(dr["BookId"].Tostring(), "N") + "," + BaseClass.v2c(AccId.Tostring(), "N") + "," +
                         BaseClass.v2c(dr["AgentId"].Tostring(), "N") + "," + BaseClass.v2c(dr["HasteId"].Tostring(), "N") + "," +
                         BaseClass.v2c(dr["TransportId"].Tostring(), "N") + "," + BaseClass.v2c(dr["StationId"].Tostring(), "N") + "," + dr["OrdNo"].ToInt32().ToString() + "," + BaseClass.v2c(OrdChr, "C") + "," +
-                        BaseClass.v2c(dr["OrdDate"].Tostring().Trim(), "D") + "," + BaseClass.v2c(dr["PtyRefNo"].Tostring().Trim(), "D") + "," +
+                        BaseClass.v2c(dr["OrdDate"].Tostring().Trim(), "D") + "," + BaseClass.v2c(dr["PtyRefNo"].Tostring().Trim(), "C") + "," +
                         BaseClass.v2c(dr["Remark"].Tostring().Trim(), "C") +
                         ")");
                 // The new header's id is read back by matching PrevSaleOrdId to the source order
                 // id. If an earlier copy of the same source order survived the delete above, more
-                // than one row can match and the first one returned is used. If none matches, the
+                // than one row can match and the newest one is used. If none matches, the
                 // detail rows are inserted with order id 0.
                 int FSaleOrdId1 = 0;
                 using (DataTable TblId = new DataTable())
                 {
-                    string SQL = "Select isnull(SaleOrdId,0) SaleOrdId from " + NextYrDbName + ".dbo.SaleOrdMst Where isnull(PrevSaleOrdId,0) = " + FSaleOrdId.ToString();
+                    string SQL = "Select isnull(SaleOrdId,0) SaleOrdId from " + NextYrDbName + ".dbo.SaleOrdMst Where isnull(PrevSaleOrdId,0) = " + FSaleOrdId.ToString() + " order by SaleOrdId desc";
                     BaseClass.FillTable(TblId, SQL);
                     if (TblId.Rows.Count > 0)
                     {
@@ -669,15 +672,20 @@ namespace Reports
                     TblView[i]["CessAmt"].ToDouble().ToString() + "," + TblView[i]["VatGAmt"].ToDouble().ToString() + "," + TblView[i]["SGstPer"].ToDouble().ToString() + "," +
                     TblView[i]["SGstAmt"].ToDouble().ToString() + "," + TblView[i]["CGstPer"].ToDouble().ToString() + "," + TblView[i]["CGstAmt"].ToDouble().ToString() + "," +
                     TblView[i]["IGstPer"].ToDouble().ToString() + "," + TblView[i]["IGstAmt"].ToDouble().ToString() + ", " +
-                     BaseClass.v2c(dr["DispDate"].Tostring().Trim(), "D") + "," +
+                     BaseClass.v2c(TblView[i]["DispDate"].Tostring().Trim(), "D") + "," +
                     BaseClass.v2c(TblView[i]["GridRemarks"].Tostring().Trim(), "C") +
                     ")");
 
 
+                    ProgressBar.progressBar1.PerformStep();
                     i = i + 1;
                 }
             }
-            ProgressBar.Dispose();
+            }
+            finally
+            {
+                ProgressBar.Dispose();
+            }
         }
     
          private void btnSaveSettings_Click(object sender, EventArgs e)
