@@ -298,10 +298,19 @@ namespace Reports
 				}
 			}
 			
-			if (rboClose.Checked)
-				{filter += " And isnull(SaleMst.Status,'') = 'C'";}
-			if (rboPending.Checked)
-				{filter += " And isnull(SaleMst.Status,'') <> 'C'";}
+			// Close and Pending test the Status of the chosen type's master table; SaleRtnMst has
+			// no Status, so sale returns are not filtered by it.
+			string StatusTbl = "";
+			if (cboType.Text.Tostring().Trim() == "SALE")
+			{StatusTbl = "SaleMst";}
+			else if (cboType.Text.Tostring().Trim() == "PURCHASE")
+			{StatusTbl = "PurcMst";}
+			else if (cboType.Text.Tostring().Trim() == "PURCHASE RTN")
+			{StatusTbl = "PurcRtnMst";}
+			if (rboClose.Checked && StatusTbl != "")
+				{filter += " And isnull(" + StatusTbl + ".Status,'') = 'C'";}
+			if (rboPending.Checked && StatusTbl != "")
+				{filter += " And isnull(" + StatusTbl + ".Status,'') <> 'C'";}
 			// The bill-number range applies only when both ends parse to a value above zero.
 			// Returns use SerialNo in place of InvNo.
 			if (txtFBill.Text.ToInt32() > 0 && txtTBill.Text.ToInt32() > 0)
@@ -1008,6 +1017,7 @@ namespace Reports
             this.cboType.Size = new System.Drawing.Size(165, 28);
             this.cboType.TabIndex = 2;
             this.cboType.ValueMember = "Type";
+            this.cboType.Validated += new System.EventHandler(this.cboType_Validated);
             // 
             // zalverioLabel21
             // 
