@@ -138,7 +138,7 @@ namespace Reports
                                     "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = PurcMst.BookId " +
                                     "left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId " +
                                     "left join " + GlobalVars.gCurDatabase + ".dbo.StateMst StateMst on StateMst.StateId = AccMst.StateId" +
-                                    WhereCon + " And isnull(PurcMst.TaxType,'') = 'Tax' order by PurcMst.InvDt,isnull(PurcMst.InvNo,0)";
+                                    WhereCon + " order by PurcMst.InvDt,isnull(PurcMst.InvNo,0)";
             BaseClass.FillTable(TblPurc, SqlCmd);
             GetCustomFields(TblPurc);
 
