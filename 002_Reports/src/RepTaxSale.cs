@@ -141,7 +141,6 @@ namespace Reports
                     " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId" +
                     " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.StateMst StateMst on StateMst.StateId = AccMst.StateId" +
                 strCondStr +
-                " And isnull(SaleMst.TaxType,'') = 'Tax'" +
                 " order by SaleMst.InvDt, isnull(SaleMst.InvNo,0)";
 
             // TblPurc is the same table the Excel button exports, so the export reflects the last
