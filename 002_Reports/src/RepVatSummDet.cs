@@ -296,6 +296,7 @@ namespace Reports
                             + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst left join "
                             + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet on SaleRtnDet.SaleRtnId = SaleRtnMst.SaleRtnId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = SaleRtnMst.BookId" + strCondition2
+                            + " And isnull(SaleRtnMst.Entry,'') <> 'DRCT'"
                             + " group by isnull(BookMst.AccName,''),isnull(SaleRtnMst.TaxType,''),isnull(SaleRtnDet.VatPer,0),isnull(SaleRtnDet.CessPer,0),isnull(SaleRtnMst.BookId,0)"
                             + " Union All Select isnull(BookMst.AccName,'') as BookName,isnull(PurcMst.TaxType,'') TaxType, isnull(PurcDet.VatPer,0) VatPer,"
                             + "isnull(sum(PurcDet.VatAmt),0) VatAmt, isnull(PurcDet.CessPer,0) CessPer,isnull(sum(PurcDet.CessAmt),0) CessAmt,"
