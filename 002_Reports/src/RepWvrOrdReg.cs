@@ -97,7 +97,7 @@ namespace Reports
             mq = "Select isnull(WvrOrdMst.RefNo,'') OrdNo, isnull(WvrOrdMst.SerialNo,0) SerialNo, " +
                         " convert(varchar(10),WvrOrdMst.SerialDt,3) SerialDt,isnull(AcGrpMst.AcGrpName,'') AcGrpName, " +
                         " isnull(AgentMst.AccName,'') AgentName, " +
-                        " isnull(ItemMst.ItemName,'') ItemName,isnull(ItemGrpMst.ItemGrpName,0) ItemGrpName, isnull(WvrOrdMst.Pcs,0) Pcs,isnull(WvrOrdMst.Mtr,0) Mtr," +
+                        " isnull(ItemMst.ItemName,'') ItemName,isnull(ItemGrpMst.ItemGrpName,'') ItemGrpName, isnull(WvrOrdMst.Pcs,0) Pcs,isnull(WvrOrdMst.Mtr,0) Mtr," +
                         " isnull(WvrOrdMst.Wt,0) Weight, isnull(PMst.BillPcs,0) BillPcs,isnull(PMst.BillMtr,0) BillMtr,isnull(PMst.BillWeight,0) BillWeight, " +
                         " isnull(WvrOrdMst.Pcs,0) - ( isnull(PMst.BillPcs,0)) BalPcs, " +
                         " isnull(WvrOrdMst.Mtr,0) - ( isnull(PMst.BillMtr,0)) BalMtr, " +
