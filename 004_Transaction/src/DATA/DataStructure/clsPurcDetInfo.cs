@@ -114,7 +114,7 @@ namespace DATA.DataStructure {
 			/// refer to the same header.
 			/// </summary>
 			[ForeignKey("PurcId")]
-			public virtual clsPurcMstInfo PurcMst { get; set; } = new clsPurcMstInfo();
+			public virtual clsPurcMstInfo PurcMst { get; set; }
 
 		}
 }
