@@ -54,8 +54,8 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.ItemGrpMst on ItemGrpMst.ItemGrpId = ItemMst.ItemGrpId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.ScreenMst on ScreenMst.ScreenId = PurcDet.ScreenId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = PurcDet.LotId " +
-                " left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.PurcDetId = PurcDet.PurcDetId " +
-                " left join " + GlobalVars.gCurDatabase + ".dbo.MillSentMst on MillSentMst.PurcDetId = PurcDet.PurcDetId " +
+                " left join (Select PurcDetId, Sum(Pcs) Pcs, Sum(Qty) Qty, Sum(Weight) Weight From " + GlobalVars.gCurDatabase + ".dbo.SaleDet group by PurcDetId) SaleDet on SaleDet.PurcDetId = PurcDet.PurcDetId " +
+                " left join (Select PurcDetId, Sum(sPcs) sPcs, Sum(SMtr) SMtr, Sum(SWt) SWt From " + GlobalVars.gCurDatabase + ".dbo.MillSentMst group by PurcDetId) MillSentMst on MillSentMst.PurcDetId = PurcDet.PurcDetId " +
                 " where  isnull(PurcMst.Code,'') In('FPRC','FOPN')" + strWhere + 
                 " group by isnull(PurcMst.SerialNo,0), isnull(PurcMst.InvNo,''), convert(varchar(10),PurcMst.InvDt,3), " +
                 " isnull(PurcMst.TransportId,0),isnull(PurcMst.LrNo,''),PurcMst.LrDt,isnull(PurcMst.AccId,0), isnull(LotMst.LotNo,''), isnull(AccMst.AccName,''), isnull(ItemMst.ItemName,''), isnull(PurcDet.Pcs,0) , " +
@@ -108,8 +108,8 @@ namespace Transaction
                 {
                     ((Models.SaleMst.SaleDet)bindingSourceDet.Current).ItemId = dt.Rows[0]["ItemId"].ToInt32();
                     // Called with false so it reads the item from the row's item column instead of
-                    // the current cell. It can then override the group rate and cut set below with
-                    // item, party and last-sale values.
+                    // the current cell. The purchase line's cut, balances and group rates set below
+                    // then win over the item, party and last-sale values it writes.
                     cboGridItemUpdate(false);
                 }
                 if (dt.Rows[0]["ScreenId"].ToInt32() > 0)
@@ -196,8 +196,8 @@ namespace Transaction
             TextBox sendertxtout = (TextBox)sender;
             bool Ok = true;
 
-            // Only the MM/YY form of exactly five characters is checked. Month 00 passes the month
-            // test, because only values above 12 are refused.
+            // Only the MM/YY form of exactly five characters is checked. The month must be 01 to
+            // 12.
             if (sendertxtout.Text.Tostring().Trim().Length == 5)
             {
                 // Two-digit year window built from the financial-year start. For example, a year
@@ -206,7 +206,7 @@ namespace Transaction
                 int FyFrom = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int FyTo = FyFrom + 20;
 
-                if (sendertxtout.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                if (sendertxtout.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 || sendertxtout.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
