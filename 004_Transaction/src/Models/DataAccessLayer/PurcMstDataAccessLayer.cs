@@ -192,11 +192,14 @@ namespace Transaction.Models.DataAccessLayer
 
             db.Entry(entity).Reference(p => p.PurcChlnDet).Load();
 
-            // Loads every reference of the delivery-note line; unlike the order line below, it is
-            // not checked for null first.
-            foreach (var item in db.Entry(entity.PurcChlnDet).References)
+            // Loads every reference of the delivery-note line; like the order line below, it is
+            // checked for null first.
+            if (entity.PurcChlnDet != null)
             {
-                item.Load();
+                foreach (var item in db.Entry(entity.PurcChlnDet).References)
+                {
+                    item.Load();
+                }
             }
 
             db.Entry(entity).Reference(p => p.PurcOrdDet).Load();
