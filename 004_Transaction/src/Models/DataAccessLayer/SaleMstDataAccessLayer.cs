@@ -140,16 +140,17 @@ namespace Transaction.Models.DataAccessLayer
             }
 
             db.Entry(entity).Reference(p => p.SaleChlnDet).Load();
-            // Loads every reference of the linked challan line; if the line has no challan link,
-            // the reference is null here.
-            foreach (var referenceEntry in db.Entry(entity.SaleChlnDet).References)
-                referenceEntry.Load();
+            // Loads every reference of the linked challan line; a line with no challan link has
+            // none to load.
+            if (entity.SaleChlnDet != null)
+                foreach (var referenceEntry in db.Entry(entity.SaleChlnDet).References)
+                    referenceEntry.Load();
 
             db.Entry(entity).Reference(p => p.SaleOrdDet).Load();
-            // Loads every reference of the linked order line; the same null case applies when
-            // there is no order link.
-            foreach (var referenceEntry in db.Entry(entity.SaleOrdDet).References)
-                referenceEntry.Load();
+            // Loads every reference of the linked order line, when the line has one.
+            if (entity.SaleOrdDet != null)
+                foreach (var referenceEntry in db.Entry(entity.SaleOrdDet).References)
+                    referenceEntry.Load();
         }
 
         public void RemoveUnUsedEntity()
