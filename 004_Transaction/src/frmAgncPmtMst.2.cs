@@ -87,7 +87,7 @@ namespace Transaction
                 // when the percentage is zero.
                 txtCommAmt.Text = Math.Round(Extension.ToDouble(txtCommPer.Text) * SAdjAmt / 100, 4, MidpointRounding.AwayFromZero).ToString("0.00");
             }
-            else if (Extension.ToDouble(txtCommAmt.Text) > 0)
+            else if (Extension.ToDouble(txtCommAmt.Text) > 0 && SAdjAmt != 0)
             {
                 txtCommPer.Text = Math.Round(((Extension.ToDouble(txtCommAmt.Text) * 100) / SAdjAmt), 4).ToString("0.00");
 
@@ -101,7 +101,7 @@ namespace Transaction
                 // same basis.
                 txtSubAgentCommAmt.Text = Math.Round(Extension.ToDouble(txtSubAgentCommPer.Text) * SAdjAmt / 100, 4, MidpointRounding.AwayFromZero).ToString("0.00");
             }
-            else if (Extension.ToDouble(txtSubAgentCommAmt.Text) > 0)
+            else if (Extension.ToDouble(txtSubAgentCommAmt.Text) > 0 && SAdjAmt != 0)
             {
                 txtSubAgentCommPer.Text = Math.Round(((Extension.ToDouble(txtSubAgentCommAmt.Text) * 100) / SAdjAmt), 4).ToString("0.00");
 
@@ -175,7 +175,7 @@ namespace Transaction
                 else if (grdPurc.CurrentCell.OwningColumn.Name == colDiscAmt.Name)
                 {
 
-                    if (discAmt != 0)
+                    if (amount != 0 && discAmt != 0)
                     {
                         ((Models.AgPayRecMst.AgPayRecDet)bindingSourceDet.Current).DiscPer = Math.Round(discAmt * 100 / amount, 2);
                     }
@@ -204,7 +204,7 @@ namespace Transaction
                 else if (grdPurc.CurrentCell.OwningColumn.Name == colRDAmt.Name)
                 {
 
-                    if (RDAmt != 0)
+                    if (amount != 0 && RDAmt != 0)
                     {
                         ((Models.AgPayRecMst.AgPayRecDet)bindingSourceDet.Current).RDPer = Math.Round(RDAmt * 100 / amount, 2);
                     }
@@ -234,7 +234,7 @@ namespace Transaction
                 else if (grdPurc.CurrentCell.OwningColumn.Name == ColAgentCommAmt.Name)
                 {
 
-                    if (CommAmt != 0)
+                    if (amount != 0 && CommAmt != 0)
                     {
                         ((Models.AgPayRecMst.AgPayRecDet)bindingSourceDet.Current).AgentCommPer = Math.Round(CommAmt * 100 / amount, 2);
                     }
@@ -261,7 +261,7 @@ namespace Transaction
                 else if (grdPurc.CurrentCell.OwningColumn.Name == colVatavAmt.Name)
                 {
 
-                    if (VatavAmt != 0)
+                    if (amount != 0 && VatavAmt != 0)
                     {
                         ((Models.AgPayRecMst.AgPayRecDet)bindingSourceDet.Current).VatavPer = Math.Round(VatavAmt * 100 / amount, 2);
                     }
@@ -288,7 +288,7 @@ namespace Transaction
                 else if (grdPurc.CurrentCell.OwningColumn.Name == ColIntAmt.Name)
                 {
 
-                    if (interestAmt != 0)
+                    if (amount != 0 && interestAmt != 0)
                     {
                         ((Models.AgPayRecMst.AgPayRecDet)bindingSourceDet.Current).IntPer = Math.Round(interestAmt * 100 / amount, 2);
                     }
