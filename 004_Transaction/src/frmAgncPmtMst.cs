@@ -282,6 +282,7 @@ namespace Transaction
                 }
             }
 
+            AgPayRecMst oPrevAgPayRecmst = AgPayRecmst;
             if (nSearchId > 0)
             {
                 AgPayRecmst = await AgPayRecmstService.Details(nSearchId);
@@ -298,12 +299,12 @@ namespace Transaction
             }
 
             // A record from another branch is not bound when the user has a branch set. The return
-            // leaves the form showing what was bound before, while AgPayRecmst already holds the
-            // other branch's record.
+            // leaves the form showing what was bound before, and AgPayRecmst is set back to it.
             if (Liabrary.GlobalVars.gnBranchId.ToInt32() > 0 && AgPayRecmst != null && AgPayRecmst.BranchId.ToInt32() > 0
                                     && AgPayRecmst.BranchId.ToInt32() != Liabrary.GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                AgPayRecmst = oPrevAgPayRecmst;
                 return;
             }
 
@@ -394,7 +395,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) { return; }
             // Only reacts when the mode combo itself is being left. Any other use of this
             // validating handler does nothing.
-            if (!cboMode.Focused) { return; }
+            if (!ReferenceEquals(sender, cboMode)) { return; }
 
             string sModeType = ((ComboBox)sender).Text.Trim().ToUpper();
 
