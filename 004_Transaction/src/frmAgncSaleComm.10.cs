@@ -79,7 +79,7 @@ namespace Transaction
         }
         private void grdPurc_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape)
+            if (e.KeyCode == Keys.Escape && !grdPurc.ReadOnly)
             {
                 return;
             }
@@ -207,7 +207,7 @@ namespace Transaction
             if (txtInvDt.Focused)
             {
                 DateTime dateTime = Extension.ToDateTime((object)((ZalverioMaskTextBox)sender).Text);
-                if (dateTime.Year < 1911)
+                if (dateTime.Year >= 1911)
                 {
                     txtLrDt.Text = dateTime.ToShortDateString();
                     ((Models.SaleMst.SaleMst)bindingSource.Current).LrDt = Extension.ToDateTime((object)dateTime);
@@ -340,7 +340,7 @@ namespace Transaction
                 // sales books.
                 if (BookWise_InvNo == "Y")
                 {
-                    cFilter = cFilter + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    cFilter = cFilter + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                 }
                 if (BaseClass.FindByPrimKey("SaleMst", "InvNo", Extension.ToInt32(txtInvNo.Text), GlobalVars.gCurDatabase, cFilter) != null)
                 {
