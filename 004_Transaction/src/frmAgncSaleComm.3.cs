@@ -12,9 +12,6 @@ namespace Transaction
             // grid, so the handler exits first.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (!cboFromOrdChl.Focused)
-                return;
-
             if (cboFromOrdChl.Text.Trim() != "")
             {
                 grdPurc.Enabled = true;
@@ -30,7 +27,7 @@ namespace Transaction
 
             // A "COMM" source fills the grid from existing challans instead of allowing manual
             // rows.
-            if (cboFromOrdChl.Focused && cboFromOrdChl.Text.Trim().ToUpper() == "COMM")
+            if (cboFromOrdChl.Text.Trim().ToUpper() == "COMM")
             {
                 ListFromChallan();
                 return;
