@@ -74,7 +74,7 @@ namespace Transaction
                                 // When the user typed an amount, the percentage is derived back
                                 // from it against the formula base, e.g. amount 50 on base 1000
                                 // gives 5.00000.
-                                AdLsRow.Cells["ColPerc"].Value = Math.Round((AdLsRow.Cells["ColAmount"].Value.ToDouble() * 100) / Amount, 5, MidpointRounding.AwayFromZero);
+                                if (Amount != 0) { AdLsRow.Cells["ColPerc"].Value = Math.Round((AdLsRow.Cells["ColAmount"].Value.ToDouble() * 100) / Amount, 5, MidpointRounding.AwayFromZero); }
                                 // A derived percentage of exactly 100 means the amount equals the
                                 // base, so it is stored as 0 rather than shown as a rate.
                                 if (AdLsRow.Cells["ColPerc"].Value.ToDouble() == 100) { AdLsRow.Cells["ColPerc"].Value = 0; }
