@@ -83,7 +83,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                 {
                     double vAddAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value);
-                    if (vAddAmt != 0)
+                    if (vAddAmt != 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).AddPer = Math.Round(vAddAmt * 100 / vAmt, 2);
                     }
@@ -108,7 +108,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                 {
                     double vDiscAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value);
-                    if (vDiscAmt != 0)
+                    if (vDiscAmt != 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = Math.Round(vDiscAmt * 100 / vAmt, 2);
                     }
@@ -137,7 +137,7 @@ namespace Transaction
                 double vDisc1Amt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value);
                 // When neither Disc1 value is set, or the amount column was edited but is zero,
                 // the stored Disc1 values are left untouched.
-                if (vDisc1Per != 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                if ((vDisc1Per != 0 || vDisc1Amt != 0) && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                 {
                     if (vAmt != 0 && vDisc1Per != 0)
                     {
@@ -151,7 +151,7 @@ namespace Transaction
                 else if (vDisc1Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                 {
 
-                    if (vDisc1Amt != 0)
+                    if (vDisc1Amt != 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round(vDisc1Amt * 100 / (vAmt - ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                     }
@@ -163,7 +163,7 @@ namespace Transaction
 
                 double vDisc2Per = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Per.Name].Value);
                 double vDisc2Amt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value);
-                if (vDisc2Per != 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
+                if ((vDisc2Per != 0 || vDisc2Amt != 0) && grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
                 {
                     if (vAmt != 0 && vDisc2Per != 0)
                     {
@@ -177,7 +177,7 @@ namespace Transaction
                 else if (vDisc2Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                 {
 
-                    if (vDisc2Amt != 0)
+                    if (vDisc2Amt != 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Per = Math.Round(vDisc2Amt * 100 / (vAmt - (((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                     }
@@ -197,20 +197,20 @@ namespace Transaction
                 // removed first, then GST, each step rounded to two places.
                 if (lInclusiveVat && vAmt > 0)
                 {
-                    // The factor is rounded to two places, so rates with finer fractions such as
-                    // 2.5% lose precision in the divisor.
-                    double vTaxPer = Math.Round(((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value))) / 100, 2);
+                    // The factors are not rounded, so rates with finer fractions such as 2.5% keep
+                    // their precision in the divisor.
+                    double vTaxPer = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                     vAmt = Math.Round(vAmt / vTaxPer, 2);
                     if ((Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) > 0)
                     {
-                        vTaxPer = Math.Round(((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value))) / 100, 2);
+                        vTaxPer = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100;
                         vAmt = Math.Round(vAmt / vTaxPer, 2);
                     }
                 }
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                 {
                     double vVatAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value);
-                    if (vVatAmt != 0)
+                    if (vVatAmt != 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatPer = Math.Round(vVatAmt * 100 / vAmt, 2);
                     }
@@ -235,7 +235,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                 {
                     double vCessAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value);
-                    if (vCessAmt != 0)
+                    if (vCessAmt != 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessPer = Math.Round(vCessAmt * 100 / vAmt, 2);
                     }
@@ -263,7 +263,7 @@ namespace Transaction
                     // GST percentages are kept to three places while VAT and cess use two; only
                     // positive GST amounts and rates are accepted, unlike VAT and cess which allow
                     // any non-zero value.
-                    if (vSGstAmt > 0)
+                    if (vSGstAmt > 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = Math.Round(vSGstAmt * 100 / vAmt, 3);
                     }
@@ -288,7 +288,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                 {
                     double vCGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
-                    if (vCGstAmt > 0)
+                    if (vCGstAmt > 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CGstPer = Math.Round((vCGstAmt * 100 / vAmt), 3);
                     }
@@ -313,7 +313,7 @@ namespace Transaction
                 if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                 {
                     double vIGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
-                    if (vIGstAmt > 0)
+                    if (vIGstAmt > 0 && vAmt != 0)
                     {
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = Math.Round(vIGstAmt * 100 / vAmt, 3);
                     }
