@@ -19,13 +19,13 @@ namespace Transaction
     {
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
                 // The row is removed here from the detail service and the binding source;
                 // cancelling the grid's own delete keeps the row from being removed a second time.
-                SalemstService.DeleteSaleDet((SaleMst.SaleDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SalemstService.DeleteSaleDet((SaleMst.SaleDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
             }
         }
@@ -227,9 +227,8 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    // With no book selected, the filter ends without a value after the equals
-                    // sign.
-                    filterstring = filterstring + @" And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    // With no book selected, the filter matches book id zero.
+                    filterstring = filterstring + @" And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
                 // The next number comes from SaleMst rows that match the same entry, code, invoice
                 // prefix and, where set, tax type and book.
