@@ -140,10 +140,10 @@ namespace Transaction
                     FilterStr += " And isnull(TaxType,'') = " + BaseClass.v2c(this.cboTaxType.Text.Trim(), "C");
                 }
                 // When numbering is per book, the filter adds the selected book; with no book
-                // selected the value appended after the equals sign is empty.
+                // selected the book is compared against zero.
                 if (BookWise_InvNo == "Y")
                 {
-                    FilterStr += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue?.ToString();
+                    FilterStr += " And isnull(BookId,0) = " + Extension.ToInt32(this.cboBookId.SelectedValue).ToString();
                 }
                 if (BaseClass.FindByPrimKey("SaleMst", "InvNo", Extension.ToInt32(this.txtInvNo.Text), GlobalVars.gCurDatabase, FilterStr) != null)
                 {
