@@ -31,16 +31,14 @@ namespace Transaction
             ((Models.SaleMst.SaleMst)this.bindingSource.Current).TAmt = TAmt;
             ((Models.SaleMst.SaleMst)this.bindingSource.Current).TGAmt = TAmt;
             txtTGAmt.Text = TAmt.ToString("0.00");
-            // The percentage fills the amount only while the amount is zero. Once an amount is
-            // entered or filled, a later change to txtLessPer does not recompute it. For example,
-            // LessPer 5 on TAmt 2000 gives 100.00.
-            if (Liabrary.Extension.ToDouble(txtLessAmt.Text) == 0 && Liabrary.Extension.ToDouble(txtLessPer.Text) != 0)
+            // A non-zero percentage always sets the amount from the current TAmt; with a zero
+            // percentage a typed amount is kept. For example, LessPer 5 on TAmt 2000 gives 100.00.
+            if (Liabrary.Extension.ToDouble(txtLessPer.Text) != 0)
             {
                 txtLessAmt.Text = Math.Round((Liabrary.Extension.ToDouble(txtLessPer.Text) * TAmt) / 100, 2).ToString("0.00");
             }
-            // The same fill-once rule applies to the addition. AddPer 1.5 on TAmt 2000 gives
-            // 30.00, and that amount stays until txtAddAmt is set back to zero.
-            if (Liabrary.Extension.ToDouble(txtAddAmt.Text) == 0 && Liabrary.Extension.ToDouble(txtAddPer.Text) != 0)
+            // The same rule applies to the addition. AddPer 1.5 on TAmt 2000 gives 30.00.
+            if (Liabrary.Extension.ToDouble(txtAddPer.Text) != 0)
             {
                 txtAddAmt.Text = Math.Round((Liabrary.Extension.ToDouble(txtAddPer.Text) * TAmt) / 100, 2).ToString("0.00");
             }
@@ -91,12 +89,12 @@ namespace Transaction
                     // For example, 1000 - (50 + 20 + 10) gives 920.
                     TGGst0Amt = Liabrary.Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Liabrary.Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Liabrary.Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Liabrary.Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => (Liabrary.Extension.ToDouble(p.Cells[colAmt.Name].Value) - (Liabrary.Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value)))));
                 }
-                // For the 5, 18 and 28 slabs, the row's ColAddAmt is added before the discounts
-                // are taken off. The zero and 12 slabs leave ColAddAmt out.
+                // For the 5, 12, 18 and 28 slabs, the row's ColAddAmt is added before the discounts
+                // are taken off. The zero slab leaves ColAddAmt out.
                 gAmt5 = Liabrary.Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Liabrary.Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 2.5 || Liabrary.Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 2.5 || Liabrary.Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 5).Sum(p => ((Liabrary.Extension.ToDouble(p.Cells[colAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColAddAmt.Name].Value)) - (Liabrary.Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value)))));
                 if (TGGst12Amt == 0)
                 {
-                    TGGst12Amt = Liabrary.Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Liabrary.Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6 || Liabrary.Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6 || Liabrary.Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => (Liabrary.Extension.ToDouble(p.Cells[colAmt.Name].Value) - (Liabrary.Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value)))));
+                    TGGst12Amt = Liabrary.Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Liabrary.Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 6 || Liabrary.Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 6 || Liabrary.Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 12).Sum(p => ((Liabrary.Extension.ToDouble(p.Cells[colAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColAddAmt.Name].Value)) - (Liabrary.Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value)))));
                 }
                 gAmt18 = Liabrary.Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Liabrary.Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 9 || Liabrary.Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 9 || Liabrary.Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 18).Sum(p => ((Liabrary.Extension.ToDouble(p.Cells[colAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColAddAmt.Name].Value)) - (Liabrary.Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value)))));
                 gAmt28 = Liabrary.Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Liabrary.Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 14 || Liabrary.Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 14 || Liabrary.Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 28).Sum(p => ((Liabrary.Extension.ToDouble(p.Cells[colAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColAddAmt.Name].Value)) - (Liabrary.Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Liabrary.Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value)))));
