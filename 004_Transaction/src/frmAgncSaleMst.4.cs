@@ -101,7 +101,7 @@ namespace Transaction
             }
             // A read-only item cell has no edit session, so the tax rates are refreshed here
             // instead.
-            if (grdPurc.CurrentCell.ReadOnly == true && grdPurc.Columns[e.ColumnIndex].Name == colItemId.Name)
+            if (e != null && grdPurc.CurrentCell.ReadOnly == true && grdPurc.Columns[e.ColumnIndex].Name == colItemId.Name)
             {
                 cboGridItemUpdate();
             }
@@ -192,7 +192,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)  //Add Amt
                     {
                         double AddAmt = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (AddAmt != 0)
+                        if (AddAmt != 0 && dAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).AddPer = Math.Round(AddAmt * 100 / dAmt, 2);
                         }
@@ -219,7 +219,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)  // Discount Amt
                     {
                         double DiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (DiscAmt != 0)
+                        if (DiscAmt != 0 && dAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = Math.Round(DiscAmt * 100 / dAmt, 2);
                         }
@@ -246,7 +246,7 @@ namespace Transaction
                     // Discounts cascade. Disc1 applies to what remains after the first discount,
                     // and Disc2 to what remains after both. Example: 1000 with 10% is 100, then 5%
                     // of 900 is 45, then 2% of 855 is 17.10.
-                    if (Disc1Per != 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)   //Discount %
+                    if ((Disc1Per != 0 || Disc1Amt != 0) && grdPurc.CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)   //Discount %
                     {
                         if (dAmt != 0 && Disc1Per != 0)
                         {
@@ -259,11 +259,11 @@ namespace Transaction
                     }
                     else
                     {
-                        // When Disc1Per is zero and the Disc1 amount was not the cell edited, the
-                        // stored Disc1 values are left as they are.
+                        // When both Disc1 values are zero and the Disc1 amount was not the cell
+                        // edited, the stored Disc1 values are left as they are.
                         if (Disc1Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                         {
-                            if (Disc1Amt != 0)
+                            if (Disc1Amt != 0 && dAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round(Disc1Amt * 100 / (dAmt - ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                             }
@@ -276,7 +276,7 @@ namespace Transaction
 
                     double Disc2Per = grdPurc.CurrentRow.Cells[ColDisc2Per.Name].Value.ToDouble();
                     double Disc2Amt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                    if (Disc2Per != 0 && grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
+                    if ((Disc2Per != 0 || Disc2Amt != 0) && grdPurc.CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
                     {
                         if (dAmt != 0 && Disc2Per != 0)
                         {
@@ -293,7 +293,7 @@ namespace Transaction
                         // discounts.
                         if (Disc2Amt != 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                         {
-                            if (Disc2Amt != 0)
+                            if (Disc2Amt != 0 && dAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Per = Math.Round(Disc2Amt * 100 / (dAmt - (((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                             }
@@ -313,7 +313,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)  //SGst Amt
                     {
                         double SGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (SGstAmt > 0)
+                        if (SGstAmt > 0 && dAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = Math.Round(SGstAmt * 100 / dAmt, 3);
                         }
@@ -338,7 +338,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)  //CGst Amt
                     {
                         double CGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (CGstAmt > 0)
+                        if (CGstAmt > 0 && dAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CGstPer = Math.Round(CGstAmt * 100 / dAmt, 3);
                         }
@@ -362,7 +362,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)  //IGst Amt
                     {
                         double IGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (IGstAmt > 0)
+                        if (IGstAmt > 0 && dAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = Math.Round(IGstAmt * 100 / dAmt, 3);
                         }
