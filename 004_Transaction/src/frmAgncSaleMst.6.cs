@@ -65,9 +65,9 @@ namespace Transaction
 			using (DataTable PrvTable = new DataTable()) {
 				string sSQL = "Select isnull(AgPayRecDet.SaleId,0) SaleId,isnull(AgPayRecDet.AdjAmt,0) RecAmt from " + GlobalVars.gCurDatabase + ".dbo.AgPayRecDet where AgPayRecDet.SaleId = " + Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).SaleId);
 				BaseClass.FillTable(PrvTable, sSQL);
-				// Only the first receipt row is examined; editing is refused once it shows an
+				// Every receipt row is examined; editing is refused once any shows an
 				// adjusted amount above zero.
-				if (PrvTable.Rows.Count > 0 && Extension.ToDouble(PrvTable.Rows[0]["RecAmt"]) > 0) {
+				if (PrvTable.Rows.Cast<DataRow>().Any(r => Extension.ToDouble(r["RecAmt"]) > 0)) {
 					//Payment Receipt
 					MessageBox.Show("Amount Received against this bill\n Modification not possible", "Alert window");
 					e.Cancel = true;
