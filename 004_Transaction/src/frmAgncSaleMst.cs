@@ -313,6 +313,7 @@ namespace Transaction
                 }
             }
 
+            SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -333,6 +334,7 @@ namespace Transaction
     && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Salemst = oPrevSalemst;
                 return;
             }
 
@@ -511,20 +513,20 @@ namespace Transaction
 
                         // The amount is the rate times whichever of Pcs, Qty or Weight has a
                         // header that matches RateApp, ignoring case. If nothing matches it stays
-                        // 0. The rounded value is then passed through ToInt32, so for example 12.5
-                        // qty at rate 10.3 gives 128.75, which ends up as a whole number.
+                        // 0. The value is rounded to two decimals, so for example 12.5
+                        // qty at rate 10.3 gives 128.75.
                         Double wt = 0;
                         if (dr["RateApp"].Tostring().Trim().ToUpper() == colPcs.HeaderText.ToUpper())
                         {
-                            wt = Math.Round(dr["Pcs"].ToDouble() * dr["Rate"].ToDouble(), 2).ToInt32();
+                            wt = Math.Round(dr["Pcs"].ToDouble() * dr["Rate"].ToDouble(), 2);
                         }
                         else if (dr["RateApp"].Tostring().Trim().ToUpper() == ColQty.HeaderText.ToUpper())
                         {
-                            wt = Math.Round(dr["Qty"].ToDouble() * dr["Rate"].ToDouble(), 2).ToInt32();
+                            wt = Math.Round(dr["Qty"].ToDouble() * dr["Rate"].ToDouble(), 2);
                         }
                         else if (dr["RateApp"].Tostring().Trim().ToUpper() == ColWeight.HeaderText.ToUpper())
                         {
-                            wt = Math.Round(dr["Weight"].ToDouble() * dr["Rate"].ToDouble(), 2).ToInt32();
+                            wt = Math.Round(dr["Weight"].ToDouble() * dr["Rate"].ToDouble(), 2);
                         }
                         ((SaleDet)bindingSourceDet.Current).Amt = wt;
                         ((SaleDet)bindingSourceDet.Current).GAmt = wt;
