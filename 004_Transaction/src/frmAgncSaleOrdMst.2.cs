@@ -30,16 +30,16 @@ namespace Transaction
             data.TGAmt = msRowsAmt;
             txtTGAmt.Text = msRowsAmt.ToString("0.00");
 
-            // A typed less amount always wins over the percentage; the amount is derived only
-            // while it is zero. For example, 10% of a 2500.00 row total fills in 250.00. Once the
-            // box is non-zero, changing the percentage alone no longer changes the amount.
-            if ((txtLessAmt.Text.ToDouble() == 0) && (txtLessPer.Text.ToDouble() != 0))
+            // A non-zero less percentage always sets the amount from the current row total. For
+            // example, 10% of a 2500.00 row total fills in 250.00. With a zero percentage, a typed
+            // less amount is kept.
+            if (txtLessPer.Text.ToDouble() != 0)
             {
                 txtLessAmt.Text = Math.Round((txtLessPer.Text.ToDouble() * msRowsAmt) / 100, 2).ToString("0.00");
             }
-            // Same rule as the less amount. A non-zero add amount is kept, and only a zero one is
-            // filled from the percentage of the row total.
-            if ((txtAddAmt.Text.ToDouble() == 0) && (txtAddPer.Text.ToDouble() != 0))
+            // Same rule as the less amount. A non-zero add percentage sets the amount from the
+            // current row total, and with a zero percentage a typed add amount is kept.
+            if (txtAddPer.Text.ToDouble() != 0)
             {
                 txtAddAmt.Text = Math.Round((txtAddPer.Text.ToDouble() * msRowsAmt) / 100, 2).ToString("0.00");
             }
@@ -49,7 +49,7 @@ namespace Transaction
             data.LessPer = txtLessPer.Text.ToDouble();
             data.LessAmt = mlsLess;
             data.AddPer = txtAddPer.Text.ToDouble();
-            data.AddAmt = msrAddAmt;
+            data.AddAmt = txtAddAmt.Text.ToDouble();
 
             // The sum of the gross column is the base for the stored gross total and for the final
             // net amount.
