@@ -42,13 +42,13 @@ namespace Transaction
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own row removal is cancelled; the line is deleted through the service
                 // and then removed from the binding source, so the data and the grid stay in step.
                 e.Cancel = true;
-                SaleOrdmstService.DeleteSaleOrdDet((SaleOrdDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SaleOrdmstService.DeleteSaleOrdDet((SaleOrdDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 // The currency manager refresh makes the grid show the removal before the totals
                 // are worked out again.
                 this.bindingSourceDet.CurrencyManager.Refresh();
@@ -171,9 +171,10 @@ namespace Transaction
             {
                 if (MessageBox.Show(this, "Print this transaction ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                 {
-                    CallPrint(sender);
+                    return;
                 }
             }
+            CallPrint(sender);
         }
 
         private static string SqlText(string cValue)
@@ -307,11 +308,11 @@ namespace Transaction
             if (((TextBox)txtSerialNo).Text.ToInt32() == 0)
             {
                 string cCondition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
-                // The next number is taken from OrdNo within the same Entry and Code, and it is
+                // The next number is taken from SerialNo within the same Entry and Code, and it is
                 // written to both the box and the current record.
-                int nMaxNumber = BaseClass.GetMaxNumber("SaleOrdMst", "OrdNo", cCondition);
+                int nMaxNumber = BaseClass.GetMaxNumber("SaleOrdMst", "SerialNo", cCondition);
                 ((TextBox)txtSerialNo).Text = nMaxNumber.Tostring();
-                ((SaleOrdMst)bindingSource.Current).OrdNo = ((TextBox)txtSerialNo).Text.ToInt32();
+                ((SaleOrdMst)bindingSource.Current).SerialNo = ((TextBox)txtSerialNo).Text.ToInt32();
             }
         }
         private void txtRemarks_KeyDown(object sender, KeyEventArgs e)
