@@ -93,7 +93,7 @@ namespace Transaction
                     if (((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
                         double val1 = this.grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (val1 != 0)
+                        if (val1 != 0 && mAmt != 0)
                         {
                             ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).AddPer = (Math.Round((val1 * 100 / mAmt), 2));
                         }
@@ -118,7 +118,7 @@ namespace Transaction
                     if (((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double val1 = this.grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (val1 != 0)
+                        if (val1 != 0 && mAmt != 0)
                         {
                             ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).DiscPer = (Math.Round((val1 * 100 / mAmt), 2));
                         }
@@ -142,7 +142,7 @@ namespace Transaction
                     }
                     double val111 = this.grdPurc.CurrentRow.Cells[ColDisc1Per.Name].Value.ToDouble();
                     double val112 = this.grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                    if (val111 != 0 && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
+                    if ((val111 != 0 || val112 != 0) && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name != ColDisc1Amt.Name)
                     {
                         if (mAmt != 0 && val111 != 0)
                         {
@@ -155,7 +155,7 @@ namespace Transaction
                     }
                     else if (val112 != 0 && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
-                        if (val112 != 0)
+                        if (val112 != 0 && (mAmt - ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).DiscAmt.ToDouble()) != 0)
                         {
                             ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).Disc1Per = (Math.Round((val112 * 100 / (mAmt - ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).DiscAmt.ToDouble())), 2));
                         }
@@ -166,7 +166,7 @@ namespace Transaction
                     }
                     double val121 = this.grdPurc.CurrentRow.Cells[ColDisc2Per.Name].Value.ToDouble();
                     double val122 = this.grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                    if (val121 != 0 && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
+                    if ((val121 != 0 || val122 != 0) && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name != ColDisc2Amt.Name)
                     {
                         if (mAmt != 0 && val121 != 0)
                         {
@@ -179,7 +179,7 @@ namespace Transaction
                     }
                     else if (val122 != 0 && ((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
-                        if (val122 != 0)
+                        if (val122 != 0 && (mAmt - (((SaleOrdDet)((BindingSource)bindingSourceDet).Current).DiscAmt.ToDouble() + ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).Disc1Amt.ToDouble())) != 0)
                         {
                             ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).Disc2Per = (Math.Round((val122 * 100 / (mAmt - (((SaleOrdDet)((BindingSource)bindingSourceDet).Current).DiscAmt.ToDouble() + ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).Disc1Amt.ToDouble()))), 2));
                         }
@@ -194,7 +194,7 @@ namespace Transaction
                     if (((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double val1 = this.grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (val1 > 0)
+                        if (val1 > 0 && mAmt != 0)
                         {
                             ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).SGstPer = (Math.Round(val1 * 100 / mAmt, 3));
                         }
@@ -219,7 +219,7 @@ namespace Transaction
                     if (((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double val1 = this.grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (val1 > 0)
+                        if (val1 > 0 && mAmt != 0)
                         {
                             ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).CGstPer = (Math.Round(val1 * 100 / mAmt, 3));
                         }
@@ -244,7 +244,7 @@ namespace Transaction
                     if (((DataGridView)this.grdPurc).CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double val1 = this.grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (val1 > 0)
+                        if (val1 > 0 && mAmt != 0)
                         {
                             ((SaleOrdDet)((BindingSource)bindingSourceDet).Current).IGstPer = (Math.Round(val1 * 100 / mAmt, 3));
                         }
