@@ -103,20 +103,16 @@ namespace Transaction
         /// </summary>
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
-                SaleRtnmstService.DeleteSaleRtnDet((SaleRtnDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SaleRtnmstService.DeleteSaleRtnDet((SaleRtnDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
 
-                // Totals are recalculated only while rows remain. Deleting the last row leaves the
-                // previous totals on screen.
-                if (grdPurc.Rows.Count > 0)
-                {
-                    UpdateValues();
-                    CallFooterTotal();
-                }
+                // Totals are recalculated after every deletion, including the last row.
+                UpdateValues();
+                CallFooterTotal();
             }
         }
 
@@ -322,7 +318,7 @@ namespace Transaction
                                 + " isnull(LotMst.LotNo,'') LotNo, isnull(GradeMst.GradeName,'') GradeName, "
                                 + " isnull(SaleRtnDet.Pcs,0) Pcs,isnull(SaleRtnDet.Cut,0) Cut,isnull(SaleRtnDet.Qty,0) Qty,isnull(SaleRtnDet.Weight,0) Weight,"
                                 + "isnull(SaleRtnDet.Rate,0) Rate, isnull(SaleRtnDet.RateApp,'') RateApp,isnull(SaleRtnDet.Amt,0) Amt,isnull(SaleRtnDet.Bale,0) Bale, "
-                                + " isnull(SaleRtnDet.Remarks,0) Det_Remarks,"
+                                + " isnull(SaleRtnDet.Remarks,'') Det_Remarks,"
                                 + " isnull(SaleRtnDet.AddPer,0) AddPer,isnull(SaleRtnDet.AddAmt,0) AddAmt,"
                                 + " isnull(SaleRtnDet.DiscPer,0) DiscPer, isnull(SaleRtnDet.DiscAmt,0) DiscAmt,isnull(SaleRtnDet.VatPer,0) VatPer,isnull(SaleRtnDet.VatAmt,0) VatAmt, "
                                 + " isnull(SaleRtnDet.SGstPer,0) SGstPer,isnull(SaleRtnDet.SGstAmt,0) SGstAmt, isnull(SaleRtnDet.CGstPer,0) CGstPer,isnull(SaleRtnDet.CGstAmt,0) CGstAmt,"
@@ -510,9 +506,10 @@ namespace Transaction
                 // is read instead of Value.
                 var nAmt = grdAdjBill.CurrentCell.EditedFormattedValue.ToDouble();
                 SaleRtnmstService.Reference((SaleRtnAdjDet)bindingSourceSubDet.Current);
-                // An amount above the row's balance is rejected and focus stays in the cell. Zero
-                // and negative amounts are not checked here.
-                if (nAmt > 0 && nAmt > grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value.ToDouble())
+                // An amount above the balance is rejected and focus stays in the cell. Zero
+                // and negative amounts are not checked here. Rows linked to a sale are checked
+                // against the stored balance below.
+                if (nAmt > 0 && ((SaleRtnAdjDet)bindingSourceSubDet.Current).Sale == null && nAmt > grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value.ToDouble())
                 {
                     MessageBox.Show("Adjust Amount cannot be > Balance Amount", "Ledger Works");
                     e.Cancel = true;
@@ -533,11 +530,17 @@ namespace Transaction
                                            +"Where isnull(SaleId,0) = " + ((SaleRtnAdjDet)bindingSourceSubDet.Current).SaleId.ToInt32();
                         BaseClass.FillTable(dt, cSqlCommand);
                         // When no SaleMst row is found the balance starts at 0, so any positive
-                        // amount drives it negative and marks the invoice "C".
+                        // amount is refused.
                         if (dt.Rows.Count > 0)
                         {
                             nBalAmt = dt.Rows[0]["BalAmt"].ToDouble();
                         }
+                    }
+                    if (nAmt > 0 && nAmt > nBalAmt)
+                    {
+                        MessageBox.Show("Adjust Amount cannot be > Balance Amount", "Ledger Works");
+                        e.Cancel = true;
+                        return;
                     }
                     nBalAmt -= nAmt;
 
