@@ -198,10 +198,10 @@ namespace Transaction
 
         private void grdPurcChln_UserDeletingRow(object sender, System.Windows.Forms.DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem as ReserveDet != null)
             {
                 e.Cancel = true;
-                ReservemstService.DeleteReserveDet((bindingSourceDet.Current as ReserveDet));
+                ReservemstService.DeleteReserveDet((e.Row.DataBoundItem as ReserveDet));
             }
         }
 
@@ -227,7 +227,7 @@ namespace Transaction
                     (bindingSourceDet.Current as ReserveDet).TaxAmt = nTaxAmt;
                     grdPurcChln.CurrentRow.Cells[ColTaxAmt.Name].Value = nTaxAmt;
                 }
-                else if (grdPurcChln.Columns[e.ColumnIndex].Name == ColTaxAmt.Name && grdPurcChln.CurrentRow.Cells[ColTaxAmt.Name].Value.ToDouble() > 0)
+                else if (grdPurcChln.Columns[e.ColumnIndex].Name == ColTaxAmt.Name && grdPurcChln.CurrentRow.Cells[ColTaxAmt.Name].Value.ToDouble() > 0 && (bindingSourceDet.Current as ReserveDet).MstAmt.ToDouble() != 0)
                 {
                     double nTaxPerc = System.Math.Round(100 * (bindingSourceDet.Current as ReserveDet).TaxAmt.ToDouble() / (bindingSourceDet.Current as ReserveDet).MstAmt.ToDouble(), 2);
                     (bindingSourceDet.Current as ReserveDet).TaxPerc = nTaxPerc;
