@@ -147,7 +147,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double dVal = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (dVal > 0)
+                        if (dVal > 0 && aTotAmt != 0)
                             (bindingSourceDet.Current as IssueDet).DiscPer = Math.Round((dVal * 100 / aTotAmt), 2);
                         else
                             (bindingSourceDet.Current as IssueDet).DiscPer = 0;
@@ -175,7 +175,7 @@ namespace Transaction
                     }
                     else if (dTmp2 > 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
-                        if (dTmp2 > 0)
+                        if (dTmp2 > 0 && (aTotAmt - (bindingSourceDet.Current as IssueDet).DiscAmt.ToDouble()) != 0)
                             (bindingSourceDet.Current as IssueDet).Disc1Per = Math.Round((dTmp2 * 100 / (aTotAmt - (bindingSourceDet.Current as IssueDet).DiscAmt.ToDouble())), 2);
                         else
                             (bindingSourceDet.Current as IssueDet).Disc1Per = 0;
@@ -193,7 +193,7 @@ namespace Transaction
                     }
                     else if (dTmp2 > 0 && grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
-                        if (dTmp2 > 0)
+                        if (dTmp2 > 0 && (aTotAmt - ((bindingSourceDet.Current as IssueDet).DiscAmt.ToDouble() + (bindingSourceDet.Current as IssueDet).Disc1Amt.ToDouble())) != 0)
                             (bindingSourceDet.Current as IssueDet).Disc2Per = Math.Round((dTmp2 * 100 / (aTotAmt - ((bindingSourceDet.Current as IssueDet).DiscAmt.ToDouble() + (bindingSourceDet.Current as IssueDet).Disc1Amt.ToDouble()))), 2);
                         else
                             (bindingSourceDet.Current as IssueDet).Disc2Per = 0;
@@ -207,11 +207,11 @@ namespace Transaction
 
                     // With inclusive pricing, tax is stripped out of the base: first VAT plus
                     // cess, then GST if any GST rate is set. For example, 1120 at 12% VAT gives a
-                    // divisor of 1.12 and a base of 1000. The divisor is rounded to two decimals,
-                    // so finer rates are coarsened.
+                    // divisor of 1.12 and a base of 1000. The VAT and cess divisor keeps its
+                    // fraction (12.5% gives 1.125); the GST divisor is rounded to two decimals.
                     if (lInclusiveVat && aTotAmt > 0)
                     {
-                        double aVal1 = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        double aVal1 = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         aTotAmt = Math.Round(aTotAmt / aVal1, 2);
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
@@ -226,7 +226,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double dTmp = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (dTmp > 0)
+                        if (dTmp > 0 && aTotAmt != 0)
                             (bindingSourceDet.Current as IssueDet).VatPer = Math.Round((dTmp * 100 / aTotAmt), 2);
                         else
                             (bindingSourceDet.Current as IssueDet).VatPer = 0;
@@ -244,7 +244,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double dTmp = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if(dTmp>0)
+                        if(dTmp>0 && aTotAmt != 0)
                             ((dynamic)bindingSourceDet.Current).GetType().GetProperty("CessPer").SetValue(bindingSourceDet.Current, Math.Round((dTmp * 100 / aTotAmt), 2));
                         else
                             (bindingSourceDet.Current as IssueDet).CessPer = 0;
@@ -262,7 +262,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double dTmp = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (dTmp > 0)
+                        if (dTmp > 0 && aTotAmt != 0)
                             (bindingSourceDet.Current as IssueDet).SGstPer = Math.Round((dTmp * 100 / aTotAmt), 3);
                         else
                             (bindingSourceDet.Current as IssueDet).SGstPer = 0;
@@ -279,7 +279,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double dTmp = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (dTmp > 0)
+                        if (dTmp > 0 && aTotAmt != 0)
                             ((dynamic)bindingSourceDet.Current).GetType().GetProperty("CGstPer").SetValue(bindingSourceDet.Current, Math.Round((dTmp * 100 / aTotAmt), 3));
                         else
                             (bindingSourceDet.Current as IssueDet).CGstPer = 0;
@@ -296,7 +296,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double dTmp = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (dTmp > 0)
+                        if (dTmp > 0 && aTotAmt != 0)
                             ((dynamic)bindingSourceDet.Current).GetType().GetProperty("IGstPer").SetValue(bindingSourceDet.Current, Math.Round((dTmp * 100 / aTotAmt), 3));
                         else
                             (bindingSourceDet.Current as IssueDet).IGstPer = 0;
