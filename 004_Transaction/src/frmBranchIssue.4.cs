@@ -87,16 +87,14 @@ namespace Transaction
             if (MessageBox.Show(this, @"Are you sure to delete this record ?", @"Alert Box", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                // The check is on bindingSourceSubDet, but the row deleted is
-                // bindingSourceDet.Current.
-                if (bindingSourceSubDet.Current != null)
+                if (e.Row.DataBoundItem is IssueDet)
                 {
                     // Cancelling the grid's own delete keeps it from removing the row a second
                     // time; the row is deleted through the service and removed from
                     // bindingSourceDet here.
                     e.Cancel = true;
-                    IssuemstService.DeleteIssueDet(((IssueDet)bindingSourceDet.Current));
-                    bindingSourceDet.RemoveCurrent();
+                    IssuemstService.DeleteIssueDet((IssueDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                 }
                 else
                 {
@@ -206,11 +204,13 @@ namespace Transaction
             {
                 // With no tag and a button as sender, the user picks a record from a selection
                 // list; if the list is closed with nothing picked, nSearchId stays as it was.
-                var frm = new frmSelectionList(string.Empty, Name, "", ((ToolStripButton)sender).Name, null, (char)0, new Point(), null, TblIssueMst, null, "", null, true);
-                frm.ShowDialog();
-                if (frm.Result != null && frm.Result.Count > 0)
+                using (var frm = new frmSelectionList(string.Empty, Name, "", ((ToolStripButton)sender).Name, null, (char)0, new Point(), null, TblIssueMst, null, "", null, true))
                 {
-                    nSearchId = frm.Result[0]["IssueId"].ToInt32();
+                    frm.ShowDialog();
+                    if (frm.Result != null && frm.Result.Count > 0)
+                    {
+                        nSearchId = frm.Result[0]["IssueId"].ToInt32();
+                    }
                 }
             }
             
