@@ -318,6 +318,7 @@ namespace Transaction
                 // handled the same as Cancel.
                 if (Extension.Tostring(oPrintFrm.Tag).Trim() == "" || Extension.Tostring(oPrintFrm.Tag).Trim() == "Cancel")
                 {
+                    oPrintFrm.Dispose();
                     return;
                 }
 
@@ -350,6 +351,8 @@ namespace Transaction
 
                     Liabrary.PrintExcelFile.OpenExcelPrint(dt, cCurReportName, "IssueId", lPrnPrev, nCopy, false, cCurReportName, cDefPrinter, true, lPrnPdf, false,false,false, "","");
                 }
+
+                oPrintFrm.Dispose();
             }
         }
         /// <summary>
