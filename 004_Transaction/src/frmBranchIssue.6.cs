@@ -267,7 +267,7 @@ DataGridViewComboBoxCell).Items
                         filters = filters + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
 
                     object existingMst = BaseClass.FindByPrimKey("IssueMst", "SerialNo",
-    Extension.ToInt32(txtChlNo.Text), GlobalVars.gCurDatabase, filters);
+    sno, GlobalVars.gCurDatabase, filters);
 
 
                     if (existingMst != null)
