@@ -95,7 +95,7 @@ namespace Transaction
                         }
                         if (this.grdPurc.Columns[dFormula.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
-                            double val2 = Liabrary.BaseClass.Evaluate(sFormula, false).ToDouble();
+                            double val2 = Math.Round(Liabrary.BaseClass.Evaluate(sFormula, false).ToDouble(), 0);
                             this.grdPurc.CurrentRow.Cells[dFormula.Item1].Value = val2;
                         }
                         else
@@ -141,7 +141,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDiscAmt.Name)
                     {
                         double dAmtDisc = grdPurc.CurrentRow.Cells[this.ColDiscAmt.Name].Value.ToDouble();
-                        if (dAmtDisc > 0)
+                        if (dAmtDisc > 0 && nAmt > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).DiscPer = Math.Round((dAmtDisc * 100 / nAmt), 2);
                         }
@@ -177,7 +177,7 @@ namespace Transaction
                     }
                     else if (nDisc1Amt > 0 && this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDisc1Amt.Name)
                     {
-                        if (nDisc1Amt > 0)
+                        if (nDisc1Amt > 0 && nAmt - ((RcvdDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).Disc1Per = Math.Round(nDisc1Amt * 100 / (nAmt - ((RcvdDet)this.bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -201,7 +201,7 @@ namespace Transaction
                     }
                     else if (nDisc2Amt > 0 && this.grdPurc.CurrentCell.OwningColumn.Name == this.ColDisc2Amt.Name)
                     {
-                        if (nDisc2Amt > 0)
+                        if (nDisc2Amt > 0 && nAmt - (((RcvdDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((RcvdDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble()) > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).Disc2Per = Math.Round(nDisc2Amt * 100 / (nAmt - (((RcvdDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() + ((RcvdDet)this.bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -217,9 +217,9 @@ namespace Transaction
                     {
                         // With inclusive pricing, VAT and cess are divided out of the net amount.
                         // For example, 1120 at 12% VAT uses a factor of 1.12, which gives 1000.
-                        // The factor is rounded to two places, so a 12.5% rate becomes 1.12 under
-                        // the default midpoint-to-even rounding.
-                        var nInclPer = Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        // The factor is not rounded, so a 12.5% rate keeps its fraction and uses
+                        // 1.125.
+                        var nInclPer = (100 + this.grdPurc.CurrentRow.Cells[this.ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCessPer.Name].Value.ToDouble()) / 100;
                         nAmt = Math.Round(nAmt / nInclPer, 2);
                         // GST is divided out after VAT and cess, so when both kinds of rate are
                         // set, the two strips compound on the same amount.
@@ -233,7 +233,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColVatAmt.Name)
                     {
                         double dAmtVat = grdPurc.CurrentRow.Cells[this.ColVatAmt.Name].Value.ToDouble();
-                        if (dAmtVat > 0)
+                        if (dAmtVat > 0 && nAmt > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).VatPer = Math.Round(dAmtVat * 100 / nAmt, 2);
                         }
@@ -260,7 +260,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCessAmt.Name)
                     {
                         double dAmtCess = grdPurc.CurrentRow.Cells[this.ColCessAmt.Name].Value.ToDouble();
-                        if (dAmtCess > 0)
+                        if (dAmtCess > 0 && nAmt > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).CessPer = Math.Round(dAmtCess * 100 / nAmt, 2);
                         }
@@ -284,7 +284,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColSGstAmt.Name)
                     {
                         double dAmt = grdPurc.CurrentRow.Cells[this.ColSGstAmt.Name].Value.ToDouble();
-                        if (dAmt > 0)
+                        if (dAmt > 0 && nAmt > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).SGstPer = Math.Round(dAmt * 100 / nAmt, 3);
                         }
@@ -308,7 +308,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColCGstAmt.Name)
                     {
                         double dAmt = grdPurc.CurrentRow.Cells[this.ColCGstAmt.Name].Value.ToDouble();
-                        if (dAmt > 0)
+                        if (dAmt > 0 && nAmt > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).CGstPer = Math.Round(dAmt * 100 / nAmt, 3);
                         }
@@ -332,7 +332,7 @@ namespace Transaction
                     if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColIGstAmt.Name)
                     {
                         double dAmt = grdPurc.CurrentRow.Cells[this.ColIGstAmt.Name].Value.ToDouble();
-                        if (dAmt > 0)
+                        if (dAmt > 0 && nAmt > 0)
                         {
                             ((RcvdDet)this.bindingSourceDet.Current).IGstPer = Math.Round(dAmt * 100 / nAmt, 3);
                         }
