@@ -81,13 +81,11 @@ namespace Transaction
         {
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                // This checks bindingSourceSubDet, but the row that gets deleted is
-                // bindingSourceDet.Current.
-                if (bindingSourceSubDet.Current != null)
+                e.Cancel = true;
+                if (e.Row.DataBoundItem is RcvdDet)
                 {
-                    e.Cancel = true;
-                    RcvdmstService.DeleteRcvdDet((RcvdDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    RcvdmstService.DeleteRcvdDet((RcvdDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     // Totals are worked out again only while rows remain.
                     if (grdPurc.Rows.Count > 0)
                     {
@@ -215,6 +213,7 @@ namespace Transaction
                         nSearchId = SelectionList.Result[0]["RcvdId"].ToInt32();
                     }
                 }
+                SelectionList.Dispose();
             }
 
             await FilterRcvdMst();
