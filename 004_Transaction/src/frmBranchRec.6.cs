@@ -264,7 +264,7 @@ namespace Transaction
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (!this.cboFromOrdChl.Focused)
+            if (!this.cboFromOrdChl.Enabled)
                 return;
             // Any source choice enables the grid. DIRECT allows free entry of rows; other choices
             // need a party first, and ISSUE then lists open issue slips for it.
@@ -301,7 +301,7 @@ namespace Transaction
             // lines this slip already received still show for reselection.
             if (this.nAddEditMode == 2)
             {
-                if (this.bindingSource.Current != null)
+                if (this.bindingSource.Current != null && this.bindingSourceDet.Current != null)
                 {
                     if (((RcvdDet)bindingSourceDet.Current).IssueDet != null)
                     {
