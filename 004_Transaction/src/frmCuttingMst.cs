@@ -168,6 +168,7 @@ namespace Transaction
                 if (nCurrentRow > -1) { nSearchId = TblProdMst.Rows[nCurrentRow]["ProdId"].ToInt32(); }
             }
 
+            ProdMst oPrevProdmst = Prodmst;
             if (nSearchId > 0) { Prodmst = await ProdmstService.Details(nSearchId); }
 
             // Both a failed lookup and a search id below 1 end in a fresh entity with one empty
@@ -184,6 +185,7 @@ namespace Transaction
                 Prodmst.BranchId.ToInt32() > 0 && Prodmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Prodmst = oPrevProdmst;
                 return;
             }
 
@@ -289,11 +291,11 @@ namespace Transaction
         {
             // The grid's own removal is cancelled. The row is removed through the service and the
             // binding source instead, so the entity and the data store stay in step.
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
-                ProdmstService.DeleteProdDet((ProdDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent(); bindingSourceDet.CurrencyManager.Refresh();
+                ProdmstService.DeleteProdDet((ProdDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem); bindingSourceDet.CurrencyManager.Refresh();
             }
         }
 
@@ -406,6 +408,7 @@ namespace Transaction
                 {
                     nSearchId = frmSelectionList1.Result[0]["ProdId"].ToInt32();
                 }
+                frmSelectionList1.Dispose();
             }
             await FilterProdMst();
             this.bindingNavigator.Focus();
@@ -542,7 +545,7 @@ namespace Transaction
                 frm.ShowDialog();
                 // Closing the option dialog or choosing Cancel stops the run, and any later
                 // layouts are not printed.
-                if (frm.Tag.Tostring().Trim() == "" || frm.Tag.Tostring().Trim() == "Cancel") { return; }
+                if (frm.Tag.Tostring().Trim() == "" || frm.Tag.Tostring().Trim() == "Cancel") { frm.Dispose(); return; }
 
                 bool lPreview = false;
                 if (frm.Tag.Tostring().Trim() == "Preview") lPreview = true;
@@ -566,6 +569,7 @@ namespace Transaction
                 {
                     PrintExcelFile.OpenExcelPrint(TblPrintData, cFileName, "ProdId", lPreview, nCopy, false, "", cDefPrinter);
                 }
+                frm.Dispose();
             }
         }
 
@@ -727,7 +731,7 @@ namespace Transaction
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
-            if (!cboFromOrder.Focused) { return; };
+            if (!cboFromOrder.Enabled) { return; };
 
             // Leaving the From box runs the stock lookup only when the user was in it and the
             // value is not blank. COPN entries skip the lookup.
@@ -938,6 +942,7 @@ namespace Transaction
             {
                 frmSelectionList frmSelectionList1 = new frmSelectionList(" Select A.AccName,A.SerialDt,A.Rate,sum(A.Qty) Qty from ( Select PurcChlnMst.SerialDt, isnull(AccMst.AccName,'') AccName,isnull(PurcChlnDet.Rate,0) Rate, isnull(sum(PurcChlnDet.Qty),0) Qty from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = PurcChlnMst.AccId Where isnull(PurcChlnDet.ItemId,0) = " + grdPurcChln.CurrentRow.Cells[colItemId.Name].Value.ToInt32() + " Group By PurcChlnMst.SerialDt,isnull(AccMst.AccName,''),isnull(PurcChlnDet.Rate,0) Union All Select PurcMst.SerialDt, isnull(AccMst.AccName,'') AccName,isnull(PurcDet.Rate,0) Rate, isnull(sum(PurcDet.Qty),0) Qty from " + GlobalVars.gCurDatabase + ".dbo.PurcDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = PurcMst.AccId Where isnull(PurcDet.ItemId,0) = " + grdPurcChln.CurrentRow.Cells[colItemId.Name].Value.ToInt32() + " And isnull(PurcDet.PurcChlnDetId,0) = 0 Group By PurcMst.SerialDt,isnull(AccMst.AccName,''),isnull(PurcDet.Rate,0) Union All Select ProdMst.SerialDt, 'PRODUCTION' AccName,isnull(ProdMst.Rate,0) Rate, isnull(sum(ProdMst.NetQty),0) Qty from " + GlobalVars.gCurDatabase + ".dbo.ProdMst Where isnull(ProdMst.ItemId,0) = " + grdPurcChln.CurrentRow.Cells[colItemId.Name].Value.ToInt32() + " Group By ProdMst.SerialDt,isnull(ProdMst.Rate,0) ) A group by A.AccName,A.SerialDt,A.Rate order by A.SerialDt Desc", Name, "RateList", grdPurcChln.Name, null, '\0', default ,null,null);
                 frmSelectionList1.ShowDialog();
+                frmSelectionList1.Dispose();
             }
         }
 
@@ -972,7 +977,7 @@ namespace Transaction
                 string cComm1 = "";
 
                 // The total comes from the source row and the cut amount from ProdMst rows
-                // pointing at the same source. Only the first row each query returns is read.
+                // pointing at the same source. Every cut row returned is added up.
                 if (nPurcId > 0)
                 {
                     cComm = "Select isnull(PurcMst.TMtr,0) TMtr,isnull(PurcMst.TPcs,0) TPcs from " + GlobalVars.gCurDatabase + ".dbo.PurcMst where isnull(PurcId,0) = " + nPurcId.ToString();
@@ -1009,10 +1014,10 @@ namespace Transaction
                             using (DataTable bTbl = new DataTable())
                             {
                                 BaseClass.FillTable(bTbl, cComm1);
-                                if (bTbl.Rows.Count > 0)
+                                foreach (DataRow drCut in bTbl.Rows)
                                 {
-                                    nCutMtr = bTbl.Rows[0]["CutMtr"].ToDouble();
-                                    nCutPcs = bTbl.Rows[0]["CutPcs"].ToDouble();
+                                    nCutMtr += drCut["CutMtr"].ToDouble();
+                                    nCutPcs += drCut["CutPcs"].ToDouble();
                                 }
                             }
                         }
