@@ -30,6 +30,7 @@ namespace Transaction
                 {
                     nSearchId = Liabrary.Extension.ToInt32(oSearch.Result[0]["ProdId"]);
                 }
+                oSearch.Dispose();
             }
             else
             {
@@ -200,6 +201,7 @@ namespace Transaction
                 // remaining files as well.
                 if (Extension.Tostring(oPrint.Tag).Trim() == "" || Extension.Tostring(oPrint.Tag).Trim() == "Cancel")
                 {
+                    oPrint.Dispose();
                     return;
                 }
                 bool lPreview = false;
@@ -223,6 +225,7 @@ namespace Transaction
                 {
                     Liabrary.PrintExcelFile.OpenExcelPrint(oTable, cFile, "ProdId", lPreview, nCopy, false, "", cDefaultPrinter, true);
                 }
+                oPrint.Dispose();
             }
         }
         private void frmSaleOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
@@ -472,7 +475,7 @@ namespace Transaction
                 ((ProdDet)bindingSourceDet.Current).Rate = Extension.ToDouble(dr["Rate"]);
                 ((ProdDet)bindingSourceDet.Current).Kgs = Extension.ToDouble(dr["Qty"]);
                 ((ProdDet)bindingSourceDet.Current).BalQty = nStock;
-                ((ProdDet)bindingSourceDet.Current).DiffQty = nStock - (System.Math.Round(Extension.ToDouble(txtProdQty.Text) * (Extension.ToDouble(dr["Qty"]) + Extension.ToDouble(dr["WQty"])) / Extension.ToDouble(dr["RecQty"]), 3, MidpointRounding.AwayFromZero));
+                ((ProdDet)bindingSourceDet.Current).DiffQty = nStock - (System.Math.Round(Extension.ToDouble(txtProdQty.Text) * (Extension.ToDouble(dr["Qty"]) + Extension.ToDouble(dr["WQty"])) / Extension.ToDouble(txtRecQty.Text), 3, MidpointRounding.AwayFromZero));
                 // The amount is charged on both consumed and wasted quantity and rounded to 2
                 // places. Example: Qty 125 plus WQty 5 at rate 2.5 gives 325.00.
                 double nAmount = System.Math.Round((nQty + nWQty) * Extension.ToDouble(dr["Rate"]), 2, MidpointRounding.AwayFromZero);
