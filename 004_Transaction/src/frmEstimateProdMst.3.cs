@@ -206,9 +206,9 @@ namespace Transaction
             {
                 return;
             }
-            // This reacts only when the order combo itself has focus, so moving focus by code does
+            // This reacts only while the order combo is enabled, so a combo disabled in code does
             // not open a listing.
-            if (!cboFromOrder.Focused)
+            if (!cboFromOrder.Enabled)
             {
                 return;
             }
@@ -459,7 +459,7 @@ namespace Transaction
                 int SrNo = 0;
                 if (KeepExistingRecord)
                 {
-                    SrNo = grdPurcChln.Rows.Count;
+                    SrNo = grdPurcChln.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
                 }
                 // The grid is disabled while AddNew fills each line, and AddUserToAddRows is set
                 // so AddNew is allowed; it is enabled again once every picked line is in.
