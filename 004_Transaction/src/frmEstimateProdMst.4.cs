@@ -39,6 +39,7 @@ namespace Transaction
                            " Where isnull(ProdMst.ItemId,0) = " + grdPurcChln.CurrentRow.Cells[colItemId.Name].Value.ToInt32() + " Group By ProdMst.SerialDt,isnull(ProdMst.Rate,0) " +
                        " ) A group by A.AccName,A.SerialDt,A.Rate order by A.SerialDt Desc" , Name, "RateList", grdPurcChln.Name);
                 ofrm.ShowDialog();
+                ofrm.Dispose();
             }
 
         }
