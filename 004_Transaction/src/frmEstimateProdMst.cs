@@ -213,7 +213,9 @@ namespace Transaction
             {
                 // Reads the FromRecipe flag of the newest estimate by id to use as the default for
                 // new entries; an empty table keeps "N".
-                var sqlCommand = "Select top 1 isnull(FromRecipe,'') FromRecipe from " + GlobalVars.gCurDatabase + ".dbo.ProdMst Order by isnull(ProdMst.ProdId,0) Desc";
+                var sqlCommand = "Select top 1 isnull(FromRecipe,'') FromRecipe from " + GlobalVars.gCurDatabase + ".dbo.ProdMst " +
+                    "where isnull(ProdMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(ProdMst.Code,'') = " + BaseClass.v2c(Code, "C") + " " +
+                    "Order by isnull(ProdMst.ProdId,0) Desc";
                 BaseClass.FillTable(Tbl, sqlCommand);
                 if (Tbl.Rows.Count > 0)
                 {
@@ -265,6 +267,7 @@ namespace Transaction
                 if (nCount > -1) nSearchId = TblProdMst.Rows[nCount]["ProdId"].ToInt32();
             }
             
+            ProdMst oPrevProdmst = Prodmst;
             if (nSearchId > 0)
             Prodmst = await ProdmstService.Details(nSearchId);
 
@@ -282,6 +285,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Prodmst != null && Prodmst.BranchId.ToInt32() >0 && Prodmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Prodmst = oPrevProdmst;
                 return;
             }
             
@@ -395,11 +399,11 @@ namespace Transaction
         {
             // The default grid delete is cancelled and the line is removed through the service and
             // the binding source instead, so the data context and the grid stay in step.
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem is ProdDet)
             {                
                 e.Cancel = true;
-                ProdmstService.DeleteProdDet((ProdDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                ProdmstService.DeleteProdDet((ProdDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
             }         
         }
@@ -456,10 +460,10 @@ namespace Transaction
 
             nQty = sumQty.ToDouble();
 
-            ((ProdMst)bindingSource.Current).Amount = Math.Round(nAmount,0,MidpointRounding.AwayFromZero);
+            ((ProdMst)bindingSource.Current).Amount = Math.Round(nAmount,2,MidpointRounding.AwayFromZero);
             txtAmount.Text = nAmount.ToString("0.00");
 
-            ((ProdMst)bindingSource.Current).TotQty = Math.Round(nQty, 0, MidpointRounding.AwayFromZero);
+            ((ProdMst)bindingSource.Current).TotQty = Math.Round(nQty, 3, MidpointRounding.AwayFromZero);
             txtTotQty.Text = nQty.ToString("0.000");
 
             Double dProdQty = txtProdQty.Text.ToDouble();
@@ -471,7 +475,7 @@ namespace Transaction
                 ((ProdMst)bindingSource.Current).WasteQty = Math.Round(txtWastePerc.Text.ToDouble() * dProdQty / 100, 2, MidpointRounding.AwayFromZero); ;
                 txtWasteQty.Text = ((ProdMst)bindingSource.Current).WasteQty.ToDouble().ToString("0.000");
             }
-            else if (txtWasteQty.Text.ToDouble() > 0)
+            else if (txtWasteQty.Text.ToDouble() > 0 && dProdQty > 0)
             {
                 ((ProdMst)bindingSource.Current).WastePerc = Math.Round((txtWasteQty.Text.ToDouble() * 100 / dProdQty), 2, MidpointRounding.AwayFromZero); ;
                 txtWastePerc.Text = ((ProdMst)bindingSource.Current).WastePerc.ToDouble().ToString("0.00");
