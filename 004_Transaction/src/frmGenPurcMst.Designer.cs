@@ -408,7 +408,7 @@ namespace Transaction
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(639, 156);
-            this.txtLessAmt.MaxLength = 6;
+            this.txtLessAmt.MaxLength = 9;
             this.txtLessAmt.Name = "txtLessAmt";
             this.txtLessAmt.Size = new System.Drawing.Size(96, 24);
             this.txtLessAmt.TabIndex = 18;
@@ -425,7 +425,7 @@ namespace Transaction
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddAmt.Location = new System.Drawing.Point(639, 188);
-            this.txtAddAmt.MaxLength = 6;
+            this.txtAddAmt.MaxLength = 9;
             this.txtAddAmt.Name = "txtAddAmt";
             this.txtAddAmt.Size = new System.Drawing.Size(96, 24);
             this.txtAddAmt.TabIndex = 20;
