@@ -238,7 +238,7 @@ namespace Transaction
             this.txtTGAmt.DisplayFormat = "N2";
             this.txtTGAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtTGAmt.Location = new System.Drawing.Point(596, 197);
-            this.txtTGAmt.MaxLength = 6;
+            this.txtTGAmt.MaxLength = 32767;
             this.txtTGAmt.Name = "txtTGAmt";
             this.txtTGAmt.Size = new System.Drawing.Size(103, 24);
             this.txtTGAmt.TabIndex = 12;
@@ -286,7 +286,7 @@ namespace Transaction
             this.txtLessAmt.DisplayFormat = "N2";
             this.txtLessAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtLessAmt.Location = new System.Drawing.Point(596, 147);
-            this.txtLessAmt.MaxLength = 6;
+            this.txtLessAmt.MaxLength = 9;
             this.txtLessAmt.Name = "txtLessAmt";
             this.txtLessAmt.Size = new System.Drawing.Size(103, 24);
             this.txtLessAmt.TabIndex = 14;
@@ -301,7 +301,7 @@ namespace Transaction
             this.txtAddAmt.DisplayFormat = "N2";
             this.txtAddAmt.Font = new System.Drawing.Font("Consolas", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtAddAmt.Location = new System.Drawing.Point(596, 172);
-            this.txtAddAmt.MaxLength = 6;
+            this.txtAddAmt.MaxLength = 9;
             this.txtAddAmt.Name = "txtAddAmt";
             this.txtAddAmt.Size = new System.Drawing.Size(103, 24);
             this.txtAddAmt.TabIndex = 16;
