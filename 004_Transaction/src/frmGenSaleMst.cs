@@ -178,6 +178,7 @@ namespace Transaction
             }
             // A positive nSearchId loads that record. A value below 1, or a failed lookup, gives a
             // blank new record.
+            var aPrevSalemst = Salemst;
             if (nSearchId > 0) Salemst = await SalemstService.Details(nSearchId);
             if (Salemst == null || nSearchId < 1) Salemst = new Models.SaleMst.SaleMst();
             // With a branch set, a record from another branch is not shown. The method returns
@@ -185,6 +186,7 @@ namespace Transaction
             if (Base.Extension.ToInt32(Base.GlobalVars.gnBranchId) > 0 && Salemst != null && Base.Extension.ToInt32(Salemst.BranchId) > 0 && Base.Extension.ToInt32(Salemst.BranchId) != Base.Extension.ToInt32(Base.GlobalVars.gnBranchId))
             {
                 System.Windows.Forms.MessageBox.Show("Branch differ", "Alert Message!");
+                Salemst = aPrevSalemst;
                 return;
             }
             bindingSource.Position = -1;
@@ -316,12 +318,12 @@ namespace Transaction
                             {
                                 // When the user types an amount, the percentage is derived back
                                 // from the formula base. For example, 50 on a base of 1000 gives
-                                // 5. A base of 0 makes this division produce infinity or NaN.
-                                rw.Cells["ColPerc"].Value = Math.Round(Base.Extension.ToDouble(rw.Cells["ColAmount"].Value) * 100 / aAmt, 5, MidpointRounding.AwayFromZero);
+                                // 5. A base of 0 gives a percentage of 0.
+                                rw.Cells["ColPerc"].Value = aAmt != 0 ? Math.Round(Base.Extension.ToDouble(rw.Cells["ColAmount"].Value) * 100 / aAmt, 5, MidpointRounding.AwayFromZero) : 0;
                                 // A result of exactly 100 means the amount equals the whole base.
-                                // The percentage is cleared so the amount stays fixed and is not
-                                // re-derived later.
-                                if (Base.Extension.ToDouble(rw.Cells["ColPerc"].Value) == 100) rw.Cells["ColPerc"].Value = 0;
+                                // On a "NOCHANGE" row the percentage is cleared so the amount
+                                // stays fixed and is not re-derived later.
+                                if (Base.Extension.ToDouble(rw.Cells["ColPerc"].Value) == 100 && Base.Extension.Tostring(rw.Cells["ColPerc"].Tag).Trim() == "NOCHANGE") rw.Cells["ColPerc"].Value = 0;
                                 aAmt = Base.Extension.ToDouble(rw.Cells["ColAmount"].Value);
                             }
                             else if (Base.Extension.ToDouble(rw.Cells["ColAmount"].Value) == 0 && Base.Extension.ToDouble(rw.Cells["ColPerc"].Value) > 0 && AdLsGrdColumn.ToUpper() == "COLAMOUNT")
@@ -664,6 +666,7 @@ namespace Transaction
                 // With nothing picked, nSearchId keeps its earlier value, and that record is shown
                 // again.
                 if (aForm.Result != null && aForm.Result.Count > 0) nSearchId = Base.Extension.ToInt32(aForm.Result[0]["SaleId"]);
+                aForm.Dispose();
             }
 
 
