@@ -37,7 +37,7 @@ namespace Transaction
                 {
                     lcExtraFilter = lcExtraFilter + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                 }
-                object obj = Liabrary.BaseClass.FindByPrimKey("PurcMst", "SerialNo",  txtInvNo.Text.ToInt32(),Liabrary.GlobalVars.gCurDatabase, lcExtraFilter);
+                object obj = Liabrary.BaseClass.FindByPrimKey("PurcMst", "SerialNo",  txtSerialNo.Text.ToInt32(),Liabrary.GlobalVars.gCurDatabase, lcExtraFilter);
                 if (obj != null)
                 {
                     System.Windows.Forms.MessageBox.Show("Serial No alreay exists...\nNew number will be generated", "Bluebird Softworks : Alert box");
@@ -108,8 +108,8 @@ namespace Transaction
 
         private void cboFromOrdChl_Leave(object sender, EventArgs e)
         {
-            // The rest of this handler runs only while the combo still has focus.
-            if (cboFromOrdChl.Focused == false)
+            // The rest of this handler runs only while the combo is enabled.
+            if (cboFromOrdChl.Enabled == false)
             {
                 return;
             }
@@ -157,7 +157,7 @@ namespace Transaction
             {
                 txtVatavAmt.Text = (Math.Round(txtVatavPer.Text.ToDouble() * TAmt / 100, 2)).ToString("0.00");
             }
-            else if (txtVatavAmt.Text.ToDouble() > 0)
+            else if (txtVatavAmt.Text.ToDouble() > 0 && TAmt != 0)
             {
                 txtVatavPer.Text = (Math.Round(txtVatavAmt.Text.ToDouble() * 100 / TAmt, 2)).ToString("0.00");
             }
@@ -166,7 +166,7 @@ namespace Transaction
             {
                 txtLessAmt.Text = (Math.Round(txtLessPer.Text.ToDouble() * TAmt / 100, 2)).ToString("0.00");
             }
-            else if (txtLessAmt.Text.ToDouble() > 0)
+            else if (txtLessAmt.Text.ToDouble() > 0 && TAmt != 0)
             {
                 txtLessPer.Text = (Math.Round(txtLessAmt.Text.ToDouble() * 100 / TAmt, 2)).ToString("0.00");
             }
@@ -175,7 +175,7 @@ namespace Transaction
             {
                 txtAddAmt.Text = (Math.Round(txtAddPer.Text.ToDouble() * TAmt / 100, 2)).ToString("0.00");
             }
-            else if (txtAddAmt.Text.ToDouble() > 0)
+            else if (txtAddAmt.Text.ToDouble() > 0 && TAmt != 0)
             {
                 txtAddPer.Text = (Math.Round(txtAddAmt.Text.ToDouble() * 100 / TAmt, 2)).ToString("0.00");
             }
@@ -261,9 +261,10 @@ namespace Transaction
                     string strReplacement = "";
                     if (strValue.ToUpper().Contains("ADLSFLD"))
                     {
-                        // The token is expected in the form "ADLSFLDn...", so the character at
-                        // index 10 is read as a one-digit row number; "ADLSFLD1AMT" gives index 10
-                        // = '1', which maps to grid row 0.
+                        // The token is expected in the form "ColAdLsFldnAmt", the names the
+                        // add/less configure screen offers, so the character at index 10 is read
+                        // as a one-digit row number; "ColAdLsFld1Amt" gives index 10 = '1', which
+                        // maps to grid row 0.
                         int nRow = strValue.Substring(10, 1).ToInt32() - 1;
                         strReplacement = grdAdLs.Rows[nRow].Cells["ColAmount"].Value.ToDouble().ToString("0.00");
                     }
