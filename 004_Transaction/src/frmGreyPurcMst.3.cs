@@ -291,7 +291,7 @@ namespace Transaction
                 // Otherwise they run per Entry and Code.
                 if(BookWise_InvNo == "Y")
                 {
-                    sWhere = sWhere + " And isnull(BookId,0) = " + ((ListControl)cboBookId).SelectedValue?.ToString();
+                    sWhere = sWhere + " And isnull(BookId,0) = " + ((ListControl)cboBookId).SelectedValue.ToInt32().ToString();
                 };
 
                 int nMaxInvNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", sWhere);
