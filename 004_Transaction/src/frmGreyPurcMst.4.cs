@@ -77,9 +77,9 @@ namespace Transaction
             }
 
             string sOurChlnNo = ((ZalverioTextBox)sender).Text.Tostring().Trim();
-            // Invoice numbers are checked only once a party is chosen, because the uniqueness
-            // scope includes AccId.
-            if (this.txtInvNo.Focused && this.cboAccId.SelectedValue.ToInt32() > 0)
+            // Invoice numbers are checked only once one is typed and a party is chosen, because the
+            // uniqueness scope includes AccId.
+            if (this.txtInvNo.Focused && sOurChlnNo != "" && this.cboAccId.SelectedValue.ToInt32() > 0)
             {
                 // The same invoice number may exist for a different party or a different
                 // Entry/Code; only a match within all of these scopes is refused.
@@ -159,7 +159,7 @@ namespace Transaction
                     {
                         ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).AgentId = agentId;
                     }
-                    else if (this.nAddEditMode == 1)
+                    else if (this.nAddEditMode == 1 && agentId <= 0)
                     {
                         ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).AgentId = null;
                         this.cboAgentId.SelectedIndex = -1;
