@@ -252,7 +252,12 @@ namespace Transaction
 					double nAdjAmt = grdAdjBill.CurrentCell.EditedFormattedValue.ToDouble();
 					if (nAdjAmt > 0)
 					{
-						if (nAdjAmt > grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value.ToDouble())
+						double nBalLimit = grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value.ToDouble();
+						if (bindingSourceSubDet.Current != null && ((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill != null)
+						{
+							nBalLimit = Math.Round(((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Amount.ToDouble() - (((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.PrevRecAmt.ToDouble() + ((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.RecAmt.ToDouble() + ((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.PrevReturnAmt.ToDouble() + ((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.ReturnAmt.ToDouble()), 2);
+						}
+						if (nAdjAmt > nBalLimit)
 						{
 							MessageBox.Show("Adjust Amount cannot be > Balance Amount", "Ledgerline");
 							e.Cancel = true;
