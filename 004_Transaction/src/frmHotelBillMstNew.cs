@@ -168,6 +168,7 @@ namespace Transaction
             bindingSource.DataMember = "SaleMst";
             bindingSourceDet.DataSource = bindingSource;
             bindingSourceDet.DataMember = "SaleMstSaleDet";
+            bindingSourceDet.AddingNew -= new System.ComponentModel.AddingNewEventHandler(this.bindingSourceDet_AddingNew);
             bindingSourceDet.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.bindingSourceDet_AddingNew);
             grdSaleDet.DataSource = bindingSourceDet;
             grdSaleDet.Columns[ColSaleDetId.Name].Visible = false;
@@ -539,7 +540,7 @@ namespace Transaction
             // Slabs are chosen by the SGST rate, which is half of the combined slab: 2.5 goes in
             // the 5 slab, 6 in 12, 9 in 18 and 14 in 28. The tests compare doubles exactly, so the
             // rate must be stored as exactly these values.
-            if (nSGstAmt > 0)
+            if (gAmt > 0)
             {
 
                 if (nSGstPer == 0)
@@ -658,9 +659,12 @@ namespace Transaction
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // There is no check for a zero gross before dividing here, unlike the Validated
-                // handlers. Focus then moves to the Print button.
-                txtAddPer.Text = Math.Round(txtAddAmt.Text.ToDouble() * 100 / txtTGAmt.Text.ToDouble(), 4).ToString("0.00");
+                // The percent is worked back only when the gross is above zero. Focus then moves
+                // to the Print button.
+                if (txtTGAmt.Text.ToDouble() > 0d)
+                {
+                    txtAddPer.Text = Math.Round(txtAddAmt.Text.ToDouble() * 100 / txtTGAmt.Text.ToDouble(), 4).ToString("0.00");
+                }
                 ((DataRowView)bindingSource.Current)["AddPer"] = txtAddPer.Text.ToDouble();
                 ((DataRowView)bindingSource.Current)["AddAmt"] = txtAddAmt.Text.ToDouble();
                 UpdateValues();
@@ -758,9 +762,9 @@ namespace Transaction
 
             DataTable dt1 = new DataTable();
 
-            string cSQL1 = "Select isnull(SaleMst.SaleId,0) SaleId, '" + Liabrary.GlobalVars.gcCompName + "' as CompanyName,'" + Liabrary.GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + Liabrary.GlobalVars.gCurrUserName + "' UserName,'" + Liabrary.GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + Liabrary.GlobalVars.gcCompAdd3 + "' as CompAdd3,'" + Liabrary.GlobalVars.gcCompCity + "' as CompCity,'" + Liabrary.GlobalVars.gcCompState + "' as CompState, " +
-                                "'" + Liabrary.GlobalVars.gcCompRemarks + "' as CompRemarks,'" + Liabrary.GlobalVars.gcCompCaption + "' as CompCaption,'" + Liabrary.GlobalVars.gcCompPAN + "' as CompPAN,'" + Liabrary.GlobalVars.gcCompBankName + "' as CompBankName, " +
-                                "'" + Liabrary.GlobalVars.gcCompBankBranch + "' as CompBankBranch,'" + Liabrary.GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + Liabrary.GlobalVars.gcCompBankIFSC + "' as CompBankIFSC,'" + Liabrary.GlobalVars.gcCompPhoneNo + "' as CompPhone, " +
+            string cSQL1 = "Select isnull(SaleMst.SaleId,0) SaleId, '" + SqlText(Liabrary.GlobalVars.gcCompName) + "' as CompanyName,'" + SqlText(Liabrary.GlobalVars.gcCompAdd1) + "' as CompAdd1,'" + SqlText(Liabrary.GlobalVars.gCurrUserName) + "' UserName,'" + SqlText(Liabrary.GlobalVars.gcCompAdd2) + "' as CompAdd2,'" + SqlText(Liabrary.GlobalVars.gcCompAdd3) + "' as CompAdd3,'" + SqlText(Liabrary.GlobalVars.gcCompCity) + "' as CompCity,'" + SqlText(Liabrary.GlobalVars.gcCompState) + "' as CompState, " +
+                                "'" + SqlText(Liabrary.GlobalVars.gcCompRemarks) + "' as CompRemarks,'" + SqlText(Liabrary.GlobalVars.gcCompCaption) + "' as CompCaption,'" + SqlText(Liabrary.GlobalVars.gcCompPAN) + "' as CompPAN,'" + SqlText(Liabrary.GlobalVars.gcCompBankName) + "' as CompBankName, " +
+                                "'" + SqlText(Liabrary.GlobalVars.gcCompBankBranch) + "' as CompBankBranch,'" + SqlText(Liabrary.GlobalVars.gcCompBankAcNo) + "' as CompBankAcNo,'" + SqlText(Liabrary.GlobalVars.gcCompBankIFSC) + "' as CompBankIFSC,'" + SqlText(Liabrary.GlobalVars.gcCompPhoneNo) + "' as CompPhone, " +
                                 "'" + Liabrary.GlobalVars.gcCompCstNo + "' as CompCstNo, convert(varchar(10),'" + Liabrary.GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',3) as CompCstDt,'" + Liabrary.GlobalVars.gcCompGstNo + "' as CompGstNo,'" + Liabrary.GlobalVars.gcCompNewGstNo + "' as NewCompGstNo, convert(varchar(10),'" + Liabrary.GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString() + "',3) as NewCompGstDt, convert(varchar(10),'" + Liabrary.GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString() + "',3) as CompGstDt, " +
                                 "( select CompLogo from " + Liabrary.GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + Liabrary.GlobalVars.gnCompId.ToString() + ") as CompLogo, " +
                                 "isnull(SaleMst.InvNo,0) InvNo,convert(varchar(10),SaleMst.InvDt,3) InvDt, isnull(BookMst.AccName,'') BookName, " +
@@ -822,6 +826,11 @@ namespace Transaction
             return dt1;
         }
 
+        private static string SqlText(object oValue)
+        {
+            return Liabrary.Extension.Tostring(oValue).Replace("'", "''");
+        }
+
         /// <summary>
         /// Prints either the kitchen ticket (KOT.xlsx) or the form's configured bill template. A
         /// bill print needs the invoice number stored first, because the print query selects by
@@ -873,11 +882,12 @@ namespace Transaction
                 int nCopies = nNoOfCopies;
                 DataTable dtblPrint = GetPrintTable(txtInvNo.Text.ToInt32(), txtInvNo.Text.ToInt32(), "", "", cboBookId.SelectedValue.ToInt32(), NotIsPrint);
 
-                // A template ending in TXT is sent to text-mode printing and returns before the
-                // IsPrint flags are changed.
+                // A template ending in TXT is sent to text-mode printing; the bill is marked
+                // printed and the line flags are left as they are.
                 if (cPrintFile.Split('.').Last().Trim().ToUpper() == "TXT")
                 {
                     DosPrinting.HotelBillPrint(dtblPrint, cDefPrinter);
+                    Liabrary.BaseClass.ExecuteSQL("Update " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst set IsPrint = 'Y' where isnull(SaleId,0) = " + ((DataRowView)bindingSource.Current)["SaleId"].ToInt32().ToString());
                     cboTableId.Focus();
                     return;
                 }
@@ -890,6 +900,10 @@ namespace Transaction
                 {
                     Liabrary.BaseClass.ExecuteSQL("Update " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst set IsPrint = 'N' where isnull(SaleId,0) = " + ((DataRowView)bindingSource.Current)["SaleId"].ToInt32().ToString());
                     Liabrary.BaseClass.ExecuteSQL("Update " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet set IsPrint = 'Y' where isnull(SaleId,0) = " + ((DataRowView)bindingSource.Current)["SaleId"].ToInt32().ToString());
+                }
+                else
+                {
+                    Liabrary.BaseClass.ExecuteSQL("Update " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst set IsPrint = 'Y' where isnull(SaleId,0) = " + ((DataRowView)bindingSource.Current)["SaleId"].ToInt32().ToString());
                 }
 
                 cboTableId.Focus();
@@ -1118,10 +1132,13 @@ namespace Transaction
                     Liabrary.frmInputBox pwd = new Liabrary.frmInputBox() { StartPosition = FormStartPosition.CenterParent, TextInput = { Charactercasing = CharacterCasing.Normal }, Text = "Enter Password to Edit Transaction" };
                     pwd.TextInput.PasswordChar = '*';
                     pwd.ShowDialog();
-                    if (pwd.TextInput.Text.ToString().Trim() != Liabrary.GlobalVars.gPassword)
+                    string cPwd = pwd.TextInput.Text.ToString().Trim();
+                    pwd.Dispose();
+                    if (cPwd != Liabrary.GlobalVars.gPassword)
                     {
                         MessageBox.Show("Invalid Password", "Can not view or Modify Transaction");
                         this.lFromView = false;
+                        objSelection.Dispose();
                         return;
                     }
                     lPass = true;
@@ -1130,6 +1147,7 @@ namespace Transaction
                 {
                     MessageBox.Show("Set password to Print again", "Alert Message!");
                     this.lFromView = false;
+                    objSelection.Dispose();
                     return;
                 }
 
@@ -1150,6 +1168,7 @@ namespace Transaction
             {
                 this.lFromView = false;
             }
+            objSelection.Dispose();
         }
 
         /// <summary>
@@ -1171,12 +1190,13 @@ namespace Transaction
         private void grdSaleDet_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
 
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
-                int nSaleDetId = ((DataRowView)bindingSourceDet.Current)["SaleDetId"].ToInt32();
+                int nSaleDetId = ((DataRowView)e.Row.DataBoundItem)["SaleDetId"].ToInt32();
                 if (nSaleDetId > 0)
                 {
-                    bindingSourceDet.RemoveCurrent();
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
+                    e.Cancel = true;
                     bindingSourceDet.CurrencyManager.Refresh();
                     Liabrary.BaseClass.ExecuteSQL("Delete from "+ Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet Where isnull(SaleDetId,0) = " + nSaleDetId.ToString());
                 }
