@@ -60,7 +60,7 @@ namespace Transaction
                     dt.DefaultView.RowFilter = "BookName <> ''";
                     // Sorting by InvNo puts the rows of one invoice next to each other. The inner
                     // grouping loop depends on that and only reads consecutive rows.
-                    dt.DefaultView.Sort = "InvNo";
+                    dt.DefaultView.Sort = "InvNo, AccName";
                     int i = 0;
                     int SNo = 0;
                     // The count is taken once from the filtered view, and both loops use it as
@@ -307,9 +307,9 @@ namespace Transaction
                                 int ItemId = 0;
                                 // Takes the consecutive rows that share this InvNo (trimmed,
                                 // case-insensitive) and this AccName, and stops at the first row
-                                // that differs. The sort is by InvNo alone, so rows from two
-                                // parties with the same invoice number sit in one block. This
-                                // check splits that block wherever the party changes. A blank
+                                // that differs. The sort is by InvNo and then AccName, so rows from
+                                // two parties with the same invoice number sit in separate runs. This
+                                // check stops where the party changes. A blank
                                 // AccName adds no lines.
                                 while (i < Cnt && InvNo.Trim().ToUpper() == dt.DefaultView[i]["InvNo"].Tostring().Trim().ToUpper() && AccName != "" && AccName.Trim().ToUpper() == dt.DefaultView[i]["AccName"].Tostring().Trim().ToUpper())
                                 {
@@ -621,6 +621,7 @@ namespace Transaction
                                 Purcmst.IGst18Amt = PIGstAmt18;
                                 Purcmst.IGst28Amt = PIGstAmt28;
                                 Purcmst.NetAmt = Math.Round(NetAmt, 0);
+                                if (chkNetAmtRndOff.Checked) { Purcmst.RndOffAmt = Math.Round(NetAmt - TGAmt, 2); }
 
                                 // The PurcId is read after Create, so every posting below has to
                                 // come after this call.
@@ -664,7 +665,7 @@ namespace Transaction
                                         if (chkNetAmtRndOff.Checked)
                                         {
                                             RndOffAmt = Math.Round(RndOffAmt, 2);
-                                            Salemst.RndOffAmt = RndOffAmt;
+                                            Purcmst.RndOffAmt = RndOffAmt;
                                         }
                                         if (RndOffAmt > 0)
                                         {
@@ -741,7 +742,7 @@ namespace Transaction
 
                                 double AdjAmt = PQty;
                                 double AdjPcs = PPcs;
-                                double AdjFold = PQty;
+                                double AdjFold = PFold;
                                 double AdjWt = PWeight;
                                 double AdjRate = 0;
 
@@ -751,8 +752,9 @@ namespace Transaction
                                 BaseClass.AddToAdjBillMst(PurcId, entry, code, "PMNT", SNo.ToInt32(), "", InvDt, BookId.ToInt32(), AccId, Math.Round(NetAmt, 0).ToDouble(), Remarks, "P", TaxType, BillNo,
                                     "Transaction.frmPurcMst", "", ItemId, AdjPcs, AdjAmt, AdjFold, AdjWt, AdjRate);
                                 // Skips the i++ below, because the inner loop has already moved i
-                                // past every row of this invoice.
-                                continue;
+                                // past every row of this invoice. A blank AccName reads no rows,
+                                // so the i++ below still runs for it.
+                                if (AccName != "") continue;
                             }
                             // This invoice is already on file, so only this one row is passed
                             // over. Each later row of the same invoice repeats the lookup and is
