@@ -35,10 +35,10 @@ namespace Transaction
                     {
                         var dtImportCSVData = Liabrary.BaseClass.GetDataTableFromCsv(FileName, true);
                         // The inner loop treats consecutive rows with equal InvNo and InvChr as
-                        // one invoice, so the rows of an invoice must be adjacent. Only InvNo is
-                        // sorted here. Rows that share an InvNo but differ in InvChr keep no fixed
-                        // order among themselves, and the group ends at any change of InvChr.
-                        dtImportCSVData.DefaultView.Sort = "InvNo";
+                        // one invoice, so the rows of an invoice must be adjacent. The rows are
+                        // sorted by InvNo and then by InvChr, so each group is contiguous, and the
+                        // group ends at any change of InvChr.
+                        dtImportCSVData.DefaultView.Sort = "InvNo, InvChr";
                         Int32 iCnt = 0;
                         var iCntMaxRow = dtImportCSVData.DefaultView.Count;
                         // Each pass of this loop handles one invoice group, so every path has to
@@ -80,8 +80,8 @@ namespace Transaction
                             var lAccNewGstNo = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["NewGstNo"])).Trim().ToUpper();
                             var lBillNoStr = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["BillNoStr"])).Trim().ToUpper();
                             var lStatus = "P";
-                            // Status is the only column whose presence is tested. Every other
-                            // column read below must exist in the file, otherwise the DataRowView
+                            // Status and the columns read through ReadCol may be absent. Every
+                            // other column read below must exist in the file, otherwise the DataRowView
                             // indexer throws and the import stops partway, after earlier invoices
                             // are already saved.
                             if (dtImportCSVData.Columns["Status"] != null)
@@ -106,10 +106,10 @@ namespace Transaction
                             var LrNo = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["LrNo"])).Trim().ToUpper();
                             var LrDt = Liabrary.Extension.ToDateTime(dtImportCSVData.DefaultView[iCnt]["LrDt"]);
                             var LocalOgs = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["LocalOgs"])).Trim().ToUpper();
-                            var FormNo = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["FormNo"])).Trim().ToUpper();
+                            var FormNo = (Liabrary.Extension.Tostring(ReadCol(dtImportCSVData.DefaultView[iCnt], "FormNo"))).Trim().ToUpper();
                             var RdUrd = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["RdUrd"])).Trim().ToUpper();
-                            var EDate = Liabrary.Extension.ToDateTime(dtImportCSVData.DefaultView[iCnt]["EDate"]);
-                            var SDate = Liabrary.Extension.ToDateTime(dtImportCSVData.DefaultView[iCnt]["SDate"]);
+                            var EDate = Liabrary.Extension.ToDateTime(ReadCol(dtImportCSVData.DefaultView[iCnt], "EDate"));
+                            var SDate = Liabrary.Extension.ToDateTime(ReadCol(dtImportCSVData.DefaultView[iCnt], "SDate"));
                             var Remarks = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["Remarks"])).Trim().ToUpper();
                             // These lookups and the AddNewAccount calls below run before the
                             // duplicate check. Masters named on the rows of an invoice that
@@ -168,47 +168,47 @@ namespace Transaction
                             var lCases = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["Cases"]).Trim();
                             var AdLsFld1Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld1Caption"]).Trim();
                             var AdLsFld1Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld1Sign"]).Trim();
-                            var AdLsFld1Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld1Perc"]);
+                            var AdLsFld1Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld1Perc", "AdLsFld1Per"));
                             var AdLsFld1AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld1AcId"]);
                             var AdLsFld1Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld1Amt"]);
                             var AdLsFld2Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld2Caption"]).Trim();
                             var AdLsFld2Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld2Sign"]).Trim();
-                            var AdLsFld2Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld2Perc"]);
+                            var AdLsFld2Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld2Perc", "AdLsFld2Per"));
                             var AdLsFld2AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld2AcId"]);
                             var AdLsFld2Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld2Amt"]);
                             var AdLsFld3Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld3Caption"]).Trim();
                             var AdLsFld3Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld3Sign"]).Trim();
-                            var AdLsFld3Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld3Perc"]);
+                            var AdLsFld3Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld3Perc", "AdLsFld3Per"));
                             var AdLsFld3AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld3AcId"]);
                             var AdLsFld3Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld3Amt"]);
                             var AdLsFld4Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld4Caption"]).Trim();
                             var AdLsFld4Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld4Sign"]).Trim();
-                            var AdLsFld4Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld4Perc"]);
+                            var AdLsFld4Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld4Perc", "AdLsFld4Per"));
                             var AdLsFld4AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld4AcId"]);
                             var AdLsFld4Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld4Amt"]);
                             var AdLsFld5Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld5Caption"]).Trim();
                             var AdLsFld5Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld5Sign"]).Trim();
-                            var AdLsFld5Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld5Perc"]);
+                            var AdLsFld5Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld5Perc", "AdLsFld5Per"));
                             var AdLsFld5AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld5AcId"]);
                             var AdLsFld5Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld5Amt"]);
                             var AdLsFld6Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld6Caption"]).Trim();
                             var AdLsFld6Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld6Sign"]).Trim();
-                            var AdLsFld6Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld6Perc"]);
+                            var AdLsFld6Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld6Perc", "AdLsFld6Per"));
                             var AdLsFld6AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld6AcId"]);
                             var AdLsFld6Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld6Amt"]);
                             var AdLsFld7Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld7Caption"]).Trim();
                             var AdLsFld7Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld7Sign"]).Trim();
-                            var AdLsFld7Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld7Perc"]);
+                            var AdLsFld7Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld7Perc", "AdLsFld7Per"));
                             var AdLsFld7AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld7AcId"]);
                             var AdLsFld7Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld7Amt"]);
                             var AdLsFld8Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld8Caption"]).Trim();
                             var AdLsFld8Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld8Sign"]).Trim();
-                            var AdLsFld8Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld8Perc"]);
+                            var AdLsFld8Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld8Perc", "AdLsFld8Per"));
                             var AdLsFld8AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld8AcId"]);
                             var AdLsFld8Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld8Amt"]);
                             var AdLsFld9Caption = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld9Caption"]).Trim();
                             var AdLsFld9Sign = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["AdLsFld9Sign"]).Trim();
-                            var AdLsFld9Perc = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld9Perc"]);
+                            var AdLsFld9Perc = Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "AdLsFld9Perc", "AdLsFld9Per"));
                             var AdLsFld9AcId = Liabrary.Extension.ToInt32(dtImportCSVData.DefaultView[iCnt]["AdLsFld9AcId"]);
                             var AdLsFld9Amt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AdLsFld9Amt"]);
                             using (var dtCheck = new DataTable())
@@ -397,10 +397,10 @@ namespace Transaction
                                         var ItemSubGrpName = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["ItemSubGroupName"])).Trim().ToUpper();
                                         var lScreenName = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["ScreenName"])).Trim().ToUpper();
                                         var LotNo = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["LotNo"])).Trim().ToUpper();
-                                        var DesignName = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["DesignName"])).Trim().ToUpper();
+                                        var DesignName = (Liabrary.Extension.Tostring(ReadCol(dtImportCSVData.DefaultView[iCnt], "DesignName", "Design"))).Trim().ToUpper();
                                         var lMillName = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["MillName"])).Trim().ToUpper();
                                         var lChlStr = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["PurSrNo"])).Trim().ToUpper();
-                                        var lGradeName = (Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["GradeName"])).Trim().ToUpper();
+                                        var lGradeName = (Liabrary.Extension.Tostring(ReadCol(dtImportCSVData.DefaultView[iCnt], "GradeName", "Grade"))).Trim().ToUpper();
                                         var lScreenId = GetAccId(lScreenName, "ScreenName", "ScreenMst", "ScreenId");
                                         var lLotId = GetAccId(LotNo, "LotNo", "LotMst", "LotId");
                                         var lItemSubGrpId = GetAccId(ItemSubGrpName, "ItemSubGrpName", "ItemSubGrpMst", "ItemSubGrpId");
@@ -419,14 +419,14 @@ namespace Transaction
                                         // AccName, not against a separate mill table.
                                         var lMillId = GetAccId(lMillName, "AccName", "AccMst", "AccId");
                                         var lGradeId = GetAccId(lGradeName, "GradeName", "GradeMst", "GradeId");
-                                        Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["ExpDt"]).Trim();
+                                        Liabrary.Extension.Tostring(ReadCol(dtImportCSVData.DefaultView[iCnt], "ExpDt")).Trim();
                                         var lPcs = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["Pcs"]);
                                         rTPcs = rTPcs + lPcs;
                                         var lQty = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["Qty"]);
                                         rTQty = rTQty + lQty;
                                         var lWeight = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["Weight"]);
                                         rTWeight = rTWeight + lWeight;
-                                        Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["MstRate"]);
+                                        Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "MstRate"));
                                         Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["PackPer"]);
                                         var lRate = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["Rate"]);
                                         var lRateApp = Liabrary.Extension.Tostring(dtImportCSVData.DefaultView[iCnt]["RateApp"]).Trim().ToUpper();
@@ -460,7 +460,7 @@ namespace Transaction
                                         var lIGstPer = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["IGstPer"]);
                                         var lIGStAmt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["IGstAmt"]);
                                         rTIGstAmt = rTIGstAmt + lIGStAmt;
-                                        Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["RatePerUnit"]);
+                                        Liabrary.Extension.ToDouble(ReadCol(dtImportCSVData.DefaultView[iCnt], "RatePerUnit"));
                                         Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["Mrp"]);
                                         var lAddPer = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AddPer"]);
                                         var lAddAmt = Liabrary.Extension.ToDouble(dtImportCSVData.DefaultView[iCnt]["AddAmt"]);
@@ -700,6 +700,10 @@ namespace Transaction
                                     Salemst.IGst28Amt = rIGst28Amt;
                                     Salemst.NetAmt = Math.Round(lNetAmt, 0);
                                     Salemst.FinalAmt = lFinalAmt;
+                                    if (chkNetAmtRndOff.Checked == true)
+                                    {
+                                        Salemst.RndOffAmt = Math.Round(lFinalAmt - lNetAmt, 2);
+                                    }
                                     SalemstService.Create(Salemst);
                                     // SaleId is read back from the entity after Create. Every
                                     // journal and bill call below is keyed on it, so they must
@@ -844,6 +848,21 @@ namespace Transaction
                     // chosen and when every row was skipped.
                     MessageBox.Show("Sale Transaction Transferred successfully", "Northwind Systems");
             }
+        }
+
+        /// <summary>
+        /// Returns the value of the first listed column present in the row, or DBNull when none is.
+        /// </summary>
+        private static object ReadCol(DataRowView row, params string[] names)
+        {
+            foreach (var name in names)
+            {
+                if (row.Row.Table.Columns.Contains(name))
+                {
+                    return row[name];
+                }
+            }
+            return DBNull.Value;
         }
     }
 }
