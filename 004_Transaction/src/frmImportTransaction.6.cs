@@ -421,6 +421,7 @@ namespace Transaction
                     PurcRtnmst.IGst18Amt = vIGst18Amt;
                     PurcRtnmst.IGst28Amt = vIGst28Amt;
                     PurcRtnmst.NetAmt = (Math.Round(vRndOffAmt, 0));
+                    if (chkNetAmtRndOff.Checked) { PurcRtnmst.RndOffAmt = Math.Round(vRndOffAmt - vTotGAmt, 2); }
                     // Create must run first, because vRefId is read from the saved header and keys
                     // every journal and adjustment posting below.
                     PurcRtnmstService.Create(PurcRtnmst);
@@ -447,7 +448,7 @@ namespace Transaction
                             if (chkNetAmtRndOff.Checked)
                             {
                                 vRndOff = Math.Round(vRndOff, 2);
-                                Salemst.RndOffAmt = vRndOff;
+                                PurcRtnmst.RndOffAmt = vRndOff;
                             }
                             if (vRndOff > 0)
                             {
