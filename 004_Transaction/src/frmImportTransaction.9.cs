@@ -55,7 +55,8 @@ namespace Transaction
  saleordermst.Dis1amt,saleordermst.Dis2per,saleordermst.Dis2amt,saleordermst.Gamt,
  saleordermst.GstGamt,saleordermst.ItemGrpname,saleordermst.ItemId,saleordermst.ItemName,
  saleordermst.MstRate,saleordermst.Pac,saleordermst.Pcs,saleordermst.Qty,saleordermst.Mrp,saleordermst.Rate,
- saleordermst.Rateperunit,saleordermst.UniqNumber,saleordermst.isSYNC ";
+ saleordermst.Rateperunit,saleordermst.UniqNumber,saleordermst.isSYNC 
+ order by saleordermst.UniqNumber,saleordermst.SaleOrdId ";
 						FillTablePHPSwift(dt, strSelect);
 
 						int c = dt.Rows.Count;
@@ -268,7 +269,7 @@ namespace Transaction
 										double vDiscPer = Extension.ToDouble(dt.DefaultView[i]["Dis1per"]);
 										vTotDiscPer += vDiscPer;
 
-										double vDisc1Per = Extension.ToDouble(dt.DefaultView[i]["Dis1per"]);
+										double vDisc1Per = Extension.ToDouble(dt.DefaultView[i]["Dis2per"]);
 										vTotDiscPer1 += vDisc1Per;
 
 										double vstrMstRate = Extension.ToDouble(dt.DefaultView[i]["MstRate"]);
@@ -357,7 +358,7 @@ namespace Transaction
 											vDiscAmt = Extension.ToDouble(dt.DefaultView[i]["Dis1amt"]);
 											vTotDiscAmt1 += vDiscAmt;
 
-											vDiscAmt1 = Extension.ToDouble(dt.DefaultView[i]["Dis1amt"]);
+											vDiscAmt1 = Extension.ToDouble(dt.DefaultView[i]["Dis2amt"]);
 											vTotDiscAmt2 += vDiscAmt1;
 										}
 
