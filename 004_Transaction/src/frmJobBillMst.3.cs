@@ -30,9 +30,9 @@ private void UpdateValues()
             var lTIGSTAmt = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[ColIGstAmt.Name].Value.ToDouble()));
             ((Models.PurcMst.PurcMst)this.bindingSource.Current).TAmt = new double?(lAmt);
             ((Models.PurcMst.PurcMst)this.bindingSource.Current).TGAmt = new double?(lTGAmt);
-            // The box shows the Amt column total, while the record's TGAmt holds the GAmt column
+            // The box and the record's TGAmt both hold the GAmt column
             // total.
-            txtTGAmt.Text = lAmt.ToDouble().ToString("0.00");
+            txtTGAmt.Text = lTGAmt.ToDouble().ToString("0.00");
             // A percentage fills in the amount only while the amount is zero, so an amount typed
             // by hand wins over the percentage. The base is the plain item amount total before any
             // line discounts. For example, 2% of 5000 gives 100.00.
