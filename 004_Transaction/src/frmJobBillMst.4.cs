@@ -131,7 +131,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
                         double nAddAmt = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (nAddAmt > 0)
+                        if (nAddAmt > 0 && GAmt > 0)
                         {
                             ((PurcMst.PurcDet)bindingSourceDet.Current).AddPer = Math.Round((nAddAmt * 100) / GAmt, 2);
                         }
@@ -155,7 +155,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt > 0)
+                        if (nDiscAmt > 0 && GAmt > 0)
                         {
                             ((PurcMst.PurcDet)bindingSourceDet.Current).DiscPer = Math.Round((nDiscAmt * 100) / GAmt, 2);
                         }
@@ -182,7 +182,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double nDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nDisc1Amt > 0)
+                        if (nDisc1Amt > 0 && GAmt > 0)
                         {
                             ((PurcMst.PurcDet)bindingSourceDet.Current).Disc1Per = Math.Round((nDisc1Amt * 100) / (GAmt - ((PurcMst.PurcDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -206,7 +206,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double nDisc2Amt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (nDisc2Amt > 0)
+                        if (nDisc2Amt > 0 && GAmt > 0)
                         {
                             ((PurcMst.PurcDet)bindingSourceDet.Current).Disc2Per = Math.Round((nDisc2Amt * 100) / (GAmt - (((PurcMst.PurcDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((PurcMst.PurcDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -254,7 +254,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nSGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nSGstAmt > 0)
+                        if (nSGstAmt > 0 && GAmt > 0)
                         {
                             ((PurcMst.PurcDet)bindingSourceDet.Current).SGstPer = Math.Round((nSGstAmt * 100) / GAmt, 3);
                         }
@@ -278,7 +278,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nCGstAmt > 0)
+                        if (nCGstAmt > 0 && GAmt > 0)
                         {
                             ((PurcMst.PurcDet)bindingSourceDet.Current).CGstPer = Math.Round((nCGstAmt * 100) / GAmt, 3);
                         }
@@ -302,7 +302,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nIGstAmt > 0)
+                        if (nIGstAmt > 0 && GAmt > 0)
                         {
                             ((PurcMst.PurcDet)bindingSourceDet.Current).IGstPer = Math.Round((nIGstAmt * 100) / GAmt, 3);
                         }
