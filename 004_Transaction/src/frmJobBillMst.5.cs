@@ -265,13 +265,13 @@ namespace Transaction
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own delete is cancelled. The row is deleted through the service and
                 // taken out of the binding source, so the database and the grid change together.
                 e.Cancel = true;
-                PurcmstService.DeletePurcDet((PurcDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                PurcmstService.DeletePurcDet((PurcDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
                 // Totals are worked out again only while rows remain.
                 if ((grdPurc).Rows.Count > 0)
@@ -404,7 +404,7 @@ namespace Transaction
                 string subqry = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
                 " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")
-                    subqry = subqry + " And isnull(BookId,0) = " + (cboBookId).SelectedValue?.ToString();
+                    subqry = subqry + " And isnull(BookId,0) = " + (cboBookId).SelectedValue.ToInt32().ToString();
                 int smax = BaseClass.GetMaxNumber("PurcMst", "SerialNo", subqry);
                 (txtSerialNo).Text = Extension.Tostring(smax);
                 ((PurcMst)bindingSource.Current).SerialNo = (txtSerialNo).Text.ToInt32();
@@ -494,8 +494,9 @@ namespace Transaction
 
             string strIn = ((ZalverioTextBox)sender).Text.Tostring().Trim();
             // Invoice numbers must be unique per supplier within this entry and code. The check is
-            // skipped when no supplier is selected, and the record itself is left out.
-            if ((txtInvNo).Focused && (cboAccId).SelectedValue.ToInt32() > 0)
+            // skipped when the number is blank or no supplier is selected, and the record itself is
+            // left out.
+            if ((txtInvNo).Focused && strIn != "" && (cboAccId).SelectedValue.ToInt32() > 0)
             {
                 string subqry = " And isnull(Entry,'') =   " + BaseClass.v2c(Entry, "C") +
                        " And isnull(Code,'') =   " + BaseClass.v2c(Code, "C") +
