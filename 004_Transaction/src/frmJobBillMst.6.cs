@@ -426,13 +426,13 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (((ZalverioMaskTextBox)txtSerialDt).Focused)
+            if (((ZalverioMaskTextBox)txtInvDt).Focused)
             {
-                if (((ZalverioMaskTextBox)txtSerialDt).Text.ToDateTime() < Liabrary.GlobalVars.FyStartDate || ((ZalverioMaskTextBox)txtSerialDt).Text.ToDateTime() > Liabrary.GlobalVars.FyEndDate)
+                if (((ZalverioMaskTextBox)txtInvDt).Text.ToDateTime() < Liabrary.GlobalVars.FyStartDate || ((ZalverioMaskTextBox)txtInvDt).Text.ToDateTime() > Liabrary.GlobalVars.FyEndDate)
                 {
                     MessageBox.Show("Date must be within financial year range\n Between " + Liabrary.GlobalVars.FyStartDate.ToShortDateString() +
                         " and " + Liabrary.GlobalVars.FyEndDate.ToShortDateString(), "Date Alert");
-                    ((ZalverioMaskTextBox)txtSerialDt).Focus();
+                    e.Cancel = true;
                     return;
                 }
             }
