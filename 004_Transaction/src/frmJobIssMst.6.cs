@@ -91,7 +91,8 @@ namespace Transaction
                             "             group by isnull(MillRcvdMst.SerialNo,0),MillRcvdMst.SerialDt, isnull(MillRcvdDet.MillSentId,0) ) MillRcvdDet " +
                             " on MillRcvdDet.MillSentId = MillSentMst.MillSentId " +
                            " where convert(date,JobIssMst.SerialDt,106) = " + BaseClass.v2c(txtSerialDt.Text.Tostring(), "D") +
-                           " and isnull(JobIssMst.Code,'') = " + BaseClass.v2c(Code, "C") + "";
+                           " and isnull(JobIssMst.Code,'') = " + BaseClass.v2c(Code, "C") +
+                           " and isnull(JobIssMst.SerialNo,0) = " + txtSerialNo.Text.ToInt32() + "";
 
             DataTable tbl = new DataTable();
             BaseClass.FillTable(tbl, SQLStr);
@@ -100,6 +101,7 @@ namespace Transaction
             // button's name plus "SerialDet".
             var fSearchLedger = new frmSelectionList(SQLStr, Name, Code, ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Name + "SerialDet", null, '\0', default(Point), null, tbl, null, "", null, true);
             fSearchLedger.ShowDialog();
+            fSearchLedger.Dispose();
         }
         #endregion
 
