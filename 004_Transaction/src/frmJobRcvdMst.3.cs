@@ -45,13 +45,12 @@ namespace Transaction
             double num4 = Extension.ToDouble((object)((Control)this.txtAddAmt).Text);
             double num5 = Extension.ToDouble((object)((Control)this.txtVatavAmt).Text);
             // The typed header discount is kept only when both row discount columns sum to zero;
-            // otherwise the record gets the row sum. Because TDiscAmt is assigned num1 again a few
-            // lines below, a typed value replaces the stored one but the row sum of the second
-            // discount column is then dropped from it.
+            // otherwise the record gets the row sum. Either value is held in num1 and stored in
+            // TDiscAmt a few lines below.
             if (num2 == 0.0 && num1 == 0.0 && Extension.ToDouble((object)((Control)this.txtTDiscAmt).Text) > 0.0)
                 num1 = Extension.ToDouble((object)((Control)this.txtTDiscAmt).Text);
             else
-                ((Transaction.Models.MillRcvdMst.MillRcvdMst)this.bindingSource.Current).TDiscAmt = new double?(Math.Round(num1 + num2, 2));
+                num1 = Math.Round(num1 + num2, 2);
             // The claim amount is taken only from its text box; there is no row column for it.
             double num6 = Extension.ToDouble((object)((Control)this.txtClaimAmt).Text);
             ((Transaction.Models.MillRcvdMst.MillRcvdMst)this.bindingSource.Current).LessPer = new double?(Extension.ToDouble((object)((Control)this.txtLessPer).Text));
