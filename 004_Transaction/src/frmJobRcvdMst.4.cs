@@ -173,7 +173,7 @@ namespace Transaction
                         }
                         else if (sRateFldName == ColMtr.Name.ToUpper())
                         {
-                            grdPurc.CurrentRow.Cells[colAmt.Name].Value = (double)Math.Round(grdPurc.CurrentRow.Cells[ColMtr.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), (int)4);
+                            grdPurc.CurrentRow.Cells[colAmt.Name].Value = (double)Math.Round(grdPurc.CurrentRow.Cells[ColMtr.Name].Value.ToDouble() * grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), (int)2);
                         }
                     }
                     // This amount is the base for all the addition, discount and tax figures
@@ -408,9 +408,10 @@ namespace Transaction
             {
                 return;
             }
-            MillRcvdmstService.DeleteMillRcvdDet(((MillRcvdMst.MillRcvdDet)(bindingSourceDet.Current)));
+            MillRcvdmstService.DeleteMillRcvdDet(((MillRcvdMst.MillRcvdDet)(e.Row.DataBoundItem)));
             // The refresh makes the grid show the removal before the totals are recalculated.
-            bindingSourceDet.RemoveCurrent(); bindingSourceDet.CurrencyManager.Refresh();
+            bindingSourceDet.Remove(e.Row.DataBoundItem); bindingSourceDet.CurrencyManager.Refresh();
+            e.Cancel = true;
             // Totals are refreshed only while rows remain.
             if (grdPurc.Rows.Count > 0)
             {
