@@ -60,6 +60,7 @@ namespace Transaction
                         this.nSearchId = Liabrary.Extension.ToInt32(showForm.Result[0]["MillRcvdId"]);
                     }
                 }
+                showForm.Dispose();
             }
             await FilterMillRcvdMst();
             bindingNavigator.Focus();
@@ -77,7 +78,7 @@ namespace Transaction
                 string Where = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C") + "";
                 if (BookWise_InvNo == "Y")
                 {
-                    Where = Where + " And isnull(BookId,0) = " + cboBookID.SelectedValue + "";
+                    Where = Where + " And isnull(BookId,0) = " + Liabrary.Extension.ToInt32(cboBookID.SelectedValue) + "";
                 }
                 int nInvNo = Liabrary.BaseClass.GetMaxNumber("MillRcvdMst", "SerialNo", Where);
                 txtSerialNo.Text = Liabrary.Extension.Tostring(nInvNo);
