@@ -92,8 +92,8 @@ namespace Transaction
 
             string GpNo = ((ZalverioTextBox)sender).Text.Tostring().Trim();
             // Gate-pass numbers are unique per jobber, so nothing is checked until a jobber with a
-            // positive id is chosen.
-            if (txtGpNo.Focused && cboAccID.SelectedValue.ToInt32() > 0)
+            // positive id is chosen; a blank gate pass is not checked.
+            if (txtGpNo.Focused && cboAccID.SelectedValue.ToInt32() > 0 && GpNo != "")
             {
                 // As in the serial check, the current record's id is excluded so an unchanged
                 // gate-pass number on an edited record passes.
@@ -242,8 +242,8 @@ namespace Transaction
                     double Bamt = Math.Round(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble()).ToDouble(), 0, MidpointRounding.AwayFromZero);
                     // The amount is not used directly; it is turned into a percentage of the base,
                     // and UpdateValues then works from that percentage. An empty grid makes the
-                    // base 0 and the result not a number.
-                    txtVatavPer.Text = Math.Round(((txtVatavAmt.Text.ToDouble() * 100) / Bamt), 2).ToString("0.00");
+                    // base 0 and the percentage is then set to 0.
+                    txtVatavPer.Text = (Bamt == 0 ? 0 : Math.Round(((txtVatavAmt.Text.ToDouble() * 100) / Bamt), 2)).ToString("0.00");
                     ((MillRcvdMst)bindingSource.Current).VatavPer = txtVatavPer.Text.ToDouble();
                 }
                 UpdateValues();
@@ -276,7 +276,7 @@ namespace Transaction
                 else
                 {
                     double Bamt = Math.Round(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble()).ToDouble(), 0, MidpointRounding.AwayFromZero);
-                    txtLessPer.Text = Math.Round(((txtLessAmt.Text.ToDouble() * 100) / Bamt), 2).ToString("0.00");
+                    txtLessPer.Text = (Bamt == 0 ? 0 : Math.Round(((txtLessAmt.Text.ToDouble() * 100) / Bamt), 2)).ToString("0.00");
                     ((MillRcvdMst)bindingSource.Current).LessPer = txtLessPer.Text.ToDouble();
                 }
                 UpdateValues();
@@ -308,7 +308,7 @@ namespace Transaction
                 else
                 {
                     double Bamt = Math.Round(grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble()).ToDouble(), 0, MidpointRounding.AwayFromZero);
-                    txtAddPer.Text = Math.Round(((txtAddAmt.Text.ToDouble() * 100) / Bamt), 2).ToString("0.00");
+                    txtAddPer.Text = (Bamt == 0 ? 0 : Math.Round(((txtAddAmt.Text.ToDouble() * 100) / Bamt), 2)).ToString("0.00");
                     ((MillRcvdMst)bindingSource.Current).AddPer = txtAddPer.Text.ToDouble();
                 }
                 UpdateValues();
@@ -396,9 +396,9 @@ namespace Transaction
 
                 BaseClass.FillTable(Dt, SqlStr);
 
-                // Only the first row is examined, so with several linked bills a receipt on a
-                // later row is not seen.
-                if (Dt.Rows.Count > 0 && Dt.Rows[0]["RecAmt"].ToDouble() > 0)
+                // Every row is examined, so with several linked bills a receipt on any row is
+                // seen.
+                if (Dt.Rows.Cast<DataRow>().Any(r => r["RecAmt"].ToDouble() > 0))
                 {
                     MessageBox.Show("Receive Amount found against this Job Bill\nModifcation not possible", "Alert Message!");
                     e.Cancel = true;
