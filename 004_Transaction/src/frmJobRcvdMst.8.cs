@@ -141,7 +141,7 @@ namespace Transaction
                     DataTable printTable = GetPrintTable(frmPrintOption.nFInvNo, frmPrintOption.nTInvNo, frmPrintOption.cInvChr, frmPrintOption.cTaxType);
                     if (Convert.ToString(frmPrintOption.Tag).Trim() == "Mail")
                     {
-                        frmeMailStatus frmeMailStatus = new frmeMailStatus(printTable, cFileName, "PurcId");
+                        frmeMailStatus frmeMailStatus = new frmeMailStatus(printTable, cFileName, "MillRcvdId");
                         ((Form)frmeMailStatus).ShowDialog();
                     }
                     else if (Convert.ToString(frmPrintOption.Tag).Trim() == "eWayBill")
