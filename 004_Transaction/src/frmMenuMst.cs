@@ -279,8 +279,8 @@ namespace Transaction
                 // The grid's own delete is cancelled, and the row is removed through the service
                 // and the binding source instead so the entity is deleted too.
                 e.Cancel = true;
-                HotelMenumstService.DeleteHotelMenuDet((HotelMenuDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                HotelMenumstService.DeleteHotelMenuDet((HotelMenuDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
             }
         }
@@ -318,6 +318,7 @@ namespace Transaction
                 {
                     nSearchId = frm.Result[0]["HotelMenuId"].ToInt32();
                 }
+                frm.Dispose();
             }
             else
             {
@@ -387,8 +388,8 @@ namespace Transaction
                                     isnull(HotelMenuMst.AddPer,0) AddPer,isnull(HotelMenuMst.CstPer,0) CstPer,isnull(HotelMenuMst.Remarks,'') Remarks,                                    
                                     isnull(ItemMst.ItemName,'') ItemName,isnull(ItemMst.ItemCode,'') ItemCode,
                                     isnull(HotelMenuDet.Rate,0) Rate,isnull(HotelMenuDet.Remarks,'') GridRemarks From {GlobalVars.gCurDatabase}.dbo.HotelMenuMst
-                                    left join {GlobalVars.gCurDatabase}.dbo.ItemMst on ItemMst.ItemId = HotelMenuMst.ItemId
                                     left join {GlobalVars.gCurDatabase}.dbo.HotelMenuDet on HotelMenuDet.HotelMenuId = HotelMenuMst.HotelMenuId 
+                                    left join {GlobalVars.gCurDatabase}.dbo.ItemMst on ItemMst.ItemId = HotelMenuDet.ItemId
                                 where isnull(HotelMenuMst.SerialNo,0) between {nFInvNo} And {nTInvNo} 
                                   And isnull(HotelMenuMst.Entry,'') = {Entry.v2c()} 
                                   And isnull(HotelMenuMst.Code,'') = {Code.v2c()}  order by isnull(HotelMenuMst.SerialNo,0)";
@@ -419,7 +420,7 @@ namespace Transaction
 
                 var frm = new frmPrintOption(sender, txtSerialNo.Text.ToInt32(), txtSerialNo.Text.ToInt32(), "", "", printcopy);
                 frm.ShowDialog();
-                if (frm.Tag.Tostring().Trim() == "" || frm.Tag.Tostring().Trim() == "Cancel") return;
+                if (frm.Tag.Tostring().Trim() == "" || frm.Tag.Tostring().Trim() == "Cancel") { frm.Dispose(); return; }
 
                 bool previewdoc = false;
                 if (frm.Tag.Tostring().Trim() == "Preview")
@@ -434,11 +435,13 @@ namespace Transaction
                 {
                     var frmMail = new frmeMailStatus(dt_print, printfile, "HotelMenuId");
                     frmMail.ShowDialog();
+                    frm.Dispose();
                     continue;
                 }
 
                 PrintExcelFile.OpenExcelPrint(dt_print, printfile, "HotelMenuId", previewdoc, copy,
                     false, "", printerName, true, false, false, false, false,"","");    //Use method of one code for printing
+                frm.Dispose();
             }
         }
 
