@@ -32,11 +32,11 @@ namespace Transaction
             {
                 int pcs = 0;
                 double wt = 0, mtr = 0;
-                // The unsaved test reads the current detail's MillRcvdDetId, not the looped row's.
-                // Once the current detail has an id, no other rows are added back.
+                // The unsaved test reads the looped row's MillRcvdDetId, so only rows not yet
+                // saved are added back.
                 if (chlnRow.Index != challanCurrRowIndex &&
                     chlnRow.Cells[ColMillSentId.Name].Value.ToInt32() > 0 &&
-                    ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).MillRcvdDetId
+                    ((MillRcvdMst.MillRcvdDet)chlnRow.DataBoundItem).MillRcvdDetId
                     .ToInt32() == 0)
                 {
                     pcs = chlnRow.Cells[colPcs.Name].Value.ToInt32();
