@@ -87,7 +87,7 @@ namespace Transaction
                 {
                     // Unless tax is taken on the net amount, the GST totals are removed from the
                     // tax base, e.g. net 11800 with 1800 GST gives a base of 10000.
-                    tdsamt = Math.Round(netamt - (tsgstamt + tcgstamt + tigstamt));
+                    tdsamt = Math.Round(netamt - (tsgstamt + tcgstamt + tigstamt), 0, MidpointRounding.AwayFromZero);
                 }
                 // Tax withheld is rounded to a whole unit, e.g. 2% of 10050 = 201.
                 txtTDSAmt.Text = Math.Round(tdsper * tdsamt / 100, 0, MidpointRounding.AwayFromZero).ToString("0.00");
