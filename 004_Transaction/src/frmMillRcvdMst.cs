@@ -384,6 +384,7 @@ namespace Transaction
             bindingSourceDet.DataSource = bindingSource;
             bindingSourceDet.DataMember = "MillRcvdDet";
 
+            bindingSourceDet.AddingNew -= new AddingNewEventHandler(bindingSourceDet_AddingNew);
             bindingSourceDet.AddingNew += new AddingNewEventHandler(bindingSourceDet_AddingNew);
             if (bindingSourceDet.Count == 0)
             {
