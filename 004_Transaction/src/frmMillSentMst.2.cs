@@ -66,15 +66,15 @@ namespace Transaction
                         + " From " + GlobalVars.gCurDatabase + ".dbo.PurcDet "
                         + " left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst "
                         + " on PurcMst.PurcId = PurcDet.PurcId "
-                        + " left join " + GlobalVars.gCurDatabase + ".dbo.PurcRtnDet "
+                        + " left join (Select PurcDetId, Sum(Pcs) Pcs, Sum(Qty) Qty From " + GlobalVars.gCurDatabase + ".dbo.PurcRtnDet Group By PurcDetId) PurcRtnDet "
                         + " on PurcRtnDet.PurcDetId = PurcDet.PurcDetId "
                         + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst "
                         + " on AccMst.AccId   = PurcMst.AccId "
                         + " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst "
                         + " on ItemMst.ItemId = PurcDet.ItemId "
-                        + " left join " + GlobalVars.gCurDatabase + ".dbo.MillSentMst "
+                        + " left join (Select PurcDetId, Sum(SPcs) SPcs, Sum(SMtr) SMtr, Sum(SWt) SWt From " + GlobalVars.gCurDatabase + ".dbo.MillSentMst Group By PurcDetId) MillSentMst "
                         + " on MillSentMst.PurcDetId = PurcDet.PurcDetId "
-                        + " left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet "
+                        + " left join (Select PurcDetId, Sum(Pcs) Pcs, Sum(Qty) Qty, Sum(Weight) Weight From " + GlobalVars.gCurDatabase + ".dbo.SaleDet Group By PurcDetId) SaleDet "
                         + " on SaleDet.PurcDetId = PurcDet.PurcDetId "
                         + " where convert(date,PurcMst.SerialDt,106) <= " + BaseClass.v2c(this.txtSerialDt.Text.Tostring(), "D")
                         + " and isnull(PurcDet.PurcChlnDetId,0) = 0 " + str1
@@ -82,10 +82,10 @@ namespace Transaction
                         + " isnull(PurcMst.InvNo, ''), isnull(AccMst.AccName,''), isnull(ItemMst.ItemName,''), isnull(PurcDet.Pcs,0) , "
                         + " isnull(PurcDet.Qty,0) , isnull(PurcDet.Weight,0),  isnull(PurcDet.Rate,0), isnull(PurcDet.PurcDetId,0), isnull(ItemMst.ItemId,0) "
                         + " Having( isnull(PurcDet.Pcs, 0 ) - ( isnull(Sum(MillSentMst.sPcs),0)"
-                        + "   + isnull(Sum(Saledet.Pcs),0))"
+                        + "   + isnull(Sum(Saledet.Pcs),0) + isnull(Sum(PurcRtndet.Pcs),0))"
                         + "     )  > 0 "
                         + "    or ( isnull(PurcDet.Qty, 0 ) - ( isnull(Sum(MillSentMst.sMtr),0)"
-                        + "   + isnull(Sum(Saledet.Qty),0))"
+                        + "   + isnull(Sum(Saledet.Qty),0) + isnull(Sum(PurcRtndet.Qty),0))"
                         + "     )  > 0 "
                         + "    or  ( isnull(PurcDet.Weight, 0 ) - ( isnull(Sum(MillSentMst.sWt),0)"
                         + " + isnull(Sum(Saledet.Weight),0))"
@@ -234,7 +234,7 @@ namespace Transaction
                     ((Transaction.Models.MillSentMst.MillSentMst)bindingSource.Current).MillRcvdDetID = F.Result[0]["MillRcvdDetId"].ToInt32();
                 }
 
-                ((Transaction.Models.MillSentMst.MillSentMst)bindingSource.Current).ItemId = F.Result[0]["ItemId"].ToInt32();
+                if (F.Result[0]["ItemId"].ToInt32() > 0) ((Transaction.Models.MillSentMst.MillSentMst)bindingSource.Current).ItemId = F.Result[0]["ItemId"].ToInt32();
                 // The source ids are held here for the roll query below. At most one of PurcId and
                 // MillRcvdDetId is non-zero, because each source query returns 0 for the columns
                 // it does not fill.
@@ -271,15 +271,16 @@ namespace Transaction
                 {
                     // Rolls for a mill or job receipt row are found through MillRcvdSubDet, which
                     // links each received roll back to the dispatch row it came in on. ColChk is 1
-                    // when the roll already sits on a dispatch row, so those rows open pre-ticked.
+                    // when the roll already sits on a dispatch row raised from this receipt, so those rows open pre-ticked.
                     strTaka = " Select " +
                            " case when isnull(MillSentDet.TakaDetId,0) > 0 then 1 else 0 end  ColChk, " +
                            " isnull(TakaDet.TakaNo,0) TakaNo, isnull(TakaDet.TakaChr,'') TakaChr, " +
                            " isnull(TakaDet.Mtr,0) Mtr, isnull(TakaDet.Wt,0) Wt,  " +
                            " isnull(TakaDet.TakaDetId,0) TakaDetId " +
                            " From " + GlobalVars.gCurDatabase + ".dbo.TakaDet " +
-                           " Left Join " + GlobalVars.gCurDatabase + ".dbo.MillSentDet on MillSentDet.TakaDetID = TakaDet.TakaDetID " +
-                           " Left Join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdSubDet on MillRcvdSubDet.MillSentDetId = MillSentDet.MillSentDetId " +
+                           " Left Join " + GlobalVars.gCurDatabase + ".dbo.MillSentDet on MillSentDet.TakaDetID = TakaDet.TakaDetID and MillSentDet.MillSentID In (Select MillSentMst.MillSentId From " + GlobalVars.gCurDatabase + ".dbo.MillSentMst Where isnull(MillSentMst.MillRcvdDetId,0) = " + nMillRcvdDetId.ToString() + ") " +
+                           " Left Join " + GlobalVars.gCurDatabase + ".dbo.MillSentDet PrevSentDet on PrevSentDet.TakaDetID = TakaDet.TakaDetID " +
+                           " Left Join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdSubDet on MillRcvdSubDet.MillSentDetId = PrevSentDet.MillSentDetId " +
                            " where isNull(MillRcvdSubDet.MillRcvdDetId,0) = " + nMillRcvdDetId.ToString() +
                            " and (isnull(MillSentDet.TakaDetID, 0) = 0 " +
                            " or isnull(MillSentDet.MillSentID,0 ) = " + nMillSentId.ToString() + " ) " +
@@ -312,6 +313,7 @@ namespace Transaction
                     BaseClass.FillTable(data, strTaka);
                     if (data.Rows.Count == 0)
                     {
+                        F.Dispose();
                         return false;
                     }
                 }
@@ -386,7 +388,9 @@ namespace Transaction
                 // Runs after either branch, so dependent values are recalculated whether or not
                 // rolls were picked.
                 UpdateValues();
+                F1.Dispose();
             }
+            F.Dispose();
             return bRet;
         }
 
