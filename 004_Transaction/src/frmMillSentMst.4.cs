@@ -190,7 +190,7 @@ namespace Transaction
                 // BaseId is the first print row of the current block of nRows rows for this entry.
                 int nPrintRow = PrintTable.Rows.Count == 0 ? 0 : PrintTable.Rows.Count - 1;
                 BaseId = nPrintRow;
-                if (BaseId > 0)
+                if (PrintTable.Rows.Count > 0)
                 {
                     BaseId = BaseId + 1;
                 }
