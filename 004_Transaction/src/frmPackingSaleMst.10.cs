@@ -90,8 +90,8 @@ namespace Transaction
             }
             else
             {
-                txtFinalAmt.Text = Math.Round((txtNetAmt.Text.ToDouble() + txtTCSAmt.Text.ToDouble()), 0).ToString("0.00");
-                bindingSource.Current.GetType().GetProperty("FinalAmt").SetValue(bindingSource.Current, Math.Round((txtNetAmt.Text.ToDouble() + txtTCSAmt.Text.ToDouble()), 0));
+                txtFinalAmt.Text = Math.Round((txtNetAmt.Text.ToDouble() + txtTCSAmt.Text.ToDouble()), 0, MidpointRounding.AwayFromZero).ToString("0.00");
+                bindingSource.Current.GetType().GetProperty("FinalAmt").SetValue(bindingSource.Current, Math.Round((txtNetAmt.Text.ToDouble() + txtTCSAmt.Text.ToDouble()), 0, MidpointRounding.AwayFromZero));
             }
 
             // ApplyGrSrNo comes from the selected book row. A missing row leaves it empty, which
@@ -121,27 +121,6 @@ namespace Transaction
             // example, 2023 and 2024 give "2324", so character "A" with number 15 gives
             // "A/15/2324". With no character or number, the slash before it is dropped.
             sYear = (GlobalVars.sYear).Tostring().Right(2) + ((GlobalVars.eYear).Tostring().Right(2));
-
-            InvNo = InvChr + sInvNo + sYear;
-
-            // On books that do not use GR serials, a visible GR field is cleared. On books that
-            // do, a blank GR field defaults to the composed invoice string and a typed value is
-            // kept.
-            if (sApplyGrSrNo == "N" || sApplyGrSrNo == "")
-            {
-                if (txtGrSrNo.Visible == true)
-                {
-                    bindingSource.Current.GetType().GetProperty("GrSrNo").SetValue(bindingSource.Current, "");
-                }
-            }
-            if (sApplyGrSrNo == "Y" && txtGrSrNo.Visible == true && txtGrSrNo.Text == "")
-            {
-                bindingSource.Current.GetType().GetProperty("GrSrNo").SetValue(bindingSource.Current, InvNo);
-            }
-            else if (sApplyGrSrNo == "Y" && txtGrSrNo.Visible == true && txtGrSrNo.Text != "")
-            {
-                bindingSource.Current.GetType().GetProperty("GrSrNo").SetValue(bindingSource.Current, txtGrSrNo.Text);
-            }
 
             // Adds up the cash taken on this invoice from the additional-ledger rows that have no
             // sign. Rows captioned CASH always count. Other rows count only when their account has
@@ -314,6 +293,28 @@ namespace Transaction
                 var sCriteria = strSql;
                 int nMax = BaseClass.GetMaxNumber("SaleMst", "InvNo", sCriteria);
                 bindingSource.Current.GetType().GetProperty("InvNo").SetValue(bindingSource.Current, nMax);
+                sInvNo = nMax.ToString() + "/";
+            }
+
+            InvNo = InvChr + sInvNo + sYear;
+
+            // On books that do not use GR serials, a visible GR field is cleared. On books that
+            // do, a blank GR field defaults to the composed invoice string and a typed value is
+            // kept.
+            if (sApplyGrSrNo == "N" || sApplyGrSrNo == "")
+            {
+                if (txtGrSrNo.Visible == true)
+                {
+                    bindingSource.Current.GetType().GetProperty("GrSrNo").SetValue(bindingSource.Current, "");
+                }
+            }
+            if (sApplyGrSrNo == "Y" && txtGrSrNo.Visible == true && txtGrSrNo.Text == "")
+            {
+                bindingSource.Current.GetType().GetProperty("GrSrNo").SetValue(bindingSource.Current, InvNo);
+            }
+            else if (sApplyGrSrNo == "Y" && txtGrSrNo.Visible == true && txtGrSrNo.Text != "")
+            {
+                bindingSource.Current.GetType().GetProperty("GrSrNo").SetValue(bindingSource.Current, txtGrSrNo.Text);
             }
 
             bindingSource.Current.GetType().GetProperty("Entry").SetValue(bindingSource.Current, Entry);
@@ -428,11 +429,11 @@ namespace Transaction
 
         private void cboFromOrdChl_Leave(object sender, EventArgs e)
         {
-            // Acts only when the user actually leaves this box with focus, not when the value is
+            // Acts only when the user actually leaves this enabled box, not when the value is
             // changed from code or during save or cancel.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
 
-            if (!cboFromOrdChl.Focused) return;
+            if (!cboFromOrdChl.Enabled) return;
             if ((cboFromOrdChl.Text.Trim() != ""))
             {
                 grdPurc.Enabled = true;
@@ -460,7 +461,7 @@ namespace Transaction
                 grdPurc.Focus();
                 return;
             }
-            else if (cboFromOrdChl.Focused && (cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN"))
+            else if (cboFromOrdChl.Enabled && (cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN"))
             {
                 if (lSummarised)
                 {
