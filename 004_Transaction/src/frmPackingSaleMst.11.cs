@@ -78,7 +78,7 @@ namespace Transaction
             {
                 // Rows are picked by exact double equality on the rate. A rate cell holding 12.49
                 // or 18.0001 falls into no slab, and its value shows up only in the grand totals.
-                lTVatGAmt0 = LiabraryExtension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => LiabraryExtension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => LiabraryExtension.ToDouble(p.Cells[colAmt.Name].Value) - (LiabraryExtension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + LiabraryExtension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + LiabraryExtension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                lTVatGAmt0 = LiabraryExtension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => LiabraryExtension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0 && LiabraryExtension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && LiabraryExtension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && LiabraryExtension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => LiabraryExtension.ToDouble(p.Cells[colAmt.Name].Value) - (LiabraryExtension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + LiabraryExtension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + LiabraryExtension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 if (lTVatGAmt0 == 0)
                 {
                     //IGst Taxable 0 calc for New invoice
