@@ -18,8 +18,8 @@ namespace Transaction
             var dSaleAmt = Extension.ToDouble(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TGAmt);
             double dAddLessAmt = 0; double dNetAmt;
 
-            // Formulas are evaluated in list order. An #ADLSFLDn# token reads row n's ColAmount as
-            // it stands at that moment. A row that references a later row sees that row's old
+            // Formulas are evaluated in list order. A #ColAdLsFldnAmt# token reads row n's ColAmount
+            // as it stands at that moment. A row that references a later row sees that row's old
             // value, not the value worked out in this pass.
             foreach (Tuple<string, string> aAdLsRow in aAddLessFormulas)
             {
@@ -44,8 +44,9 @@ namespace Transaction
                     if (sFrmFld.ToUpper().Contains("ADLSFLD"))
                     {
                         // Takes the single character at index 10 as the 1-based row number, so
-                        // "ADLSFLD3AMT" reads row 3. Only rows 1 to 9 can be referenced this way.
-                        // A name shorter than eleven characters makes Substring throw.
+                        // "ColAdLsFld3Amt", the name the formula picker inserts, reads row 3. Only
+                        // rows 1 to 9 can be referenced this way. A name shorter than eleven
+                        // characters makes Substring throw.
                         int nGetRowIndex = Extension.ToInt32(sFrmFld.Substring(10, 1)) - 1;
                         sFldValue = Extension.ToDouble(grdAdLs.Rows[nGetRowIndex].Cells["ColAmount"].Value).ToString("0.00");
                     }
