@@ -17,16 +17,14 @@ namespace Transaction
     {
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own delete is cancelled and the row is removed through the binding
                 // source instead, so the detail is also deleted through the service and the totals
                 // are recomputed afterwards.
                 e.Cancel = true;
-                // The detail is handed to the service before it is removed from the binding
-                // source, because Current no longer points at it after RemoveCurrent.
-                SalemstService.DeleteSaleDet((SaleMst.SaleDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SalemstService.DeleteSaleDet((SaleMst.SaleDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
                 // Line values are updated before the footer total so the footer sums the already
                 // updated lines.
@@ -93,6 +91,7 @@ namespace Transaction
                 {
                     nSearchId = frmSearch.Result[0]["SaleId"].ToInt32();
                 }
+                frmSearch.Dispose();
             }
             else if (ParamCombo != null)
             {
@@ -261,8 +260,8 @@ namespace Transaction
                 // behaves as Y.
                 if (TaxWise_InvNo == "Y" || TaxWise_InvNo.Tostring().Trim() == "") lWhere = lWhere + " And isnull(TaxType,'') = " + this.cboTaxType.Text.Trim().v2c("C") + "";
                 // With book-wise numbering the book id joins the filter; if no book is selected
-                // the condition ends with nothing after the equals sign.
-                if (BookWise_InvNo == "Y") lWhere = lWhere + " And isnull(BookId,0) = " + this.cboBookId.SelectedValue?.ToString();
+                // book id 0 is used.
+                if (BookWise_InvNo == "Y") lWhere = lWhere + " And isnull(BookId,0) = " + this.cboBookId.SelectedValue.ToInt32().ToString();
                 int nMax_Id = BaseClass.GetMaxNumber("SaleMst", "InvNo", lWhere);
 
                 // The suggested number is written both to the box and to the current record, since
