@@ -34,6 +34,7 @@ namespace Transaction
                 // the same as Cancel. Both end the whole loop.
                 if ((Liabrary.Extension.Tostring(fm.Tag).Trim() == "") || (Liabrary.Extension.Tostring(fm.Tag).Trim() == "Cancel"))
                 {
+                    fm.Dispose();
                     return;
                 }
                 bool PrintPreview = false;
@@ -111,6 +112,7 @@ namespace Transaction
                             else
                             {
                                 MessageBox.Show("Mobile Number not found. ");
+                                fm.Dispose();
                                 return;
                             }
                             // A bare ten-digit mobile number gets the "91" country prefix, so
@@ -153,6 +155,7 @@ namespace Transaction
                         MessageBox.Show("Record Not Found", "Alert Message!");
                     }
                 }
+                fm.Dispose();
             }
         }
         private void txtInvChr_Validating(object sender, CancelEventArgs e)
@@ -181,7 +184,7 @@ namespace Transaction
                 // number may then repeat across books.
                 if (BookWise_InvNo == "Y")
                 {
-                    WhereCondition = WhereCondition + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    WhereCondition = WhereCondition + " And isnull(BookId,0) = " + Liabrary.Extension.ToInt32(cboBookId.SelectedValue).ToString();
                 }
                 object found = Liabrary.BaseClass.FindByPrimKey("SaleMst", "InvNo", Liabrary.Extension.ToInt32(txtInvNo.Text), Liabrary.GlobalVars.gCurDatabase, WhereCondition);
                 if (found != null)
@@ -394,6 +397,7 @@ namespace Transaction
                     cboTransportId.DataSource = dt;
                     cboTransportId.DisplayMember = "TransportName";
                     cboTransportId.ValueMember = "TransportId";
+                    cboTransportId.SelectedIndex = -1;
                     if (Transportid == 0 && (Liabrary.Extension.ToInt32(cboTransportId.SelectedValue) > 0))
                     {
                         Transportid = Liabrary.Extension.ToInt32(cboTransportId.SelectedValue);
@@ -419,6 +423,7 @@ namespace Transaction
                     cboStationId.DataSource = dt;
                     cboStationId.DisplayMember = "CityName";
                     cboStationId.ValueMember = "StationId";
+                    cboStationId.SelectedIndex = -1;
                     if (Stationid == 0 && (Liabrary.Extension.ToInt32(cboStationId.SelectedValue) > 0))
                     {
                         Stationid = Liabrary.Extension.ToInt32(cboStationId.SelectedValue);
