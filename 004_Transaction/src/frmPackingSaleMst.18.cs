@@ -208,14 +208,16 @@ namespace Transaction
                                 if (InvDt.Year > 1911 && eInvoiceAckNo != "" && eInvoiceAckDt.Year > 1911 && eInvoiceIrn != "")
                                 {
                                     // The default is No, which cancels the delete. Yes records the
-                                    // e-invoice data, and the delete then continues unless the
-                                    // related-data check below cancels it.
+                                    // e-invoice data and the delete continues. With linked entries
+                                    // nothing is recorded, as the related-data check below cancels
+                                    // the delete.
                                     if (MessageBox.Show(this, "EInvoice already genetared for this Bill ? \n\nBefore Delete this Bill Please Cancel this Bill on your EInvoice Portal.", "Demo Software", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                                     {
                                         Transaction.Models.SaleMst.SaleMst current = this.bindingSource.Current as Transaction.Models.SaleMst.SaleMst;
                                         // The prefix, number and invoice date come from the form
                                         // text boxes. The acknowledgement and IRN values come from
                                         // the bound model.
+                                        if (!Liabrary.BaseClass.FindRelatedData(current.SaleId.ToInt32(), "SALEMST", this.Entry, this.Code))
                                         Liabrary.BaseClass.ExecuteSQL(@"Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst_EInvDel( " +
                                             " SaleId,InvChr,InvNo,InvDt,eInvoiceAckNo,eInvoiceAckDt,eInvoiceIrn)" +
                                             " Values(" + current.SaleId.ToInt32().ToString() +
@@ -380,7 +382,9 @@ namespace Transaction
                         this.grdPurc.CurrentRow.Cells[this.ColMrp.Name].Value = oSelectionList.Result[0]["Mrp"].ToDouble();
                         this.grdPurc.CurrentRow.Cells[this.ColRate.Name].Value = oSelectionList.Result[0]["Rate"].ToDouble();
                     }
+                    oSelectionList.Dispose();
                 }
+                oDialog.Dispose();
             }
 
             if (this.grdPurc.ReadOnly && e.KeyCode == Keys.Escape)
