@@ -121,13 +121,17 @@ namespace Transaction
 
             string strPurcDetId = "";
             string strIds = "";
+            string strMillRcvdDetId = "";
+            string strMillIds = "";
             foreach (DataGridViewRow rowPur in grdPurc.Rows)
             {
                 // The row being edited is left out so its own pick can be listed again; every
-                // other picked purchase line is excluded from the list so the same line is not
-                // picked twice.
+                // other picked purchase or mill receipt line is excluded from the list so the
+                // same line is not picked twice.
                 if (rowPur.Index != grdPurc.CurrentRow.Index && rowPur.Cells[ColPurcDetId.Name].Value.ToInt32() > 0)
                 { strIds = strIds + rowPur.Cells[ColPurcDetId.Name].Value.Tostring() + ","; }
+                if (rowPur.Index != grdPurc.CurrentRow.Index && rowPur.DataBoundItem is SaleDet && ((SaleDet)rowPur.DataBoundItem).MillRcvdDetId.ToInt32() > 0)
+                { strMillIds = strMillIds + ((SaleDet)rowPur.DataBoundItem).MillRcvdDetId.Tostring() + ","; }
             }
             if (strIds != "")
             {
@@ -138,6 +142,9 @@ namespace Transaction
                 // added.
                 strPurcDetId = " And isnull(PurcDet.PurcDetId,0) not in( " + strIds + ")";
             }
+
+            if (strMillIds != "")
+            { strMillRcvdDetId = " And isnull(MillRcvdDet.MillRcvdDetId,0) not in( " + strMillIds.Substring(0, strMillIds.Length - 1) + ")"; }
 
             bool Result = true;
             // Screen position of the current cell, passed on so the selection list opens beside
@@ -178,10 +185,10 @@ namespace Transaction
           " on ScreenMst.ScreenId = PurcDet.ScreenId " +
           " left join "+ GlobalVars.gCurDatabase + ".dbo." + "LotMst" +
           " on LotMst.LotId = PurcDet.LotId " +
-          " left join " + GlobalVars.gCurDatabase + ".dbo." + "SaleDet" +
-          " on SaleDet.PurcDetId = PurcDet.PurcDetId "+
-          " left join " + GlobalVars.gCurDatabase + ".dbo." + "MillSentMst" +
-          " on MillSentMst.PurcDetId = PurcDet.PurcDetId "+
+          " left join (select PurcDetId, sum(Pcs) Pcs, sum(Qty) Qty, sum(Weight) Weight from " + GlobalVars.gCurDatabase + ".dbo." + "SaleDet" +
+          " group by PurcDetId) SaleDet on SaleDet.PurcDetId = PurcDet.PurcDetId "+
+          " left join (select PurcDetId, sum(sPcs) sPcs, sum(SMtr) SMtr, sum(SWt) SWt from " + GlobalVars.gCurDatabase + ".dbo." + "MillSentMst" +
+          " group by PurcDetId) MillSentMst on MillSentMst.PurcDetId = PurcDet.PurcDetId "+
           " where convert(date,PurcMst.InvDt,106) <= " + this.txtInvDt.Text.Tostring().v2c("D") +
           " And isnull(PurcMst.Code,'') In('FPRC','FOPN')" + strPurcDetId +" group by isnull(PurcMst.SerialNo,0), isnull(PurcMst.InvNo,''), convert(varchar(10),PurcMst.InvDt,3), " +
           " isnull(PurcMst.TransportId,0),isnull(PurcMst.LrNo,''),PurcMst.LrDt,isnull(PurcMst.AccId,0), isnull(LotMst.LotNo,''), isnull(AccMst.AccName,''), isnull(ItemMst.ItemName,''), isnull(PurcDet.Pcs,0) , "+
@@ -218,7 +225,7 @@ namespace Transaction
           " left join " + GlobalVars.gCurDatabase + ".dbo." + "SaleDet" +
           " on SaleDet.MillRcvdDetId = MillRcvdDet.MillRcvdDetId " +
           " where convert(date,MillRcvdMst.SerialDt,106) <= " + this.txtInvDt.Text.Tostring().v2c("D") +
-          " And isnull(MillRcvdMst.Code,'') In('JRCV','JROP') group by isnull(MillRcvdMst.SerialNo,0), isnull(MillRcvdMst.GpNo,''), convert(varchar(10),MillRcvdMst.SerialDt,3), " +
+          " And isnull(MillRcvdMst.Code,'') In('JRCV','JROP')" + strMillRcvdDetId + " group by isnull(MillRcvdMst.SerialNo,0), isnull(MillRcvdMst.GpNo,''), convert(varchar(10),MillRcvdMst.SerialDt,3), " +
           " isnull(MillRcvdMst.AccId,0), isnull(MillRcvdDet.LotNo,''), isnull(AccMst.AccName,''), isnull(ItemMst.ItemName,''), isnull(MillRcvdDet.FPcs,0) , " +
           " isnull(MillRcvdDet.FMtr,0) , isnull(MillRcvdDet.FWt,0), " +
           " isnull(MillRcvdDet.MillRcvdDetId,0), isnull(ItemMst.ItemId,0), " +
@@ -292,6 +299,7 @@ namespace Transaction
                 // pending.
                 MessageBox.Show("There is no pending grey in selected mill...", "Bright Ledger : Alert... ");
             }
+            frm.Dispose();
             return Result;
         }
 
