@@ -56,9 +56,9 @@ namespace Transaction
                           + " on ScreenMst.ScreenId = PurcDet.ScreenId "
                           + " left join " + GlobalVars.gCurDatabase + ".dbo.LotMst "
                           + " on LotMst.LotId = PurcDet.LotId "
-                          + " left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet "
+                          + " left join (select PurcDetId, Sum(Pcs) Pcs, Sum(Qty) Qty, Sum(Weight) Weight from " + GlobalVars.gCurDatabase + ".dbo.SaleDet group by PurcDetId) SaleDet "
                           + " on SaleDet.PurcDetId = PurcDet.PurcDetId "
-                          + " left join " + GlobalVars.gCurDatabase + ".dbo.MillSentMst "
+                          + " left join (select PurcDetId, Sum(sPcs) sPcs, Sum(SMtr) SMtr, Sum(SWt) SWt from " + GlobalVars.gCurDatabase + ".dbo.MillSentMst group by PurcDetId) MillSentMst "
                           + " on MillSentMst.PurcDetId = PurcDet.PurcDetId "
                           + " where  isnull(PurcMst.Code,'') In('FPRC','FOPN')" + xFilter
                           + " group by isnull(PurcMst.SerialNo,0), isnull(PurcMst.InvNo,''), convert(varchar(10),PurcMst.InvDt,3), "
@@ -213,7 +213,7 @@ namespace Transaction
                 // codes 23 to 43.
                 int mYearCode1 = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int mYearCode2 = mYearCode1 + 20;
-                if (txtSender.Text.Trim().Substring(0, 2).ToInt32() > 12)
+                if (txtSender.Text.Trim().Substring(0, 2).ToInt32() < 1 || txtSender.Text.Trim().Substring(0, 2).ToInt32() > 12)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
