@@ -27,10 +27,9 @@ namespace Transaction
             {
                 DateTime xDt = ((ZalverioMaskTextBox)sender).Text.ToDateTime();
 
-                // A date that parses before 1911 is copied into the LR date text box. Nothing is
-                // written to the record, because the inner check can never pass for the same
-                // value.
-                if (xDt.Year < 1911)
+                // While the LR date is still blank, it is filled from the invoice date, and a
+                // valid date is also written to the record.
+                if (txtLrDt.Text.ToDateTime().Year < 1911)
                 {
                     txtLrDt.Text = xDt.ToShortDateString();
                     if (xDt.ToDateTime().Year > 1911)
@@ -274,11 +273,11 @@ namespace Transaction
             var CurRow = (DataRowView)cboDAccId.SelectedItem;
             if (cboDAccId.Visible && CurRow != null && cboDAccId.Focused)
             {
-                // There is no space between city and state, so they run together. Because of the
+                // A space separates each part, including city and state. Because of the
                 // separating spaces, the address is never an empty string, so the check below
                 // always passes.
                 string xAdd = (CurRow["BlockNo"].Tostring().Trim() + " " + CurRow["Street"].Tostring().Trim() + " " + CurRow["LandMark"].Tostring().Trim() + " " +
-                               CurRow["AreaName"].Tostring().Trim() + " " + CurRow["CityName"].Tostring().Trim() + CurRow["StateName"].Tostring().Trim());
+                               CurRow["AreaName"].Tostring().Trim() + " " + CurRow["CityName"].Tostring().Trim() + " " + CurRow["StateName"].Tostring().Trim());
 
                 if (xAdd != "")
                     TextAddress.Text = xAdd;
@@ -340,9 +339,8 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    // If no book is selected, the value adds nothing after "=" and the filter text
-                    // ends there.
-                    CurCol = CurCol + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    // If no book is selected, the filter compares against 0.
+                    CurCol = CurCol + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
 
                 if (BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, CurCol) != null)
