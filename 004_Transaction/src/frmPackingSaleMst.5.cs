@@ -150,7 +150,7 @@ namespace Transaction
                             // With inclusive tax, the amount is divided back out by (100 + VAT% +
                             // cess%) / 100. For example, 5% + 1% gives a divisor of 1.06, so
                             // 106.00 becomes 100.00. Zero or negative amounts are not divided.
-                            Double lRatePer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            Double lRatePer = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             lAmt = Math.Round(lAmt / lRatePer, 2);
                         }
                         ((SaleDet)bindingSourceDet.Current).VatGAmt = lAmt;
