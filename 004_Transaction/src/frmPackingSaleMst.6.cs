@@ -275,10 +275,10 @@ namespace Transaction
                                                             + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Amt.ToDouble()), 2);
                             // For inclusive-VAT prices the tax is taken out. Example: VAT 5 and
                             // cess 1 give a divisor of 1.06, so 930 / 1.06 = 877.36. The divisor
-                            // is rounded to 2 decimals first.
+                            // is used unrounded.
                             if (lInclusiveVat && lVatAmt > 0)
                             {
-                                double lVatPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                                double lVatPer = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                                 lVatAmt = Math.Round(lVatAmt / lVatPer, 2);
                             }
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatGAmt = lVatAmt;
