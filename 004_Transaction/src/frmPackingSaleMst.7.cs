@@ -338,7 +338,7 @@ namespace Transaction
                         string CaptionName = dr.Cells["ColCaption"].Value.Tostring().Trim();
                         using (DataTable DetTab = new DataTable())
                         {
-                            string Capt = dr.Cells["ColCaption"].Value.ToString().Trim();
+                            string Capt = dr.Cells["ColCaption"].Value.Tostring().Trim();
                             if (string.IsNullOrEmpty(CaptionName) == false)
                             {
                                 string Column = dr.Cells["ColCaption"].Tag.Tostring().Trim();
@@ -364,6 +364,7 @@ namespace Transaction
                 CallFooterTotal();
                 dt.Dispose();
             }
+            objF.Dispose();
             this.cboHasteId.Focus();
 
             return ret;
