@@ -52,10 +52,10 @@ namespace Transaction
             // never below 2 here.
             lsEstimateSaleDetId = lsEstimateSaleDetId.Substring(0, lsEstimateSaleDetId.Length - 1);
             bool blnSuccess = true;
-            // ColChk comes back as 1 for sales that have lines with a non-zero EstimateSaleDetId,
-            // so they show as already ticked. The EstSaleDet self-join on EstimateSaleDetId =
+            // ColChk comes back as 1 for sales whose lines have linked copies with a non-zero
+            // EstimateSaleDetId, so they show as already ticked. The EstSaleDet self-join on EstimateSaleDetId =
             // SaleDetId ties each candidate sale to the lines copied from it.
-            var frmChild = new frmSelectionList("Select case when  sum( case when isnull(SaleDet.EstimateSaleDetId,0) > 0 then 1 else 0 end ) > 0 then 1 else 0 end ColChk, isnull(SaleMst.InvNo,0) InvNo,isnull(AccMst.AccName,'') AccName, isnull(sum(SaleDet.Pcs),0) Pcs,isnull(sum(SaleDet.Qty),0) Qty, isnull(SaleMst.SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet EstSaleDet on EstSaleDet.EstimateSaleDetId = SaleDet.SaleDetId left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleMst.AccId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleDet.ItemId where  isnull(SaleMst.Code,'') = 'DRCT'  And isnull(EstSaleDet.EstimateSaleDetId,0) In ( " + lsEstimateSaleDetId + ") group by isnull(SaleMst.SaleId,0),isnull(SaleMst.InvNo,0), isnull(AccMst.AccName,'')",
+            var frmChild = new frmSelectionList("Select case when  sum( case when isnull(EstSaleDet.EstimateSaleDetId,0) > 0 then 1 else 0 end ) > 0 then 1 else 0 end ColChk, isnull(SaleMst.InvNo,0) InvNo,isnull(AccMst.AccName,'') AccName, isnull(sum(SaleDet.Pcs),0) Pcs,isnull(sum(SaleDet.Qty),0) Qty, isnull(SaleMst.SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleDet left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet EstSaleDet on EstSaleDet.EstimateSaleDetId = SaleDet.SaleDetId left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SaleDet.SaleId left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleMst.AccId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleDet.ItemId where  isnull(SaleMst.Code,'') = 'DRCT'  And isnull(EstSaleDet.EstimateSaleDetId,0) In ( " + lsEstimateSaleDetId + ") group by isnull(SaleMst.SaleId,0),isnull(SaleMst.InvNo,0), isnull(AccMst.AccName,'')",
                                                 this.Name,
                                                 Code,
                                                 cboFromOrdChl.Name,
@@ -176,6 +176,7 @@ namespace Transaction
                 CallFooterTotal();
                 dt.Dispose();
             }
+            frmChild.Dispose();
             return blnSuccess;
         }
         #endregion
