@@ -62,7 +62,7 @@ namespace Transaction
                 " AdLsFld5Caption,isnull(sum(AdLsFld5Amt),0) AdLsFld5Amt,isnull(Avg(AdLsFld5Perc),0) AdLsFld5Perc" +
                 " From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet left join " +
                 GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SaleChlnDet.SaleChlnId left join " +
-                GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleChlnId = SaleChlnMst.SaleChlnId left join " +
+                "(Select distinct SaleChlnId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet) SaleDet on SaleDet.SaleChlnId = SaleChlnMst.SaleChlnId left join " +
                 GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId left join " +
                 GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = SaleChlnDet.LotId where convert(date,SaleChlnMst.ChlDt,106) <= " +
                 BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleChlnMst.BookId,0) = " +
@@ -186,13 +186,16 @@ namespace Transaction
                     {
                         ((SaleMst)bindingSource.Current).StationId = FrmListFromPackChallan.Result[0]["StationId"].ToInt32();
                     }
-                    // Unlike the guarded copy above, this one copies LrDt without the year check
+                    // Like the guarded copy above, this one copies LrDt with the year check
                     // whenever a transport is set. It runs later, so its value is the one that
                     // remains.
                     if (FrmListFromPackChallan.Result[0]["TransportId"].ToInt32() > 0)
                     {
                         ((SaleMst)bindingSource.Current).TransportId = FrmListFromPackChallan.Result[0]["TransportId"].ToInt32();
-                        ((SaleMst)bindingSource.Current).LrDt = FrmListFromPackChallan.Result[0]["LrDt"].ToDateTime();
+                        if (FrmListFromPackChallan.Result[0]["LrDt"].ToDateTime().Year > 1911)
+                        {
+                            ((SaleMst)bindingSource.Current).LrDt = FrmListFromPackChallan.Result[0]["LrDt"].ToDateTime();
+                        }
                         ((SaleMst)bindingSource.Current).LrNo = FrmListFromPackChallan.Result[0]["LrNo"].Tostring().Trim();
                     }
                     if (FrmListFromPackChallan.Result[0]["AgentId"].ToInt32() > 0)
@@ -264,14 +267,13 @@ namespace Transaction
                         ((SaleDet)bindingSourceDet.Current).VatGAmt = Rw["VatGAmt"].ToDouble();
                         ((SaleDet)bindingSourceDet.Current).ChlStr = Rw["ChlNo"].Tostring().Trim();
                         ((SaleDet)bindingSourceDet.Current).Remarks = Rw["Remarks"].Tostring().Trim();
-                        // cList tracks challan numbers already seen. For each new one, a comma is
-                        // appended to cChallanNo if it is non-empty, but the number itself is not
-                        // appended.
+                        // cList tracks challan numbers already seen. For each new one, the number
+                        // is appended to cChallanNo only if cChallanNo is still empty.
                         if (!BaseClass.FindInList(cList, Rw["ChlNo"].Tostring()))
                         {
-                            if (cChallanNo.Tostring().Trim() != "")
+                            if (cChallanNo.Tostring().Trim() == "")
                             {
-                                cChallanNo += ",";
+                                cChallanNo += Rw["ChlNo"].Tostring().Trim();
                             }
                             cList.Add(Rw["ChlNo"].Tostring());
                         }
@@ -290,9 +292,9 @@ namespace Transaction
                     }
                     ((SaleMst)bindingSource.Current).ChallanNo = cChallanNo;
                     grdPurc.Enabled = LastEnabled;
-                    // Move the cursor to the rate column of the first line when there is more than
+                    // Move the cursor to the rate column of the first line when there is at least
                     // one grid row.
-                    if (grdPurc.Rows.Count > 1)
+                    if (grdPurc.Rows.Count > 0)
                     {
                         grdPurc.CurrentCell = grdPurc[ColRate.Name, 0];
                     }
@@ -306,7 +308,7 @@ namespace Transaction
                             string cCaption = RwLs.Cells["ColCaption"].Value.Tostring().Trim();
                             using (DataTable dt1 = new DataTable())
                             {
-                                RwLs.Cells["ColCaption"].Value.ToString().Trim();
+                                RwLs.Cells["ColCaption"].Value.Tostring().Trim();
                                 if (cCaption != "")
                                 {
                                     // The cell's Tag holds the caption column name. Its first
@@ -336,6 +338,7 @@ namespace Transaction
                     dt.Dispose();
                 }
             }
+            FrmListFromPackChallan.Dispose();
             return ReturnValue;
         }
     }
