@@ -21,9 +21,9 @@ namespace Transaction
         {
             double dAmt = ((DataGridView)grdPurcChln).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Sum(p => (p.Cells[colAmount.Name].Value).ToDouble());
             double dQty = ((DataGridView)grdPurcChln).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Sum(p => (p.Cells[ColQty.Name].Value).ToDouble());
-            ((ProdMst)bindingSource.Current).Amount = Math.Round(dAmt, 0, MidpointRounding.AwayFromZero);
+            ((ProdMst)bindingSource.Current).Amount = Math.Round(dAmt, 2, MidpointRounding.AwayFromZero);
             ((TextBox)txtAmount).Text = dAmt.ToString("0.00");
-            ((ProdMst)bindingSource.Current).TotQty = Math.Round(dQty, 0, MidpointRounding.AwayFromZero);
+            ((ProdMst)bindingSource.Current).TotQty = Math.Round(dQty, 3, MidpointRounding.AwayFromZero);
             ((TextBox)txtTotQty).Text = dQty.ToString("0.000");
             // Waste is worked out against the produced quantity typed in txtProdQty, not against
             // the consumed total summed from the grid.
@@ -36,7 +36,7 @@ namespace Transaction
                 ((ProdMst)bindingSource.Current).WasteQty = Math.Round(((TextBox)txtWastePerc).Text.ToDouble() * dProdQty / 100, 2, MidpointRounding.AwayFromZero);
                 ((TextBox)txtWasteQty).Text = ((ProdMst)bindingSource.Current).WasteQty.ToDouble().ToString("0.000");
             }
-            else if (((TextBox)txtWasteQty).Text.ToDouble() > 0)
+            else if (((TextBox)txtWasteQty).Text.ToDouble() > 0 && dProdQty > 0)
             {
                 ((ProdMst)bindingSource.Current).WastePerc = Math.Round(((TextBox)txtWasteQty).Text.ToDouble() * 100 / dProdQty, 2, MidpointRounding.AwayFromZero);
                 ((TextBox)txtWastePerc).Text = ((ProdMst)bindingSource.Current).WastePerc.ToDouble().ToString("0.00");
