@@ -317,6 +317,7 @@ namespace Transaction
                 }
             }
 
+            ProdMst oPrevProdmst = Prodmst;
             if (nSearchId > 0)
             {
                 Prodmst = await ProdmstService.Details(nSearchId);
@@ -336,6 +337,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Prodmst != null && Prodmst.BranchId.ToInt32() > 0 && Prodmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Prodmst = oPrevProdmst;
                 return;
             }
 
@@ -492,12 +494,12 @@ namespace Transaction
         /// </summary>
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
 
-                ProdmstService.DeleteProdDet((ProdDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                ProdmstService.DeleteProdDet((ProdDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
             }
         }
