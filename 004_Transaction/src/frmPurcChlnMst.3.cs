@@ -159,7 +159,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (n1 > 0)
+                        if (n1 > 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscPer = Math.Round(n1 * 100 / nAmt, 2);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscPer = 0;
@@ -179,7 +179,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (n1 != 0)
+                        if (n1 != 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc1Per = Math.Round(n1 * 100 / (nAmt - ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc1Per = 0;
@@ -198,7 +198,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (n1 != 0)
+                        if (n1 != 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc2Per = Math.Round(n1 * 100 / (nAmt - (((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Disc2Per = 0;
@@ -245,7 +245,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (n1 > 0)
+                        if (n1 > 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).VatPer = Math.Round(n1 * 100 / nAmt, 2);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).VatPer = 0;
@@ -262,7 +262,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (n1 > 0)
+                        if (n1 > 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).CessPer = Math.Round(n1 * 100 / nAmt, 2);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).CessPer = 0;
@@ -279,7 +279,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (n1 > 0)
+                        if (n1 > 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).SGstPer = Math.Round(n1 * 100 / nAmt, 3);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).SGstPer = 0;
@@ -296,7 +296,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (n1 > 0)
+                        if (n1 > 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).CGstPer = Math.Round(n1 * 100 / nAmt, 3);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).CGstPer = 0;
@@ -313,7 +313,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double n1 = grdPurcChln.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (n1 > 0)
+                        if (n1 > 0 && nAmt != 0)
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).IGstPer = Math.Round(n1 * 100 / nAmt, 3);
                         else
                             ((Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).IGstPer = 0;
