@@ -50,9 +50,9 @@ namespace Transaction
             // are inclusive. Otherwise it is derived as amount less the three discounts.
             if (lInclusiveVat)
             {
-                 // The zero slab takes VAT-zero rows first. GST-zero rows are used only when that
-                 // sum is exactly 0, so a row matching both filters is never counted twice.
-                 gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).
+                 // The zero slab takes rows with no VAT and no GST rate first. GST-zero rows are
+                 // used only when that sum is exactly 0.
+                 gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).
                                                                                                                      Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 // A zero sum triggers the fallback even when VAT-zero rows exist but carry no
                 // amount.
@@ -93,7 +93,7 @@ namespace Transaction
             {
                  // Exclusive base is amount minus discount, discount 1 and discount 2; additions
                  // are not part of it. Example: 1000 - (50 + 20 + 10) = 920.
-                 gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).
+                 gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).
                                                                                                                     Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value)+Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value)+Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 // Same precedence as the inclusive branch: GST-zero rows only when the VAT-zero
                 // base sums to exactly 0.
