@@ -38,7 +38,7 @@ namespace Transaction
                     if (aField.ToUpper().Contains("ADLSFLD"))
                     {
                         // Takes the character at position 10 as a one-digit, 1-based row number,
-                        // so "ADLSFLD3AMT" reads row index 2. Only rows 1 to 9 can be referenced
+                        // so "ColADLSFLD3AMT" reads row index 2. Only rows 1 to 9 can be referenced
                         // this way.
                         int nRowIndex = aField.Substring(10, 1).ToInt32() - 1;
                         // Reads the value already in that grid row. Formulas can only use amounts
@@ -67,8 +67,8 @@ namespace Transaction
                             {
                                 // When the user typed an amount on the focused row, the percentage
                                 // is derived back from the formula base. A base of 1000 and an
-                                // amount of 50 stores 5. A zero base divides by zero here.
-                                row.Cells["ColPerc"].Value = Math.Round(row.Cells["ColAmount"].Value.ToDouble() * 100 / dblAmt, 2);
+                                // amount of 50 stores 5. A zero base stores 0.
+                                row.Cells["ColPerc"].Value = dblAmt == 0 ? 0 : Math.Round(row.Cells["ColAmount"].Value.ToDouble() * 100 / dblAmt, 2);
                                 // The amount the user typed wins over the percentage-derived
                                 // value.
                                 dblAmt = row.Cells["ColAmount"].Value.ToDouble();
@@ -295,12 +295,14 @@ namespace Transaction
                 string Caption = this.Name;
                 string KeyFieldsAndValues = "";
                 string cCriteria = ((ToolStripButton)sender).Name;
-                frmSelectionList objProd = new frmSelectionList(f, Caption, KeyFieldsAndValues, cCriteria, null, '\0', default(System.Drawing.Point), null, TblPurcChlnMst, null, "", null, true);
-                objProd.ShowDialog();
-                // Cancelling the selection list or choosing nothing leaves nSearchId unchanged.
-                if (objProd.Result != null && objProd.Result.Count > 0)
+                using (frmSelectionList objProd = new frmSelectionList(f, Caption, KeyFieldsAndValues, cCriteria, null, '\0', default(System.Drawing.Point), null, TblPurcChlnMst, null, "", null, true))
                 {
-                    nSearchId = objProd.Result[0]["PurcChlnId"].ToInt32();
+                    objProd.ShowDialog();
+                    // Cancelling the selection list or choosing nothing leaves nSearchId unchanged.
+                    if (objProd.Result != null && objProd.Result.Count > 0)
+                    {
+                        nSearchId = objProd.Result[0]["PurcChlnId"].ToInt32();
+                    }
                 }
             }
             // The detail grid is made read-only only after the filter has loaded the record.
