@@ -210,22 +210,21 @@ namespace Transaction
 
             // Blank detail rows are removed after saving. Which rows count as blank depends on the
             // grid mode: only zero Qty, all of Pcs, Qty, Weight and Amt at zero, or all of those
-            // plus Rate at zero. These deletes have no filter by note, so they act on every note
-            // in the current database.
+            // plus Rate at zero. These deletes are limited to the detail rows of the saved note.
             if (lLastGridData)
             {
                 BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet " +
-                                 " where isnull(Qty,0) = 0 ");
+                                 " where isnull(Qty,0) = 0 And isnull(PurcChlnId,0) = " + ToInt32(PurcChlnmst.PurcChlnId).ToString());
             }
             else if (lRepeatGridRowValue)
             {
                 BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet " +
-                                 " where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0");
+                                 " where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0 And isnull(PurcChlnId,0) = " + ToInt32(PurcChlnmst.PurcChlnId).ToString());
             }
             else
             {
                 BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet " +
-                                 " where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0");
+                                 " where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0 And isnull(PurcChlnId,0) = " + ToInt32(PurcChlnmst.PurcChlnId).ToString());
             }
             bindingNavigator.Focus(); bindingNavigator.Items["btnSave"].Select();
 
@@ -269,7 +268,7 @@ namespace Transaction
                 {
                     str += " And isnull(TaxType,'') = " + BaseClass.v2c(cboTaxType.Text.Trim(), "C");
                 }
-                if (BookWise_InvNo == "Y") { str += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString(); }
+                if (BookWise_InvNo == "Y") { str += " And isnull(BookId,0) = " + ToInt32(cboBookId.SelectedValue).ToString(); }
                 int nSerNo = BaseClass.GetMaxNumber("PurcChlnMst", "SerialNo", str);
                 txtSerialNo.Text = Tostring(nSerNo);
                 (bindingSource.Current as PurcChlnMst).SerialNo = ToInt32(txtSerialNo.Text);
@@ -303,7 +302,7 @@ namespace Transaction
                 {
                     str2 += " And isnull(TaxType,'') = " + BaseClass.v2c(cboTaxType.Text.Trim(), "C");
                 }
-                if (BookWise_InvNo == "Y") { str2 += " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString(); }
+                if (BookWise_InvNo == "Y") { str2 += " And isnull(BookId,0) = " + ToInt32(cboBookId.SelectedValue).ToString(); }
                 if (BaseClass.FindByPrimKey("PurcChlnMst", "SerialNo", ToInt32(txtSerialNo.Text), GlobalVars.gCurDatabase, str2) != null)
                 {
                     MessageBox.Show("Serial No alreay exists...", "Harbor Lane Supply : Alert box");
