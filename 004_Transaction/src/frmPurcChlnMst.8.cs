@@ -88,7 +88,7 @@ namespace Transaction
                             bindingSourceDet.AddNew();
                             if (row["ItemId"].ToInt32() > 0)
                                 ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).ItemId = row["ItemId"].ToInt32();
-                            ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).SrNo = ++Sr;
+                            ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).SrNo = Sr + 1;
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Pcs = row["BalPcs"].ToDouble();
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Cut = row["Cut"].ToDouble();
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Qty = row["BalQty"].ToDouble();
@@ -123,21 +123,21 @@ namespace Transaction
                                 // 50, Disc1 and Disc2 0 gives 1000 + (180 - 50) = 1130.
                                 Amt = Math.Round(row["BalPcs"].ToDouble() * row["Rate"].ToDouble() +
                                     (row["SGstAmt"].ToDouble() + row["CGstAmt"].ToDouble() + row["IGstAmt"].ToDouble() -
-                                    (row["DiscAmt"].ToDouble() - row["Disc1Amt"].ToDouble() - row["Disc2Amt"].ToDouble()))
+                                    (row["DiscAmt"].ToDouble() + row["Disc1Amt"].ToDouble() + row["Disc2Amt"].ToDouble()))
                                     , 0, MidpointRounding.AwayFromZero);
                             }
                             else if (row["RateApp"].Tostring().Trim().ToUpper() == colQty.HeaderText.Trim().ToUpper())
                             {
                                 Amt = Math.Round(row["BalQty"].ToDouble() * row["Rate"].ToDouble() +
                                     (row["SGstAmt"].ToDouble() + row["CGstAmt"].ToDouble() + row["IGstAmt"].ToDouble() -
-                                    (row["DiscAmt"].ToDouble() - row["Disc1Amt"].ToDouble() - row["Disc2Amt"].ToDouble()))
+                                    (row["DiscAmt"].ToDouble() + row["Disc1Amt"].ToDouble() + row["Disc2Amt"].ToDouble()))
                                     , 0, MidpointRounding.AwayFromZero);
                             }
                             else if (row["RateApp"].Tostring().Trim().ToUpper() == ColWeight.HeaderText.Trim().ToUpper())
                             {
                                 Amt = Math.Round(row["BalWeight"].ToDouble() * row["Rate"].ToDouble() +
                                     (row["SGstAmt"].ToDouble() + row["CGstAmt"].ToDouble() + row["IGstAmt"].ToDouble() -
-                                    (row["DiscAmt"].ToDouble() - row["Disc1Amt"].ToDouble() - row["Disc2Amt"].ToDouble()))
+                                    (row["DiscAmt"].ToDouble() + row["Disc1Amt"].ToDouble() + row["Disc2Amt"].ToDouble()))
                                     , 0, MidpointRounding.AwayFromZero);
                             }
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Amt = Amt;
@@ -154,7 +154,7 @@ namespace Transaction
                     }
                     // Order numbers are collected once per selected line and de-duplicated before
                     // being stored on the header.
-                    string[] Unique = RemoveDuplicates(OrderNo.Split(',').Distinct().ToArray());
+                    string[] Unique = RemoveDuplicates(OrderNo.Split(',').Select(x => x.Trim()).Where(x => x != "").Distinct().ToArray());
                     string UniqueOrderNo = String.Join(",",Unique);
                     ((Transaction.Models.PurcChlnMst.PurcChlnMst)bindingSource.Current).OrderNo = UniqueOrderNo;
                     // Footer totals and dependent values are refreshed once, after all picked
@@ -244,7 +244,7 @@ namespace Transaction
                             bindingSourceDet.AddNew();
                             if (row["ItemId"].ToInt32() > 0)
                                 ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).ItemId = row["ItemId"].ToInt32();
-                            ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).SrNo = ++Sr;
+                            ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).SrNo = Sr + 1;
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Pcs = row["BalPcs"].ToDouble();
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Cut = row["Cut"].ToDouble();
                             ((Transaction.Models.PurcChlnMst.PurcChlnDet)bindingSourceDet.Current).Qty = row["BalQty"].ToDouble();
@@ -279,7 +279,7 @@ namespace Transaction
                             Sr = Sr + 1;
                         }
                     }
-                    string[] Unique = RemoveDuplicates(OrderNo.Split(',').Distinct().ToArray());
+                    string[] Unique = RemoveDuplicates(OrderNo.Split(',').Select(x => x.Trim()).Where(x => x != "").Distinct().ToArray());
                     string UniqueOrderNo = String.Join(",", Unique);
                     ((Transaction.Models.PurcChlnMst.PurcChlnMst)bindingSource.Current).OrderNo = UniqueOrderNo;
                     ((Transaction.Models.PurcChlnMst.PurcChlnMst)bindingSource.Current).Remark = _frmselectionlist.Result[0]["Remarks"].Tostring();
@@ -335,8 +335,8 @@ namespace Transaction
             if (((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            // Reacts only while the combo still holds focus.
-            if (cboFromOrder.Focused)
+            // Reacts only while the combo is enabled.
+            if (cboFromOrder.Enabled)
             {
                 if (cboFromOrder.Text.Trim() != "")
                     grdPurcChln.Enabled = true;
