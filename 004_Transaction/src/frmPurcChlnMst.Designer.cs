@@ -272,7 +272,7 @@ namespace Transaction
 			{
                 int nStartYear = GlobalVars.FyStartDate.Year - 2000 - 1;
 				int nEndYear = nStartYear + 20;
-                if (Extension.ToInt32(Extension.Tostring(txtgrd.Text).Trim().Substring(0, 2)) > 12)
+                if (Extension.ToInt32(Extension.Tostring(txtgrd.Text).Trim().Substring(0, 2)) > 12 || Extension.ToInt32(Extension.Tostring(txtgrd.Text).Trim().Substring(0, 2)) < 1)
 				{
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
@@ -326,7 +326,7 @@ namespace Transaction
 				}
 				if (BookWise_InvNo == "Y")
 				{
-                    str = str + " And isnull(BookId,0) = " + ((ListControl) this.cboBookId).SelectedValue?.ToString();
+                    str = str + " And isnull(BookId,0) = " + Extension.ToInt32(((ListControl) this.cboBookId).SelectedValue).ToString();
 				}
                 var retData = BaseClass.FindByPrimKey("PurcChlnMst", "SerialNo", Extension.ToInt32(((Control) this.txtSerialNo).Text), GlobalVars.gCurDatabase, str);
                 if (retData != null)
