@@ -17,6 +17,7 @@ namespace Transaction
         string FormText = "";
         String Entry = "", Code = "";
         BindingSource bindingSourceDet = new BindingSource();
+        int nLoadBookId = 0, nLoadAgentId = 0;
 
         public frmPurcChlnOnLine()
         {
@@ -130,6 +131,8 @@ namespace Transaction
                         }
                     }
                     grdPurc.DataSource = Tbl.DefaultView;
+                    nLoadBookId = cboBookId.SelectedValue.ToInt32();
+                    nLoadAgentId = cboAgentId.SelectedValue.ToInt32();
                     ColAccId.Visible = ColItemId.Visible = ColPurcChlnDetId.Visible = ColPurcChlnId.Visible = false;
                     ColPcs.Visible = false;
                     ColAccName.ReadOnly = ColItemName.ReadOnly = ColRate.ReadOnly = true;
@@ -193,7 +196,6 @@ namespace Transaction
             {
                 return;
             }
-            btnSave.Enabled = false;
             DateTime ChlDt = txtChlDt.Text.ToDateTime();
             int nBookId = cboBookId.SelectedValue.ToInt32();
             int nAgentId = cboAgentId.SelectedValue.ToInt32();
@@ -202,11 +204,17 @@ namespace Transaction
                 MessageBox.Show("To Save Transaction Book Value,Agent Value and Date are mendatory", "Alert Message!");
                 return;
             }
+            if (nBookId != nLoadBookId || nAgentId != nLoadAgentId)
+            {
+                MessageBox.Show("Book or Agent changed, Refresh before Save", "Alert Message!");
+                return;
+            }
+            btnSave.Enabled = false;
             // The save walk relies on this sort: rows of one account must sit together so the
             // inner loop can treat each AccId run as one challan header. Without it an account
             // split across runs would call InsertIntoPurcChlnMst again and UpdateTotal more than
             // once.
-            DataView DView = (DataView)grdPurc.DataSource;
+            DataView DView = new DataView(((DataView)grdPurc.DataSource).Table);
             DView.Sort = "AccId";
             int iCnt = DView.Count; int p = 0;
             while (p < iCnt)
@@ -214,10 +222,10 @@ namespace Transaction
                 double nPcs = DView[p]["Pcs"].ToDouble();
                 double nQty = DView[p]["Qty"].ToDouble();
                 double nWeight = DView[p]["Weight"].ToDouble();
-                // A row whose Pcs, Qty and Weight add to zero is passed over before any header is
+                // A new row whose Pcs, Qty and Weight add to zero is passed over before any header is
                 // looked up or created, so an account whose first row is empty gets no new header
                 // from that row. The check is redone on the next row.
-                if (nPcs + nQty + nWeight == 0)
+                if (nPcs + nQty + nWeight == 0 && DView[p]["PurcChlnDetId"].ToInt32() == 0)
                 {
                     p += 1;
                     continue;
@@ -225,7 +233,7 @@ namespace Transaction
                 int nAccId = DView[p]["AccId"].ToInt32();
                 int nPurcChlnId = DView[p]["PurcChlnId"].ToInt32();
                 // A zero PurcChlnId means no header matched at refresh time. InsertIntoPurcChlnMst
-                // first searches again by account, book and date, so a header made earlier in this
+                // first searches again by account, book, agent and date, so a header made earlier in this
                 // save, or by someone else since refresh, is reused rather than duplicated.
                 if (nPurcChlnId == 0) nPurcChlnId = InsertIntoPurcChlnMst(nAccId, nBookId, ChlDt);
                 do
@@ -272,6 +280,7 @@ namespace Transaction
                 {
                     string strQry = "Select isnull(PurcChlnMst.PurcChlnId,0) PurcChlnId  from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst where isnull(PurcChlnMst.AccId,0) = " + nAccId.ToString() +
                                             " And   isnull(PurcChlnMst.BookId,0) = " + nBookId.ToString() +
+                                            " And   isnull(PurcChlnMst.AgentId,0) = " + cboAgentId.SelectedValue.ToInt32().ToString() +
                                             " And   convert(date,PurcChlnMst.ChlDt,106) = " + BaseClass.v2c(ChlDt.Tostring(), "D");
                     BaseClass.FillTable(Tbl, strQry);
                     if (Tbl.Rows.Count > 0)
@@ -299,11 +308,10 @@ namespace Transaction
             int iCnt = 0;
             using (var Tbl = new DataTable())
             {
-                // The count result is not read. iCnt only goes from 0 to 1, so every inserted line
-                // gets SrNo 1.
+                // The count of existing lines plus one gives the SrNo of an inserted line.
                 string strQry = "Select isnull(Count(PurcChlnDet.PurcChlnDetId),0) Cnt From " + GlobalVars.gCurDatabase + ".dbo.PurcChlnDet Where isnull(PurcChlnDet.PurcChlnId,0) = " + nPurcChlnId.ToString();
                 BaseClass.FillTable(Tbl, strQry);
-                iCnt++;
+                iCnt = (Tbl.Rows.Count > 0 ? Tbl.Rows[0]["Cnt"].ToInt32() : 0) + 1;
             }
             // A zero detail id means the line is new. It is inserted only when Pcs, Qty and Weight
             // add to more than zero. For an existing line the same sum decides between updating it
