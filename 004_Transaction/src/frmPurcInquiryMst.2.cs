@@ -155,14 +155,15 @@ namespace Transaction
         #region grdPurcChln_UserDeletingRow
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            var oDet = e.Row.DataBoundItem as Models.PurcInqMst.PurcInqDet;
+            if (oDet != null)
             {
                 // The grid's own deletion is cancelled and the record is deleted through the
                 // service and removed from the binding source, so the grid and the data stay in
                 // step; totals are then refreshed.
                 e.Cancel = true;
-                PurcInqmstService.DeletePurcInqDet((Models.PurcInqMst.PurcInqDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                PurcInqmstService.DeletePurcInqDet(oDet);
+                bindingSourceDet.Remove(oDet);
                 bindingSourceDet.CurrencyManager.Refresh();
                 UpdateValues();
             }
