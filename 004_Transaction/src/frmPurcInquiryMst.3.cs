@@ -180,7 +180,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name== ColDiscAmt.Name)
                     {
                         var aDiscAmt = grdPurcChln.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (aDiscAmt > 0)
+                        if (aDiscAmt > 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).DiscPer = Math.Round(aDiscAmt * 100 / aAmt, 2);
                         }
@@ -210,7 +210,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         var aDiscAmt = grdPurcChln.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (aDiscAmt != 0)
+                        if (aDiscAmt != 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).Disc1Per = Math.Round(aDiscAmt * 100 / (aAmt- ((PurcInqDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -240,7 +240,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         var aDiscAmt = grdPurcChln.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (aDiscAmt != 0)
+                        if (aDiscAmt != 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).Disc2Per = Math.Round(aDiscAmt * 100 / (aAmt- (((PurcInqDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((PurcInqDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -283,7 +283,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         var aEplainAmt = grdPurcChln.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (aEplainAmt > 0)
+                        if (aEplainAmt > 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).VatPer = Math.Round(aEplainAmt * 100 / aAmt, 2);
                         }
@@ -310,7 +310,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         var aEplainAmt = grdPurcChln.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (aEplainAmt > 0)
+                        if (aEplainAmt > 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).CessPer = Math.Round(aEplainAmt * 100 / aAmt, 2);
                         }
@@ -337,7 +337,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         var aEplainAmt = grdPurcChln.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (aEplainAmt > 0)
+                        if (aEplainAmt > 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).SGstPer = Math.Round(aEplainAmt * 100 / aAmt, 2);
                         }
@@ -364,7 +364,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         var aEplainAmt = grdPurcChln.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (aEplainAmt > 0)
+                        if (aEplainAmt > 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).CGstPer = Math.Round(aEplainAmt * 100 / aAmt, 2);
                         }
@@ -391,7 +391,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         var aEplainAmt = grdPurcChln.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (aEplainAmt > 0)
+                        if (aEplainAmt > 0 && aAmt > 0)
                         {
                             ((PurcInqDet)bindingSourceDet.Current).IGstPer = Math.Round(aEplainAmt * 100 / aAmt, 2);
                         }
