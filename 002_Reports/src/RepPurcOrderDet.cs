@@ -447,16 +447,16 @@ namespace Reports
          
 
 
-            // Looks for the order company in the same financial year, again falling back to the
-            // current company. Its next-year database name, upper-cased, becomes the target for
-            // every insert below.
+            // Looks for the order company in the same financial year and group, again falling back
+            // to the current company. Its next-year database name, upper-cased, becomes the target
+            // for every insert below.
             using (DataTable TmpTbl = new DataTable())
             {
                 int GOrderCompId = 0;
                 string GOrderCompName = "";
                 sStr = "Select isnull(DbName,'') DbName,isnull(CompId,0) CompId,isnull(CompName,'') CompName from " + GlobalVars.gComDatabase + ".dbo.CompMst " +
               " Where FromDate = " + BaseClass.v2c(Extension.Tostring(GlobalVars.FyStartDate), "D") + " And " +
-              "   ToDate = " + BaseClass.v2c(Extension.Tostring(GlobalVars.FyEndDate), "D") + " And isnull(CompId,0) <> " + GlobalVars.gnCompId.ToString() + " And isnull(IsOrdCompany,'') = 'Y'";
+              "   ToDate = " + BaseClass.v2c(Extension.Tostring(GlobalVars.FyEndDate), "D") + " And isnull(CompId,0) <> " + GlobalVars.gnCompId.ToString() + " And isnull(CompGroup,'') = " + BaseClass.v2c(Extension.Tostring(GlobalVars.gCompGroup), "C") + " And isnull(IsOrdCompany,'') = 'Y'";
                 BaseClass.FillTable(TmpTbl, sStr);
 
                 if (TmpTbl.Rows.Count > 0)
@@ -503,7 +503,7 @@ namespace Reports
                 sStr = " Select isnull(PurcOrdMst.PurcOrdId,0) PurcOrdId from " + NextYrDb + ".dbo.PurcOrdMst " +
                    " left join " + NextYrDb + ".dbo.PurcOrdDet on PurcOrdDet.PurcOrdId = PurcOrdMst.PurcOrdId " +
                 " left join " + NextYrDb + ".dbo.PurcChlnDet on PurcChlnDet.PurcOrdDetId = PurcOrdDet.PurcOrdDetId " +
-                " where isnull(PurcOrdMst.Entry,'') = " + BaseClass.v2c(sCurEntry, "C") + " And isnull(PurcOrdMst.Code,'') = " + BaseClass.v2c(sNxtEntry, "C") + " And isnull(PurcChlnDet.PurcOrdDetId,0) = 0 And (isnull(PurcOrdMst.PrevPurcOrdId,0) > 0 ) Group by isnull(PurcOrdMst.PurcOrdId,0) ";
+                " where isnull(PurcOrdMst.Entry,'') = " + BaseClass.v2c(sCurEntry, "C") + " And isnull(PurcOrdMst.Code,'') = " + BaseClass.v2c(sNxtEntry, "C") + " And not exists (select 1 from " + NextYrDb + ".dbo.PurcOrdDet D inner join " + NextYrDb + ".dbo.PurcChlnDet C on C.PurcOrdDetId = D.PurcOrdDetId where D.PurcOrdId = PurcOrdMst.PurcOrdId) And (isnull(PurcOrdMst.PrevPurcOrdId,0) > 0 ) Group by isnull(PurcOrdMst.PurcOrdId,0) ";
 
                 BaseClass.FillTable(TmpTbl, sStr);
 
@@ -524,6 +524,8 @@ namespace Reports
             proBar.progressBar1.Value = 0;
             proBar.Show();
             proBar.BringToFront();
+            try
+            {
 
             int Count = TblView.Count;
             // Sorting by PurcOrdId puts all lines of one order next to each other. The loop below
@@ -547,15 +549,16 @@ namespace Reports
 
                 // The header takes its fields from the first line of the order, since all lines of
                 // one order share these header values.
-                BaseClass.ExecuteSQL("Insert into " + NextYrDb + ".dbo.PurcOrdMst(Entry, Code, PrevPurcOrdId,   BookId, AccId, AgentId, HasteId, TransportId, StationId, OrdNo, OrdChr, OrdDt, PtyRefNo,Remarks   ) Values ( " + BaseClass.v2c(sCurEntry, "C") + ", " + BaseClass.v2c(sNxtEntry, "C") + "," + CurrentPurcOrdId.ToString() + "," + BaseClass.v2c(Extension.Tostring(TblRow["BookId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(nAccId), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["AgentId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["HasteId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["TransportId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["StationId"]), "N") + "," + Extension.ToInt32(TblRow["OrdNo"]).ToString() + "," + BaseClass.v2c(OrdChr, "C") + "," + BaseClass.v2c(Extension.Tostring(TblRow["OrdDate"]).Trim(), "D") + "," + BaseClass.v2c(Extension.Tostring(TblRow["PtyRefNo"]).Trim(), "D") + "," + BaseClass.v2c(Extension.Tostring(TblRow["Remark"]).Trim(), "C") + ")");
+                BaseClass.ExecuteSQL("Insert into " + NextYrDb + ".dbo.PurcOrdMst(Entry, Code, PrevPurcOrdId,   BookId, AccId, AgentId, HasteId, TransportId, StationId, OrdNo, OrdChr, OrdDt, PtyRefNo,Remarks   ) Values ( " + BaseClass.v2c(sCurEntry, "C") + ", " + BaseClass.v2c(sNxtEntry, "C") + "," + CurrentPurcOrdId.ToString() + "," + BaseClass.v2c(Extension.Tostring(TblRow["BookId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(nAccId), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["AgentId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["HasteId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["TransportId"]), "N") + "," + BaseClass.v2c(Extension.Tostring(TblRow["StationId"]), "N") + "," + Extension.ToInt32(TblRow["OrdNo"]).ToString() + "," + BaseClass.v2c(OrdChr, "C") + "," + BaseClass.v2c(Extension.Tostring(TblRow["OrdDate"]).Trim(), "D") + "," + BaseClass.v2c(Extension.Tostring(TblRow["PtyRefNo"]).Trim(), "C") + "," + BaseClass.v2c(Extension.Tostring(TblRow["Remark"]).Trim(), "C") + ")");
 
                                int CurPurcOrdId = 0;
 
-                // The new header's id is read back by its PrevPurcOrdId. If no row is found,
-                // CurPurcOrdId stays 0 and the lines are inserted under id 0.
+                // The new header's id is read back by its PrevPurcOrdId; the newest row is the one
+                // just inserted. If no row is found, CurPurcOrdId stays 0 and the lines are
+                // inserted under id 0.
                 using (DataTable LkTbl = new DataTable())
                 {
-                    string sSqlStr = "Select isnull(PurcOrdId,0) PurcOrdId from " + NextYrDb + ".dbo.PurcOrdMst Where isnull(PrevPurcOrdId,0) = " + CurrentPurcOrdId.ToString();
+                    string sSqlStr = "Select isnull(PurcOrdId,0) PurcOrdId from " + NextYrDb + ".dbo.PurcOrdMst Where isnull(PrevPurcOrdId,0) = " + CurrentPurcOrdId.ToString() + " order by isnull(PurcOrdId,0) desc";
                     BaseClass.FillTable(LkTbl, sSqlStr);
                     if (LkTbl.Rows.Count > 0)
                     {
@@ -598,11 +601,16 @@ namespace Reports
                     // original line.
                     BaseClass.ExecuteSQL("Insert into " + NextYrDb + ".dbo.PurcOrdDet(PurcOrdId, SrNo, ItemId,  LotId, Pcs, Qty, Weight,  Rate, RateApp, Amount,Mrp,GAmt, AddPer,AddAmt, DiscPer,DiscAmt, Disc1Per,Disc1Amt, Disc2Per,Disc2Amt, VatPer,VatAmt, VatGAmt, CessPer,CessAmt, SGstPer,SGstAmt, CGstPer,CGstAmt, IGstPer,IGstAmt, DispDate, Remarks) Values ( " + CurPurcOrdId.ToString() + "," + SrNo.ToString() + "," + Extension.ToInt32(TblView[nCntr]["ItemId"]).ToString() + "," + Extension.ToInt32(TblView[nCntr]["LotId"]).ToString() + "," + nPcs.ToString() + "," + nQty.ToString() + "," + nWeight.ToString() + "," + Extension.ToDouble(TblView[nCntr]["Rate"]).ToString() + "," + BaseClass.v2c(Extension.Tostring(TblView[nCntr]["RateApp"]).Trim(), "C") + "," + Extension.ToDouble(TblView[nCntr]["Amount"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["Mrp"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["GAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["AddPer"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["AddAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["DiscPer"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["DiscAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["Disc1Per"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["Disc1Amt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["Disc2Per"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["Disc2Amt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["VatPer"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["VatAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["VatGAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["CessPer"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["CessAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["SGstPer"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["SGstAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["CGstPer"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["CGstAmt"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["IGstPer"]).ToString() + "," + Extension.ToDouble(TblView[nCntr]["IGstAmt"]).ToString() + "," + BaseClass.v2c(Extension.Tostring(TblView[nCntr]["DispDate"]).Trim(), "D") + "," + BaseClass.v2c(Extension.Tostring(TblView[nCntr]["GridRemarks"]).Trim(), "C") + ")");
 
+                    proBar.progressBar1.PerformStep();
                     nCntr = nCntr + 1;
                 }
 
             }
-            proBar.Dispose();
+            }
+            finally
+            {
+                proBar.Dispose();
+            }
           
         }
 
