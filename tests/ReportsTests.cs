@@ -136,6 +136,53 @@ namespace Tests
         }
 
         [Fact]
+        public void Sale_BillSummary_TotalsTheChargeOfEachInvoice()
+        {
+            // Both sales of 10/05/2024 to TEST PARTY carry a freight of 50; the rows are put back after.
+            BaseClass.ExecuteSQL("Update " + Cur("SaleMst") + " Set AdLsFld1Caption = 'FREIGHT', AdLsFld1Amt = 50 Where Code = 'SALE'");
+            try
+            {
+                Assert.Equal(100, Total(Open("RepSaleBillSumm"), "FREIGHT"));
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("Update " + Cur("SaleMst") + " Set AdLsFld1Caption = NULL, AdLsFld1Amt = NULL Where Code = 'SALE'");
+            }
+        }
+
+        [Fact]
+        public void Sale_PartySummary_FiltersByTransportAndTotalsTheBalance()
+        {
+            BaseClass.ExecuteSQL("Insert Into " + Cur("TransportMst") + " (TransportName) Values ('TEST TRANSPORT')");
+            BaseClass.ExecuteSQL("Update " + Cur("SaleMst") + " Set TransportId = " + Id("Select TransportId From " + Cur("TransportMst") + " Where TransportName = 'TEST TRANSPORT'") + " Where Code = 'SALE' And InvNo = 1");
+            RepOptions rep = Open("RepSaleBillSummary");
+            Assert.Equal(Total(rep, "OpAmt") + Total(rep, "BillAmt"), Total(rep, "TotBalAmt"), 2);
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(rep, "cboTransportId"), "TEST TRANSPORT");
+            rep.btnShow.PerformClick();
+            Application.DoEvents();
+            Assert.Equal(1000, Total(rep, "BillAmt"));
+        }
+
+        [Fact]
+        public void Tax_Registers_ListEveryTaxTypeUnderAll()
+        {
+            Assert.Equal(2850, Total(Open("RepTaxSale"), "NetAmt"));
+            Assert.Equal(700, Total(Open("RepTaxPurchase"), "NetAmt"));
+        }
+
+        [Fact]
+        public void PartyItem_Summary_ShowsPendingPurchasesOfAPurchaseBook()
+        {
+            RepOptions rep = Open("RepSalePtyAgSumm");
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(rep, "cboType"), "PURCHASE");
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(rep, "cboBookId"), "PURC BOOK");
+            LiabraryScreensTests.Find<RadioButton>(rep, "rboPending").PerformClick();
+            rep.btnShow.PerformClick();
+            Application.DoEvents();
+            Assert.Equal(7, Total(rep, "Total"));
+        }
+
+        [Fact]
         public void Purchase_BillRegister_TotalsTheQuantityBought()
         {
             Assert.Equal(7, Total(Open("RepPurcBillNormal"), "Qty"));
