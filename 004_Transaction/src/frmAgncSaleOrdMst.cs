@@ -356,10 +356,10 @@ namespace Transaction
 
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
-            // The next order number is fetched only for unsaved orders, so editing an existing
-            // order never renumbers it. The maximum is taken within the same Entry and Code, so
-            // each pair keeps its own sequence.
-            if (Extension.ToInt32(txtSerialNo.Text) == 0)
+            // The next order number is fetched only while the order number box is zero, so a
+            // typed or saved number is never replaced. The maximum is taken within the same Entry
+            // and Code, so each pair keeps its own sequence.
+            if (Extension.ToInt32(txtOrdNo.Text) == 0)
             {
                 string strCondition = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C");
                 int nOrdNo = Liabrary.BaseClass.GetMaxNumber("SaleOrdMst", "OrdNo", strCondition);
