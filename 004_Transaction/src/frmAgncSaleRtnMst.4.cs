@@ -205,7 +205,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
                         double nAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value);
-                        if (nAmt != 0)
+                        if (nAmt != 0 && GAmt != 0)
                         {
                             ((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).AddPer = Math.Round(nAmt * 100 / GAmt, 2);
                         }
@@ -232,7 +232,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDiscAmt.Name)
                     {
                         double nAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value);
-                        if (nAmt > 0)
+                        if (nAmt > 0 && GAmt != 0)
                         {
                             ((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscPer = Math.Round(nAmt * 100 / GAmt, 2);
                         }
@@ -260,7 +260,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDisc1Amt.Name)
                     {
                         double nAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value);
-                        if (nAmt > 0)
+                        if (nAmt > 0 && GAmt != 0)
                         {
                             ((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Per = Math.Round(nAmt * 100 / (GAmt - Extension.ToDouble(((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt)), 2);
                         }
@@ -287,7 +287,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDisc2Amt.Name)
                     {
                         double nAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value);
-                        if (nAmt > 0)
+                        if (nAmt > 0 && GAmt != 0)
                         {
                             ((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc2Per =
                                     Math.Round(nAmt * 100 / (GAmt - (Extension.ToDouble(((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt) + Extension.ToDouble(((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Amt))), 2);
@@ -320,7 +320,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value);
-                        if (nAmt > 0)
+                        if (nAmt > 0 && GAmt != 0)
                         {
                             ((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).SGstPer = Math.Round(nAmt * 100 / GAmt, 3);
                         }
@@ -345,7 +345,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
-                        if (nAmt > 0)
+                        if (nAmt > 0 && GAmt != 0)
                         {
                             ((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).CGstPer = Math.Round(nAmt * 100 / GAmt, 3);
                         }
@@ -370,7 +370,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
-                        if (nAmt > 0)
+                        if (nAmt > 0 && GAmt != 0)
                         {
                             ((SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).IGstPer = Math.Round(nAmt * 100 / GAmt, 3);
                         }
