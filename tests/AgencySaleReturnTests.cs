@@ -18,7 +18,7 @@ namespace Tests
 
         /// <summary>An agency sales return of 10 m against agency invoice 501 (net 1000), through frmAgncSaleRtnMst as the menu opens it:
         /// From "Invoice" lists the invoice and its item (each chosen with Enter), Adjust lists it for adjustment. Saved with nothing
-        /// adjusted it is refused; with 1000 typed into Adj. Amount it saves with its SaleRtnAdjDet row.</summary>
+        /// adjusted it is refused; with 400 and then 1000 typed into Adj. Amount it saves with its SaleRtnAdjDet row of 1000.</summary>
         [Fact]
         public void AgencySaleReturn_UnbalancedRefused_BalancedSavesAdjustment()
         {
@@ -67,6 +67,10 @@ namespace Tests
                     Assert.Equal(0, BaseClass.ExecScalar("Select Count(*) From " + cDb + "SaleRtnMst Where AccId = " + nPartyId).ToInt32());
                     DataGridView grdAdjBill = L.Find<DataGridView>(frm, "grdAdjBill");
                     grdAdjBill.Focus();
+                    grdAdjBill.CurrentCell = grdAdjBill[grdAdjBill.Columns["ColAdjAmt"].Index, 0];
+                    // 400 first, then 1000 in the same cell: 1000 is held against the invoice's balance of 1000, not the 600 the grid shows.
+                    GridKeys.Type(grdAdjBill, "400");
+                    GridKeys.Tab(grdAdjBill);
                     grdAdjBill.CurrentCell = grdAdjBill[grdAdjBill.Columns["ColAdjAmt"].Index, 0];
                     GridKeys.Type(grdAdjBill, "1000");
                     GridKeys.Tab(grdAdjBill);
