@@ -52,6 +52,44 @@ namespace Tests
             });
         }
 
+        /// <summary>A hall held, unbilled, from 16/06/2024 to 18/06/2024; a new banquet picks it for 21/06 to 22/06, then its
+        /// check-in is typed as 15/06/2024: the stay runs over the held days, so the check-in is refused and cleared.</summary>
+        [Fact]
+        public void BanquetBooking_CheckInBeforeHeldStay_Refused()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                AddBook("B");
+                int nHallId = AddRoom("BNQT", "HOTEL GST HALLS", "HELD HALL", 20000, "GST18");
+                int nHeldId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ReserveMst (Entry, Code, CheckInDt, CheckOutDt) Values ('BNQT', 'BNQT', '2024-06-16', '2024-06-18'); Select Max(ReserveId) From " +
+                    cDb + "ReserveMst").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ReserveDet (ReserveId, RoomId) Values (@p0, @p1)", nHeldId, nHallId);
+                Form frmMdi = L.NewMdi();
+                string cCheckIn;
+                using (Timer answer = PickRoom(nHallId))
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmBanQuetMst", "BNQT", new object[] { "BNQT" }, "mnuBanquetBooking");
+                    L.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    Type(frm, "txtCheckInDt", "21/06/2024");
+                    Type(frm, "txtCheckOutDt", "22/06/2024");
+                    L.Find<Button>(frm, "btnRoomStatus").PerformClick();
+                    L.Pump(300);
+                    Type(frm, "txtCheckInDt", "15/06/2024");
+                    L.Pump(300);
+                    cCheckIn = L.Find<Control>(frm, "txtCheckInDt").Text;
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Remove(nHeldId, nHallId);
+                Assert.NotEqual(new DateTime(2024, 6, 15), cCheckIn.ToDateTime().Date);
+            });
+        }
+
         /// <summary>Room Status as the menu opens it, Space on free room 103 (3000 a night, GST12 from 1000): the booking opens as Add
         /// opens it (paid by Self), its line 3000 with S-GST and C-GST 6 %, 180 each, and Save writes it.</summary>
         [Fact]
