@@ -94,6 +94,39 @@ namespace Tests
             });
         }
 
+        /// <summary>Estimate Production with a line of 2.5 at 3 typed and saved: ProdMst keeps Amount 7.5 and TotQty 2.5, as the screen
+        /// shows them, not rounded to whole numbers.</summary>
+        [Fact]
+        public void EstimateProduction_FractionalLine_SavesExactTotals()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "ESTIMATE FRACTION ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmEstimateProdMst", "EROD", null, "mnuEstimateProdMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtRemarks"), "ESTIMATE FRACTION");
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "ESTIMATE FRACTION ITEM");
+                    GridKeys.Enter(grd, "ColQty", "2.5");
+                    GridKeys.Enter(grd, "ColRate", "3");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Assert.Equal("7.5,2.5", string.Join(",", LiabraryScreensTests.Read("Select Amount, TotQty From " + cDb + "ProdMst Where Entry = 'EROD' And Remarks = 'ESTIMATE FRACTION'")
+                    .Rows[0].ItemArray.Select(v => v.ToDouble())));
+            });
+        }
+
         /// <summary>Production: "40" typed into a line's LotNo cell (no such lot) and Tab; "'40' is not in the list. Add it ?" answered
         /// other than Yes leaves the cell blank (Mono wrote the typed 40 as the LotId).</summary>
         [Fact]
