@@ -572,10 +572,10 @@ namespace Transaction
 
                         if (lInclusiveVat && GAmt > 0)
                         {
-                            // For inclusive prices, VAT and cess are removed first, then GST. Each
-                            // divisor is rounded to 2 places. For example, 1180 with 18% GST gives
-                            // 1180 / 1.18 = 1000.
-                            double SplitPer = Math.Round((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100, 2);
+                            // For inclusive prices, VAT and cess are removed first, then GST. The
+                            // VAT and cess divisor is used unrounded and the GST divisor is rounded
+                            // to 2 places. For example, 1180 with 18% GST gives 1180 / 1.18 = 1000.
+                            double SplitPer = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                             GAmt = Math.Round(GAmt / SplitPer, 2);
                             if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value) > 0)
                             {
