@@ -173,7 +173,7 @@ namespace Transaction
                     // Unless the deduction applies on the net amount ("Y", case-insensitive), the
                     // base is net minus all SGST, CGST and IGST, rounded to a whole number.
                     // Example: net 118,000 with 18,000 tax gives a base of 100,000.
-                    BillAmount = Math.Round((Extension.ToDouble(txtNetAmt.Text) - (TotSGstAmt + TotCGstAmt + TotIGstAmt)), 0);
+                    BillAmount = Math.Round((Extension.ToDouble(txtNetAmt.Text) - (TotSGstAmt + TotCGstAmt + TotIGstAmt)), 0, MidpointRounding.AwayFromZero);
                 }
                 // Percentage of the bill the typed deduction amount represents, kept to 4 places
                 // and shown with 2. Example: 1,500 deducted on a base of 75,000 gives 2.0000,
