@@ -107,6 +107,70 @@ namespace Tests
             });
         }
 
+        /// <summary>A mill dispatch (MSNT) raised From MILL on a receipt row: the roll list offers the roll that came back on that row
+        /// (it went out on an earlier dispatch), and the roll chosen becomes the dispatch's grid line.</summary>
+        [Fact]
+        public void MillSentFromMillReceipt_ListsReceivedRolls()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nMillId = BaseClass.AddNewAccount("ROLL TEST MILL", "MILL", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("ROLL TEST BOOK", "JOBWORK", "SUNDRY CREDITORS", "");
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0); Select Max(ItemId) From " + cDb + "ItemMst", "ROLL TEST FINISH 60X60").ToInt32();
+                // Roll 7 went to the mill on dispatch 901 and came back on receipt 901.
+                int nTakaId = BaseClass.ExecScalar("Insert Into " + cDb + "TakaDet (SrNo, TakaNo, Pcs, Mtr) Values (1, 7, 1, 48.5); Select Max(TakaDetId) From " + cDb + "TakaDet").ToInt32();
+                int nSentId = BaseClass.ExecScalarParam("Insert Into " + cDb + "MillSentMst (Entry, Code, SerialNo, SerialDt, RefFrom, AccId, BookId, ItemId, SPcs, SMtr) " +
+                    "Values ('MSNT', 'MSNT', 901, @p0, 'DIRECT', @p1, @p2, @p3, 1, 48.5); Select Max(MillSentId) From " + cDb + "MillSentMst", new DateTime(2024, 6, 10), nMillId, nBookId, nItemId).ToInt32();
+                int nSentDetId = BaseClass.ExecScalarParam("Insert Into " + cDb + "MillSentDet (MillSentId, TakaDetId, SrNo, SPcs, SMtr) Values (@p0, @p1, 1, 1, 48.5); Select Max(MillSentDetId) From " + cDb + "MillSentDet", nSentId, nTakaId).ToInt32();
+                int nRcvdId = BaseClass.ExecScalarParam("Insert Into " + cDb + "MillRcvdMst (Entry, Code, SerialNo, SerialDt, AccID, BookID) Values ('MRCV', 'MRCV', 901, @p0, @p1, @p2); Select Max(MillRcvdId) From " + cDb + "MillRcvdMst",
+                    new DateTime(2024, 6, 20), nMillId, nBookId).ToInt32();
+                int nRcvdDetId = BaseClass.ExecScalarParam("Insert Into " + cDb + "MillRcvdDet (MillRcvdId, SrNo, MillSentID, ItemId, FItemId, Pcs, Mtr, FPcs, FMtr) Values (@p0, 1, @p1, @p2, @p2, 1, 48.5, 1, 48.5); Select Max(MillRcvdDetId) From " + cDb + "MillRcvdDet",
+                    nRcvdId, nSentId, nItemId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "MillRcvdSubDet (MillRcvdDetId, MillSentDetId, SrNo, fMtr) Values (@p0, @p1, 1, 48.5)", nRcvdDetId, nSentDetId);
+                // The receipt row is chosen from the source list and roll 7 from the roll list, each with Enter; other dialogs are closed.
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += (o, ev) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        DataGridView grdList = dlg is frmSelectionList ? L.Find<DataGridView>(dlg, "grdSelection") : null;
+                        string cKey = grdList == null ? null : grdList.Columns.Contains("TakaDetId") ? "TakaDetId" : grdList.Columns.Contains("MillRcvdDetId") ? "MillRcvdDetId" : null;
+                        int nKey = cKey == "TakaDetId" ? nTakaId : nRcvdDetId;
+                        DataGridViewRow row = cKey == null ? null : grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[cKey].Value.ToInt32() == nKey);
+                        if (row == null)
+                        {
+                            dlg.Close();
+                            continue;
+                        }
+                        grdList.CurrentCell = row.Cells[cKey];
+                        Raise(grdList, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                    }
+                };
+                closer.Start();
+                Form frmMdi = L.NewMdi();
+
+                frmNavigation frm = Open(frmMdi, "Transaction.frmMillSentMst", "MSNT", "MnuMillSent", nBookId, nMillId, "25/06/2024");
+                ComboBox cboRefFrom = L.Find<ComboBox>(frm, "cboRefFrom");
+                cboRefFrom.Focus();
+                cboRefFrom.SelectedItem = "MILL";
+                L.Leave(cboRefFrom);
+                Raise(cboRefFrom, "OnLeave", EventArgs.Empty);
+                L.Pump(300);
+                DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                string[] aLines = grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["ColSMtr"].Value.ToDouble().ToString()).ToArray();
+                frm.Close();
+                frmMdi.Close();
+                closer.Dispose();
+                foreach (string cTable in new[] { "MillRcvdSubDet Where MillRcvdDetId = @p1", "MillRcvdDet Where MillRcvdId = @p2", "MillRcvdMst Where MillRcvdId = @p2",
+                    "MillSentDet Where MillSentId In (Select MillSentId From " + cDb + "MillSentMst Where AccId = @p0)", "MillSentMst Where AccId = @p0", "TakaDet Where TakaDetId = @p3" })
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + cTable, nMillId, nRcvdDetId, nRcvdId, nTakaId);
+
+                Assert.Equal(new[] { "48.5" }, aLines);
+            });
+        }
+
         /// <summary>Opens a screen as its menu entry does, adds an entry and fills its book, mill and date as a user tabbing on.</summary>
         static frmNavigation Open(Form frmMdi, string cForm, string cMode, string cMenuKey, int nBookId, int nMillId, string cDate)
         {
