@@ -211,13 +211,13 @@ namespace Transaction
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             // Only a row backed by a detail record is handled here.
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own delete is cancelled; the record is deleted through the service,
                 // and then removed from the binding source, which updates the grid.
                 e.Cancel = true;
-                PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                PurcChlnmstService.DeletePurcChlnDet((PurcChlnDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
             }
         }
