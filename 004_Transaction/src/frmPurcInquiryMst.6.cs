@@ -148,9 +148,8 @@ namespace Transaction
                 int nFrom = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int nTo = nFrom + 20;
 
-                // Only a month above 12 is rejected at this point. A month of 00 is not caught by
-                // this check.
-                if (txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                // A month outside 01 to 12 is rejected at this point.
+                if (txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 || txt.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1)
                 {
                     System.Windows.Forms.MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
