@@ -127,6 +127,34 @@ namespace Tests
             });
         }
 
+        /// <summary>Production: a Waste Qty of 5 typed while Prod Qty is blank saves a finite Waste % (it was 5 x 100 / 0, infinity).</summary>
+        [Fact]
+        public void Production_WasteQtyWithoutProdQty_SavesFinitePercent()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmProdMst", "PROD", null, "mnuProdMst");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgInsertAfterSave = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtRemarks"), "WASTE WITHOUT PROD QTY");
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtWasteQty"), "5");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Assert.Equal("5,0", string.Join(";", LiabraryScreensTests.Read("Select WasteQty, WastePerc From " + cDb + "ProdMst Where Remarks = 'WASTE WITHOUT PROD QTY'").Rows
+                    .Cast<System.Data.DataRow>().Select(r => r["WasteQty"].ToDouble() + "," + r["WastePerc"].ToDouble())));
+            });
+        }
+
         /// <summary>Production: "40" typed into a line's LotNo cell (no such lot) and Tab; "'40' is not in the list. Add it ?" answered
         /// other than Yes leaves the cell blank (Mono wrote the typed 40 as the LotId).</summary>
         [Fact]

@@ -186,6 +186,46 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Challan: a DiscAmt of 10 typed on a line of 10 Qty with no rate (amount 0) saves DiscPer 0, not 10 x 100 / 0.</summary>
+        [Fact]
+        public void PurchaseChallan_DiscAmtOnZeroAmountLine_SavesZeroPercent()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("VALUES DISC PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "VALUES DISC ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcChlnMst", "PCHL", new object[] { "PCHL" }, "mnuPurchaseChallan");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Pick(frm, "cboBookId", nBookId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtSerialDt"), "15/06/2024");
+                    Pick(frm, "cboAccId", nPartyId);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "VALUES DISC ITEM");
+                    GridKeys.Enter(grd, "colQty", "10");
+                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["colQty"].HeaderText);
+                    GridKeys.Enter(grd, "ColDiscAmt", "10");
+                    GridKeys.TabTo(grd, "colItemId");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DataRow row = LiabraryScreensTests.Read("Select PurcChlnMst.PurcChlnId, PurcChlnDet.DiscPer From " + cDb + "PurcChlnMst Join " + cDb +
+                    "PurcChlnDet On PurcChlnDet.PurcChlnId = PurcChlnMst.PurcChlnId Where PurcChlnMst.AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcChlnDet Where PurcChlnId = @p0; Delete From " + cDb + "PurcChlnMst Where PurcChlnId = @p0", row["PurcChlnId"].ToInt32());
+                Assert.Equal(0, row["DiscPer"].ToDouble());
+            });
+        }
+
         /// <summary>Banquet booking: a booking viewed and edited shows its guest's name and mobile number again, and saves with the same guest.</summary>
         [Fact]
         public void BanquetBooking_Edit_ShowsGuest()
