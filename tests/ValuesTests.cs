@@ -226,6 +226,59 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Challan On Line for agent B, two lines of a party that already has a challan that day and book under agent A,
+        /// quantities typed, Save: the lines go into a new challan of agent B, numbered 1 and 2 (they went into agent A's, both 1).</summary>
+        [Fact]
+        public void PurchaseChallanOnLine_OtherAgentsChallan_NewChallanNumbersItsLines()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.", cCom = GlobalVars.gComDatabase + ".dbo.";
+                int nAgentA = BaseClass.AddNewAccount("VALUES ONLINE AGENT A", "AGENT", "SUNDRY CREDITORS", "");
+                int nAgentB = BaseClass.AddNewAccount("VALUES ONLINE AGENT B", "AGENT", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("VALUES ONLINE BOOK", "PURCHASE BOOK", "PURCHASE A/C", "");
+                int nPartyId = BaseClass.AddNewAccount("VALUES ONLINE PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nRateId = BaseClass.ExecScalarParam("Insert Into " + cCom + "PartyItemMst (Entry, Code, AgentId, BookId) Values ('APIR', 'APIR', @p0, @p1); Select Max(PartyItemId) From " + cCom + "PartyItemMst",
+                    nAgentB, nBookId).ToInt32();
+                foreach (string cItem in new[] { "VALUES ONLINE RAYON", "VALUES ONLINE VOILE" })
+                {
+                    int nItemId = BaseClass.ExecScalarParam("Insert Into " + cCom + "ItemMst (ItemName) Values (@p0); Select Max(ItemId) From " + cCom + "ItemMst", cItem).ToInt32();
+                    BaseClass.ExecuteSQLParam("Insert Into " + cCom + "PartyItemDet (PartyItemId, AgentId, AccId, ItemId, CommPerc) Values (@p0, @p1, @p2, @p3, 5)", nRateId, nAgentB, nPartyId, nItemId);
+                }
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "PurcChlnMst (Entry, Code, SerialNo, ChlNo, ChlDt, BookId, AccId, AgentId) Values ('PCHL', '', 1, 1, @p0, @p1, @p2, @p3)",
+                    new DateTime(2024, 6, 15), nBookId, nPartyId, nAgentA);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    Form frm = BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcChlnOnLine", "FCHL", null, "mnuPurcChlnOnLine");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboBookId").SelectedValue = nBookId;
+                    LiabraryScreensTests.Find<ComboBox>(frm, "cboAgentId").SelectedValue = nAgentB;
+                    LiabraryScreensTests.Find<Control>(frm, "txtChlDt").Text = "15/06/2024";
+                    LiabraryScreensTests.Find<Button>(frm, "btnRefresh").PerformClick();
+                    LiabraryScreensTests.Pump(300);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    for (int i = 0; i < 2; i++)
+                    {
+                        grd.CurrentCell = grd.Rows[i].Cells["ColQty"];
+                        GridKeys.Type(grd, "10");
+                        GridKeys.Tab(grd);
+                    }
+                    LiabraryScreensTests.Find<Button>(frm, "btnSave").PerformClick();
+                    LiabraryScreensTests.Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DataTable dt = LiabraryScreensTests.Read("Select PurcChlnMst.AgentId, PurcChlnDet.SrNo From " + cDb + "PurcChlnDet Join " + cDb +
+                    "PurcChlnMst On PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId Where PurcChlnMst.AccId = " + nPartyId + " Order By PurcChlnDet.SrNo");
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcChlnDet Where PurcChlnId In (Select PurcChlnId From " + cDb + "PurcChlnMst Where AccId = @p0); Delete From " +
+                    cDb + "PurcChlnMst Where AccId = @p0", nPartyId);
+                Assert.Equal(nAgentB + ":1," + nAgentB + ":2", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["AgentId"].ToInt32() + ":" + r["SrNo"].ToInt32())));
+            });
+        }
+
         /// <summary>Banquet booking: a booking viewed and edited shows its guest's name and mobile number again, and saves with the same guest.</summary>
         [Fact]
         public void BanquetBooking_Edit_ShowsGuest()
