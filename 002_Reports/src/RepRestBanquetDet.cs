@@ -161,7 +161,7 @@ namespace Reports
                 + " isnull(AccMst.BlockNo,'') BlockNo,isnull(AccMst.Street,'') Street,isnull(AccMst.LandMark,'') LandMark, "
                 + " isnull(AreaMst.AreaName,'') AreaName,isnull(CityMst.CityName,'') CityName,isnull(StateMst.StateName,'') StateName, "
                 + " isnull(CountryMst.CountryName,'') CountryName,isnull(AccMst.MobNo,'') MobNo,isnull(AccMst.PinCode,'') PinCode,isnull(AccMst.eMail,'') eMail, "
-                + " convert(varchar(10),ReserveMst.CheckInDt,3) CheckInDt,convert(varchar(10),ReserveMst.CheckInTime,3) CheckInTime, "
+                + " convert(varchar(10),ReserveMst.CheckInDt,3) CheckInDt,convert(varchar(10),ReserveMst.CheckInTime,108) CheckInTime, "
                 + " convert(varchar(10),ReserveMst.CheckOutDt,3) CheckOutDt, "
                 + " isnull(ReserveMst.NoOfPersons,0) NoOfPersons,isnull(ReserveMst.AmtPerPerson,0) AmtPerPerson,isnull(ReserveMst.MenuAmt,0) MenuAmt, "
                 + " isnull(ReserveMst.BookBy,'') BookBy, "
