@@ -78,7 +78,7 @@ namespace Liabrary
             string sSQL = " Select isnull(InsCompMst.InsCompName,'') InsCompName,isnull(InsCompMst.InsCompId,0) InsCompId, InsCompMst.Date StartDate,InsCompMst.EndDate EndDate, isnull(InsCompMst.Amount,0) Amount,isnull(InsCompMst.DeductionPer,0) DeductionPer, "
                         + " ROW_NUMBER() OVER (ORDER BY InsCompMst.InsCompName) RecordNo, isnull(InsCompMst.PolicyName,'') PolicyName,isnull(InsCompMst.PolicyNo,'') PolicyNo, "
                         + " isnull(AccMst.AccName,'') AccName,isnull(InsCompMst.MobNo,'') MobNo, "
-                        + " isnull(VehicleMst.VehicleNumber,0) VehicleNumber,isnull(VehicleMst.VehicleName,0) VehicleName, isnull(InsCompMst.Remarks,0) Remarks "
+                        + " isnull(VehicleMst.VehicleNumber,0) VehicleNumber,isnull(VehicleMst.VehicleName,0) VehicleName, isnull(InsCompMst.Remarks,'') Remarks "
                         + " From " + GlobalVars.gComDatabase + ".dbo.InsCompMst "
                         + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = InsCompMst.AccId"
                         + " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst on VehicleMst.VehicleId = InsCompMst.VehicleId "
