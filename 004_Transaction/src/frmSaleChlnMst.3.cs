@@ -97,7 +97,7 @@ namespace Transaction
                                       
                                   isnull(SaleOrdDet.Rate,0) Rate,
                                   isnull(SaleOrdDet.Bale,0) Bale,
-                                  isnull(SaleOrdDet.Remarks,0) Remarks,
+                                  isnull(SaleOrdDet.Remarks,'') Remarks,
 
                                   round(isnull(SaleOrdDet.Bale,0) - 
                                        (isnull(SaleChlnDet.Bale,0)+ isnull(SaleDet.Bale,0) 
