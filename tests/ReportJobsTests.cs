@@ -11,7 +11,7 @@ using L = Tests.LiabraryScreensTests;
 
 namespace Tests
 {
-    /// <summary>Roj Mel, Payment Receipt Register/Detail, Purchase Outstanding Concise, the GSTR-3B and ITC-04 workbooks and the
+    /// <summary>Roj Mel, Payment Receipt Register/Detail, Receipt Register/Detail, Purchase Outstanding Concise, the GSTR-3B and ITC-04 workbooks and the
     /// report rows' font, each over entries of its own (February 2025) made through the screens or the journal helper.</summary>
     [Collection("SqlServer")]
     public class ReportJobsTests
@@ -83,6 +83,37 @@ namespace Tests
                         Assert.StartsWith("Cash/Bank Payment", rep.TitleRows[2][0]);
                         DataRow row = ((DataView)rep.gridControl1.DataSource).Table.Select("BookName = 'REGISTER TEST BANK'").Single();
                         Assert.Equal(1500d, row["Amount"].ToDouble());
+                        rep.Close();
+                    }
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>A cash receipt of 1000 in two fee lines (600 + 400) on 18/02/2025 in a cash book of its own, 700 of it received
+        /// (its settlement row): the Receipt Register and Detail, with that book picked, list it, and their received and balance
+        /// totals count the receipt once (700 / 300).</summary>
+        [Fact]
+        public void ReceiptRegisterAndDetail_BookPicked_CountTheReceiptOnce()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nCashId = BaseClass.AddNewAccount("RECEIPT TEST CASH", "CASH BOOK", "CASH-IN-HAND", "");
+                int nRcptId = BaseClass.ExecScalarParam("Insert Into " + Db + "RcptMst (Entry, Code, SerialNo, SerialDt, CashId, NetAmt) Values ('RCPT', 'RCPT', 9321, @p0, @p1, 1000); " +
+                    "Select Max(RcptId) From " + Db + "RcptMst", new DateTime(2025, 2, 18), nCashId).ToInt32();
+                foreach (string cFee in new[] { "RECEIPT TEST TUITION:600", "RECEIPT TEST LIBRARY:400" })
+                    BaseClass.ExecuteSQLParam("Insert Into " + Db + "RcptDet (RcptId, AccId, Amount) Values (@p0, @p1, @p2)", nRcptId,
+                        BaseClass.AddNewAccount(cFee.Split(':')[0], "INCOME", "", ""), cFee.Split(':')[1].ToDouble());
+                BaseClass.ExecuteSQLParam("Insert Into " + Db + "AdjBillMst (RecordId, Entry, Code, RecAmt) Values (@p0, 'RCPT', 'RCPT', 700)", nRcptId);
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    foreach (string cReport in new[] { "Reports.RepRcptReg", "Reports.RepRcptDet" })
+                    {
+                        RepOptions rep = Show(frmMdi, cReport, "01/04/2024", "31/03/2025", r => L.Enter(L.Find<Control>(r, "cboBookId"), "RECEIPT TEST CASH"));
+                        DataRow[] aRows = ((DataView)rep.gridControl1.DataSource).Table.Select("BookName = 'RECEIPT TEST CASH'");
+                        Assert.Equal(new[] { 700d, 300d }, new[] { "RecAmt", "BalAmt" }.Select(c => aRows.Sum(r => r[c].ToDouble())));
                         rep.Close();
                     }
                 }
