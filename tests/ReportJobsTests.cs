@@ -11,7 +11,7 @@ using L = Tests.LiabraryScreensTests;
 
 namespace Tests
 {
-    /// <summary>Roj Mel, Payment Receipt Register/Detail, Receipt Register/Detail, Purchase Outstanding Concise, the GSTR-3B and ITC-04 workbooks and the
+    /// <summary>Roj Mel, Payment Receipt Register/Detail, Receipt Register/Detail, Sale Register's LR update, Purchase Outstanding Concise, the GSTR-3B and ITC-04 workbooks and the
     /// report rows' font, each over entries of its own (February 2025) made through the screens or the journal helper.</summary>
     [Collection("SqlServer")]
     public class ReportJobsTests
@@ -118,6 +118,37 @@ namespace Tests
                     }
                 }
                 frmMdi.Close();
+            });
+        }
+
+        /// <summary>A sale on 19/02/2025 with no settlement row: the Sale Register with Update LR ticked writes an LR number typed into
+        /// the grid back to that sale.</summary>
+        [Fact]
+        public void SaleRegister_UpdateLr_WritesTheSale()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("LR TEST PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nSaleId = BaseClass.ExecScalarParam("Insert Into " + Db + "SaleMst (Entry, Code, InvNo, InvDt, AccId, NetAmt) Values ('SALE', 'SALE', 9331, @p0, @p1, 500); " +
+                    "Select Max(SaleId) From " + Db + "SaleMst", new DateTime(2025, 2, 19), nPartyId).ToInt32();
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    RepOptions rep = Show(frmMdi, "Reports.RepSaleBill", "19/02/2025", "19/02/2025", r => L.Find<CheckBox>(r, "chkUpdateUR").Checked = true);
+                    DataGridView view = rep.gridControl1.Controls.OfType<DataGridView>().Single();
+                    int nRow = view.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["InvNo"].Value.ToInt32() == 9331).Index;
+                    view.CurrentCell = view[view.Columns["LrNo"].Index, nRow];
+                    view.BeginEdit(true);
+                    view.EditingControl.Text = "LR-9331";
+                    view.EndEdit();
+                    L.Pump(200);
+                    Assert.Equal("LR-9331", BaseClass.ExecScalarParam("Select LrNo From " + Db + "SaleMst Where SaleId = @p0", nSaleId).Tostring());
+                    rep.Close();
+                }
+                frmMdi.Close();
+                // The sale goes again, so the sale reports of the other tests stay their own.
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "SaleMst Where SaleId = @p0", nSaleId);
             });
         }
 
