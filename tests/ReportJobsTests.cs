@@ -11,7 +11,7 @@ using L = Tests.LiabraryScreensTests;
 
 namespace Tests
 {
-    /// <summary>Roj Mel, Payment Receipt Register/Detail, Receipt Register/Detail, Sale Register's LR update, Purchase Outstanding Concise, the GSTR-3B and ITC-04 workbooks and the
+    /// <summary>Roj Mel, Payment Receipt Register/Detail, Receipt Register/Detail, Sale Register's LR update, the Banquet Register/Detail, Purchase Outstanding Concise, the GSTR-3B and ITC-04 workbooks and the
     /// report rows' font, each over entries of its own (February 2025) made through the screens or the journal helper.</summary>
     [Collection("SqlServer")]
     public class ReportJobsTests
@@ -149,6 +149,31 @@ namespace Tests
                 frmMdi.Close();
                 // The sale goes again, so the sale reports of the other tests stay their own.
                 BaseClass.ExecuteSQLParam("Delete From " + Db + "SaleMst Where SaleId = @p0", nSaleId);
+            });
+        }
+
+        /// <summary>A banquet booking on 20/02/2025 checking in at 14:30: the Banquet Register and Detail show its check-in time, not a date.</summary>
+        [Fact]
+        public void BanquetRegisterAndDetail_ShowTheCheckInTime()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nReserveId = BaseClass.ExecScalarParam("Insert Into " + Db + "ReserveMst (Entry, Code, SerialNo, BookingDt, CheckInDt, CheckInTime) Values ('BNQT', 'BNQT', 9341, @p0, @p0, @p0); " +
+                    "Select Max(ReserveId) From " + Db + "ReserveMst", new DateTime(2025, 2, 20, 14, 30, 0)).ToInt32();
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    foreach (string cReport in new[] { "Reports.RepRestBanquetReg", "Reports.RepRestBanquetDet" })
+                    {
+                        RepOptions rep = Show(frmMdi, cReport, "20/02/2025", "20/02/2025");
+                        Assert.Equal(new[] { "14:30:00" }, ((DataView)rep.gridControl1.DataSource).Table.Select("SerialNo = 9341").Select(r => r["CheckInTime"].Tostring()).Distinct());
+                        rep.Close();
+                    }
+                }
+                frmMdi.Close();
+                // The booking goes again, so the hotel reports of the other tests stay their own.
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "ReserveMst Where ReserveId = @p0", nReserveId);
             });
         }
 
