@@ -54,7 +54,7 @@ namespace Transaction
                               " saleordermst.Gamt,saleordermst.GstGamt,saleordermst.ItemGrpname,saleordermst.ItemId,saleordermst.ItemName, " +
                               " saleordermst.MstRate,saleordermst.Pac,saleordermst.Pcs,saleordermst.Qty, " +
                               " saleordermst.Mrp,saleordermst.Rate,saleordermst.Rateperunit,saleordermst.UniqNumber,saleordermst.isSYNC " +
-                              " ";
+                              " order by saleordermst.UniqNumber,saleordermst.SaleOrdId ";
 
                         FillTablePHPSwift(dt, sql);
                         var cnt = dt.Rows.Count;
@@ -204,11 +204,9 @@ namespace Transaction
                                                   
                                             // Gathers every following row with the same UniqNumber
                                             // into this one order and moves k past them, so the
-                                            // outer loop resumes at the next order. Rows of one
-                                            // order are gathered only while they sit next to each
-                                            // other; a matching row further down starts a fresh
-                                            // pass that finds the order already saved and is
-                                            // skipped.
+                                            // outer loop resumes at the next order. The query
+                                            // orders by UniqNumber, so the rows of one order sit
+                                            // next to each other.
                                             while (k < cnt && UniqNumber == dt.DefaultView[k]["UniqNumber"].Tostring().Trim())
                                             {
                                                 string itemName = dt.DefaultView[k]["ItemName"].Tostring().Trim().ToUpper();
@@ -253,9 +251,9 @@ namespace Transaction
                                                 discpertot = discpertot + avgdiscper;
                                                 var avgdiscamt = dt.DefaultView[k]["Dis1amt"].Tostring().ToDouble();
                                                 discamttot = discamttot + avgdiscamt;
-                                                var discper = dt.DefaultView[k]["Dis1per"].Tostring().ToInt32();
+                                                var discper = dt.DefaultView[k]["Dis2per"].Tostring().ToInt32();
                                                 discperresulttot = discperresulttot + discper;
-                                                var discamt = dt.DefaultView[k]["Dis1amt"].Tostring().ToDouble();
+                                                var discamt = dt.DefaultView[k]["Dis2amt"].Tostring().ToDouble();
                                                 discamtresulttot = discamtresulttot + discamt;
                                                 var MstRate = dt.DefaultView[k]["MstRate"].Tostring().ToDouble();
                                                 MstRatetot = MstRatetot + MstRate;
