@@ -221,7 +221,7 @@ namespace Transaction
                     Liabrary.BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")
                 {
-                    strWhrCond = strWhrCond + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    strWhrCond = strWhrCond + " And isnull(BookId,0) = " + Liabrary.Extension.ToInt32(cboBookId.SelectedValue);
                 }
                 int nMaxNo = Liabrary.BaseClass.GetMaxNumber("PurcMst", "SerialNo", strWhrCond);
                 ((Models.PurcMst.PurcMst)bindingSource.Current).SerialNo = nMaxNo;
