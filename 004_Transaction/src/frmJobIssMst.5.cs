@@ -124,9 +124,7 @@ namespace Transaction
                                 " And isnull(SerialChr,'') = " + Liabrary.BaseClass.v2c(Extension.Tostring(txtSerialChr.Text), "C");
                 if (BookWise_InvNo == "Y")
                 {
-                    // If no book is selected, SelectedValue is null and nothing follows the "=",
-                    // so the condition is left incomplete.
-                    sCondn = sCondn + " And isnull(BookId,0) = " + cboBookID.SelectedValue?.ToString();
+                    sCondn = sCondn + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookID.SelectedValue);
                 }
 
                 var maxNumber = Liabrary.BaseClass.GetMaxNumber("JobIssMst", "SerialNo", sCondn);
@@ -448,7 +446,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    sCondt = sCondt + " And isnull(BookId,0) = " + cboBookID.SelectedValue?.ToString();
+                    sCondt = sCondt + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookID.SelectedValue);
                 }
 
                 var result = Liabrary.BaseClass.FindByPrimKey("JobIssMst", "SerialNo", Extension.ToInt32(txtSerialNo.Text),
