@@ -66,7 +66,7 @@ namespace Transaction
                 string sWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(code, "C");
                 if (this.BookWise_InvNo == "Y")
                 {
-                    sWhere = sWhere + " And isnull(BookId,0) = " + this.cboBookID.SelectedValue?.ToString() + "";
+                    sWhere = sWhere + " And isnull(BookId,0) = " + this.cboBookID.SelectedValue.ToInt32() + "";
                 }
                 int serialNo = 0;
                 using (DataTable dt = new DataTable())
@@ -74,7 +74,7 @@ namespace Transaction
                     string sSql = "Select isnull(PurcId,0) PurcId from " + GlobalVars.gCurDatabase + ".dbo.PurcMst" + sWhere + " And isnull(SerialNo,0) = " + (((MillRcvdMst)bindingSource.Current).SerialNo.ToInt32()).ToString() + " And isnull(SerialChr,'') = " + BaseClass.v2c(serialChr, "C") + "";
                     if (this.BookWise_InvNo == "Y")
                     {
-                        sWhere = sWhere + " And isnull(BookId,0) = " + this.cboBookID.SelectedValue?.ToString() + "";
+                        sWhere = sWhere + " And isnull(BookId,0) = " + this.cboBookID.SelectedValue.ToInt32() + "";
                     }
                     BaseClass.FillTable(dt, sSql);
                     if (dt.Rows.Count == 0)
