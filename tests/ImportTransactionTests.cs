@@ -77,6 +77,60 @@ namespace Tests
             });
         }
 
+        /// <summary>Two suppliers' bills share the invoice number IMP-202, their rows interleaved (A, B, A), imported with the net amount
+        /// round-off ticked: A's bill keeps both its lines and stores the round-off of its net 400.40 on 400 of lines; B's bill keeps its line.</summary>
+        [Fact]
+        public void PurchaseImport_SharedInvNo_KeepsEveryLineAndRoundOff()
+        {
+            string[] aCols = ("Code BookName AccName AgentName TaxType CashCredit InvNo InvDt ChlNo ChlDt VehicleNo DriverName DueDays DueDate " +
+                "TransportName LrNo LrDt LocalOgs FormNo RdUrd Remarks SDate EDate ItemName ItemSubGroupName ScreenName LotNo GradeName " +
+                "DesignName MillName ExpDt Pcs Cut Qty Weight Bale Fold MstRate PackPer Rate RateApp Amt DiscPer DiscAmt Disc1Per Disc1Amt " +
+                "Disc2Per Disc2Amt VatPer VatAmt CessPer CessAmt Mrp AddPer AddAmt RatePerUnit SGstPer SGstAmt CGstPer CGstAmt IGstPer " +
+                "IGstAmt GAmt GstGAmt VatGAmt GridRemarks TAmt TDiscAmt TAddAmt TGAmt NetAmt").Split(' ')
+                .Concat(Enumerable.Range(1, 9).SelectMany(n => new[] { "Caption", "Sign", "Perc", "Amt" }.Select(c => "AdLsFld" + n + c))).ToArray();
+            Func<string, string, string, string> row = (cParty, cQty, cNet) =>
+            {
+                string[] aValues = aCols.Select(c => "").ToArray();
+                Action<string, string> set = (c, v) => aValues[Array.IndexOf(aCols, c)] = v;
+                set("BookName", "IMPORT PURC BOOK");
+                set("AccName", cParty);
+                set("TaxType", "GST");
+                set("CashCredit", "CREDIT");
+                set("InvNo", "IMP-202");
+                set("InvDt", "15/06/2024");
+                set("ItemName", "IMPORT ITEM");
+                set("Qty", cQty);
+                set("Rate", "100");
+                set("Amt", (cQty.ToDouble() * 100).ToString());
+                set("NetAmt", cNet);
+                return string.Join(",", aValues);
+            };
+
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cFile = Path.Combine(Path.GetTempPath(), "strong-import-purchase-shared.csv");
+                File.WriteAllLines(cFile, new[] { string.Join(",", aCols), row("IMPORT SUPPLIER A", "1", "400.40"), row("IMPORT SUPPLIER B", "2", ""),
+                    row("IMPORT SUPPLIER A", "3", "") });
+                Import("btnPurchase", cFile, frm => LiabraryScreensTests.Find<CheckBox>(frm, "chkNetAmtRndOff").Checked = true);
+
+                string cBill = "Select PurcId, RndOffAmt From " + Db + "PurcMst Where Entry = 'PURC' And InvNo = 'IMP-202' And AccId = ";
+                DataRow rowA = LiabraryScreensTests.Read(cBill + AccId("IMPORT SUPPLIER A")).Rows.Cast<DataRow>().Single();
+                DataRow rowB = LiabraryScreensTests.Read(cBill + AccId("IMPORT SUPPLIER B")).Rows.Cast<DataRow>().Single();
+                Func<DataRow, string> lines = r => string.Join("+", LiabraryScreensTests.Read("Select Qty From " + Db + "PurcDet Where PurcId = " + r["PurcId"].ToInt32() +
+                    " Order By Qty").Rows.Cast<DataRow>().Select(d => d["Qty"].ToDouble().ToString()));
+                Assert.Equal("1+3", lines(rowA));
+                Assert.Equal("2", lines(rowB));
+                Assert.Equal(0.4d, rowA["RndOffAmt"].ToDouble());
+
+                foreach (DataRow r in new[] { rowA, rowB })
+                {
+                    BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'PURC' And RecordId = @p0; Delete From " + Db + "AdjBillMst Where Entry = 'PURC' And RecordId = @p0; Delete From " +
+                        Db + "PurcDet Where PurcId = @p0; Delete From " + Db + "PurcMst Where PurcId = @p0", r["PurcId"].ToInt32());
+                }
+            });
+        }
+
         /// <summary>A bank payment of 2500 by cheque lands as a BankMst voucher (BANK/BVP) and its journal line, party Dr and bank Cr.</summary>
         [Fact]
         public void BankPaymentImport_LandsAsVoucherWithJournal()
@@ -146,8 +200,9 @@ namespace Tests
             return cFile;
         }
 
-        /// <summary>Opens the screen from the Tools menu entry's type as frmMDI does and clicks cButton, its dialogs answered by PickFile.</summary>
-        static void Import(string cButton, string cFile)
+        /// <summary>Opens the screen from the Tools menu entry's type as frmMDI does, lets prepare set its options and clicks cButton, its
+        /// dialogs answered by PickFile.</summary>
+        static void Import(string cButton, string cFile, Action<Form> prepare = null)
         {
             Form frmMdi = LiabraryScreensTests.NewMdi();
             Timer timer = PickFile(cFile);
@@ -156,6 +211,10 @@ namespace Tests
                 Form frmImport = BaseClass.OpenChildForm(frmMdi, "Transaction.frmImportTransaction", null, null, "mnuImportTransaction");
                 Assert.NotNull(frmImport);
                 LiabraryScreensTests.Pump(500);
+                if (prepare != null)
+                {
+                    prepare(frmImport);
+                }
                 LiabraryScreensTests.Find<Button>(frmImport, cButton).PerformClick();
                 LiabraryScreensTests.Pump(300);
                 frmImport.Close();
