@@ -96,6 +96,51 @@ namespace Tests
             });
         }
 
+        /// <summary>Op. Grey Purchase: a second purchase typed with the serial number the first one took (and its own invoice number) is
+        /// told so at save and stored under the next number.</summary>
+        [Fact]
+        public void GreyPurchaseOpening_TakenSerial_GetsNextNumber()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("OPENING GREY SERIAL WEAVER", "WEAVER", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("OPENING GREY BOOK", "PURCHASE BOOK", "PURCHASE A/C", "");
+                int nGrpId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemGrpMst (ItemGrpName) Values (@p0); Select Max(ItemGrpId) From " + cDb + "ItemGrpMst", "OPENING GREY SERIAL").ToInt32();
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, ItemGrpId) Values (@p0, @p1); Select Max(ItemId) From " + cDb + "ItemMst", "OPENING GREY SERIAL 60X60", nGrpId).ToInt32();
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    foreach (string cInvNo in new[] { "GS-1", "GS-2" })
+                    {
+                        frmNavigation frm = Open(frmMdi, "Transaction.frmGreyPurcMst", "GOPN", "mnuOpGreyPurchase");
+                        Pick(frm, "cboBookId", nBookId);
+                        Pick(frm, "cboAccId", nPartyId);
+                        Type(frm, "txtSerialDt", "31/03/2024");
+                        if (cInvNo == "GS-2")
+                        {
+                            Type(frm, "txtSerialNo", BaseClass.ExecScalar("Select SerialNo From " + cDb + "PurcMst Where AccId = " + nPartyId).Tostring());
+                        }
+                        Type(frm, "txtInvNo", cInvNo);
+                        Type(frm, "txtInvDt", "31/03/2024");
+                        Pick(frm, "cboItemId", nItemId);
+                        Type(frm, "txtTPcs", "2");
+                        Type(frm, "txtTMtr", "100");
+                        Type(frm, "txtRate", "20");
+                        frm.RaiseSave_Click();
+                        L.Pump(800);
+                        frm.Close();
+                    }
+                }
+                frmMdi.Close();
+
+                Assert.Equal(2, L.Read("Select Distinct SerialNo From " + cDb + "PurcMst Where AccId = " + nPartyId).Rows.Count);
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "TakaDet Where PurcId In (Select PurcId From " + cDb + "PurcMst Where AccId = @p0); Delete From " + cDb +
+                    "PurcMst Where AccId = @p0", nPartyId);
+            });
+        }
+
         /// <summary>Op. Mill Sent (frmMillSentMst, MSOP) dated 31/03/2024, From DIRECT: leaving From unlocks the quality, which is picked,
         /// and one taka of 52.50 m is typed: the lot is stored with its quality.</summary>
         [Fact]
