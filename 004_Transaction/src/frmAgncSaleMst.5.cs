@@ -109,11 +109,11 @@ namespace Transaction
         /// </summary>
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
-                SalemstService.DeleteSaleDet(bindingSourceDet.Current as SaleDet);
-                bindingSourceDet.RemoveCurrent();
+                SalemstService.DeleteSaleDet(e.Row.DataBoundItem as SaleDet);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
 
                 // Totals are recomputed only while rows remain. Removing the last row leaves the
