@@ -122,14 +122,14 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null)
+            if (e.Row.DataBoundItem == null)
             {
                 return;
             }
             // The grid's own delete is cancelled; the taka goes through the service and the binding source.
             e.Cancel = true;
-            PurcmstService.DeleteTakaDet((TakaDet)bindingSourceDet.Current);
-            bindingSourceDet.RemoveCurrent();
+            PurcmstService.DeleteTakaDet((TakaDet)e.Row.DataBoundItem);
+            bindingSourceDet.Remove(e.Row.DataBoundItem);
             bindingSourceDet.CurrencyManager.Refresh();
             if (grdPurc.Rows.Count > 0)
             {
