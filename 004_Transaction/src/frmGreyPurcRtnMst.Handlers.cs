@@ -263,14 +263,14 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null)
+            if (e.Row.DataBoundItem == null)
             {
                 return;
             }
             // The grid's own delete is cancelled; the row goes through the service and the binding source.
             e.Cancel = true;
-            PurcRtnmstService.DeletePurcRtnDet((PurcRtnDet)bindingSourceDet.Current);
-            bindingSourceDet.RemoveCurrent();
+            PurcRtnmstService.DeletePurcRtnDet((PurcRtnDet)e.Row.DataBoundItem);
+            bindingSourceDet.Remove(e.Row.DataBoundItem);
             bindingSourceDet.CurrencyManager.Refresh();
             if (grdPurc.Rows.Count > 0)
             {
