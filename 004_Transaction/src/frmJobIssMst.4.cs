@@ -274,14 +274,14 @@ namespace Transaction
         }
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own row removal is cancelled. The record is deleted through the
                 // service and removed from the binding source, so the list and grid change
                 // together.
                 e.Cancel = true;
-                JobIssmstService.DeleteMillSentMst((Models.MillSentMst.MillSentMst)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                JobIssmstService.DeleteMillSentMst((Models.MillSentMst.MillSentMst)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
                 // Totals are recomputed only while at least one row remains.
                 if (grdPurc.Rows.Count > 0)
