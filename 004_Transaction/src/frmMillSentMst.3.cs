@@ -333,13 +333,13 @@ namespace Transaction
 
 		private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
 		{
-			if (bindingSourceDet.Current != null)
+			if (e.Row.DataBoundItem != null)
 			{
 				// The grid's own delete is always cancelled. When the delete is allowed, the row
 				// is removed through the service and the binding source below.
 				e.Cancel = true;
 
-				int nMillSentDetId = ((Models.MillSentMst.MillSentDet)bindingSourceDet.Current).MillSentDetId.ToInt32();
+				int nMillSentDetId = ((Models.MillSentMst.MillSentDet)e.Row.DataBoundItem).MillSentDetId.ToInt32();
 				int nMillSentId = ((Models.MillSentMst.MillSentMst)bindingSource.Current).MillSentId.ToInt32();
 				using (DataTable dt = new DataTable())
 				{
@@ -360,8 +360,8 @@ namespace Transaction
 					}
 				}
 
-				this.MillSentmstService.DeleteMillSentDet((Models.MillSentMst.MillSentDet)this.bindingSourceDet.Current);
-				this.bindingSourceDet.RemoveCurrent();
+				this.MillSentmstService.DeleteMillSentDet((Models.MillSentMst.MillSentDet)e.Row.DataBoundItem);
+				this.bindingSourceDet.Remove(e.Row.DataBoundItem);
 				this.bindingSourceDet.CurrencyManager.Refresh();
 				// Totals are recomputed only when rows remain.
 				if (grdPurc.Rows.Count > 0)
