@@ -20,13 +20,13 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
 
-            if (bindingSourceDet.Current == null) return;
+            if (e.Row.DataBoundItem == null) return;
 
             e.Cancel = true;
 
-            PurcmstService.DeletePurcDet((PurcMst.PurcDet)bindingSourceDet.Current);
+            PurcmstService.DeletePurcDet((PurcMst.PurcDet)e.Row.DataBoundItem);
 
-            bindingSourceDet.RemoveCurrent();
+            bindingSourceDet.Remove(e.Row.DataBoundItem);
 
             bindingSourceDet.CurrencyManager.Refresh();
 
