@@ -41,13 +41,13 @@ namespace Transaction
 
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // Cancels the grid's own delete and removes the row through the service and the
                 // binding source, then recomputes the values.
                 e.Cancel = true;
-                PurcOrdmstService.DeletePurcOrdDet((PurcOrdDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                PurcOrdmstService.DeletePurcOrdDet((PurcOrdDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
                 UpdateValues();
             }
