@@ -41,15 +41,15 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null)
+            if (e.Row.DataBoundItem == null)
             {
                 return;
             }
 
             // The row is removed through the service and the binding source, not by the grid.
             e.Cancel = true;
-            PurcRtnmstService.DeletePurcRtnDet((PurcRtnDet)bindingSourceDet.Current);
-            bindingSourceDet.RemoveCurrent();
+            PurcRtnmstService.DeletePurcRtnDet((PurcRtnDet)e.Row.DataBoundItem);
+            bindingSourceDet.Remove(e.Row.DataBoundItem);
             bindingSourceDet.CurrencyManager.Refresh();
             if (grdPurc.Rows.Count > 0)
             {
