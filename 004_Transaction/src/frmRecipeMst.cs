@@ -288,10 +288,10 @@ namespace Transaction
         /// </summary>
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
-                RecipemstService.DeleteRecipeDet(bindingSourceDet.Current as RecipeDet);
+                RecipemstService.DeleteRecipeDet(e.Row.DataBoundItem as RecipeDet);
                 bindingSourceDet.CurrencyManager.Refresh();
             }
         }
