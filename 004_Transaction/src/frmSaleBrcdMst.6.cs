@@ -291,11 +291,11 @@ namespace Transaction
             if (MessageBox.Show(this, "Are you sure to delete this record ?", "Alert Box",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
             {
-                if (bindingSourceDet.Current != null)
+                if (e.Row.DataBoundItem != null)
                 {
                     e.Cancel = true;
-                    SalemstService.DeleteSaleDet((Models.SaleMst.SaleDet)bindingSourceDet.Current);
-                    bindingSourceDet.RemoveCurrent();
+                    SalemstService.DeleteSaleDet((Models.SaleMst.SaleDet)e.Row.DataBoundItem);
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     bindingSourceDet.CurrencyManager.Refresh();
 
                     // Totals are recalculated only when rows remain, so deleting the last row
