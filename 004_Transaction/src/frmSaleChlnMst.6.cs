@@ -237,16 +237,16 @@ namespace Transaction
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own removal is cancelled. The detail is deleted through the service
                 // and taken out of the binding source instead, so the grid and the model stay in
                 // step.
                 e.Cancel = true;
 
-                SaleChlnmstService.DeleteSaleChlnDet((SaleChlnDet)bindingSourceDet.Current);
+                SaleChlnmstService.DeleteSaleChlnDet((SaleChlnDet)e.Row.DataBoundItem);
 
-                bindingSourceDet.RemoveCurrent();
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
 
                 // Totals are recomputed only while lines remain, so deleting the last line leaves
