@@ -167,14 +167,14 @@ namespace Transaction
 
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own delete is cancelled; the detail is removed through the service
                 // and the binding source instead, so the stored record and the bound list stay in
                 // step before totals are recalculated.
                 e.Cancel = true;
-                SaleInqmstService.DeleteSaleInqDet((SaleInqMst.SaleInqDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SaleInqmstService.DeleteSaleInqDet((SaleInqMst.SaleInqDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
                 UpdateValues();
             }
