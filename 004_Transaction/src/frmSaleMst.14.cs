@@ -13,12 +13,12 @@ namespace Transaction
     {
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
-                SalemstService.DeleteSaleDet((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current);
+                SalemstService.DeleteSaleDet((Transaction.Models.SaleMst.SaleDet)e.Row.DataBoundItem);
                 {
-                    bindingSourceDet.RemoveCurrent();
+                    bindingSourceDet.Remove(e.Row.DataBoundItem);
                     bindingSourceDet.CurrencyManager.Refresh();
                 }
 
