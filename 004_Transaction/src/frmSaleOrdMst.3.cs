@@ -36,13 +36,13 @@ namespace Transaction
 
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own delete is cancelled; the row leaves through the binding source
                 // after the detail is deleted from storage, so grid and list never disagree.
                 e.Cancel = true;
-                SaleOrdmstService.DeleteSaleOrdDet((SaleOrdDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SaleOrdmstService.DeleteSaleOrdDet((SaleOrdDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
                 // Totals are recomputed once the row is gone.
                 UpdateValues();
