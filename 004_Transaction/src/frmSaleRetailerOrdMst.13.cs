@@ -15,13 +15,13 @@ namespace Transaction
     {
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (this.bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
 
-                this.SalemstService.DeleteSaleDet((Transaction.Models.SaleMst.SaleDet)this.bindingSourceDet.Current);
+                this.SalemstService.DeleteSaleDet((Transaction.Models.SaleMst.SaleDet)e.Row.DataBoundItem);
 
-                this.bindingSourceDet.RemoveCurrent();
+                this.bindingSourceDet.Remove(e.Row.DataBoundItem);
                 this.bindingSourceDet.CurrencyManager.Refresh();
 
                 UpdateValues();
