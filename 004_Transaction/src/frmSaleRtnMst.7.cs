@@ -170,13 +170,13 @@ namespace Transaction
         /// </summary>
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own row removal is cancelled. The row is deleted through the service
                 // and the binding source instead, so that the model and the grid stay in step.
                 e.Cancel = true;
-                SaleRtnmstService.DeleteSaleRtnDet((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                SaleRtnmstService.DeleteSaleRtnDet((Models.SaleRtnMst.SaleRtnDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
 
                 // Totals are recalculated only while rows remain. After the last row is removed,
