@@ -245,7 +245,7 @@ namespace Transaction
                 // 05/22 is rejected and 05/30 is accepted.
                 int iFrom = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int iTo = iFrom + 20;
-                if (Extension.ToInt32(Extension.Tostring(tb.Text).Trim().Substring(0, 2)) > 12)
+                if (Extension.ToInt32(Extension.Tostring(tb.Text).Trim().Substring(0, 2)) > 12 || Extension.ToInt32(Extension.Tostring(tb.Text).Trim().Substring(0, 2)) < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
