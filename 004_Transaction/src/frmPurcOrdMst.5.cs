@@ -150,8 +150,8 @@ namespace Transaction
                 int lMinYear = ((GlobalVars.FyStartDate.Year - 2000) - 1);
                 int lMaxYear = lMinYear + 20;
 
-                // Only the upper bound of the month is checked here.
-                if (t.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                // A month outside 01 to 12 is rejected here.
+                if (t.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 || t.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
