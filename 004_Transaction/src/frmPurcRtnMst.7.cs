@@ -162,8 +162,8 @@ namespace Transaction {
                 // FyStartDate 2024 gives a range of 23..43.
                 int nMinYear = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int nMaxYear = nMinYear + 20;
-                // The month is only checked for being above 12, so "00" passes this test.
-                if (txtExpDt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12) {
+                // A month outside 01 to 12 fails this test.
+                if (txtExpDt.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 || txtExpDt.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1) {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
                     lValid = false;
