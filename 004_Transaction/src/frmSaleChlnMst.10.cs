@@ -138,8 +138,8 @@ namespace Transaction
                 // 2024 that is 23 to 43.
                 int nFromYear = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int nToYear = nFromYear + 20;
-                // Only an upper bound is checked on the month, so "00" passes.
-                if (autoText.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                // A month outside 01 to 12 is rejected, so "00" fails.
+                if (autoText.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 || autoText.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
