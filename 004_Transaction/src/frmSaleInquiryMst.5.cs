@@ -34,9 +34,9 @@ namespace Transaction
                 // start to 19 years after it, e.g. a start in 2023 gives 22 to 42.
                 int iMinYear = GlobalVars.FyStartDate.Year - 2000 - 1;
                 int iMaxYear = GlobalVars.FyStartDate.Year - 2000 + 19;
-                // Only the month is checked against 12, so "00" passes as a month. Both fields go
+                // The month must be 01 to 12, so "00" is refused as a month. Both fields go
                 // through ToInt32, so non-numeric parts are converted rather than rejected here.
-                if (mtxtBox.Text.Trim().Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+                if (mtxtBox.Text.Trim().Tostring().Trim().Substring(0, 2).ToInt32() > 12 || mtxtBox.Text.Trim().Tostring().Trim().Substring(0, 2).ToInt32() < 1)
                 {
                     MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                     e.Cancel = true;
