@@ -63,9 +63,9 @@ namespace Transaction
             // and year2 42, so "07/21" and "07/43" are rejected.
             int startYear = GlobalVars.FyStartDate.Year - 2000 - 1;
             int year2 = startYear + 20;
-            // Only an upper bound is checked for the month, so "00" passes. Non-numeric digits
+            // The month must be 01 to 12, so "00" is rejected. Non-numeric digits
             // come back from Extension.ToInt32, and the third character is never examined.
-            if (Extension.ToInt32(Extension.Tostring(txtchkDate.Text).Trim().Substring(0, 2)) > 12)
+            if ((Extension.ToInt32(Extension.Tostring(txtchkDate.Text).Trim().Substring(0, 2)) > 12) || (Extension.ToInt32(Extension.Tostring(txtchkDate.Text).Trim().Substring(0, 2)) < 1))
             {
                MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                e.Cancel = true;
