@@ -50,11 +50,11 @@ namespace Transaction
 
                     // Two-digit years are accepted from one year before the financial-year start
                     // through 20 years after that; a start in 2021 allows 20 to 40. Month 00
-                    // passes the month check.
+                    // fails the month check.
                     var nMinYear = GlobalVars.FyStartDate.Year - 2000 - 1;
                     var nMaxYear = nMinYear + 20;
 
-                    if (txtExpDt.Text.Trim().Substring(0, 2).ToInt32() > 12)
+                    if (txtExpDt.Text.Trim().Substring(0, 2).ToInt32() > 12 || txtExpDt.Text.Trim().Substring(0, 2).ToInt32() < 1)
                     {
                         MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
                         e.Cancel = true;
