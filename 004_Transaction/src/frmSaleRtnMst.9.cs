@@ -209,7 +209,7 @@ namespace Transaction
 
 				if (BookWise_InvNo == "Y")
 				{
-					Filter2 = Filter2 + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+					Filter2 = Filter2 + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
 				}
 
 
@@ -599,9 +599,9 @@ namespace Transaction
 				// A year outside that window cancels validation.
 				int nExpMonth = GlobalVars.FyStartDate.Year - 2000 - 1;
 				int nEcpYear = nExpMonth + 20;
-				// Only an upper bound is placed on the month, so "00" passes this check. The
+				// A month outside 01 to 12 fails this check. The
 				// separator at index 2 is never examined; only characters 0-1 and 3-4 are parsed.
-				if (TxtBox.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12)
+				if (TxtBox.Text.Tostring().Trim().Substring(0, 2).ToInt32() > 12 | TxtBox.Text.Tostring().Trim().Substring(0, 2).ToInt32() < 1)
 				{
 					MessageBox.Show("Invalid Month of expiry date", "Alert Message!");
 					e.Cancel = true;
