@@ -53,7 +53,7 @@ namespace Liabrary {
             if(txtVoucher.Text.ToInt32() > 0) {
                 string cWhr = " And isnull(Entry,'') = " + cEntry.v2c("C") + " And isnull(Mode,'') = " + cMode.v2c("C") + " And isnull(VoucherChr,'') = " + txtVoucherChr.Text.Tostring().v2c("C") + " And isnull(BankId,0) <> " + ((Models.BankMst.BankMst)bindingSource.Current).BankId.ToInt32().ToString();
                 if(BookWise_InvNo == "Y")
-                    cWhr = cWhr + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    cWhr = cWhr + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 object nGet = cWhr;
                 nGet = BaseClass.FindByPrimKey("BankMst", "Voucher", txtVoucher.Text.ToInt32(), GlobalVars.gCurDatabase, nGet.ToString());
                 if(nGet != null) {
@@ -67,7 +67,7 @@ namespace Liabrary {
                 if(cMode == "BVR" || cMode == "CVR")
                     cWhr = cWhr + " And isnull(VoucherChr,'') = " + txtVoucherChr.Text.Tostring().v2c("C");
                 if(BookWise_InvNo == "Y")
-                    cWhr = cWhr + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    cWhr = cWhr + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 int nMax = BaseClass.GetMaxNumber("BankMst", "Voucher", cWhr);
 
                 ((Models.BankMst.BankMst)bindingSource.Current).Voucher = nMax;
@@ -332,7 +332,7 @@ namespace Liabrary {
                 if(cMode == "BVR" || cMode == "CVR")
                     cWhr = cWhr + " And isnull(VoucherChr,'') = " + txtVoucherChr.Text.Tostring().v2c("C");
                 if(BookWise_InvNo == "Y")
-                    cWhr = cWhr + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    cWhr = cWhr + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 int nMax = BaseClass.GetMaxNumber("BankMst", "Voucher", cWhr);
 
                 ((Models.BankMst.BankMst)bindingSource.Current).Voucher = nMax;
