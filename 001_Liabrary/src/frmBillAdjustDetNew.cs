@@ -1549,7 +1549,7 @@ namespace Liabrary
                 string cCondstr = " Where isnull(Entry,'') = " + cEntry.v2c() + " And isnull(Mode,'') = " + cMode.v2c();
                 if(BookWise_InvNo=="Y")
                 {
-                    cCondstr = cCondstr + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    cCondstr = cCondstr + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
                 int nVoucher = BaseClass.GetMaxNumber("BankMst", "Voucher", cCondstr);
                 txtVoucher.Text = nVoucher.ToString();
