@@ -241,7 +241,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    filter1 = filter1 + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    filter1 = filter1 + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
                 }
 
                 int nSerialNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", filter1);
@@ -267,7 +267,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    filter1 = filter1 + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    filter1 = filter1 + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue).ToString();
                 }
 
                 if (BaseClass.FindByPrimKey("PurcMst", "SerialNo", Extension.ToInt32(txtSerialNo.Text), GlobalVars.gCurDatabase, filter1) != null)
