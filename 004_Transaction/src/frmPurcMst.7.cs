@@ -89,7 +89,7 @@ namespace Transaction
 				// With book-wise numbering, serial numbers are unique per book rather than per
 				// entry and code.
 				if (BookWise_InvNo == "Y")
-                    id = id + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue;
+                    id = id + " And isnull(BookId,0) = " + Extension.ToInt32(((ComboBox)cboBookId).SelectedValue);
 				if (BaseClass.FindByPrimKey("PurcMst", "SerialNo", ((ZalverioTextBox)txtSerialNo).Text.ToInt32(), GlobalVars.gCurDatabase, id) != null)
 				{
 					MessageBox.Show("Serial No alreay exists...\nNew number will be generated", "Contoso Apps : Alert box");
@@ -103,7 +103,7 @@ namespace Transaction
 			{
 				string sqlText = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 				if(BookWise_InvNo == "Y")
-                    sqlText = sqlText + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue;
+                    sqlText = sqlText + " And isnull(BookId,0) = " + Extension.ToInt32(((ComboBox)cboBookId).SelectedValue);
 				int nSerialNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", sqlText);
                 ((PurcMst)bindingSource.Current).SerialNo = nSerialNo;
 			}
