@@ -365,7 +365,7 @@ namespace Transaction
                 string criteria = " And isnull(Entry,'') =   " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') =   " + BaseClass.v2c(Code, "C") + " And isnull(OrdChr,'') = " + BaseClass.v2c(strOrdChr, "C") + " And isnull(OrdNo,0) = " + this.txtOrdNo.Text.ToInt32() + " And isnull(PurcOrdId,0) <>  " + Convert.ToInt32(((PurcOrdMst)this.bindingSource.Current).PurcOrdId);
                 if (BookWise_InvNo == "Y")
                 {
-                    criteria += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    criteria += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 if (BaseClass.FindByPrimKey("PurcOrdMst", "OrdNo", this.txtOrdNo.Text.ToInt32(), GlobalVars.gCurDatabase, criteria) != null)
                 {
