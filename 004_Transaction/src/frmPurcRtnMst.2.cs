@@ -399,7 +399,7 @@ namespace Transaction
                 string sWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y")
                 {
-                    sWhere = sWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    sWhere = sWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 int z = BaseClass.GetMaxNumber("PurcRtnMst", "SerialNo", sWhere);
