@@ -423,7 +423,7 @@ namespace Transaction
                 // selected book only.
                 if (BookWise_InvNo == "Y")
                 {
-                    filterstr = filterstr + " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
+                    filterstr = filterstr + " And isnull(BookId,0) = " + Extension.ToInt32(this.cboBookId.SelectedValue).ToString();
                 }
                 
                 // The next number is taken from the highest serial number that matches the filter.
