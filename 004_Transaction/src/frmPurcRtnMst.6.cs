@@ -275,7 +275,7 @@ namespace Transaction
                 // chosen book.
                 if (BookWise_InvNo == "Y")
                     {
-                    strCondt += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strCondt += " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
                     }
                 var obj = BaseClass.FindByPrimKey("PurcRtnMst", "SerialNo", SerialNo, GlobalVars.gCurDatabase, strCondt);
                 if (obj != null)
