@@ -94,7 +94,7 @@ namespace Transaction
                     {
                         // When BookWise_InvNo is "Y", the same number may appear once in each
                         // book.
-                        sWcl += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue?.ToString();
+                        sWcl += " And isnull(BookId,0) = " + this.cboBookId.SelectedValue.ToInt32().ToString();
                     }
 
                     object oExistckeck = Liabrary.BaseClass.FindByPrimKey("SaleMst", "InvNo", this.txtInvNo.Text.ToInt32(), Liabrary.GlobalVars.gCurDatabase, sWcl);
