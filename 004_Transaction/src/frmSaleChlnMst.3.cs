@@ -348,7 +348,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    strWhere = strWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue + "";
+                    strWhere = strWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32() + "";
                 }
                 int nMax = BaseClass.GetMaxNumber("SaleChlnMst", "ChlNo", strWhere);
                 ((SaleChlnMst)bindingSource.Current).ChlNo = nMax;
