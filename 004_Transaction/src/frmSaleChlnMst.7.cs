@@ -128,7 +128,7 @@ namespace Transaction
                     {
                         // When book-wise numbering is on, the selected book narrows the scope.
                         // With book-wise numbering off, all books share one number series.
-                        strWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                        strWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                     }
 
                     int maxnumber = GetMaxNumber("SaleChlnMst", "ChlNo", strWhere);
@@ -174,7 +174,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    strWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    strWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 if (Liabrary.BaseClass.FindByPrimKey("SaleChlnMst", "ChlNo", txtChlNo.Text.ToInt32(), GlobalVars.gCurDatabase, strWhere) != null)
