@@ -42,7 +42,7 @@ namespace Transaction
                 string sWhere = " And isnull(Entry,'') =   " + Entry.v2c("C") + " And isnull(Code,'') =   " + Code.v2c("C") + " And isnull(OrdChr,'') = " + x.v2c("C") + " And isnull(OrdNo,0) = " + (txtOrdNo.Text).ToInt32() + " And isnull(SaleInqId,0) <>  " + ((SaleInqMst.SaleInqMst)bindingSource.Current).SaleInqId.ToInt32();
                 // With book-wise numbering the clash test also narrows to the selected book,
                 // letting each book run its own sequence.
-                if (BookWise_InvNo == "Y") sWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                if (BookWise_InvNo == "Y") sWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 if (BaseClass.FindByPrimKey("SaleInqMst", "OrdNo", (txtOrdNo.Text).ToInt32(), GlobalVars.gCurDatabase, sWhere) != null)
                 {
                     MessageBox.Show("Order No alreay exists...\nNew number will be generated", "Strong Services : Alert box");
