@@ -210,7 +210,7 @@ namespace Transaction
                 if (TaxWise_InvNo == "Y" || TaxWise_InvNo.Tostring().Trim() == "")
                     strWhere = strWhere + " And isnull(TaxType,'') = " + cboTaxType.Text.Trim().v2c("C");
                 if (BookWise_InvNo == "Y")
-                    strWhere = strWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    strWhere = strWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 int nNextBillNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", strWhere);
                 txtInvNo.Text = nNextBillNo.Tostring();
                 ((Transaction.Models.SaleMst.SaleMst)(bindingSource.Current)).InvNo = txtInvNo.Text.ToInt32();
