@@ -206,7 +206,7 @@ namespace Transaction
                 // the match.
                 if (BookWise_InvNo == "Y" && Convert.ToString(cboBookId.SelectedValue) != null)
                 {
-                    WhereStr = WhereStr + " And isnull(BookId,0) = " + Convert.ToString(cboBookId.SelectedValue);
+                    WhereStr = WhereStr + " And isnull(BookId,0) = " + Liabrary.Extension.ToInt32(cboBookId.SelectedValue).ToString();
                 }
                 if (BaseClass.FindByPrimKey("SaleMst", "InvNo", Liabrary.Extension.ToInt32(txtInvNo.Text), GlobalVars.gCurDatabase, WhereStr) != null)
                 {
