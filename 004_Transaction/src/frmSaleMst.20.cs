@@ -344,7 +344,7 @@ namespace Transaction
                 // With BookWise_InvNo set, each book keeps its own invoice number sequence.
                 if (this.BookWise_InvNo == "Y")
                 {
-                    sqlString = sqlString + " And isnull(BookId,0) = " + (object)((ListControl)this.cboBookId).SelectedValue;
+                    sqlString = sqlString + " And isnull(BookId,0) = " + Extension.ToInt32((object)((ListControl)this.cboBookId).SelectedValue).ToString();
                 }
                 if (BaseClass.FindByPrimKey("SaleMst", "InvNo", (object)Extension.ToInt32((object)((Control)this.txtInvNo).Text), GlobalVars.gCurDatabase, sqlString) != null)
                 {
