@@ -378,7 +378,7 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
                 string Filstr = " And isnull(Entry,'') =   " + Entry.v2c("C") + " And isnull(Code,'') =   " + Code.v2c("C") + " And isnull(OrdChr,'') = " + OrdChr.v2c("C") + " And isnull(OrdNo,0) = " + txtOrdNo.Text.ToInt32() + " And isnull(SaleOrdId,0) <>  " + ((SaleOrdMst)bindingSource.Current).SaleOrdId.ToInt32();
                 if (BookWise_InvNo == "Y")
                 {
-                    Filstr += " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    Filstr += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
                 if ((object)(BaseClass.FindByPrimKey("SaleOrdMst", "OrdNo", txtOrdNo.Text.ToInt32(), GlobalVars.gCurDatabase, Filstr)) != null)
                 {
