@@ -246,7 +246,7 @@ namespace Transaction
                 }
                 if (this.BookWise_InvNo == "Y")
                 {
-                    whereString = whereString + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue?.ToString();
+                    whereString = whereString + " And isnull(BookId,0) = " + ((ComboBox)cboBookId).SelectedValue.ToInt32().ToString();
                 }
 
                 int InvNo_ = BaseClass.GetMaxNumber("SaleMst", "InvNo", whereString);
