@@ -198,7 +198,7 @@ namespace Transaction
                 if (BookWise_InvNo == "Y")
                 {
                     // When BookWise_InvNo is "Y", uniqueness is also scoped to the selected book.
-                    strWhere = strWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    strWhere = strWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
 
                 if (BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, strWhere) != null)
