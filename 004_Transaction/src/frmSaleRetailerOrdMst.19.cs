@@ -687,7 +687,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    cWhere = cWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+                    cWhere = cWhere + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString();
                 }
                 DataRow dr = BaseClass.FindByPrimKey("SaleMst", "InvNo", txtInvNo.Text.ToInt32(), GlobalVars.gCurDatabase, cWhere);
                 if (dr != null)
