@@ -97,7 +97,7 @@ namespace Transaction
 				var id = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 				if ((BookWise_InvNo ?? "") == "Y")
 				{
-					id = id + " And isnull(BookId,0) = " + cboBookId.SelectedValue?.ToString();
+					id = id + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
 				}
 				var nMNo = BaseClass.GetMaxNumber("SaleRtnMst", "SerialNo", id);
 				((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).SerialNo = nMNo;
