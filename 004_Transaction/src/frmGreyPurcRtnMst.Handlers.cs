@@ -280,7 +280,7 @@ namespace Transaction
 
         private void cboFromOrdChl_Leave(object sender, EventArgs e)
         {
-            if (!cboFromOrdChl.Focused)
+            if (!cboFromOrdChl.Enabled)
             {
                 return;
             }
