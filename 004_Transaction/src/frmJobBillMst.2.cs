@@ -320,8 +320,8 @@ namespace Transaction
             // Leaving the combo because Save or Cancel was clicked must not open the challan
             // picker or change the grid.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            // Acts only when the combo still has focus, so a programmatic Leave does nothing.
-            if (cboFromOrdChl.Focused == false) return;
+            // Acts only while the combo is enabled, so a Leave caused by disabling it does nothing.
+            if (cboFromOrdChl.Enabled == false) return;
             if (cboFromOrdChl.Text.Trim() != "")
             {
                 grdPurc.Enabled = true;
