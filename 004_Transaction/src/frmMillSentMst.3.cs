@@ -127,7 +127,7 @@ namespace Transaction
 				return;
 			}
 
-			if (!cboRefFrom.Focused)
+			if (!cboRefFrom.Enabled)
 			{
 				return;
 			}
