@@ -241,7 +241,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSource.Current == null || !cboFromOrder.Focused)
+            if (bindingSource.Current == null || !cboFromOrder.Enabled)
             {
                 return;
             }
