@@ -276,7 +276,7 @@ namespace Transaction
                 else
                     ListFromOrder();
             }
-            else if (cboFromOrdChl.Focused && cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN")
+            else if (cboFromOrdChl.Enabled && cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN")
             {
                 grdPurc.Enabled = false;
                 if (GlobalVars.IsApprove == "Y" || GlobalVars.IsApprove == "N")
