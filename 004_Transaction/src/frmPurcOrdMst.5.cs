@@ -280,7 +280,7 @@ namespace Transaction
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (cboFromOrder.Focused)
+            if (cboFromOrder.Enabled)
             {
                 if (cboFromOrder.Text.Trim() != "")
                 {
