@@ -491,9 +491,9 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
-            // This acts only when focus is still on the combo. Leave events raised while focus
-            // moves elsewhere in code are ignored.
-            if (!cboFromOrdChl.Focused) { return; }
+            // This acts only while the combo is enabled. A Leave raised because the combo was
+            // disabled in code is ignored.
+            if (!cboFromOrdChl.Enabled) { return; }
 
             if (cboFromOrdChl.Text.Trim() != "")
             {
