@@ -318,7 +318,7 @@ namespace Transaction
 			{
 				return;
 			}
-			if (!this.cboFromOrdChl.Focused)
+			if (!this.cboFromOrdChl.Enabled)
 			{
 				return;
 			}
@@ -345,7 +345,7 @@ namespace Transaction
 				this.grdPurc.Focus();
 				return;
 			}
-			if (this.cboFromOrdChl.Focused && this.cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN")
+			if (this.cboFromOrdChl.Enabled && this.cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN")
 			{
 				if (this.lSummarised)
 				{
