@@ -164,9 +164,9 @@ namespace Transaction
       {
          if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked == true || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked == true)
             return;
-         // Focused is checked so the logic runs only when the user is actually leaving the combo,
-         // not when focus moves programmatically.
-         if (cboFromOrder.Focused == true)
+         // Enabled is checked so the logic runs only when the user leaves the enabled combo,
+         // not when it is disabled in code.
+         if (cboFromOrder.Enabled == true)
          {
             if (cboFromOrder.Text.Trim() != "")
             {
