@@ -372,9 +372,9 @@ namespace Transaction
         private void cboFromOrdChl_Leave(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            // The handler only acts when the combo still has focus, so focus moving away from code
+            // The handler only acts when the combo is still enabled, so disabling it from code
             // does not load lines.
-            if (!cboFromOrdChl.Focused) return;
+            if (!cboFromOrdChl.Enabled) return;
             if (cboFromOrdChl.Text.Trim() != "")
             {
                 grdPurc.Enabled = true;
@@ -402,7 +402,7 @@ namespace Transaction
                 }
             }
 
-            else if (cboFromOrdChl.Focused && cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN")
+            else if (cboFromOrdChl.Enabled && cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN")
             {
                 // With summarised mode on, challans are always loaded in summary form, whatever
                 // the approval setting.
