@@ -68,6 +68,7 @@ namespace Liabrary
                 }
             }
 
+            BankMst oPrevBankmst = Bankmst;
             if (this.nSearchId > 0)
             {
                 Bankmst = await BankmstService.Details(nSearchId);
@@ -88,6 +89,7 @@ namespace Liabrary
                 this.Bankmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Bankmst = oPrevBankmst;
                 return;
             }
 
