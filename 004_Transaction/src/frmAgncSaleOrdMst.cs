@@ -267,6 +267,7 @@ namespace Transaction
                 }
             }
 
+            SaleOrdMst oPrevSaleOrdmst = SaleOrdmst;
             if (nSearchId > 0)
             {
                 SaleOrdmst = await SaleOrdmstService.Details(this.nSearchId);
@@ -286,6 +287,7 @@ namespace Transaction
             && Extension.ToInt32(SaleOrdmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleOrdmst = oPrevSaleOrdmst;
                 return;
             }
 
