@@ -272,6 +272,7 @@ namespace Transaction
                 if (nCount > -1)
                     nSearchId = TblSaleRtnMst.Rows[nCount]["SaleRtnId"].ToInt32();
             }
+            Models.SaleRtnMst.SaleRtnMst oPrevSaleRtnmst = SaleRtnmst;
             if (nSearchId > 0)
                 SaleRtnmst = await SaleRtnmstService.Details(nSearchId);
 
@@ -283,11 +284,11 @@ namespace Transaction
                 SaleRtnmst.SaleRtnDet.Add(SaleRtndet);
             }
 
-            // A record from another branch is refused before rebinding. SaleRtnmst already holds
-            // the loaded record, but the bindings stay on the previous one.
+            // A record from another branch is refused before rebinding. SaleRtnmst is set back to
+            // the previous record, and the bindings stay on it.
             if (Liabrary.GlobalVars.gnBranchId.ToInt32() > 0 && SaleRtnmst != null && SaleRtnmst.BranchId.ToInt32() > 0 && SaleRtnmst.BranchId.ToInt32() != Liabrary.GlobalVars.gnBranchId.ToInt32())
             {
-                MessageBox.Show("Branch differ", "Alert Message!"); return;
+                MessageBox.Show("Branch differ", "Alert Message!"); SaleRtnmst = oPrevSaleRtnmst; return;
             }
 
 
