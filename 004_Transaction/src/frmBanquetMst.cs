@@ -470,6 +470,7 @@ namespace Transaction
                     nSearchId = TblReserveMst.Rows[nEndRow]["ReserveId"].ToInt32();
                 }
             }
+            Transaction.Models.ReserveMst.ReserveMst oPrevReservemst = Reservemst;
             if (nSearchId > 0)
                 Reservemst = await ReservemstService.Details(nSearchId);
 
@@ -487,6 +488,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Reservemst != null && Reservemst.BranchId.ToInt32() > 0 && Reservemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Reservemst = oPrevReservemst;
                 return;
             }
             // Positions are reset before the sources are rebound so the grids do not keep an index
