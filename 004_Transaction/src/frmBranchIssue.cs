@@ -263,6 +263,7 @@ namespace Transaction
                     this.nSearchId = TblIssueMst.Rows[RowCnt]["IssueId"].ToInt32();
                 }
             }
+            var oPrevIssuemst = Issuemst;
             if (nSearchId > 0)
             {
                 Issuemst = await IssuemstService.Details(this.nSearchId);
@@ -280,6 +281,7 @@ namespace Transaction
             if (Liabrary.GlobalVars.gnBranchId.ToInt32() > 0 && Issuemst != null && Issuemst.BranchId.ToInt32() > 0 && Issuemst.BranchId.ToInt32() != Liabrary.GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Issuemst = oPrevIssuemst;
                 return;
             }
 
