@@ -173,6 +173,7 @@ namespace Transaction
                 if (nLastRowIndex > -1)
                     nSearchId = TblPurcMst.Rows[nLastRowIndex]["PurcId"].ToInt32();
             }
+            var oPrevPurcmst = Purcmst;
             if (nSearchId > 0)
                 Purcmst = await PurcmstService.Details(nSearchId);
 
@@ -186,6 +187,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Purcmst != null && Purcmst.BranchId.ToInt32() > 0 && Purcmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Purcmst = oPrevPurcmst;
                 return;
             }
             bindingSource.Position = -1;
