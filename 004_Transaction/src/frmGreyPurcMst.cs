@@ -384,6 +384,7 @@ namespace Transaction
 					nSearchId = TblPurcMst.Rows[num]["PurcId"].ToInt32();
 				}
 			}
+			Transaction.Models.PurcMst.PurcMst oPrevPurcmst = Purcmst;
 			if (nSearchId > 0)
 			{
 				Purcmst = await PurcmstService.Details(nSearchId);
@@ -397,12 +398,13 @@ namespace Transaction
 				Takadet = new Transaction.Models.PurcMst.TakaDet();
 				Purcmst.TakaDet.Add(Takadet);
 			}
-			// A record from another branch is only reported. The binding sources keep the previous
-			// record, so the navigator does not move onto it. The check is skipped when no branch
-			// is set or the record has no branch.
+			// A record from another branch is reported and Purcmst is set back to the previous
+			// record. The binding sources keep that record, so the navigator does not move onto it.
+			// The check is skipped when no branch is set or the record has no branch.
 			if (GlobalVars.gnBranchId.ToInt32() > 0 && Purcmst != null && Purcmst.BranchId.ToInt32() > 0 && Purcmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
 			{
 				MessageBox.Show("Branch differ", "Alert Message!");
+				Purcmst = oPrevPurcmst;
 			}
 			else
 			{
