@@ -276,6 +276,7 @@ namespace Transaction
                     nSearchId = TblPurcRtnMst.Rows[nLastIndex]["PurcRtnId"].ToInt32();
                 }
             }
+            var oPrevPurcRtnmst = PurcRtnmst;
             if (nSearchId > 0)
             {
                 PurcRtnmst = await PurcRtnmstService.Details(nSearchId);
@@ -294,6 +295,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && PurcRtnmst != null && PurcRtnmst.BranchId.ToInt32() > 0 && PurcRtnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                PurcRtnmst = oPrevPurcRtnmst;
                 return;
             }
             bindingSource.Position = -1;
