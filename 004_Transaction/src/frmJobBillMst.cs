@@ -206,6 +206,7 @@ namespace Transaction
                     nSearchId = TblPurcMst.Rows[Rows]["PurcId"].ToInt32();
                 }
             }
+            PurcMst oPrevPurcmst = Purcmst;
             if (nSearchId > 0)
             {
                 Purcmst = await PurcmstService.Details(nSearchId);
@@ -225,7 +226,7 @@ namespace Transaction
             {
                 if (Purcmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                 {
-                    MessageBox.Show("Branch differ", "Alert Message!"); return;
+                    MessageBox.Show("Branch differ", "Alert Message!"); Purcmst = oPrevPurcmst; return;
                 }
             }
             bindingSource.Position = -1; bindingSourceDet.Position = -1;
