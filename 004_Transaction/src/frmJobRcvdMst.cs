@@ -407,6 +407,7 @@ namespace Transaction
                     nSearchId = TblMillRcvdMst.Rows[LastRow]["MillRcvdId"].ToInt32();
                 }
             }
+            Models.MillRcvdMst.MillRcvdMst oPrevMillRcvdmst = MillRcvdmst;
             if (nSearchId > 0)
             {
                 // A negative id (used for a new entry) skips the database and falls through to a
@@ -430,6 +431,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && MillRcvdmst != null && MillRcvdmst.BranchId.ToInt32() > 0 && MillRcvdmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 System.Windows.Forms.MessageBox.Show("Branch differ", "Alert Message!");
+                MillRcvdmst = oPrevMillRcvdmst;
                 return;
             }
             #endregion
