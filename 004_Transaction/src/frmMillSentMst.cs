@@ -204,6 +204,7 @@ namespace Transaction
                     nSearchId = TblMillSentMst.Rows[rcnt]["MillSentId"].ToInt32();
             }
 
+            Models.MillSentMst.MillSentMst oPrevMillSentmst = MillSentmst;
             if (nSearchId > 0)
             {
                 MillSentmst = await MillSentmstService.Details(nSearchId);
@@ -225,6 +226,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && MillSentmst != null && MillSentmst.BranchId.ToInt32() > 0 && MillSentmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                MillSentmst = oPrevMillSentmst;
                 return;
             }
 
