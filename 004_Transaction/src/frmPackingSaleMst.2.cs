@@ -202,6 +202,7 @@ namespace Transaction
                     nSearchId = TblSaleMst.Rows[aPos]["SaleId"].ToInt32();
                 }
             }
+            Transaction.Models.SaleMst.SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -230,6 +231,7 @@ namespace Transaction
                         if (Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                         {
                             MessageBox.Show("Branch differ", "Alert Message!");
+                            Salemst = oPrevSalemst;
                             return;
                         }
                     }
