@@ -316,6 +316,7 @@ namespace Transaction
                 if (i > -1)
                     nSearchId = TblPurcChlnMst.Rows[i]["PurcChlnId"].ToInt32();
             }
+            var oPrevPurcChlnmst = PurcChlnmst;
             if (nSearchId > 0)
                 PurcChlnmst = await PurcChlnmstService.Details(nSearchId);
             // A failed lookup or a non-positive id yields a blank challan with one empty detail
@@ -334,6 +335,7 @@ namespace Transaction
                 PurcChlnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                PurcChlnmst = oPrevPurcChlnmst;
                 return;
             }
 
