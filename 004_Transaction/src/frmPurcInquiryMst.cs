@@ -415,6 +415,7 @@ namespace Transaction
                     nSearchId = TblPurcInqMst.Rows[rowIndex]["PurcInqId"].ToInt32();
                 }
             }
+            Transaction.Models.PurcInqMst.PurcInqMst oPrevPurcInqmst = PurcInqmst;
             if (nSearchId > 0)
             {
                 PurcInqmst = await PurcInqmstService.Details(nSearchId);
@@ -434,6 +435,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && PurcInqmst!=null && PurcInqmst.BranchId.ToInt32() > 0 && PurcInqmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                PurcInqmst = oPrevPurcInqmst;
                 return;
             }
 
