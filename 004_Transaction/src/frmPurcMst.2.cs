@@ -27,6 +27,7 @@ namespace Transaction
                     nSearchId = TblPurcMst.Rows[r]["PurcId"].ToInt32();
                 }
             }
+            PurcMst oPrevPurcmst = Purcmst;
             if (nSearchId > 0)
             {
                 Purcmst = await PurcmstService.Details(nSearchId);
@@ -47,6 +48,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Purcmst != null && Purcmst.BranchId.ToInt32() > 0 && Purcmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Purcmst = oPrevPurcmst;
                 return;
             }
 
