@@ -236,6 +236,7 @@ namespace Transaction
                 // With no search id, this falls back to the last row of the list.
                 nSearchId = Convert.ToInt32(TblPurcOrdMst.Rows[TblPurcOrdMst.Rows.Count - 1]["PurcOrdId"]);
             }
+            PurcOrdMst oPrevPurcOrdmst = PurcOrdmst;
             if (nSearchId > 0)
             {
                 PurcOrdmst = await PurcOrdmstService.Details(nSearchId);
@@ -254,6 +255,7 @@ namespace Transaction
             Convert.ToInt32(PurcOrdmst.BranchId) != Convert.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                PurcOrdmst = oPrevPurcOrdmst;
                 return;
             }
             // Positions are cleared before the data sources are swapped, so no stale current item
