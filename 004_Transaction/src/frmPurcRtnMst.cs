@@ -566,6 +566,7 @@ namespace Transaction
                 }
             }
 
+            Transaction.Models.PurcRtnMst.PurcRtnMst oPrevPurcRtnmst = PurcRtnmst;
             if (nSearchId > 0)
             {
                 PurcRtnmst = await PurcRtnmstService.Details(nSearchId);
@@ -589,6 +590,7 @@ namespace Transaction
                         if (PurcRtnmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                         {
                             MessageBox.Show("Branch differ", "Alert Message!");
+                            PurcRtnmst = oPrevPurcRtnmst;
                             return;
                         }
                     }
