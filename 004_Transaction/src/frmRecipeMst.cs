@@ -179,6 +179,7 @@ namespace Transaction
                 if (nRows > -1)
                     nSearchId = TblRecipeMst.Rows[nRows]["RecipeId"].ToInt32();
             }
+            var oPrevRecipemst = Recipemst;
             if (nSearchId > 0)   Recipemst = await RecipemstService.Details(nSearchId);
             if (Recipemst == null || nSearchId < 1)
             {
@@ -187,11 +188,12 @@ namespace Transaction
                 Recipemst.RecipeDet.Add(Recipedet);
             }
             // A recipe belonging to another branch is not bound. The previous recipe stays on
-            // screen, but Recipemst already points to the loaded one.
+            // screen, and Recipemst is set back to it.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Recipemst != null && Recipemst.BranchId.ToInt32() > 0)
                 if (Recipemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
                 {
                     MessageBox.Show("Branch differ", "Alert Message!");
+                    Recipemst = oPrevRecipemst;
                     return;
                 }
             // Resetting positions before swapping DataSource keeps the navigator and the detail
