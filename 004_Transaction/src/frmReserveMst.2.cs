@@ -139,6 +139,7 @@ namespace Transaction
                 if (nLast > -1)
                     nSearchId = Liabrary.Extension.ToInt32(TblReserveMst.Rows[nLast]["ReserveId"]);
             }
+            ReserveMst oPrevReservemst = Reservemst;
             if (nSearchId > 0)
                 Reservemst = await ReservemstService.Details(nSearchId);
 
@@ -153,6 +154,7 @@ namespace Transaction
                 Liabrary.Extension.ToInt32(Reservemst.BranchId) != Liabrary.Extension.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Reservemst = oPrevReservemst;
                 return;
             }
 
