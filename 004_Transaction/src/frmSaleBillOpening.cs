@@ -102,6 +102,7 @@ namespace Transaction
                     nSearchId = TblSaleMst.Rows[nLastRecord]["CurrSaleId"].ToInt32();
                 }
             }
+            Transaction.Models.SaleMst.SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -115,6 +116,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst != null && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Salemst = oPrevSalemst;
                 return;
             }
             // Resetting the position before swapping the DataSource makes PositionChanged fire
