@@ -448,6 +448,7 @@ namespace Transaction
                 }
             }
 
+            SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -467,6 +468,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst != null && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ","Alert Message!");
+                Salemst = oPrevSalemst;
                 return;
             }
 
