@@ -64,6 +64,7 @@ namespace Transaction
                 }
             }
 
+            SaleChlnMst oPrevSaleChlnmst = SaleChlnmst;
             if (nSearchId > 0)
             {
                 SaleChlnmst = await SaleChlnmstService.Details(nSearchId);
@@ -86,6 +87,7 @@ namespace Transaction
                 if (Extension.ToInt32(SaleChlnmst.BranchId) > 0 && Extension.ToInt32(SaleChlnmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
                 {
                     MessageBox.Show("Branch differ", "Alert Message!");
+                    SaleChlnmst = oPrevSaleChlnmst;
                     return;
                 }
             }
