@@ -457,6 +457,7 @@ namespace Transaction
                 }
             }
 
+            Transaction.Models.SaleInqMst.SaleInqMst oPrevSaleInqmst = SaleInqmst;
             if (nSearchId > 0)
             {
                 SaleInqmst = await SaleInqmstService.Details(nSearchId);
@@ -477,6 +478,7 @@ namespace Transaction
             if (Extension.ToInt32(GlobalVars.gnBranchId) > 0 && SaleInqmst != null && Extension.ToInt32(SaleInqmst.BranchId) > 0 && Extension.ToInt32(SaleInqmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleInqmst = oPrevSaleInqmst;
                 return;
             }
 
