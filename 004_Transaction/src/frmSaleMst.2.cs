@@ -188,6 +188,7 @@ namespace Transaction
                     nSearchId = Extension.ToInt32(TblSaleMst.Rows[LastRowindex]["SaleId"]);
                 }
             }
+            SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -209,6 +210,7 @@ namespace Transaction
                 if (Extension.ToInt32(Salemst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
                 {
                     MessageBox.Show("Branch differ", "Alert Message!");
+                    Salemst = oPrevSalemst;
                     return;
                 }
             }
