@@ -258,6 +258,7 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
                     nSearchId = TblSaleOrdMst.Rows[nRet]["SaleOrdId"].ToInt32();
                 }
             }
+            SaleOrdMst oPrevSaleOrdmst = SaleOrdmst;
             if (nSearchId > 0)
             {
                 SaleOrdmst = await SaleOrdmstService.Details(nSearchId);
@@ -273,6 +274,7 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
             if (GlobalVars.gnBranchId.ToInt32() > 0 && SaleOrdmst != null && SaleOrdmst.BranchId.ToInt32() > 0 && SaleOrdmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleOrdmst = oPrevSaleOrdmst;
                 return;
             }
             // Positions are reset before swapping the data source so the old current item's
