@@ -122,6 +122,7 @@ namespace Transaction
             {
                 nSearchId = TblSaleMst.Rows[TblSaleMst.Rows.Count - 1]["SaleId"].ToInt32();
             }
+            SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -137,6 +138,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Salemst = oPrevSalemst;
                 return;
             }
             bindingSource.Position = -1;
