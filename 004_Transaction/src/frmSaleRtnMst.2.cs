@@ -147,6 +147,7 @@ namespace Transaction
                 }
             }
 
+            SaleRtnMst oPrevSaleRtnmst = SaleRtnmst;
             if (nSearchId > 0)
                 SaleRtnmst = await SaleRtnmstService.Details(nSearchId);
             // A blank master with one empty detail row is used when nothing was found or a new
@@ -163,6 +164,7 @@ namespace Transaction
             if (Extension.ToInt32(GlobalVars.gnBranchId) > 0 && SaleRtnmst is object && Extension.ToInt32(SaleRtnmst.BranchId) > 0 && Extension.ToInt32(SaleRtnmst.BranchId) != Extension.ToInt32(GlobalVars.gnBranchId))
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                SaleRtnmst = oPrevSaleRtnmst;
                 return;
             }
 
