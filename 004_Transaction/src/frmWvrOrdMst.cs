@@ -100,6 +100,7 @@ namespace Transaction
                     nSearchId = TblWvrOrdMst.Rows[nId]["WvrOrdId"].ToInt32();
                 }
             }
+            WvrOrdMst oPrevWvrOrdmst = WvrOrdmst;
             if (nSearchId > 0)
             {
                 WvrOrdmst = await WvrOrdmstService.Details(nSearchId);
@@ -115,6 +116,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && WvrOrdmst != null && WvrOrdmst.BranchId.ToInt32() > 0 && WvrOrdmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 System.Windows.Forms.MessageBox.Show("Branch differ", "Alert Message!");
+                WvrOrdmst = oPrevWvrOrdmst;
                 return;
             }
 
