@@ -512,6 +512,7 @@ namespace Transaction
                 }
             }
 
+            SaleMst oPrevSalemst = Salemst;
             if (nSearchId > 0)
             {
                 Salemst = await SalemstService.Details(nSearchId);
@@ -527,10 +528,11 @@ namespace Transaction
             }
 
             // A bill from another branch stops here, before rebinding; the screen keeps showing
-            // the previous bindings while Salemst already holds the other branch's bill.
+            // the previous bindings, and Salemst is set back to the previous bill.
             if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst != null && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                Salemst = oPrevSalemst;
                 return;
             }
 
