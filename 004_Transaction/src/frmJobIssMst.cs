@@ -279,6 +279,7 @@ namespace Transaction
                     nSearchId = TblJobIssMst.Rows[nRow]["JobIssId"].ToInt32();
                 }
             }
+            JobIssMst oPrevJobIssmst = JobIssmst;
             if (nSearchId > 0)
             {
                 JobIssmst = await JobIssmstService.Details(nSearchId);
@@ -296,6 +297,7 @@ namespace Transaction
             if (GlobalVars.gnBranchId.ToInt32() > 0 && JobIssmst != null && JobIssmst.BranchId.ToInt32() > 0 && JobIssmst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
+                JobIssmst = oPrevJobIssmst;
                 return;
             }
             bindingSource.Position = -1;
