@@ -882,12 +882,13 @@ namespace Transaction
                 int nCopies = nNoOfCopies;
                 DataTable dtblPrint = GetPrintTable(txtInvNo.Text.ToInt32(), txtInvNo.Text.ToInt32(), "", "", cboBookId.SelectedValue.ToInt32(), NotIsPrint);
 
-                // A template ending in TXT is sent to text-mode printing; the bill is marked
-                // printed and the line flags are left as they are.
+                // A template ending in TXT is sent to text-mode printing; a bill (not a kitchen
+                // ticket) is marked printed and the line flags are left as they are.
                 if (cPrintFile.Split('.').Last().Trim().ToUpper() == "TXT")
                 {
                     DosPrinting.HotelBillPrint(dtblPrint, cDefPrinter);
-                    Liabrary.BaseClass.ExecuteSQL("Update " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst set IsPrint = 'Y' where isnull(SaleId,0) = " + ((DataRowView)bindingSource.Current)["SaleId"].ToInt32().ToString());
+                    if (NotIsPrint != "NOT_ISPRINT")
+                        Liabrary.BaseClass.ExecuteSQL("Update " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst set IsPrint = 'Y' where isnull(SaleId,0) = " + ((DataRowView)bindingSource.Current)["SaleId"].ToInt32().ToString());
                     cboTableId.Focus();
                     return;
                 }
