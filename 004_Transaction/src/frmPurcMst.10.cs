@@ -122,7 +122,7 @@ namespace Transaction
 								slastRep = this.grdPurc.CurrentRow.Cells[sCell].Value.ToDouble().ToString("0.0000");
 							}
 
-							sFormula = sFormula.Replace("#" + sCell + "#", slastRep);
+							sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", slastRep);
 						}
 						// Columns formatted as "N0" get an integer result. All others keep the
 						// double.
@@ -168,9 +168,9 @@ namespace Transaction
 								{
 									this.grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(this.grdPurc.CurrentRow.Cells[ColQty.Name].Value.ToDouble() * this.grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
 								}
-								// The quantity and weight are truncated to whole numbers here,
-								// unlike in the Amt line above.
-								this.grdPurc.CurrentRow.Cells[ColRateDiffAmt.Name].Value = Math.Round(this.grdPurc.CurrentRow.Cells[ColQty.Name].Value.ToInt32() * this.grdPurc.CurrentRow.Cells[ColRateDiff.Name].Value.ToDouble(), 2);
+								// The quantity and weight keep their fractional part here,
+								// as in the Amt line above.
+								this.grdPurc.CurrentRow.Cells[ColRateDiffAmt.Name].Value = Math.Round(this.grdPurc.CurrentRow.Cells[ColQty.Name].Value.ToDouble() * this.grdPurc.CurrentRow.Cells[ColRateDiff.Name].Value.ToDouble(), 2);
 							}
 							else if (sFldName == ColWeight.Name.ToUpper())
 							{
@@ -178,7 +178,7 @@ namespace Transaction
 								{
 									this.grdPurc.CurrentRow.Cells[colAmt.Name].Value = Math.Round(this.grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToDouble() * this.grdPurc.CurrentRow.Cells[ColRate.Name].Value.ToDouble(), 2);
 								}
-								this.grdPurc.CurrentRow.Cells[ColRateDiffAmt.Name].Value = Math.Round(this.grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToInt32() * this.grdPurc.CurrentRow.Cells[ColRateDiff.Name].Value.ToDouble(), 2);
+								this.grdPurc.CurrentRow.Cells[ColRateDiffAmt.Name].Value = Math.Round(this.grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToDouble() * this.grdPurc.CurrentRow.Cells[ColRateDiff.Name].Value.ToDouble(), 2);
 							}
 						}
 					}
@@ -192,11 +192,11 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
 					{
 						double _AddAmt = this.grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-						if (_AddAmt > 0)
+						if (_AddAmt > 0 && dGAmt != 0)
 						{
 							// When the amount cell is the one edited, the percent is derived from
 							// it. Example: 50 on a base of 1000 gives 5.0000. With dGAmt at zero
-							// the division gives infinity.
+							// the percent is set to zero.
 							pDet.AddPer = Math.Round(_AddAmt * 100 / dGAmt, 4);
 						}
 						else
@@ -220,7 +220,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
 					{
 						double _DiscAmt = this.grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-						if (_DiscAmt > 0)
+						if (_DiscAmt > 0 && dGAmt != 0)
 						{
 							pDet.DiscPer = Math.Round(_DiscAmt * 100 / dGAmt, 4);
 						}
@@ -245,11 +245,11 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
 					{
 						double _Disc1Amt = this.grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-						if (_Disc1Amt != 0)
+						if (_Disc1Amt != 0 && dGAmt - pDet.DiscAmt.ToDouble() != 0)
 						{
 							// When Disc1Amt is the edited cell, the percent is worked back against
 							// the amount after the first discount, rounded to two places. A zero
-							// remaining base gives an infinite or NaN percent.
+							// remaining base gives a zero percent.
 							pDet.Disc1Per = Math.Round((_Disc1Amt) * 100 / (dGAmt - pDet.DiscAmt.ToDouble()), 2);
 						}
 						else
@@ -276,7 +276,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
 					{
 						double _Disc2Amt = this.grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-						if (_Disc2Amt != 0)
+						if (_Disc2Amt != 0 && dGAmt - (pDet.DiscAmt.ToDouble() + pDet.Disc1Amt.ToDouble()) != 0)
 						{
 							pDet.Disc2Per = Math.Round((_Disc2Amt) * 100 / (dGAmt - ((pDet.DiscAmt.ToDouble() + pDet.Disc1Amt.ToDouble()))), 2);
 						}
@@ -314,7 +314,7 @@ namespace Transaction
 						// ====================
 						// IncrPercentgae = 100 + Vat% + Cess%
 						//Result = Convert(Amt / IncrPercentgae * 100)
-						double dVPer = Math.Round((100.0 + ((object)this.grdPurc.CurrentRow.Cells[ColVatPer.Name].Value).ToDouble() + ((object)this.grdPurc.CurrentRow.Cells[ColCessPer.Name].Value).ToDouble()) / 100.0, 2);
+						double dVPer = (100.0 + ((object)this.grdPurc.CurrentRow.Cells[ColVatPer.Name].Value).ToDouble() + ((object)this.grdPurc.CurrentRow.Cells[ColCessPer.Name].Value).ToDouble()) / 100.0;
 						// Inclusive VAT: the amount is divided by (100 + VAT% + Cess%) / 100,
 						// rounded to two places. Example: 118.00 with 18% VAT and 0% cess gives
 						// 118 / 1.18 = 100.00.
@@ -325,7 +325,7 @@ namespace Transaction
 							// When any GST rate is set, the already reduced amount is divided
 							// again by (100 + SGST% + CGST% + IGST%) / 100, so VAT/cess and GST
 							// are both stripped if both are non-zero.
-							dVPer = Math.Round((100.0 + ((object)this.grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value).ToDouble() + ((object)this.grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value).ToDouble() + ((object)this.grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value).ToDouble()) / 100.0, 2);
+							dVPer = (100.0 + ((object)this.grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value).ToDouble() + ((object)this.grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value).ToDouble() + ((object)this.grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value).ToDouble()) / 100.0;
 							dGAmt = Math.Round(dGAmt / dVPer, 2);
 						}
 						// ====================
@@ -336,7 +336,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
 					{
 						double _AVat = this.grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-						if (_AVat > 0)
+						if (_AVat > 0 && dGAmt != 0)
 						{
 							pDet.VatPer = Math.Round(_AVat * 100 / dGAmt, 4);
 						}
@@ -361,7 +361,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
 					{
 						double _ACess = this.grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-						if (_ACess > 0)
+						if (_ACess > 0 && dGAmt != 0)
 						{
 							pDet.CessPer = Math.Round(_ACess * 100 / dGAmt, 4);
 						}
@@ -386,7 +386,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
 					{
 						double _ASGst = this.grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-						if (_ASGst > 0)
+						if (_ASGst > 0 && dGAmt != 0)
 						{
 							pDet.SGstPer = Math.Round(_ASGst * 100 / dGAmt, 4);
 						}
@@ -411,7 +411,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
 					{
 						double _ACGst = this.grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-						if (_ACGst > 0)
+						if (_ACGst > 0 && dGAmt != 0)
 						{
 							pDet.CGstPer = Math.Round(_ACGst * 100 / dGAmt, 4);
 						}
@@ -436,7 +436,7 @@ namespace Transaction
 					if (this.grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
 					{
 						double _AIGst = this.grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-						if (_AIGst > 0)
+						if (_AIGst > 0 && dGAmt != 0)
 						{
 							pDet.IGstPer = Math.Round(_AIGst * 100 / dGAmt, 4);
 						}
