@@ -199,10 +199,9 @@ namespace Transaction
                     int RowCounter = 0;
                     while (RcRow < RowCnt && PurcId == Extension.ToInt32(Dt.Rows[RcRow]["PurcId"]))
                     {
-                        // The quantity block runs only while RowCounter is 0. When nRows and nCols
-                        // are both 0, RowCounter is reset to 0 after every line, so every line
-                        // gets labels.
-                        if (RowCounter == 0)
+                        // The quantity block runs for every picked line. RowCounter and ColCounter
+                        // only track the grid position and never skip a line.
+                        if (RowCounter >= 0)
                         {
                             int PrintQty = 0;
                             int lPrintQty = 0;
@@ -337,8 +336,8 @@ namespace Transaction
                             if (PrintQty > 0)
                             {
                                 // The starting suffix is random in 100-998 and goes up once for
-                                // every pass of the inner j loop. A label's PurcDetId is the line
-                                // id followed by this suffix.
+                                // every label, kept to three digits. A label's PurcDetId is the
+                                // line id followed by this suffix.
                                 int ChkLen = new Random().Next(100, 999);
                                 for (int i = 0; i < PrintQty; i++)
                                 {
@@ -348,16 +347,17 @@ namespace Transaction
                                         DRow[columnInqueryData.ColumnName] = Dt.Rows[RcRow][columnInqueryData.ColumnName];
                                         if (columnInqueryData.ColumnName == "PurcDetId")
                                         {
-                                            // The inner loop runs PrintQty times for each label,
-                                            // so each label's suffix moves on by PrintQty. For
-                                            // example, with id 57, start 400 and PrintQty 3, the
-                                            // labels get 57403, 57406 and 57409.
+                                            // The suffix moves on by one for each label and wraps
+                                            // after 999 to stay three digits. For example, with
+                                            // id 57, start 400 and PrintQty 3, the labels get
+                                            // 57401, 57402 and 57403.
                                             for (int j = 1; j <= PrintQty; j++)
                                             {
-                                                ChkLen += 1;
+                                                if (j == 1)
+                                                    ChkLen += 1;
                                                 if (PrintQty > 1)
                                                 {
-                                                    string Num = Extension.Tostring(Dt.Rows[RcRow]["PurcDetId"]) + Extension.Tostring(ChkLen);
+                                                    string Num = Extension.Tostring(Dt.Rows[RcRow]["PurcDetId"]) + (ChkLen % 1000).ToString("000");
                                                     DRow[columnInqueryData.ColumnName] = Extension.ToInt32(Num);
                                                 }
                                                 else
@@ -517,7 +517,7 @@ namespace Transaction
                     cboStatus.Text = "C";
                     ((Transaction.Models.PurcMst.PurcMst)this.bindingSource.Current).Status = "C";
                 }
-                else if (nAddEditMode == (int)AddEditMode.Add && Extension.Tostring(cboStatus.Text).Trim().ToUpper() == "C")
+                else if (nAddEditMode == (int)AddEditMode.Add && Extension.Tostring(cboCashCredit.Text).Trim().ToUpper() != "CASH" && Extension.Tostring(cboStatus.Text).Trim().ToUpper() == "C")
                 {
                     cboStatus.Text = "P";
                     ((Transaction.Models.PurcMst.PurcMst)this.bindingSource.Current).Status = "P";
