@@ -127,8 +127,9 @@ namespace Transaction
                               " left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId" +
                               " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = PurcChlnMst.AccId " +
                               " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcChlnDet.ItemId" +
-                              " where isnull(PurcChlnMst.PurcChlnId,0) in (" + nId + ")";
-                BaseClass.FillTable(dt_SelList, sQry);
+                              " where isnull(PurcChlnMst.PurcChlnId,0) in (" + nId + ")" +
+                              " And not exists (Select 1 from " + GlobalVars.gCurDatabase + ".dbo.PurcDet where PurcDet.PurcChlnDetId = PurcChlnDet.PurcChlnDetId And isnull(PurcDet.PurcId,0) <> @p0)";
+                BaseClass.FillTableParam(dt_SelList, sQry, Extension.ToInt32(((dynamic)bindingSource.Current).PurcId));
 
                 grdPurc.AllowUserToAddRows = false;
                 colItemId.ReadOnly = true;
@@ -245,12 +246,12 @@ namespace Transaction
 
                     // With inclusive VAT the net value is brought back to the taxable base. For
                     // example, VAT 5 and cess 1 give a divisor of 1.06, and 930 / 1.06 = 877.36.
-                    // The divisor itself is rounded to 2 places first.
+                    // The divisor itself is not rounded.
                     if (lInclusiveVat && nValue > 0)
                     {
                         // The VAT and cess rates are read from the grid cells of the new line, not
                         // from the challan row.
-                        double nTaxPer = Math.Round(((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100), 2);
+                        double nTaxPer = ((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100);
                         nValue = Math.Round((nValue / nTaxPer), 2);
                     }
                     ((dynamic)bindingSourceDet.Current).VatGAmt = nValue;
