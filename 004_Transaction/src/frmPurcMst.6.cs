@@ -115,8 +115,9 @@ namespace Transaction
                     "left join " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst on PurcChlnMst.PurcChlnId = PurcChlnDet.PurcChlnId " +
                     "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = PurcChlnMst.AccId " +
                     "left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcChlnDet.ItemId " +
-                    "where isnull(PurcChlnMst.PurcChlnId,0) in (" + sChlnIds + ")";
-                    BaseClass.FillTable(Dt1, SelectSql);
+                    "where isnull(PurcChlnMst.PurcChlnId,0) in (" + sChlnIds + ") " +
+                    "And not exists (Select 1 from " + GlobalVars.gCurDatabase + ".dbo.PurcDet where PurcDet.PurcChlnDetId = PurcChlnDet.PurcChlnDetId And isnull(PurcDet.PurcId,0) <> @p0)";
+                    BaseClass.FillTableParam(Dt1, SelectSql, ((PurcMst)bindingSource.Current).PurcId.ToInt32());
                     // With adding turned off there is no placeholder new row. The IsNewRow check
                     // still skips one if it is present.
                     grdPurc.AllowUserToAddRows = false;
@@ -234,10 +235,10 @@ namespace Transaction
                         {
                             // With inclusive VAT, tax and cess are taken out of the amount. For
                             // example, VAT 18 and cess 0 give a factor of 1.18, and 118 becomes
-                            // 100. The factor is itself rounded to 2 places. A zero or negative
-                            // amount is left as it is.
-                            double Percentage = Math.Round((100 +
-                                grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            // 100. The factor is not rounded. A zero or negative amount is left
+                            // as it is.
+                            double Percentage = (100 +
+                                grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             dGAmt = Math.Round(dGAmt / Percentage, 2);
                         }
                         ((PurcDet)bindingSourceDet.Current).VatGAmt = dGAmt;
@@ -260,7 +261,7 @@ namespace Transaction
                             string sExpnsName = ((GRw.Cells["ColCaption"]).Value.Tostring().Trim());
                             using (DataTable Dt = new DataTable())
                             {
-                                string sValue = (GRw.Cells["ColCaption"]).Value.ToString().Trim();
+                                string sValue = (GRw.Cells["ColCaption"]).Value.Tostring().Trim();
                                 // Charge rows with a blank caption are skipped, and their values
                                 // are left as they are.
                                 if (sExpnsName != "")
