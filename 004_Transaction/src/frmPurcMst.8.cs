@@ -12,8 +12,8 @@ public partial class frmPurcMst : Liabrary.frmNavigation
         #region Update Values
         /// <summary>
         /// Rebuilds every invoice total from the grid rows and writes it into the current PurcMst
-        /// record and the total text boxes. The steps run in order: slab totals, then TDS, then the
-        /// add/less grid, then TCS, rounding and the payable amount. Later steps read text boxes
+        /// record and the total text boxes. The steps run in order: slab totals, then the add/less
+        /// grid, then TCS and rounding, then TDS and the payable amount. Later steps read text boxes
         /// that earlier steps fill.
         /// </summary>
         private void UpdateValues()
@@ -38,7 +38,7 @@ public partial class frmPurcMst : Liabrary.frmNavigation
             // row's base is its amount less all three discounts.
             if (lInclusiveVat)
             {
-                TotAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble());
+                TotAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble());
 
                 // The zero slab is taken from VAT-rated rows first. Rows with zero SGST, CGST and
                 // IGST are used only when that VAT total comes to exactly zero, so the two never
@@ -69,7 +69,7 @@ public partial class frmPurcMst : Liabrary.frmNavigation
             {
                 // The base is amount less the three discounts. For example, 1000 - (50 + 20 + 10)
                 // = 920.
-                TotAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
+                TotAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
 
                 if (TotAmt0 == 0)
                 {
@@ -192,27 +192,10 @@ public partial class frmPurcMst : Liabrary.frmNavigation
             ((PurcMst)bindingSource.Current).TCGstAmt = TotCGstAmt;
             ((PurcMst)bindingSource.Current).TIGstAmt = TotIGstAmt;
 
-            var lTotAmt = TotGstGAmt;
-            // When TDS is on the net amount, the base is whatever txtFinalAmt holds at this
-            // moment. That box is only rewritten further down, so the base is the final amount
-            // from the previous run of this method, not the one this run produces.
-            if (txtTdsOnNetAmt.Text.Tostring().Trim().ToUpper() == "Y") { lTotAmt = txtFinalAmt.Text.ToDouble(); }
-            // TDS is worked out only while the amount is zero and a percent is set. Any non-zero
-            // amount, whether typed in or computed by an earlier run, is kept as it is. The result
-            // is rounded to a whole rupee: 2% of 12,345.60 is 246.912, which becomes 247.00.
-            if (txtTDSAmt.Text.ToDouble() == 0 && txtTDSPer.Text.ToDouble() != 0)
-            {
-                txtTDSAmt.Text = Math.Round(txtTDSPer.Text.ToDouble() * lTotAmt / 100, 0, MidpointRounding.AwayFromZero).ToString("0.00");
-                ((PurcMst)bindingSource.Current).TDSAmt = txtTDSAmt.Text.ToDouble();
-            }
-
-            // The TDS amount is captured here and subtracted from the final amount when the
-            // payable amount is computed at the end.
-            double lNetAmtAdLess = txtTDSAmt.Text.ToDouble();
             double lTotAmt1 = 0;
             string lApplyTcs = "";
-            // This runs after TDS is settled and before txtNetAmt is read below. The net amount
-            // used for TCS and rounding is the one present after this call.
+            // This runs before txtNetAmt is read below. The net amount used for TCS and rounding
+            // is the one present after this call.
             UpdateAddLessGridValues("", 0);
 
             // SelectedItem is null when no book is chosen. lApplyTcs then stays "" and TCS is not
@@ -248,9 +231,26 @@ public partial class frmPurcMst : Liabrary.frmNavigation
                 lTotAmt1 = Math.Round(lTotAmt1, 0, MidpointRounding.AwayFromZero);
                 ((PurcMst)bindingSource.Current).FinalAmt = lTotAmt1;
             }
-            // The rounded final amount is shown here. The next run reads it back as the TDS base
-            // when TDS is on the net amount.
+            // The rounded final amount is shown here. It is read back below as the TDS base when
+            // TDS is on the net amount.
             txtFinalAmt.Text = lTotAmt1.ToString("0.00");
+
+            var lTotAmt = TotGstGAmt;
+            // When TDS is on the net amount, the base is the final amount this run has just
+            // written to txtFinalAmt.
+            if (txtTdsOnNetAmt.Text.Tostring().Trim().ToUpper() == "Y") { lTotAmt = txtFinalAmt.Text.ToDouble(); }
+            // TDS is worked out only while the amount is zero and a percent is set. Any non-zero
+            // amount, whether typed in or computed by an earlier run, is kept as it is. The result
+            // is rounded to a whole rupee: 2% of 12,345.60 is 246.912, which becomes 247.00.
+            if (txtTDSAmt.Text.ToDouble() == 0 && txtTDSPer.Text.ToDouble() != 0)
+            {
+                txtTDSAmt.Text = Math.Round(txtTDSPer.Text.ToDouble() * lTotAmt / 100, 0, MidpointRounding.AwayFromZero).ToString("0.00");
+                ((PurcMst)bindingSource.Current).TDSAmt = txtTDSAmt.Text.ToDouble();
+            }
+
+            // The TDS amount is captured here and subtracted from the final amount when the
+            // payable amount is computed at the end.
+            double lNetAmtAdLess = txtTDSAmt.Text.ToDouble();
 
             // Payable is the final amount less TDS. For example, 10,235.00 - 247.00 = 9,988.00.
             // The value is parsed back from the formatted text, so it uses the same 2-decimal
