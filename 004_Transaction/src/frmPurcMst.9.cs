@@ -61,7 +61,7 @@ namespace Transaction
                         string ln_ctrl = "grdFooter_" + grdPurc.Name;
                         lc_txtValue = ((DataGridView)Controls[ln_ctrl]).Rows[0].Cells[lc_Txtbox].Value.ToDouble().ToString("0.00");
                     }
-                    lc_Formulaa = lc_Formulaa.Replace("#" + lc_Txtbox + "#", lc_txtValue);
+                    lc_Formulaa = lc_Formulaa.Replace("#" + lc_Formulaa.Between("#", "#") + "#", lc_txtValue);
                 }
                 double nEvalAmount = BaseClass.Evaluate(lc_Formulaa, false).ToDouble();
                 if (drEdit != null)
@@ -78,7 +78,7 @@ namespace Transaction
                             {
                                 // The percent is the typed amount as a share of the formula base.
                                 // For example, 50 on a base of 1000 gives 5.
-                                drEdit.Cells["ColPerc"].Value = Math.Round((drEdit.Cells["ColAmount"].Value.ToDouble() * 100 / nEvalAmount), 5, MidpointRounding.AwayFromZero);
+                                drEdit.Cells["ColPerc"].Value = nEvalAmount != 0 ? Math.Round((drEdit.Cells["ColAmount"].Value.ToDouble() * 100 / nEvalAmount), 5, MidpointRounding.AwayFromZero) : 0;
                                 // An amount equal to the whole base would give 100 percent. It is
                                 // stored as 0, so the row then holds a fixed amount and is zeroed
                                 // on a later pass unless it is the edited row or tagged NOCHANGE.
