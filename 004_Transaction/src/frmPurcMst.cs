@@ -197,7 +197,8 @@ namespace Transaction
         #region FUNCTION FOR NEW ENTRY
         void frmPurcOrdMst_OnLoadNav(EventArgs e)
         {
-            Entry = "PURC";
+            if (String.IsNullOrEmpty(Entry))
+                Entry = "PURC";
             // Defaults to a "PURC" entry, with Code taken from the instance parameter.
             Code = Param_NewInstance.Tostring();
 
