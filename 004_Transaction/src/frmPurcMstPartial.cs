@@ -317,7 +317,7 @@ namespace Transaction
                 {
                     amount = txtNetAmt.Text.ToDouble();
                 }
-                if (txtNetAmt.Text.ToDouble() > 0)
+                if (txtNetAmt.Text.ToDouble() > 0 && amount != 0)
                 {
                     // Work back from the amount to the percent, rounded to one decimal. Example:
                     // 1,250 on a base of 125,000 gives 1.0, shown as "1.00".
