@@ -120,7 +120,7 @@ namespace Transaction
                             {
                                 sValue = (grdPurcChln.CurrentRow.Cells[sVariable].Value).ToDouble().ToString("0.0000");
                             }
-                            sFormula = sFormula.Replace("#" + sVariable + "#", sValue);
+                            sFormula = sFormula.Replace("#" + sFormula.Between(@"#", @"#") + "#", sValue);
                         }
                         if (grdPurcChln.Columns[t.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
@@ -188,7 +188,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double dDiscAmt = grdPurcChln.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (dDiscAmt > 0)
+                        if (dDiscAmt > 0 && dGAmt > 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).DiscPer = Math.Round(((dDiscAmt * 100) / dGAmt), 2);
                         }
@@ -213,7 +213,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double dDiscAmt = grdPurcChln.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (dDiscAmt != 0)
+                        if (dDiscAmt != 0 && dGAmt - ((PurcOrdDet)bindingSourceDet.Current).DiscAmt.ToDouble() != 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).Disc1Per = Math.Round((dDiscAmt * 100) / (dGAmt - ((PurcOrdDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -242,7 +242,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double dDiscAmt = grdPurcChln.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (dDiscAmt != 0)
+                        if (dDiscAmt != 0 && dGAmt - (((PurcOrdDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((PurcOrdDet)bindingSourceDet.Current).Disc1Amt.ToDouble()) != 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).Disc2Per = Math.Round((dDiscAmt * 100) / (dGAmt - (((PurcOrdDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((PurcOrdDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -273,9 +273,8 @@ namespace Transaction
                         {
                             // With inclusive VAT the discounted amount already contains VAT and
                             // cess, so it is divided back to its base. For example, 1120 at 10%
-                            // VAT and 2% cess divides by 1.12 to give 1000. The divisor is rounded
-                            // to two decimals, so fractional rates lose precision.
-                            var val = Math.Round(((100 + grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100), 2);
+                            // VAT and 2% cess divides by 1.12 to give 1000.
+                            var val = ((100 + grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100);
                             dGAmt = Math.Round(dGAmt / val, 2);
                         }
                     }
@@ -285,7 +284,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double dVatAmt = grdPurcChln.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (dVatAmt > 0)
+                        if (dVatAmt > 0 && dGAmt > 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).VatPer = Math.Round((dVatAmt * 100) / dGAmt, 2);
                         }
@@ -310,7 +309,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double dCessAmt = grdPurcChln.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (dCessAmt > 0)
+                        if (dCessAmt > 0 && dGAmt > 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).CessPer = Math.Round((dCessAmt * 100) / dGAmt, 2);
                         }
@@ -336,7 +335,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double dSGstAmt = grdPurcChln.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (dSGstAmt > 0)
+                        if (dSGstAmt > 0 && dGAmt > 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).SGstPer = Math.Round((dSGstAmt * 100) / dGAmt, 2);
                         }
@@ -361,7 +360,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double dCGstAmt = grdPurcChln.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (dCGstAmt > 0)
+                        if (dCGstAmt > 0 && dGAmt > 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).CGstPer = Math.Round((dCGstAmt * 100) / dGAmt, 2);
                         }
@@ -386,7 +385,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double dIGstAmt = grdPurcChln.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (dIGstAmt > 0)
+                        if (dIGstAmt > 0 && dGAmt > 0)
                         {
                             ((PurcOrdDet)bindingSourceDet.Current).IGstPer = Math.Round((dIGstAmt * 100) / dGAmt, 2);
                         }
