@@ -123,9 +123,9 @@ namespace Transaction
 
                 foreach (DataRowView dataRowView in frmselForm.Result)
                 {
-                    // New lines are built only in add mode; in edit mode the existing lines have
-                    // already been removed and nothing is added back.
-                    if (this.nAddEditMode == 1)
+                    // New lines are built in add mode and in edit mode; in edit mode the existing
+                    // lines have already been removed and are replaced by the selected ones.
+                    if (this.nAddEditMode == 1 || this.nAddEditMode == 2)
                     {
                         this.bindingSourceDet.AddNew();
 
@@ -173,17 +173,17 @@ namespace Transaction
                         if (dataRowView["RateApp"].ToString().Trim().ToUpper() == ColPcs.HeaderText.Trim().ToUpper())
                         {
                             dAmount = Math.Round(Convert.ToDouble(dataRowView["Pcs"]) * Convert.ToDouble(dataRowView["Rate"])
-                                + (Convert.ToDouble(dataRowView["SGstAmt"]) + Convert.ToDouble(dataRowView["CGstAmt"]) + Convert.ToDouble(dataRowView["IGstAmt"])) - (Convert.ToDouble(dataRowView["DiscAmt"]) - Convert.ToDouble(dataRowView["Disc1Amt"]) - Convert.ToDouble(dataRowView["Disc2Amt"])), 0, MidpointRounding.AwayFromZero);
+                                + (Convert.ToDouble(dataRowView["SGstAmt"]) + Convert.ToDouble(dataRowView["CGstAmt"]) + Convert.ToDouble(dataRowView["IGstAmt"])) - (Convert.ToDouble(dataRowView["DiscAmt"]) + Convert.ToDouble(dataRowView["Disc1Amt"]) + Convert.ToDouble(dataRowView["Disc2Amt"])), 0, MidpointRounding.AwayFromZero);
                         }
                         else if (dataRowView["RateApp"].ToString().Trim().ToUpper() == colQty.HeaderText.Trim().ToUpper())
                         {
                             dAmount = Math.Round(Convert.ToDouble(dataRowView["Qty"]) * Convert.ToDouble(dataRowView["Rate"])
-                                + (Convert.ToDouble(dataRowView["SGstAmt"]) + Convert.ToDouble(dataRowView["CGstAmt"]) + Convert.ToDouble(dataRowView["IGstAmt"])) - (Convert.ToDouble(dataRowView["DiscAmt"]) - Convert.ToDouble(dataRowView["Disc1Amt"]) - Convert.ToDouble(dataRowView["Disc2Amt"])), 0, MidpointRounding.AwayFromZero);
+                                + (Convert.ToDouble(dataRowView["SGstAmt"]) + Convert.ToDouble(dataRowView["CGstAmt"]) + Convert.ToDouble(dataRowView["IGstAmt"])) - (Convert.ToDouble(dataRowView["DiscAmt"]) + Convert.ToDouble(dataRowView["Disc1Amt"]) + Convert.ToDouble(dataRowView["Disc2Amt"])), 0, MidpointRounding.AwayFromZero);
                         }
                         else if (dataRowView["RateApp"].ToString().Trim().ToUpper() == ColWeight.HeaderText.Trim().ToUpper())
                         {
                             dAmount = Math.Round(Convert.ToDouble(dataRowView["Weight"]) * Convert.ToDouble(dataRowView["Rate"])
-                                + (Convert.ToDouble(dataRowView["SGstAmt"]) + Convert.ToDouble(dataRowView["CGstAmt"]) + Convert.ToDouble(dataRowView["IGstAmt"])) - (Convert.ToDouble(dataRowView["DiscAmt"]) - Convert.ToDouble(dataRowView["Disc1Amt"]) - Convert.ToDouble(dataRowView["Disc2Amt"])), 0, MidpointRounding.AwayFromZero);
+                                + (Convert.ToDouble(dataRowView["SGstAmt"]) + Convert.ToDouble(dataRowView["CGstAmt"]) + Convert.ToDouble(dataRowView["IGstAmt"])) - (Convert.ToDouble(dataRowView["DiscAmt"]) + Convert.ToDouble(dataRowView["Disc1Amt"]) + Convert.ToDouble(dataRowView["Disc2Amt"])), 0, MidpointRounding.AwayFromZero);
                         }
 
                         ((PurcOrdDet)this.bindingSourceDet.Current).Amount = dAmount;
@@ -201,9 +201,8 @@ namespace Transaction
                         sr_no++;
                     }
                 }
-                // Splits on commas and removes repeats. Pieces are compared as exact text,
-                // including any leading space left by the ", " separator.
-                string[] arrayUnique = RemoveDuplicates(Enumerable.ToArray(Enumerable.Distinct(OrderNoString.Split(','))));
+                // Splits on commas, trims each piece, drops empty pieces and removes repeats.
+                string[] arrayUnique = RemoveDuplicates(OrderNoString.Split(',').Select(x => x.Trim()).Where(x => x.Length > 0).Distinct().ToArray());
                 string OrderString = string.Join(",", arrayUnique);
                 ((PurcOrdMst)this.bindingSource.Current).OrderNo = OrderString;
 
