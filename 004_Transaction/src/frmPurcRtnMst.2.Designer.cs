@@ -51,7 +51,7 @@ namespace Transaction
                         string AdLsFld = "grdFooter_" + grdPurc.Name;
                         sValue = ((DataGridView)Controls[AdLsFld]).Rows[0].Cells[ID].Value.ToDouble().ToString("0.00");
                     }
-                    sFormula = sFormula.Replace("#" + ID + "#", sValue);
+                    sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", sValue);
                 }
 
                 // Evaluate Formulas
@@ -64,7 +64,7 @@ namespace Transaction
                         {
                             if (r.Cells["ColAmount"].Value.ToDouble() > 0)
                             {
-                                r.Cells["ColPerc"].Value = Math.Round(r.Cells["ColAmount"].Value.ToDouble() * 100 / x, 5, MidpointRounding.AwayFromZero); //Calculate %AGE
+                                r.Cells["ColPerc"].Value = x != 0 ? Math.Round(r.Cells["ColAmount"].Value.ToDouble() * 100 / x, 5, MidpointRounding.AwayFromZero) : 0; //Calculate %AGE
                                 if (r.Cells["ColPerc"].Value.ToDouble() == 100)
                                 {
                                     r.Cells["ColPerc"].Value = 0;
