@@ -124,7 +124,7 @@ namespace Transaction
                                 sValue = grdPurc.CurrentRow.Cells[sField].Value.ToDouble().ToString("0.0000");
                             }
 
-                            sBuildFormula = sBuildFormula.Replace("#" + sField + "#", sValue);
+                            sBuildFormula = sBuildFormula.Replace("#" + sBuildFormula.Between("#", "#") + "#", sValue);
                         }
 
                         // Columns formatted "N0" take an integer result. All other columns take a
@@ -177,7 +177,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColAddAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (dTOT != 0 && d1 > 0)
                         {
                             // The percentage is taken against the amount before additions and
                             // discounts.
@@ -204,7 +204,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColDiscAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (dTOT != 0 && d1 > 0)
                         {
                             det.DiscPer = Math.Round(d1 * 100 / dTOT, 2);
                         }
@@ -232,7 +232,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (d1 != 0)
+                        if (d1 != 0 && dTOT - det.DiscAmt.ToDouble() != 0)
                         {
                             det.Disc1Per = Math.Round(d1 * 100 / (dTOT - det.DiscAmt.ToDouble()), 2);
                         }
@@ -263,7 +263,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (d1 != 0)
+                        if (d1 != 0 && dTOT - (det.DiscAmt.ToDouble() + det.Disc1Amt.ToDouble()) != 0)
                         {
                             det.Disc2Per = Math.Round((d1 * 100) / (dTOT - (det.DiscAmt.ToDouble() + det.Disc1Amt.ToDouble())), 2);
                         }
@@ -291,12 +291,12 @@ namespace Transaction
                     // GST. With net 1180 and 18% GST, 1180 / 1.18 gives 1000.
                     if (lInclusiveVat && dTOT > 0)
                     {
-                        // The divisor is rounded to two decimals before it is used.
-                        double dTemp = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        // The divisor is used without rounding.
+                        double dTemp = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         dTOT = Math.Round(dTOT / dTemp, 2);
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            dTemp = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            dTemp = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             dTOT = Math.Round(dTOT / dTemp, 2);
                         }
                     }
@@ -304,7 +304,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColVatAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (dTOT != 0 && d1 > 0)
                         {
                             det.VatPer = Math.Round(d1 * 100 / dTOT, 2);
                         }
@@ -329,7 +329,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColCessAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (dTOT != 0 && d1 > 0)
                         {
                             det.CessPer = Math.Round(d1 * 100 / dTOT, 2);
                         }
@@ -356,7 +356,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColSGstAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (dTOT != 0 && d1 > 0)
                         {
                             det.SGstPer = Math.Round(d1 * 100 / dTOT, 3);
                         }
@@ -381,7 +381,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColCGstAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (dTOT != 0 && d1 > 0)
                         {
                             det.CGstPer = Math.Round(d1 * 100 / dTOT, 3);
                         }
@@ -406,7 +406,7 @@ namespace Transaction
                     if (grdPurc.Columns[grdPurc.CurrentCell.OwningColumn.Name].Name == ColIGstAmt.Name)
                     {
                         double d1 = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (d1 > 0)
+                        if (dTOT != 0 && d1 > 0)
                         {
                             det.IGstPer = Math.Round(d1 * 100 / dTOT, 3);
                         }
