@@ -20,7 +20,7 @@ namespace Transaction
 
             // Moving up from the empty new line drops that line. Index above zero keeps a first,
             // lone line from being removed.
-            if (grdPurc.CurrentRow.Index > 0 && e.KeyCode == Keys.Up && grdPurc.CurrentRow.IsNewRow)
+            if (grdPurc.CurrentRow != null && grdPurc.CurrentRow.Index > 0 && e.KeyCode == Keys.Up && grdPurc.CurrentRow.IsNewRow)
             {
                 PurcRtnMst.PurcRtnDet objData = ((PurcRtnMst.PurcRtnDet)(bindingSourceDet.Current));
                 // The detail is removed through the service first, then from the binding source,
@@ -46,6 +46,7 @@ namespace Transaction
                     " And isnull(PurcMst.AccId,0) = " + cboAccId.SelectedValue.ToInt32().ToString()+
                     " Order By PurcMst.SerialDt desc, isnull(PurcMst.SerialNo,0) desc", Name, "", grdPurc.Name + "R");
                 ObjFrm.ShowDialog();
+                ObjFrm.Dispose();
                 // Marking the key handled keeps the grid from also acting on the Ctrl+R press.
                 e.Handled = true;
 
