@@ -636,7 +636,7 @@ namespace Transaction
 
                 if (e != null)
                 {
-                    if (grdPurc.Columns[e.ColumnIndex].Name == colItemId.Name || grdPurc.Columns[e.ColumnIndex].Name == ColItemCode.Name )
+                    if (grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].Name == colItemId.Name || grdPurc.Columns[grdPurc.CurrentCell.ColumnIndex].Name == ColItemCode.Name )
                     {
                         grdPurc.EndEdit();
                     }
