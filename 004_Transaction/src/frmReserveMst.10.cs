@@ -34,6 +34,14 @@ namespace Transaction
 
                 txtLessAmt.Enabled = txtLessPerc.Enabled= txtAddAmt.Enabled= txtAddPerc.Enabled= txtAVatAmt.Enabled= txtAVatPerc.Enabled= txtVatAmt.Enabled= txtVatPerc.Enabled= txtSTaxAmt.Enabled= txtSTaxPerc.Enabled= txtLuxAmt.Enabled= txtLuxPerc.Enabled= txtSChargeAmt.Enabled= txtSChargePerc.Enabled= false;
 
+                ((ReserveMst)bindingSource.Current).SChargePerc = 0;
+                ((ReserveMst)bindingSource.Current).LuxPerc = 0;
+                ((ReserveMst)bindingSource.Current).STaxPerc = 0;
+                ((ReserveMst)bindingSource.Current).VatPerc = 0;
+                ((ReserveMst)bindingSource.Current).AVatPerc = 0;
+                ((ReserveMst)bindingSource.Current).AddPerc = 0;
+                ((ReserveMst)bindingSource.Current).LessPerc = 0;
+                UpdateValues();
                 txtAdvance.Focus();
             }
             else
