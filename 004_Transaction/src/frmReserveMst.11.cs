@@ -21,9 +21,9 @@ namespace Transaction
                 || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            // Focused limits the lookup to a change the user makes in this combo, not one made
-            // when a record is loaded into it.
-            if (cboCompAccId.Focused && cboCompAccId.SelectedItem != null)
+            // Validating runs only when focus leaves this combo, so the lookup follows the user's
+            // use of the combo, not a record being loaded into it.
+            if (cboCompAccId.SelectedItem != null)
             {
                 using (DataTable dt = new DataTable())
                 {
