@@ -62,13 +62,13 @@ namespace Transaction
         /// <param name="e"></param>
         private void grdPurcChln_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (this.bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 // The grid's own delete is cancelled. The record is removed through the service
                 // and then from the binding source, so the grid follows the binding source.
                 e.Cancel = true;
-                this.ReservemstService.DeleteReserveDet(this.bindingSourceDet.Current as Transaction.Models.ReserveMst.ReserveDet);
-                this.bindingSourceDet.RemoveCurrent();
+                this.ReservemstService.DeleteReserveDet(e.Row.DataBoundItem as Transaction.Models.ReserveMst.ReserveDet);
+                this.bindingSourceDet.Remove(e.Row.DataBoundItem);
             }
         }
 
@@ -115,9 +115,9 @@ namespace Transaction
 
                     // Percentage is taken against amount plus extras, before any discount.
                     // Example: Amt 900, ExtraAmt 100, DiscAmt 50 gives 5.0000%. If both are zero
-                    // the division yields infinity or NaN.
+                    // the percentage is 0.
                     double tot = ((Transaction.Models.ReserveMst.ReserveDet)this.bindingSourceDet.Current).Amt.ToDouble() + ((Transaction.Models.ReserveMst.ReserveDet)this.bindingSourceDet.Current).ExtraAmt.ToDouble();
-                    double nPerc = Math.Round(100 * ((Transaction.Models.ReserveMst.ReserveDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() / tot, 4);
+                    double nPerc = tot != 0 ? Math.Round(100 * ((Transaction.Models.ReserveMst.ReserveDet)this.bindingSourceDet.Current).DiscAmt.ToDouble() / tot, 4) : 0;
                     ((Transaction.Models.ReserveMst.ReserveDet)this.bindingSourceDet.Current).DiscPerc = nPerc;
                     grdPurcChln.CurrentRow.Cells[this.ColDiscPerc.Name].Value = nPerc;
                 }
