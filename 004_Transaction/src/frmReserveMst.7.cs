@@ -162,7 +162,7 @@ namespace Transaction
                 else if (Reservemst != null && nAddEditMode == 2)
                 {
                     Reservemst.MdfBy = GlobalVars.gnUserID;
-                    Reservemst.CrtDate = DateTime.Now;
+                    Reservemst.MdfDate = DateTime.Now;
                 }
                 // A zero ReserveId means the record is not yet stored; after Create the new id is
                 // kept in nSearchId so the view can find the record again.
