@@ -66,7 +66,7 @@ namespace Transaction
             {
                 double nSGstAmt = this.grdPurcChln.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
 
-                if (nSGstAmt > 0)
+                if (nSGstAmt > 0 && nAmt != 0)
                 {
                     ((ReserveDet)bindingSourceDet.Current).SGstPer = Math.Round(nSGstAmt * 100 / nAmt, 2);
                 }
@@ -89,7 +89,7 @@ namespace Transaction
             {
                 double nCGstAmt = this.grdPurcChln.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
 
-                if (nCGstAmt > 0)
+                if (nCGstAmt > 0 && nAmt != 0)
                 {
                     ((ReserveDet)bindingSourceDet.Current).CGstPer = Math.Round(nCGstAmt * 100 / nAmt, 2);
                 }
@@ -114,7 +114,7 @@ namespace Transaction
             {
                 double nIGstAmt = this.grdPurcChln.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
 
-                if (nIGstAmt > 0)
+                if (nIGstAmt > 0 && nAmt != 0)
                 {
                     ((ReserveDet)bindingSourceDet.Current).IGstPer = Math.Round(nIGstAmt * 100 / nAmt, 2);
                 }
@@ -210,6 +210,7 @@ namespace Transaction
             Tbl.Rows.Clear();
             Tbl = f2.TblFill;
             TblRoomDetail = f2.Tag as DataTable;
+            f2.Dispose();
             if (Tbl.Rows.Count > 0)
             {
                 FillGrid(Tbl);
@@ -247,11 +248,11 @@ namespace Transaction
                             int nIn = TimeSpan.Compare(nTimeIn.TimeOfDay, nTimeInCom.TimeOfDay);
                             int nOut = TimeSpan.Compare(nTimeOut.TimeOfDay, nTimeOutCom.TimeOfDay);
 
-                            if ((nIn == -1) && nTimeOut.Day != nTimeIn.Day)
+                            if ((nIn == -1) && nTimeOut.Date != nTimeIn.Date)
                             {
                                 nChkCount = nChkCount + 1;
                             }
-                            if (nOut > 0 && nTimeOut.Day != nTimeIn.Day)
+                            if (nOut > 0 && nTimeOut.Date != nTimeIn.Date)
                             {
                                 nChkCount = nChkCount + 1;
                             }
@@ -380,7 +381,7 @@ namespace Transaction
                 string nRoomId = "";
                 foreach (DataGridViewRow dr in this.grdPurcChln.Rows)
                 {
-                    if (!dr.IsNewRow)
+                    if (!dr.IsNewRow && dr.Cells[this.ColRoomId.Name].Value.Tostring().Trim() != "")
                     {
                         if (nRoomId.Trim() != "")
                         {
