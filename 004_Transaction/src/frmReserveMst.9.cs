@@ -375,7 +375,7 @@ namespace Transaction
                 return;
             }
             double nTotGAmt = ((Models.ReserveMst.ReserveMst)bindingSource.Current).TotGAmt.ToDouble();
-            if (txtLessAmt.Focused && txtSChargeAmt.Text.ToDouble() > 0 && nTotGAmt > 0)
+            if (txtLessAmt.Focused && nTotGAmt > 0)
             {
                 double nLessPerc = Math.Round(txtLessAmt.Text.ToDouble() * 100 / nTotGAmt, 4, MidpointRounding.AwayFromZero);
                 txtLessPerc.Text = nLessPerc.ToDouble().ToString("0.00");
