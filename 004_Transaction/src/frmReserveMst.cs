@@ -430,8 +430,8 @@ namespace Transaction
                     }
                     zalverioCombo.DropDownStyle = ComboBoxStyle.DropDown;
                     // A Validated handler is added each time the editor is shown. The editing
-                    // control can be reused, so the same combo may end up with more than one
-                    // handler.
+                    // control can be reused, so any earlier handler is removed first.
+                    zalverioCombo.Validated -= new EventHandler(cbo_Validated);
                     zalverioCombo.Validated += new EventHandler(cbo_Validated);
                 }
             }
