@@ -157,7 +157,7 @@ namespace Transaction
             this.Controls.Add(this.TextRemarks);
             this.Controls.Add(this.cboRoomTypeName);
             this.Controls.Add(this.lblType);
-            this.EntityName = "DenierMst";
+            this.EntityName = "RoomTypeMst";
             this.msgInsertAfterSave = false;
             this.Name = "frmRoomTypeMst";
             this.Text = "Room Type Master";
