@@ -90,7 +90,7 @@ namespace Transaction
                             nPurcSubDetId = Extension.ToInt32(rs.Rows[0]["PurcSubDetId"]);
                             ((SaleDet)bindingSourceDet.Current).ItemId = new int?(Extension.ToInt32(rs.Rows[0]["ItemId"]));
                             grdPurc.CurrentRow.Cells[ColItemId.Name].Value = Extension.ToInt32(rs.Rows[0]["ItemId"]);
-                            grdPurc.CurrentRow.Cells[ColItemCode.Name].Value = Extension.ToInt32(rs.Rows[0]["ItemCode"]);
+                            grdPurc.CurrentRow.Cells[ColItemCode.Name].Value = Extension.ToInt32(rs.Rows[0]["ItemId"]);
                             ((SaleDet)bindingSourceDet.Current).Rate = new double?(Extension.ToDouble(rs.Rows[0]["SaleRate"]));
                             grdPurc.CurrentRow.Cells[ColRate.Name].Value = Extension.ToDouble(rs.Rows[0]["SaleRate"]);
                             ((SaleDet)bindingSourceDet.Current).Cut = new double?(Extension.ToDouble(rs.Rows[0]["Cut"]));
