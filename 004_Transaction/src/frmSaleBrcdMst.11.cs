@@ -99,6 +99,8 @@ namespace Transaction
                                                                                      " order by isnull(SaleDet.SGstPer,0)", this.Name, Code, ((ToolStripButton)sender).Name, null, '\0', new System.Drawing.Point(), null, null,
                                                                                      null, "", null, true);
                 oDataEntry.ShowDialog();
+                oDataEntry.Dispose();
+                frmMsgBox_General.Dispose();
                 return;
             }
 
@@ -124,6 +126,8 @@ namespace Transaction
                                                                                      " Group by isnull(SaleDet.VatPer,0) order by isnull(SaleDet.VatPer,0)", this.Name, Code, ((ToolStripButton)sender).Name, null, '\0', new System.Drawing.Point(), null, null,
                                                                                      null, "", null, true);
                 oDataEntry.ShowDialog();
+                oDataEntry.Dispose();
+                frmMsgBox_General.Dispose();
                 return;
             }
 
@@ -133,6 +137,7 @@ namespace Transaction
                 // receipt.
                 BaseClass.GetPayRecDet(this, txtInvNo.Text.ToInt32(), txtInvChr.Text.Tostring().Trim(), Entry, Code, "RCPT", 0);
             }
+            frmMsgBox_General.Dispose();
         }
         private void DelUnUsedRecs()
         {
