@@ -56,15 +56,17 @@ namespace Transaction
                     this.grdSubDet.CurrentRow.Cells["SrNo"].Value = this.grdSubDet.CurrentRow.Index + 1;
                     this.grdSubDet.CurrentRow.Cells["ProdNo"].Value = frmSelectionList.Result[0]["ProdNo"].Tostring().Trim();
                     this.grdSubDet.CurrentRow.Cells["Remarks"].Value = frmSelectionList.Result[0]["Remarks"].Tostring().Trim();
-                    // Only the id of the source that supplied the serial is written; the other id
-                    // cell keeps whatever it already held.
+                    // The id of the source that supplied the serial is written and the other id
+                    // cell is cleared.
                     if (frmSelectionList.Result[0]["PurcSubDetId"].ToInt32() > 0)
                     {
                         this.grdSubDet.CurrentRow.Cells["PurcSubDetId"].Value = frmSelectionList.Result[0]["PurcSubDetId"].ToString().v2c("N");
+                        this.grdSubDet.CurrentRow.Cells["PurcChlnSubDetId"].Value = null;
                     }
                     if (frmSelectionList.Result[0]["PurcChlnSubDetId"].ToInt32() > 0)
                     {
                         this.grdSubDet.CurrentRow.Cells["PurcChlnSubDetId"].Value = frmSelectionList.Result[0]["PurcChlnSubDetId"].ToString().v2c("N");
+                        this.grdSubDet.CurrentRow.Cells["PurcSubDetId"].Value = null;
                     }
                 }
             }
