@@ -29,7 +29,8 @@ namespace Transaction
                     // Each #token# is swapped for a number until none are left. A token that
                     // matches no source becomes an empty string, which also removes it, so the
                     // loop always ends.
-                    string val = Extension.Between(lcADLsFormula, "#", "#").Trim();
+                    string cToken = Extension.Between(lcADLsFormula, "#", "#");
+                    string val = cToken.Trim();
                     if (val == "")
                         break;
                     string txt = "";
@@ -52,7 +53,7 @@ namespace Transaction
                         var cGridName = "grdFooter_" + grdPurc.Name;
                         txt = Extension.ToDouble(((DataGridView)Controls[cGridName]).Rows[0].Cells[val].Value).ToString("0.00");
                     }
-                    lcADLsFormula = lcADLsFormula.Replace("#" + val + "#", txt);
+                    lcADLsFormula = lcADLsFormula.Replace("#" + cToken + "#", txt);
                 }
                 // The evaluated formula is the base amount. A percentage row applies its
                 // percentage to this base.
@@ -72,7 +73,7 @@ namespace Transaction
                             {
                                 // The percentage is the typed amount over the base. For example,
                                 // 50 on a base of 1000 gives 5.
-                                liADLsRow.Cells["ColPerc"].Value = Math.Round(Extension.ToDouble(liADLsRow.Cells["ColAmount"].Value) * 100 / ldbADLs, 5, MidpointRounding.AwayFromZero);
+                                liADLsRow.Cells["ColPerc"].Value = ldbADLs != 0 ? Math.Round(Extension.ToDouble(liADLsRow.Cells["ColAmount"].Value) * 100 / ldbADLs, 5, MidpointRounding.AwayFromZero) : 0;
                                 if (Extension.ToDouble(liADLsRow.Cells["ColPerc"].Value) == 100)
                                 {
                                     liADLsRow.Cells["ColPerc"].Value = 0; // to avoid eqalence of earlier ldbADLs value with new ldbADLs value. if not 100% will remain means no changes to ldbADLs value.
@@ -310,7 +311,7 @@ namespace Transaction
                             BaseClass.FillTable(dt, strSql);
                             // When no account matches, the company state stays in place.
                             if (dt.Rows.Count > 0)
-                                strCompState = Extension.Tostring(dt.Rows[0]["StateName"]).Trim();
+                                strCompState = Extension.Tostring(dt.Rows[0]["StateName"]).Trim().ToUpper();
                         }
                     }
                     // IGST applies when the state differs from the company state. Otherwise SGST
