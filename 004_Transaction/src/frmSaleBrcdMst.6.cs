@@ -254,7 +254,7 @@ namespace Transaction
                 {
                     return;
                 }
-                if (MobNo == "")
+                if (lWhatsAppAlert && MobNo == "")
                 {
                     MessageBox.Show("Customer Mobile Number not found. ");
                 }
@@ -271,10 +271,10 @@ namespace Transaction
                 }
             }
 
-            // This delete has no SaleId filter, so it removes every all-zero detail row in the
-            // database, from any invoice, not only the one just saved.
+            // This delete is limited to the saved invoice's SaleId, so it removes only its
+            // all-zero detail rows.
             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet "
-            + " Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0");
+            + " Where isnull(Rate,0) = 0 And isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0 And isnull(SaleId,0) = " + Salemst.SaleId.ToString());
 
             // upadate PurcSubDet
             BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.PurcSubDet Set SaleDetId = null where  isnull(SaleDetId,0) not in ( select isnull(SaleDetId,0) From " + GlobalVars.gCurDatabase + ".dbo.SaleDet )");
@@ -298,11 +298,15 @@ namespace Transaction
                     bindingSourceDet.Remove(e.Row.DataBoundItem);
                     bindingSourceDet.CurrencyManager.Refresh();
 
-                    // Totals are recalculated only when rows remain, so deleting the last row
-                    // leaves the old footer values in place.
+                    // Values are recalculated only when rows remain; the footer totals are
+                    // refreshed either way.
                     if (grdPurc.Rows.Count > 0)
                     {
                         UpdateValues();
+                        CallFooterTotal();
+                    }
+                    else
+                    {
                         CallFooterTotal();
                     }
                 }
