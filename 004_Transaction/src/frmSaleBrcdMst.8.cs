@@ -221,6 +221,7 @@ namespace Transaction
                 frmPrintOption frm = new frmPrintOption(sender, nInvNo, nInvNo, nInvChr, ((System.Windows.Forms.Control)cboTaxType).Text.Trim(), nCopy, nBookId, cWhere);
 
                 frm.ShowDialog();
+                frm.Dispose();
 
                 // If the dialog is closed or cancelled, the method ends and no further layout
                 // files run.
@@ -271,9 +272,7 @@ namespace Transaction
                         // A PDF sent to a phone needs a number. With no number in the box, a
                         // message is shown and the method ends.
                         cMobNo = Extension.Tostring(txtMobNo.Text).Trim();
-                        if (cMobNo != "")
-                            cMobNo = dr["MobNo"].ToString().Trim();
-                        else
+                        if (cMobNo == "")
                         {
                             MessageBox.Show("Mobile Number not found. ");
                             return;
