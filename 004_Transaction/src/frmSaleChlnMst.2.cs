@@ -368,9 +368,9 @@ namespace Transaction
             "             SaleDet on SaleDet.SaleOrdDetId = SaleOrdDet.SaleOrdDetId where  convert(date,SaleOrdMst.OrdDt,106) " +
             " <= " + txtChlDt.Text.Tostring().v2c("D") + " And isnull(SaleOrdDet.Status,'') <> 'C' " + strCondition + "" +
             " And ( round(isnull(SaleOrdDet.Pcs,0) - ( isnull(SaleChlnDet.Pcs,0) + isnull(SaleDet.Pcs,0) ),0) > 0 Or " +
-            " round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,0) > 0 " +
+            " round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,2) > 0 " +
             " Or " +
-            " round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),0) > 0 " +
+            " round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),2) > 0 " +
             " )"
             , Name, Code, cboFromOrdChl.Name, null, '\0', new Point());
             Frm.ShowDialog();
@@ -523,6 +523,7 @@ namespace Transaction
 
                 }
             }
+            Frm.Dispose();
             // Past the early exit this always returns true, whether or not anything was selected.
             return blnData;
         }
