@@ -121,7 +121,8 @@ namespace Transaction
                         // #Qty# with 2.5 becomes 2.5000.
                         while (true)
                         {
-                            var cFldName = oFormula.Between("#", "#").Trim();
+                            var cFldToken = oFormula.Between("#", "#");
+                            var cFldName = cFldToken.Trim();
                             if (cFldName == "")
                             {
                                 break;
@@ -137,7 +138,7 @@ namespace Transaction
                             }
                             // Replace swaps every copy of the token at once, so a field used twice
                             // is looked up only once.
-                            oFormula = oFormula.Replace("#" + cFldName + "#", nVal);
+                            oFormula = oFormula.Replace("#" + cFldToken + "#", nVal);
                         }
 
                         // Columns formatted "N0" get an integer result; all others keep a double.
@@ -220,7 +221,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (oldValue > 0)
+                        if (oldValue > 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).DiscPer = Math.Round((oldValue * 100) / nAmt, 2);
                         }
@@ -248,7 +249,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (oldValue != 0)
+                        if (oldValue != 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).Disc1Per = Math.Round((oldValue * 100) / (nAmt - ((SaleChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -275,7 +276,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (oldValue != 0)
+                        if (oldValue != 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).Disc2Per = Math.Round((oldValue * 100) / (nAmt - (((SaleChlnDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((SaleChlnDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -302,16 +303,16 @@ namespace Transaction
 
                     // With inclusive VAT the net amount already holds the tax, so it is divided
                     // back out. Example: 1000 at VAT 5% plus cess 1% → 1000 / 1.06 = 943.40. A
-                    // second division follows if any GST rate is set. The factor is rounded to 2
-                    // places, so a rate like 2.5% + 2.5% gives 1.05 but 0.25% is lost.
+                    // second division follows if any GST rate is set. The factor is not rounded,
+                    // so a rate like 2.5% + 2.5% gives 1.05 and 0.25% gives 1.0025.
                     if (lInclusiveVat && nAmt > 0)
                     {
-                        var tmpPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        var tmpPer = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         nAmt = Math.Round(nAmt / tmpPer, 2);
 
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            tmpPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            tmpPer = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             nAmt = Math.Round(nAmt / tmpPer, 2);
                         }
                     }
@@ -321,7 +322,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (oldValue > 0)
+                        if (oldValue > 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).VatPer = Math.Round((oldValue * 100) / nAmt, 2);
                         }
@@ -346,7 +347,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (oldValue > 0)
+                        if (oldValue > 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).CessPer = Math.Round((oldValue * 100) / nAmt, 2);
                         }
@@ -371,7 +372,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (oldValue > 0)
+                        if (oldValue > 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).SGstPer = Math.Round((oldValue * 100) / nAmt, 3);
                         }
@@ -396,7 +397,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (oldValue > 0)
+                        if (oldValue > 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).CGstPer = Math.Round((oldValue * 100) / nAmt, 3);
                         }
@@ -421,7 +422,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         var oldValue = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (oldValue > 0)
+                        if (oldValue > 0 && nAmt != 0)
                         {
                             ((SaleChlnDet)bindingSourceDet.Current).IGstPer = Math.Round((oldValue * 100) / nAmt, 3);
                         }
