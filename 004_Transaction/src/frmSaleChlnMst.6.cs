@@ -62,7 +62,7 @@ namespace Transaction
                             .Cells[Fld].Value.ToDouble().ToString("0.00");
                     }
 
-                    Formula = Formula.Replace("#" + Fld + "#", Value);
+                    Formula = Formula.Replace("#" + Formula.Between("#", "#") + "#", Value);
                 }
 
                 var dPostFormAmt = BaseClass.Evaluate(Formula).ToDouble();
@@ -79,7 +79,7 @@ namespace Transaction
                                 // formula base of 1000 gives 5. An amount equal to the whole base
                                 // would show 100 percent, so it is stored as 0, and the entered
                                 // amount is kept as the row value.
-                                row.Cells["ColPerc"].Value = Math.Round((row.Cells["ColAmount"].Value.ToDouble() * 100) / dPostFormAmt, 5, MidpointRounding.AwayFromZero);
+                                row.Cells["ColPerc"].Value = dPostFormAmt == 0 ? 0 : Math.Round((row.Cells["ColAmount"].Value.ToDouble() * 100) / dPostFormAmt, 5, MidpointRounding.AwayFromZero);
                                 if (row.Cells["ColPerc"].Value.ToDouble() == 100)
                                 {
                                     row.Cells["ColPerc"].Value = 0;
@@ -275,7 +275,7 @@ namespace Transaction
                     {
                         TextAddress.Text = dr["BlockNo"].Tostring().Trim() + dr["Street"].Tostring().Trim()
                             + dr["LandMark"].Tostring().Trim() + dr["AreaName"].Tostring().Trim()
-                            + dr["CityName"].Tostring().Trim() + dr["StateName"].Tostring().Trim();
+                            + dr["CityName"].Tostring().Trim() + " " + dr["StateName"].Tostring().Trim();
 
                         // A customer with no station, transport or agent (zero) never clears a
                         // value that is already set.
