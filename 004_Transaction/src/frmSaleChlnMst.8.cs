@@ -40,7 +40,8 @@ namespace Transaction
                 string TaxType = Extension.Tostring(cboTaxType.Text).Trim();
                 // The dialog opens on a range whose from and to numbers are both the current
                 // note's number. The user may widen it there.
-                frmPrintOption frmPrintOption = new frmPrintOption(sender, Extension.ToInt32(txtChlNo.Text), Extension.ToInt32(txtChlNo.Text), txtChlChr.Text.Trim(), TaxType, CurCopy); 
+                using (frmPrintOption frmPrintOption = new frmPrintOption(sender, Extension.ToInt32(txtChlNo.Text), Extension.ToInt32(txtChlNo.Text), txtChlChr.Text.Trim(), TaxType, CurCopy))
+                {
                 frmPrintOption.ShowDialog();
                 // An empty tag, as when the dialog is closed, is handled like Cancel.
                 if (Extension.Tostring(frmPrintOption.Tag).Trim() == "" || Extension.Tostring(frmPrintOption.Tag).Trim() == "Cancel")
@@ -61,11 +62,13 @@ namespace Transaction
                     
                     frmeMailStatus frm = new frmeMailStatus(pDataTable, CurFileName, "SaleChlnId");
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (Extension.Tostring(frmPrintOption.Tag).Trim() == "eWayBill")
                 {
                     frmeWayBillStatus frm = new frmeWayBillStatus(frmPrintOption.nFInvNo, frmPrintOption.nTInvNo, frmPrintOption.cInvChr, frmPrintOption.nBookId, CurFileName, "SaleId", Code, "");
                     frm.ShowDialog();
+                    frm.Dispose();
                     ((System.Windows.Forms.ToolStripButton)this.bindingNavigator.Items["btnEdit"]).Enabled = false;
                 }
                 else if (pDataTable.Rows.Count > 0)
@@ -81,6 +84,7 @@ namespace Transaction
                 {
                     MessageBox.Show("Record Not Found",
                                         "Alert Message!");
+                }
                 }
             }
         }
@@ -178,20 +182,20 @@ namespace Transaction
                 }
 
             }
-            // Emptiness of a detail row depends on the grid setting. With lLastGridData a row
+            // Emptiness of this note's detail rows depends on the grid setting. With lLastGridData a row
             // counts as empty when Qty is null or zero. With lRepeatGridRowValue it must have Pcs,
             // Qty, Weight and Amount all null or zero. Otherwise Rate must also be null or zero.
             if (lLastGridData)
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet  where isnull(Qty,0) = 0 ");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet  where isnull(Qty,0) = 0 And isnull(SaleChlnId,0) = " + Extension.ToInt32(SaleChlnmst.SaleChlnId));
             }
             else if (lRepeatGridRowValue)
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(SaleChlnId,0) = " + Extension.ToInt32(SaleChlnmst.SaleChlnId));
             }
             else
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(SaleChlnId,0) = " + Extension.ToInt32(SaleChlnmst.SaleChlnId));
             }
             // Reloads the view after the deletes, so removed rows no longer show.
             FillViewTable();
@@ -206,8 +210,8 @@ namespace Transaction
                 if (pDataRow != null)
                 {
                     // The address is the trimmed block, street, landmark, area, city and state,
-                    // joined in that order with no separator.
-                    TextAddress.Text = Extension.Tostring(pDataRow["BlockNo"]).Trim() + Extension.Tostring(pDataRow["Street"]).Trim() + Extension.Tostring(pDataRow["LandMark"]).Trim() + Extension.Tostring(pDataRow["AreaName"]).Trim() + Extension.Tostring(pDataRow["CityName"]).Trim() + Extension.Tostring(pDataRow["StateName"]).Trim();
+                    // joined in that order with no separator but a space between city and state.
+                    TextAddress.Text = Extension.Tostring(pDataRow["BlockNo"]).Trim() + Extension.Tostring(pDataRow["Street"]).Trim() + Extension.Tostring(pDataRow["LandMark"]).Trim() + Extension.Tostring(pDataRow["AreaName"]).Trim() + Extension.Tostring(pDataRow["CityName"]).Trim() + " " + Extension.Tostring(pDataRow["StateName"]).Trim();
                 }
             }
         }
@@ -513,7 +517,7 @@ namespace Transaction
                     DataRowView pDataRow = (DataRowView)cboAccId.Items[I];
                     if (pDataRow != null)
                     {
-                        TextAddress.Text = Extension.Tostring(pDataRow["BlockNo"]).Trim() + Extension.Tostring(pDataRow["Street"]).Trim() + Extension.Tostring(pDataRow["LandMark"]).Trim() + Extension.Tostring(pDataRow["AreaName"]).Trim() + Extension.Tostring(pDataRow["CityName"]).Trim() + Extension.Tostring(pDataRow["StateName"]).Trim();
+                        TextAddress.Text = Extension.Tostring(pDataRow["BlockNo"]).Trim() + Extension.Tostring(pDataRow["Street"]).Trim() + Extension.Tostring(pDataRow["LandMark"]).Trim() + Extension.Tostring(pDataRow["AreaName"]).Trim() + Extension.Tostring(pDataRow["CityName"]).Trim() + " " + Extension.Tostring(pDataRow["StateName"]).Trim();
                     }
                 }
             }
@@ -535,7 +539,7 @@ namespace Transaction
                     DataRowView pDataRow = (DataRowView)cboDAccId.Items[I];
                     if (pDataRow != null)
                     {
-                        TextAddress.Text = Extension.Tostring(pDataRow["BlockNo"]).Trim() + Extension.Tostring(pDataRow["Street"]).Trim() + Extension.Tostring(pDataRow["LandMark"]).Trim() + Extension.Tostring(pDataRow["AreaName"]).Trim() + Extension.Tostring(pDataRow["CityName"]).Trim() + Extension.Tostring(pDataRow["StateName"]).Trim();
+                        TextAddress.Text = Extension.Tostring(pDataRow["BlockNo"]).Trim() + Extension.Tostring(pDataRow["Street"]).Trim() + Extension.Tostring(pDataRow["LandMark"]).Trim() + Extension.Tostring(pDataRow["AreaName"]).Trim() + Extension.Tostring(pDataRow["CityName"]).Trim() + " " + Extension.Tostring(pDataRow["StateName"]).Trim();
                     }
                 }
             }
