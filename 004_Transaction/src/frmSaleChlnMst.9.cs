@@ -272,6 +272,7 @@ namespace Transaction
                 // without a choice.
                 MessageBox.Show("There is no pending Challan...", "Demo Software : Alert... ");
             }
+            frmSelectionList.Dispose();
             // Line values and footer totals are recalculated even when nothing was picked.
             UpdateValues();
             CallFooterTotal();
