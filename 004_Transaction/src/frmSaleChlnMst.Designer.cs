@@ -57,7 +57,7 @@ namespace Transaction
                 DateTime Curdt = ((Liabrary.ZalverioMaskTextBox)sender).Text.ToDateTime();
                 if (txtLrDt.Text.ToDateTime().Year < 1911) { txtLrDt.Text = Curdt.ToShortDateString(); ((Transaction.Models.SaleChlnMst.SaleChlnMst)this.bindingSource.Current).LrDt = Curdt.ToDateTime(); }
                 if (Curdt < Liabrary.GlobalVars.FyStartDate || Curdt > Liabrary.GlobalVars.FyEndDate)
-                { MessageBox.Show("Date must be within financial year range\n Between " + Liabrary.GlobalVars.FyStartDate.ToShortDateString() + " and " + Liabrary.GlobalVars.FyEndDate.ToShortDateString(), "Date Alert"); txtChlDt.Focus(); return; }
+                { MessageBox.Show("Date must be within financial year range\n Between " + Liabrary.GlobalVars.FyStartDate.ToShortDateString() + " and " + Liabrary.GlobalVars.FyEndDate.ToShortDateString(), "Date Alert"); e.Cancel = true; txtChlDt.Focus(); return; }
             }
         }
         private void cboVehicleId_Validated(object sender, EventArgs e)
