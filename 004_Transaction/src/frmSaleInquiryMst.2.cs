@@ -55,10 +55,10 @@ namespace Transaction
             }
             if ((txtOrdNo.Text).ToInt32() == 0)
             {
-                // Numbering counts only rows of the same Entry and Code, not the book or the
-                // excluded id, so a cleared duplicate gets the next number across all books of
-                // this entry type.
+                // Numbering counts only rows of the same Entry and Code, not the excluded id; with
+                // book-wise numbering it also counts only rows of the selected book.
                 string sWhere = " Where isnull(Entry,'') = " + Entry.v2c("C") + " and isnull(Code,'') = " + Code.v2c("C");
+                if (BookWise_InvNo == "Y") sWhere += " and isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 int sOrder = BaseClass.GetMaxNumber("SaleInqMst", "OrdNo", sWhere);
                 ((SaleInqMst.SaleInqMst)bindingSource.Current).OrdNo = sOrder;
             }
