@@ -37,7 +37,7 @@ namespace Transaction
             {
                 // With inclusive VAT the taxable base for each rate is read directly from the VAT
                 // gross column of each row.
-                Amt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
+                Amt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 Amt4 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 // The 12.5 rate is compared as a double so the fractional rate is matched exactly
                 // rather than through an integer conversion. The same comparison is used for the
@@ -48,7 +48,7 @@ namespace Transaction
             {
                 // Without inclusive VAT the base is computed per row as amount plus additions
                 // minus all three discounts. For example, 1000 + 50 - (30 + 20 + 0) gives 1000.
-                Amt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value) + Extension.ToDouble(p.Cells[ColAddAmt.Name].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
+                Amt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value) + Extension.ToDouble(p.Cells[ColAddAmt.Name].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 Amt4 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value) + Extension.ToDouble(p.Cells[ColAddAmt.Name].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
                 Amt12 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.5).Sum(p => Extension.ToDouble(p.Cells[colAmt.Name].Value) + Extension.ToDouble(p.Cells[ColAddAmt.Name].Value) - (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) + Extension.ToDouble(p.Cells[ColDisc2Amt.Name].Value))));
             }
@@ -90,6 +90,16 @@ namespace Transaction
             var drView = (DataRowView)cboAccId.SelectedItem;
             if (drView != null)
             {
+                // Parties flagged "Y" are warned about. The flag is compared after trimming and
+                // upper-casing, so "y" and " Y " also match.
+                if (drView != null && Extension.Tostring(drView["BlackList"]).Trim().ToUpper() == "Y")
+                {
+                    if (MessageBox.Show(this, "This party is Black listed\nDo you want to continue ?", "Contoso Retail", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+                    {
+                        cboAccId.SelectedIndex = -1;
+                        return;
+                    }
+                }
                 // The address parts are joined without separators.
                 TextAddress.Text = Extension.Tostring(drView["CityName"]) + Extension.Tostring(drView["BlockNo"]) + Extension.Tostring(drView["Street"]) + Extension.Tostring(drView["LandMark"]);
                 // Agent and transport are filled only while still empty, so a value the user
@@ -101,13 +111,6 @@ namespace Transaction
                     ((Models.SaleInqMst.SaleInqMst)bindingSource.Current).StationId = Extension.ToInt32(drView["StationId"]);
                 if (Extension.ToInt32(((Models.SaleInqMst.SaleInqMst)bindingSource.Current).TransportId) == 0 && Extension.ToInt32(drView["TransportId"]) > 0)
                     ((Models.SaleInqMst.SaleInqMst)bindingSource.Current).TransportId = Extension.ToInt32(drView["TransportId"]);
-                // Parties flagged "Y" are warned about. The flag is compared after trimming and
-                // upper-casing, so "y" and " Y " also match.
-                if (drView != null && Extension.Tostring(drView["BlackList"]).Trim().ToUpper() == "Y")
-                {
-                    MessageBox.Show(this, "This party is Black listed\nDo you want to continue ?", "Contoso Retail", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                    return;
-                }
             }
         }
 
@@ -166,10 +169,12 @@ namespace Transaction
             {
                 // Only the first selected row is used. If nothing is chosen, nSearchId keeps its
                 // previous value.
-                frmSelectionList f = new frmSelectionList("", this.Name, "", ((ToolStripButton)sender).Name, null, '\0', default(Point), null, TblSaleInqMst, null, "", null, true);
-                f.ShowDialog();
-                if (((frmSelectionList)f).Result != null && ((frmSelectionList)f).Result.Count > 0)
-                    this.nSearchId = Extension.ToInt32(((frmSelectionList)f).Result[0]["SaleInqId"]);
+                using (frmSelectionList f = new frmSelectionList("", this.Name, "", ((ToolStripButton)sender).Name, null, '\0', default(Point), null, TblSaleInqMst, null, "", null, true))
+                {
+                    f.ShowDialog();
+                    if (((frmSelectionList)f).Result != null && ((frmSelectionList)f).Result.Count > 0)
+                        this.nSearchId = Extension.ToInt32(((frmSelectionList)f).Result[0]["SaleInqId"]);
+                }
             }
             // The record must be loaded before the footer totals are computed, so these steps run
             // after the await.
@@ -187,10 +192,12 @@ namespace Transaction
         private void txtOrdNo_Enter(object sender, EventArgs e)
         {
             // In add mode, entering the field proposes the next number. The number is scoped to
-            // the current Entry and Code, so each series counts separately.
+            // the current Entry and Code, so each series counts separately, and with book-wise
+            // numbering to the selected book once one is chosen.
             if (nAddEditMode == 1)
             {
                 string strWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C");
+                if (BookWise_InvNo == "Y" && cboBookId.SelectedValue.ToInt32() > 0) strWhere += " and isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
 
                 int nMaxNo = BaseClass.GetMaxNumber("SaleInqMst", "OrdNo", strWhere);
                 txtOrdNo.Text = Extension.Tostring(nMaxNo);
