@@ -252,23 +252,23 @@ namespace Transaction
             // Only lines of this inquiry whose Pcs, Cut, Qty and Weight are all zero are deleted
             // here.
             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleInqDet where isnull(Pcs,0) = 0 And isnull(Cut,0) = 0 and isnull(Qty,0) = 0 and isnull(Weight,0) = 0 and isnull(SaleInqId,0) = " + nSaleInqId.ToString() + "");
-            // The statements below have no SaleInqId filter, so they remove matching blank lines
-            // from every inquiry in the current database. The flags choose which columns must all
+            // The statements below are limited to this inquiry's SaleInqId, so they remove only
+            // its matching blank lines. The flags choose which columns must all
             // be zero, and lLastGridData checks Qty alone.
             if (lLastGridData)
             {
                 BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleInqDet  " +
-                                                       " where isnull(Qty,0) = 0 ");
+                                                       " where isnull(Qty,0) = 0 and isnull(SaleInqId,0) = " + nSaleInqId.ToString());
             }
             else if (lRepeatGridRowValue)
             {
                 BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleInqDet  " +
-                                                        " where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                                                        " where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 and isnull(SaleInqId,0) = " + nSaleInqId.ToString());
             }
             else
             {
                 BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleInqDet  " +
-                                                      " where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                                                      " where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 and isnull(SaleInqId,0) = " + nSaleInqId.ToString());
             }
 
 
