@@ -340,7 +340,7 @@ namespace Transaction
 
             // Approval dates are editable only when both date boxes are visible and at least one
             // approval right is "Y". The checks below run in order and each one overwrites the
-            // last, so the material-in check decides the final state.
+            // last, so the final check (approval, print approval, or admin material-in) decides.
             if (txtApprovalDt.Visible && txtProdApprovalDt.Visible)
             {
                 if (GlobalVars.IsApprove == "N" && GlobalVars.IsPrintApprove == "N" && GlobalVars.IsMatInApprove == "N")
@@ -381,7 +381,7 @@ namespace Transaction
                             txtProdApprovalDt.ReadOnly = true;
                         }
 
-                        if (GlobalVars.IsMatInApprove == "Y" && GlobalVars.IsAdminUser)
+                        if ((GlobalVars.IsMatInApprove == "Y" && GlobalVars.IsAdminUser) || GlobalVars.IsApprove == "Y" || GlobalVars.IsPrintApprove == "Y")
                         {
                             txtApprovalDt.ReadOnly = false;
                             txtProdApprovalDt.ReadOnly = false;
