@@ -131,7 +131,7 @@ namespace Transaction
               {
                 sValue = grdPurcChln.CurrentRow.Cells[sFld].Value.ToDouble().ToString("0.0000");
               }
-              sFormula = sFormula.Replace("#" + sFld + "#", sValue);
+              sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", sValue);
             }
             if (grdPurcChln.Columns[x.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
             {
@@ -188,7 +188,7 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
           {
             var DiscAmt = grdPurcChln.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-            if (DiscAmt > 0)
+            if (DiscAmt > 0 && Amt != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).DiscPer =
                      (Math.Round((DiscAmt * 100) / (Amt), 2));
@@ -217,7 +217,7 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
           {
             var Disc1Amt = grdPurcChln.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-            if (Disc1Amt != 0)
+            if (Disc1Amt != 0 && Amt - ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).DiscAmt.ToDouble() != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).Disc1Per =
                      (Math.Round((Disc1Amt * 100) / (Amt - ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).DiscAmt.ToDouble()),
@@ -251,7 +251,8 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
           {
             var Disc2Amt = grdPurcChln.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-            if (Disc2Amt != 0)
+            if (Disc2Amt != 0 && Amt - (((SaleInqMst.SaleInqDet)bindingSourceDet.Current).DiscAmt.ToDouble()
+                                         + ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).Disc1Amt.ToDouble()) != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).Disc2Per =
                      (Math.Round((Disc2Amt * 100)
@@ -299,7 +300,7 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
           {
             var VatAmt = grdPurcChln.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-            if (VatAmt > 0)
+            if (VatAmt > 0 && Amt != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).VatPer =
                      (Math.Round(VatAmt * 100 / Amt, 2));
@@ -325,7 +326,7 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
           {
             var CessAmt = grdPurcChln.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-            if (CessAmt > 0)
+            if (CessAmt > 0 && Amt != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).CessPer =
                      (Math.Round(CessAmt * 100 / Amt, 2));
@@ -353,7 +354,7 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
           {
             var SGstAmt = grdPurcChln.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-            if (SGstAmt > 0)
+            if (SGstAmt > 0 && Amt != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).SGstPer =
                      (Math.Round(SGstAmt * 100 / Amt, 3));
@@ -379,7 +380,7 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
           {
             var CGstAmt = grdPurcChln.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-            if (CGstAmt > 0)
+            if (CGstAmt > 0 && Amt != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).CGstPer =
                      (Math.Round(CGstAmt * 100 / Amt, 3));
@@ -406,7 +407,7 @@ namespace Transaction
           if (grdPurcChln.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
           {
             var IGstAmt = grdPurcChln.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-            if (IGstAmt > 0)
+            if (IGstAmt > 0 && Amt != 0)
             {
               ((SaleInqMst.SaleInqDet)bindingSourceDet.Current).IGstPer =
                      (Math.Round(IGstAmt * 100 / Amt, 3));
