@@ -10,6 +10,10 @@ namespace Transaction
 {
     public partial class frmSaleMst : frmNavigation
     {
+        // The record and the TCS rate that the threshold rule in UpdateValues last set.
+        private object oTCSAutoRec;
+        private double nTCSAutoPer;
+
         private void UpdateValues()
         {
             var amt = grdPurc.Rows.Cast<DataGridViewRow>().Sum(p => p.Cells[colAmt.Name].Value.ToDouble());
@@ -39,7 +43,7 @@ namespace Transaction
                 // With inclusive pricing, slab bases come from the tax-inclusive gross columns,
                 // ColVatGAmt for VAT slabs and ColGstGAmt for GST slabs. Otherwise they are the
                 // line amount minus all three discounts.
-                gAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble())
+                gAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[ColVatGAmt.Name].Value.ToDouble())
                         ;
                 // The zero-rate base is taken from the VAT columns first. Only when that sum is
                 // exactly zero does it fall back to lines whose SGST, CGST and IGST rates are all
@@ -79,7 +83,7 @@ namespace Transaction
             {
                 // The non-inclusive base per line is amount minus (disc + disc1 + disc2). For
                 // example, 1000 with discounts of 50, 20 and 10 gives a base of 920.
-                gAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
+                gAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
                 if (gAmt0 == 0)
                 {
                     gAmt0 = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble()));
@@ -220,8 +224,19 @@ namespace Transaction
             }
 
 
+            // A rate that the threshold rule below set on this record is cleared with its amount
+            // and worked out again, so it goes when the account or book no longer calls for it. A
+            // rate typed in txtTCSPer is kept.
+            if (oTCSAutoRec == bindingSource.Current && nTCSAutoPer > 0 && txtTCSPer.Text.ToDouble() == nTCSAutoPer)
+            {
+                txtTCSPer.Text = "0.000";
+                ((SaleMst)bindingSource.Current).TCSPer = 0d;
+                txtTCSAmt.Text = "0.00";
+                ((SaleMst)bindingSource.Current).TCSAmt = 0d;
+            }
+            oTCSAutoRec = null;
             // These branches only rebind zero values to the record when the text already shows
-            // zero. They never clear a non-zero TCS rate or amount.
+            // zero.
             if (txtTCSPer.Text == "0.000")
             {
                 txtTCSPer.Text = "0.000";
@@ -286,8 +301,8 @@ namespace Transaction
                 var dt2 = "2021-03-31";
                 // Above the threshold, the rate depends only on the party and the invoice date. An
                 // account without PAN or Aadhaar gets 1, and one with either gets 0.075 up to the
-                // dt2 cutoff and 0.1 after it. At or below the threshold, the rate already typed
-                // in txtTCSPer is kept.
+                // dt2 cutoff and 0.1 after it. At or below the threshold, a rate typed in
+                // txtTCSPer is kept.
                 if (gTotAmt > 5000000)
 
                 {
@@ -303,6 +318,8 @@ namespace Transaction
                     {
                         Amt = 0.1;
                     }
+                    oTCSAutoRec = bindingSource.Current;
+                    nTCSAutoPer = Amt;
                 }
                 else
                 {
@@ -311,7 +328,7 @@ namespace Transaction
 
 
                 // The rate and amount are written only when both the rate and the running total
-                // are positive. Otherwise any earlier TCS values on the screen stay as they were.
+                // are positive. Otherwise the TCS values stay as the reset above left them.
                 if (Amt > 0 && gTotAmt > 0)
                 {
 
