@@ -57,7 +57,7 @@ namespace Transaction
                         DataGridView grdDet = (DataGridView)this.Controls[FooterGrd];
                         sValue = grdDet.Rows[0].Cells[sField].Value.ToDouble().ToString("0.00");
                     }
-                    Formula = Formula.Replace("#" + sField + "#", sValue);
+                    Formula = Formula.Replace("#" + Formula.Between("#", "#") + "#", sValue);
                 }
                 double nFldAmount = BaseClass.Evaluate(Formula).ToDouble();
                 if (rw != null)
@@ -73,7 +73,7 @@ namespace Transaction
                         {
                             if (rw.Cells["ColAmount"].Value.ToDouble() > 0)
                             {
-                                rw.Cells["ColPerc"].Value = ((rw.Cells["ColAmount"].Value.ToDouble() * 100) / nFldAmount).Round(5);
+                                rw.Cells["ColPerc"].Value = nFldAmount != 0 ? ((rw.Cells["ColAmount"].Value.ToDouble() * 100) / nFldAmount).Round(5) : 0;
                                 // An amount equal to the whole base would show as 100 percent, so
                                 // the percentage is cleared to 0 and the typed amount is kept as a
                                 // fixed value.
