@@ -174,15 +174,14 @@ namespace Transaction
                                 // outside the entity that was just saved.
                                 BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set RndOffAmt = " + amt.ToString() + " where isnull(SaleId,0) = " + ((SaleMst)bindingSource.Current).SaleId.ToInt32());
                             }
-                            // A positive difference posts book to round-off. A zero or negative
+                            // A positive difference posts book to round-off. A negative
                             // difference posts its absolute value the other way round, round-off
-                            // to book. A difference of exactly 0 therefore still posts a
-                            // zero-amount line.
+                            // to book. A difference of exactly 0 posts no line.
                             if (amt > 0)
                             {
                                 BaseClass.AddToJournal(((SaleMst)bindingSource.Current).SaleId, 0, this.Entry, this.Code, ((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), ((SaleMst)bindingSource.Current).InvDt.ToDateTime(), ((SaleMst)bindingSource.Current).BookId.ToInt32(), nAcId, amt, "", "", "Transaction.frmSaleMst", "", "", default(DateTime), 0, 0, nCostProId);
                             }
-                            else
+                            else if (amt < 0)
                             {
                                 amt = Math.Abs(amt);
                                 BaseClass.AddToJournal(((SaleMst)bindingSource.Current).SaleId, 0, this.Entry, this.Code, ((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), ((SaleMst)bindingSource.Current).InvDt.ToDateTime(), nAcId, ((SaleMst)bindingSource.Current).BookId.ToInt32(), amt, "", "", "Transaction.frmSaleMst", "", "", default(DateTime), 0, 0, nCostProId);
@@ -372,7 +371,7 @@ namespace Transaction
                                         BaseClass.FillTable(dt, strSGst);
                                         if (dt.Rows.Count > 0)
                                         {
-                                            strTaxState = dt.Rows[0]["StateName"].Tostring().Trim();
+                                            strTaxState = dt.Rows[0]["StateName"].Tostring().Trim().ToUpper();
                                             strTaxRange = dt.Rows[0]["Range"].Tostring().Trim();
                                         }
                                     }
@@ -419,11 +418,12 @@ namespace Transaction
                                         // Lines that share a purchase invoice number and party are
                                         // grouped under one FPRC header, so the header is looked
                                         // up first.
-                                        string str = "Select isnull(PurcId,0) PurcId from " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(InvNo,'') = " + BaseClass.v2c(strInvNo, "C") + " And isnull(AccId,0) = " + nAcId.ToString();
+                                        string str = "Select isnull(SerialNo,0) SerialNo, isnull(PurcId,0) PurcId from " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(InvNo,'') = " + BaseClass.v2c(strInvNo, "C") + " And isnull(AccId,0) = " + nAcId.ToString();
                                         BaseClass.FillTable(dt, str);
                                         if (dt.Rows.Count > 0)
                                         {
                                             nPurcId = dt.Rows[0]["PurcId"].ToInt32();
+                                            nPurcSrNo = dt.Rows[0]["SerialNo"].ToInt32();
                                         }
                                     }
                                     if (nPurcId == 0)
@@ -597,17 +597,17 @@ namespace Transaction
                         BaseClass.ExecuteSQL(" Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst  set BillOpBal = " + nTmpBal.ToString() + " where isnull(SaleMst.SaleId,0) = " + ((SaleMst)bindingSource.Current).SaleId.ToInt32());
                     }
                 }
-                // These deletes clear empty detail rows across the whole SaleDet table, not only
-                // this sale. Which fields must all be zero depends on the grid mode.
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  where isnull(Qty,0) = 0 ");
+                // These deletes clear empty detail rows of this sale only. Which fields must all
+                // be zero depends on the grid mode.
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  where isnull(Qty,0) = 0 And isnull(SaleId,0) = " + ((SaleMst)bindingSource.Current).SaleId.ToInt32());
             }
             else if (lRepeatGridRowValue)
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0 And isnull(SaleId,0) = " + ((SaleMst)bindingSource.Current).SaleId.ToInt32());
             }
             else
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amt,0) = 0 And isnull(SaleId,0) = " + ((SaleMst)bindingSource.Current).SaleId.ToInt32());
             }
             // e is null when this runs without a click event, and then no print prompt is shown.
             if (e != null && lPrintAlert && MessageBox.Show(this, "Print this transaction ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -649,7 +649,7 @@ namespace Transaction
                     return;
                 }
                 string MobNo = drAcName["MobNo"].Tostring().Trim();
-                if (MobNo == "")
+                if (lWhatsAppAlert == true && MobNo == "")
                 {
                     MessageBox.Show("Customer Mobile Number not found. ");
                 }
