@@ -267,7 +267,7 @@ namespace Transaction
                           "Convert(varchar(10),isnull(SaleMst.InvNo, 0)) end InvNoChr, " +
                           " convert(varchar(10),SaleMst.InvDt,105) InvDt, case when isnull(SaleMst.TaxType,'') like '%TAX%' then 'TAX' else isnull(SaleMst.TaxType,'') end TaxType, " +
                           " isnull(BookMst.AccName,'') BookName, " +
-                          " isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleMst.SaleId = " + ((SaleMst)bindingSource.Current).SaleId.ToInt32().ToString() + ") as eInvoiceImg, isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo," +
+                          " isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select EInvMst.eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst EInvMst where EInvMst.SaleId = SaleMst.SaleId) as eInvoiceImg, isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo," +
                           "convert(varchar(10),SaleMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(SaleMst.eInvoiceIrn,'') eInvoiceIrn, " +
                           " isnull(AccMst.landmark,'') LandMark, isnull(AccMst.eMail,'') eMail, " +
                           " (case when isnull(AccMst.CurCrDr,'') = 'Cr' then -1 else 1 end * isnull(AccMst.CurBal,0)) CurBal, isnull(AccMst.CurCrDr,'') CurCrDr," +
@@ -396,7 +396,7 @@ namespace Transaction
                                     "             left join " + GlobalVars.gCurDatabase + ".dbo.SaleMst on SaleMst.SaleId = SumDet.SaleId" +
                                     "             where SumDet.SaleId = SaleMst.SaleId group by SumDet.SaleId)" +
                                     "             SumDet on SumDet.SaleId = SaleMst.SaleId" + cWhere +
-                                    " group by isnull(SaleMst.SaleId,0),isnull(SaleDet.ItemId,0),isnull(SaleDet.DesignId,0),isnull(SaleDet.PurcDetId,0), SaleMst.InvDt, " +
+                                    " group by isnull(SaleMst.SaleId,0),SaleMst.SaleId,isnull(SaleDet.ItemId,0),isnull(SaleDet.DesignId,0),isnull(SaleDet.PurcDetId,0), SaleMst.InvDt, " +
                                     " isnull(SaleMst.eBillNo,''),convert(varchar(10),SaleMst.eBillDt,105), isnull(SaleMst.eInvoiceAckNo,''),convert(varchar(10),SaleMst.eInvoiceAckDt,105),isnull(SaleMst.eInvoiceIrn,''), " +
                                     " isnull(SaleMst.InvNo,0),isnull(SaleMst.InvChr,''), case when isnull(SaleMst.InvChr, '') <> '' then Convert(varchar(10),isnull(SaleMst.InvNo, 0)) + '-' + isnull(SaleMst.InvChr, '') else Convert(varchar(10),isnull(SaleMst.InvNo, 0)) end," +
                                     " convert(varchar(10),SaleMst.InvDt,105), case when isnull(SaleMst.TaxType,'') like '%TAX%' then 'TAX' else isnull(SaleMst.TaxType,'') end, " +
@@ -487,7 +487,7 @@ namespace Transaction
                           "isnull(StateMst.StateName,'') StateName,isnull(CountryMst.CountryName,'') CountryName, isnull(AccMst.TinNo,'') TinNo,isnull(AccMst.CstNo,'') CstNo,isnull(AccMst.GstNo,'') GstNo," +
                           "isnull(HasteMst.HasteName,'') HasteName, " +
                           " case when convert(date,SaleMst.InvDt,106) >= convert(date,AccMst.NewGstDate,106) then isnull(AccMst.NewGstNo,'') else '' end NewGstNo," +
-                          "isnull(AccMst.ContactPerson, '') ContactPerson,isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleMst.SaleId = " + ((SaleMst)bindingSource.Current).SaleId.ToInt32().ToString() + ") as eInvoiceImg, isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo," +
+                          "isnull(AccMst.ContactPerson, '') ContactPerson,isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select EInvMst.eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst EInvMst where EInvMst.SaleId = SaleMst.SaleId) as eInvoiceImg, isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo," +
                           "convert(varchar(10),SaleMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(SaleMst.eInvoiceIrn,'') eInvoiceIrn, " +
                           "convert(varchar(10),AccMst.NewGstDate,3) NewGstDate, isnull(AccMst.PinCode,'') PinCode,isnull(AccMst.AccCode,'') AccCode,isnull(AccMst.AdharNo,'') AdharNo," +
                           "isnull(AccMst.PhoneNo,'') AccPhoneNo,isnull(AccMst.MobNo,'') AccMobNo,isnull(AccMst.Pan,'') AccPan," +
