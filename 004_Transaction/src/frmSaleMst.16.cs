@@ -556,7 +556,7 @@ namespace Transaction
 
         private void cboDAccId_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataRowView R = (DataRowView)cboAccId.SelectedItem;
+            DataRowView R = (DataRowView)cboDAccId.SelectedItem;
             if (R != null)
             {
                 var value = Liabrary.Extension.Tostring(R["BlockNo"]).Trim() + " " + Liabrary.Extension.Tostring(R["Street"]).Trim() + " " + Liabrary.Extension.Tostring(R["LandMark"]).Trim() + " " + Liabrary.Extension.Tostring(R["AreaName"]).Trim() + " " + Liabrary.Extension.Tostring(R["CityName"]).Trim() + " " + Liabrary.Extension.Tostring(R["StateName"]).Trim();
