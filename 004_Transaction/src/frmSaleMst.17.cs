@@ -23,7 +23,7 @@ namespace Transaction
                 // non-blank, so "12" or "12-A" is shown.
                 string str = "Select top 1  ltrim(convert(nvarChar(20), SaleMst.InvNo)) + case when ltrim(isnull(SaleMst.InvChr,'')) <> '' then '-' + ltrim(isnull(SaleMst.InvChr, '')) else '' end InvNoChr, isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo  From " + GlobalVars.gCurDatabase + ".dbo.SaleMst where isnull(SaleMst.SaleId,0) = " + nSearchId.ToString();
                 BaseClass.FillTable(dt, str);
-                if (nSearchId > 0 && dt.Rows[0]["eInvoiceAckNo"].Tostring() != ""){
+                if (nSearchId > 0 && dt.Rows.Count > 0 && dt.Rows[0]["eInvoiceAckNo"].Tostring() != ""){
                     string sInvNoChr = dt.Rows[0]["InvNoChr"].Tostring();
                     DialogResult MsgBoxResult = System.Windows.Forms.MessageBox.Show(this, "Already generated eInvoice for Bill Number : " + sInvNoChr + "\nDo you want to continue ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                     if (MsgBoxResult == DialogResult.No)
@@ -187,9 +187,11 @@ namespace Transaction
                                 {
                                     if(System.Windows.Forms.MessageBox.Show(this, "EInvoice already genetared for this Bill ? \n\nBefore Delete this Bill Please Cancel this Bill on your EInvoice Portal.", "Acme Software",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button2) == DialogResult.Yes){
                                         // Confirming writes the bill's e-invoice details to the
-                                        // deletion log before the delete goes ahead. The invoice
+                                        // deletion log before the delete goes ahead, unless linked
+                                        // entries will block the delete. The invoice
                                         // character, number and date come from the on-screen text
                                         // boxes, while the ack and IRN come from the bound record.
+                                        if (BaseClass.FindRelatedData(((SaleMst)bindingSource.Current).SaleId.ToInt32(), "SALEMST", Entry, Code) == false)
                                         Liabrary.BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst_EInvDel( SaleId,InvChr,InvNo,InvDt,eInvoiceAckNo,eInvoiceAckDt,eInvoiceIrn)" +
                                                 "Values(" + ((SaleMst)this.bindingSource.Current).SaleId.ToInt32().ToString() + "," + BaseClass.v2c(txtInvChr.Text.Tostring(), "C") + "," + txtInvNo.Text.ToInt32().ToString() + "," +
                                                 BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + "," + BaseClass.v2c(((SaleMst)this.bindingSource.Current).eInvoiceAckNo.Tostring(), "C") + "," + BaseClass.v2c((((SaleMst)this.bindingSource.Current).eInvoiceAckDt.ToDateTime()).ToString().Tostring(), "D") + "," + BaseClass.v2c(((SaleMst)this.bindingSource.Current).eInvoiceIrn.Tostring(), "C") + ")");
@@ -204,8 +206,8 @@ namespace Transaction
                     }
                 }
                 // Linked bank, cash or sales return entries always block the delete, with no
-                // prompt. This check runs even after the e-invoice log row above has been
-                // inserted.
+                // prompt. The e-invoice log row above is written only when no such entries
+                // exist.
                 if (BaseClass.FindRelatedData(((SaleMst)bindingSource.Current).SaleId.ToInt32(), "SALEMST", Entry, Code) == true)
                 {
                     e.Cancel = true;
@@ -319,7 +321,7 @@ namespace Transaction
                 return;
             // Pressing Up from the empty new row, when it is not the first row, deletes the
             // current detail through the service and removes it from the binding source.
-            if (e.KeyCode == Keys.Up && ((System.Windows.Forms.DataGridView)grdPurc).CurrentRow.Index > 0 && ((System.Windows.Forms.DataGridView)grdPurc).CurrentRow.IsNewRow)
+            if (e.KeyCode == Keys.Up && ((System.Windows.Forms.DataGridView)grdPurc).CurrentRow != null && ((System.Windows.Forms.DataGridView)grdPurc).CurrentRow.Index > 0 && ((System.Windows.Forms.DataGridView)grdPurc).CurrentRow.IsNewRow)
             {
                 SalemstService.DeleteSaleDet(((SaleDet)bindingSourceDet.Current));
                 bindingSourceDet.RemoveCurrent();
@@ -350,7 +352,9 @@ namespace Transaction
                         ((System.Windows.Forms.DataGridView)grdPurc).CurrentRow.Cells[ColMrp.Name].Value = frm.Result[0]["Mrp"].ToDouble();
                         ((System.Windows.Forms.DataGridView)grdPurc).CurrentRow.Cells[ColRate.Name].Value = frm.Result[0]["Rate"].ToDouble();
                     }
+                    frm.Dispose();
                 }
+                oMsg.Dispose();
             }
             if (((System.Windows.Forms.DataGridView)grdPurc).ReadOnly)
             {
