@@ -102,9 +102,9 @@ namespace Transaction
 				+ "And isnull(SaleOrdMst.BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString() + " "
                 + "And isnull(SaleOrdDet.Status,'') <> 'C' "
                 + " And ( round(isnull(SaleOrdDet.Pcs,0) - ( isnull(SaleChlnDet.Pcs,0) + isnull(SaleDet.Pcs,0) ),0) > 0 Or "
-				+ " round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,0) > 0 "
+				+ " round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,2) > 0 "
 				+ " Or "
-				+ " round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),0) > 0 "
+				+ " round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),2) > 0 "
 				+ " ) "
 				+ "Order By isnull(SaleOrdMst.OrdNo,0), isnull(SaleOrdDet.SrNo,0) ",
 			this.Name,
@@ -172,7 +172,7 @@ namespace Transaction
 				if (lAppend)
 				{
 					// When appending, serial numbers carry on from the current row count.
-					i1 = grdPurc.Rows.Count;
+					i1 = grdPurc.AllowUserToAddRows ? grdPurc.Rows.Count - 1 : grdPurc.Rows.Count;
 				}
 
 
@@ -308,11 +308,11 @@ namespace Transaction
 					// both are added on.
 					if (lInclusiveVat == true)
 					{
-						nGAmt = Math.Round(nAmt - nDAmt, 2);
+						nGAmt = Math.Round(nAmt, 2);
 					}
 					else
 					{
-						nGAmt = Math.Round(nAmt + nVAmt + nCssAmt - nDAmt, 2);
+						nGAmt = Math.Round(nAmt + nVAmt + nCssAmt, 2);
 					}
 
 					((SaleDet)bindingSourceDet.Current).GAmt = nGAmt;
@@ -336,7 +336,7 @@ namespace Transaction
 					grdPurc_CellValidated(null, null);
 					i1++;
 				}
-				grdPurc.Enabled = true;
+				grdPurc.Enabled = OldFlag;
 				((SaleMst)bindingSource.Current).OrderNo = OrdNo;
                 // Header totals are recalculated only after every line has been added.
                 UpdateValues();
