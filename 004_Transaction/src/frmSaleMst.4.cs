@@ -102,8 +102,8 @@ namespace Transaction
                 + "             from " + GlobalVars.gCurDatabase + ".dbo.SaleDet group by isnull(SaleDet.SaleOrdDetId,0) ) "
                 + "             SaleDet on SaleDet.SaleOrdDetId = SaleOrdDet.SaleOrdDetId where 1 = 1 " + qry + " And convert(date,SaleOrdMst.OrdDt,106) <= " + (txtInvDt.Text.Tostring().v2c("D"))
                 + " And isnull(SaleOrdMst.BookId,0) = " + cboBookId.SelectedValue.ToInt32() + " And ( round(isnull(SaleOrdDet.Pcs,0) - ( isnull(SaleChlnDet.Pcs,0) + isnull(SaleDet.Pcs,0) ),0) > 0 " +
-                        " Or  round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,0) > 0 " +
-                        " Or  round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),0) > 0 " +
+                        " Or  round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,2) > 0 " +
+                        " Or  round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),2) > 0 " +
                         " ) Order By isnull(SaleOrdMst.OrdNo,0), isnull(SaleOrdDet.SrNo,0) ", this.Name, Code, cboFromOrdChl.Name);
             frm.ShowDialog();
             // A null or empty result means the user picked nothing, and the grid and header stay
@@ -167,7 +167,7 @@ namespace Transaction
                 // line SrNo 4.
                 if (IsKeep)
                 {
-                    intRcds = grdPurc.Rows.Count;
+                    intRcds = grdPurc.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
                 }
                 string strOrdNos = "";
                 // The grid is disabled while rows are added, and the new-row placeholder is turned
@@ -286,18 +286,17 @@ namespace Transaction
                     double lngCessAmt = ((SaleMst.SaleDet)bindingSourceDet.Current).CessAmt.ToDouble();
 
                     ((SaleMst.SaleDet)bindingSourceDet.Current).VatGAmt = (dAmt);
-                    // The main discount is subtracted a second time from the amount that already
-                    // has it taken off. With inclusive VAT the tax is not added, because it is
-                    // taken to be part of the rate. For example exclusive gives 245 + 12.25 + 0 -
-                    // 5 = 252.25.
+                    // The amount already has the main discount taken off. With inclusive VAT the
+                    // tax is not added, because it is taken to be part of the rate. For example
+                    // exclusive gives 245 + 12.25 + 0 = 257.25.
                     double lngGAmt = 0;
                     if (lInclusiveVat)
                     {
-                        lngGAmt = Math.Round(dAmt - dDiscAmt, 2);
+                        lngGAmt = Math.Round(dAmt, 2);
                     }
                     else
                     {
-                        lngGAmt = Math.Round(dAmt + lngVatAmt + lngCessAmt - dDiscAmt, 2);
+                        lngGAmt = Math.Round(dAmt + lngVatAmt + lngCessAmt, 2);
                     }
                     ((SaleMst.SaleDet)bindingSourceDet.Current).GAmt = (lngGAmt);
 
@@ -331,6 +330,7 @@ namespace Transaction
                 UpdateValues();
                 CallFooterTotal();
             }
+            frm.Dispose();
             return Result;
         }
 
