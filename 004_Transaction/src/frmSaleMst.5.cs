@@ -99,7 +99,7 @@ namespace Transaction
 								((SaleMst.SaleDet)bindingSourceDet.Current).LotId = DR1["LotId"].ToInt32();
 							}
 
-							((SaleMst.SaleDet)bindingSourceDet.Current).Marka = DR1["Pcs"].Tostring().Trim();
+							((SaleMst.SaleDet)bindingSourceDet.Current).Marka = DR1["Marka"].Tostring().Trim();
 							((SaleMst.SaleDet)bindingSourceDet.Current).Bale = DR1["Bale"].ToInt32();
 							((SaleMst.SaleDet)bindingSourceDet.Current).VatPer = DR1["VatPer"].ToDouble();
 							((SaleMst.SaleDet)bindingSourceDet.Current).CessPer = DR1["CessPer"].ToDouble();
@@ -148,7 +148,7 @@ namespace Transaction
 							{
 								// With inclusive VAT the tax is taken back out, e.g. amount 112,
 								// VatPer 12, CessPer 0 gives factor 1.12 and taxable 100.00.
-								double e = Math.Round((100 + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColCessPer.Name].Value)) / 100 , 2);
+								double e = (100 + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(((DataGridView)grdPurc).CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
 								ln = Math.Round(ln / e, 2);
 
 							}
