@@ -102,8 +102,8 @@ namespace Transaction
                     strChalSaleIds = strChalSaleIds.Substring(0, strChalSaleIds.Length - 1);
 
                 DataTable dtb = new DataTable();
-                // Every line of every picked challan, ordered by challan number and then line
-                // number, so the invoice lines keep that order.
+                // Every line of every picked challan not already on another invoice, ordered by
+                // challan number and then line number, so the invoice lines keep that order.
                 string strSql = "Select isnull(SaleChlnMst.ChlNo,0) ChlNo,convert(varchar(10),SaleChlnMst.ChlDt,3) ChlDate,isnull(AccMst.AccName,'') AccName"+
                     ", isnull(ItemMst.ItemName,'') ItemName,isnull(ItemMst.Mrp,0) Mrp,isnull(SaleChlnDet.Pcs,0) Pcs, isnull(SaleChlnDet.Cut,0) Cut,isnull(SaleChlnDet.Qty,0) Qty, " +
                     " isnull(SaleChlnDet.Weight,0) Weight,isnull(SaleChlnDet.Marka,'') Marka,isnull(SaleChlnDet.Fold,0) Fold, isnull(SaleChlnDet.DiscPer,0) DiscPer,isnull(SaleChlnDet.DiscAmt,0) DiscAmt,isnull(SaleChlnDet.Disc1Per,0) Disc1Per," +
@@ -118,8 +118,9 @@ namespace Transaction
                     " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId " +
                     " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleChlnDet.ItemId" +
                     " where isnull(SaleChlnMst.SaleChlnId,0) in (" + strChalSaleIds + ")" +
+                    " And not exists (Select 1 from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId And isnull(SaleDet.SaleId,0) <> @p0)" +
                     " order by isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnDet.SrNo,0)";
-                BaseClass.FillTable(dtb, strSql);
+                BaseClass.FillTableParam(dtb, strSql, ((SaleMst)bindingSource.Current).SaleId.ToInt32());
 
                 // New-row entry is turned off so the rows counted below are real data rows only.
                 grdPurc.AllowUserToAddRows = false;
@@ -262,10 +263,10 @@ namespace Transaction
                     // 0% cess gives 1180 / 1.18 = 1000.
                     if (this.lInclusiveVat && d1 > 0)
                     {
-                        // The divisor is itself rounded to 2 places, so the VAT and cess rates are
-                        // applied to two decimals.
-                        double dTax = System.Math.Round((100 +
-                            grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        // The divisor is not rounded, so the VAT and cess rates are applied in
+                        // full, fractions included.
+                        double dTax = (100 +
+                            grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         d1 = System.Math.Round(d1 / dTax, 2);
                     }
                     ((SaleDet)bindingSourceDet.Current).VatGAmt = d1;
@@ -326,6 +327,7 @@ namespace Transaction
 
                 dtb.Dispose();
             }
+            f.Dispose();
             // Focus moves to the next field whether or not challans were picked.
             this.cboHasteId.Focus();
 
