@@ -37,19 +37,20 @@ namespace Transaction
             bool mResult = true;
             // Shows only challans of the chosen book dated on or before the invoice date. Lot
             // number is part of the grouping, so a challan holding several lots is listed once per
-            // lot. Add/less amounts are summed and percentages averaged within each group.
+            // lot. Add/less amounts, held on the challan header, are taken once (max) and
+            // percentages averaged within each group.
             string mSql = " Select isnull(SaleChlnMst.ChlNo,0) ChlNo,isnull(SaleChlnMst.ChlChr,'') ChlChr,convert(varchar(10),SaleChlnMst.ChlDt,3) ChlDate,isnull(AccMst.AccName,'') AccName, "
      + " isnull(sum(SaleChlnDet.Pcs),0) Pcs,isnull(sum(SaleChlnDet.Qty),0) Qty, isnull(sum(SaleChlnDet.Weight),0) Weight,isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId, "
      + " isnull(SaleChlnMst.TransportId,0) TransportId,isnull(SaleChlnMst.AgentId,0) AgentId, isnull(SaleChlnMst.StationId,0) StationId,isnull(SaleChlnMst.AccId,0) AccId,isnull(SaleChlnMst.BookId,0) BookId, "
      + " isnull(SaleChlnMst.VehicleId,0) VehicleId,isnull(SaleChlnMst.DriverId,0) DriverId,isnull(SaleChlnMst.HasteId,0) HasteId, isnull(SaleChlnMst.OrdNo,'') OrdNo, isnull(SaleChlnMst.LrDt,'') LrDt,isnull(SaleChlnMst.LrNo,'') LrNo, "
      + " isnull(LotMst.LotNo,0) LotNo, "
-     + " AdLsFld1Caption,isnull(sum(AdLsFld1Amt),0) AdLsFld1Amt,isnull(Avg(AdLsFld1Perc),0) AdLsFld1Perc, "
-     + " AdLsFld2Caption,isnull(sum(AdLsFld2Amt),0) AdLsFld2Amt,isnull(Avg(AdLsFld2Perc),0) AdLsFld2Perc, "
-     + " AdLsFld3Caption,isnull(sum(AdLsFld3Amt),0) AdLsFld3Amt,isnull(Avg(AdLsFld3Perc),0) AdLsFld3Perc, "
-     + " AdLsFld4Caption,isnull(sum(AdLsFld4Amt),0) AdLsFld4Amt,isnull(Avg(AdLsFld4Perc),0) AdLsFld4Perc, "
-     + " AdLsFld5Caption,isnull(sum(AdLsFld5Amt),0) AdLsFld5Amt,isnull(Avg(AdLsFld5Perc),0) AdLsFld5Perc "
+     + " AdLsFld1Caption,isnull(max(AdLsFld1Amt),0) AdLsFld1Amt,isnull(Avg(AdLsFld1Perc),0) AdLsFld1Perc, "
+     + " AdLsFld2Caption,isnull(max(AdLsFld2Amt),0) AdLsFld2Amt,isnull(Avg(AdLsFld2Perc),0) AdLsFld2Perc, "
+     + " AdLsFld3Caption,isnull(max(AdLsFld3Amt),0) AdLsFld3Amt,isnull(Avg(AdLsFld3Perc),0) AdLsFld3Perc, "
+     + " AdLsFld4Caption,isnull(max(AdLsFld4Amt),0) AdLsFld4Amt,isnull(Avg(AdLsFld4Perc),0) AdLsFld4Perc, "
+     + " AdLsFld5Caption,isnull(max(AdLsFld5Amt),0) AdLsFld5Amt,isnull(Avg(AdLsFld5Perc),0) AdLsFld5Perc "
      + " From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleChlnDet left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SaleChlnDet.SaleChlnId "
-     + " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleChlnId = SaleChlnMst.SaleChlnId left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId left join "
+     + " left join (Select distinct SaleChlnId from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet) SaleDet on SaleDet.SaleChlnId = SaleChlnMst.SaleChlnId left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId left join "
      + Liabrary.GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = SaleChlnDet.LotId "
      + " where convert(date,SaleChlnMst.ChlDt,106) <= " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(this.txtInvDt.Text), "D") + " "
      + " And isnull(SaleChlnMst.BookId,0) = " + Liabrary.Extension.ToInt32(this.cboBookId.SelectedValue).ToString() + " "
@@ -277,6 +278,7 @@ namespace Transaction
                 }
 
                 this.grdPurc.Enabled = zEditable;
+                chln = chln.TrimEnd(',');
                 // Text longer than 50 characters is cut to its first 48. For example, 60
                 // characters become 48.
                 if (chln.Trim().Length > 50)
