@@ -160,7 +160,7 @@ namespace Transaction
                                 // fallback.
                                 strReplace = grdPurcChln.CurrentRow.Cells[strCol].Value.ToDouble().ToString("0.0000");
                             }
-                            strformula = strformula.Replace("#" + strCol + "#", strReplace);
+                            strformula = strformula.Replace("#" + strformula.Between("#", "#") + "#", strReplace);
                         }
 
                         if (this.grdPurcChln.Columns[tt.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
@@ -214,7 +214,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double tDiscAmt = grdPurcChln.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (tDiscAmt > 0)
+                        if (bamt != 0 && tDiscAmt > 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).DiscPer = Math.Round(tDiscAmt * 100 / bamt, 2);
                         }
@@ -242,7 +242,7 @@ namespace Transaction
                         double tDiscAmt = grdPurcChln.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
                         // Unlike the first discount, Disc1 and Disc2 accept non-zero negative
                         // values. Their percentages are also kept to 5 decimals before use.
-                        if (tDiscAmt != 0)
+                        if (tDiscAmt != 0 && bamt - (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).DiscAmt.ToDouble() != 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).Disc1Per = Math.Round(tDiscAmt * 100 / (bamt - (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).DiscAmt.ToDouble()), 2);
                         }
@@ -268,7 +268,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double tDiscAmt = grdPurcChln.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (tDiscAmt != 0)
+                        if (tDiscAmt != 0 && bamt - ((bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).DiscAmt.ToDouble() + (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).Disc1Amt.ToDouble()) != 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).Disc2Per = Math.Round(tDiscAmt * 100 / (bamt - ((bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).DiscAmt.ToDouble() + (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).Disc1Amt.ToDouble())), 2);
                         }
@@ -297,13 +297,13 @@ namespace Transaction
                     if (lInclusiveVat)
                     {
                         // With VAT-inclusive prices, the tax is taken out of the base. The divisor
-                        // is rounded to 2 decimals. For example, 1120 with 12% VAT and 0% cess
+                        // is not rounded. For example, 1120 with 12% VAT and 0% cess
                         // gives a divisor of 1.12 and a base of 1000.00.
                         if (bamt > 0)
                         {
                             // Only VAT and cess are removed from an inclusive price. The GST
                             // percentages do not affect the divisor.
-                            double d = Math.Round((100 + this.grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            double d = (100 + this.grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             bamt = Math.Round(bamt / d, 2);
                         }
                     }
@@ -313,7 +313,7 @@ namespace Transaction
                         double tVatAmt = grdPurcChln.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
                         // Entering a tax amount derives its percentage from the taxable base. VAT
                         // and cess percentages keep 2 decimals, and GST percentages keep 3.
-                        if (tVatAmt > 0)
+                        if (bamt != 0 && tVatAmt > 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).VatPer = Math.Round(tVatAmt * 100 / bamt, 2);
                         }
@@ -339,7 +339,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double tCessAmt = grdPurcChln.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (tCessAmt > 0)
+                        if (bamt != 0 && tCessAmt > 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).CessPer = Math.Round(tCessAmt * 100 / bamt, 2);
                         }
@@ -366,7 +366,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double tSGstAmt = grdPurcChln.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (tSGstAmt > 0)
+                        if (bamt != 0 && tSGstAmt > 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).SGstPer = Math.Round(tSGstAmt * 100 / bamt, 3);
                         }
@@ -392,7 +392,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double tCGstAmt = grdPurcChln.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (tCGstAmt > 0)
+                        if (bamt != 0 && tCGstAmt > 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).CGstPer = Math.Round(tCGstAmt * 100 / bamt, 3);
                         }
@@ -418,7 +418,7 @@ namespace Transaction
                     if (grdPurcChln.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double tIGstAmt = grdPurcChln.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (tIGstAmt > 0)
+                        if (bamt != 0 && tIGstAmt > 0)
                         {
                             (bindingSourceDet.Current as Models.SaleOrdMst.SaleOrdDet).IGstPer = Math.Round(tIGstAmt * 100 / bamt, 3);
                         }
