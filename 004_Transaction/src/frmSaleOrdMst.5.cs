@@ -32,13 +32,13 @@ namespace Transaction
 
             if (lInclusiveVat)
             {
-                gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
+                gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 gAmt4 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 4).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 gAmt12 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 12.5).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
             }
             else
             {
-                gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => (Extension.ToDouble(p.Cells[colAmt.Name].Value) +
+                gAmt0 = Extension.ToDouble(grdPurcChln.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => (Extension.ToDouble(p.Cells[colAmt.Name].Value) +
                                                     Extension.ToDouble(p.Cells[ColAddAmt.Name].Value)) -
                                                     (Extension.ToDouble(p.Cells[ColDiscAmt.Name].Value) +
                                                     Extension.ToDouble(p.Cells[ColDisc1Amt.Name].Value) +
@@ -99,6 +99,15 @@ namespace Transaction
 
             if (drv != null)
             {
+                if ((drv != null) && (drv["BlackList"].Tostring().Trim().ToUpper() == "Y"))
+                {
+                    if (MessageBox.Show(this, "This party is Black listed\nDo you want to continue ?", "Bluefield Soft", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+                    {
+                        cboAccId.SelectedIndex = -1;
+                        return;
+                    }
+                }
+
                 TextAddress.Text = drv["CityName"].Tostring() + drv["BlockNo"].Tostring() + drv["Street"].Tostring() + drv["LandMark"].Tostring();
 
                 if (((SaleOrdMst)bindingSource.Current).AgentId.ToInt32() == 0 && drv["AgentId"].ToInt32() > 0)
@@ -109,12 +118,6 @@ namespace Transaction
 
                 if (((SaleOrdMst)bindingSource.Current).TransportId.ToInt32() == 0 && drv["TransportId"].ToInt32() > 0)
                     ((SaleOrdMst)bindingSource.Current).TransportId = drv["TransportId"].ToInt32();
-
-                if ((drv != null) && (drv["BlackList"].Tostring().Trim().ToUpper() == "Y"))
-                {
-                    MessageBox.Show(this, "This party is Black listed\nDo you want to continue ?", "Bluefield Soft", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-
-                }
             }
         }
 
@@ -192,6 +195,7 @@ namespace Transaction
             if (nAddEditMode == 1)
             {
                 string lCondition = " Where isnull(Entry,'') = " + Entry.v2c("C") + " and isnull(Code,'') = "+Code.v2c("C");
+                if (BookWise_InvNo == "Y" && cboBookId.SelectedValue.ToInt32() > 0) lCondition += " and isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 int nOrdNo = BaseClass.GetMaxNumber("SaleOrdMst", "OrdNo", lCondition);
                 txtOrdNo.Text = nOrdNo.ToString();
 
