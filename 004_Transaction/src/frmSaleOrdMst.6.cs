@@ -28,7 +28,7 @@ namespace Transaction
             // Rows are sorted by OrdNo and then SrNo, so the lines of one order stay together in
             // entry order. The join to SaleOrdDet is a left join, so an order with no lines still
             // gives one row, with the isnull defaults in the line columns.
-            string query = "Select isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId, '" + GlobalVars.gcCompName + "' as CompanyName,'" + GlobalVars.gcCompAdd1 + "' as CompAdd1,'" + GlobalVars.gCurrUserName + "' UserName,'" + GlobalVars.gcCompAdd2 + "' as CompAdd2,'" + GlobalVars.gcCompAdd3 + "' as CompAdd3,'" +
+            string query = "Select isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId, '" + GlobalVars.gcCompName.Replace("'", "''") + "' as CompanyName,'" + GlobalVars.gcCompAdd1.Replace("'", "''") + "' as CompAdd1,'" + GlobalVars.gCurrUserName.Replace("'", "''") + "' UserName,'" + GlobalVars.gcCompAdd2.Replace("'", "''") + "' as CompAdd2,'" + GlobalVars.gcCompAdd3.Replace("'", "''") + "' as CompAdd3,'" +
                             GlobalVars.gcCompCity + "' as CompCity,'" + GlobalVars.gcCompState + "' as CompState,'" + GlobalVars.gcCompRemarks + "' as CompRemarks,'" + GlobalVars.gcCompCaption + "' as CompCaption,'" + GlobalVars.gcCompPAN + "' as CompPAN,'" +
                             GlobalVars.gcCompBankName + "' as CompBankName,'" + GlobalVars.gcCompBankBranch + "' as CompBankBranch,'" + GlobalVars.gcCompBankAcNo + "' as CompBankAcNo,'" + GlobalVars.gcCompBankIFSC + "' as CompBankIFSC,'" + GlobalVars.gcCompEmail + "' as CompeMail,'" +
                             GlobalVars.gcCompPhoneNo + "' as CompPhone,'" + GlobalVars.gcCompMobNo + "' as CompMobNo,'" + GlobalVars.gcCompCstNo + "' as CompCstNo, convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',3) as CompCstDt,'" +
@@ -229,16 +229,15 @@ namespace Transaction
             // removes this order's lines where Pcs, Cut, Qty and Weight are all zero or null.
             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet where isnull(Pcs,0) = 0 And isnull(Cut,0) = 0 and isnull(Qty,0) = 0 and isnull(Weight,0) = 0 and isnull(SaleOrdId,0) = " + nSaleOrdIid);
 
-            // These three deletes have no SaleOrdId condition, so they act on every SaleOrdDet row
-            // in the current database, not only this order. The flags choose which columns must
-            // all be zero for a row to be removed.
+            // These three deletes act only on the SaleOrdDet rows of this order. The flags choose
+            // which columns must all be zero for a row to be removed.
             if (lLastGridData)
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet  where isnull(Qty,0) = 0 ");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet  where isnull(Qty,0) = 0 And isnull(SaleOrdId,0) = " + nSaleOrdIid);
             else if(lRepeatGridRowValue)
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(SaleOrdId,0) = " + nSaleOrdIid);
             else 
                 BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet  where " +
-                    " isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                    " isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(SaleOrdId,0) = " + nSaleOrdIid);
 
             if (lAttachDocAlert)
             {
