@@ -410,9 +410,9 @@ namespace Transaction
                             txtProdApprovalDt.ReadOnly = true;
                         }
                         // This check runs last and decides the final state: both boxes stay
-                        // editable only for an admin user with IsMatInApprove "Y", and every other
-                        // case ends read-only.
-                        if (GlobalVars.IsMatInApprove == "Y" && GlobalVars.IsAdminUser == true)
+                        // editable for a user with IsApprove or IsPrintApprove "Y", or an admin
+                        // user with IsMatInApprove "Y", and every other case ends read-only.
+                        if ((GlobalVars.IsMatInApprove == "Y" && GlobalVars.IsAdminUser == true) || GlobalVars.IsApprove == "Y" || GlobalVars.IsPrintApprove == "Y")
                         {
                             txtApprovalDt.ReadOnly = false;
                             txtProdApprovalDt.ReadOnly = false;
