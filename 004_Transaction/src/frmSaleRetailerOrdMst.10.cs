@@ -55,7 +55,7 @@ namespace Transaction
                         string D = "grdFooter_" + grdPurc.Name;
                         s3 = (Controls[D] as DataGridView).Rows[0].Cells[s2].Value.ToDouble().ToString("0.00");
                     }
-                    S = S.Replace("#" + s2 + "#", s3);
+                    S = S.Replace("#" + S.Between("#", "#") + "#", s3);
                 }
                 // The evaluated formula is the base amount. Whether it is kept, turned into a
                 // percentage or reduced to zero depends on the branches below.
@@ -76,7 +76,7 @@ namespace Transaction
                                 // from the base. For example, an amount of 50 on a base of 2000
                                 // gives 2.5. A result of exactly 100 is stored as 0, and the typed
                                 // amount itself is kept as the row amount.
-                                rw.Cells["ColPerc"].Value = Math.Round(rw.Cells["ColAmount"].Value.ToDouble() * 100 / nAdLsFldAmt, 5, MidpointRounding.AwayFromZero);
+                                rw.Cells["ColPerc"].Value = nAdLsFldAmt == 0 ? 0.0 : Math.Round(rw.Cells["ColAmount"].Value.ToDouble() * 100 / nAdLsFldAmt, 5, MidpointRounding.AwayFromZero);
                                 if (rw.Cells["ColPerc"].Value.ToDouble() == 100)
                                     rw.Cells["ColPerc"].Value = 0;
                                 nAdLsFldAmt = rw.Cells["ColAmount"].Value.ToDouble();
