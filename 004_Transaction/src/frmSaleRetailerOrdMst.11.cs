@@ -217,7 +217,7 @@ namespace Transaction
                                                                  MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                                     {
                                         grdPurc.CurrentRow.Cells[ColQty.Name].Value = 0.0;
-                                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Pcs = 0.0;
+                                        ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Qty = 0.0;
                                     }
                                 }
                             }
@@ -376,7 +376,7 @@ namespace Transaction
                             // Every occurrence of the token is replaced, which ends the loop once
                             // the formula has no #...# pair left. A token that matches no text box
                             // or column fails here rather than being skipped.
-                            strFormula = strFormula.Replace("#" + stTicket + "#", strValue);
+                            strFormula = strFormula.Replace("#" + strFormula.Between("#", "#") + "#", strValue);
                         }
                         if (grdPurc.Columns[rowColmn.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
@@ -447,7 +447,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nGAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).AddPer = Math.Round((nAmt * 100) / nGAmt, 5);
                         }
@@ -472,7 +472,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nGAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = Math.Round((nAmt * 100) / nGAmt, 5);
                         }
@@ -501,7 +501,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nGAmt - ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round((nAmt * 100) / (nGAmt - ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -528,7 +528,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nGAmt - (((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble()) != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Per = Math.Round((nAmt * 100) / (nGAmt - (((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -555,16 +555,15 @@ namespace Transaction
                     nGAmt = Math.Round(nGAmt + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).AddAmt.ToDouble() - (((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble() + ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Amt.ToDouble()), 2);
 
                     // With inclusive VAT, tax is already inside the amount. VAT plus cess is
-                    // divided out first, then GST, each by a factor rounded to two decimals. For
-                    // example, 1180 with GST 18% uses a factor of 1.18 and gives a base of 1000.
-                    // Percentages finer than the second decimal of the factor are lost.
+                    // divided out first, then GST, each by its unrounded factor. For example, 1180
+                    // with GST 18% uses a factor of 1.18 and gives a base of 1000.
                     if (lInclusiveVat && nGAmt > 0)
                     {
-                        double nInc = Math.Round((100.00 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        double nInc = (100.00 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         nGAmt = Math.Round(nGAmt / nInc, 2);
                         if ((grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) > 0)
                         {
-                            nInc = Math.Round((100.00 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            nInc = (100.00 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             nGAmt = Math.Round(nGAmt / nInc, 2);
                         }
                     }
@@ -573,7 +572,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nGAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatPer = Math.Round((nAmt * 100) / nGAmt, 2);
                         }
@@ -598,7 +597,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (nAmt != 0)
+                        if (nAmt != 0 && nGAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessPer = Math.Round((nAmt * 100) / nGAmt, 2);
                         }
@@ -626,7 +625,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && nGAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = Math.Round((nAmt * 100) / nGAmt, 3);
                         }
@@ -651,7 +650,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && nGAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CGstPer = Math.Round((nAmt * 100) / nGAmt, 3);
                         }
@@ -676,7 +675,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nAmt > 0)
+                        if (nAmt > 0 && nGAmt != 0)
                         {
                             ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = Math.Round((nAmt * 100) / nGAmt, 3);
                         }
