@@ -206,9 +206,9 @@ namespace Transaction
                             {
                                 Liabrary.BaseClass.AddToJournal(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId, 0, Entry, Code, ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).InvNo.ToInt32(), ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).InvDt.ToDateTime(), ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).BookId.ToInt32(), nAcID, dAmt, "", "", "Transaction.frmSaleRetailerOrdMst", "", "", new DateTime(), 0, 0.00, CostProId);
                             }
-                            else
+                            else if (dAmt < 0)
                             {
-                                // A zero or negative round-off goes here. The two accounts swap
+                                // A negative round-off goes here. The two accounts swap
                                 // places and the amount is made positive, so -0.40 is posted as
                                 // 0.40 in the opposite direction.
                                 dAmt = Math.Abs(dAmt);
@@ -415,7 +415,7 @@ namespace Transaction
                                     Liabrary.BaseClass.FillTable(dtIns, strsqlIns);
                                     if (dtIns.Rows.Count > 0)
                                     {
-                                        strTCountry = dtIns.Rows[0]["StateName"].Tostring().Trim();
+                                        strTCountry = dtIns.Rows[0]["StateName"].Tostring().Trim().ToUpper();
                                         strTRange = dtIns.Rows[0]["Range"].Tostring().Trim();
                                     }
                                 }
@@ -463,11 +463,12 @@ namespace Transaction
                                 {
                                     // Lines with the same purchase invoice number and account
                                     // share one header. Only the first of them creates it.
-                                    string strsql = "Select isnull(PurcId,0) PurcId from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.PurcMst Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(EntryPur, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(CodePur, "C") + " And isnull(InvNo,'') = " + Liabrary.BaseClass.v2c(strInvNo, "C") + " And isnull(AccId,0) = " + nAccId.ToString() + ""; ;
+                                    string strsql = "Select isnull(SerialNo,0) SerialNo, isnull(PurcId,0) PurcId from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.PurcMst Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(EntryPur, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(CodePur, "C") + " And isnull(InvNo,'') = " + Liabrary.BaseClass.v2c(strInvNo, "C") + " And isnull(AccId,0) = " + nAccId.ToString() + ""; ;
                                     Liabrary.BaseClass.FillTable(dtPid, strsql);
                                     if (dtPid.Rows.Count > 0)
                                     {
                                         npPurcId = dtPid.Rows[0]["PurcId"].ToInt32();
+                                        npSerialNo = dtPid.Rows[0]["SerialNo"].ToInt32();
                                     }
                                 }
                                 if (npPurcId == 0)
