@@ -27,12 +27,13 @@ namespace Transaction
             string cWhere = " where isnull(SaleMst.InvNo,0) between " + nFInvNo + " And " + nTInvNo;
             if (billNoStr.Trim() != "")
             {
-                // Only digits, commas and whitespace survive, so "12, 15a,18" becomes "12, 15,18"
-                // before it is placed inside the In list.
+                // Only digits, commas and whitespace survive, and empty entries are dropped, so
+                // "12, 15a,18," becomes "12,15,18" before it is placed inside the In list.
                 string cBillNos = new string(billNoStr.Where(c => char.IsDigit(c) || c == ',' || char.IsWhiteSpace(c)).ToArray());
+                cBillNos = string.Join(",", cBillNos.Split(',').Select(s => s.Trim()).Where(s => s != ""));
                 // A bill list replaces the number range entirely, so the range arguments are
                 // ignored whenever billNoStr has any non-blank text.
-                cWhere = " where isnull(SaleMst.InvNo,0) In (" + cBillNos + ")";
+                cWhere = " where isnull(SaleMst.InvNo,0) In (" + (cBillNos == "" ? "null" : cBillNos) + ")";
             }
             else
             {
@@ -188,7 +189,7 @@ namespace Transaction
                     "( select Photo from " + GlobalVars.gComDatabase + ".dbo.DesignMst where DesignMst.DesignId = isnull(SaleDet.DesignId,0)) as ProdDesImg, " +
                     " isnull(SaleMst.InvNo,0) InvNo,isnull(SaleMst.InvChr,'') InvChr, case when isnull(SaleMst.InvChr, '') <> '' then Convert(varchar(10),isnull(SaleMst.InvNo, 0)) + '-' + isnull(SaleMst.InvChr, '') else Convert(varchar(10),isnull(SaleMst.InvNo, 0)) end InvNoChr, " +
                     " convert(varchar(10),SaleMst.InvDt,105) InvDt, case when isnull(SaleMst.TaxType,'') like '%TAX%' then 'TAX' else isnull(SaleMst.TaxType,'') end TaxType, isnull(BookMst.AccName,'') BookName, " +
-                    " isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleMst.SaleId = " + ((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32() + 
+                    " isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select ImgMst.eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst ImgMst where ImgMst.SaleId = isnull(SaleMst.SaleId,0)" + 
                     ") as eInvoiceImg, isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo,convert(varchar(10),SaleMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(SaleMst.eInvoiceIrn,'') eInvoiceIrn, " +
                     "isnull(AccMst.landmark,'') LandMark, isnull(AccMst.eMail,'') eMail, (case when isnull(AccMst.CurCrDr,'') = 'Cr' then -1 else 1 end * isnull(AccMst.CurBal,0)) CurBal, isnull(AccMst.CurCrDr,'') CurCrDr," +
                     "isnull(CostProMst.CostProName,'') ProjectName, isnull(DAccMst.AccName,'') DAccName, isnull(DAccMst.BlockNo,'') DAdd1, isnull(DAccMst.Street,'') DAdd2, isnull(DAreaMst.AreaName,'') DAreaName, " +
@@ -249,7 +250,7 @@ namespace Transaction
                     "isnull(SumDet.TotPcs,0) TotPcs,isnull(SumDet.TotFold,0) TotFold,  isnull(SumDet.TotPRate,0) TotPRate,isnull(SumDet.TotCut,0) TotCut,  isnull(SumDet.TotQty,0) TotQty, " +
                     "isnull(SumDet.TotAmt,0) TotAmt, SaleMst.CrtDate," +
 
-                    cDate + " PrintDate,"+cTime.v2c("C") + " PrintTm, isnull(SaleMst.AccId,0) AccId,Round(isnull(SaleMst.AdLsFld1Amt,0) + isnull(SaleMst.AdLsFld2Amt,0) + isnull(SaleMst.AdLsFld3Amt,0) + isnull(SaleMst.AdLsFld4Amt,0) + isnull(SaleMst.AdLsFld5Amt,0) + isnull(SaleMst.AdLsFld6Amt,0),2) BRDEXP, " +
+                    cDate.v2c("C") + " PrintDate,"+cTime.v2c("C") + " PrintTm, isnull(SaleMst.AccId,0) AccId,Round(isnull(SaleMst.AdLsFld1Amt,0) + isnull(SaleMst.AdLsFld2Amt,0) + isnull(SaleMst.AdLsFld3Amt,0) + isnull(SaleMst.AdLsFld4Amt,0) + isnull(SaleMst.AdLsFld5Amt,0) + isnull(SaleMst.AdLsFld6Amt,0),2) BRDEXP, " +
                     "isnull(SaleMst.AccId,0) AccId,Round(isnull(SaleMst.AdLsFld1Amt,0) + isnull(SaleMst.AdLsFld2Amt,0) + isnull(SaleMst.AdLsFld3Amt,0) + isnull(SaleMst.AdLsFld4Amt,0) + isnull(SaleMst.AdLsFld5Amt,0) + isnull(SaleMst.AdLsFld6Amt,0),2) BRDEXP1" + cAmdFlds +
                     " From " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
                     "left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleId = SaleMst.SaleId " +
@@ -392,7 +393,7 @@ namespace Transaction
                     "isnull(StateMst.StateName,'') StateName,isnull(CountryMst.CountryName,'') CountryName, isnull(AccMst.TinNo,'') TinNo,isnull(AccMst.CstNo,'') CstNo,isnull(AccMst.GstNo,'') GstNo, " +
                     "isnull(HasteMst.HasteName,'') HasteName, " +
                     " case when convert(date,SaleMst.InvDt,106) >= convert(date,AccMst.NewGstDate,106) then isnull(AccMst.NewGstNo,'') else '' end NewGstNo," +
-                    "isnull(AccMst.ContactPerson, '') ContactPerson, isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst where SaleMst.SaleId = " + ((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32() + 
+                    "isnull(AccMst.ContactPerson, '') ContactPerson, isnull(SaleMst.eBillNo,'') eBillNo,convert(varchar(10),SaleMst.eBillDt,105) eBillDt, ( select ImgMst.eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleMst ImgMst where ImgMst.SaleId = isnull(SaleMst.SaleId,0)" + 
                     ") as eInvoiceImg, isnull(SaleMst.eInvoiceAckNo,'') eInvoiceAckNo,convert(varchar(10),SaleMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(SaleMst.eInvoiceIrn,'') eInvoiceIrn, convert(varchar(10),AccMst.NewGstDate,3) NewGstDate, isnull(AccMst.PinCode,'') PinCode,isnull(AccMst.AccCode,'') AccCode,isnull(AccMst.AdharNo,'') AdharNo, isnull(AccMst.PhoneNo,'') AccPhoneNo," +
                     "isnull(AccMst.MobNo,'') AccMobNo,isnull(AccMst.Pan,'') AccPan, isnull(AgentMst.AccName,'') AgentName,isnull(AgentMst.PhoneNo,'') AgntPhoneNo,isnull(AgentMst.MobNo,'') AgntMobNo, " +
                     "isnull(DAgentMst.AccName,'') DAgentName,isnull(DAgentMst.PhoneNo,'') DAgntPhoneNo,isnull(DAgentMst.MobNo,'') DAgntMobNo, isnull(VehicleMst.VehicleNumber,'') VehicleNumber,isnull(VehicleMst.Owner,'') VehicleOwner,isnull(VehicleMst.Address,'') VehicleAddress, " +
@@ -433,7 +434,7 @@ namespace Transaction
                     cSelCGstFlds + " isnull(SaleDet.PurcDetId,0) PurcDetId, isnull(SumDet.TotPcs,0) TotPcs,isnull(SumDet.TotPRate,0) TotPRate," +
                     "isnull(SumDet.TotFold,0) TotFold, isnull(SumDet.TotCut,0) TotCut,  isnull(SumDet.TotQty,0) TotQty, isnull(SumDet.TotAmt,0) TotAmt,isnull(SumDet.TotRateDiffAmt,0) TotRateDiffAmt, " +
                     "isnull(SumDet.TotGstGAmt,0) TotGstGAmt, SaleMst.CrtDate," +
-                    cDate + " PrintDate,"+cTime.v2c("C") + " PrintTm, isnull(SaleMst.AccId,0) AccId,Round(isnull(SaleMst.AdLsFld1Amt,0) + isnull(SaleMst.AdLsFld2Amt,0) + isnull(SaleMst.AdLsFld3Amt,0) + isnull(SaleMst.AdLsFld4Amt,0) + isnull(SaleMst.AdLsFld5Amt,0) + isnull(SaleMst.AdLsFld6Amt,0),2) BRDEXP, " +
+                    cDate.v2c("C") + " PrintDate,"+cTime.v2c("C") + " PrintTm, isnull(SaleMst.AccId,0) AccId,Round(isnull(SaleMst.AdLsFld1Amt,0) + isnull(SaleMst.AdLsFld2Amt,0) + isnull(SaleMst.AdLsFld3Amt,0) + isnull(SaleMst.AdLsFld4Amt,0) + isnull(SaleMst.AdLsFld5Amt,0) + isnull(SaleMst.AdLsFld6Amt,0),2) BRDEXP, " +
                     "isnull(SaleMst.AccId,0) AccId,Round(isnull(SaleMst.AdLsFld1Amt,0) + isnull(SaleMst.AdLsFld2Amt,0) + isnull(SaleMst.AdLsFld3Amt,0) + isnull(SaleMst.AdLsFld4Amt,0) + isnull(SaleMst.AdLsFld5Amt,0) + isnull(SaleMst.AdLsFld6Amt,0),2) BRDEXP1" + cAmdFlds +
                     " From " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
                     "left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleId = SaleMst.SaleId " +
