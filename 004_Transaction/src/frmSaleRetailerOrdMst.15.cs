@@ -39,7 +39,8 @@ namespace Transaction
 
                 string otaxtype = (cboTaxType.Text).Tostring().Trim();
 
-                frmPrintOption frm = new frmPrintOption(sender, txtInvNo.Text.ToInt32(), txtInvNo.Text.ToInt32(), txtInvChr.Text.Trim(), otaxtype, nCopy, cboBookId.SelectedValue.ToInt32());
+                using (frmPrintOption frm = new frmPrintOption(sender, txtInvNo.Text.ToInt32(), txtInvNo.Text.ToInt32(), txtInvChr.Text.Trim(), otaxtype, nCopy, cboBookId.SelectedValue.ToInt32()))
+                {
 
                 frm.ShowDialog();
 
@@ -162,6 +163,7 @@ namespace Transaction
                 {
                     // No rows for the chosen range means nothing is printed or sent.
                     MessageBox.Show("Record Not Found", "Alert Message!");
+                }
                 }
 
             }
@@ -585,16 +587,16 @@ namespace Transaction
 
         private void cboDAccId_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The address is built from the customer combo's selected row.
-            DataRowView oselectedRow = (DataRowView)cboAccId.SelectedItem;
+            // The address is built from the delivery party combo's selected row.
+            DataRowView oselectedRow = (DataRowView)cboDAccId.SelectedItem;
             if (oselectedRow != null)
             {
                 string DelAdd = oselectedRow["BlockNo"].Tostring().Trim() + " " + oselectedRow["Street"].Tostring().Trim() + " " +
-                                      oselectedRow["LandMark"].Tostring().Trim() + " " + oselectedRow["AreaName"].Tostring().Trim() + " " + oselectedRow["CityName"].Tostring().Trim() +
+                                      oselectedRow["LandMark"].Tostring().Trim() + " " + oselectedRow["AreaName"].Tostring().Trim() + " " + oselectedRow["CityName"].Tostring().Trim() + " " +
                                       oselectedRow["StateName"].Tostring().Trim();
 
                 // The address field is replaced only when the built text is not empty.
-                if (DelAdd != "")
+                if (DelAdd.Trim() != "")
                 {
                     TextAddress.Text = DelAdd;
                 }
