@@ -22,8 +22,8 @@ namespace Transaction
 
                 // dt.Rows[0] is read only when nSearchId is positive. The && stops evaluation
                 // first, so a new entry never indexes an empty table. A positive id with no
-                // matching row would still fail on Rows[0].
-                if (nSearchId > 0 && dt.Rows[0]["eInvoiceAckNo"].Tostring() != "")
+                // matching row is skipped by the row count check.
+                if (nSearchId > 0 && dt.Rows.Count > 0 && dt.Rows[0]["eInvoiceAckNo"].Tostring() != "")
                 {
                     string sBillNoChr = dt.Rows[0]["InvNoChr"].Tostring();
                     if (MessageBox.Show(this, "Already generated eInvoice for Bill Number : " + sBillNoChr + "\nDo you want to continue ?",
@@ -223,6 +223,7 @@ namespace Transaction
                                     // invoice number and date come from the form fields and the
                                     // acknowledgement values come from the bound SaleMst, not from
                                     // the row that was just read.
+                                    if (!Liabrary.BaseClass.FindRelatedData(((SaleMst)this.bindingSource.Current).SaleId.ToInt32(), "SALEMST", Entry, Code))
                                     Liabrary.BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst_EInvDel( SaleId,InvChr,InvNo,InvDt,eInvoiceAckNo,eInvoiceAckDt,eInvoiceIrn)" +
                                         "Values(" + ((SaleMst)this.bindingSource.Current).SaleId.ToInt32() + "," +
                                         this.txtInvChr.Text.Tostring().v2c("C") + "," + this.txtInvNo.Text.ToInt32() + "," +
@@ -232,8 +233,8 @@ namespace Transaction
                                 else
                                 {
                                     // Answering No cancels the delete. Answering Yes writes the
-                                    // log row and lets the later related-data check still decide
-                                    // whether to cancel.
+                                    // log row only when the later related-data check will not
+                                    // cancel the delete.
                                     e.Cancel = true;
                                 }
                             }
@@ -241,7 +242,7 @@ namespace Transaction
                     }
                 }
                 // If related bank, cash or sales-return entries exist, the delete is cancelled
-                // with no prompt, even after the e-invoice log row has been written above.
+                // with no prompt, and the e-invoice log row above is not written.
                 if (Liabrary.BaseClass.FindRelatedData(((SaleMst)this.bindingSource.Current).SaleId.ToInt32(), "SALEMST", Entry, Code))
                 {
                     e.Cancel = true;
@@ -353,7 +354,7 @@ namespace Transaction
             // Pressing Up from the blank new row below an existing row removes the current detail,
             // both from the service and from the binding source. Row 0 is excluded so the first
             // line is never removed this way.
-            if (e.KeyCode == System.Windows.Forms.Keys.Up && this.grdPurc.CurrentRow.Index > 0 && this.grdPurc.CurrentRow.IsNewRow == true)
+            if (e.KeyCode == System.Windows.Forms.Keys.Up && this.grdPurc.CurrentRow != null && this.grdPurc.CurrentRow.Index > 0 && this.grdPurc.CurrentRow.IsNewRow == true)
             {
                 this.SalemstService.DeleteSaleDet((SaleDet)this.bindingSourceDet.Current);
                 this.bindingSourceDet.RemoveCurrent();
