@@ -76,17 +76,18 @@ namespace Transaction
 
                         grdSubDet.Enabled = true;
 
-                        // At this point the visibility flags still come from the previous visit.
-                        // They are reset below, after the first cell has been chosen.
-                        if (grdSubDet.Columns["Pcs"].Visible == true)
+                        // All three columns are shown first, so the first cell can follow the
+                        // pressed column. The other columns are hidden below.
+                        grdSubDet.Columns["Qty"].Visible = grdSubDet.Columns["Pcs"].Visible = grdSubDet.Columns["Wt"].Visible = true;
+                        if (grdPurc.CurrentCell.OwningColumn.Name == colPcs.Name)
                         {
                             grdSubDet.CurrentCell = grdSubDet["Pcs", 0];
                         }
-                        else if (grdSubDet.Columns["Qty"].Visible == true)
+                        else if (grdPurc.CurrentCell.OwningColumn.Name == ColQty.Name)
                         {
                             grdSubDet.CurrentCell = grdSubDet["Qty", 0];
                         }
-                        else if (grdSubDet.Columns["Wt"].Visible == true)
+                        else if (grdPurc.CurrentCell.OwningColumn.Name == ColWeight.Name)
                         {
                             grdSubDet.CurrentCell = grdSubDet["Wt", 0];
                         }
@@ -155,6 +156,8 @@ namespace Transaction
 
             string passcondition = "";
             string passconditioninput = "";
+            string passconditionmill = "";
+            string passconditionmillinput = "";
 
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
@@ -167,6 +170,11 @@ namespace Transaction
                 {
                     passconditioninput = passconditioninput + Liabrary.Extension.Tostring(row.Cells[ColPurcDetId.Name].Value) + ",";
                 }
+                Transaction.Models.SaleMst.SaleDet millDet = row.DataBoundItem as Transaction.Models.SaleMst.SaleDet;
+                if (row.Index != grdPurc.CurrentRow.Index && millDet != null && millDet.MillRcvdDetId.GetValueOrDefault() > 0)
+                {
+                    passconditionmillinput = passconditionmillinput + millDet.MillRcvdDetId.Value.ToString() + ",";
+                }
             }
             if (passconditioninput != "")
             {
@@ -178,6 +186,11 @@ namespace Transaction
                 // left out of the list so its own link can be re-picked. Example: other rows
                 // holding 12 and 40 give " And isnull(PurcDet.PurcDetId,0) not in( 12,40)".
                 passcondition = " And isnull(PurcDet.PurcDetId,0) not in( " + passconditioninput + ")";
+            }
+
+            if (passconditionmillinput != "")
+            {
+                passconditionmill = " And isnull(MillRcvdDet.MillRcvdDetId,0) not in( " + passconditionmillinput.Substring(0, (passconditionmillinput.Length - 1)) + ")";
             }
 
             // The selection list opens at the screen position of the current cell.
@@ -220,9 +233,9 @@ namespace Transaction
                 " on ScreenMst.ScreenId = PurcDet.ScreenId" +
                 " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.LotMst" +
                 " on LotMst.LotId = PurcDet.LotId" +
-                " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet" +
+                " left join (Select PurcDetId, Sum(Pcs) Pcs, Sum(Qty) Qty, Sum(Weight) Weight From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet Group By PurcDetId) SaleDet" +
                 " on SaleDet.PurcDetId = PurcDet.PurcDetId" +
-                " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.MillSentMst" +
+                " left join (Select PurcDetId, Sum(sPcs) sPcs, Sum(SMtr) SMtr, Sum(SWt) SWt From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.MillSentMst Group By PurcDetId) MillSentMst" +
                 " on MillSentMst.PurcDetId = PurcDet.PurcDetId " +
                 " where convert(date,PurcMst.InvDt,106) <= " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(txtInvDt.Text), "D") + " " +
                 " And isNull(PurcMst.Code,'') In('FPRC','FOPN')" + passcondition + "" +
@@ -266,7 +279,7 @@ namespace Transaction
                 " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet" +
                 " on SaleDet.MillRcvdDetId = MillRcvdDet.MillRcvdDetId  " +
                 " where convert(date,MillRcvdMst.SerialDt,106) <= " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(txtInvDt.Text), "D") + " " +
-                " And isNull(MillRcvdMst.Code,'') In('JRCV','JROP')" +
+                " And isNull(MillRcvdMst.Code,'') In('JRCV','JROP')" + passconditionmill +
                 " group by isNull(MillRcvdMst.SerialNo,0), isNull(MillRcvdMst.GpNo,''), convert(varchar(10),MillRcvdMst.SerialDt,3), " +
                 " isNull(MillRcvdMst.AccId,0), isNull(MillRcvdDet.LotNo,''), isNull(AccMst.AccName,''), isNull(ItemMst.ItemName,''), isNull(MillRcvdDet.FPcs,0) , " +
                 " isNull(MillRcvdDet.FMtr,0) , " +
@@ -322,10 +335,12 @@ namespace Transaction
                 if (Liabrary.Extension.ToInt32(SL8.Result[0]["PurcDetId"]) > 0)
                 {
                     ((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current).PurcDetId = new System.Nullable<int>(Liabrary.Extension.ToInt32(SL8.Result[0]["PurcDetId"]));
+                    ((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current).MillRcvdDetId = null;
                 }
                 if (Liabrary.Extension.ToInt32(SL8.Result[0]["MillRcvdDetId"]) > 0)
                 {
                     ((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current).MillRcvdDetId = new System.Nullable<int>(Liabrary.Extension.ToInt32(SL8.Result[0]["MillRcvdDetId"]));
+                    ((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current).PurcDetId = null;
                 }
 
                 ((Transaction.Models.SaleMst.SaleDet)bindingSourceDet.Current).PurInvNo = Liabrary.Extension.Tostring(SL8.Result[0]["InvNo"]).Trim();
