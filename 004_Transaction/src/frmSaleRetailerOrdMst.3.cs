@@ -96,8 +96,8 @@ select isnull(SaleDet.SaleOrdDetId,0) SaleOrdDetId,isnull(Sum(SaleDet.Pcs),0) Pc
 where 1 = 1 " + str + @"
 And convert(date,SaleOrdMst.OrdDt,106) <= " + BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + @" And isnull(SaleOrdMst.BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString() + @" And 
 ( round(isnull(SaleOrdDet.Pcs,0) - ( isnull(SaleChlnDet.Pcs,0) + isnull(SaleDet.Pcs,0) ),0) > 0 Or 
- round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,0) > 0  Or 
- round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),0) > 0 
+ round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,2) > 0  Or 
+ round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),2) > 0 
  ) Order By isnull(SaleOrdMst.OrdNo,0), isnull(SaleOrdDet.SrNo,0) ";
 
             // The selection list runs this query and returns the rows the user ticks.
@@ -154,7 +154,7 @@ And convert(date,SaleOrdMst.OrdDt,106) <= " + BaseClass.v2c(txtInvDt.Text.Tostri
                 int rowIndex = 0;
                 // When lines are kept, serial numbers continue after the existing rows.
                 if (flag)
-                    rowIndex = grdPurc.Rows.Count;
+                    rowIndex = grdPurc.AllowUserToAddRows ? grdPurc.Rows.Count - 1 : grdPurc.Rows.Count;
                 string oCurData = "";
                 // The grid stays disabled while rows are added, and the placeholder row is turned
                 // back on so AddNew can be used.
@@ -233,7 +233,7 @@ And convert(date,SaleOrdMst.OrdDt,106) <= " + BaseClass.v2c(txtInvDt.Text.Tostri
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt = new double?(Math.Round(num1 * num2 / 100.0, 2));
                     else
                         ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt = new double?(0.0);
-                    // num3 is subtracted again below, on top of being part of the taxable value.
+                    // num3 is the discount amount, already taken out of the taxable value below.
                     double num3 = ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble();
                     ((Models.SaleMst.SaleDet)bindingSourceDet.Current).GAmt = new double?(num1);
                     // VAT and cess are charged on the amount after all three discounts. For
@@ -254,13 +254,13 @@ And convert(date,SaleOrdMst.OrdDt,106) <= " + BaseClass.v2c(txtInvDt.Text.Tostri
                     // VatGAmt holds the taxable value after discounts.
                     double num8 = ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessAmt.ToDouble();
                     ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatGAmt = new double?(num5);
-                    // This overwrites the GAmt set earlier. Inclusive: 950 − 50 = 900. Exclusive:
-                    // 950 + 47.50 + 0 − 50 = 947.50.
+                    // This overwrites the GAmt set earlier. Inclusive: 950. Exclusive:
+                    // 950 + 47.50 + 0 = 997.50.
                     double num9 = 0.0;
                     if (lInclusiveVat)
-                        num9 = Math.Round(num5 - num3, 2);
+                        num9 = Math.Round(num5, 2);
                     else
-                        num9 = Math.Round(num5 + num6 + num8 - num3, 2);
+                        num9 = Math.Round(num5 + num6 + num8, 2);
                     ((Models.SaleMst.SaleDet)bindingSourceDet.Current).GAmt = new double?(num9);
 
                     // Each distinct order number is collected once, comma separated, for the
