@@ -114,7 +114,7 @@ namespace Transaction
                                 ((SaleDet)bindingSourceDet.Current).LotId = dr["LotId"].ToInt32();
                             }
 
-                            ((SaleDet)bindingSourceDet.Current).Marka = dr["Pcs"].Tostring().Trim();
+                            ((SaleDet)bindingSourceDet.Current).Marka = dr["Marka"].Tostring().Trim();
                             ((SaleDet)bindingSourceDet.Current).Bale = (double)dr["Bale"].ToInt32();
                             ((SaleDet)bindingSourceDet.Current).VatPer = dr["VatPer"].ToDouble();
                             ((SaleDet)bindingSourceDet.Current).CessPer = dr["CessPer"].ToDouble();
@@ -168,9 +168,9 @@ namespace Transaction
                             if (lInclusiveVat && lAmt > 0)
                             {
                                 // Back the tax out of a tax-inclusive amount. Divide by (100 +
-                                // VatPer + CessPer) / 100, rounded to two places. With VatPer 5
+                                // VatPer + CessPer) / 100. With VatPer 5
                                 // and CessPer 1 the divider is 1.06, so 106.00 becomes 100.00.
-                                double TaxDivider = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                                double TaxDivider = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                                 lAmt = Math.Round(lAmt / TaxDivider, 2);
                             }
 
