@@ -134,9 +134,10 @@ namespace Transaction
                                 " left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SaleChlnDet.SaleChlnId" +
                                 " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId" +
                                 " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleChlnDet.ItemId" +
-                                " where isnull(SaleChlnMst.SaleChlnId,0) in (" + ChallanId + ") order by isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnDet.SrNo,0)";
+                                " where isnull(SaleChlnMst.SaleChlnId,0) in (" + ChallanId + ")" +
+                                " And not exists (Select 1 from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId And isnull(SaleDet.SaleId,0) <> @p0) order by isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnDet.SrNo,0)";
 
-                    BaseClass.FillTable(DtChallanDet, SelectQry);
+                    BaseClass.FillTableParam(DtChallanDet, SelectQry, ((SaleMst)bindingSource.Current).SaleId.ToInt32());
                     grdPurc.AllowUserToAddRows = false;
                     // Item lines that come from notes stay fixed to their item. New blank rows
                     // cannot be added by hand.
@@ -308,10 +309,10 @@ namespace Transaction
                         // below are left as they are.
                         if (lInclusiveVat && dVatGAmt > 0)
                         {
-                            // The divisor itself is rounded to 2 places, so fractional rates lose
+                            // The divisor itself is not rounded, so fractional rates keep their
                             // precision. For example, 2.5% tax and 0.25% cess gives 1.0275, which
-                            // is used as 1.03.
-                            double dVatPercent = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            // is used as is.
+                            double dVatPercent = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             dVatGAmt = Math.Round(dVatGAmt / dVatPercent, 2);
                         }
 
@@ -360,7 +361,7 @@ namespace Transaction
 
                             using (DataTable dt = new DataTable())
                             {
-                                string ColName = dgr.Cells["ColCaption"].Value.ToString().Trim();
+                                string ColName = dgr.Cells["ColCaption"].Value.Tostring().Trim();
                                 if (AddLessCode != "")
                                 {
                                     string AddField = dgr.Cells["ColCaption"].Tag.Tostring().Trim();
