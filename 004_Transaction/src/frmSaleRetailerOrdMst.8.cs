@@ -135,13 +135,15 @@ namespace Transaction
                 {
                     ((SaleMst)bindingSource.Current).StationId = frmSelectionList.Result[0]["StationId"].ToInt32();
                 }
-                // Unlike the copy above, this one sets LrDt without the year check. Whenever a
-                // transport is present, the LR date and number are overwritten, even if that date
-                // is the base-date placeholder.
+                // Like the copy above, this one sets LrDt only when it passes the year check.
+                // Whenever a transport is present, the LR number is overwritten.
                 if (frmSelectionList.Result[0]["TransportId"].ToInt32() > 0)
                 {
                     ((SaleMst)bindingSource.Current).TransportId = frmSelectionList.Result[0]["TransportId"].ToInt32();
-                    ((SaleMst)bindingSource.Current).LrDt = frmSelectionList.Result[0]["LrDt"].ToDateTime();
+                    if (frmSelectionList.Result[0]["LrDt"].ToDateTime().Year > 1911)
+                    {
+                        ((SaleMst)bindingSource.Current).LrDt = frmSelectionList.Result[0]["LrDt"].ToDateTime();
+                    }
                     ((SaleMst)bindingSource.Current).LrNo = frmSelectionList.Result[0]["LrNo"].Tostring().Trim();
                 }
                 if (frmSelectionList.Result[0]["AgentId"].ToInt32() > 0)
@@ -230,6 +232,7 @@ namespace Transaction
                     srNo++;
                 }
                 ((Control)grdPurc).Enabled = gridEnabled;
+                challanNos = challanNos.TrimEnd(',');
                 // ChallanNo is cut when the joined list runs past 50 characters. Cutting at 48
                 // keeps it under that width.
                 if (challanNos.Trim().Length > 50)
@@ -287,6 +290,7 @@ namespace Transaction
                 CallFooterTotal();
                 detTable.Dispose();
             }
+            frmSelectionList.Dispose();
             return result;
         }
 
