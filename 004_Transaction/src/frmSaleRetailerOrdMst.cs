@@ -168,8 +168,8 @@ namespace Transaction
 
         private void SetSubGrid()
         {
-            // Every generated column is hidden first. Only Pcs, Mtr and Wt are placed in order
-            // afterwards.
+            // Every generated column is hidden first. Only Pcs, Mtr and Wt are shown and placed in
+            // order afterwards.
             foreach (System.Windows.Forms.DataGridViewColumn c in grdSubDet.Columns)
                 c.Visible = false;
             grdSubDet.DataSource = bindingSourceSubDet;
@@ -179,11 +179,12 @@ namespace Transaction
             // checked.
             if (grdSubDet.Columns["Pcs"] == null || grdSubDet.Columns["Qty"] == null)
                 return;
+            grdSubDet.Columns["Pcs"].Visible = grdSubDet.Columns["Qty"].Visible = grdSubDet.Columns["Wt"].Visible = true;
             grdSubDet.Columns["Pcs"].DisplayIndex = 0;
             grdSubDet.Columns["Qty"].DisplayIndex = 1;
             grdSubDet.Columns["Qty"].HeaderText = "Mtr";
             grdSubDet.Columns["Wt"].DisplayIndex = 2;
-            grdSubDet.Columns["Qty"].Width = grdSubDet.Columns["Qty"].Width = grdSubDet.Columns["Pcs"].Width = 90;
+            grdSubDet.Columns["Wt"].Width = grdSubDet.Columns["Qty"].Width = grdSubDet.Columns["Pcs"].Width = 90;
             grdSubDet.Visible = false;
             // The pop-up sits at the top of the detail grid, 100 pixels in from its left edge, so
             // it overlaps the lines it fills.
