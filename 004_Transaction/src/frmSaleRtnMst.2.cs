@@ -324,25 +324,8 @@ namespace Transaction
             // New-row entry is switched off first so the placeholder row cannot become current, be
             // cast to an adjustment and be deleted.
             grdAdjBill.AllowUserToAddRows = false;
-            // Rows are walked from the bottom up because RemoveCurrent shifts later rows up, and a
-            // forward walk would skip every other row.
-            for (var i = grdAdjBill.Rows.Count; i >= 1; i -= 1)
-            {
-                if (!grdAdjBill.Rows[i - 1].IsNewRow)
-                {
-                    // Making the row current moves bindingSourceSubDet onto it, so Current below
-                    // is the row being deleted.
-                    grdAdjBill.CurrentCell = grdAdjBill[0, i - 1];
-                    // The stored adjustment is deleted through the service before the row leaves
-                    // the binding list, while Current still points at it.
-                    SaleRtnmstService.DeleteSaleRtnAdjDet((SaleRtnAdjDet)bindingSourceSubDet.Current);
-                    bindingSourceSubDet.RemoveCurrent();
-                }
-            }
-
-            bindingSourceSubDet.CurrencyManager.Refresh();
-            // The result is true once the old adjustments are cleared, even when the user cancels
-            // the selection.
+            // The result is true even when the user cancels the selection; the old adjustments
+            // are cleared only once bills are picked.
             functionReturnValue = true;
             // An unsaved return has SaleRtnId 0, so the join finds no adjustment rows and every
             // invoice shows unticked.
@@ -358,6 +341,24 @@ namespace Transaction
                 selectionList.ShowDialog();
                 if (selectionList.Result is object && selectionList.Result.Count > 0)
                 {
+                    // Rows are walked from the bottom up because RemoveCurrent shifts later rows up, and a
+                    // forward walk would skip every other row.
+                    for (var i = grdAdjBill.Rows.Count; i >= 1; i -= 1)
+                    {
+                        if (!grdAdjBill.Rows[i - 1].IsNewRow)
+                        {
+                            // Making the row current moves bindingSourceSubDet onto it, so Current below
+                            // is the row being deleted.
+                            grdAdjBill.CurrentCell = grdAdjBill[0, i - 1];
+                            // The stored adjustment is deleted through the service before the row leaves
+                            // the binding list, while Current still points at it.
+                            SaleRtnmstService.DeleteSaleRtnAdjDet((SaleRtnAdjDet)bindingSourceSubDet.Current);
+                            bindingSourceSubDet.RemoveCurrent();
+                        }
+                    }
+
+                    bindingSourceSubDet.CurrencyManager.Refresh();
+
                     ((ChlnMst)bindingSource.Current).DocNo = Extension.Tostring(selectionList.Result[0]["InvNo"]).Trim();
                     if (Extension.Tostring(selectionList.Result[0]["InvChr"]).Trim() != "")
                     {
@@ -367,9 +368,8 @@ namespace Transaction
                         }
                     }
 
-                    // The text box always gets the dash, so with an empty InvChr it shows "12-"
-                    // while DocNo holds just "12".
-                    txtDocNo.Text = Extension.Tostring(selectionList.Result[0]["InvNo"]).Trim() + "-" + Extension.Tostring(selectionList.Result[0]["InvChr"]).Trim();
+                    // The text box shows the same document number as DocNo.
+                    txtDocNo.Text = ((ChlnMst)bindingSource.Current).DocNo;
                     ((ChlnMst)bindingSource.Current).DocDt = Extension.ToDateTime(selectionList.Result[0]["InvDate"]);
                     txtDocDt.Text = Extension.ToDateTime(selectionList.Result[0]["InvDate"]).ToShortDateString();
                     // The ids are built as "5,8,11," and the trailing comma is cut, so the IN list
@@ -382,9 +382,9 @@ namespace Transaction
                     if (sIds.Trim() != "")
                         sIds = sIds.Substring(0, sIds.Length - 1);
                     frmSelectionList frmOrderItems;
-                    // Items are grouped by item and rate basis, so one item on several invoices
-                    // loads as a single summed row; Rate is summed as well.
-                    frmOrderItems = new frmSelectionList(" Select isnull(ItemMst.ItemName,'') ItemName" + ",isnull(sum(SaleDet.Pcs),0) Pcs" + ", isnull(sum(SaleDet.Qty),0) Qty" + ",  isnull(sum(SaleDet.Rate),0) Rate" + ",isnull(sum(SaleDet.Weight),0) Weight" + ",isnull(sum(SaleDet.Bale),0) Bale" + ", isnull(SaleDet.ItemId,0) ItemId" + ",  isnull(SaleDet.RateApp,'') RateApp " + " From " + GlobalVars.gCurDatabase + ".dbo.SaleDet " + " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleDet.ItemId " + " where isnull(SaleDet.SaleId,0) in ( " + sIds + " ) " + " group by isnull(ItemMst.ItemName,''),isnull(SaleDet.ItemId,0),isnull(SaleDet.RateApp,'') ", Name, Code, cboFromOrdChl.Name + "Det");
+                    // Items are grouped by item, rate basis and rate, so one item at one rate on
+                    // several invoices loads as a single summed row.
+                    frmOrderItems = new frmSelectionList(" Select isnull(ItemMst.ItemName,'') ItemName" + ",isnull(sum(SaleDet.Pcs),0) Pcs" + ", isnull(sum(SaleDet.Qty),0) Qty" + ",  isnull(SaleDet.Rate,0) Rate" + ",isnull(sum(SaleDet.Weight),0) Weight" + ",isnull(sum(SaleDet.Bale),0) Bale" + ", isnull(SaleDet.ItemId,0) ItemId" + ",  isnull(SaleDet.RateApp,'') RateApp " + " From " + GlobalVars.gCurDatabase + ".dbo.SaleDet " + " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleDet.ItemId " + " where isnull(SaleDet.SaleId,0) in ( " + sIds + " ) " + " group by isnull(ItemMst.ItemName,''),isnull(SaleDet.ItemId,0),isnull(SaleDet.RateApp,''),isnull(SaleDet.Rate,0) ", Name, Code, cboFromOrdChl.Name + "Det");
                     frmOrderItems.ShowDialog();
                     if (frmOrderItems.Result != null && frmOrderItems.Result.Count > 0)
                     {
