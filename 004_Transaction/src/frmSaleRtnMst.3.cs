@@ -146,7 +146,7 @@ namespace Transaction
 				}
 			}
 			// The stored list is capped at 199 characters; longer lists are cut mid-entry.
-			if (oAdjBills.Length > 199)
+			if ((oAdjBills ?? "").Length > 199)
 			{
 				oAdjBills = (oAdjBills ?? "").Left((199));
 			}
