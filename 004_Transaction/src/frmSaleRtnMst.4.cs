@@ -75,7 +75,7 @@ namespace Transaction
                 // Exclusive base per row is Amt + AddAmt - (DiscAmt + Disc1Amt + Disc2Amt). For
                 // example, 1000 + 50 - (100 + 20 + 10) = 920. All three discounts come off, and
                 // the addition goes on before tax.
-                gAmt0 = Extension.ToDouble(((DataGridView)this.grdPurc).Rows.Cast<DataGridViewRow>().Where<DataGridViewRow>((Func<DataGridViewRow, bool>)(p => Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColVatPer).Name].Value) == 0.0)).Sum<DataGridViewRow>((Func<DataGridViewRow, double>)(p => Extension.ToDouble(p.Cells[((DataGridViewColumn)this.colAmt).Name].Value) + Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColAddAmt).Name].Value) - (Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColDiscAmt).Name].Value) + Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColDisc1Amt).Name].Value) + Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColDisc2Amt).Name].Value)))));
+                gAmt0 = Extension.ToDouble(((DataGridView)this.grdPurc).Rows.Cast<DataGridViewRow>().Where<DataGridViewRow>((Func<DataGridViewRow, bool>)(p => Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColVatPer).Name].Value) == 0.0 && Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColSGstPer).Name].Value) == 0.0 && Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColCGstPer).Name].Value) == 0.0 && Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColIGstPer).Name].Value) == 0.0)).Sum<DataGridViewRow>((Func<DataGridViewRow, double>)(p => Extension.ToDouble(p.Cells[((DataGridViewColumn)this.colAmt).Name].Value) + Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColAddAmt).Name].Value) - (Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColDiscAmt).Name].Value) + Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColDisc1Amt).Name].Value) + Extension.ToDouble(p.Cells[((DataGridViewColumn)this.ColDisc2Amt).Name].Value)))));
                 // The same zero-sum fallback as the inclusive branch, using the exclusive base
                 // instead.
                 if (gAmt0 == 0.0)
@@ -337,10 +337,10 @@ namespace Transaction
                 double? nullable50 = nullable38;
                 current.FinalAmt = nullable50;
             }
-            // The TDS base is the final amount text less all GST, rounded to 2 places. For
-            // example, 11800 - (900 + 900 + 0) = 10000. This reads txtFinalAmt, which this method
-            // writes only further down, so the base comes from the text shown before this pass.
-            double TdsBaseAmt = Math.Round(Extension.ToDouble((object)((Control)this.txtFinalAmt).Text) - (TSGstAmt + TCGstAmt + TIGstAmt), 2);
+            // The TDS base is the final amount less all GST, rounded to 2 places. For
+            // example, 11800 - (900 + 900 + 0) = 10000. The final amount is worked out here the
+            // same way as further down, so the base follows this pass.
+            double TdsBaseAmt = Math.Round((this.lNetAmtRndOff ? Math.Round(Extension.ToDouble((object)((Control)this.txtNetAmt).Text) + Extension.ToDouble((object)((Control)this.txtTCSAmt).Text), 0, MidpointRounding.AwayFromZero) : Math.Round(Extension.ToDouble((object)((Control)this.txtNetAmt).Text) + Extension.ToDouble((object)((Control)this.txtTCSAmt).Text), 2)) - (TSGstAmt + TCGstAmt + TIGstAmt), 2);
             // When txtTdsOnNetAmt holds "y" or "Y", ignoring spaces, the base switches to the net
             // amount, tax included.
             if (Extension.Tostring((object)((Control)this.txtTdsOnNetAmt).Text).Trim().ToUpper() == "Y")
