@@ -79,7 +79,7 @@ namespace Transaction
                         string sObjName = "grdFooter_" + grdPurc.Name;
                         sColVal = ((DataGridView)Controls[sObjName]).Rows[0].Cells[sCurrColName].Value.ToDouble().ToString("0.00");
                     }
-                    sGrdFormula = sGrdFormula.Replace("#" + sCurrColName + "#", sColVal);
+                    sGrdFormula = sGrdFormula.Replace("#" + sGrdFormula.Between("#", "#") + "#", sColVal);
                 }
                 // Evaluate receives the formula with every token already replaced by a number
                 // formatted to two places.
@@ -97,7 +97,7 @@ namespace Transaction
                                 // percentage is worked back from that amount and the formula base,
                                 // to five places. For example, 50 against a base of 400 gives
                                 // 12.5.
-                                CurrRow.Cells["ColPerc"].Value = Math.Round((CurrRow.Cells["ColAmount"].Value.ToDouble() * 100) / TnAmount, 5, MidpointRounding.AwayFromZero);
+                                CurrRow.Cells["ColPerc"].Value = TnAmount != 0 ? Math.Round((CurrRow.Cells["ColAmount"].Value.ToDouble() * 100) / TnAmount, 5, MidpointRounding.AwayFromZero) : 0;
                                 // A result of exactly 100 means the typed amount equals the
                                 // formula base. The percentage is then cleared to 0, so later
                                 // passes do not scale the row by 100%.
