@@ -128,7 +128,8 @@ namespace Transaction
                         // 0.0000.
                         while (true)
                         {
-                            var sColName = sFormula.Between("#", "#").Trim();
+                            var sRawName = sFormula.Between("#", "#");
+                            var sColName = sRawName.Trim();
                             if (sColName == "")
                             {
                                 break;
@@ -142,7 +143,7 @@ namespace Transaction
                             {
                                 sValue = grdPurc.CurrentRow.Cells[sColName].Value.ToDouble().ToString("0.0000");
                             }
-                            sFormula = sFormula.Replace("#" + sColName + "#", sValue);
+                            sFormula = sFormula.Replace("#" + sRawName + "#", sValue);
                         }
                         // Target columns formatted as N0 receive an integer result. All other
                         // target columns receive a double.
@@ -196,7 +197,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
                         double nAddAmt =grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (nAddAmt != 0)
+                        if (nAddAmt != 0 && nAmt != 0)
                         ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).AddPer = Math.Round((nAddAmt * 100) / nAmt,5);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).AddPer = 0;
@@ -212,7 +213,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt != 0)
+                        if (nDiscAmt != 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscPer = Math.Round((nDiscAmt * 100) / nAmt,5);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscPer = 0;
@@ -232,7 +233,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double nDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nDisc1Amt != 0)
+                        if (nDisc1Amt != 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Per = Math.Round((nDisc1Amt * 100) / (nAmt - ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt.ToDouble()),2);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Per = 0;
@@ -248,7 +249,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
                         double nDisc2Amt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
-                        if (nDisc2Amt != 0)
+                        if (nDisc2Amt != 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc2Per = Math.Round((nDisc2Amt * 100) / (nAmt - (((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc1Amt.ToDouble())),2);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).Disc2Per = 0;
@@ -270,22 +271,22 @@ namespace Transaction
                     {
                         // With tax-inclusive pricing the net amount is reduced to its pre-tax base
                         // in two stages: first VAT plus cess are removed, then the GST rates are
-                        // removed. Each divisor is rounded to two decimals before dividing. For
+                        // removed. Each divisor is used as it is, not rounded. For
                         // example, 118.00 with VAT 5 and cess 1 gives a divisor of 1.06 and a
                         // result of 111.32. Then SGST 9 plus CGST 9 gives a divisor of 1.18 and a
                         // final result of 94.34.
-                        double divisionBy = Math.Round(((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100), 2);
+                        double divisionBy = ((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100);
                         nAmt = Math.Round(nAmt / divisionBy, 2);
                         if ((grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) > 0)
                         {
-                            divisionBy = Math.Round(((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100), 2);
+                            divisionBy = ((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100);
                             nAmt = Math.Round(nAmt / divisionBy, 2);
                         }
                     }
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
                         double nVatAmt = grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble();
-                        if (nVatAmt != 0)
+                        if (nVatAmt != 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).VatPer = Math.Round((nVatAmt * 100) / nAmt, 2);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).VatPer = 0;
@@ -301,7 +302,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
                         double nCessAmt = grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble();
-                        if (nCessAmt != 0)
+                        if (nCessAmt != 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).CessPer = Math.Round((nCessAmt * 100) / nAmt, 2);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).CessPer = 0;
@@ -318,7 +319,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nGstAmt > 0)
+                        if (nGstAmt > 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).SGstPer = Math.Round((nGstAmt * 100) / nAmt, 3);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).SGstPer = 0;
@@ -334,7 +335,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nGstAmt > 0)
+                        if (nGstAmt > 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).CGstPer = Math.Round((nGstAmt * 100) / nAmt, 3);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).CGstPer = 0;
@@ -350,7 +351,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nGstAmt > 0)
+                        if (nGstAmt > 0 && nAmt != 0)
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).IGstPer = Math.Round((nGstAmt * 100) / nAmt, 3);
                         else
                             ((Models.SaleRtnMst.SaleRtnDet)bindingSourceDet.Current).IGstPer = 0;
