@@ -83,6 +83,7 @@ namespace Transaction
                                             "" + BaseClass.v2c(((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).eInvoiceAckNo.Tostring(), "C") + "," +
                                             "" + BaseClass.v2c(((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).eInvoiceAckDt.ToDateTime().ToString(), "D") + "," +
                                             "" + BaseClass.v2c(((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).eInvoiceIrn.Tostring(), "C") + ")";
+                BaseClass.ExecuteSQL(cmdstr);
             }
             else
             {
@@ -179,13 +180,9 @@ namespace Transaction
                 bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
 
-                // Totals are recalculated only while rows remain. After the last row is removed,
-                // the footer keeps its previous values.
-                if (grdPurc.Rows.Count > 0)
-                {
-                    UpdateValues();
-                    CallFooterTotal();
-                }
+                // Totals are recalculated after every removal, including the last row.
+                UpdateValues();
+                CallFooterTotal();
             }
         }
         #endregion grdPurc_UserDeletingRow
