@@ -48,16 +48,16 @@ namespace Transaction
             DataTable DT = new DataTable();
             // Company and user values are quoted through SqlText so an apostrophe in a name or
             // address does not end the string literal. FinYear is inserted without quotes, so it
-            // must be numeric. The eInvoiceImg subquery keys on the record currently bound to the
-            // form, not on each row's SaleRtnId, so with a range of serials every row gets the
-            // current record's image. NewGstNo appears twice in the select list; both are kept in
+            // must be numeric. The eInvoiceImg subquery keys on each row's own SaleRtnId, so with
+            // a range of serials every row gets its own return's image. NewGstNo appears twice in
+            // the select list; both are kept in
             // the result, and the later one receives a suffixed name in the DataTable.
             string cStrQry = "Select isnull(SaleRtnMst.SaleRtnId,0) SaleRtnId, '" + SqlText(GlobalVars.gcCompName) + "' as CompanyName,'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1,'" + SqlText(GlobalVars.gCurrUserName) + "' UserName,'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2,'" + SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3,'" + SqlText(GlobalVars.gcCompCity) + "' as CompCity,'" + SqlText(GlobalVars.gcCompState) + "' as CompState,'" + SqlText(GlobalVars.gcCompRemarks) + "' as CompRemarks,'" + SqlText(GlobalVars.gcCompCaption) + "' as CompCaption,'" + SqlText(GlobalVars.gcCompPAN) + "' as CompPAN,'" + SqlText(GlobalVars.gcCompBankName) + "' as CompBankName,'" + SqlText(GlobalVars.gcCompBankBranch) + "' as CompBankBranch,'" + SqlText(GlobalVars.gcCompBankAcNo) + "' as CompBankAcNo,'" + SqlText(GlobalVars.gcCompBankIFSC) + "' as CompBankIFSC,'" + SqlText(GlobalVars.gcCompEmail) + "' as CompeMail,'" + SqlText(GlobalVars.gcCompPhoneNo) + "' as CompPhone,'" + SqlText(GlobalVars.gcCompMobNo) + "' as CompMobNo,'" + SqlText(GlobalVars.gcCompCstNo) + "' as CompCstNo, convert(varchar(10),'" + GlobalVars.gcCompCstDate.ToDateTime().ToShortDateString() + "',105) as CompCstDt,'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo,'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, '" + SqlText(GlobalVars.gcCompPinCode) + "' as CompPinCode,"
              + GlobalVars.FinYear + "as FinYear, '" + GlobalVars.FyStartDate.Date.ToString("yyyy") + "-" + GlobalVars.FyEndDate.Date.ToString("yyyy") + "' as InvYear,'" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FinStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EinStart, '" + GlobalVars.FyStartDate.Date.ToString("yy") + "' as FStart, '" + GlobalVars.FyEndDate.Date.ToString("yy") + "' as EStart,  convert(varchar(10),'" + GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString() + "',105) as NewCompGstDt, convert(varchar(10),'" + GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString() + "',105) as CompGstDt, ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompLogo, ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompStamp, ( select CIN from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId + ") as CompCIN, ( select Photo from " + GlobalVars.gComDatabase + ".dbo.DesignMst where DesignMst.DesignId = SaleRtnDet.DesignId) as ProdDesImg, "
              + " isnull(SaleRtnMst.SerialNo,0) SerialNo,isnull(SaleRtnMst.SerialChr,'') SerialChr,convert(varchar(10),SaleRtnMst.SerialDt,105) SerialDt,"
              + " isnull(SaleRtnMst.DocNo,'') DocNo,convert(varchar(10),SaleRtnMst.DocDt,105) DocDt,"
              + " isnull(BookMst.AccName,'') BookName,isnull(AccMst.BlockNo,'') Add1, isnull(AccMst.Street,'') Add2, isnull(AreaMst.AreaName,'') AreaName,isnull(CityMst.CityName,'') CityName,isnull(AccMst.AccName,'') AccName, isnull(AccMst.FullName,'') AccFullName,"
-             + " ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst where SaleRtnMst.SaleRtnId = " + ((Models.SaleRtnMst.SaleRtnMst)bindingSource.Current).SaleRtnId.ToInt32().ToString() + ") as eInvoiceImg, "
+             + " ( select ImgMst.eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst ImgMst where ImgMst.SaleRtnId = SaleRtnMst.SaleRtnId) as eInvoiceImg, "
              + " isnull(SaleRtnMst.eInvoiceAckNo,'') eInvoiceAckNo,convert(varchar(10),SaleRtnMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(SaleRtnMst.eInvoiceIrn,'') eInvoiceIrn,"
              + " isnull(AccMst.eMail,'') eMail,isnull(AccMst.TinNo,'') TinNo,isnull(AccMst.GstNo,'') GstNo, case when convert(date,SaleRtnMst.SerialDt,106) >= convert(date,AccMst.NewGstDate,106) then isnull(AccMst.NewGstNo,'') else '' end NewGstNo, convert(varchar(10),AccMst.NewGstDate,105) NewGstDate,"
              + " isnull(CostProMst.CostProName,'') ProjectName, isnull(StateMst.StateName,'') StateName,isnull(CountryMst.CountryName,'') CountryName, isnull(AccMst.PhoneNo,'') AccPhoneNo,isnull(AccMst.MobNo,'') AccMobNo,isnull(AccMst.Pan,'') AccPan, isnull(AccMst.NewGstNo,'') NewGstNo,"
@@ -223,10 +223,17 @@ namespace Transaction
                     double TBal = Math.Round(((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Amount.ToDouble()
                          - (((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.PrevRecAmt.ToDouble() + ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.RecAmt.ToDouble() + ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.PrevReturnAmt.ToDouble() + ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.ReturnAmt.ToDouble()), 2);
                     UnAdjAmt = TBal;
+                    if (Amt > 0 && Amt > UnAdjAmt)
+                    {
+                        MessageBox.Show("Adjust Amount cannot be > Balance Amount", "Contoso Accounts");
+                        e.Cancel = true;
+                        return;
+                    }
                     TBal = TBal - Amt;
                     grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value = TBal;
                     // At a balance of zero or below, both the bill and its sale are marked closed,
-                    // "C". The status is not reset to open if the amount is later lowered.
+                    // "C". Above zero, the bill's stored status is put back on the row and on a sale
+                    // closed here.
                     if (TBal <= 0)
                     {
                         grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = "C";
@@ -235,6 +242,14 @@ namespace Transaction
                         {
                             ((SaleRtnAdjDet)bindingSourceSubDet.Current).Sale.Status = "C";
                             ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status = "C";
+                        }
+                    }
+                    else
+                    {
+                        grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status;
+                        if (((SaleRtnAdjDet)bindingSourceSubDet.Current).Sale != null && ((SaleRtnAdjDet)bindingSourceSubDet.Current).Sale.Status == "C")
+                        {
+                            ((SaleRtnAdjDet)bindingSourceSubDet.Current).Sale.Status = ((SaleRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status;
                         }
                     }
                 }
