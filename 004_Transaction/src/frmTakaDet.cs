@@ -327,11 +327,30 @@ namespace Transaction
                 grdTpDetail.Visible = false;
                 grdTakaDet.Focus();
                 // The values above were set from code, so grdTakaDet_CellValidated does not
-                // recalculate them. The meter shortage is therefore worked out here in the same
-                // way before the totals are refreshed.
-                double dFShper = Math.Round(100 - (Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfMtr.Name].Value) * 100 / Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColMtr.Name].Value)), 2);
-                grdTakaDet.CurrentRow.Cells[ColfShPer.Name].Value = dFShper;
-                grdTakaDet.CurrentRow.Cells[ColfShMtr.Name].Value = Math.Round((Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColMtr.Name].Value) - Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfMtr.Name].Value)), 2);
+                // recalculate them. The meter and weight shortages are therefore worked out here in
+                // the same way before the totals are refreshed.
+                if (Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfMtr.Name].Value) > 0 && Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColMtr.Name].Value) > 0)
+                {
+                    double dFShper = Math.Round(100 - (Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfMtr.Name].Value) * 100 / Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColMtr.Name].Value)), 2);
+                    grdTakaDet.CurrentRow.Cells[ColfShPer.Name].Value = dFShper;
+                    grdTakaDet.CurrentRow.Cells[ColfShMtr.Name].Value = Math.Round((Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColMtr.Name].Value) - Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfMtr.Name].Value)), 2);
+                }
+                else
+                {
+                    grdTakaDet.CurrentRow.Cells[ColfShPer.Name].Value = 0d;
+                    grdTakaDet.CurrentRow.Cells[ColfShMtr.Name].Value = 0d;
+                }
+                if (Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfWt.Name].Value) > 0 && Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColWt.Name].Value) > 0)
+                {
+                    double dFShWtper = Math.Round(100 - (Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfWt.Name].Value) * 100 / Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColWt.Name].Value)), 2);
+                    grdTakaDet.CurrentRow.Cells[ColfShWtPer.Name].Value = dFShWtper;
+                    grdTakaDet.CurrentRow.Cells[ColFShWt.Name].Value = Math.Round((Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColWt.Name].Value) - Liabrary.Extension.ToDouble(grdTakaDet.CurrentRow.Cells[ColfWt.Name].Value)), 2);
+                }
+                else
+                {
+                    grdTakaDet.CurrentRow.Cells[ColfShWtPer.Name].Value = 0d;
+                    grdTakaDet.CurrentRow.Cells[ColFShWt.Name].Value = 0d;
+                }
                 UpdateValues();
             }
         }
