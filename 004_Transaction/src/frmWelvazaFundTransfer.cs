@@ -245,7 +245,7 @@ namespace Transaction {
                                         BaseClass.FillTable(Table1, cSQL);
                                         if (Table1.Rows.Count == 0) {
                                             using (DataTable Table2 = new DataTable()) {
-                                                cSQL = " Select WebMemberId from " + GlobalVars.gComDatabase + ".dbo.AccMst  Where WebMemberId = " + GWebMemberId.ToString();
+                                                cSQL = " Select WebMemberId from " + GlobalVars.gComDatabase + ".dbo.AccMst  Where WebMemberId = " + GWebMemberId.ToString() + " and isnull(WebMemberChr,'') <> 'P' ";
                                                 BaseClass.FillTable(Table2, cSQL);
                                                 if (Table2.Rows.Count == 0) {
                                                     BaseClass.ExecuteSQL("Insert into " + GlobalVars.gComDatabase + ".dbo.AccMst" +
@@ -260,7 +260,7 @@ namespace Transaction {
                                                     "," + GNomineName.v2c() + "," + GRelationShip1.v2c() + "," + GLocalOgs.v2c() + "," + GEmail.v2c() + "," + GBankName.v2c() + "," + GAcNo.v2c() + "," + GIFSC.v2c() +
                                                     "," + GPTaxNo.v2c() + "," + GCategoryType.v2c() + "," + GTAN.ToString() + "," + GPANNo.v2c() + "," + GAdharNo.v2c() + "," + GPtaxDate.ToString().v2c("D") + "," + Ggender.v2c() + ");");
                                                     using (DataTable Table3 = new DataTable()) {
-                                                        cSQL = " Select AccId,WebMemberId from " + GlobalVars.gComDatabase + ".dbo.AccMst  Where WebMemberId = " + GWebMemberId.ToString();
+                                                        cSQL = " Select AccId,WebMemberId from " + GlobalVars.gComDatabase + ".dbo.AccMst  Where WebMemberId = " + GWebMemberId.ToString() + " and isnull(WebMemberChr,'') <> 'P' ";
                                                         BaseClass.FillTable(Table3, cSQL);
                                                         if (Table3.Rows.Count > 0) {
                                                             int iAccId = Table3.Rows[0]["AccId"].ToInt32();
@@ -283,7 +283,7 @@ namespace Transaction {
                                             }
                                         } else {
                                             using (DataTable Table2 = new DataTable()) {
-                                                cSQL = " Select AccId,WebMemberId from " + GlobalVars.gComDatabase + ".dbo.AccMst  Where WebMemberId = " + GWebMemberId.ToString();
+                                                cSQL = " Select AccId,WebMemberId from " + GlobalVars.gComDatabase + ".dbo.AccMst  Where WebMemberId = " + GWebMemberId.ToString() + " and isnull(WebMemberChr,'') <> 'P' ";
                                                 BaseClass.FillTable(Table2, cSQL);
                                                 if (Table2.Rows.Count > 0) {
                                                     int iAccId = Table2.Rows[0]["AccId"].ToInt32();
@@ -308,6 +308,13 @@ namespace Transaction {
                                                         ", TAN = " + GTAN.ToString() + ", PTaxDate = " + GPtaxDate.ToString().v2c("D") + ", Gender = " + Ggender.v2c() +
                                                         " Where isnull(AccMst.AccId, 0) = " + iAccId.ToString() + " And isnull(AccMst.WebMemberId, 0) = " + iWebMemberId.ToString());
                                                     }
+                                                    using (DataTable Table3 = new DataTable()) {
+                                                        cSQL = "Select isnull(AccId,0) AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst Where isnull(AccId,0) = " + iAccId.ToString();
+                                                        BaseClass.FillTable(Table3, cSQL);
+                                                        if (Table3.Rows.Count == 0) {
+                                                            BaseClass.UpdateInCurrent("AccMst", "AccId", iAccId);
+                                                        }
+                                                    }
                                                 }
                                             }
                                         }
@@ -322,7 +329,7 @@ namespace Transaction {
                     }
 
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
             }
             txtProgBar.Text = "...Import Member Data Sucessfully...";
@@ -572,6 +579,13 @@ namespace Transaction {
                                                         ", TAN = " + GTAN.ToString() + ", PTaxDate = " + GPtaxDate.ToString().v2c("D") + ", Gender = " + Ggender.v2c() +
                                                         " Where isnull(AccMst.AccId, 0) = " + iAccId.ToString() + " And isnull(AccMst.WebMemberId, 0) = " + iWebMemberId.ToString() + " And isnull(AccMst.WebMemberChr, '') = 'P' ");
                                                     }
+                                                    using (DataTable Table3 = new DataTable()) {
+                                                        cSQL = "Select isnull(AccId,0) AccId from " + GlobalVars.gCurDatabase + ".dbo.AccMst Where isnull(AccId,0) = " + iAccId.ToString();
+                                                        BaseClass.FillTable(Table3, cSQL);
+                                                        if (Table3.Rows.Count == 0) {
+                                                            BaseClass.UpdateInCurrent("AccMst", "AccId", iAccId);
+                                                        }
+                                                    }
                                                 }
                                             }
                                         }
@@ -586,7 +600,7 @@ namespace Transaction {
                     }
 
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
             }
             txtProgBar.Text = "...Import Member Data Sucessfully...";
@@ -655,7 +669,7 @@ namespace Transaction {
                                         if (Table1.Rows.Count == 0) {
                                             int iWebMemberId = 0;
                                             using (DataTable Table2 = new DataTable()) {
-                                                cSQL = " Select * from " + GlobalVars.gCurDatabase + ".dbo.AccMst  Where WebMemberId = " + GMemberId.ToString();
+                                                cSQL = " Select * from " + GlobalVars.gCurDatabase + ".dbo.AccMst  Where WebMemberId = " + GMemberId.ToString() + " and isnull(WebMemberChr,'') <> 'P' ";
                                                 BaseClass.FillTable(Table2, cSQL);
                                                 if (Table2.Rows.Count > 0) {
                                                     iWebMemberId = Table2.Rows[0]["AccId"].ToInt32();
@@ -689,7 +703,7 @@ namespace Transaction {
                     }
 
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
                 try {
                     if (OnlineFunc.CheckForInternetConnection()) {
@@ -737,7 +751,7 @@ namespace Transaction {
                                         }
                                     }
                                     using (DataTable Table1 = new DataTable()) {
-                                        cSQL = " Select top 1 VouNo from " + GlobalVars.gCurDatabase + ".dbo.JournalMst  order by JournalId desc ";
+                                        cSQL = " Select top 1 VouNo from " + GlobalVars.gCurDatabase + ".dbo.JournalMst  where Entry = 'JRNL' " + " order by JournalId desc ";
                                         BaseClass.FillTable(Table1, cSQL);
                                         if (Table1.Rows.Count > 0) {
                                             iVoucher = Table1.Rows[0]["VouNo"].ToInt32() + 1;
@@ -751,7 +765,7 @@ namespace Transaction {
                                         if (Table1.Rows.Count == 0) {
                                             int iWebMemberId = 0;
                                             using (DataTable Table2 = new DataTable()) {
-                                                cSQL = " Select * from " + GlobalVars.gCurDatabase + ".dbo.AccMst  Where WebMemberId = " + GMemberId.ToString();
+                                                cSQL = " Select * from " + GlobalVars.gCurDatabase + ".dbo.AccMst  Where WebMemberId = " + GMemberId.ToString() + " and isnull(WebMemberChr,'') <> 'P' ";
                                                 BaseClass.FillTable(Table2, cSQL);
                                                 if (Table2.Rows.Count > 0) {
                                                     iWebMemberId = Table2.Rows[0]["AccId"].ToInt32();
@@ -784,7 +798,7 @@ namespace Transaction {
                     }
 
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
             }
             txtProgBar.Text = "...Import Data Sucessfully...";
@@ -888,7 +902,7 @@ namespace Transaction {
                     }
 
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
                 try {
                     if (OnlineFunc.CheckForInternetConnection()) {
@@ -936,7 +950,7 @@ namespace Transaction {
                                         }
                                     }
                                     using (DataTable Table1 = new DataTable()) {
-                                        cSQL = " Select top 1 VouNo from " + GlobalVars.gCurDatabase + ".dbo.JournalMst  order by JournalId desc ";
+                                        cSQL = " Select top 1 VouNo from " + GlobalVars.gCurDatabase + ".dbo.JournalMst  where Entry = 'JRNL' " + " order by JournalId desc ";
                                         BaseClass.FillTable(Table1, cSQL);
                                         if (Table1.Rows.Count > 0) {
                                             iVoucher = Table1.Rows[0]["VouNo"].ToInt32() + 1;
@@ -983,7 +997,7 @@ namespace Transaction {
                     }
 
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
             }
             txtProgBar.Text = "...Import Data Sucessfully...";
@@ -1099,7 +1113,7 @@ namespace Transaction {
                                         if (Table1.Rows.Count == 0) {
                                             int iWebMemberId = 0;
                                             using (DataTable Table2 = new DataTable()) {
-                                                cSQL = " Select * from " + GlobalVars.gCurDatabase + ".dbo.AccMst  Where WebMemberId = " + GMemberId.ToString();
+                                                cSQL = " Select * from " + GlobalVars.gCurDatabase + ".dbo.AccMst  Where WebMemberId = " + GMemberId.ToString() + " and isnull(WebMemberChr,'') <> 'P' ";
                                                 BaseClass.FillTable(Table2, cSQL);
                                                 if (Table2.Rows.Count > 0) {
                                                     if (cPaymentType == "REGISTER") {
@@ -1136,7 +1150,7 @@ namespace Transaction {
                         MessageBox.Show("Please Check your Internet Connection.", "Alert Message!");
                     }
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
             }
             txtProgBar.Text = "...Import Data Sucessfully...";
@@ -1287,7 +1301,7 @@ namespace Transaction {
                         MessageBox.Show("Please Check your Internet Connection.", "Alert Message!");
                     }
                 } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, "Alert Message!"); throw;
+                    MessageBox.Show(ex.Message, "Alert Message!");
                 }
             }
             txtProgBar.Text = "...Import Data Sucessfully...";
@@ -1301,7 +1315,7 @@ namespace Transaction {
                     try {
                         adap.SelectCommand.CommandTimeout = 0;
                         adap.Fill(Table);
-                    } catch (System.Data.SqlClient.SqlException) { }
+                    } catch (MySqlException) { }
                 }
             }
         }
@@ -1316,7 +1330,7 @@ namespace Transaction {
                             cmd.ExecuteNonQuery();
                             cmd.Dispose();
                             conn.Close();
-                        } catch (System.Data.SqlClient.SqlException sqlerr) {
+                        } catch (MySqlException sqlerr) {
                             MessageBox.Show(sqlerr.Message + "\n" + cSQL);
                             return false;
                         }
