@@ -74,6 +74,7 @@ namespace Transaction
                 if (frmL.Result != null)
                     if (frmL.Result.Count > 0)
                         nSearchId = frmL.Result[0]["SaleId"].ToInt32();
+                frmL.Dispose();
             }
             else if (ParamCombo != null)
                 nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
