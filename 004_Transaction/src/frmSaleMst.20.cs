@@ -29,25 +29,26 @@ namespace Transaction
                 // Blank or unparsable text converts through Extension.ToDateTime; whatever it
                 // returns is compared against the financial year range below.
                 DateTime lastDate = Extension.ToDateTime((object)((Control)(ZalverioMaskTextBox)sender).Text);
-                // A year before 1911 is treated as not yet entered; in that case the LR date text
-                // box is given this same value.
-                if (lastDate.Year < 1911)
+                // A year before 1911 is treated as not yet entered; otherwise the LR date text
+                // box, when it can be edited, is given this same value.
+                if (lastDate.Year > 1911 && this.txtLrDt.Visible && this.txtLrDt.Enabled)
                 {
                     ((Control)this.txtLrDt).Text = lastDate.ToShortDateString();
-                    // Re-reads the same lastDate that already failed the pre-1911 test above, so
-                    // the LrDt assignment inside this block does not run as written.
+                    // Re-reads the same lastDate that already passed the test above, so the LrDt
+                    // assignment inside this block runs as well.
                     if (Extension.ToDateTime((object) lastDate).Year > 1911)
                     {
                         (( SaleMst) bindingSource.Current).LrDt = Extension.ToDateTime((object) lastDate);
                     }
                 }
                 // The range is inclusive at both ends: FyStartDate and FyEndDate themselves are
-                // accepted. The message and refocus do not set e.Cancel, so focus can still leave
-                // the box after the alert.
+                // accepted. The message is followed by e.Cancel, so focus stays in the box after
+                // the alert.
                 if (lastDate < GlobalVars.FyStartDate || lastDate > GlobalVars.FyEndDate)
                 {
                     MessageBox.Show("Date must be within financial year range\n Between " + ((DateTime)GlobalVars.FyStartDate).ToShortDateString() + " and " + ((DateTime)GlobalVars.FyEndDate).ToShortDateString(), "Date Alert");
                     ((Control)this.txtInvDt).Focus();
+                    e.Cancel = true;
                 }
             }
         }
@@ -275,9 +276,9 @@ namespace Transaction
                 if (bottomAccount != null && ((Control)this.cboDAccId).Focused)
                 {
                     string r0;
-                    // No separator is placed between CityName and StateName, so they run together.
+                    // A space separates CityName and StateName, as it does the other parts.
                     // The address box is overwritten only when the joined text is not empty.
-                    r0 = Extension.Tostring((object)bottomAccount["BlockNo"]).Trim() + " " + Extension.Tostring(bottomAccount["Street"]).Trim() + " " + Extension.Tostring(bottomAccount["LandMark"]).Trim() + " " + Extension.Tostring(bottomAccount["AreaName"]).Trim() + " " + Extension.Tostring(bottomAccount["CityName"]).Trim() + Extension.Tostring(bottomAccount["StateName"]).Trim();
+                    r0 = Extension.Tostring((object)bottomAccount["BlockNo"]).Trim() + " " + Extension.Tostring(bottomAccount["Street"]).Trim() + " " + Extension.Tostring(bottomAccount["LandMark"]).Trim() + " " + Extension.Tostring(bottomAccount["AreaName"]).Trim() + " " + Extension.Tostring(bottomAccount["CityName"]).Trim() + " " + Extension.Tostring(bottomAccount["StateName"]).Trim();
                     if (r0 != "")
                     {
                         ((Control)this.TextAddress).Text = r0;
