@@ -179,6 +179,61 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Invoice, TCS: a party whose year's sales pass 50 lakh (a stored bill of 60 lakh in a book with ApplyTcs Y) gets TCS at
+        /// 1 % on the first line (no PAN); the party is then changed to one without earlier sales and a second line typed. The bill saves
+        /// 2000 with no TCS (the rate set for the first party stayed and was charged: 20, final 2020).</summary>
+        [Fact]
+        public void SaleInvoice_PartyChangedBelowTcsLimit_DropsTcs()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBigId = BaseClass.AddNewAccount("SALE TCS BIG PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nPartyId = BaseClass.AddNewAccount("SALE TCS PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("SALE TCS BOOK", "SALES BOOK", "SALES A/C", "");
+                foreach (string cAccDb in new[] { cDb, GlobalVars.gComDatabase + ".dbo." })
+                    BaseClass.ExecuteSQL("Update " + cAccDb + "AccMst Set ApplyTcs = 'Y' Where AccId = " + nBookId);
+                int nOldId = BaseClass.ExecScalar("Insert Into " + cDb + "SaleMst (Entry, Code, InvNo, InvDt, AccId, BookId, NetAmt) Values ('SALE', 'SALE', 900, '01/05/2024', "
+                    + nBigId + ", " + nBookId + ", 6000000); Select Max(SaleId) From " + cDb + "SaleMst").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate) Values (@p0, 100)", "SALE TCS ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtInvDt"), "15/06/2024");
+                    ComboBox cboAccId = LiabraryScreensTests.Find<ComboBox>(frm, "cboAccId");
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    foreach (int nAccId in new[] { nBigId, nPartyId })
+                    {
+                        cboAccId.SelectedValue = nAccId;
+                        LiabraryScreensTests.Leave(cboAccId);
+                        ComboBox cboBookId = LiabraryScreensTests.Find<ComboBox>(frm, "cboBookId");
+                        cboBookId.SelectedValue = nBookId;
+                        LiabraryScreensTests.Leave(cboBookId);
+                        grd.Focus();
+                        GridKeys.Enter(grd, "colItemId", "SALE TCS ITEM");
+                        GridKeys.Enter(grd, "ColQty", "10");
+                        GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                        if (nAccId == nBigId)
+                            Assert.Equal(10d, LiabraryScreensTests.Find<Control>(frm, "txtTCSAmt").Text.ToDouble());
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQL("Delete From " + cDb + "SaleMst Where SaleId = " + nOldId);
+                Assert.Equal("2000,0,2000", string.Join("; ", Read("Select NetAmt, TCSAmt, FinalAmt From " + cDb + "SaleMst Where AccId = " + nPartyId)
+                    .Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o.ToDouble())))));
+            });
+        }
+
         /// <summary>Sale Invoice, Add: a date outside the year, then a click on Customer: the year alert shows once and the date box keeps
         /// the focus (Mono's text box took the focus twice for the click, and Customer was validated when the alert's handler took the
         /// focus back: the alert again, "Customer should not be blank...", the focus in Customer).</summary>
