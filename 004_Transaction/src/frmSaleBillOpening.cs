@@ -177,9 +177,6 @@ namespace Transaction
             else
             {
                 SalemstService.Create(Salemst);
-                // Keeps the new id so the next view or filter reloads this bill and not the last
-                // row of the list.
-                nSearchId = Salemst.SaleId.ToInt32();
             }
             string strStatus = txtStatus.Text.Tostring().Trim().ToUpper();
             // A blank status is stored as P.
@@ -214,6 +211,9 @@ namespace Transaction
                 " And Entry = " + BaseClass.v2c(Entry, "C") + " And Code  = " + BaseClass.v2c(Code, "C") + "");
            
             FillViewTable();
+            // FillViewTable points nSearchId at the last row of the list; the saved bill's id is
+            // put back so the next view or filter reloads this bill.
+            nSearchId = Salemst.SaleId.ToInt32();
         }
 
         private void txtNetAmt_KeyDown(System.Object sender, KeyEventArgs e)
@@ -268,10 +268,10 @@ namespace Transaction
 
         private void txtInvDt_Enter(System.Object sender, System.EventArgs e)
         {
-            // An empty or early date is prefilled with FyStartDate when the field gains focus.
+            // An empty or early date is prefilled with the day before FyStartDate when the field gains focus.
             if (txtInvDt.Text.ToDateTime().Year < 1911)
             {
-                txtInvDt.Text = GlobalVars.FyStartDate.ToShortDateString();
+                txtInvDt.Text = GlobalVars.FyStartDate.AddDays(-1).ToShortDateString();
             }
         }
 
