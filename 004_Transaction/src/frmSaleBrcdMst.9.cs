@@ -53,7 +53,7 @@ namespace Transaction
                         this.cboStatus.Text = "C";
                         ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status = "C";
                     }
-                    else if (nAddEditMode == 1 && ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status.Tostring().Trim().ToUpper() != "P")
+                    else if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() != "CASH" && ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status.Tostring().Trim().ToUpper() != "P")
                     {
                         this.cboStatus.Text = "P";
                         ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status = "P";
