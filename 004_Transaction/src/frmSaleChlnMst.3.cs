@@ -138,8 +138,8 @@ namespace Transaction
 
             " where  convert(date,SaleOrdMst.OrdDt,106) <= " + txtChlDt.Text.v2c("D") + "" + strWhere1 + strWhere2 +
             " And ( round(isnull(SaleOrdDet.Pcs,0) - ( isnull(SaleChlnDet.Pcs,0) + isnull(SaleDet.Pcs,0) ),0) > 0 Or " +
-            "  round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,0) > 0 " +
-            "  Or  round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),0) > 0  )";
+            "  round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,2) > 0 " +
+            "  Or  round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),2) > 0  )";
 
             // The returned rows are DataRowViews over the columns named in this query. The column
             // aliases must stay in line with the dr[...] reads below.
@@ -221,7 +221,7 @@ namespace Transaction
                         if (nAddEditMode == 1 || nAddEditMode == 2)
                         {
                             bindingSourceDet.AddNew();
-                            ((SaleChlnDet)bindingSourceDet.Current).SrNo = srn = srn + 1;
+                            ((SaleChlnDet)bindingSourceDet.Current).SrNo = srn + 1;
 
                             if (dr["ItemId"].ToInt32() > 0)
                             {
