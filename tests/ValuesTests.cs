@@ -226,6 +226,46 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Challan: a DiscAmt of 10 typed on a line of 10 Qty with no rate (amount 0) saves DiscPer 0, not 10 x 100 / 0.</summary>
+        [Fact]
+        public void SaleChallan_DiscAmtOnZeroAmountLine_SavesZeroPercent()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.AddNewAccount("VALUES SALE CHALLAN BOOK", "SALES BOOK", "SALES A/C", "");
+                int nPartyId = BaseClass.AddNewAccount("VALUES SALE CHALLAN PARTY", "SALES", "SUNDRY DEBTORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "VALUES SALE CHALLAN ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Pick(frm, "cboBookId", nBookId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtChlDt"), "15/06/2024");
+                    Pick(frm, "cboAccId", nPartyId);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "VALUES SALE CHALLAN ITEM");
+                    GridKeys.Enter(grd, "ColQty", "10");
+                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                    GridKeys.Enter(grd, "ColDiscAmt", "10");
+                    GridKeys.TabTo(grd, "colItemId");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DataRow row = LiabraryScreensTests.Read("Select SaleChlnMst.SaleChlnId, SaleChlnDet.DiscPer From " + cDb + "SaleChlnMst Join " + cDb +
+                    "SaleChlnDet On SaleChlnDet.SaleChlnId = SaleChlnMst.SaleChlnId Where SaleChlnMst.AccId = " + nPartyId).Rows.Cast<DataRow>().Single();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleChlnDet Where SaleChlnId = @p0; Delete From " + cDb + "SaleChlnMst Where SaleChlnId = @p0", row["SaleChlnId"].ToInt32());
+                Assert.Equal(0, row["DiscPer"].ToDouble());
+            });
+        }
+
         /// <summary>Purchase Challan On Line for agent B, two lines of a party that already has a challan that day and book under agent A,
         /// quantities typed, Save: the lines go into a new challan of agent B, numbered 1 and 2 (they went into agent A's, both 1).</summary>
         [Fact]
