@@ -243,6 +243,41 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Bill Opening (frmSaleBillOpening, OPEN): book, customer, the empty date box entered and left (it takes 31/03/2024,
+        /// with no date warning) and an amount of 1000: the bill is stored with that date.</summary>
+        [Fact]
+        public void SaleBillOpening_EmptyDateTakesDayBeforeYear()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("OPENING BILL CUSTOMER", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("OPENING BILL BOOK", "SALES BOOK", "SALES A/C", "");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = Open(frmMdi, "Transaction.frmSaleBillOpening", "OPEN", "mnuSaleOpening");
+                    Pick(frm, "cboBookId", nBookId);
+                    Pick(frm, "cboAccId", nPartyId);
+                    Control txtInvDt = L.Find<Control>(frm, "txtInvDt");
+                    txtInvDt.Focus();
+                    L.Leave(txtInvDt);
+                    Assert.Equal(0, closer.Closed);
+                    Type(frm, "txtFinalAmt", "1000");
+                    frm.RaiseSave_Click();
+                    L.Pump(800);
+                    frm.Close();
+                }
+                frmMdi.Close();
+
+                int nSaleId = BaseClass.ExecScalar("Select SaleId From " + cDb + "SaleMst Where AccId = " + nPartyId).ToInt32();
+                string cSaved = Rows("Select Code, InvDt From " + cDb + "SaleMst Where SaleId = " + nSaleId);
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "AdjBillMst Where RecordId = @p0 And Code = 'OPEN'; Delete From " + cDb + "SaleMst Where SaleId = @p0", nSaleId);
+                Assert.Equal("OPEN,31/03/2024", cSaved);
+            });
+        }
+
         static int Item(string cName)
         {
             BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName) Values (@p0)", cName);
