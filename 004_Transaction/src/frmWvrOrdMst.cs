@@ -218,7 +218,7 @@ namespace Transaction
             {
                 txtVatavAmt.Text = Math.Round((txtVatav.Text.ToDouble() * nTotAmt) / 100, 2).ToString("0.00");
             }
-            else if (txtVatavAmt.Text.ToDouble() > 0)
+            else if (txtVatavAmt.Text.ToDouble() > 0 && nTotAmt != 0)
             {
                 txtVatav.Text = Math.Round( ( (txtVatavAmt.Text.ToDouble() * 100) / nTotAmt), 2).ToString("0.00");
             }
@@ -229,7 +229,7 @@ namespace Transaction
             {
                 txtLessAmt.Text = Math.Round((txtLessPer.Text.ToDouble() * nTotAmt) / 100, 2).ToString("0.00");
             }
-            else if (txtLessAmt.Text.ToDouble() > 0)
+            else if (txtLessAmt.Text.ToDouble() > 0 && nTotAmt != 0)
             {
                 txtLessPer.Text = Math.Round(((txtLessAmt.Text.ToDouble() * 100) / nTotAmt), 2).ToString("0.00");
             }
@@ -240,7 +240,7 @@ namespace Transaction
             {
                 txtAddAmt.Text = Math.Round((txtAddPer.Text.ToDouble() * nTotAmt) / 100, 2).ToString("0.00");
             }
-            else if (txtAddAmt.Text.ToDouble() > 0)
+            else if (txtAddAmt.Text.ToDouble() > 0 && nTotAmt != 0)
             {
                 txtAddPer.Text = Math.Round(((txtAddAmt.Text.ToDouble() * 100) / nTotAmt), 2).ToString("0.00");
             }
@@ -319,9 +319,11 @@ namespace Transaction
             else
             {
                 WvrOrdmstService.Create(WvrOrdmst);
+                FillViewTable();
                 // After Create the record carries its new id. Keeping it as the search id lets the
                 // form return to this order.
                 nSearchId = WvrOrdmst.WvrOrdId.ToInt32();
+                return;
             }
 
             FillViewTable();
