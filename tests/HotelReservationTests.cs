@@ -103,55 +103,72 @@ namespace Tests
         [Fact]
         public void CheckIn_TurnedUnbilled_SavedWithoutCharges()
         {
-            Sta.Run(() =>
+            Sta.Run(() => Assert.Equal("N,0,4000", CheckIn("702", frm =>
             {
-                LiabraryScreensTests.PrepareCompany();
-                string cDb = GlobalVars.gCurDatabase + ".dbo.";
-                int nBookId = BaseClass.ExecScalarParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2); Select Max(AccId) From " + cDb + "AccMst",
-                    "HOTEL UNBILLED BOOK", "SALES BOOK", "A").ToInt32();
-                int nTypeId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1); Select Max(RoomTypeId) From " + cDb + "RoomTypeMst", "STANDARD", "ROOM").ToInt32();
-                int nRoomId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, IsActive) Values (@p0, @p1, @p2, 2, 2000, 'Y'); Select Max(RoomId) From " +
-                    cDb + "RoomMst", "ROOM", "702", nTypeId).ToInt32();
-                Form frmMdi = LiabraryScreensTests.NewMdi();
-                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "RSRV", new object[] { "RSRV" }, "mnuReserveMst");
-                LiabraryScreensTests.Pump(1000);
-                frm.RaiseInsert_Click();
-                LiabraryScreensTests.Pump(300);
-                Type(frm, "cboEType", "CheckIn");
-                Type(frm, "cboIsBilled", "Y");
-                Type(frm, "cboPayType", "Credit");
-                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextAccName"), "HOTEL GUEST UNBILLED");
-                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextMobNo"), "9876500702");
-                Type(frm, "txtBookingDt", "10/06/2024");
-                Type(frm, "txtCheckInDt", "10/06/2024");
-                Type(frm, "txtCheckInTime", "12:00 PM");
-                Type(frm, "txtCheckOutDt", "12/06/2024");
-                Type(frm, "txtCheckOutTime", "11:00 AM");
-                Form[] aPicked = new Form[1];
-                using (Timer picker = PickRoom(nRoomId, aPicked))
-                {
-                    LiabraryScreensTests.Find<Button>(frm, "btnRoomStatus").PerformClick();
-                }
-                aPicked[0].Dispose();
-                LiabraryScreensTests.Pump(300);
                 Type(frm, "txtSChargePerc", "10");
                 Type(frm, "cboIsBilled", "N");
-                using (DialogCloser closer = new DialogCloser())
-                {
-                    frm.RaiseSave_Click();
-                    LiabraryScreensTests.Pump(800);
-                }
-                frm.Close();
-                frmMdi.Close();
-                int nReserveId = Rows("Select Max(ReserveId) From " + cDb + "ReserveDet Where RoomId = " + nRoomId).ToInt32();
-                string cRsrv = Rows("Select IsBilled, SChargeAmt, TotGrossAmt From " + cDb + "ReserveMst Where ReserveId = " + nReserveId);
-                // The booking, the room and the book go again: the reports test counts the rooms, the billed check-in takes the first sales book.
-                BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId = @p0; Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " +
-                    cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p1; Delete From " + cDb + "AccMst Where AccId = @p2", nReserveId, nRoomId, nBookId);
-                Assert.Equal("N,0,4000", cRsrv);
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-            });
+            }, "IsBilled, SChargeAmt, TotGrossAmt")));
+        }
+
+        /// <summary>A billed check-in of room 703 for two nights at 2000 with no service charge and 200 typed as its less amount: it is
+        /// stored with less 5 %, 200, and a gross of 3800.</summary>
+        [Fact]
+        public void CheckIn_LessAmountTyped_SavedInGross()
+        {
+            Sta.Run(() => Assert.Equal("5,200,3800", CheckIn("703", frm => Type(frm, "txtLessAmt", "200"), "LessPerc, LessAmt, TotGrossAmt")));
+        }
+
+        /// <summary>A billed credit check-in of room cRoom (2000 a night) from 10/06/2024 noon to 12/06/2024 11 am, entered as the menu
+        /// opens the screen, then Charges, then saved; cColumns of its ReserveMst row. The booking, the room and the book go again: the
+        /// reports test counts the rooms, the billed check-in takes the first sales book.</summary>
+        static string CheckIn(string cRoom, Action<frmNavigation> Charges, string cColumns)
+        {
+            LiabraryScreensTests.PrepareCompany();
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nBookId = BaseClass.ExecScalarParam("Insert Into " + cDb + "AccMst (AccName, AccType, BookChr) Values (@p0, @p1, @p2); Select Max(AccId) From " + cDb + "AccMst",
+                "HOTEL CHARGES BOOK", "SALES BOOK", "A").ToInt32();
+            int nTypeId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomTypeMst (RoomTypeName, Entry) Values (@p0, @p1); Select Max(RoomTypeId) From " + cDb + "RoomTypeMst", "STANDARD", "ROOM").ToInt32();
+            int nRoomId = BaseClass.ExecScalarParam("Insert Into " + cDb + "RoomMst (Entry, RoomName, RoomTypeId, NoOfBed, Amount, IsActive) Values (@p0, @p1, @p2, 2, 2000, 'Y'); Select Max(RoomId) From " +
+                cDb + "RoomMst", "ROOM", cRoom, nTypeId).ToInt32();
+            Form frmMdi = LiabraryScreensTests.NewMdi();
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmReserveMst", "RSRV", new object[] { "RSRV" }, "mnuReserveMst");
+            LiabraryScreensTests.Pump(1000);
+            frm.RaiseInsert_Click();
+            LiabraryScreensTests.Pump(300);
+            Type(frm, "cboEType", "CheckIn");
+            Type(frm, "cboIsBilled", "Y");
+            Type(frm, "cboPayType", "Credit");
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextAccName"), "HOTEL GUEST " + cRoom);
+            LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "TextMobNo"), "9876500" + cRoom);
+            Type(frm, "txtBookingDt", "10/06/2024");
+            Type(frm, "txtCheckInDt", "10/06/2024");
+            Type(frm, "txtCheckInTime", "12:00 PM");
+            Type(frm, "txtCheckOutDt", "12/06/2024");
+            Type(frm, "txtCheckOutTime", "11:00 AM");
+            Form[] aPicked = new Form[1];
+            using (Timer picker = PickRoom(nRoomId, aPicked))
+            {
+                LiabraryScreensTests.Find<Button>(frm, "btnRoomStatus").PerformClick();
+            }
+            aPicked[0].Dispose();
+            LiabraryScreensTests.Pump(300);
+            Charges(frm);
+            using (DialogCloser closer = new DialogCloser())
+            {
+                frm.RaiseSave_Click();
+                LiabraryScreensTests.Pump(800);
+            }
+            frm.Close();
+            frmMdi.Close();
+            int nReserveId = Rows("Select Max(ReserveId) From " + cDb + "ReserveDet Where RoomId = " + nRoomId).ToInt32();
+            string cRsrv = Rows("Select " + cColumns + " From " + cDb + "ReserveMst Where ReserveId = " + nReserveId);
+            int nSaleId = Rows("Select isnull(Max(SaleId),0) From " + cDb + "SaleMst Where ReserveId = " + nReserveId).ToInt32();
+            BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p3); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p3; Delete From " +
+                cDb + "SaleMst Where SaleId = @p3; Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb +
+                "RoomMst Where RoomId = @p1; Delete From " + cDb + "AccMst Where AccId = @p2", nReserveId, nRoomId, nBookId, nSaleId);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            return cRsrv;
         }
 
         /// <summary>Answers the Room Status dialog as a user does: the room's tile selected, then PageUp.</summary>
