@@ -301,6 +301,121 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Invoice, a supplier's challan of two lines (PURC CHALLAN ITEM A and B), line A already billed on another
+        /// invoice; the new bill's From CHALLAN and that challan picked from the pending list: the bill takes line B alone (every line of
+        /// the challan came in, and line A was billed twice).</summary>
+        [Fact]
+        public void PurchaseInvoice_ChallanPartlyBilledElsewhere_BringsOnlyOpenLine()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC CHALLAN PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                string cItemSql = "Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, 100); Select Max(ItemId) From " + cDb + "ItemMst";
+                int nItemA = BaseClass.ExecScalarParam(cItemSql, "PURC CHALLAN ITEM A").ToInt32(), nItemB = BaseClass.ExecScalarParam(cItemSql, "PURC CHALLAN ITEM B").ToInt32();
+                int nChlnId = BaseClass.ExecScalarParam("Insert Into " + cDb + "PurcChlnMst (Entry, Code, ChlNo, ChlDt, AccId) Values ('PCHL', 'PCHL', 901, @p0, @p1); Select Max(PurcChlnId) From " + cDb + "PurcChlnMst", new DateTime(2024, 6, 10), nPartyId).ToInt32();
+                string cLineSql = "Insert Into " + cDb + "PurcChlnDet (PurcChlnId, SrNo, ItemId, Qty, Rate, Amt, RateApp) Values (@p0, @p1, @p2, 10, 100, 1000, 'Qty'); Select Max(PurcChlnDetId) From " + cDb + "PurcChlnDet";
+                int nLineA = BaseClass.ExecScalarParam(cLineSql, nChlnId, 1, nItemA).ToInt32();
+                BaseClass.ExecScalarParam(cLineSql, nChlnId, 2, nItemB);
+                int nOtherId = BaseClass.ExecScalarParam("Insert Into " + cDb + "PurcMst (Entry, Code, AccId, SerialDt) Values ('PURC', 'PURC', @p0, @p1); Select Max(PurcId) From " + cDb + "PurcMst", nPartyId, new DateTime(2024, 6, 12)).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "PurcDet (PurcId, SrNo, ItemId, Qty, PurcChlnDetId) Values (@p0, 1, @p1, 10, @p2)", nOtherId, nItemA, nLineA);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                // The pending challans' list gets the challan chosen with Enter; other dialogs are closed.
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += (o, ev) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        DataGridView grdList = dlg is frmSelectionList ? LiabraryScreensTests.Find<DataGridView>(dlg, "grdSelection") : null;
+                        DataGridViewRow row = grdList == null ? null : grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["PurcChlnId"].Value.ToInt32() == nChlnId);
+                        if (row == null)
+                        {
+                            dlg.Close();
+                            continue;
+                        }
+                        grdList.CurrentCell = row.Cells["ChlNo"];
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grdList, new object[] { new KeyEventArgs(Keys.Enter) });
+                    }
+                };
+                closer.Start();
+                try
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    DataGridView grd = NewBill(frm, nBookId, nPartyId, "PB-CH1");
+                    ComboBox cboFromOrdChl = LiabraryScreensTests.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedItem = "Challan";
+                    HotelReservationTests.Key(cboFromOrdChl, Keys.Tab);
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(new[] { nItemB }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["colItemId"].Value.ToInt32()).ToArray());
+                    frm.Close();
+                }
+                finally
+                {
+                    closer.Stop();
+                    frmMdi.Close();
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcDet Where PurcId = @p0; Delete From " + cDb + "PurcMst Where PurcId = @p0; Delete From " + cDb + "PurcChlnDet Where PurcChlnId = @p1; Delete From " + cDb + "PurcChlnMst Where PurcChlnId = @p1", nOtherId, nChlnId);
+                }
+            });
+        }
+
+        /// <summary>Purchase Invoice, a line of Qty 2.5 priced on Qty with a rate difference of 2 typed in its cell: the rate difference
+        /// amount is 5.00 (the Qty was cut to a whole number first).</summary>
+        [Fact]
+        public void PurchaseInvoice_RateDiffOnFractionalQty_KeepsTheFraction()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC RATEDIFF PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, 40)", "PURC RATEDIFF ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    DataGridView grd = NewBill(frm, nBookId, nPartyId, "PB-RD1");
+                    GridKeys.Enter(grd, "colItemId", "PURC RATEDIFF ITEM");
+                    GridKeys.Enter(grd, "ColQty", "2.5");
+                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                    GridKeys.Enter(grd, "ColRateDiff", "2");
+                    Assert.Equal(5d, grd.Rows[0].Cells["ColRateDiffAmt"].Value.ToDouble());
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
+        /// <summary>Purchase Invoice, a line of a GST5 item (no VAT): the bill's zero-rated taxable amount (gAmt0) stays 0 (every row with
+        /// no VAT rate was counted in it, GST-rated or not).</summary>
+        [Fact]
+        public void PurchaseInvoice_GstRatedLine_LeavesZeroSlabEmpty()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC SLAB PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, PurchRate, GstId) Select @p0, 45, GstId From " + cDb + "GstMst Where GstName = 'GST5'", "PURC SLAB ITEM");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    DataGridView grd = NewBill(frm, nBookId, nPartyId, "PB-SL1", new[] { "PURC SLAB ITEM", "10" });
+                    Assert.Equal(new[] { 450d, 0d }, new[] { grd.Rows[0].Cells["colAmt"].Value.ToDouble(), ((Transaction.Models.PurcMst.PurcMst)frm.bindingSource.Current).gAmt0.ToDouble() });
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>A click on line 1's Qty cell as the message loop delivers it.</summary>
         static void ClickQty(DataGridView grd)
         {
