@@ -139,7 +139,9 @@ namespace Transaction
                             grdPurcChln.CurrentRow.Cells[ColMrp.Name].Value = frmSelItem.Result[0]["Mrp"].ToDouble();
                             grdPurcChln.CurrentRow.Cells[ColRate.Name].Value = frmSelItem.Result[0]["Rate"].ToDouble();
                         }
+                        frmSelItem.Dispose();
                     }
+                    pfrmMsgBox.Dispose();
                 }
             }
             // This is never reached with Escape, because Escape returns at the top of the handler.
@@ -164,6 +166,7 @@ namespace Transaction
                         string pstrOrdChr = ((SaleInqMst)bindingSource.Current).OrdChr.Tostring();
                         frmAttachDocs pfrmAttachDocs = new frmAttachDocs(Entry, Code, pnPara, pnOrdNoPara, pstrOrdChr, "SaleInqMst");
                         pfrmAttachDocs.ShowDialog();
+                        pfrmAttachDocs.Dispose();
                     }
                 }
             }
