@@ -153,7 +153,9 @@ namespace Transaction
                         grdPurcChln.CurrentRow.Cells[ColRate.Name].Value = Extension.ToDouble(selectionform.Result[0]["Rate"]);
                      }
                   }
+                  selectionform.Dispose();
                }
+               msg.Dispose();
             }
          }
          if (grdPurcChln.ReadOnly == true && e.KeyCode == Keys.Escape)
@@ -204,7 +206,7 @@ namespace Transaction
             string Ordchr = Extension.Tostring(Model.OrdChr);
             frmAttachDocs msg = new frmAttachDocs(this.Entry, this.Code, ID, Ordno, Ordchr,"SaleOrdMst");
             msg.ShowDialog();
-
+            msg.Dispose();
          }
 
       }
