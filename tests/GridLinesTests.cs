@@ -272,6 +272,90 @@ namespace Tests
             });
         }
 
+        /// <summary>Two sale orders: one on Sale Order (SORD) with a line of 5 Pcs at 50 on Pcs (no Qty), then one on Sale Order
+        /// Opening (GOPN), whose control centre drops lines without Qty (LASTGRIDDATA). The first order keeps its line (the opening
+        /// order's Save deleted the Qty-less lines of every order).</summary>
+        [Fact]
+        public void SaleOrder_SavedWithLastGridData_KeepsOtherOrdersLines()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("ORDER LINES PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("ORDER LINES BOOK", "SALES BOOK", "SALES A/C", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate) Values (@p0, 50)", "ORDER LINES ITEM");
+                string cCenter = "frmSaleOrdMst_GOPN_Center";
+                string cCenterTable = GlobalVars.gComDatabase + ".dbo.UserRepXml";
+                BaseClass.ExecuteSQLParam("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
+                    cCenter, GlobalVars.gnCompId, "<" + cCenter + "><column name=\"LASTGRIDDATA\" Value=\"Y\" /></" + cCenter + ">");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    SaveSaleOrder(frmMdi, "SORD", "mnuSaleOrder", "10/06/2024", nPartyId, nBookId, "ORDER LINES ITEM", "ColPcs", "5", "ColRateApp", "ColPcs");
+                    SaveSaleOrder(frmMdi, "GOPN", "mnuSaleOrdOpen", "01/04/2024", nPartyId, nBookId, "ORDER LINES ITEM", "colQty", "10", "ColRateApp", "colQty");
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
+                DataTable dt = new DataTable();
+                BaseClass.FillTable(dt, "Select SaleOrdMst.Code, Pcs, Qty From " + cDb + "SaleOrdDet Inner Join " + cDb + "SaleOrdMst On SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId"
+                    + " Where AccId = " + nPartyId + " Order By SaleOrdMst.SaleOrdId");
+                Assert.Equal("SORD,5,0; GOPN,0,10", string.Join("; ", dt.Rows.Cast<DataRow>().Select(r => r["Code"].Tostring() + "," + r["Pcs"].ToDouble() + "," + r["Qty"].ToDouble())));
+            });
+        }
+
+        /// <summary>A sale order line of an item without a rate (amount 0), 10 on Qty and 5 typed as its discount amount: the order
+        /// is saved with a discount percentage of 0 (it was 5 * 100 / 0, infinite).</summary>
+        [Fact]
+        public void SaleOrder_DiscountAmountOnZeroAmountLine_SavedWithZeroPercent()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("ORDER DISCOUNT PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("ORDER DISCOUNT BOOK", "SALES BOOK", "SALES A/C", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "ORDER DISCOUNT ITEM");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    SaveSaleOrder(frmMdi, "SORD", "mnuSaleOrder", "10/06/2024", nPartyId, nBookId, "ORDER DISCOUNT ITEM", "colQty", "10", "ColRateApp", "colQty", "ColDiscAmt", "5");
+                }
+                frmMdi.Close();
+                object oDiscPer = BaseClass.ExecScalar("Select DiscPer From " + cDb + "SaleOrdDet Inner Join " + cDb + "SaleOrdMst On SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId Where AccId = " + nPartyId);
+                Assert.Equal(0d, oDiscPer.ToDouble());
+            });
+        }
+
+        /// <summary>Opens frmSaleOrdMst with cCode, adds an order of cDate for the party and book with one line of cItem and the
+        /// given column/value pairs typed on it (ColRateApp takes the header of the column named), saves and closes it.</summary>
+        static void SaveSaleOrder(Form frmMdi, string cCode, string cMenu, string cDate, int nPartyId, int nBookId, string cItem, params string[] aCells)
+        {
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleOrdMst", cCode, null, cMenu);
+            L.Pump(1000);
+            frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+            frm.RaiseInsert_Click();
+            L.Pump(300);
+            L.Enter(L.Find<Control>(frm, "txtOrdDt"), cDate);
+            foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
+            {
+                ComboBox cbo = L.Find<ComboBox>(frm, (string)pick[0]);
+                cbo.SelectedValue = pick[1];
+                L.Leave(cbo);
+            }
+            DataGridView grd = L.Find<DataGridView>(frm, "grdPurcChln");
+            grd.Focus();
+            GridKeys.Enter(grd, "colItemId", cItem);
+            for (int i = 0; i < aCells.Length; i += 2)
+            {
+                GridKeys.Enter(grd, aCells[i], aCells[i] == "ColRateApp" ? grd.Columns[aCells[i + 1]].HeaderText : aCells[i + 1]);
+            }
+            GridKeys.TabTo(grd, "colItemId");
+            frm.RaiseSave_Click();
+            L.Pump(1000);
+            frm.Close();
+        }
+
         internal static Control Focused(Control parent)
         {
             foreach (Control control in parent.Controls)
