@@ -292,8 +292,8 @@ namespace Tests
                 Form frmMdi = L.NewMdi();
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    SaveSaleOrder(frmMdi, "SORD", "mnuSaleOrder", "10/06/2024", nPartyId, nBookId, "ORDER LINES ITEM", "ColPcs", "5", "ColRateApp", "ColPcs");
-                    SaveSaleOrder(frmMdi, "GOPN", "mnuSaleOrdOpen", "01/04/2024", nPartyId, nBookId, "ORDER LINES ITEM", "colQty", "10", "ColRateApp", "colQty");
+                    SaveEntry(frmMdi, "Transaction.frmSaleOrdMst", "SORD", "mnuSaleOrder", "10/06/2024", nPartyId, nBookId, "ORDER LINES ITEM", "ColPcs", "5", "ColRateApp", "ColPcs");
+                    SaveEntry(frmMdi, "Transaction.frmSaleOrdMst", "GOPN", "mnuSaleOrdOpen", "01/04/2024", nPartyId, nBookId, "ORDER LINES ITEM", "colQty", "10", "ColRateApp", "colQty");
                 }
                 frmMdi.Close();
                 BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
@@ -301,6 +301,38 @@ namespace Tests
                 BaseClass.FillTable(dt, "Select SaleOrdMst.Code, Pcs, Qty From " + cDb + "SaleOrdDet Inner Join " + cDb + "SaleOrdMst On SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId"
                     + " Where AccId = " + nPartyId + " Order By SaleOrdMst.SaleOrdId");
                 Assert.Equal("SORD,5,0; GOPN,0,10", string.Join("; ", dt.Rows.Cast<DataRow>().Select(r => r["Code"].Tostring() + "," + r["Pcs"].ToDouble() + "," + r["Qty"].ToDouble())));
+            });
+        }
+
+        /// <summary>Sale inquiries (frmSaleInquiryMst, SINQ): one saved with a line of 5 Pcs at 50 on Pcs (no Qty); then, with the control
+        /// centre's LASTGRIDDATA turned on (lines without Qty are dropped), another saved. The first keeps its line (the second's Save
+        /// deleted the Qty-less lines of every inquiry).</summary>
+        [Fact]
+        public void SaleInquiry_SavedWithLastGridData_KeepsOtherInquiriesLines()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("INQUIRY LINES PARTY", "SALES", "SUNDRY DEBTORS", "");
+                int nBookId = BaseClass.AddNewAccount("INQUIRY LINES BOOK", "SALES BOOK", "SALES A/C", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate) Values (@p0, 50)", "INQUIRY LINES ITEM");
+                string cCenter = "frmSaleInquiryMst_SINQ_Center";
+                string cCenterTable = GlobalVars.gComDatabase + ".dbo.UserRepXml";
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    SaveEntry(frmMdi, "Transaction.frmSaleInquiryMst", "SINQ", "mnuSaleInquiry", "10/06/2024", nPartyId, nBookId, "INQUIRY LINES ITEM", "ColPcs", "5", "ColRateApp", "ColPcs");
+                    BaseClass.ExecuteSQLParam("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
+                        cCenter, GlobalVars.gnCompId, "<" + cCenter + "><column name=\"LASTGRIDDATA\" Value=\"Y\" /></" + cCenter + ">");
+                    SaveEntry(frmMdi, "Transaction.frmSaleInquiryMst", "SINQ", "mnuSaleInquiry", "11/06/2024", nPartyId, nBookId, "INQUIRY LINES ITEM", "colQty", "10", "ColRateApp", "colQty");
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
+                DataTable dt = new DataTable();
+                BaseClass.FillTable(dt, "Select Pcs, Qty From " + cDb + "SaleInqDet Inner Join " + cDb + "SaleInqMst On SaleInqMst.SaleInqId = SaleInqDet.SaleInqId"
+                    + " Where AccId = " + nPartyId + " Order By SaleInqMst.SaleInqId");
+                Assert.Equal("5,0; 0,10", string.Join("; ", dt.Rows.Cast<DataRow>().Select(r => r["Pcs"].ToDouble() + "," + r["Qty"].ToDouble())));
             });
         }
 
@@ -319,7 +351,7 @@ namespace Tests
                 Form frmMdi = L.NewMdi();
                 using (DialogCloser closer = new DialogCloser())
                 {
-                    SaveSaleOrder(frmMdi, "SORD", "mnuSaleOrder", "10/06/2024", nPartyId, nBookId, "ORDER DISCOUNT ITEM", "colQty", "10", "ColRateApp", "colQty", "ColDiscAmt", "5");
+                    SaveEntry(frmMdi, "Transaction.frmSaleOrdMst", "SORD", "mnuSaleOrder", "10/06/2024", nPartyId, nBookId, "ORDER DISCOUNT ITEM", "colQty", "10", "ColRateApp", "colQty", "ColDiscAmt", "5");
                 }
                 frmMdi.Close();
                 object oDiscPer = BaseClass.ExecScalar("Select DiscPer From " + cDb + "SaleOrdDet Inner Join " + cDb + "SaleOrdMst On SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId Where AccId = " + nPartyId);
@@ -327,11 +359,11 @@ namespace Tests
             });
         }
 
-        /// <summary>Opens frmSaleOrdMst with cCode, adds an order of cDate for the party and book with one line of cItem and the
-        /// given column/value pairs typed on it (ColRateApp takes the header of the column named), saves and closes it.</summary>
-        static void SaveSaleOrder(Form frmMdi, string cCode, string cMenu, string cDate, int nPartyId, int nBookId, string cItem, params string[] aCells)
+        /// <summary>Opens cScreen (frmSaleOrdMst or frmSaleInquiryMst) with cCode, adds an entry of cDate for the party and book with one
+        /// line of cItem and the given column/value pairs typed on it (ColRateApp takes the header of the column named), saves and closes it.</summary>
+        static void SaveEntry(Form frmMdi, string cScreen, string cCode, string cMenu, string cDate, int nPartyId, int nBookId, string cItem, params string[] aCells)
         {
-            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleOrdMst", cCode, null, cMenu);
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cScreen, cCode, null, cMenu);
             L.Pump(1000);
             frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
             frm.RaiseInsert_Click();
