@@ -82,7 +82,7 @@ namespace Transaction
 
             // The book is first set to the first entry so BookId is never empty. It is then
             // replaced by the last used book below, if there is one.
-            if (LastBookId > 0)
+            if (cboBookId.Items.Count > 0)
             {
                 cboBookId.SelectedIndex = 0;
                 ((Transaction.Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).BookId = cboBookId.SelectedValue.ToInt32();
@@ -170,16 +170,6 @@ namespace Transaction
             grdAdjBill.AllowUserToAddRows = false;
             // New rows are switched off first so the placeholder row is not counted and never
             // becomes current during the delete loop.
-            for (var i = grdAdjBill.Rows.Count; i >= 1; i--)
-            {
-                // Each row is made current before deleting because the delete and RemoveCurrent
-                // act on bindingSourceSubDet.Current, not on the loop index. The loop counts down
-                // from the last row so removals never shift rows still to be visited.
-                grdAdjBill.CurrentCell = grdAdjBill[0, i - 1];
-                PurcRtnmstService.DeletePurcRtnAdjDet((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current);
-                bindingSourceSubDet.RemoveCurrent();
-            }
-            bindingSourceSubDet.CurrencyManager.Refresh();
 
             bool b = true;
             int nPurcRtnId = ((Transaction.Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).PurcRtnId.ToInt32();
@@ -201,6 +191,17 @@ namespace Transaction
             {
                 if (oSelectionList.Result.Count > 0)
                 {
+                    for (var i = grdAdjBill.Rows.Count; i >= 1; i--)
+                    {
+                        // Each row is made current before deleting because the delete and RemoveCurrent
+                        // act on bindingSourceSubDet.Current, not on the loop index. The loop counts down
+                        // from the last row so removals never shift rows still to be visited.
+                        grdAdjBill.CurrentCell = grdAdjBill[0, i - 1];
+                        PurcRtnmstService.DeletePurcRtnAdjDet((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current);
+                        bindingSourceSubDet.RemoveCurrent();
+                    }
+                    bindingSourceSubDet.CurrencyManager.Refresh();
+
                     ((Transaction.Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).DocNo = oSelectionList.Result[0]["InvNo"].Tostring().Trim();
                     txtDocNo.Text = oSelectionList.Result[0]["InvNo"].Tostring().Trim();
 
