@@ -87,6 +87,7 @@ namespace Transaction
                 {
                     nSearchId = Extension.ToInt32(searches.Result[0]["PurcRtnId"]);
                 }
+                searches.Dispose();
             }
             await FilterPurcRtnMst();
             this.bindingNavigator.Focus();
@@ -153,7 +154,7 @@ namespace Transaction
                 }
                 int Copies = frm.nCopy;
 
-                DataTable dtThermal = GetPrintTable(frm.nFInvNo, frm.nTInvNo, frm.cInvChr);
+                DataTable dtThermal = GetPrintTable(frm.nFInvNo, frm.nTInvNo, frm.cInvChr, frm.nBookId);
                 if (frm.Tag.Tostring().Trim() == "Mail")
                 {
                     Liabrary.frmeMailStatus EditForm = new Liabrary.frmeMailStatus(dtThermal, FName, "PurcRtnId");
@@ -220,7 +221,7 @@ namespace Transaction
             }
         }
 
-        private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr)
+        private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr, int nBookId = 0)
         {
             string qGST = "", sGST = "";
             List<string> lstGstcol = new List<string> { };
@@ -260,7 +261,7 @@ namespace Transaction
                 " convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompGstDate).ToShortDateString() + "',105) as CompGstDt, " +
                 " ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompLogo, " +
                 " ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompStamp, " +
-                " ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst where PurcRtnMst.PurcRtnId = " + ((PurcRtnMst)bindingSource.Current).PurcRtnId.ToInt32().ToString() + ") as eInvoiceImg, " +
+                " PurcRtnMst.eInvoiceImg as eInvoiceImg, " +
                 " ( select Photo from " + GlobalVars.gComDatabase + ".dbo.DesignMst where DesignMst.DesignId = PurcRtnDet.DesignId) as ProdDesImg,  " +
                 " isnull(PurcRtnMst.eInvoiceAckNo,'') eInvoiceAckNo,convert(varchar(10),PurcRtnMst.eInvoiceAckDt,105) eInvoiceAckDt,isnull(PurcRtnMst.eInvoiceIrn,'') eInvoiceIrn, " +
                 " isnull(PurcRtnMst.SerialNo,0) SerialNo,convert(varchar(10),PurcRtnMst.SerialDt,105) SerialDt, " +
@@ -276,7 +277,7 @@ namespace Transaction
                 " isnull(DAccMst.NewGstNo,'') DNewGstNo,isnull(DAccMst.landmark,'') DLandMark, " +
                 " isnull(DAccMst.PinCode,'') DPinCode,isnull(DAccMst.AccCode,'') DAccCode,isnull(DAccMst.AdharNo,'') DAdharNo, isnull(UnitMst.UnitName, '') UnitName, " +
 
-                " ( select eInvoiceImg from " + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst where PurcRtnMst.PurcRtnId = " + ((PurcRtnMst)bindingSource.Current).PurcRtnId.ToInt32().ToString() + ") as eInvoiceImg, " +
+                " PurcRtnMst.eInvoiceImg as eInvoiceImg, " +
 
                 " convert(varchar(10),AccMst.NewGstDate,105) NewGstDate, isnull(StationMst.CityName,'') Station, isnull(StateMst.StateName,'') StateName,isnull(CountryMst.CountryName,'') CountryName, " +
                 " isnull(AccMst.PhoneNo,'') AccPhoneNo,isnull(AccMst.MobNo,'') AccMobNo,isnull(AccMst.Pan,'') AccPan, " +
@@ -342,13 +343,14 @@ namespace Transaction
                 "             where SumDet.PurcRtnId = PurcRtnMst.PurcRtnId group by SumDet.PurcRtnId) " +
                 "             SumDet on SumDet.PurcRtnId = PurcRtnMst.PurcRtnId" +
                 " where isnull(PurcRtnMst.SerialNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() + " And isnull(PurcRtnMst.Entry,'') = " + Entry.v2c() + " And isnull(PurcRtnMst.Code,'') = " + Code.v2c()
+                + (BookWise_InvNo == "Y" && nBookId > 0 ? " And isnull(PurcRtnMst.BookId,0) = @p0" : "")
                 + " order by isnull(PurcRtnMst.SerialNo,0),isnull(PurcRtnDet.SrNo,0)";
 
         
 
             // The detail join gives one row per item line, so one return yields several rows. The
             // summary subquery puts the same totals on each of those rows.
-            BaseClass.FillTable(dt, sqlText);
+            BaseClass.FillTableParam(dt, sqlText, nBookId);
 
             foreach (DataRow item in dt.Rows)
             {
