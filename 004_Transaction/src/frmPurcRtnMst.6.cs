@@ -55,13 +55,20 @@ namespace Transaction
                         double InvBal = Math.Round(((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.Amount.ToDouble() - (((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.PrevRecAmt.ToDouble() + ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.RecAmt.ToDouble() + ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.PrevReturnAmt.ToDouble() + ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.ReturnAmt.ToDouble()), 2);
 
                     BalAmt = InvBal;
+                    if (AdjAmt > 0 && AdjAmt > BalAmt)
+                        {
+                        MessageBox.Show("Adjust Amount cannot be > Balance Amount", "Maple Systems");
+                        e.Cancel = true;
+                        return;
+                        }
                     // The amount being keyed in is taken off only for the balance cell; BalAmt
-                    // keeps the figure from before this entry so it can be used in the check
-                    // further down.
+                    // keeps the figure from before this entry, which was checked above before
+                    // any status is set.
                     InvBal -= AdjAmt;
                     grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value = InvBal;
                     // A bill whose balance is zero or below counts as closed, and C is also set on
-                    // the linked Purc and AdjBill when a Purc is present.
+                    // the linked Purc and AdjBill when a Purc is present. Above zero, the status
+                    // read from AdjBillMst is put back on the row and on a Purc closed here.
                     if (InvBal <= 0)
                         {
                         grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = "C";
@@ -70,6 +77,14 @@ namespace Transaction
                             {
                             ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).Purc.Status = "C";
                             ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.Status = "C";
+                            }
+                        }
+                    else
+                        {
+                        grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.Status;
+                        if (((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).Purc != null && ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).Purc.Status == "C")
+                            {
+                            ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).Purc.Status = ((Transaction.Models.PurcRtnMst.PurcRtnAdjDet)this.bindingSourceSubDet.Current).AdjBill.Status;
                             }
                         }
                     }
