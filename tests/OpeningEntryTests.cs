@@ -57,6 +57,32 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Order Opening (frmPurcOrdMst, GOPN): a line of 10 with no rate yet (amount 0) and a discount amount of 5
+        /// typed: the discount percentage stays 0 instead of becoming infinite.</summary>
+        [Fact]
+        public void PurchaseOrderOpening_DiscountOnZeroAmount_KeepsPercentZero()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                Item("ZERO AMOUNT ORDER ITEM");
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = Open(frmMdi, "Transaction.frmPurcOrdMst", "GOPN", "mnuPurcOrdOpen");
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurcChln");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "ZERO AMOUNT ORDER ITEM");
+                    GridKeys.Enter(grd, "colQty", "10");
+                    GridKeys.Enter(grd, "ColDiscAmt", "5");
+                    Assert.Equal(0d, grd.Rows[0].Cells["ColDiscPer"].Value.ToDouble());
+                    L.Click(frm, "btnCancel", 300);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Op. Grey Purchase (frmGreyPurcMst, GOPN): serial and invoice date 31/03/2024 (the LR date takes the invoice date),
         /// 2 takas, 100 m at 20 of a grey quality: no date warning, and the purchase is stored with its dates.</summary>
         [Fact]
