@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -80,6 +81,84 @@ namespace Tests
                     frm.Close();
                 }
                 frmMdi.Close();
+            });
+        }
+
+        /// <summary>Purchase Order (frmPurcOrdMst, PORD): an order of 10 at 50 saved, then edited and taken From Inquiry, where an
+        /// approved inquiry line of 4 at 25 with a second discount of 10 is chosen: the saved order holds the inquiry's line, 90, in place
+        /// of the old one.</summary>
+        [Fact]
+        public void PurchaseOrder_EditFromInquiry_TakesTheInquiryLine()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                string cApprove = GlobalVars.IsApprove;
+                GlobalVars.IsApprove = "N";
+                int nPartyId = BaseClass.AddNewAccount("INQUIRY ORDER SUPPLIER", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nBookId = BaseClass.AddNewAccount("INQUIRY ORDER BOOK", "PURCHASE BOOK", "PURCHASE A/C", "");
+                int nItemId = Item("INQUIRY ORDER ITEM");
+                int nInqDetId = -1;
+                // The inquiry list gets the inquiry line chosen with Enter; other dialogs (message boxes) are closed.
+                Timer chooser = new Timer { Interval = 200 };
+                chooser.Tick += (o, ev) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        DataGridView grdList = dlg is frmSelectionList ? L.Find<DataGridView>(dlg, "grdSelection") : null;
+                        DataGridViewRow row = grdList == null ? null : grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["PurcInqDetId"].Value.ToInt32() == nInqDetId);
+                        if (row == null)
+                        {
+                            dlg.Close();
+                            continue;
+                        }
+                        grdList.CurrentCell = row.Cells["OrdNo"];
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grdList, new object[] { new KeyEventArgs(Keys.Enter) });
+                    }
+                };
+                chooser.Start();
+                Form frmMdi = L.NewMdi();
+                frmNavigation frm = Open(frmMdi, "Transaction.frmPurcOrdMst", "PORD", "mnuPurcOrd");
+                Pick(frm, "cboAccId", nPartyId);
+                Pick(frm, "cboBookId", nBookId);
+                Type(frm, "txtOrdDt", "15/06/2024");
+                DataGridView grd = L.Find<DataGridView>(frm, "grdPurcChln");
+                grd.Focus();
+                GridKeys.Enter(grd, "colItemId", "INQUIRY ORDER ITEM");
+                GridKeys.Enter(grd, "colQty", "10");
+                GridKeys.Enter(grd, "ColRate", "50");
+                GridKeys.Enter(grd, "ColRateApp", grd.Columns["colQty"].HeaderText);
+                GridKeys.TabTo(grd, "colItemId");
+                frm.RaiseSave_Click();
+                L.Pump(800);
+                int nOrdId = BaseClass.ExecScalar("Select PurcOrdId From " + cDb + "PurcOrdMst Where AccId = " + nPartyId).ToInt32();
+                Assert.Equal(nItemId + ",10,500", Rows("Select ItemId, Qty, Amount From " + cDb + "PurcOrdDet Where PurcOrdId = " + nOrdId));
+
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "PurcInqMst (Entry, Code, OrdNo, OrdDt, ApprovalDt, BookId, AccId) Values ('PINQ', 'PINQ', 71, @p0, @p0, @p1, @p2)",
+                    new DateTime(2024, 6, 1), nBookId, nPartyId);
+                int nInqId = BaseClass.ExecScalarParam("Select Max(PurcInqId) From " + cDb + "PurcInqMst Where AccId = @p0", nPartyId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "PurcInqDet (PurcInqId, SrNo, ItemId, Qty, Rate, RateApp, Amount, Disc1Amt) Values (@p0, 1, @p1, 4, 25, @p2, 100, 10)",
+                    nInqId, nItemId, grd.Columns["colQty"].HeaderText);
+                nInqDetId = BaseClass.ExecScalarParam("Select PurcInqDetId From " + cDb + "PurcInqDet Where PurcInqId = @p0", nInqId).ToInt32();
+                L.Click(frm, "btnEdit", 500);
+                ComboBox cboFromOrder = L.Find<ComboBox>(frm, "cboFromOrder");
+                cboFromOrder.Focus();
+                cboFromOrder.SelectedItem = "Inquiry";
+                L.Leave(cboFromOrder);
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cboFromOrder, new object[] { EventArgs.Empty });
+                L.Pump(500);
+                frm.RaiseSave_Click();
+                L.Pump(800);
+                chooser.Dispose();
+                frm.Close();
+                frmMdi.Close();
+                GlobalVars.IsApprove = cApprove;
+
+                string cLines = Rows("Select ItemId, Qty, Amount, PurcInqDetId From " + cDb + "PurcOrdDet Where PurcOrdId = " + nOrdId);
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcOrdDet Where PurcOrdId = @p0; Delete From " + cDb + "PurcOrdMst Where PurcOrdId = @p0; Delete From " + cDb +
+                    "PurcInqDet Where PurcInqId = @p1; Delete From " + cDb + "PurcInqMst Where PurcInqId = @p1", nOrdId, nInqId);
+                Assert.Equal(nItemId + ",4,90," + nInqDetId, cLines);
             });
         }
 
