@@ -242,10 +242,10 @@ namespace Transaction
                 {
                     if (cboDAccId.Focused == true)
                     {
-                        // City and state are joined without a space between them. The address box
-                        // is only overwritten when the joined text is not empty.
-                        string cDAddress = drDAcc["BlockNo"].Tostring().Trim() + " " + drDAcc["Street"].Tostring().Trim() + " " + drDAcc["LandMark"].Tostring().Trim() + " " + drDAcc["AreaName"].Tostring().Trim() + " " + drDAcc["CityName"].Tostring().Trim() + drDAcc["StateName"].Tostring().Trim();
-                        if (cDAddress != "")
+                        // City and state are joined with a space between them. The address box
+                        // is only overwritten when the joined text is not blank.
+                        string cDAddress = drDAcc["BlockNo"].Tostring().Trim() + " " + drDAcc["Street"].Tostring().Trim() + " " + drDAcc["LandMark"].Tostring().Trim() + " " + drDAcc["AreaName"].Tostring().Trim() + " " + drDAcc["CityName"].Tostring().Trim() + " " + drDAcc["StateName"].Tostring().Trim();
+                        if (cDAddress.Trim() != "")
                         {
                             TextAddress.Text = cDAddress;
                         }
@@ -325,11 +325,12 @@ namespace Transaction
                                             "  Where DATE(orderMst.OrdDate) Between " + cFromdate.ToDateTime().ToString("yyyy-MM-dd").v2c("D") + " And " + cTodate.ToDateTime().ToString("yyyy-MM-dd").v2c("D") +
                                             " group by BookId, BookName, " +
                                             "  DATE(orderMst.OrdDate), " +
-                                            "  DistributorId,DistributorName,ItemId, ItemName ";
+                                            "  DistributorId,DistributorName,ItemId, ItemName " +
+                                            " order by DATE(orderMst.OrdDate), DistributorId ";
                             // This reads grouped daily sales from the remote MySQL database. The
-                            // rows come back ordered by the grouping columns only as far as the
-                            // server happens to return them, and the invoice loop below depends on
-                            // rows of the same date and distributor sitting next to each other.
+                            // rows come back ordered by date and distributor, and the invoice loop
+                            // below depends on rows of the same date and distributor sitting next
+                            // to each other.
                             FillTablePHPSwift(dt, cSQL);
                             int nMaxRow = dt.Rows.Count;
                             int nRow = 0;
@@ -449,12 +450,12 @@ namespace Transaction
                                                 // date and distributor stay the same. The query
                                                 // groups by both, so each group of rows for one date
                                                 // and distributor becomes one invoice. The check
-                                                // compares the DistributorId column against nAccId,
-                                                // the local account id from AddNewAccount, so the
-                                                // loop only continues when those two numbers are
+                                                // compares the DistributorId column against the
+                                                // DistributorId of the group's first row, so the
+                                                // loop only continues while those two numbers are
                                                 // equal.
                                                 LastInvDt = dt.Rows[nRow]["OrdDate"].ToDateTime();
-                                                LastnDistributorId = nAccId;
+                                                LastnDistributorId = dt.DefaultView[nRow]["DistributorId"].ToInt32();
                                                 // nRow is advanced only inside this loop or by the
                                                 // skip above. The outer while ends when nRow reaches
                                                 // nMaxRow, so each pass must move nRow at least one
@@ -525,13 +526,13 @@ namespace Transaction
                                                 Salemst.FinalAmt = nFinalAmt;
 
                                                 SalemstService.Create(Salemst);
+                                                // This is set only when an invoice is saved, so the
+                                                // success message appears only when something was imported.
+                                                lInsertRecord = true;
                                             }
                                         }
                                     }
                                 }
-                                // This is set after every pass, even when no invoice was saved, so
-                                // the success message appears for any non-empty result.
-                                lInsertRecord = true;
                             }
                             if (lInsertRecord == true)
                             {
@@ -621,7 +622,7 @@ namespace Transaction
                         da.SelectCommand.CommandTimeout = 0;
                         da.Fill(Table);
                     }
-                    catch (System.Data.SqlClient.SqlException)
+                    catch (MySqlException)
                     {
                         return;
                     }
@@ -650,7 +651,7 @@ namespace Transaction
                             Command.Dispose();
                             Conn.Close();
                         }
-                        catch (System.Data.SqlClient.SqlException e)
+                        catch (MySqlException e)
                         {
                             MessageBox.Show(e.Message + "\n" + cSQL);
                             lFlag = false;
