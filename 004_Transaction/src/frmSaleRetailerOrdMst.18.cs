@@ -120,11 +120,9 @@ namespace Transaction
             if (nPurcDetId > 0) { sWhere = " And isnull(PurcDet.PurcDetId,0) = " + nPurcDetId.ToString(); }
             DataTable dt = new DataTable();
             // Balances subtract summed mill-sent and sold quantities from the purchase quantity,
-            // but the HAVING clause keeps a line open by sold quantities alone, so a line fully
-            // sent to a mill can still come back with a zero or negative balance. Both SaleDet and
-            // MillSentMst are joined to the same PurcDet row, so each sum is repeated once per row
-            // of the other table; two sale rows and three mill rows multiply each sale sum by
-            // three.
+            // and the HAVING clause keeps a line open by the same balances. SaleDet and
+            // MillSentMst are totalled per PurcDetId before joining, so each sum counts every
+            // row once.
             string sqlCommandText = " select A.SerialNo,A.InvNo,A.InvDt,A.TransportId,A.LrNo,A.LrDt,A.LotNo,A.AccName,A.MillName,A.ItemName,A.ScreenName,A.Pcs,A.Mtr,A.Wt," +
             "  A.Balpcs,A.BalMtr,A.BalWt,A.Cut,A.Fold,A.Bale,A.Marka,A.PurcDetId,A.MillRcvdDetId,A.ItemId, A.ItemGrpRate,A.ItemGrpLabour,A.ItemGrpId, A.ScreenId,A.LotId," +
             "  A.PAccId,A.GradeId,A.DesignId,A.MillId,A.SGstPer,A.CGstPer,A.IGstPer,A.SGstAmt,A.CGstAmt,A.IGstAmt, A.GstGAmt,A.Rate,A.RateApp,A.Amt,A.GridRemarks,A.SrNo From " +
@@ -143,16 +141,16 @@ namespace Transaction
             "  left join " + GlobalVars.gCurDatabase + ".dbo.AccMst  on AccMst.AccId   = PurcMst.AccId  left join " + GlobalVars.gCurDatabase + ".dbo.AccMst MillMst  on " +
             "  MillMst.AccId   = PurcDet.MillId  left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PurcDet.ItemId  left join " +
             "  " + GlobalVars.gCurDatabase + ".dbo.ItemGrpMst on ItemGrpMst.ItemGrpId = ItemMst.ItemGrpId  left join " + GlobalVars.gCurDatabase + ".dbo.ScreenMst on ScreenMst.ScreenId = PurcDet.ScreenId " +
-            "  left join " + GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = PurcDet.LotId  left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.PurcDetId = PurcDet.PurcDetId " +
-            "  left join " + GlobalVars.gCurDatabase + ".dbo.MillSentMst on MillSentMst.PurcDetId = PurcDet.PurcDetId " +
+            "  left join " + GlobalVars.gCurDatabase + ".dbo.LotMst on LotMst.LotId = PurcDet.LotId  left join ( Select PurcDetId, Sum(Pcs) Pcs, Sum(Qty) Qty, Sum(Weight) Weight From " + GlobalVars.gCurDatabase + ".dbo.SaleDet group by PurcDetId ) SaleDet on SaleDet.PurcDetId = PurcDet.PurcDetId " +
+            "  left join ( Select PurcDetId, Sum(sPcs) sPcs, Sum(SMtr) SMtr, Sum(SWt) SWt From " + GlobalVars.gCurDatabase + ".dbo.MillSentMst group by PurcDetId ) MillSentMst on MillSentMst.PurcDetId = PurcDet.PurcDetId " +
             "  where  isnull(PurcMst.Code,'') In('FPRC','FOPN')" + sWhere + " group by isnull(PurcMst.SerialNo,0), isnull(PurcMst.InvNo,''), convert(varchar(10),PurcMst.InvDt,3), " +
             "  isnull(PurcMst.TransportId,0),isnull(PurcMst.LrNo,''),PurcMst.LrDt,isnull(PurcMst.AccId,0), isnull(LotMst.LotNo,''), isnull(AccMst.AccName,''), isnull(ItemMst.ItemName,''), " +
             "  isnull(PurcDet.Pcs,0) ,  isnull(PurcDet.Cut,0),isnull(PurcDet.Fold,0),isnull(PurcDet.Bale,0),isnull(PurcDet.Marka,''),  isnull(PurcDet.Qty,0) , isnull(PurcDet.Weight,0), " +
             "  isnull(PurcDet.PurcDetId,0), isnull(ItemMst.ItemId,0),  isnull(ItemGrpMst.Rate,0),isnull(ItemGrpMst.Labour,0),isnull(ItemMst.ItemGrpId,0), isnull(PurcDet.ScreenId,0),isnull(PurcDet.LotId,0), " +
             "  isnull(PurcDet.GradeId,0),isnull(PurcDet.DesignId,0),isnull(PurcDet.MillId,0), isnull(PurcDet.SGstPer,0),isnull(PurcDet.CGstPer,0),isnull(PurcDet.IGstPer,0), " +
             "  isnull(PurcDet.SGstAmt,0),isnull(PurcDet.CGstAmt,0),isnull(PurcDet.IGstAmt,0), isnull(PurcDet.GstGAmt,0),isnull(PurcDet.Remarks,''),isnull(MillMst.AccName,''),isnull(ScreenMst.ScreenName,'')," +
-            "  isnull(PurcDet.Rate,0),isnull(PurcDet.RateApp,''),isnull(PurcDet.Amt,0),isnull(PurcDet.SrNo,0) Having( isnull(PurcDet.Pcs, 0 ) - ( isnull(Sum(Saledet.Pcs),0)) )  > 0 " +
-            "  or ( isnull(PurcDet.Qty, 0 ) - ( isnull(Sum(Saledet.Qty),0)) )  > 0 or  ( isnull(PurcDet.Weight, 0 ) - ( isnull(Sum(Saledet.Weight),0)) )  > 0  ) A " +
+            "  isnull(PurcDet.Rate,0),isnull(PurcDet.RateApp,''),isnull(PurcDet.Amt,0),isnull(PurcDet.SrNo,0) Having( isnull(PurcDet.Pcs, 0 ) - ( isnull(Sum(MillSentMst.sPcs),0) + isnull(Sum(Saledet.Pcs),0)) )  > 0 " +
+            "  or ( isnull(PurcDet.Qty, 0 ) - ( isnull(Sum(MillSentMst.SMtr),0) + isnull(Sum(Saledet.Qty),0)) )  > 0 or  ( isnull(PurcDet.Weight, 0 ) - ( isnull(Sum(MillSentMst.SWt),0) + isnull(Sum(Saledet.Weight),0)) )  > 0  ) A " +
             "  order by A.SerialNo,A.SrNo";
 
             BaseClass.FillTable(dt, sqlCommandText);
@@ -378,9 +376,9 @@ namespace Transaction
             if (txtInvDt.Focused)
             {
                 DateTime txtDate = txtInvDt.Text.ToDateTime();
-                // This branch runs only for dates before 1911, which the LR date check treats as
-                // empty, so the inner assignment to LrDt is never reached.
-                if (txtDate.Year < 1911)
+                // This branch runs only for dates after 1911 and an LR field that can be edited,
+                // so a valid invoice date is copied into the LR date.
+                if (txtDate.Year > 1911 && txtLrDt.Visible && txtLrDt.Enabled)
                 {
                     txtLrDt.Text = txtDate.ToShortDateString();
                     if (txtDate.ToDateTime().Year > 1911)
