@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Agent Party Item Rate lines, Sale / Challan Bulk postings, a blank date on the bulk screen, and closing Sale Retailer Order.</summary>
+    /// <summary>Agent Party Item Rate lines, Sale / Challan Bulk postings, a blank date on the bulk screen, and Sale Retailer Order (closing, edit).</summary>
     [Collection("SqlServer")]
     public class BulkEntryTests
     {
@@ -204,6 +204,33 @@ namespace Tests
                 frmMdi.Close();
                 string cDb = GlobalVars.gCurDatabase + ".dbo.";
                 BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleMst Where AccId = @p0", ids[2]);
+            });
+        }
+
+        /// <summary>Sale Retailer Order: an order saved, then deleted by another user, and Edit clicked: the screen does not fail.</summary>
+        [Fact]
+        public void RetailerOrder_EditAfterOtherUserDeleted_DoesNotFail()
+        {
+            Sta.Run(() =>
+            {
+                int[] ids = Masters("RODL");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRetailerOrdMst", "DRSL", new object[] { "SALE" }, "mnuSaleRetailerOrd");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgInsertAfterSave = false;
+                    LiabraryScreensTests.Click(frm, "btnAdd", 500);
+                    Pick(frm, "cboBookId", ids[1]);
+                    Pick(frm, "cboAccId", ids[2]);
+                    LiabraryScreensTests.Click(frm, "btnSave", 1000);
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleMst Where AccId = @p0", ids[2]);
+                    LiabraryScreensTests.Click(frm, "btnEdit", 500);
+                    frm.Close();
+                    LiabraryScreensTests.Pump(300);
+                }
+                frmMdi.Close();
             });
         }
 
