@@ -65,6 +65,92 @@ namespace Tests
             });
         }
 
+        /// <summary>A credit note opened as the menu does, with a line of 2 x 180 of cItem typed in; the party is cParty.</summary>
+        static frmNavigation CreditNoteWithLine(Form frmMdi, string cParty, string cItem)
+        {
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nPartyId = BaseClass.AddNewAccount(cParty, "SALES", "SUNDRY DEBTORS", "");
+            int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'CREDIT NOTE'").ToInt32();
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRtnMst", "CRNT", new object[] { "CRNT" }, "mnuCreditNote");
+            L.Pump(1000);
+            frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+            frm.RaiseInsert_Click();
+            L.Pump(300);
+            foreach (string[] pick in new[] { new[] { "cboBookId", nBookId.ToString() }, new[] { "cboAccId", nPartyId.ToString() } })
+            {
+                ComboBox cbo = L.Find<ComboBox>(frm, pick[0]);
+                cbo.SelectedValue = pick[1].ToInt32();
+                L.Leave(cbo);
+            }
+            L.Enter(L.Find<Control>(frm, "txtSerialDt"), "20/06/2024");
+            DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+            grd.Focus();
+            GridKeys.Enter(grd, "colItemId", cItem);
+            GridKeys.Enter(grd, "ColQty", "2");
+            GridKeys.Enter(grd, "ColRate", "180");
+            GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+            return frm;
+        }
+
+        /// <summary>A credit note of one GST5 line of 360 (tax exclusive): Save stores its base in the 5% slab, none in the 0% slab.</summary>
+        [Fact]
+        public void CreditNote_GstLine_NotInZeroSlab()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, GstId) Select @p0, GstId From " + cDb + "GstMst Where GstName = 'GST5'", "CREDIT NOTE GST ITEM");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = CreditNoteWithLine(frmMdi, "CREDIT NOTE GST PARTY", "CREDIT NOTE GST ITEM");
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                DataRow row = L.Read("Select gAmt0, gAmt5 From " + cDb + "SaleRtnMst Where AccId = (Select AccId From " + cDb +
+                    "AccMst Where AccName = 'CREDIT NOTE GST PARTY')").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 0d, 360d }, row.ItemArray.Select(v => v.ToDouble()).ToArray());
+            });
+        }
+
+        /// <summary>A saved credit note whose stored AdjBills is NULL (no bill adjusted), opened again, Edit, a remark typed and
+        /// Save: the remark is stored.</summary>
+        [Fact]
+        public void CreditNote_EditWithNoAdjustedBills_Saves()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "CREDIT NOTE EDIT ITEM");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = CreditNoteWithLine(frmMdi, "CREDIT NOTE EDIT PARTY", "CREDIT NOTE EDIT ITEM");
+                    L.Enter(L.Find<Control>(frm, "txtSerialNo"), "90");
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+                    frm.Close();
+                    BaseClass.ExecuteSQL("Update " + cDb + "SaleRtnMst Set AdjBills = NULL Where AccId = (Select AccId From " + cDb + "AccMst Where AccName = 'CREDIT NOTE EDIT PARTY')");
+                    frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRtnMst", "CRNT", new object[] { "CRNT" }, "mnuCreditNote");
+                    L.Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    L.Click(frm, "btnLast", 500);
+                    L.Click(frm, "btnEdit", 1000);
+                    L.Enter(L.Find<Control>(frm, "txtRemarks"), "EDITED");
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                Assert.Equal("EDITED", BaseClass.ExecScalar("Select Remarks From " + cDb + "SaleRtnMst Where AccId = (Select AccId From " + cDb +
+                    "AccMst Where AccName = 'CREDIT NOTE EDIT PARTY')").ToString());
+            });
+        }
+
         /// <summary>Set Print Files (frmFormExcel): a print file typed into its grid is stored for the screen by Save.</summary>
         [Fact]
         public void SetPrintFiles_TypedFile_IsStored()
