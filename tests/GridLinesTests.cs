@@ -151,6 +151,48 @@ namespace Tests
             });
         }
 
+        /// <summary>A credit note From "Invoice", Adjust listing the party's invoice of 1000: 1500 typed into Adj. Amount is refused,
+        /// and the invoice's line keeps its balance of 1000 and its open status.</summary>
+        [Fact]
+        public void CreditNote_AdjustOverBalance_RefusedLeavesBillOpen()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "CREDIT NOTE ADJ ITEM");
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = CreditNoteWithLine(frmMdi, "CREDIT NOTE ADJ PARTY", "CREDIT NOTE ADJ ITEM");
+                    int nPartyId = L.Find<ComboBox>(frm, "cboAccId").SelectedValue.ToInt32();
+                    int nSaleId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleMst (Entry, Code, InvNo, InvDt, AccId, NetAmt, BalAmt) Values ('SALE', 'SALE', 777, @p0, @p1, 1000, 1000); Select Max(SaleId) From " + cDb + "SaleMst",
+                        new DateTime(2024, 6, 10), nPartyId).ToInt32();
+                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "AdjBillMst (RecordId, Entry, Code, VouNo, Date, Amount, BalAmt) Values (@p0, 'SALE', 'SALE', 777, @p1, 1000, 1000)", nSaleId, new DateTime(2024, 6, 10));
+                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedItem = "Invoice";
+                    Message msg = Message.Create(cboFromOrdChl.Handle, 0x100, (IntPtr)(int)Keys.Tab, IntPtr.Zero);
+                    cboFromOrdChl.PreProcessMessage(ref msg);
+                    L.Pump(300);
+                    L.Find<Button>(frm, "btnAdjust").PerformClick();
+                    L.Pump(300);
+                    DataGridView grdAdjBill = L.Find<DataGridView>(frm, "grdAdjBill");
+                    grdAdjBill.Focus();
+                    grdAdjBill.CurrentCell = grdAdjBill[grdAdjBill.Columns["ColAdjAmt"].Index, 0];
+                    GridKeys.Type(grdAdjBill, "1500");
+                    GridKeys.Tab(grdAdjBill);
+                    L.Pump(300);
+                    Assert.Equal(new object[] { 1000d, "" }, new object[] { grdAdjBill.Rows[0].Cells["ColBalAmt"].Value.ToDouble(), grdAdjBill.Rows[0].Cells["ColStatus"].Value.Tostring() });
+                    frm.RaiseCancel_Click();
+                    L.Pump(300);
+                    frm.Close();
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p0; Delete From " + cDb + "SaleMst Where SaleId = @p0", nSaleId);
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Set Print Files (frmFormExcel): a print file typed into its grid is stored for the screen by Save.</summary>
         [Fact]
         public void SetPrintFiles_TypedFile_IsStored()
