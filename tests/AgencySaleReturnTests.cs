@@ -133,7 +133,7 @@ namespace Tests
         }
 
         /// <summary>Answers each list the screen opens (invoices, then their items) with Enter on its first row; message boxes are closed.</summary>
-        static Timer ChooseFirst()
+        internal static Timer ChooseFirst()
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>

@@ -193,6 +193,41 @@ namespace Tests
             });
         }
 
+        /// <summary>A credit note From "Invoice", the party's invoice 777 (no suffix) chosen, with one item at 100 and at 200 on its
+        /// two lines: Doc. No. shows 777, as stored, and the item's first line comes in at its own rate of 100.</summary>
+        [Fact]
+        public void CreditNote_FromInvoice_DocNoAndRateAsOnInvoice()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0); Select Max(ItemId) From " + cDb + "ItemMst", "CREDIT NOTE INV ITEM").ToInt32();
+                Form frmMdi = L.NewMdi();
+                using (Timer chooser = AgencySaleReturnTests.ChooseFirst())
+                {
+                    frmNavigation frm = CreditNoteWithLine(frmMdi, "CREDIT NOTE INV PARTY", "CREDIT NOTE INV ITEM");
+                    int nSaleId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleMst (Entry, Code, InvNo, InvDt, AccId, NetAmt, BalAmt) Values ('SALE', 'SALE', 777, @p0, @p1, 800, 800); Select Max(SaleId) From " + cDb + "SaleMst",
+                        new DateTime(2024, 6, 10), L.Find<ComboBox>(frm, "cboAccId").SelectedValue.ToInt32()).ToInt32();
+                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "SaleDet (SaleId, SrNo, ItemId, Qty, Rate, Amt) Values (@p0, 1, @p1, 2, 100, 200), (@p0, 2, @p1, 3, 200, 600); Insert Into " + cDb +
+                        "AdjBillMst (RecordId, Entry, Code, VouNo, Date, Amount, BalAmt) Values (@p0, 'SALE', 'SALE', 777, @p2, 800, 800)", nSaleId, nItemId, new DateTime(2024, 6, 10));
+                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedItem = "Invoice";
+                    Message msg = Message.Create(cboFromOrdChl.Handle, 0x100, (IntPtr)(int)Keys.Tab, IntPtr.Zero);
+                    cboFromOrdChl.PreProcessMessage(ref msg);
+                    L.Pump(1000);
+                    Assert.Equal("777", L.Find<Control>(frm, "txtDocNo").Text);
+                    Assert.Equal(100d, L.Find<DataGridView>(frm, "grdPurc").Rows[0].Cells["ColRate"].Value.ToDouble());
+                    frm.RaiseCancel_Click();
+                    L.Pump(300);
+                    frm.Close();
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p0; Delete From " + cDb + "SaleDet Where SaleId = @p0; Delete From " + cDb + "SaleMst Where SaleId = @p0", nSaleId);
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Set Print Files (frmFormExcel): a print file typed into its grid is stored for the screen by Save.</summary>
         [Fact]
         public void SetPrintFiles_TypedFile_IsStored()
