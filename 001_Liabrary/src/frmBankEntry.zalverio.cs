@@ -448,7 +448,7 @@ namespace Liabrary
                 string cSearchField = cFormula.Between("#", "#").Trim();
                 if (cSearchField == "" || this.grdBankDet.Columns[cSearchField] == null) { break; }
                 string cValue = grdBankDet.CurrentRow.Cells[cSearchField].Value.ToDouble().ToString("0.00");
-                cFormula = cFormula.Replace("#" + cSearchField + "#", cValue);
+                cFormula = cFormula.Replace("#" + cFormula.Between("#", "#") + "#", cValue);
             }
 
             // A formula reduced to blank, or one still holding a "0.00" after substitution, falls
