@@ -3112,7 +3112,7 @@ namespace Liabrary
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(673, 509);
             this.Controls.Add(this.tabControl1);
-            this.EntityName = "DenierMst";
+            this.EntityName = "EmpMst";
             this.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
             this.MinimumSize = new System.Drawing.Size(689, 167);
             this.msgInsertAfterSave = false;
