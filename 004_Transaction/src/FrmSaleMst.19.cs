@@ -29,8 +29,7 @@ namespace Transaction
 
             // Balance = purchased quantity minus what went to the mill and what was already sold.
             // The HAVING clause only drops a line when pieces, metres and weight are all used up
-            // by sales, but it leaves out mill sends, so a returned line can still show a zero or
-            // negative balance.
+            // by mill sends and sales together.
             string strSql1 = " select A.SerialNo,A.InvNo,A.InvDt,A.TransportId,A.LrNo,A.LrDt,A.LotNo,A.AccName,A.MillName,A.ItemName,A.ScreenName,A.Pcs,A.Mtr,A.Wt, " + 
                 " A.Balpcs,A.BalMtr,A.BalWt,A.Cut,A.Fold,A.Bale,A.Marka,A.PurcDetId,A.MillRcvdDetId,A.ItemId, A.ItemGrpRate,A.ItemGrpLabour,A.ItemGrpId, A.ScreenId,A.LotId,A.PAccId,A.GradeId,A.DesignId,A.MillId, " + 
                 " A.SGstPer,A.CGstPer,A.IGstPer,A.SGstAmt,A.CGstAmt,A.IGstAmt, A.GstGAmt,A.Rate,A.RateApp,A.Amt,A.GridRemarks,A.SrNo From " +
@@ -67,9 +66,9 @@ namespace Transaction
                 " isnull(PurcDet.SGstAmt,0),isnull(PurcDet.CGstAmt,0),isnull(PurcDet.IGstAmt,0), " +
                 " isnull(PurcDet.GstGAmt,0),isnull(PurcDet.Remarks,''),isnull(MillMst.AccName,''),isnull(ScreenMst.ScreenName,''), " +
                 " isnull(PurcDet.Rate,0),isnull(PurcDet.RateApp,''),isnull(PurcDet.Amt,0),isnull(PurcDet.SrNo,0) " +
-                " Having( isnull(PurcDet.Pcs, 0 ) - ( isnull(Sum(Saledet.Pcs),0)) )  > 0 " +
-                " or ( isnull(PurcDet.Qty, 0 ) - ( isnull(Sum(Saledet.Qty),0)) )  > 0 " +
-                " or  ( isnull(PurcDet.Weight, 0 ) - ( isnull(Sum(Saledet.Weight),0)) )  > 0 ) A " +
+                " Having( isnull(PurcDet.Pcs, 0 ) - ( isnull(Sum(MillSentMst.sPcs),0) + isnull(Sum(Saledet.Pcs),0)) )  > 0 " +
+                " or ( isnull(PurcDet.Qty, 0 ) - ( isnull(Sum(MillSentMst.SMtr),0) + isnull(Sum(Saledet.Qty),0)) )  > 0 " +
+                " or  ( isnull(PurcDet.Weight, 0 ) - ( isnull(Sum(MillSentMst.SWt),0) + isnull(Sum(Saledet.Weight),0)) )  > 0 ) A " +
                 " order by A.SerialNo,A.SrNo";
                     
             BaseClass.FillTable(dt, strSql1);
