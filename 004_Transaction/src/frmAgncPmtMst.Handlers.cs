@@ -131,11 +131,11 @@ namespace Transaction
         /// </summary>
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (bindingSourceDet.Current != null)
+            if (e.Row.DataBoundItem != null)
             {
                 e.Cancel = true;
-                AgPayRecmstService.DeleteAgPayRecDet((AgPayRecDet)bindingSourceDet.Current);
-                bindingSourceDet.RemoveCurrent();
+                AgPayRecmstService.DeleteAgPayRecDet((AgPayRecDet)e.Row.DataBoundItem);
+                bindingSourceDet.Remove(e.Row.DataBoundItem);
                 bindingSourceDet.CurrencyManager.Refresh();
                 if (grdPurc.Rows.Count > 0)
                 {
