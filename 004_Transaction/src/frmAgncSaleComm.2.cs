@@ -387,7 +387,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    aCode = aCode + " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
+                    aCode = aCode + " And isnull(BookId,0) = " + Extension.ToInt32(this.cboBookId.SelectedValue);
                 }
                 int aMaxId = BaseClass.GetMaxNumber("SaleMst", "InvNo", aCode);
                 ((SaleMst)bindingSource.Current).InvNo = aMaxId;
@@ -403,7 +403,7 @@ namespace Transaction
                 }
                 if (BookWise_InvNo == "Y")
                 {
-                    aCode = aCode + " And isnull(BookId,0) = " + this.cboBookId.SelectedValue;
+                    aCode = aCode + " And isnull(BookId,0) = " + Extension.ToInt32(this.cboBookId.SelectedValue);
                 }
                 if (BaseClass.FindByPrimKey("SaleMst", "InvNo", Extension.ToInt32(this.txtInvNo.Text), GlobalVars.gCurDatabase, aCode) != null)
                 {
