@@ -62,7 +62,7 @@ namespace Transaction
             {
                 // Same slab rules as the inclusive branch, but the taxable value is derived here
                 // as amount minus discount, discount 1 and discount 2.
-                lgAmt0 = (from DataGridViewRow p in grdPurc.Rows where p.Cells[ColVatPer.Name].Value.ToDouble() == 0 select p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())).Sum();
+                lgAmt0 = (from DataGridViewRow p in grdPurc.Rows where p.Cells[ColVatPer.Name].Value.ToDouble() == 0 && p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0 select p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())).Sum();
                 // As above, the GST zero-rated total replaces the VAT-0 total only when the VAT-0
                 // total is exactly 0.
                 if (lgAmt0 == 0) { lgAmt0 = (from DataGridViewRow p in grdPurc.Rows where p.Cells[ColSGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColCGstPer.Name].Value.ToDouble() == 0 && p.Cells[ColIGstPer.Name].Value.ToDouble() == 0 select p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())).Sum(); }
