@@ -52,7 +52,7 @@ namespace Transaction
                     }
                     // Every occurrence of the same placeholder is replaced at once, so a repeated
                     // reference is resolved in a single pass.
-                    Formula = Formula.Replace("#" + ctrlName + "#", sctrlVal);
+                    Formula = Formula.Replace("#" + Formula.Between("#", "#") + "#", sctrlVal);
                 }
 
 
