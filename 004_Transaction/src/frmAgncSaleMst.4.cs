@@ -167,7 +167,7 @@ namespace Transaction
                             {
                                 sValue = grdPurc.CurrentRow.Cells[sFldName].Value.ToDouble().ToString("0.0000");
                             }
-                            NewformulaString = NewformulaString.Replace("#" + sFldName + "#", sValue);
+                            NewformulaString = NewformulaString.Replace("#" + NewformulaString.Between("#", "#") + "#", sValue);
                         }
                         if (grdPurc.Columns[rr.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
