@@ -82,7 +82,7 @@ namespace Transaction
                 {
                     return;
                 }
-                if (sMobNo == "")
+                if (lWhatsAppAlert && sMobNo == "")
                 {
                     MessageBox.Show("Customer Mobile Number not found. ");
                 }
