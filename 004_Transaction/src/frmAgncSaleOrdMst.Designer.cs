@@ -74,7 +74,7 @@ namespace Transaction
                             {
                                 fldVal = this.grdPurc.CurrentRow.Cells[Fld].Value.ToDouble().ToString("0.0000");
                             }
-                            Formula = Formula.Replace("#" + Fld + "#", fldVal);
+                            Formula = Formula.Replace("#" + Formula.Between("#", "#") + "#", fldVal);
                         }
                         if (this.grdPurc.Columns[t.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
