@@ -143,7 +143,7 @@ namespace Transaction
                             {
                                 strValue = Extension.ToDouble(grdPurc.CurrentRow.Cells[value].Value).ToString("0.0000");
                             }
-                            strExpression = strExpression.Replace("#" + value + "#", strValue);
+                            strExpression = strExpression.Replace("#" + Extension.Between(strExpression, "#", "#") + "#", strValue);
                         }
                         // A target column formatted as N0 gets an integer result; every other
                         // column gets a double.
