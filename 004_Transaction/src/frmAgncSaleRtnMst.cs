@@ -360,20 +360,6 @@ namespace Transaction
         {
 
             grdAdjBill.AllowUserToAddRows = false;
-            // Rows are walked from the end so removals do not shift rows not yet visited. The
-            // current cell is moved first because both the delete call and RemoveCurrent act on
-            // the current item. The placeholder new row is skipped.
-            for (int i = grdAdjBill.Rows.Count; i >= 1; i--)
-            {
-                if (grdAdjBill.Rows[i - 1].IsNewRow == false)
-                {
-                    grdAdjBill.CurrentCell = grdAdjBill[0, i - 1];
-                    SaleRtnmstService.DeleteSaleRtnAdjDet((Models.SaleRtnMst.SaleRtnAdjDet)bindingSourceSubDet.Current);
-                    bindingSourceSubDet.RemoveCurrent();
-                }
-            }
-            bindingSourceSubDet.CurrencyManager.Refresh();
-
             grdPurc.AllowUserToAddRows = false;
             bool retValue = true;
             int SaleRtnId = ((Models.SaleRtnMst.SaleRtnMst)this.bindingSource.Current).SaleRtnId.ToInt32();
@@ -398,6 +384,20 @@ namespace Transaction
             frm.ShowDialog();
             if (frm.Result != null && frm.Result.Count > 0)
             {
+                // Rows are walked from the end so removals do not shift rows not yet visited. The
+                // current cell is moved first because both the delete call and RemoveCurrent act on
+                // the current item. The placeholder new row is skipped.
+                for (int i = grdAdjBill.Rows.Count; i >= 1; i--)
+                {
+                    if (grdAdjBill.Rows[i - 1].IsNewRow == false)
+                    {
+                        grdAdjBill.CurrentCell = grdAdjBill[0, i - 1];
+                        SaleRtnmstService.DeleteSaleRtnAdjDet((Models.SaleRtnMst.SaleRtnAdjDet)bindingSourceSubDet.Current);
+                        bindingSourceSubDet.RemoveCurrent();
+                    }
+                }
+                bindingSourceSubDet.CurrencyManager.Refresh();
+
                 string ccId = "";
                 foreach (DataRowView dr in frm.Result)
                 {
