@@ -45,6 +45,7 @@ namespace Transaction
                 UpdateValues();
                 CallFooterTotal();
             }
+            f2.Dispose();
             if (TextAccName.Enabled)
             {
                 TextAccName.Focus();
