@@ -23,9 +23,7 @@ namespace Transaction
             else if (Issuemst != null && nAddEditMode == 2)
             {
                 Issuemst.MdfBy = GlobalVars.gnUserID;
-                // In edit mode CrtDate is set again to the current time, so after a modify it
-                // holds the edit time, and MdfBy records who changed it.
-                Issuemst.CrtDate = DateTime.Now;
+                Issuemst.MdfDate = DateTime.Now;
             }
 
             // A nonzero IssueId means the record already exists and is updated; zero means it is
