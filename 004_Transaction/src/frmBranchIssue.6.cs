@@ -230,7 +230,7 @@ DataGridViewComboBoxCell).Items
 
                 // With book-wise numbering the maximum is taken within the selected book only.
                 if (BookWise_InvNo == "Y")//For Book Wise Invoice No.
-                    SQl = SQl + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    SQl = SQl + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
 
                 int maxslno = BaseClass.GetMaxNumber("IssueMst", "SerialNo", SQl);
 
@@ -264,7 +264,7 @@ DataGridViewComboBoxCell).Items
 
 
                     if (BookWise_InvNo == "Y")//For Book Wise Invoice No.
-                        filters = filters + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                        filters = filters + " And isnull(BookId,0) = " + Extension.ToInt32(cboBookId.SelectedValue);
 
                     object existingMst = BaseClass.FindByPrimKey("IssueMst", "SerialNo",
     sno, GlobalVars.gCurDatabase, filters);
