@@ -14,8 +14,8 @@ namespace Transaction
     {
         private void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Mode 1 is add and mode 2 is edit. In edit mode the modifier is recorded, and CrtDate
-            // is also set to the time of this save.
+            // Mode 1 is add and mode 2 is edit. In edit mode the modifier and the time of this save
+            // are recorded.
             if (Rcvdmst != null && nAddEditMode == 1)
             {
                 Rcvdmst.CrtBy = GlobalVars.gnUserID;
@@ -24,7 +24,7 @@ namespace Transaction
             else if (Rcvdmst != null && nAddEditMode == 2)
             {
                 Rcvdmst.MdfBy = GlobalVars.gnUserID;
-                Rcvdmst.CrtDate = DateTime.Now;
+                Rcvdmst.MdfDate = DateTime.Now;
             }
             // A zero RcvdId means the record has not been stored yet. After Create, the new id is
             // kept in nSearchId so the saved receipt can be found again.
