@@ -250,8 +250,7 @@ namespace Transaction
             }
             bool functionReturnValue = true;
             // The balance is order qty minus summed ProdQty over all estimates for that line. It
-            // is shown rounded to 2 places but filtered on rounding to 0 places, so a balance
-            // under 0.5 does not show at all.
+            // is shown and filtered rounded to 2 places.
             frmSelectionList vform = new frmSelectionList("Select isnull(SaleOrdMst.OrdNo,0) OrdNo,convert(varchar(10),SaleOrdMst.OrdDt,3) OrdDate,isnull(ItemMst.ItemName,'') ItemName, " +
                     " isnull(SaleOrdDet.Qty,0) OrdQty,round(isnull(SaleOrdDet.Qty,0) - (isnull(ProdMst.ProdQty,0) ),2) BalQty, " +
                     " isnull(SaleOrdDet.ItemId,0) ItemId,isnull(ItemMst.ItemGrpId,0) ItemGrpId, " +
@@ -264,7 +263,7 @@ namespace Transaction
                     "            from " + GlobalVars.gCurDatabase + ".dbo.ProdMst " +
                     "             Group by isnull(ProdMst.SaleOrdDetId,0)) " +
                     "             ProdMst on ProdMst.SaleOrdDetId = SaleOrdDet.SaleOrdDetId" +
-                    " where  convert(date,SaleOrdMst.OrdDt,106) <= " + BaseClass.v2c(txtSerialDt.Text.Tostring(), "D") + AdditionFilter + " And ( round(isnull(SaleOrdDet.Qty,0) - ( isnull(ProdMst.ProdQty,0)),0) > 0 )", this.Name, Code, cboFromOrder.Name, null, (char)0, new Point(), null, null, null, "", null, true);
+                    " where  convert(date,SaleOrdMst.OrdDt,106) <= " + BaseClass.v2c(txtSerialDt.Text.Tostring(), "D") + AdditionFilter + " And ( round(isnull(SaleOrdDet.Qty,0) - ( isnull(ProdMst.ProdQty,0)),2) > 0 )", this.Name, Code, cboFromOrder.Name, null, (char)0, new Point(), null, null, null, "", null, true);
             vform.ShowDialog();
             if (vform.Result != null && vform.Result.Count > 0)
             {
@@ -366,7 +365,7 @@ namespace Transaction
                     "             isnull(sum(ProdMst.ProdQty),0) ProdQty " +
                     "             from " + GlobalVars.gCurDatabase + ".dbo.ProdMst Group by isnull(ProdMst.SaleOrdDetId,0)) " +
                     "             ProdMst on ProdMst.SaleOrdDetId = SaleOrdDet.SaleOrdDetId" +
-                    " where 1 = 1 " + AdditionFilter1 + AdditionFilter + " And ( round(isnull(SaleOrdDet.Qty,0) - ( isnull(ProdMst.ProdQty,0)),0) > 0 )", this.Name, Code, cboFromOrder.Name, null, (char)0, new Point(), null, null, null, "", null, true);
+                    " where 1 = 1 " + AdditionFilter1 + AdditionFilter + " And ( round(isnull(SaleOrdDet.Qty,0) - ( isnull(ProdMst.ProdQty,0)),2) > 0 )", this.Name, Code, cboFromOrder.Name, null, (char)0, new Point(), null, null, null, "", null, true);
             vform.ShowDialog();
             if (vform.Result != null && vform.Result.Count > 0)
             {
