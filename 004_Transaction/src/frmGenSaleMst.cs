@@ -302,7 +302,7 @@ namespace Transaction
                         // would fail this cast.
                         if (Controls[strField] != null) strValue = Base.Extension.ToDouble(((System.Windows.Forms.TextBox)Controls[strField]).Text).ToString("0.00");
                     }
-                    strFormula = strFormula.Replace("#" + strField + "#", strValue);
+                    strFormula = strFormula.Replace("#" + Base.Extension.Between(strFormula, "#", "#") + "#", strValue);
                 }
                 double aAmt = Base.Extension.ToDouble(BaseClass.Evaluate(strFormula));
                 if (rw != null)
