@@ -80,6 +80,7 @@ namespace Transaction
                 {
                     nSearchId = frm.Result[0]["PurcId"].ToInt32();
                 }
+                frm.Dispose();
             }
             // This is awaited so that bindingSource.Current shows the newly found entry before the
             // add/less grid reads from it.
