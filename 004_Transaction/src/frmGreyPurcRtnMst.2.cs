@@ -270,13 +270,22 @@ namespace Transaction
 						dBalAmt = dBalAmt - nAdjAmt;
 						grdAdjBill.CurrentRow.Cells[ColBalAmt.Name].Value = dBalAmt;
 						// A zero or negative balance marks the row and its purchase as closed
-						// ("C"). A closed bill no longer appears in the btnAdjust query.
+						// ("C"). A closed bill no longer appears in the btnAdjust query. Above
+						// zero, the bill's stored status is put back on the row and the purchase.
 						if (dBalAmt <= 0)
 						{
 							grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = "C";
 							if (((PurcRtnAdjDet)bindingSourceSubDet.Current).Purc != null)
 							{
 								((PurcRtnAdjDet)bindingSourceSubDet.Current).Purc.Status = "C";
+							}
+						}
+						else
+						{
+							grdAdjBill.CurrentRow.Cells[ColStatus.Name].Value = ((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status.Tostring().Trim();
+							if (((PurcRtnAdjDet)bindingSourceSubDet.Current).Purc != null && ((PurcRtnAdjDet)bindingSourceSubDet.Current).Purc.Status == "C")
+							{
+								((PurcRtnAdjDet)bindingSourceSubDet.Current).Purc.Status = ((PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBill.Status;
 							}
 						}
 					}
