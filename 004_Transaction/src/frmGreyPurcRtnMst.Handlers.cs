@@ -177,6 +177,7 @@ namespace Transaction
                 {
                     nSearchId = frm.Result[0]["PurcRtnId"].ToInt32();
                 }
+                frm.Dispose();
             }
             await FilterPurcRtnMst();
             bindingNavigator.Focus();
