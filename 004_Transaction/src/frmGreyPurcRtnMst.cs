@@ -394,22 +394,6 @@ namespace Transaction
             // Adding rows is turned off first, so the placeholder row can't be bound as a blank
             // PurcRtnAdjDet while rows are being removed.
             this.grdAdjBill.AllowUserToAddRows = false;
-            // Walks backwards because RemoveCurrent shrinks the row collection. Going forward
-            // would skip every other row. The new-row placeholder has no bound item, so it is
-            // skipped rather than cast to PurcRtnAdjDet.
-            for (int i = grdAdjBill.Rows.Count; i >= 1; i--)
-            {
-                if (!grdAdjBill.Rows[i - 1].IsNewRow)
-                {
-                    // Setting CurrentCell moves bindingSourceSubDet.Current to this row. The
-                    // delete and RemoveCurrent calls below act on Current, not on an index.
-                    this.grdAdjBill.CurrentCell = this.grdAdjBill[0, i - 1];
-                    this.PurcRtnmstService.DeletePurcRtnAdjDet((PurcRtnAdjDet)this.bindingSourceSubDet.Current);
-                    this.bindingSourceSubDet.RemoveCurrent();
-                }
-            }
-
-            this.bindingSourceSubDet.CurrencyManager.Refresh();
             this.grdPurc.AllowUserToAddRows = false;
 
             var flag = true;
@@ -450,6 +434,23 @@ namespace Transaction
             Challanlist.ShowDialog();
             if (Challanlist.Result != null && Challanlist.Result.Count > 0)
             {
+                // Walks backwards because RemoveCurrent shrinks the row collection. Going forward
+                // would skip every other row. The new-row placeholder has no bound item, so it is
+                // skipped rather than cast to PurcRtnAdjDet.
+                for (int i = grdAdjBill.Rows.Count; i >= 1; i--)
+                {
+                    if (!grdAdjBill.Rows[i - 1].IsNewRow)
+                    {
+                        // Setting CurrentCell moves bindingSourceSubDet.Current to this row. The
+                        // delete and RemoveCurrent calls below act on Current, not on an index.
+                        this.grdAdjBill.CurrentCell = this.grdAdjBill[0, i - 1];
+                        this.PurcRtnmstService.DeletePurcRtnAdjDet((PurcRtnAdjDet)this.bindingSourceSubDet.Current);
+                        this.bindingSourceSubDet.RemoveCurrent();
+                    }
+                }
+
+                this.bindingSourceSubDet.CurrencyManager.Refresh();
+
                 // Builds a comma list for the SQL IN clause. For picked PurcIds 12 and 15 this
                 // gives "12,15," and the trailing comma is cut below to "12,15".
                 var PurcChlnIds = "";
