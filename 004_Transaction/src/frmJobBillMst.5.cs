@@ -116,7 +116,7 @@ namespace Transaction
                         ((PurcMst)bindingSource.Current).SerialDt.ToDateTime(),
                         roundId, ((PurcMst)bindingSource.Current).BookId.ToInt32(), amt, "", "", "Transaction.frmJobBillMst");
                     }
-                    else
+                    else if (amt < 0)
                     {
                         amt = Math.Abs(amt);
                         BaseClass.AddToJournal(((PurcMst)bindingSource.Current).PurcId, 0, Entry, Code,
