@@ -214,7 +214,7 @@ namespace Transaction
                                            ((MillRcvdMst)bindingSource.Current).SerialNo.ToInt32(), ((MillRcvdMst)bindingSource.Current).SerialChr.Tostring().Trim(), ((MillRcvdMst)bindingSource.Current).SerialDt.ToDateTime(),
                                            rndOffId, ((MillRcvdMst)bindingSource.Current).BookID.ToInt32(), rndOffAmt, "", "", "Transaction.frmJobRcvdMst", "", "", new System.DateTime(), 0, 0, 0);
                                 }
-                                else
+                                else if (rndOffAmt < 0)
                                 {
                                     rndOffAmt = Math.Abs(rndOffAmt);
                                     BaseClass.AddToJournal(((MillRcvdMst)bindingSource.Current).MillRcvdId, 0, Entry, Code,
