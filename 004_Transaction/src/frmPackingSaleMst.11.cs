@@ -47,7 +47,7 @@ namespace Transaction
             // 10 gives 920.
             if (lInclusiveVat)
             {
-                lTVatGAmt0 = LiabraryExtension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => LiabraryExtension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => LiabraryExtension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
+                lTVatGAmt0 = LiabraryExtension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => LiabraryExtension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0 && LiabraryExtension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && LiabraryExtension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && LiabraryExtension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => LiabraryExtension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
                 // The VAT-zero bucket falls back to rows with all three GST rates at zero only
                 // when no VAT-zero row has any value. If a VAT-zero row exists, GST-zero rows are
                 // not added to it.
