@@ -67,16 +67,17 @@ namespace Transaction
                     this.grdSubDet.Visible = true;
                     this.grdSubDet.BringToFront();
                     this.grdSubDet.Focus();
-                    // The cursor goes to the first visible of Pcs, Qty or Wt in the first row, in
-                    // that order.
+                    // The cursor goes to the Pcs, Qty or Wt cell of the first row that matches the
+                    // column the space was pressed on; all three are shown first.
                     if (this.grdSubDet.Rows.Count > 0)
                     {
                         this.grdSubDet.Enabled = true;
-                        if (this.grdSubDet.Columns["Pcs"].Visible)
+                        this.grdSubDet.Columns["Pcs"].Visible = this.grdSubDet.Columns["Qty"].Visible = this.grdSubDet.Columns["Wt"].Visible = true;
+                        if (this.grdPurc.CurrentCell.OwningColumn.Name == this.colPcs.Name)
                         { this.grdSubDet.CurrentCell = this.grdSubDet["Pcs", 0]; }
-                        else if (this.grdSubDet.Columns["Qty"].Visible)
+                        else if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColQty.Name)
                         { this.grdSubDet.CurrentCell = this.grdSubDet["Qty", 0]; }
-                        else if (this.grdSubDet.Columns["Wt"].Visible)
+                        else if (this.grdPurc.CurrentCell.OwningColumn.Name == this.ColWeight.Name)
                         { this.grdSubDet.CurrentCell = this.grdSubDet["Wt", 0]; }
                         this.grdSubDet.Focus();
                     }
