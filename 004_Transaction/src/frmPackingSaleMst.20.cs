@@ -72,13 +72,13 @@ namespace Transaction
                           + " isnull(PurcDet.SGstAmt,0),isnull(PurcDet.CGstAmt,0),isnull(PurcDet.IGstAmt,0), "
                           + " isnull(PurcDet.GstGAmt,0),isnull(PurcDet.Remarks,''),isnull(MillMst.AccName,''),isnull(ScreenMst.ScreenName,''), "
                           + " isnull(PurcDet.Rate,0),isnull(PurcDet.RateApp,''),isnull(PurcDet.Amt,0),isnull(PurcDet.SrNo,0) "
-                          + "Having( isnull(PurcDet.Pcs, 0 ) - ( isnull(Sum(Saledet.Pcs),0)) )  > 0 "
-                          + " or ( isnull(PurcDet.Qty, 0 ) - ( isnull(Sum(Saledet.Qty),0)) )  > 0 "
-                          + " or  ( isnull(PurcDet.Weight, 0 ) - ( isnull(Sum(Saledet.Weight),0)) )  > 0 ) A "
+                          + "Having( isnull(PurcDet.Pcs, 0 ) - ( isnull(Sum(MillSentMst.sPcs),0) + isnull(Sum(Saledet.Pcs),0)) )  > 0 "
+                          + " or ( isnull(PurcDet.Qty, 0 ) - ( isnull(Sum(MillSentMst.SMtr),0) + isnull(Sum(Saledet.Qty),0)) )  > 0 "
+                          + " or  ( isnull(PurcDet.Weight, 0 ) - ( isnull(Sum(MillSentMst.SWt),0) + isnull(Sum(Saledet.Weight),0)) )  > 0 ) A "
                           + " order by A.SerialNo,A.SrNo";
 
-            // The HAVING clause counts only earlier sales, not mill dispatches. A purchase line
-            // stays listed while any one of pieces, metres or weight is still unsold.
+            // The HAVING clause counts earlier sales and mill dispatches. A purchase line stays
+            // listed while any one of pieces, metres or weight is still neither sold nor sent.
             BaseClass.FillTable(dt, xSQLCmd);
 
             if (dt.Rows.Count > 0)
