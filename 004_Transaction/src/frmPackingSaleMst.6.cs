@@ -121,8 +121,10 @@ namespace Transaction
                             + "From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SaleChlnDet.SaleChlnId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleChlnDet.ItemId "
-                            + "where isnull(SaleChlnMst.SaleChlnId,0) in (" + lPassString + ") order by isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnDet.SrNo,0)";
-                        BaseClass.FillTable(dtTemp, strChlnQuery);
+                            + "where isnull(SaleChlnMst.SaleChlnId,0) in (" + lPassString + ") "
+                            + "And not exists (Select 1 from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId And isnull(SaleDet.SaleId,0) <> @p0) "
+                            + "order by isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnDet.SrNo,0)";
+                        BaseClass.FillTableParam(dtTemp, strChlnQuery, ((Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32());
                         // New-row entry and item editing are turned off, so the grid matches the
                         // picked challans and its items can't be changed by hand.
                         grdPurc.AllowUserToAddRows = false;
