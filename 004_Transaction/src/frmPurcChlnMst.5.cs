@@ -52,7 +52,7 @@ namespace Transaction
                         TextBox txt = (TextBox)Controls[aField];
                         aValue = txt.Text.ToDouble().ToString("0.00");
                     }
-                    aFormula = aFormula.Replace("#" + aField + "#", aValue);
+                    aFormula = aFormula.Replace("#" + aFormula.Between("#", "#") + "#", aValue);
                 }
                 dblAmt = BaseClass.Evaluate(aFormula, false).ToDouble();
                 if (row != null)
