@@ -199,6 +199,7 @@ namespace Transaction
                         nSearchId = frmlist.Result[0]["PurcInqId"].ToInt32();
                     }
                 }
+                frmlist.Dispose();
             }
             await FilterPurcInqMst();
 
