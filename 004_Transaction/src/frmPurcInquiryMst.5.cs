@@ -68,23 +68,22 @@ namespace Transaction
             }
             if (lLastGridData == true)
             {
-                // This cleanup is not limited to the saved inquiry: it removes every PurcInqDet
-                // row in the current database whose Qty is zero or null, so blank grid lines left
-                // by any inquiry are dropped here.
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcInqDet  where isnull(Qty,0) = 0 ");
+                // This cleanup is limited to the saved inquiry: it removes its PurcInqDet rows
+                // whose Qty is zero or null.
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcInqDet  where isnull(Qty,0) = 0 And isnull(PurcInqId,0) = " + Extension.ToInt32(PurcInqmst.PurcInqId));
             }
             else if (lRepeatGridRowValue == true)
             {
                 // With repeated grid values a line survives if any one of Pcs, Qty, Weight or
                 // Amount is non-zero; Rate alone does not keep it, since a repeated rate can sit
                 // on an otherwise empty line.
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcInqDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcInqDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcInqId,0) = " + Extension.ToInt32(PurcInqmst.PurcInqId));
             }
             else
             {
                 // Default rule: a line is removed only when Pcs, Rate, Qty, Weight and Amount are
                 // all zero or null, so a line carrying only a rate is kept.
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcInqDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcInqDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcInqId,0) = " + Extension.ToInt32(PurcInqmst.PurcInqId));
             }
             // The attachment form gets the id, number and series of the current binding row, so it
             // runs after Create has filled in PurcInqId.
