@@ -130,7 +130,7 @@ namespace Transaction
                         {
                             Liabrary.BaseClass.AddToJournal(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).PurcId, 0, Entry, Code, Liabrary.Extension.ToInt32(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialNo), Liabrary.Extension.Tostring(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialChr).Trim(), Liabrary.Extension.ToDateTime(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialDt), nNetAmtRndOffAccId, Liabrary.Extension.ToInt32(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).BookId), nRndOff, "", "", "Transaction.frmPurcMst", "", "", default(DateTime), 0, 0, nCostProId);
                         }
-                        else
+                        else if (nRndOff < 0)
                         {
                             nRndOff = System.Math.Abs(nRndOff);
                             Liabrary.BaseClass.AddToJournal(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).PurcId, 0, Entry, Code, Liabrary.Extension.ToInt32(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialNo), Liabrary.Extension.Tostring(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialChr).Trim(), Liabrary.Extension.ToDateTime(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).SerialDt), Liabrary.Extension.ToInt32(((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).BookId), nNetAmtRndOffAccId, nRndOff, "", "", "Transaction.frmPurcMst", "", "", default(DateTime), 0, 0, nCostProId);
