@@ -137,6 +137,7 @@ namespace Transaction
                 {
                     nSearchId = Extension.ToInt32(frmSelectionList.Result[0]["PurcId"]);
                 }
+                frmSelectionList.Dispose();
             }
 
             await FilterPurcMst();
