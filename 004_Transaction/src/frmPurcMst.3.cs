@@ -45,7 +45,7 @@ namespace Transaction
                     int lnSrNo = 0;
                     if (lCont)
                     {
-                        lnSrNo = grdPurc.Rows.Count;
+                        lnSrNo = grdPurc.AllowUserToAddRows ? grdPurc.Rows.Count - 1 : grdPurc.Rows.Count;
                     }
                     else
                     {
@@ -224,11 +224,11 @@ namespace Transaction
                         double lnGAmt = 0;
                         if (lInclusiveVat)
                         {
-                            lnGAmt = System.Math.Round(ldbAmt - DiscAmt, 2);
+                            lnGAmt = System.Math.Round(ldbAmt, 2);
                         }
                         else
                         {
-                            lnGAmt = System.Math.Round(ldbAmt + VatAmt + CessAmt + SGstAmt + CGstAmt + IGstAmt - DiscAmt, 2);
+                            lnGAmt = System.Math.Round(ldbAmt + VatAmt + CessAmt + SGstAmt + CGstAmt + IGstAmt, 2);
                         }
 
                         ((PurcDet)(bindingSourceDet.Current)).GAmt = lnGAmt;
