@@ -130,7 +130,7 @@ isnull(PurcOrdDet.Disc1Per,0) Disc1Per,isnull(PurcOrdDet.Disc1Amt,0) Disc1Amt,is
                 if (Keep)
                 {
                     // When rows are kept, numbering continues from the grid's current row count.
-                    nSrNo = grdPurc.Rows.Count;
+                    nSrNo = grdPurc.AllowUserToAddRows ? grdPurc.Rows.Count - 1 : grdPurc.Rows.Count;
                 }
 
                 grdPurc.Enabled = true;
