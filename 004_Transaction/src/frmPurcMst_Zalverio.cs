@@ -189,11 +189,11 @@ namespace Transaction
       System.Data.DataTable dtScript = new System.Data.DataTable();
       string strCmd = "Select isnull(PurcMst.PurcId,0) PurcId, " +
       //=============== Company Details =======//
-      "'" + GlobalVars.gcCompName + "' as CompanyName," +
-      "'" + GlobalVars.gcCompAdd1 + "' as CompAdd1," +
-      "'" + GlobalVars.gCurrUserName + "' UserName," +
-      "'" + GlobalVars.gcCompAdd2 + "' as CompAdd2," +
-      "'" + GlobalVars.gcCompAdd3 + "' as CompAdd3," +
+      "'" + SqlText(GlobalVars.gcCompName) + "' as CompanyName," +
+      "'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1," +
+      "'" + SqlText(GlobalVars.gCurrUserName) + "' UserName," +
+      "'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2," +
+      "'" + SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3," +
       "'" + GlobalVars.gcCompCity + "' as CompCity," +
       "'" + GlobalVars.gcCompState + "' as CompState," +
       "'" + GlobalVars.gcCompRemarks + "' as CompRemarks," +
