@@ -373,15 +373,15 @@ namespace Transaction
             }
             if (lLastGridData == true)
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Qty,0) = 0 ");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Qty,0) = 0 And isnull(PurcOrdId,0) = " + Extension.ToInt32(PurcOrdmst.PurcOrdId));
             }
             else if (lRepeatGridRowValue == true)
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcOrdId,0) = " + Extension.ToInt32(PurcOrdmst.PurcOrdId));
             }
             else
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0");
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcOrdId,0) = " + Extension.ToInt32(PurcOrdmst.PurcOrdId));
             }
             if (lAttachDocAlert == true && MessageBox.Show(this, "Any Document Attachment for this transaction ?",
                                 "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
