@@ -147,7 +147,7 @@ string pApplyTcs = "";var rowsseller = this.cboBookId.SelectedItem as System.Dat
 finalAmt = Extension.ToDouble(this.txtNetAmt.Text) +  Extension.ToDouble(this.txtTCSAmt.Text);
 ((PurcRtnMst)bindingSource.Current).FinalAmt =finalAmt;}else{ finalAmt = Extension.ToDouble(Math.Round(Extension.ToDouble(this.txtNetAmt.Text),2));
 ((PurcRtnMst)bindingSource.Current).FinalAmt =finalAmt;}
-double tdsapplyAmt = Math.Round((Extension.ToDouble(this.txtFinalAmt.Text)) - (sGstAmt + cGstAmt + iGstAmt),2);
+double tdsapplyAmt = Math.Round((lNetAmtRndOff ? Math.Round(Extension.ToDouble(this.txtNetAmt.Text) + Extension.ToDouble(this.txtTCSAmt.Text),0,MidpointRounding.AwayFromZero) : Math.Round(Extension.ToDouble(this.txtNetAmt.Text) + Extension.ToDouble(this.txtTCSAmt.Text),2)) - (sGstAmt + cGstAmt + iGstAmt),2);
 if (Extension.Tostring(this.txtTdsOnNetAmt.Text).Trim().ToUpper() == "Y")
 {
                   tdsapplyAmt  = Extension.ToDouble(this.txtNetAmt.Text);
