@@ -167,7 +167,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    lcStr = lcStr + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    lcStr = lcStr + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 var tempobj = BaseClass.FindByPrimKey("SaleMst", "InvNo", (txtInvNo.Text).ToInt32(), GlobalVars.gCurDatabase, lcStr);
@@ -196,7 +196,7 @@ namespace Transaction
 
                 if (BookWise_InvNo == "Y")
                 {
-                    lcStr = lcStr + " And isnull(BookId,0) = " + cboBookId.SelectedValue;
+                    lcStr = lcStr + " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 }
 
                 int lnMax = BaseClass.GetMaxNumber("SaleMst", "InvNo", lcStr);
