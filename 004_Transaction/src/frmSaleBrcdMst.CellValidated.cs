@@ -46,7 +46,7 @@ namespace Transaction
                         break;
                     }
                     string str = Extension.Left(strFld, 3) == "txt" ? ((ZalverioTextBox)Controls[strFld]).Text.ToDouble().ToString("0.0000") : oRow.Cells[strFld].Value.ToDouble().ToString("0.0000");
-                    strFormula = strFormula.Replace("#" + strFld + "#", str);
+                    strFormula = strFormula.Replace("#" + Extension.Between(strFormula, "#", "#") + "#", str);
                 }
                 oRow.Cells[item.Item1].Value = BaseClass.Evaluate(strFormula, false).ToDouble();
             }
