@@ -73,14 +73,16 @@ namespace Transaction
                     if (grdSubDet.Rows.Count > 0)
                     {
                         grdSubDet.Enabled = true;
-                        // The first visible measure column on row 0 becomes current. This only
-                        // happens when rows exist, since indexing row 0 of an empty grid would
-                        // throw.
-                        if (grdSubDet.Columns["Pcs"].Visible)
+                        // The measure column the user pressed space on, on row 0, becomes current;
+                        // all three are shown first, so it is not a column hidden on an earlier
+                        // visit. This only happens when rows exist, since indexing row 0 of an
+                        // empty grid would throw.
+                        grdSubDet.Columns["Pcs"].Visible = grdSubDet.Columns["Qty"].Visible = grdSubDet.Columns["Wt"].Visible = true;
+                        if (grdPurc.CurrentCell.OwningColumn.Name == colPcs.Name)
                             grdSubDet.CurrentCell = grdSubDet["Pcs", 0];
-                        else if (grdSubDet.Columns["Qty"].Visible)
+                        else if (grdPurc.CurrentCell.OwningColumn.Name == ColQty.Name)
                             grdSubDet.CurrentCell = grdSubDet["Qty", 0];
-                        else if (grdSubDet.Columns["Wt"].Visible)
+                        else if (grdPurc.CurrentCell.OwningColumn.Name == ColWeight.Name)
                             grdSubDet.CurrentCell = grdSubDet["Wt", 0];
                         grdSubDet.Focus();
                     }
@@ -130,6 +132,8 @@ namespace Transaction
             }
             string strFilter = "";
             string strIds = "";
+            string strMillFilter = "";
+            string strMillIds = "";
             // Gathers the purchase detail ids already used on other rows of this voucher. The
             // current row is skipped so it can pick its own line again.
             foreach (DataGridViewRow row in grdPurc.Rows)
@@ -142,6 +146,10 @@ namespace Transaction
                         // is removed below.
                         strIds = strIds + Liabrary.Extension.ToInt32(row.Cells[ColPurcDetId.Name].Value) + ",";
                     }
+                    if (row.DataBoundItem is SaleDet && ((SaleDet)row.DataBoundItem).MillRcvdDetId.ToInt32() > 0)
+                    {
+                        strMillIds = strMillIds + ((SaleDet)row.DataBoundItem).MillRcvdDetId.ToInt32() + ",";
+                    }
                 }
             }
             // With no ids, no filter is added. This avoids an empty "not in()" clause, which SQL
@@ -150,6 +158,10 @@ namespace Transaction
             {
                 strIds = strIds.Substring(0, strIds.Length - 1);
                 strFilter = " And isnull(PurcDet.PurcDetId,0) not in( " + strIds + ")";
+            }
+            if (strMillIds != "")
+            {
+                strMillFilter = " And isnull(MillRcvdDet.MillRcvdDetId,0) not in( " + strMillIds.Substring(0, strMillIds.Length - 1) + ")";
             }
             bool bResult;
             bResult = true;
@@ -161,8 +173,7 @@ namespace Transaction
             // sent and 20 sold gives 50. The mill-receipt part subtracts only sold quantities and
             // fills the purchase-only columns with 0 or empty values. A line is listed while any
             // one of pcs, metres or weight is still above zero. Only documents dated on or before
-            // this voucher's date appear. The MillRcvdDet filter does not use the exclusion list
-            // built above.
+            // this voucher's date appear. Both parts leave out the lines other rows already use.
             Liabrary.frmSelectionList frmList = new Liabrary.frmSelectionList(" select A.SerialNo,A.InvNo,A.InvDt,A.TransportId,A.LrNo,A.LrDt,A.LotNo,A.AccName,A.MillName,A.ItemName,A.ScreenName,A.ExpDt,A.Pcs,A.Mtr,A.Wt, " +
 " A.Balpcs,A.BalMtr,A.BalWt,A.Cut,A.Fold,A.PurcDetId,A.MillRcvdDetId,A.ItemId, A.ScreenId,A.LotId,A.PAccId,A.GradeId,A.DesignId,A.MillId,A.SGstPer,A.CGstPer,A.IGstPer, " +
 " A.SGstAmt,A.CGstAmt,A.IGstAmt, A.GstGAmt,A.Rate,A.RateApp,A.Amt,A.GridRemarks,A.SrNo From " +
@@ -204,9 +215,9 @@ namespace Transaction
 " on ScreenMst.ScreenId = PurcDet.ScreenId " +
 " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.LotMst " +
 " on LotMst.LotId = PurcDet.LotId " +
-" left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet " +
+" left join (Select PurcDetId, Sum(Pcs) Pcs, Sum(Qty) Qty, Sum(Weight) Weight From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet Group By PurcDetId) SaleDet " +
 " on SaleDet.PurcDetId = PurcDet.PurcDetId " +
-" left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.MillSentMst " +
+" left join (Select PurcDetId, Sum(sPcs) sPcs, Sum(SMtr) SMtr, Sum(SWt) SWt From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.MillSentMst Group By PurcDetId) MillSentMst " +
 " on MillSentMst.PurcDetId = PurcDet.PurcDetId " +
 " where convert(date,PurcMst.InvDt,106) <= " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(txtInvDt.Text), "D") + "  And isnull(PurcMst.Code,'') In('FPRC','FOPN')" + strFilter + " " +
 " group by isnull(PurcMst.SerialNo,0), " +
@@ -257,7 +268,7 @@ namespace Transaction
 " on ItemMst.ItemId = MillRcvdDet.ItemId " +
 " left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet " +
 " on SaleDet.MillRcvdDetId = MillRcvdDet.MillRcvdDetId " +
-" where convert(date,MillRcvdMst.SerialDt,106) <= " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(txtInvDt.Text), "D") + "  And isnull(MillRcvdMst.Code,'') In('JRCV','JROP') " +
+" where convert(date,MillRcvdMst.SerialDt,106) <= " + Liabrary.BaseClass.v2c(Liabrary.Extension.Tostring(txtInvDt.Text), "D") + "  And isnull(MillRcvdMst.Code,'') In('JRCV','JROP') " + strMillFilter +
 " group by isnull(MillRcvdMst.SerialNo,0), " +
 " isnull(MillRcvdMst.GpNo,''), " +
 " convert(varchar(10),MillRcvdMst.SerialDt,3), " +
@@ -303,10 +314,12 @@ namespace Transaction
                 if (Liabrary.Extension.ToInt32( frmList.Result[0]["PurcDetId"]) > 0)
                 {
                     ((SaleDet)bindingSourceDet.Current).PurcDetId = Liabrary.Extension.ToInt32(frmList.Result[0]["PurcDetId"]);
+                    ((SaleDet)bindingSourceDet.Current).MillRcvdDetId = null;
                 }
                 if (Liabrary.Extension.ToInt32( frmList.Result[0]["MillRcvdDetId"]) > 0)
                 {
                     ((SaleDet)bindingSourceDet.Current).MillRcvdDetId = Liabrary.Extension.ToInt32(frmList.Result[0]["MillRcvdDetId"]);
+                    ((SaleDet)bindingSourceDet.Current).PurcDetId = null;
                 }
                 ((SaleDet)bindingSourceDet.Current).PurInvNo = Liabrary.Extension.Tostring(frmList.Result[0]["InvNo"]).Trim();
                 ((SaleDet)bindingSourceDet.Current).PurSerialNo = Liabrary.Extension.ToInt32(frmList.Result[0]["SerialNo"]);
