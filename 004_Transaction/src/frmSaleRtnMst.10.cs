@@ -326,7 +326,7 @@ namespace Transaction
 
             // Pressing Up from the trailing new row discards its unsaved detail so an empty line
             // is not left behind.
-            if (grdPurc.CurrentRow.Index > 0 && e.KeyCode == Keys.Up && grdPurc.CurrentRow.IsNewRow)
+            if (grdPurc.CurrentRow != null && grdPurc.CurrentRow.Index > 0 && e.KeyCode == Keys.Up && grdPurc.CurrentRow.IsNewRow)
             {
                 SaleRtnmstService.DeleteSaleRtnDet((SaleRtnDet)this.bindingSourceDet.Current);
                 this.bindingSourceDet.RemoveCurrent();
