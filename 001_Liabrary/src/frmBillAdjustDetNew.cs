@@ -192,7 +192,7 @@ namespace Liabrary
                 // A token naming a column that does not exist in the grid throws here, before the
                 // try block, so the formula text must name real grid columns.
                 string colVal = grdPurc.CurrentRow.Cells[aColName].Value.ToDouble().ToString("0.000");
-                cFormula = cFormula.Replace("#"+aColName+"#", colVal);
+                cFormula = cFormula.Replace("#"+cFormula.Between("#", "#")+"#", colVal);
             }
             // An empty formula, or one that is just "0.00", falls back to the row's balance
             // amount as the base.
