@@ -322,7 +322,7 @@ namespace Liabrary
                                             F_Value = ((ZalverioTextBox)this.Controls[value]).Text.ToString();
                                         }
                                     }
-                                    SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
+                                    SMS_Formula = SMS_Formula.Replace("#" + SMS_Formula.Between("#", "#") + "#", F_Value);
 
                                 }
                                 else
@@ -340,7 +340,7 @@ namespace Liabrary
                                     {
                                         F_Value = dr.Cells[value].Value.ToDouble().ToString();
                                     }
-                                    SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
+                                    SMS_Formula = SMS_Formula.Replace("#" + SMS_Formula.Between("#", "#") + "#", F_Value);
                                 }
 
                             } while (value != "");
@@ -478,7 +478,7 @@ namespace Liabrary
                                             F_Value = ((ZalverioTextBox)this.Controls[value]).Text.ToString();
                                         }
                                     }
-                                    SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
+                                    SMS_Formula = SMS_Formula.Replace("#" + SMS_Formula.Between("#", "#") + "#", F_Value);
 
                                 }
                                 else
@@ -493,7 +493,7 @@ namespace Liabrary
                                     {
                                         F_Value = dr.Cells[value].Value.ToDouble().ToString();
                                     }
-                                    SMS_Formula = SMS_Formula.Replace("#" + value + "#", F_Value);
+                                    SMS_Formula = SMS_Formula.Replace("#" + SMS_Formula.Between("#", "#") + "#", F_Value);
                                 }
 
                             } while (value != "");
