@@ -91,7 +91,7 @@ namespace Transaction
                             {
                                 sValue = grdPurc.CurrentRow.Cells[sFldName].Value.ToDouble().ToString("0.0000");
                             }
-                            sFormula = sFormula.Replace("#" + sFldName + "#", sValue);
+                            sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", sValue);
                         }
                         if (grdPurc.Columns[vtrSale.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
@@ -155,7 +155,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
                         double nAddAmt = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (nAddAmt > 0)
+                        if (nAddAmt > 0 && nNetAmount != 0)
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).AddPer = Math.Round((nAddAmt * 100) / nNetAmount, 2);
                         else
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).AddPer = 0;
@@ -176,7 +176,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt > 0)
+                        if (nDiscAmt > 0 && nNetAmount != 0)
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).DiscPer = Math.Round((nDiscAmt * 100) / nNetAmount, 2);
                         else
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).DiscPer = 0;
@@ -192,7 +192,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (nDiscAmt > 0)
+                        if (nDiscAmt > 0 && nNetAmount != 0)
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).Disc1Per = Math.Round((nDiscAmt * 100) / nNetAmount, 2);
                         else
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).Disc1Per = 0;
@@ -211,14 +211,14 @@ namespace Transaction
                     nNetAmount = Math.Round(nNetAmount + ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).AddAmt.ToDouble() - ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).DiscAmt.ToDouble() - ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).Disc1Amt.ToDouble(), 2);
 
                     // With tax-inclusive pricing, the tax is taken out of the value. The divisor
-                    // is rounded to two decimals. Example: 1180.00 at 9% SGST plus 9% CGST gives a
+                    // is not rounded. Example: 1180.00 at 9% SGST plus 9% CGST gives a
                     // divisor of 1.18 and a taxable value of 1000.00.
                     if (lInclusiveVat && nNetAmount > 0 &&
                     (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble()
                     + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble()
                     + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) > 0)
                     {
-                        double nDP = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                        double nDP = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                         nNetAmount = Math.Round(nNetAmount / nDP, 2);
                     }
 
@@ -292,7 +292,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nGSTAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nGSTAmt > 0)
+                        if (nGSTAmt > 0 && nNetAmount != 0)
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).SGstPer = Math.Round((nGSTAmt * 100) / nNetAmount, 3);
                         else
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).SGstPer = 0;
@@ -309,7 +309,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nGSTAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nGSTAmt > 0)
+                        if (nGSTAmt > 0 && nNetAmount != 0)
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).CGstPer = Math.Round((nGSTAmt * 100) / nNetAmount, 3);
                         else
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).CGstPer = 0;
@@ -325,7 +325,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nGSTAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nGSTAmt > 0)
+                        if (nGSTAmt > 0 && nNetAmount != 0)
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).IGstPer = Math.Round((nGSTAmt * 100) / nNetAmount, 3);
                         else
                             ((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).IGstPer = 0;
