@@ -213,11 +213,12 @@ namespace Transaction
                     ((Models.SaleMst.SaleMst)bindingSource.Current).LrDt = Extension.ToDateTime((object)dateTime);
                 }
                 // Both financial year limits are inclusive. After the message, focus returns to
-                // the date box, but leaving it is not cancelled.
+                // the date box and leaving it is cancelled.
                 if (dateTime < GlobalVars.FyStartDate || dateTime > GlobalVars.FyEndDate)
                 {
                     MessageBox.Show("Date must be within financial year range\n Between " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Date Alert");
                     txtInvDt.Focus();
+                    e.Cancel = true;
                 }
             }
         }
