@@ -94,7 +94,7 @@ namespace Transaction
                             {
                                 v2 = grdPurc.CurrentRow.Cells[sTxt].Value.ToDouble().ToString("0.000000");
                             }
-                            v1 = v1.Replace("#" + sTxt + "#", v2);
+                            v1 = v1.Replace("#" + v1.Between("#", "#") + "#", v2);
                         }
 
                         if (grdPurc.Columns[str.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
@@ -208,14 +208,14 @@ namespace Transaction
                     // With inclusive pricing, tax is stripped out of the base: first VAT plus
                     // cess, then GST if any GST rate is set. For example, 1120 at 12% VAT gives a
                     // divisor of 1.12 and a base of 1000. The VAT and cess divisor keeps its
-                    // fraction (12.5% gives 1.125); the GST divisor is rounded to two decimals.
+                    // fraction (12.5% gives 1.125), and so does the GST divisor.
                     if (lInclusiveVat && aTotAmt > 0)
                     {
                         double aVal1 = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         aTotAmt = Math.Round(aTotAmt / aVal1, 2);
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            aVal1 = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            aVal1 = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             aTotAmt = Math.Round(aTotAmt / aVal1, 2);
                             aTmp = Math.Round(aTmp / aVal1, 2);
                         }
