@@ -91,7 +91,7 @@ namespace Transaction
                             {
                                 sVal = grdPurc.CurrentRow.Cells[culName].Value.ToDouble().ToString("0.000000");
                             }
-                            sFormula = sFormula.Replace("#" + culName + "#", sVal);
+                            sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", sVal);
                         }
                         if (this.grdPurc.Columns[dFormula.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
                         {
@@ -225,7 +225,7 @@ namespace Transaction
                         // set, the two strips compound on the same amount.
                         if (this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            nInclPer = Math.Round((100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            nInclPer = (100 + this.grdPurc.CurrentRow.Cells[this.ColSGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColCGstPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[this.ColIGstPer.Name].Value.ToDouble()) / 100;
                             nAmt = Math.Round(nAmt / nInclPer, 2);
                             nAffectVatPer = Math.Round(nAffectVatPer / nInclPer, 2);
                         }
