@@ -645,7 +645,7 @@ namespace Transaction
                     else if (this.Controls[CtrlName] != null)
                         RepVal = ((TextBox)this.Controls[CtrlName]).Text.ToDouble().ToString("0.00");
 
-                    FormulaNText = FormulaNText.Replace("#" + CtrlName + "#", RepVal);
+                    FormulaNText = FormulaNText.Replace("#" + FormulaNText.Between("#", "#") + "#", RepVal);
                 }
 
                 // The formula result is the base for this row. The percent, rounding and sign are
@@ -668,7 +668,7 @@ namespace Transaction
                                 // typed against a base of 1000 gives 18.00000. A result of exactly
                                 // 100 is stored as 0, so a row that merely copies its base is not
                                 // treated as percentage-driven.
-                                MyRow.Cells["ColPerc"].Value = Math.Round(MyRow.Cells["ColAmount"].Value.ToDouble() * 100 / AddLsRecNAmt, 5, MidpointRounding.AwayFromZero);
+                                MyRow.Cells["ColPerc"].Value = AddLsRecNAmt != 0 ? Math.Round(MyRow.Cells["ColAmount"].Value.ToDouble() * 100 / AddLsRecNAmt, 5, MidpointRounding.AwayFromZero) : 0;
                                 if (MyRow.Cells["ColPerc"].Value.ToDouble() == 100.0)
                                     MyRow.Cells["ColPerc"].Value = 0;
                                 // The typed amount wins over the formula result.
@@ -1167,11 +1167,11 @@ namespace Transaction
                     double nAmt = txtTGAmt.Text.ToDouble();
                     if (txtTdsOnNetAmt.Text.Tostring().Trim().ToUpper() == "Y")
                         nAmt = txtNetAmt.Text.ToDouble(); 
-                    if (txtNetAmt.Text.ToDouble() > 0)
+                    if (txtNetAmt.Text.ToDouble() > 0 && nAmt != 0)
                     {
                         // Reverse of the TDS calculation: percent = amount × 100 / base, rounded
                         // to a whole number. Example: 209 on 10,450 gives 2.00. It is skipped when
-                        // net is 0; note that the base may be gross while the guard tests net.
+                        // net or the base is 0.
                         txtTDSPer.Text = (Math.Round(txtTDSAmt.Text.ToDouble() * 100 / nAmt, 0,MidpointRounding.AwayFromZero)).ToString("0.00"); CurPurcmst.TDSPer = ((double?)txtTDSPer.Text.ToDouble());
                     }
 
