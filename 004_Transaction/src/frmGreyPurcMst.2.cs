@@ -279,7 +279,7 @@ namespace Transaction
                     }
                     // Every occurrence of the token is replaced at once, so a token used twice in
                     // one formula is resolved in a single pass.
-                    formula = formula.Replace("#" + strValue + "#", strReplacement);
+                    formula = formula.Replace("#" + formula.Between("#", "#") + "#", strReplacement);
                 } while (strValue != "");
 
                 // The formula should now hold only numbers and operators, so the evaluator sees
@@ -301,7 +301,7 @@ namespace Transaction
                                 // backwards from it. For example, 50 against a formula base of
                                 // 1000 gives 5%. The amount the user typed is then kept as the row
                                 // value.
-                                LsRow.Cells["ColPerc"].Value = (Math.Round(LsRow.Cells["ColAmount"].Value.ToDouble() * 100 / nValue, 5, MidpointRounding.AwayFromZero)).ToDouble();
+                                LsRow.Cells["ColPerc"].Value = nValue != 0 ? (Math.Round(LsRow.Cells["ColAmount"].Value.ToDouble() * 100 / nValue, 5, MidpointRounding.AwayFromZero)).ToDouble() : 0;
                                 // A derived 100% means the amount equals the whole base, so no
                                 // percentage is stored and the row is treated as a plain amount.
                                 if (LsRow.Cells["ColPerc"].Value.ToDouble() == 100)
