@@ -149,11 +149,12 @@ namespace Transaction
             if (this.txtSerialDt.Focused == true)
             {
                 // The date must fall within the current financial year, boundaries included. The
-                // warning does not cancel validation; it only moves focus back to the date.
+                // warning cancels validation and moves focus back to the date.
                 if ((Extension.ToDateTime(this.txtSerialDt.Text) < GlobalVars.FyStartDate || Extension.ToDateTime(this.txtSerialDt.Text) > GlobalVars.FyEndDate))
                 {
                     System.Windows.Forms.MessageBox.Show("Date must be within financial year range" +
         "\n Between " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Date Alert");
+                    e.Cancel = true;
                     this.txtSerialDt.Focus();
                 }
 
