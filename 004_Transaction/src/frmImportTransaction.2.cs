@@ -421,10 +421,10 @@ namespace Transaction
                                     if (lInclusiveVat && PAmt1 > 0)
                                     {
                                         // When rates include tax, the tax is taken out using the
-                                        // rounded factor (100 + SGST% + CGST% + IGST%) / 100. For
+                                        // factor (100 + SGST% + CGST% + IGST%) / 100, unrounded. For
                                         // example, 2.5 + 2.5 gives 1.05, and 930 / 1.05 = 885.71.
                                         // Zero and negative amounts are not divided.
-                                        double pRueganRatio = Math.Round(((100 + (PSGstPer + PCGstPer + PIGstPer)) / 100), 2);
+                                        double pRueganRatio = ((100 + (PSGstPer + PCGstPer + PIGstPer)) / 100);
                                         PAmt1 = Math.Round((PAmt1 / pRueganRatio), 2);
                                     }
 
@@ -660,7 +660,7 @@ namespace Transaction
                                         // rounding. For example, 1050 − 1049.60 = 0.40, which is
                                         // posted round-off account then book. A result of −0.40
                                         // swaps the two accounts and posts 0.40. A difference of
-                                        // exactly zero goes through the else branch.
+                                        // exactly zero posts nothing.
                                         double RndOffAmt = NetAmt - TGAmt;
                                         if (chkNetAmtRndOff.Checked)
                                         {
@@ -672,7 +672,7 @@ namespace Transaction
                                             BaseClass.AddToJournal(PurcId, 0, entry, code, SNo.ToInt32(), "", TrnDt, RndOffAcId,
                                                 BookId.ToInt32(), RndOffAmt, "", "", "Transaction.frmPurcMst", "", "");
                                         }
-                                        else
+                                        else if (RndOffAmt < 0)
                                         {
                                             RndOffAmt = Math.Abs(RndOffAmt);
                                             BaseClass.AddToJournal(PurcId, 0, entry, code, SNo.ToInt32(), "", TrnDt,
