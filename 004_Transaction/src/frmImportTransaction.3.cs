@@ -476,12 +476,12 @@ namespace Transaction
                                         var lTVAmt = Math.Round(lItemAmt + lAddAmt - lDiscAmt - lDisc1Amt, 2);
                                         // In inclusive mode the tax is backed out of the taxable
                                         // value. The divisor is 1 plus the summed percentages over
-                                        // 100, rounded to 2 places. Example: SGST 9 and CGST 9
+                                        // 100, not rounded. Example: SGST 9 and CGST 9
                                         // give 1.18, and 1180 / 1.18 = 1000. The check for a value
                                         // above zero keeps zero and negative lines unchanged.
                                         if (lInclusiveVat == true && lTVAmt > 0)
                                         {
-                                            var lDMaxPer = Math.Round((100 + (lSGstPer + lCGstPer + lIGstPer)) / 100, 2);
+                                            var lDMaxPer = (100 + (lSGstPer + lCGstPer + lIGstPer)) / 100;
                                             lTVAmt = Math.Round(lTVAmt / lDMaxPer, 2);
                                         }
                                         var lGstGAmt = 0.0;
@@ -739,7 +739,7 @@ namespace Transaction
                                             // 1234.56 = 0.44, posted with the book first. For
                                             // 1234.40 the difference is -0.40, and its absolute
                                             // value 0.40 is posted with the two accounts swapped.
-                                            // A difference of exactly 0 takes the second branch.
+                                            // A difference of exactly 0 posts nothing.
                                             var lRndOffAmt = (lFinalAmt - lNetAmt);
                                             if (chkNetAmtRndOff.Checked == true)
                                             {
@@ -750,7 +750,7 @@ namespace Transaction
                                             {
                                                 BaseClass.AddToJournal(SaleId, 0, entry, EntryCode, lInvNo, lInvChr.ToString().Trim(), lInvDt, lBookId, lRoundOffAcId, lRndOffAmt, "", "", "Transaction.frmSaleMst");
                                             }
-                                            else
+                                            else if (lRndOffAmt < 0)
                                             {
                                                 lRndOffAmt = Math.Abs(lRndOffAmt);
                                                 BaseClass.AddToJournal(SaleId, 0, entry, EntryCode, lInvNo, lInvChr.ToString().Trim(), lInvDt, lRoundOffAcId, lBookId, lRndOffAmt, "", "", "Transaction.frmSaleMst");
