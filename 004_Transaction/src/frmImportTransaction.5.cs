@@ -252,7 +252,7 @@ namespace Transaction
                                     // divisor of 1.18 and a taxable value of 805.08.
                                     if (lInclusiveVat && iAmt > 0)
                                     {
-                                        double adj = System.Math.Round((100 + (sGstPer + cGstPer + gstPer)) / 100, 2);
+                                        double adj = (100 + (sGstPer + cGstPer + gstPer)) / 100;
                                         iAmt = System.Math.Round(iAmt / adj, 2);
                                     }
                                     double qamt = 0;
@@ -451,13 +451,12 @@ namespace Transaction
                                         }
                                         // The sign decides which of the two accounts comes first
                                         // in the posting, and the amount passed is always
-                                        // non-negative. A difference of exactly 0 takes the else
-                                        // branch and posts 0.
+                                        // non-negative. A difference of exactly 0 posts nothing.
                                         if (lNewAmt > 0)
                                         {
                                             BaseClass.AddToJournal(hId, 0, entry, prefix, serialNo, "", serialDt, lNewAcId, lBookId, (lNewAmt).ToDouble(), "", "", "Transaction.frmSaleRtnMst", "", "");
                                         }
-                                        else
+                                        else if (lNewAmt < 0)
                                         {
                                             lNewAmt = System.Math.Abs(lNewAmt);
                                             BaseClass.AddToJournal(hId, 0, entry, prefix, serialNo, "", serialDt, lBookId, lNewAcId, (lNewAmt).ToDouble(), "", "", "Transaction.frmSaleRtnMst", "", "");
