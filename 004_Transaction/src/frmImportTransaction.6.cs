@@ -263,10 +263,10 @@ namespace Transaction
                         if (lInclusiveVat && vTaxable > 0)
                         {
                             // For inclusive pricing the divisor is (100 + total rate) / 100,
-                            // rounded to 2 places. For example, SGST 2.5 + CGST 2.5 gives 1.05, so
+                            // not rounded. For example, SGST 2.5 + CGST 2.5 gives 1.05, so
                             // 1050 becomes a taxable value of 1000. Zero or negative taxable
                             // values are not divided.
-                            double vTaxPer = Math.Round(((100 + (vSGstPer + vCGstPer + vIGstPer)) / 100), 2);
+                            double vTaxPer = ((100 + (vSGstPer + vCGstPer + vIGstPer)) / 100);
                             vTaxable = Math.Round((vTaxable / vTaxPer), 2);
                         }
 
@@ -441,9 +441,8 @@ namespace Transaction
                         {
                             // Round-off is NetAmt minus the gross total, both unrounded. For
                             // example, 1000 - 997.50 = 2.50. A positive value posts from the book
-                            // to the round-off account. A zero or negative value posts the other
-                            // way with its absolute value, so a zero difference still posts an
-                            // entry of 0.
+                            // to the round-off account. A negative value posts the other
+                            // way with its absolute value, and a zero difference posts nothing.
                             double vRndOff = vRndOffAmt - vTotGAmt;
                             if (chkNetAmtRndOff.Checked)
                             {
@@ -457,7 +456,7 @@ namespace Transaction
 
 
                             }
-                            else
+                            else if (vRndOff < 0)
                             {
                                 vRndOff = Math.Abs(vRndOff);
 
