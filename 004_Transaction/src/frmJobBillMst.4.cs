@@ -75,7 +75,7 @@ namespace Transaction
                             {
                                 value = grdPurc.CurrentRow.Cells[sDependant].Value.ToDouble().ToString("0.0000");
                             }
-                            sFormula = sFormula.Replace("#" + sDependant + "#", value);
+                            sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", value);
                         }
                         // Columns formatted N0 get a whole-number result, and all other columns
                         // get a double.
@@ -234,16 +234,16 @@ namespace Transaction
                         ((PurcMst.PurcDet)bindingSourceDet.Current).Disc1Amt.ToDouble() +
                         ((PurcMst.PurcDet)bindingSourceDet.Current).Disc2Amt.ToDouble()), 2);
                     // For tax-inclusive prices the tax is taken back out of the net amount. The
-                    // factor is rounded to two decimals: 18% gives 1.18, so 887.90 / 1.18 =
-                    // 752.46, but 12.5% gives 1.12, not 1.125.
+                    // factor is not rounded: 18% gives 1.18, so 887.90 / 1.18 = 752.46, and
+                    // 12.5% gives 1.125.
                     if (lInclusiveVat && GAmt > 0 && (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() +
                         grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() +
                         grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) > 0)
                     {
 
-                        double tax = Math.Round((100 + (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() +
+                        double tax = (100 + (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() +
                             grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() +
-                            grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())) / 100, 2);
+                            grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble())) / 100;
 
                         GAmt = Math.Round((GAmt / tax), 2);
                     }
