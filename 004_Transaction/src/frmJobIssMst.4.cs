@@ -86,7 +86,7 @@ namespace Transaction
                                 sValue = ((ZalverioTextBox)Controls[sFieldName]).Text.ToDouble().ToString("0.0000");
                             else
                                 sValue = grdPurc.CurrentRow.Cells[sFieldName].Value.ToDouble().ToString("0.0000");
-                            sFormula = sFormula.Replace("#" + sFieldName + "#", sValue);
+                            sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", sValue);
                         }
                         // The substituted expression is evaluated, and the result is written to
                         // the column named by the tuple's first item.
@@ -116,7 +116,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double nDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (nDiscAmt > 0)
+                        if (nDiscAmt > 0 && nAmt != 0)
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscPer = Math.Round(nDiscAmt * 100 / nAmt, 2);
                         else
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscPer = 0;
@@ -134,7 +134,7 @@ namespace Transaction
                         double nDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
                         // When the amount is typed, the percent is worked back against the same
                         // reduced base as the percent path below.
-                        if (nDisc1Amt > 0)
+                        if (nDisc1Amt > 0 && nAmt != 0)
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Per = Math.Round(nDisc1Amt * 100 / ((nAmt - ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble())), 2);
                         else
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Per = 0;
@@ -154,7 +154,7 @@ namespace Transaction
                         double nDisc2Amt = grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble();
                         // When the amount is typed, the percent is worked back against the amount
                         // less both earlier discounts.
-                        if (nDisc2Amt > 0)
+                        if (nDisc2Amt > 0 && nAmt != 0)
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc2Per = Math.Round(nDisc2Amt * 100 / ((nAmt - (((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).DiscAmt.ToDouble() + ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc1Amt.ToDouble()))), 2);
                         else
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).Disc2Per = 0;
@@ -176,7 +176,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double nSGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (nSGstAmt > 0)
+                        if (nSGstAmt > 0 && nAmt != 0)
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstPer = Math.Round(nSGstAmt * 100 / nAmt, 2);
                         else
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).SGstPer = 0;
@@ -192,7 +192,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double nCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (nCGstAmt > 0)
+                        if (nCGstAmt > 0 && nAmt != 0)
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstPer = Math.Round(nCGstAmt * 100 / nAmt, 2);
                         else
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).CGstPer = 0;
@@ -208,7 +208,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double nIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (nIGstAmt > 0)
+                        if (nIGstAmt > 0 && nAmt != 0)
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstPer = Math.Round(nIGstAmt * 100 / nAmt, 2);
                         else
                             ((Models.MillSentMst.MillSentMst)bindingSourceDet.Current).IGstPer = 0;
