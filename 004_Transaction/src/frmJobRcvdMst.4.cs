@@ -116,7 +116,7 @@ namespace Transaction
                             }
                             // Every occurrence of the same placeholder is replaced at once, so a
                             // field used twice is read only once.
-                            aFormula = aFormula.Replace("#" + sFldName + "#", stemp);
+                            aFormula = aFormula.Replace("#" + aFormula.Between("#", "#") + "#", stemp);
                         }
                         if ((grdPurc.Columns[oItem.Item1].DefaultCellStyle.Format).Tostring().Trim() == "N0")
                         {
@@ -186,7 +186,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
                         double fAddAmt = grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble();
-                        if (fAddAmt > 0)
+                        if (fAddAmt > 0 && fAmt != 0)
                         {
                             ((MillRcvdMst.MillRcvdDet)(bindingSourceDet.Current)).AddPer = ((double)Math.Round(fAddAmt * 100 / fAmt, 2));
                         }
@@ -212,7 +212,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
                         double fDiscAmt = grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble();
-                        if (fDiscAmt > 0)
+                        if (fDiscAmt > 0 && fAmt != 0)
                         {
                             ((MillRcvdMst.MillRcvdDet)(bindingSourceDet.Current)).DiscPer = ((double)Math.Round(fDiscAmt * 100 / fAmt, 2));
                         }
@@ -237,7 +237,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
                         double fDisc1Amt = grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble();
-                        if (fDisc1Amt > 0)
+                        if (fDisc1Amt > 0 && fAmt != 0)
                         {
                             ((MillRcvdMst.MillRcvdDet)(bindingSourceDet.Current)).Disc1Per = ((double)Math.Round(fDisc1Amt * 100 / fAmt, 2));
                         }
@@ -268,7 +268,7 @@ namespace Transaction
                         // When the net is zero or there is no GST, the net is left as it is.
                         if (fAmt > 0 && (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) > 0)
                         {
-                            double fGst = (double)Math.Round(((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100), 2);
+                            double fGst = (double)((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100);
                             fAmt = (double)Math.Round(fAmt / fGst, 2);
                         }
                     }
@@ -277,7 +277,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
                         double fSGstAmt = grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble();
-                        if (fSGstAmt > 0)
+                        if (fSGstAmt > 0 && fAmt != 0)
                         {
                             ((MillRcvdMst.MillRcvdDet)(bindingSourceDet.Current)).SGstPer = ((double)Math.Round(fSGstAmt * 100 / fAmt, 2));
                         }
@@ -301,7 +301,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
                         double fCGstAmt = grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble();
-                        if (fCGstAmt > 0)
+                        if (fCGstAmt > 0 && fAmt != 0)
                         {
                             ((MillRcvdMst.MillRcvdDet)(bindingSourceDet.Current)).CGstPer = ((double)Math.Round(fCGstAmt * 100 / fAmt, 2));
                         }
@@ -325,7 +325,7 @@ namespace Transaction
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
                         double fIGstAmt = grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble();
-                        if (fIGstAmt > 0)
+                        if (fIGstAmt > 0 && fAmt != 0)
                         {
                             ((MillRcvdMst.MillRcvdDet)(bindingSourceDet.Current)).IGstPer = ((double)Math.Round(fIGstAmt * 100 / fAmt, 2));
                         }
