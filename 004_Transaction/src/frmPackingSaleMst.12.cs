@@ -63,7 +63,7 @@ namespace Transaction
                         string sFooterControl = "grdFooter_" + grdPurc.Name;
                         sFldValue = Extension.ToDouble(((DataGridView)Controls[sFooterControl]).Rows[0].Cells[sFrmFld].Value).ToString("0.00");
                     }
-                    sFormula = sFormula.Replace("#" + sFrmFld + "#", sFldValue);
+                    sFormula = sFormula.Replace("#" + sFormula.Between("#", "#") + "#", sFldValue);
                 }
                 dAmount = Liabrary.BaseClass.Evaluate(sFormula, false).ToDouble();
                 //until here just computed the formula & now it has to be assigned to the ColAmount cell of the relevant row.
@@ -82,8 +82,8 @@ namespace Transaction
                                 // The amount was typed on the focused row, so the percentage is
                                 // worked back from the formula result. For example, typed 50
                                 // against a formula result of 200 gives 25. A zero formula result
-                                // divides to infinity or NaN.
-                                dgvAdLsRow.Cells["ColPerc"].Value = Math.Round((dgvAdLsRow.Cells["ColAmount"].Value.ToDouble() * 100) / dAmount, 5, MidpointRounding.AwayFromZero);
+                                // gives a percentage of 0.
+                                dgvAdLsRow.Cells["ColPerc"].Value = dAmount != 0 ? Math.Round((dgvAdLsRow.Cells["ColAmount"].Value.ToDouble() * 100) / dAmount, 5, MidpointRounding.AwayFromZero) : 0;
                                 // A percentage of exactly 100 means the typed amount equals the
                                 // formula result. It is cleared to 0 so that later recalculations
                                 // do not scale this row.
