@@ -224,10 +224,9 @@ namespace Transaction
                             {
                                 if (MessageBox.Show(this, "This Order has only " + Extension.ToDouble(tbl.Rows[0]["Qty"]).ToString() + " Qty In Balance\n Do You Want To Continue ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                                 {
-                                    // The grid cell and the bound entity are both reset. The code
-                                    // resets Pcs on the entity, not Qty.
+                                    // The grid cell and the bound entity are both reset.
                                     grdPurc.CurrentRow.Cells[ColQty.Name].Value = 0;
-                                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Pcs = 0;
+                                    ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Qty = 0;
                                 }
                             }
                         }
@@ -394,7 +393,7 @@ namespace Transaction
                             {
                                 FVal = Extension.ToDouble(grdPurc.CurrentRow.Cells[s0].Value).ToString("0.0000");
                             }
-                            Formula = Formula.Replace("#" + s0 + "#", FVal);
+                            Formula = Formula.Replace("#" + Extension.Between(Formula, "#", "#") + "#", FVal);
                         }
                         if (Extension.Tostring(grdPurc.Columns[aFormulas[i0].Item1].DefaultCellStyle.Format).Trim() == "N0")
                         {
@@ -463,12 +462,12 @@ namespace Transaction
 
                         // When the user types an amount, the percentage is worked out from it. In
                         // every other case the amount is worked out from the percentage. The same
-                        // rule is used for the discount and tax fields below. Working out a
-                        // percentage divides by GAmt, so a GAmt of 0 gives Infinity or NaN.
+                        // rule is used for the discount and tax fields below. A percentage is
+                        // worked out only from a base other than 0; otherwise it is 0.
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                         {
                             var addAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value);
-                            if (addAmt != 0)
+                            if (addAmt != 0 && GAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).AddPer = Math.Round(addAmt * 100 / GAmt, 5);
                             }
@@ -493,7 +492,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                         {
                             var DiscAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value);
-                            if (DiscAmt != 0)
+                            if (DiscAmt != 0 && GAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscPer = Math.Round(DiscAmt * 100 / GAmt, 5);
                             }
@@ -519,7 +518,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                         {
                             var DiscAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value);
-                            if (DiscAmt != 0)
+                            if (DiscAmt != 0 && (GAmt - Extension.ToDouble(((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt)) != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round(DiscAmt * 100 / (GAmt - Extension.ToDouble(((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt)), 2);
                             }
@@ -545,7 +544,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                         {
                             var DiscAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value);
-                            if (DiscAmt != 0)
+                            if (DiscAmt != 0 && (GAmt - (Extension.ToDouble(((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt) + Extension.ToDouble(((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt))) != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc2Per = Math.Round(DiscAmt * 100 / (GAmt - (Extension.ToDouble(((Models.SaleMst.SaleDet)bindingSourceDet.Current).DiscAmt) + Extension.ToDouble(((Models.SaleMst.SaleDet)bindingSourceDet.Current).Disc1Amt))), 2);
                             }
@@ -573,13 +572,13 @@ namespace Transaction
                         if (lInclusiveVat && GAmt > 0)
                         {
                             // For inclusive prices, VAT and cess are removed first, then GST. The
-                            // VAT and cess divisor is used unrounded and the GST divisor is rounded
-                            // to 2 places. For example, 1180 with 18% GST gives 1180 / 1.18 = 1000.
+                            // VAT and cess divisor and the GST divisor are used unrounded. For
+                            // example, 1180 with 18% GST gives 1180 / 1.18 = 1000.
                             double SplitPer = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessPer.Name].Value)) / 100;
                             GAmt = Math.Round(GAmt / SplitPer, 2);
                             if (Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value) > 0)
                             {
-                                SplitPer = Math.Round((100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100, 2);
+                                SplitPer = (100 + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value)) / 100;
                                 GAmt = Math.Round(GAmt / SplitPer, 2);
                             }
                         }
@@ -587,7 +586,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                         {
                             var VatAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value);
-                            if (VatAmt != 0)
+                            if (VatAmt != 0 && GAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).VatPer = Math.Round(VatAmt * 100 / GAmt, 2);
                             }
@@ -612,7 +611,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                         {
                             var CessAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value);
-                            if (CessAmt != 0)
+                            if (CessAmt != 0 && GAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CessPer = Math.Round(CessAmt * 100 / GAmt, 2);
                             }
@@ -635,12 +634,12 @@ namespace Transaction
                         }
 
                         // GST parts keep 3 decimals, while VAT and cess keep 2. Unlike VAT, a GST
-                        // amount is worked out even when GAmt is 0, and a GST amount of 0 or less
-                        // clears the percentage.
+                        // amount is worked out even when GAmt is 0, and a GST amount of 0 or less,
+                        // or a GAmt of 0, clears the percentage.
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                         {
                             var SGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value);
-                            if (SGstAmt > 0)
+                            if (SGstAmt > 0 && GAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).SGstPer = Math.Round(SGstAmt * 100 / GAmt, 3);
                             }
@@ -665,7 +664,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                         {
                             var CGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value);
-                            if (CGstAmt > 0)
+                            if (CGstAmt > 0 && GAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).CGstPer = Math.Round(CGstAmt * 100 / GAmt, 3);
                             }
@@ -690,7 +689,7 @@ namespace Transaction
                         if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                         {
                             var IGstAmt = Extension.ToDouble(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value);
-                            if (IGstAmt > 0)
+                            if (IGstAmt > 0 && GAmt != 0)
                             {
                                 ((Models.SaleMst.SaleDet)bindingSourceDet.Current).IGstPer = Math.Round(IGstAmt * 100 / GAmt, 3);
                             }
