@@ -191,7 +191,7 @@ namespace Transaction
                             {
                                 BaseClass.AddToJournal(((SaleMst)bindingSource.Current).SaleId, 0, Entry, Code, ((SaleMst)bindingSource.Current).InvNo.ToInt32(), ((SaleMst)bindingSource.Current).InvChr.Tostring().Trim(), ((SaleMst)bindingSource.Current).InvDt.ToDateTime(), ((SaleMst)bindingSource.Current).BookId.ToInt32(), nRndAcId, rnd, "", "", "Transaction.frmPackingSaleMst", "", "", new DateTime(), 0, 0, nProId);
                             }
-                            else
+                            else if (rnd < 0)
                             {
                                 rnd = Math.Abs(rnd);
                                 // A negative round-off is posted as its absolute value with the
@@ -401,7 +401,7 @@ namespace Transaction
                                         BaseClass.FillTable(Tbl, sql);
                                         if (Tbl.Rows.Count > 0)
                                         {
-                                            nState = Tbl.Rows[0]["StateName"].Tostring().Trim();
+                                            nState = Tbl.Rows[0]["StateName"].Tostring().Trim().ToUpper();
                                             nRange = Tbl.Rows[0]["Range"].Tostring().Trim();
                                         }
                                     }
@@ -457,12 +457,13 @@ namespace Transaction
                                         // One purchase header is kept per entry, code, purchase
                                         // invoice number and account. Detail rows sharing a
                                         // PurInvNo and account are added to the same header.
-                                        string sql = "Select isnull(PurcId,0) PurcId from " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
+                                        string sql = "Select isnull(SerialNo,0) SerialNo, isnull(PurcId,0) PurcId from " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
                                             " And isnull(Code,'') = " + BaseClass.v2c(code, "C") + " And isnull(InvNo,'') = " + BaseClass.v2c(nPurcInvNo, "C") + " And isnull(AccId,0) = " + nAcId;
                                         BaseClass.FillTable(Tbl, sql);
                                         if (Tbl.Rows.Count > 0)
                                         {
                                             nPurcId = Tbl.Rows[0]["PurcId"].ToInt32();
+                                            nSerial = Tbl.Rows[0]["SerialNo"].ToInt32();
                                         }
                                     }
 
@@ -730,7 +731,7 @@ namespace Transaction
                     // the rate-app refresh, the PurcDet back-link pass and FillViewTable are all
                     // skipped. Any step that must always run has to sit before this point.
                     if (GlobalVars.IsWhatsAppLicense == "N") { return; }
-                    if (MobNo == "") { MessageBox.Show("Customer Mobile Number not found. "); }
+                    if (lWhatsAppAlert && MobNo == "") { MessageBox.Show("Customer Mobile Number not found. "); }
                     if (lWhatsAppAlert && MobNo != "")
                     {
                         if (MessageBox.Show(this,"Send WhatsApp Message ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
