@@ -38,11 +38,12 @@ namespace Transaction
                     }
                 }
 
-                // A date outside the financial year shows a message but does not cancel
-                // validation, so the user can still leave the field.
+                // A date outside the financial year shows a message and cancels validation, so
+                // the user stays in the field.
                 if (xDt < GlobalVars.FyStartDate || xDt > GlobalVars.FyEndDate)
                 {
                     MessageBox.Show("Date must be within financial year range\n Between " + GlobalVars.FyStartDate.ToShortDateString() + " and " + GlobalVars.FyEndDate.ToShortDateString(), "Date Alert");
+                    e.Cancel = true;
                     txtInvDt.Focus();
                 }
             }
