@@ -44,10 +44,10 @@ namespace Transaction
             bool IsValid = true;
             // Balances subtract challan and sale quantities already booked against each order
             // line. Lines are listed only when they are not closed ('C'), are dated on or before
-            // the invoice date, belong to the selected book, and have some pcs, qty or weight left
-            // after rounding to whole units. Example: 10 pcs ordered with 4 challaned and 6
-            // invoiced gives 0 pcs left. The line is then listed only if its qty or weight still
-            // has a balance.
+            // the invoice date, belong to the selected book, and have some pcs left after rounding
+            // to whole units, or some qty or weight left after rounding to 2 decimals. Example: 10
+            // pcs ordered with 4 challaned and 6 invoiced gives 0 pcs left. The line is then
+            // listed only if its qty or weight still has a balance.
             var FormSelectionList = new frmSelectionList("Select isnull(SaleOrdMst.OrdNo,0) OrdNo,convert(varchar(10),SaleOrdMst.OrdDt,3) OrdDate," +
                                                          "isnull(BookMst.AccName,'') BookName, isnull(AccMst.AccName,'') AccName," +
                                                          " isnull(ItemMst.ItemName,'') ItemName, isnull(SaleOrdDet.Pcs,0) Pcs, isnull(SaleOrdDet.Qty,0) Qty, isnull(SaleOrdDet.Weight,0) Weight, " +
@@ -80,8 +80,8 @@ namespace Transaction
                                                          " And isnull(SaleOrdMst.BookId,0) = " + cboBookId.SelectedValue.ToInt32().ToString() +
                                                          " And isnull(SaleOrdDet.Status,'') <> 'C' " +
                                                          " And ( round(isnull(SaleOrdDet.Pcs,0) - ( isnull(SaleChlnDet.Pcs,0) + isnull(SaleDet.Pcs,0) ),0) > 0" +
-                                                         " Or  round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,0) > 0 " +
-                                                         " Or  round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),0) > 0 " +
+                                                         " Or  round(isnull(SaleOrdDet.Qty,0) - ( isnull(SaleChlnDet.Qty,0) + isnull(SaleDet.Qty,0)) ,2) > 0 " +
+                                                         " Or  round(isnull(SaleOrdDet.Weight,0) - ( isnull(SaleChlnDet.Weight,0) + isnull(SaleDet.Weight,0) ),2) > 0 " +
                                                          " ) Order By isnull(SaleOrdMst.OrdNo,0), isnull(SaleOrdDet.SrNo,0) ", this.Name, Code, this.cboFromOrdChl.Name);
             FormSelectionList.ShowDialog();
             // Result can be null or empty when the user picks nothing. The grid is then left
@@ -258,12 +258,12 @@ namespace Transaction
                         // as already inside the rate.
                         if (lInclusiveVat)
                         {
-                            ln1 = Math.Round(lAmt - DAmt, 2);
+                            ln1 = Math.Round(lAmt, 2);
                         }
                         else
                         {
-                            // Example: 485 + 24.25 VAT + 0 cess - 10 gives 499.25.
-                            ln1 = Math.Round(lAmt + VAmt + CAmt - DAmt, 2);
+                            // Example: 485 + 24.25 VAT + 0 cess gives 509.25.
+                            ln1 = Math.Round(lAmt + VAmt + CAmt, 2);
                         }
 
                         ((SaleDet)this.bindingSourceDet.Current).GAmt = ln1;
