@@ -110,8 +110,9 @@ namespace Transaction
                     xSaleChlnId3 = xSaleChlnId3.Substring(0, xSaleChlnId3.Length - 1);
                 }
                 DataTable dt = new DataTable();
-                // Brings back every detail line of the chosen challans, ordered by challan number
-                // and then by line SrNo, so the new invoice lines keep the challan order.
+                // Brings back the detail lines of the chosen challans that are not already billed
+                // on another invoice, ordered by challan number and then by line SrNo, so the new
+                // invoice lines keep the challan order.
                 string xAdds = "Select isnull(SaleChlnMst.ChlNo,0) ChlNo,convert(varchar(10),SaleChlnMst.ChlDt,3) ChlDate,isnull(AccMst.AccName,'') AccName, isnull(ItemMst.ItemName,'') ItemName,isnull(ItemMst.Mrp,0) Mrp,isnull(SaleChlnDet.Pcs,0) Pcs, " +
                                 "isnull(SaleChlnDet.Cut,0) Cut,isnull(SaleChlnDet.Qty,0) Qty, " +
                                 "isnull(SaleChlnDet.Weight,0) Weight,isnull(SaleChlnDet.Marka,'') Marka,isnull(SaleChlnDet.Fold,0) Fold, " +
@@ -136,8 +137,10 @@ namespace Transaction
                                 "left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleChlnMst on SaleChlnMst.SaleChlnId = SaleChlnDet.SaleChlnId " +
                                 "left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleChlnMst.AccId " +
                                 "left join " + Liabrary.GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = SaleChlnDet.ItemId " +
-                                "where isnull(SaleChlnMst.SaleChlnId,0) in (" + xSaleChlnId3 + ") order by isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnDet.SrNo,0)";
-                BaseClass.FillTable(dt, xAdds);
+                                "where isnull(SaleChlnMst.SaleChlnId,0) in (" + xSaleChlnId3 + ") " +
+                                "And not exists (Select 1 from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleDet where SaleDet.SaleChlnDetId = SaleChlnDet.SaleChlnDetId And isnull(SaleDet.SaleId,0) <> @p0) " +
+                                "order by isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnDet.SrNo,0)";
+                BaseClass.FillTableParam(dt, xAdds, ((SaleMst)this.bindingSource.Current).SaleId.ToInt32());
                 // Stops the blank new-row placeholder and item edits while lines are rebuilt, so
                 // the delete loop below only walks real rows.
                 this.grdPurc.AllowUserToAddRows = false;
@@ -294,9 +297,8 @@ namespace Transaction
                         {
                             // For VAT-inclusive rates the tax is backed out. Example: 1180 at 18%
                             // VAT and 0% cess gives a factor of 1.18, so the taxable value is
-                            // 1000.00. The factor is itself rounded to 2 places, so fractional
-                            // rates lose precision.
-                            double Perc = Math.Round((double)(100 + this.grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                            // 1000.00.
+                            double Perc = (double)(100 + this.grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + this.grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                             dAmt = Math.Round(dAmt / Perc, 2);
                         }
                     }
