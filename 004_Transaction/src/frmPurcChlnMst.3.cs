@@ -99,8 +99,8 @@ namespace Transaction
                             fa = true;
 
 
-                        // The loop keeps going until no #...# token is left. A token that is never
-                        // replaced keeps the loop from ending.
+                        // The loop keeps going until no #...# token is left. Each pass replaces the
+                        // token it found as written, spaces inside the markers included.
                         while (f.Between("#", "#").Trim() != "")
                         {
                             string sField = f.Between("#", "#").Trim();
@@ -109,7 +109,7 @@ namespace Transaction
                                 sRepl = ((ZalverioTextBox)Controls[sField]).Text.ToDouble().ToString("0.0000");
                             else
                                 sRepl = grdPurcChln.CurrentRow.Cells[sField].Value.ToDouble().ToString("0.0000");
-                            f = f.Replace("#" + sField + "#", sRepl);
+                            f = f.Replace("#" + f.Between("#", "#") + "#", sRepl);
                         }
 
                         if (grdPurcChln.Columns[t.Item1].DefaultCellStyle.Format.Tostring().Trim() == "N0")
@@ -220,20 +220,19 @@ namespace Transaction
                     // With inclusive VAT, the net amount already contains tax, so it is divided by
                     // (100 + VAT% + cess%) / 100. If any GST rate is set, it is then divided again
                     // by (100 + SGST + CGST + IGST) / 100. For example, 1180 with 18% GST gives
-                    // 1000. Each divisor is rounded to 2 places, so a rate like 12.5% becomes 1.13
-                    // rather than 1.125.
+                    // 1000. Neither divisor is rounded, so a rate like 12.5% gives 1.125.
                     if (lInclusiveVat && nAmt > 0)
                     {
-                        double nIncPer = Math.Round((100 + grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        double nIncPer = (100 + grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         nAmt = Math.Round(nAmt / nIncPer, 2);
 
                         if (grdPurcChln.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() +
                         grdPurcChln.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() +
                         grdPurcChln.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            nIncPer = Math.Round((100 + grdPurcChln.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() +
+                            nIncPer = (100 + grdPurcChln.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() +
                                 grdPurcChln.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() +
-                                grdPurcChln.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                                grdPurcChln.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             nAmt = Math.Round(nAmt / nIncPer, 2);
                         }
                     }
