@@ -108,7 +108,7 @@ namespace Transaction
                             {
                                 pTxt = grdPurcChln.CurrentRow.Cells[cFlds].Value.ToDouble().ToString("0.0000");
                             }
-                            cEvaluate = cEvaluate.Replace("#" + cFlds + "#", pTxt);
+                            cEvaluate = cEvaluate.Replace("#" + cEvaluate.Between("#", "#") + "#", pTxt);
 
                         }
                         if (grdPurcChln.Columns[cFormula.Item1].DefaultCellStyle.Format.Tostring().Trim()=="N0")
@@ -270,10 +270,10 @@ namespace Transaction
 
                     // With inclusive pricing, VAT and cess are stripped out of the net amount. For
                     // 5% and 1% the divisor is 1.06, so 1060 becomes 1000. The divisor itself is
-                    // rounded to two decimals.
+                    // not rounded.
                     if(lInclusiveVat && aAmt>0)
                     {
-                        var aInclAmt = Math.Round((100+ grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()+ grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        var aInclAmt = (100+ grdPurcChln.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble()+ grdPurcChln.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         aAmt = Math.Round(aAmt/ aInclAmt, 2);
                     }
 
