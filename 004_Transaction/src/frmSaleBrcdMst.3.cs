@@ -46,11 +46,11 @@ namespace Transaction
             // branch derives it from the amount less the three discounts.
             if (lInclusiveVat)
             {
-                // Any row with a VAT rate of zero counts here, whatever its GST rates are.
-                gAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
-                // The fallback runs whenever this sum is zero, not only when no row has a zero VAT
-                // rate. So zero-rated GST rows are counted only when the zero-rated VAT rows add
-                // up to nothing, and the two groups are never added together.
+                // A row counts here only when its VAT rate and all three GST rates are zero.
+                gAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => Extension.ToDouble(p.Cells[ColVatGAmt.Name].Value)));
+                // The fallback runs whenever this sum is zero, not only when no row has all rates
+                // at zero. So zero-rated GST rows are counted only when the fully zero-rated rows
+                // add up to nothing, and the two groups are never added together.
                 if (gAmt0 == 0)
                 {
                     // A zero-rated GST row needs all three rates at zero. The rated slabs below
@@ -79,7 +79,7 @@ namespace Transaction
             {
                 // Taxable amount = amount − (disc + disc1 + disc2). For example, 1000 − (50 + 20 +
                 // 10) gives 920.
-                gAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())));
+                gAmt0 = Extension.ToDouble(grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToDouble(p.Cells[ColVatPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColSGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColCGstPer.Name].Value) == 0 && Extension.ToDouble(p.Cells[ColIGstPer.Name].Value) == 0).Sum(p => p.Cells[colAmt.Name].Value.ToDouble() - (p.Cells[ColDiscAmt.Name].Value.ToDouble() + p.Cells[ColDisc1Amt.Name].Value.ToDouble() + p.Cells[ColDisc2Amt.Name].Value.ToDouble())));
                 if (gAmt0 == 0)
                 {
                     // This mirrors the inclusive fallback: all three GST rates must be zero.
