@@ -240,7 +240,7 @@ namespace Transaction
                                 if (MessageBox.Show(this, "This Order has only " + SumSaleRetDetTable.Rows[0]["Qty"].ToDouble().ToString() + " Qty In Balance" + "\n Do You Want To Continue ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                                 {
                                     grdPurc.CurrentRow.Cells[ColQty.Name].Value = 0d;
-                                    ((SaleDet)bindingSourceDet.Current).Pcs = 0;
+                                    ((SaleDet)bindingSourceDet.Current).Qty = 0;
                                 }
                             }
                         }
@@ -418,7 +418,7 @@ namespace Transaction
                             {
                                 str = Liabrary.Extension.ToDouble(grdPurc.CurrentRow.Cells[strFormulaFld].Value).ToString("0.0000");
                             }
-                            strFormula = strFormula.Replace("#" + strFormulaFld + "#", str);
+                            strFormula = strFormula.Replace("#" + Liabrary.Extension.Between(strFormula, "#", "#") + "#", str);
                         }
                         // Both branches evaluate and store the result in the same way, so the N0
                         // format does not change the stored value.
@@ -487,7 +487,7 @@ namespace Transaction
                     // the amount.
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColAddAmt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble() != 0)
+                        if (grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble() != 0 && dAmt != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).AddPer = Math.Round(grdPurc.CurrentRow.Cells[ColAddAmt.Name].Value.ToDouble() * 100 / dAmt, 5);
                         }
@@ -513,7 +513,7 @@ namespace Transaction
                     // of 500 = 50.
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDiscAmt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble() != 0)
+                        if (grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble() != 0 && dAmt != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).DiscPer = Math.Round(grdPurc.CurrentRow.Cells[ColDiscAmt.Name].Value.ToDouble() * 100 / dAmt, 5);
                         }
@@ -540,7 +540,7 @@ namespace Transaction
                     // (500 - 50) = 22.5.
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc1Amt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble() != 0)
+                        if (grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble() != 0 && dAmt - ((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).Disc1Per = Math.Round(grdPurc.CurrentRow.Cells[ColDisc1Amt.Name].Value.ToDouble() * 100 / (dAmt - ((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble()), 2);
                         }
@@ -569,7 +569,7 @@ namespace Transaction
                     // 72.5) = 8.55.
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColDisc2Amt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble() != 0)
+                        if (grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble() != 0 && dAmt - (((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble()) != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).Disc2Per = Math.Round(grdPurc.CurrentRow.Cells[ColDisc2Amt.Name].Value.ToDouble() * 100 / (dAmt - (((SaleDet)bindingSourceDet.Current).DiscAmt.ToDouble() + ((SaleDet)bindingSourceDet.Current).Disc1Amt.ToDouble())), 2);
                         }
@@ -598,15 +598,15 @@ namespace Transaction
 
                     // With tax-inclusive rates, the net is divided back down. First it is divided
                     // by 1 + (VAT + cess) / 100. Then, if any GST rate is set, it is divided again
-                    // by 1 + GST total / 100, with each divisor rounded to 2 places. For example
+                    // by 1 + GST total / 100, with neither divisor rounded. For example
                     // 118 / 1.18 = 100.
                     if (lInclusiveVat && dAmt > 0)
                     {
-                        var dPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100, 2);
+                        var dPer = (100 + grdPurc.CurrentRow.Cells[ColVatPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCessPer.Name].Value.ToDouble()) / 100;
                         dAmt = Math.Round(dAmt / dPer, 2);
                         if (grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble() > 0)
                         {
-                            dPer = Math.Round((100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100, 2);
+                            dPer = (100 + grdPurc.CurrentRow.Cells[ColSGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColCGstPer.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColIGstPer.Name].Value.ToDouble()) / 100;
                             dAmt = Math.Round(dAmt / dPer, 2);
                         }
                     }
@@ -614,7 +614,7 @@ namespace Transaction
                     // above, not from the gross.
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColVatAmt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble() != 0)
+                        if (grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble() != 0 && dAmt != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).VatPer = Math.Round(grdPurc.CurrentRow.Cells[ColVatAmt.Name].Value.ToDouble() * 100 / dAmt, 2);
                         }
@@ -639,7 +639,7 @@ namespace Transaction
 
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCessAmt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble() != 0)
+                        if (grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble() != 0 && dAmt != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).CessPer = Math.Round(grdPurc.CurrentRow.Cells[ColCessAmt.Name].Value.ToDouble() * 100 / dAmt, 2);
                         }
@@ -663,11 +663,11 @@ namespace Transaction
                     }
 
                     // GST amounts are kept to 3 decimals, and a negative percentage is treated as
-                    // 0. Unlike VAT, no check for dAmt being 0 is needed, because the product is
-                    // then 0 anyway.
+                    // 0. Unlike VAT, working out an amount needs no check for dAmt being 0,
+                    // because the product is then 0 anyway.
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColSGstAmt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble() > 0)
+                        if (grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble() > 0 && dAmt != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).SGstPer = Math.Round(grdPurc.CurrentRow.Cells[ColSGstAmt.Name].Value.ToDouble() * 100 / dAmt, 3);
                         }
@@ -691,7 +691,7 @@ namespace Transaction
                     }
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColCGstAmt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble() > 0)
+                        if (grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble() > 0 && dAmt != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).CGstPer = Math.Round(grdPurc.CurrentRow.Cells[ColCGstAmt.Name].Value.ToDouble() * 100 / dAmt, 3);
                         }
@@ -716,7 +716,7 @@ namespace Transaction
 
                     if (grdPurc.CurrentCell.OwningColumn.Name == ColIGstAmt.Name)
                     {
-                        if (grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble() > 0)
+                        if (grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble() > 0 && dAmt != 0)
                         {
                             ((SaleDet)bindingSourceDet.Current).IGstPer = Math.Round(grdPurc.CurrentRow.Cells[ColIGstAmt.Name].Value.ToDouble() * 100 / dAmt, 3);
                         }
