@@ -135,9 +135,9 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
 
                 foreach (DataRowView dr in ObjSearch.Result)
                 {
-                    // Lines are only added in add mode; in edit mode the old lines are removed
-                    // above but none are added back.
-                    if (nAddEditMode == (int)AddEditMode.Add)
+                    // Lines are added in add mode and in edit mode; in edit mode the old lines
+                    // removed above are replaced by the selected ones.
+                    if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                     {
                         bindingSourceDet.AddNew();
                         if (dr["ItemId"].ToInt32() > 0)
@@ -186,19 +186,19 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
                             // gives 125 + 11.2 - 10 = 126.2, rounded to 126.
                             TmpGAmt = Math.Round((dr["Pcs"].ToDouble() * dr["Rate"].ToDouble())
                             + (dr["SGstAmt"].ToDouble() + dr["CGstAmt"].ToDouble() + dr["IGstAmt"].ToDouble()
-                            - (dr["DiscAmt"].ToDouble() - dr["Disc1Amt"].ToDouble() - dr["Disc2Amt"].ToDouble())), 0, MidpointRounding.AwayFromZero);
+                            - (dr["DiscAmt"].ToDouble() + dr["Disc1Amt"].ToDouble() + dr["Disc2Amt"].ToDouble())), 0, MidpointRounding.AwayFromZero);
                         }
                         else if (dr["RateApp"].Tostring().Trim().ToUpper() == colQty.HeaderText.Trim().ToUpper())
                         {
                             TmpGAmt = Math.Round((dr["Qty"].ToDouble() * dr["Rate"].ToDouble())
                             + (dr["SGstAmt"].ToDouble() + dr["CGstAmt"].ToDouble() + dr["IGstAmt"].ToDouble()
-                            - (dr["DiscAmt"].ToDouble() - dr["Disc1Amt"].ToDouble() - dr["Disc2Amt"].ToDouble())), 0, MidpointRounding.AwayFromZero);
+                            - (dr["DiscAmt"].ToDouble() + dr["Disc1Amt"].ToDouble() + dr["Disc2Amt"].ToDouble())), 0, MidpointRounding.AwayFromZero);
                         }
                         else if (dr["RateApp"].Tostring().Trim().ToUpper() == ColWeight.HeaderText.Trim().ToUpper())
                         {
                             TmpGAmt = Math.Round((dr["Weight"].ToDouble() * dr["Rate"].ToDouble())
                             + (dr["SGstAmt"].ToDouble() + dr["CGstAmt"].ToDouble() + dr["IGstAmt"].ToDouble()
-                            - (dr["DiscAmt"].ToDouble() - dr["Disc1Amt"].ToDouble() - dr["Disc2Amt"].ToDouble())), 0, MidpointRounding.AwayFromZero);
+                            - (dr["DiscAmt"].ToDouble() + dr["Disc1Amt"].ToDouble() + dr["Disc2Amt"].ToDouble())), 0, MidpointRounding.AwayFromZero);
                         }
 
                         ((SaleOrdDet)bindingSourceDet.Current).Amount = TmpGAmt;
@@ -217,10 +217,8 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
 
                 }
 
-                // Splitting on commas leaves leading spaces and a trailing blank entry, so "5" and
-                // " 5" are both kept as different strings. The joined text can therefore repeat
-                // numbers and end with a comma.
-                string[] str1 = RemoveDuplicates(strOrderNo.Split(',').Distinct().ToArray());
+                // Splits on commas, trims each piece, drops empty pieces and removes repeats.
+                string[] str1 = RemoveDuplicates(strOrderNo.Split(',').Select(x => x.Trim()).Where(x => x.Length > 0).Distinct().ToArray());
                 string result = String.Join(",", str1);
 
                 ((SaleOrdMst)bindingSource.Current).OrderNo = result;
@@ -393,10 +391,11 @@ left join " + GlobalVars.gCurDatabase + @".dbo.ItemMst on ItemMst.ItemId = SaleI
                 }
             }
             // An empty or zero number is replaced with the next number from GetMaxNumber, filtered
-            // by Entry and Code only, not by OrdChr or book.
+            // by Entry and Code, not by OrdChr, and by book when numbering is per book.
             if (txtOrdNo.Text.ToInt32() == 0)
             {
                 string strFilter = " Where isnull(Entry,'') = " + (Entry).v2c("C") + " and isnull(Code,'') = " + (Code).v2c("C");
+                if (BookWise_InvNo == "Y") strFilter += " and isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
                 int nMax = (int)BaseClass.GetMaxNumber("SaleOrdMst", "OrdNo", strFilter);
                 ((SaleOrdMst)bindingSource.Current).OrdNo = nMax;
             }
