@@ -15,6 +15,43 @@ namespace Tests
         {
         }
 
+        /// <summary>A new packing sale typed as a user does: date 15/06/2024, party, book, From "Direct", one line of 1 x the item, Save.</summary>
+        static void SaveOneLine(int nPartyId, int nBookId, string cItem)
+        {
+            Form frmMdi = L.NewMdi();
+            using (DialogCloser closer = new DialogCloser())
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPackingSaleMst", "PKLS", new object[] { "SALE" }, "mnuPackgSale");
+                L.Pump(1000);
+                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                frm.RaiseInsert_Click();
+                L.Pump(300);
+                L.Enter(L.Find<Control>(frm, "txtInvDt"), "15/06/2024");
+                foreach (Tuple<string, int> pick in new[] { Tuple.Create("cboAccId", nPartyId), Tuple.Create("cboBookId", nBookId) })
+                {
+                    ComboBox cbo = L.Find<ComboBox>(frm, pick.Item1);
+                    cbo.Focus();
+                    cbo.SelectedValue = pick.Item2;
+                    L.Leave(cbo);
+                }
+                ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                cboFromOrdChl.Focus();
+                cboFromOrdChl.SelectedItem = "Direct";
+                L.Leave(cboFromOrdChl);
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cboFromOrdChl, new object[] { EventArgs.Empty });
+                DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                GridKeys.Enter(grd, "colItemId", cItem);
+                GridKeys.Enter(grd, "ColQty", "1");
+                GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                GridKeys.TabTo(grd, "colItemId");
+                frm.RaiseSave_Click();
+                L.Pump(1000);
+                frm.Close();
+            }
+            frmMdi.Close();
+        }
+
         /// <summary>A packing sale (frmPackingSaleMst, PKLS) for a party that has no transport, while a transport exists: date, party
         /// (picked in its box), book, one line of 1 x 100.50 typed with the keyboard, Save. The invoice keeps no transport; the first
         /// of the list is not taken.</summary>
@@ -29,38 +66,7 @@ namespace Tests
                 int nBookId = BaseClass.AddNewAccount("PACKING SALE BOOK", "SALES BOOK", "SALES A/C", "");
                 BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate) Values (@p0, 100.5); Insert Into " + cDb + "TransportMst (TransportName) Values (@p1)",
                     "PACKING SALE ITEM", "A PACKING SALE TRANSPORT");
-                Form frmMdi = L.NewMdi();
-                using (DialogCloser closer = new DialogCloser())
-                {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPackingSaleMst", "PKLS", new object[] { "SALE" }, "mnuPackgSale");
-                    L.Pump(1000);
-                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
-                    frm.RaiseInsert_Click();
-                    L.Pump(300);
-                    L.Enter(L.Find<Control>(frm, "txtInvDt"), "15/06/2024");
-                    foreach (Tuple<string, int> pick in new[] { Tuple.Create("cboAccId", nPartyId), Tuple.Create("cboBookId", nBookId) })
-                    {
-                        ComboBox cbo = L.Find<ComboBox>(frm, pick.Item1);
-                        cbo.Focus();
-                        cbo.SelectedValue = pick.Item2;
-                        L.Leave(cbo);
-                    }
-                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
-                    cboFromOrdChl.Focus();
-                    cboFromOrdChl.SelectedItem = "Direct";
-                    L.Leave(cboFromOrdChl);
-                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cboFromOrdChl, new object[] { EventArgs.Empty });
-                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
-                    grd.Focus();
-                    GridKeys.Enter(grd, "colItemId", "PACKING SALE ITEM");
-                    GridKeys.Enter(grd, "ColQty", "1");
-                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
-                    GridKeys.TabTo(grd, "colItemId");
-                    frm.RaiseSave_Click();
-                    L.Pump(1000);
-                    frm.Close();
-                }
-                frmMdi.Close();
+                SaveOneLine(nPartyId, nBookId, "PACKING SALE ITEM");
 
                 DataTable dt = new DataTable();
                 BaseClass.FillTable(dt, "Select TAmt, TransportId From " + cDb + "SaleMst Where AccId = " + nPartyId);
@@ -88,38 +94,7 @@ namespace Tests
                 string cCenterTable = GlobalVars.gComDatabase + ".dbo.UserRepXml";
                 BaseClass.ExecuteSQLParam("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
                     cCenter, GlobalVars.gnCompId, "<" + cCenter + "><column name=\"NetAmtRndOff\" Value=\"Y\" /></" + cCenter + ">");
-                Form frmMdi = L.NewMdi();
-                using (DialogCloser closer = new DialogCloser())
-                {
-                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPackingSaleMst", "PKLS", new object[] { "SALE" }, "mnuPackgSale");
-                    L.Pump(1000);
-                    frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
-                    frm.RaiseInsert_Click();
-                    L.Pump(300);
-                    L.Enter(L.Find<Control>(frm, "txtInvDt"), "15/06/2024");
-                    foreach (Tuple<string, int> pick in new[] { Tuple.Create("cboAccId", nPartyId), Tuple.Create("cboBookId", nBookId) })
-                    {
-                        ComboBox cbo = L.Find<ComboBox>(frm, pick.Item1);
-                        cbo.Focus();
-                        cbo.SelectedValue = pick.Item2;
-                        L.Leave(cbo);
-                    }
-                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
-                    cboFromOrdChl.Focus();
-                    cboFromOrdChl.SelectedItem = "Direct";
-                    L.Leave(cboFromOrdChl);
-                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cboFromOrdChl, new object[] { EventArgs.Empty });
-                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
-                    grd.Focus();
-                    GridKeys.Enter(grd, "colItemId", "PACKING ROUND ITEM");
-                    GridKeys.Enter(grd, "ColQty", "1");
-                    GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
-                    GridKeys.TabTo(grd, "colItemId");
-                    frm.RaiseSave_Click();
-                    L.Pump(1000);
-                    frm.Close();
-                }
-                frmMdi.Close();
+                SaveOneLine(nPartyId, nBookId, "PACKING ROUND ITEM");
                 BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
 
                 int nSaleId = BaseClass.ExecScalarParam("Select Max(SaleId) From " + cDb + "SaleMst Where AccId = @p0", nPartyId).ToInt32();
