@@ -17,8 +17,8 @@ namespace Tests
         }
 
         /// <summary>A credit note (frmSaleRtnMst, CRNT) with one line typed in: its Save makes each adjustment line current, the
-        /// new-row line too, and stores the note with its line. Opened again, the screen shows that note, its last (issue 70: its
-        /// lines were bound over the new note's empty list, and under Mono no box showed it).</summary>
+        /// new-row line too, and stores the note with its line. Opened again, the screen shows that note, its last (its lines
+        /// were once bound over the new note's empty list, and under Mono no box showed it).</summary>
         [Fact]
         public void CreditNote_TypedLine_SavedAndShownWhenOpenedAgain()
         {

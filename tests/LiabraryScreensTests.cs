@@ -267,7 +267,7 @@ namespace Tests
                 Pump(1000);
                 frm.msgDeleteAlert = frm.msgUpdateAlert = false;
 
-                // At the size the screen opens with, the control at the centre of the toolbar's Add is the toolbar (issue 95).
+                // At the size the screen opens with, the control at the centre of the toolbar's Add is the toolbar.
                 ToolStrip navigator = Find<ToolStrip>(frm, "bindingNavigator");
                 System.Drawing.Rectangle rcAdd = navigator.Items["btnAdd"].Bounds;
                 System.Drawing.Point ptAdd = new System.Drawing.Point(navigator.Left + rcAdd.Left + rcAdd.Width / 2, navigator.Top + rcAdd.Top + rcAdd.Height / 2);
