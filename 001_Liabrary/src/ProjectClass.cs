@@ -1311,18 +1311,16 @@ namespace Liabrary
             List<Tuple<string, string, int>> Accs = new List<Tuple<string, string, int>>();
 
             // Each variable holds the ScheduleId of one fixed SubSchedule and stays 0 when that
-            // text is not found. The names do not follow their schedules: sunday is 'SUNDRY
-            // DEBTORS FOR OTHERS', sungco is 'TRADING EXPENSE', tax is 'SUNDRY CREDITORS FOR
-            // OTHERS' and tido is 'T.D.S'.
+            // text is not found.
             int pl = 0;
-            int capita = 0;
+            int capital = 0;
             int cash = 0;
-            int sunday = 0;
+            int sundryDebtors = 0;
             int tradingst = 0;
-            int sungco = 0;
+            int tradingExpense = 0;
             int tradingin = 0;
-            int tax = 0;
-            int tido = 0;
+            int sundryCreditors = 0;
+            int tds = 0;
             using (DataTable dt = new DataTable())
             {
                 sqlStr = "Select isnull(ScheduleId,0) ScheduleId from " + GlobalVars.gComDatabase + ".dbo.ScheduleMst where isnull(SubSchedule,'') = 'P & L EXPENSE' ";
@@ -1338,7 +1336,7 @@ namespace Liabrary
                 BaseClass.FillTable(dt, sqlStr);
                 if (dt.Rows.Count > 0)
                 {
-                    capita = dt.Rows[0]["ScheduleId"].ToInt32();
+                    capital = dt.Rows[0]["ScheduleId"].ToInt32();
                 }
             }
             using (DataTable dt = new DataTable())
@@ -1357,7 +1355,7 @@ namespace Liabrary
                 BaseClass.FillTable(dt, sqlStr);
                 if (dt.Rows.Count > 0)
                 {
-                    sunday = dt.Rows[0]["ScheduleId"].ToInt32();
+                    sundryDebtors = dt.Rows[0]["ScheduleId"].ToInt32();
                 }
             }
             using (DataTable dt = new DataTable())
@@ -1376,7 +1374,7 @@ namespace Liabrary
                 BaseClass.FillTable(dt, sqlStr);
                 if (dt.Rows.Count > 0)
                 {
-                    sungco = dt.Rows[0]["ScheduleId"].ToInt32();
+                    tradingExpense = dt.Rows[0]["ScheduleId"].ToInt32();
                 }
             }
 
@@ -1396,7 +1394,7 @@ namespace Liabrary
                 BaseClass.FillTable(dt, sqlStr);
                 if (dt.Rows.Count > 0)
                 {
-                    tax = dt.Rows[0]["ScheduleId"].ToInt32();
+                    sundryCreditors = dt.Rows[0]["ScheduleId"].ToInt32();
                 }
             }
 
@@ -1406,7 +1404,7 @@ namespace Liabrary
                 BaseClass.FillTable(dt, sqlStr);
                 if (dt.Rows.Count > 0)
                 {
-                    tido = dt.Rows[0]["ScheduleId"].ToInt32();
+                    tds = dt.Rows[0]["ScheduleId"].ToInt32();
                 }
             }
 
@@ -1415,13 +1413,13 @@ namespace Liabrary
             Accs.Add(Tuple.Create("ACCOUNTANT FEES EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("ADVERTISEMENT EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("BANK CHARGES", "EXPENSE", pl));
-            Accs.Add(Tuple.Create("CAPITAL ACCOUNT", "LIABILITIES", capita));
+            Accs.Add(Tuple.Create("CAPITAL ACCOUNT", "LIABILITIES", capital));
             Accs.Add(Tuple.Create("CASH A/C", "CASH", cash));
-            Accs.Add(Tuple.Create("C-GST RECEIVABLE A/C", "ASSETS", sunday));
-            Accs.Add(Tuple.Create("I-GST RECEIVABLE A/C", "ASSETS", sunday));
-            Accs.Add(Tuple.Create("S-GST RECEIVABLE A/C", "ASSETS", sunday));
+            Accs.Add(Tuple.Create("C-GST RECEIVABLE A/C", "ASSETS", sundryDebtors));
+            Accs.Add(Tuple.Create("I-GST RECEIVABLE A/C", "ASSETS", sundryDebtors));
+            Accs.Add(Tuple.Create("S-GST RECEIVABLE A/C", "ASSETS", sundryDebtors));
             Accs.Add(Tuple.Create("STOCK IN TRADE", "ASSETS", tradingst));
-            Accs.Add(Tuple.Create("TDS RECEIVABLE A/C", "ASSETS", sunday));
+            Accs.Add(Tuple.Create("TDS RECEIVABLE A/C", "ASSETS", sundryDebtors));
             Accs.Add(Tuple.Create("C-GST A/C", "EXPENSE", pl));
             Accs.Add(Tuple.Create("DEPRECIATION EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("DIESAL EXP.", "EXPENSE", pl));
@@ -1430,9 +1428,9 @@ namespace Liabrary
             Accs.Add(Tuple.Create("GENERAL EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("I-GST A/C", "EXPENSE", pl));
             Accs.Add(Tuple.Create("INTEREST EXP.", "EXPENSE", pl));
-            Accs.Add(Tuple.Create("LABOUR EXP.", "EXPENSE", sungco));
+            Accs.Add(Tuple.Create("LABOUR EXP.", "EXPENSE", tradingExpense));
             Accs.Add(Tuple.Create("OFFICE EXP.", "EXPENSE", pl));
-            Accs.Add(Tuple.Create("OPENING STOCK", "EXPENSE", sungco));
+            Accs.Add(Tuple.Create("OPENING STOCK", "EXPENSE", tradingExpense));
             Accs.Add(Tuple.Create("PETROL EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("PRINTING AND STATIONERY EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("PROFESSIONAL FEES EXP.", "EXPENSE", pl));
@@ -1442,29 +1440,29 @@ namespace Liabrary
             Accs.Add(Tuple.Create("S-GST A/C", "EXPENSE", pl));
             Accs.Add(Tuple.Create("TAX CONSULTANT FEES EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("TELEPHONE BILL EXP.", "EXPENSE", pl));
-            Accs.Add(Tuple.Create("TRANSPORT EXP.", "EXPENSE", sungco));
+            Accs.Add(Tuple.Create("TRANSPORT EXP.", "EXPENSE", tradingExpense));
             Accs.Add(Tuple.Create("TRAVELLING EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("VEHICLE REPAIRING EXP.", "EXPENSE", pl));
             Accs.Add(Tuple.Create("CLOSING STOCK", "INCOME", tradingin));
-            Accs.Add(Tuple.Create("C-GST PAYABLE A/C", "LIABILITIES", tax));
-            Accs.Add(Tuple.Create("I-GST PAYABLE A/C", "LIABILITIES", tax));
-            Accs.Add(Tuple.Create("SALARY PAYABLE A/C", "LIABILITIES", tax));
-            Accs.Add(Tuple.Create("S-GST PAYABLE A/C", "LIABILITIES", tax));
-            Accs.Add(Tuple.Create("TDS A/C", "LIABILITIES", tido));
-            Accs.Add(Tuple.Create("TDS PAYABLE A/C", "LIABILITIES", tax));
-            Accs.Add(Tuple.Create("WITHDRAWAL ACCOUNT", "LIABILITIES", capita));
+            Accs.Add(Tuple.Create("C-GST PAYABLE A/C", "LIABILITIES", sundryCreditors));
+            Accs.Add(Tuple.Create("I-GST PAYABLE A/C", "LIABILITIES", sundryCreditors));
+            Accs.Add(Tuple.Create("SALARY PAYABLE A/C", "LIABILITIES", sundryCreditors));
+            Accs.Add(Tuple.Create("S-GST PAYABLE A/C", "LIABILITIES", sundryCreditors));
+            Accs.Add(Tuple.Create("TDS A/C", "LIABILITIES", tds));
+            Accs.Add(Tuple.Create("TDS PAYABLE A/C", "LIABILITIES", sundryCreditors));
+            Accs.Add(Tuple.Create("WITHDRAWAL ACCOUNT", "LIABILITIES", capital));
 
-            Accs.Add(Tuple.Create("JOBWORK INVOICE", "PROCESS", sungco));
-            Accs.Add(Tuple.Create("JOBWORK ISSUE", "PROCESS", sungco));
-            Accs.Add(Tuple.Create("JOBWORK RECEIVED", "PROCESS", sungco));
-            Accs.Add(Tuple.Create("MILL RECEIVED BOOK", "PROCESS", sungco));
-            Accs.Add(Tuple.Create("MILL SENT BOOK", "PROCESS", sungco));
+            Accs.Add(Tuple.Create("JOBWORK INVOICE", "PROCESS", tradingExpense));
+            Accs.Add(Tuple.Create("JOBWORK ISSUE", "PROCESS", tradingExpense));
+            Accs.Add(Tuple.Create("JOBWORK RECEIVED", "PROCESS", tradingExpense));
+            Accs.Add(Tuple.Create("MILL RECEIVED BOOK", "PROCESS", tradingExpense));
+            Accs.Add(Tuple.Create("MILL SENT BOOK", "PROCESS", tradingExpense));
             Accs.Add(Tuple.Create("DEBIT NOTE", "PUR RET BOOK", tradingin));
             Accs.Add(Tuple.Create("PURCHASE RETURN", "PUR RET BOOK", tradingin));
-            Accs.Add(Tuple.Create("GREY PURCHASE", "PURCHASE BOOK", sungco));
-            Accs.Add(Tuple.Create("PURCHASE INVOICE", "PURCHASE BOOK", sungco));
-            Accs.Add(Tuple.Create("CREDIT NOTE", "SALE RTN BOOK", sungco));
-            Accs.Add(Tuple.Create("SALES RETURN", "SALE RTN BOOK", sungco));
+            Accs.Add(Tuple.Create("GREY PURCHASE", "PURCHASE BOOK", tradingExpense));
+            Accs.Add(Tuple.Create("PURCHASE INVOICE", "PURCHASE BOOK", tradingExpense));
+            Accs.Add(Tuple.Create("CREDIT NOTE", "SALE RTN BOOK", tradingExpense));
+            Accs.Add(Tuple.Create("SALES RETURN", "SALE RTN BOOK", tradingExpense));
             Accs.Add(Tuple.Create("SALES INVOICE", "SALES BOOK", tradingin));
 
             // Default accounts are seeded only when the common AccMst has no rows at all.
