@@ -904,17 +904,16 @@ namespace Liabrary
                         // A rate typed in Int.% overrides each account's own rate; a blank or zero
                         // box keeps the account's rate.
                         double nIntPerc = txtIntPer.Text.ToDouble() == 0 ? dt.DefaultView[i]["IntPerc"].ToDouble() : txtIntPer.Text.ToDouble();
-                        double sIntPerDay = 0;
+                        double sIntPerYear = 0;
                         if (nIntPerc > 0 && dt.DefaultView[i]["IntOnAmt"].ToDouble() > 0)
                         {
-                            // Despite its name, this is the yearly interest on the base: 18% on
-                            // 4500 gives 810.00. Interest is then prorated over 365 days, so 30
-                            // late days give 810 x 30 / 365 = 66.58, and the amount with interest
-                            // is 4566.58.
-                            sIntPerDay = Math.Round((nIntPerc * dt.DefaultView[i]["IntOnAmt"].ToDouble() / 100), 2);
+                            // The yearly interest on the base: 18% on 4500 gives 810.00. Interest is
+                            // then prorated over 365 days, so 30 late days give 810 x 30 / 365 = 66.58,
+                            // and the amount with interest is 4566.58.
+                            sIntPerYear = Math.Round((nIntPerc * dt.DefaultView[i]["IntOnAmt"].ToDouble() / 100), 2);
                         }
                         double sVouDays = dt.DefaultView[i]["DiffDays"].ToDouble();
-                        double sIntAmt = Math.Round((sVouDays * sIntPerDay) / 365, 2);
+                        double sIntAmt = Math.Round((sVouDays * sIntPerYear) / 365, 2);
                         double sOsIntAmt = Math.Round((dt.DefaultView[i]["IntOnAmt"].ToDouble() + sIntAmt), 2);
 
                         dt.DefaultView[i]["IntPerc"] = nIntPerc;

@@ -16,13 +16,9 @@ namespace Transaction.Models.Services
         {
             objPurcMst.DeletePurcDet(Purcdet);
         }
-        /// <summary>
-        /// The parameter is a taka line despite its name; it is passed straight through to the taka
-        /// delete.
-        /// </summary>
-        public void DeleteTakaDet(TakaDet Purcdet)
+        public void DeleteTakaDet(TakaDet Takadet)
         {
-            objPurcMst.DeleteTakaDet(Purcdet);
+            objPurcMst.DeleteTakaDet(Takadet);
         }
         public void Create(PurcMst.PurcMst entity)
         {
