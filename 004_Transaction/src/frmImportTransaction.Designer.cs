@@ -176,7 +176,7 @@ namespace Transaction
             this.btnSaleInvoiceFromWeb.TabIndex = 489;
             this.btnSaleInvoiceFromWeb.Text = "Sales Invoice from Web";
             this.btnSaleInvoiceFromWeb.UseVisualStyleBackColor = false;
-            // No handler in this program serves this button (its handler in .10.cs opens another program's form): left unwired.
+            // No handler in this program serves this button (its handler in frmImportTransaction.ImportVoucher.cs opens another program's form): left unwired.
             // 
             // btnSaleOrderFromWeb
             // 
