@@ -15,7 +15,7 @@ namespace Transaction
     public partial class frmProdMst : frmNavigation
     {
         /// <summary>
-        /// The designer's Dispose, which frmProdMst.3.cs (its InitializeComponent) lacks: the
+        /// The designer's Dispose, which frmProdMst.Designer.cs (its InitializeComponent) lacks: the
         /// screen's own components go first, as in the sibling screens.
         /// </summary>
         protected override void Dispose(bool disposing)
