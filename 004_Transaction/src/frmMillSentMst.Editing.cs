@@ -197,9 +197,8 @@ namespace Transaction
 			nCGstAmt = 0,
 			nIGstAmt = 0;
 
-			// Despite their names, nVatPer holds the SGST rate and nGstPer holds the CGST rate.
-			double nVatPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).SGstPer.ToDouble();
-			double nGstPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).CGstPer.ToDouble();
+			double nSGstPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).SGstPer.ToDouble();
+			double nCGstPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).CGstPer.ToDouble();
 			double nIGstPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).IGstPer.ToDouble();
 
 			// The rate is applied to metres (M), weight (W) or pieces (P). Any other value leaves
@@ -224,18 +223,18 @@ namespace Transaction
 			((Models.MillSentMst.MillSentMst)bindingSource.Current).Amt = nAmt;
 			// Each tax is rounded to 2 decimals. For example, 1205.00 at 2.5% SGST gives 30.13,
 			// and the same again for CGST.
-			if (nAmt > 0 && nVatPer > 0)
+			if (nAmt > 0 && nSGstPer > 0)
 			{
-				((Models.MillSentMst.MillSentMst)bindingSource.Current).SGstAmt = Math.Round((nAmt * nVatPer) / 100, 2);
+				((Models.MillSentMst.MillSentMst)bindingSource.Current).SGstAmt = Math.Round((nAmt * nSGstPer) / 100, 2);
 			}
 			else
 			{
 				((Models.MillSentMst.MillSentMst)bindingSource.Current).SGstAmt = 0;
 			}
 
-			if (nAmt > 0 && nGstPer > 0)
+			if (nAmt > 0 && nCGstPer > 0)
 			{
-				((Models.MillSentMst.MillSentMst)bindingSource.Current).CGstAmt = Math.Round((nAmt * nGstPer) / 100, 2);
+				((Models.MillSentMst.MillSentMst)bindingSource.Current).CGstAmt = Math.Round((nAmt * nCGstPer) / 100, 2);
 			}
 			else
 			{
@@ -255,10 +254,10 @@ namespace Transaction
 
 
 			double nGAmt = 0;
-			// From here on, nGstPer and nIGstPer are reused to hold the CGST and IGST amounts
+			// From here on, nCGstPer and nIGstPer are reused to hold the CGST and IGST amounts
 			// rather than rates.
 			nVatAmt = ((Models.MillSentMst.MillSentMst)bindingSource.Current).SGstAmt.ToDouble();
-			nGstPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).CGstAmt.ToDouble();
+			nCGstPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).CGstAmt.ToDouble();
 			nIGstPer = ((Models.MillSentMst.MillSentMst)bindingSource.Current).IGstAmt.ToDouble();
 			// With inclusive tax the gross equals the amount. Otherwise the taxes are added on
 			// top: 1205.00 + 30.13 + 30.13 gives 1265.26.
@@ -268,7 +267,7 @@ namespace Transaction
 			}
 			else
 			{
-				nGAmt = Math.Round(nAmt + nVatAmt + nGstPer + nIGstPer, 2);
+				nGAmt = Math.Round(nAmt + nVatAmt + nCGstPer + nIGstPer, 2);
 			}
 			((Models.MillSentMst.MillSentMst)bindingSource.Current).GAmt = nGAmt;
 		}

@@ -17,7 +17,7 @@ namespace Transaction
 
 		private void btnAdust_Click(object sender, System.EventArgs e)
 		{
-			string InvoiceNo = "";
+			string ItemIds = "";
 
 			if (cboFromOrdChl.Text.Trim().ToUpper() == "INVOICE")
 			{
@@ -30,9 +30,8 @@ namespace Transaction
 				}
 
 
-				// Despite the name, InvoiceNo collects item ids from the entry grid as a comma
-				// list. With none selected or the prompt declined it stays empty and no item
-				// filter is applied.
+				// ItemIds collects item ids from the entry grid as a comma list. With none
+				// selected or the prompt declined it stays empty and no item filter is applied.
 				if (MessageBox.Show(this, "Only Selected Items Bill ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
 
@@ -43,11 +42,11 @@ namespace Transaction
 							var itemId = dr.Cells[colItemId.Name].Value.ToInt32();
 							if (itemId > 0)
 							{
-								if (InvoiceNo != "")
+								if (ItemIds != "")
 								{
-									InvoiceNo += ",";
+									ItemIds += ",";
 								}
-								InvoiceNo += itemId.Tostring();
+								ItemIds += itemId.Tostring();
 							}
 
 						}
@@ -56,11 +55,11 @@ namespace Transaction
 
 				string filter2 = "";
 
-				if (InvoiceNo != "")
+				if (ItemIds != "")
 				{
 					// The 0 inside IN keeps bills with no ItemId, so bills not tied to any item
 					// are still offered when the filter is applied.
-					filter2 = " And isnull(AdjBillMst.ItemId,0) In ( 0," + InvoiceNo + ")";
+					filter2 = " And isnull(AdjBillMst.ItemId,0) In ( 0," + ItemIds + ")";
 				}
 
 
