@@ -1,5 +1,5 @@
 -- MariaDB stand-in for the web MySQL server: the databases, users and tables that frmAccount's "Upload on web"
--- (001_Liabrary/src/frmAccount.cs connection, frmAccount.4.cs btnUploadonWeb_Click) and the mobile-app and distributor
+-- (001_Liabrary/src/frmAccount.cs connection, frmAccount.UploadImport.cs btnUploadonWeb_Click) and the mobile-app and distributor
 -- transfers (below) read and write.
 -- The names are the ones frmAccount's connection string gives. tests/mariadb-start runs it as the instance's root
 -- on a fresh instance, so the tables start empty on every run.

@@ -12,7 +12,7 @@ namespace Transaction
     /// <summary>
     /// Members the pieces and the designer of the retailer order call and no piece held: load, list, fetch, add/less grid
     /// setup, insert/edit and detail. The screen is frmSaleMst's layout under Code DRSL, so they are written after
-    /// frmSaleMst's own (frmSaleMst.2.cs, frmSaleMst.20.cs).
+    /// frmSaleMst's own (frmSaleMst.Load.cs, frmSaleMst.Validation.cs).
     /// </summary>
     public partial class frmSaleRetailerOrdMst : Liabrary.frmNavigation
     {
