@@ -69,7 +69,7 @@ namespace Tests
                 frm.msgInsertNotify = false;
                 frm.msgInsertAfterSave = false;
                 frm.RaiseInsert_Click();
-                WaitFor(() => frm.nAddEditMode == 1 && cboAreaName.Text == "");
+                WaitFor(() => frm.nAddEditMode == (int)AddEditMode.Add && cboAreaName.Text == "");
                 cboAreaName.Text = "SOUTH ZONE";
                 frm.RaiseSave_Click();
                 WaitFor(() => AreaCount(GlobalVars.gCurDatabase, "SOUTH ZONE") > 0);

@@ -518,7 +518,7 @@ namespace Liabrary
         /// replaced by the text of the screen's control of that name ("" for a name it lacks).</summary>
         public static string GetSMSMsg(int nAddEditMode, Form frm, string cMsgAddNew, string cMsgModify)
         {
-            string cMsg = (nAddEditMode == 1 ? cMsgAddNew : cMsgModify).Tostring().Trim();
+            string cMsg = (nAddEditMode == (int)AddEditMode.Add ? cMsgAddNew : cMsgModify).Tostring().Trim();
             string cName = cMsg.Between("#", "#");
             while (cName != "")
             {

@@ -19,15 +19,6 @@ namespace Liabrary
     {
         #region Opening screens
 
-        /// <summary>The values of a screen's nAddEditMode (see frmNavigation).</summary>
-        public enum EnumScreenMode
-        {
-            BROWSE = 0,
-            ADD = 1,
-            EDIT = 2,
-            DELETE = 3
-        }
-
         /// <summary>The assemblies that hold the screens, in the order they are searched.</summary>
         static readonly string[] ScreenAssemblies = { "Liabrary", "Reports", "Transaction" };
 

@@ -162,11 +162,11 @@ namespace Liabrary
         }
         private void frmAcGrpMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (AcGrpmst != null && nAddEditMode == 1)
+            if (AcGrpmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 AcGrpmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (AcGrpmst != null && nAddEditMode == 2)
+            else if (AcGrpmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 AcGrpmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -375,7 +375,7 @@ namespace Liabrary
                 return;
             }
             // Validation runs only in add (1) or edit (2) mode; browsing (0) accepts any text.
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string strAcGrpName = cboAcGrpName.Text.Trim().ToUpper();
                 if (strAcGrpName != "")
@@ -402,7 +402,7 @@ namespace Liabrary
                             }
                             else
                             {
-                                if (nAddEditMode == 1)
+                                if (nAddEditMode == (int)AddEditMode.Add)
                                 {
                                     // In add mode only, a name held by another firm in the common
                                     // database is offered for reuse instead of a new group being
@@ -425,7 +425,7 @@ namespace Liabrary
                                             // id and then leaves add mode, so no new row is
                                             // created for it.
                                             BaseClass.UpdateInCurrent("AcGrpMst", "AcGrpId", nSearchId);
-                                            nAddEditMode = 0;
+                                            nAddEditMode = (int)AddEditMode.View;
                                             this.bindingNavigator.Focus();
                                             ((ToolStripItem)this.bindingNavigator.Items["btnCancel"]).Select();
                                             FillViewTable();
@@ -510,7 +510,7 @@ namespace Liabrary
             }
             // A blank name is not written back here; the blank case is handled by Validating and
             // SaveBefore.
-            if (nAddEditMode != 0 && cboAcGrpName.Text.Tostring().Trim() != "")
+            if (nAddEditMode != (int)AddEditMode.View && cboAcGrpName.Text.Tostring().Trim() != "")
             {
                 ((Models.AcGrpMst.AcGrpMst)(bindingSource.Current)).AcGrpName = cboAcGrpName.Text.Tostring().Trim();
             }

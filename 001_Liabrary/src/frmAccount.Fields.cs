@@ -103,7 +103,7 @@ namespace Liabrary
 
             // Mode 1 is add. Only a new record gets a default active flag. Edits keep whatever
             // flag they already have.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 string nactive = cboIsActive.Text.ToString();
 
@@ -344,7 +344,7 @@ namespace Liabrary
             }
 
             // Mode 0 is view only, so no check is made.
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
 
                 if (((ZalverioMultiCombo)sender).Text.Trim().ToUpper() != "")
@@ -368,7 +368,7 @@ namespace Liabrary
                             }
 
                         // Only new records (mode 1) search across all firms.
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             strSql = "Select isnull(AccId,0) AccId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where isnull(AccName,'') = " + ((ZalverioMultiCombo)sender).Text.Trim().ToUpper().v2c();
                             BaseClass.FillTable(resultAll, strSql);
@@ -428,7 +428,7 @@ namespace Liabrary
                                     // The form drops back to view mode and selects Cancel, so the
                                     // blank new record is abandoned and the copied account is
                                     // shown instead.
-                                    nAddEditMode = 0;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                     FillViewTable();
@@ -584,7 +584,7 @@ namespace Liabrary
         {
             if (bindingSource.Current != null)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     ((AccMst)bindingSource.Current).BlackList = cboBlackList.Text.Trim();
                 }

@@ -723,7 +723,7 @@ namespace Liabrary
         {
             if (this.bindingSource.Current != null)
             {
-                if (this.nAddEditMode == 1 || this.nAddEditMode == 2)
+                if (this.nAddEditMode == (int)AddEditMode.Add || this.nAddEditMode == (int)AddEditMode.Edit)
                 {
                     string sAccType = this.cboAccType.Text.Tostring().ToUpper().Trim();
 
@@ -738,12 +738,12 @@ namespace Liabrary
 
             // Mode 1 is add and mode 2 is edit. The creator is stamped only on add and the
             // modifier only on edit.
-            if (Accmst != null && nAddEditMode == 1)
+            if (Accmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Accmst.CrtBy = GlobalVars.gnUserID;
                 Accmst.CrtDate = DateTime.Now;
             }
-            else if (Accmst != null && nAddEditMode == 2)
+            else if (Accmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Accmst.MdfBy = GlobalVars.gnUserID;
                 Accmst.MdfDate = DateTime.Now;

@@ -576,11 +576,11 @@ namespace Liabrary
         /// </summary>
         private async void FrmAddLessMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (AddLessmst != null && nAddEditMode == 1)
+            if (AddLessmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 AddLessmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (AddLessmst != null && nAddEditMode == 2)
+            else if (AddLessmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 AddLessmst.MdfBy = GlobalVars.gnUserID;
             }

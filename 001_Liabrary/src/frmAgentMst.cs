@@ -205,7 +205,7 @@ namespace Liabrary
 
         private void frmAgentMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (nAddEditMode == 1 || nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
             {
                 // Each agent saved from this screen is filed under the schedule with this
                 // sub-schedule name. AccType is forced to 'Agent' so the record passes the 'Agent'
@@ -223,9 +223,9 @@ namespace Liabrary
         {
             // Mode 1 is add and mode 2 is edit. Only the matching audit column is stamped with the
             // current user.
-            if (Accmst != null && nAddEditMode == 1)
+            if (Accmst != null && nAddEditMode == (int)AddEditMode.Add)
                 Accmst.CrtBy = GlobalVars.gnUserID;
-            else if (Accmst != null && nAddEditMode == 2)
+            else if (Accmst != null && nAddEditMode == (int)AddEditMode.Edit)
                 Accmst.MdfBy = GlobalVars.gnUserID;
 
             // An AccId of 0 means the entity has not been stored yet. After Create, the id
@@ -394,7 +394,7 @@ namespace Liabrary
             }
 
             // Name checks run only while adding or editing. Mode 0 is browsing.
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string stringValue = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (stringValue != "")
@@ -415,7 +415,7 @@ namespace Liabrary
                                 cboAccName.Text = ((Liabrary.Models.AccMst.AccMst)bindingSource.Current).AccName.Tostring().ToUpper();
                                 return;
                             }
-                            else if (nAddEditMode == 1)
+                            else if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 // Only when adding, the common database is searched for an agent
                                 // of the same name kept by another firm.
@@ -434,7 +434,7 @@ namespace Liabrary
                                         // instead of creating a new one. The form then leaves add
                                         // mode, so nothing further is saved for this entry.
                                         BaseClass.UpdateInCurrent("AccMst", "AccId",nSearchId);
-                                        nAddEditMode = 0;
+                                        nAddEditMode = (int)AddEditMode.View;
                                         bindingNavigator.Focus();
                                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();
@@ -530,7 +530,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (cboAccName.Text.Tostring().Trim() != "")
                     ((Liabrary.Models.AccMst.AccMst)bindingSource.Current).AccName = cboAccName.Text.Tostring().Trim();

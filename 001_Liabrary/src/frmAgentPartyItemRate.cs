@@ -225,7 +225,7 @@ namespace Liabrary
             // For a new record only, an existing row with the same AgentId, SDate and EDate
             // cancels the save and reports the first SerialNo found. Edits skip this check, so an
             // edited record can match another record's agent and dates.
-            if (this.nAddEditMode == 1)
+            if (this.nAddEditMode == (int)AddEditMode.Add)
             {
                 using (DataTable tblData = new DataTable())
                 {
@@ -247,7 +247,7 @@ namespace Liabrary
             // blank. The maximum is taken within the same Entry and Code, so each Entry/Code pair
             // has its own sequence. A number the user typed is kept and is checked in
             // txtSerialNo_Validating.
-            if (nAddEditMode == 1 && Extension.ToInt32(this.txtSerialNo.Text) == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && Extension.ToInt32(this.txtSerialNo.Text) == 0)
             {
                 string cSQLWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(this.Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(this.Code, "C");
                 int nMaxNumber = BaseClass.GetMaxNumber("PartyItemMst", "SerialNo", cSQLWhere);
@@ -334,11 +334,11 @@ namespace Liabrary
 
             // CrtBy is set on insert (mode 1) and MdfBy on edit (mode 2). Any other mode leaves
             // both fields unchanged.
-            if (PartyItemmst != null && this.nAddEditMode == 1)
+            if (PartyItemmst != null && this.nAddEditMode == (int)AddEditMode.Add)
             {
                 PartyItemmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (PartyItemmst != null && this.nAddEditMode == 2)
+            else if (PartyItemmst != null && this.nAddEditMode == (int)AddEditMode.Edit)
             {
                 PartyItemmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -641,7 +641,7 @@ namespace Liabrary
             }
             if (this.cboAgentId.Focused)
             {
-                if (this.nAddEditMode != 0)
+                if (this.nAddEditMode != (int)AddEditMode.View)
                 {
                     // The account list is rebuilt only in insert or edit mode and only for a real
                     // agent id. An empty result warns the user but does not block anything.
@@ -671,7 +671,7 @@ namespace Liabrary
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            if (this.nAddEditMode == 2)
+            if (this.nAddEditMode == (int)AddEditMode.Edit)
             {
                 foreach (DataGridViewRow row in grdPurc.Rows)
                 {

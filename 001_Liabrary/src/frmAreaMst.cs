@@ -184,11 +184,11 @@ namespace Liabrary
 
         private void frmAreaMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if ((Areamst != null) && (nAddEditMode == 1))
+            if ((Areamst != null) && (nAddEditMode == (int)AddEditMode.Add))
             {
                 Areamst.CrtBy = Liabrary.GlobalVars.gnUserID;
             }
-            else if ((Areamst != null) && (nAddEditMode == 2))
+            else if ((Areamst != null) && (nAddEditMode == (int)AddEditMode.Edit))
             {
                 Areamst.MdfBy = Liabrary.GlobalVars.gnUserID;
             }

@@ -504,7 +504,7 @@ namespace Liabrary
                 // In mode 1 the computed amount is always written back. In mode 2 it is written
                 // only when the amount column itself is being edited, so existing amounts stay as
                 // they are when other cells change.
-                if (this.nAddEditMode == 1 || (this.nAddEditMode == 2 && cFldAmt == this.grdBankDet.CurrentCell.OwningColumn.Name))
+                if (this.nAddEditMode == (int)AddEditMode.Add || (this.nAddEditMode == (int)AddEditMode.Edit && cFldAmt == this.grdBankDet.CurrentCell.OwningColumn.Name))
                 {
                     nTotalBaseValue = Math.Round(nTotalBaseValue, 2);
                     this.grdBankDet.CurrentRow.Cells[cFldAmt].Value = nTotalBaseValue;
@@ -517,7 +517,7 @@ namespace Liabrary
 
             // This runs even when evaluation throws, so a bad formula leaves whatever base value
             // had been reached before the failure, which may be zero.
-            if (this.nAddEditMode == 1 || (this.nAddEditMode == 2 && cFldAmt == this.grdBankDet.CurrentCell.OwningColumn.Name))
+            if (this.nAddEditMode == (int)AddEditMode.Add || (this.nAddEditMode == (int)AddEditMode.Edit && cFldAmt == this.grdBankDet.CurrentCell.OwningColumn.Name))
             {
                 this.grdBankDet.CurrentRow.Cells[cFldAmt].Value = nTotalBaseValue;
             }

@@ -62,7 +62,7 @@ namespace Liabrary {
                     }
                 }
             }
-            if(nAddEditMode == 1 && txtVoucher.Text.ToInt32() == 0) {
+            if(nAddEditMode == (int)AddEditMode.Add && txtVoucher.Text.ToInt32() == 0) {
                 string cWhr = " Where isnull(Entry,'') = " + cEntry.v2c("C") + " And isnull(Mode,'') = " + cMode.v2c("C") + " And isnull(BankMst.Multi,'') <> 'Y' ";
                 if(cMode == "BVR" || cMode == "CVR")
                     cWhr = cWhr + " And isnull(VoucherChr,'') = " + txtVoucherChr.Text.Tostring().v2c("C");
@@ -127,11 +127,11 @@ namespace Liabrary {
         }
 
         private async void frmBankEntry_SaveAfter_Click(object sender, CancelEventArgs e) {
-            if(Bankmst != null && nAddEditMode == 1) {
+            if(Bankmst != null && nAddEditMode == (int)AddEditMode.Add) {
                 Bankmst.CrtBy = GlobalVars.gnUserID;
                 Bankmst.CrtDate = DateTime.Now;
             }
-            else if(Bankmst != null && nAddEditMode == 2) {
+            else if(Bankmst != null && nAddEditMode == (int)AddEditMode.Edit) {
                 Bankmst.MdfBy = GlobalVars.gnUserID;
                 Bankmst.MdfDate = DateTime.Now;
             }
@@ -251,7 +251,7 @@ namespace Liabrary {
             }
             catch (Exception){
                 MessageBox.Show("Some Problem found in Transaction\n Transaction will not save", "Alert Message!");
-                if(nAddEditMode == 1) {
+                if(nAddEditMode == (int)AddEditMode.Add) {
                     string cDel = "Delete from " + GlobalVars.gCurDatabase + ".dbo.BankMst Where isnull(BankMst.BankId,0) = " + nRecordId.ToString(); 
                     BaseClass.ExecuteSQL(cDel);
                 }
@@ -281,7 +281,7 @@ namespace Liabrary {
                 string cMobileNo = Dr["MobNo"].Tostring().Trim();
                 if (lSMSAlert) {
                     if (MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
-                        await OnlineFunc.SendSMS(Msg, cMobileNo, "", nAccId, cEntry, cMode, ((Models.BankMst.BankMst)bindingSource.Current).BankId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? this.SmsTemplateAdd : this.SmsTemplateModify, "");
+                        await OnlineFunc.SendSMS(Msg, cMobileNo, "", nAccId, cEntry, cMode, ((Models.BankMst.BankMst)bindingSource.Current).BankId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? this.SmsTemplateAdd : this.SmsTemplateModify, "");
                 }
             }
             if(Dr != null && Msg.Trim() != "") {
@@ -307,7 +307,7 @@ namespace Liabrary {
 
             using(System.Data.DataTable dt = new System.Data.DataTable()) {
                 if(this.TextNextSlip.Text.Trim() == "Y" & this.TextNextSlip.Focused) {
-                    if(this.nAddEditMode == 1) {
+                    if(this.nAddEditMode == (int)AddEditMode.Add) {
                         int nSlip = 1;
                         string cQry = "Select isnull(max(SlipNo),0) SlipNo from " + GlobalVars.gCurDatabase + ".dbo.BankMst where isnull(BankMst.Entry,'') = " + this.cEntry.v2c("C") + " And isnull(BankMst.Mode,'') = " + this.cMode.v2c("C") + " And isnull(BankMst.Multi,'') <> 'Y' ";
                         BaseClass.FillTable(dt, cQry);
@@ -327,7 +327,7 @@ namespace Liabrary {
                 return;
             if(bindingSource.Current == null)
                 return;
-            if(nAddEditMode == 1) {
+            if(nAddEditMode == (int)AddEditMode.Add) {
                 string cWhr = " Where isnull(Entry,'') = " + cEntry.v2c("C") + " And isnull(Mode,'') = " + cMode.v2c("C") + " And isnull(BankMst.Multi,'') <> 'Y' ";
                 if(cMode == "BVR" || cMode == "CVR")
                     cWhr = cWhr + " And isnull(VoucherChr,'') = " + txtVoucherChr.Text.Tostring().v2c("C");
@@ -351,14 +351,14 @@ namespace Liabrary {
 
             bindingNavigator.Enabled = true;
             if(txtAdjBill.Text.Trim() == "N" && txtAdjBill.Focused) {
-                if(nAddEditMode == 1 || nAddEditMode == 2) {
+                if(nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit) {
                     grdBankDet.Enabled = false;
                     txtRemarks.Focus();
                     return;
                 }
             }
             if(this.txtAdjBill.Text.Trim() == "Y" && txtAdjBill.Focused) {
-                if(nAddEditMode == 1 || nAddEditMode == 2) {
+                if(nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit) {
                     this.grdBankDet.Enabled = true;
                     this.grdBankDet.Focus();
                 }
@@ -491,7 +491,7 @@ namespace Liabrary {
                 return;
 
             if(txtAdjBill.Text.Trim() == "Y") {
-                if(nAddEditMode == 1 || nAddEditMode == 2) {
+                if(nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit) {
                     if(grdBankDet.CurrentRow != null && grdBankDet.Columns[e.ColumnIndex].Name == ColEntry.Name && grdBankDet.CurrentCell.Value.Tostring().Trim() == "") {
                         if(cMode == "CVP" || cMode == "BVP")
                             grdBankDet.CurrentCell.Value = "Purc";

@@ -283,7 +283,7 @@ namespace Liabrary
             // Numbering runs only in insert mode and only when the user has not typed a serial.
             // The next number is the highest SerialNo across all CaratMst rows plus one, and 1 on
             // an empty table.
-            if (nAddEditMode == 1 && Extension.ToInt32(this.txtSerialNo.Text) == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && Extension.ToInt32(this.txtSerialNo.Text) == 0)
             {
                 using (DataTable TblM = new DataTable())
                 {
@@ -318,7 +318,7 @@ namespace Liabrary
 
             // Repeats the insert-time numbering in case the serial box was cleared before saving.
             // Rows saved between insert and save can still be given the same number.
-            if (nAddEditMode == 1 && Extension.ToInt32(this.txtSerialNo.Text) == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && Extension.ToInt32(this.txtSerialNo.Text) == 0)
             {
                 using (DataTable TblM = new DataTable())
                 {
@@ -357,10 +357,10 @@ namespace Liabrary
         {
             switch (nAddEditMode)
             {
-                case 1:
+                case (int)AddEditMode.Add:
                     break;
 
-                case 2:
+                case (int)AddEditMode.Edit:
 
                     break;
             }
@@ -376,12 +376,12 @@ namespace Liabrary
            
             // Only the creator is stamped on insert and only the modifier on edit. Mode 0 sets
             // neither.
-            if (Caratmst != null && nAddEditMode == 1)
+            if (Caratmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Caratmst.CrtBy = GlobalVars.gnUserID;
                 
             }
-            else if (Caratmst != null && nAddEditMode == 2)
+            else if (Caratmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Caratmst.MdfBy = GlobalVars.gnUserID;
                 
@@ -664,7 +664,7 @@ namespace Liabrary
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
             if (cboVehicleId.Focused)
             {
                 DataRowView objDataRow = (DataRowView)cboVehicleId.SelectedItem;

@@ -356,7 +356,7 @@ namespace Liabrary
                                             // leaves add mode and reloads the list so the design
                                             // appears.
                                             BaseClass.UpdateInCurrent("DesignMst", "DesignId", nSearchId);
-                                            nAddEditMode = 0;
+                                            nAddEditMode = (int)AddEditMode.View;
                                             bindingNavigator.Focus();
                                             ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                             FillViewTable();

@@ -188,9 +188,9 @@ namespace Liabrary
         {
             // Mode 1 is add and mode 2 is edit; the matching audit user field is stamped before
             // the write.
-            if (Empmst != null && nAddEditMode == 1)
+            if (Empmst != null && nAddEditMode == (int)AddEditMode.Add)
                 Empmst.CrtBy = GlobalVars.gnUserID;
-            else if (Empmst != null && nAddEditMode == 2)
+            else if (Empmst != null && nAddEditMode == (int)AddEditMode.Edit)
                 Empmst.MdfBy = GlobalVars.gnUserID;
 
 
@@ -449,7 +449,7 @@ namespace Liabrary
             // EndEdit pushes pending control values into the bound EmpMst before the wage is
             // derived and the carry-over values are read.
             bindingSource.EndEdit();
-            if (nAddEditMode != 0 && bindingSource.Current != null && txtDayWage.Text.ToDouble() > 0 && txtWorkHour.Text.ToDouble() > 0)
+            if (nAddEditMode != (int)AddEditMode.View && bindingSource.Current != null && txtDayWage.Text.ToDouble() > 0 && txtWorkHour.Text.ToDouble() > 0)
             {
                 // Hour wage is day wage divided by work hours, rounded to 2 places. For example,
                 // 520 / 8 = 65.00. It is skipped when either value is 0 or blank, which also
@@ -505,7 +505,7 @@ namespace Liabrary
             // Runs only when the user is leaving the name box itself. Programmatic text changes,
             // for example from the calling combo, do not trigger the database lookups.
             if (cboFullName.Focused == false) return;
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string cFullName = ((ZalverioMultiCombo) sender).Text.Trim().ToUpper();
                 if (cFullName != "")
@@ -531,7 +531,7 @@ namespace Liabrary
 
                             // Only on add: a name already in the company database belongs to an
                             // employee known in another firm.
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 cSql = "Select isnull(EmpId,0) EmpId From " + GlobalVars.gComDatabase +
                                        ".dbo.EmpMst Where isnull(FullName,'') = " + BaseClass.v2c(cFullName, "C");
@@ -548,7 +548,7 @@ namespace Liabrary
                                         }
 
                                         BaseClass.UpdateInCurrent("EmpMst", "EmpId", nSearchId);
-                                        nAddEditMode = 0;
+                                        nAddEditMode = (int)AddEditMode.View;
                                         bindingNavigator.Focus();
                                         ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();

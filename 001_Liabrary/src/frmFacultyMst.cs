@@ -180,11 +180,11 @@ namespace Liabrary
         private void frmSalesManMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // nAddEditMode 1 is add and 2 is edit. Only the matching audit user field is stamped.
-            if (Facultymst != null && nAddEditMode == 1)
+            if (Facultymst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Facultymst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Facultymst != null && nAddEditMode == 2)
+            else if (Facultymst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Facultymst.MdfBy = GlobalVars.gnUserID;
             }
@@ -362,7 +362,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string nName = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (nName != "")
@@ -384,7 +384,7 @@ namespace Liabrary
                             return;
                         }
 
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             using (DataTable TblOldDriver = new DataTable())
                             {
@@ -409,7 +409,7 @@ namespace Liabrary
                                             cboFacultyName.Text = ((FacultyMst)bindingSource.Current).FacultyName.Tostring().Trim();
                                         }
                                         BaseClass.UpdateInCurrent("FacultyMst", "FacultyId", nSearchId);
-                                        nAddEditMode = 0;  this.bindingNavigator.Focus();
+                                        nAddEditMode = (int)AddEditMode.View;  this.bindingNavigator.Focus();
                                         this.bindingNavigator.Items["btnCancel"].Select();
                                         this.FillViewTable();
                                     }
@@ -439,7 +439,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (this.cboFacultyName.Text.Tostring().Trim() != "")
                 {

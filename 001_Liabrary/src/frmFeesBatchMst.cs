@@ -316,10 +316,10 @@ namespace Liabrary
         {
             switch (nAddEditMode)
             {
-                case 1:
+                case (int)AddEditMode.Add:
                     break;
 
-                case 2:
+                case (int)AddEditMode.Edit:
                     break;
 
                 default:
@@ -342,11 +342,11 @@ namespace Liabrary
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // CrtBy is set only in add mode (1) and MdfBy only in edit mode (2).
-            if (Feesmst != null && nAddEditMode == 1)
+            if (Feesmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Feesmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Feesmst != null && nAddEditMode == 2)
+            else if (Feesmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Feesmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -383,7 +383,7 @@ namespace Liabrary
             // FillGrid only rebuilds in add mode (nAddEditMode 1), with a course chosen and both
             // dates after the year 2000; in every other case the grids are left as they are and
             // only made read-only.
-            if (nAddEditMode == 1 && cboMainCourseId.SelectedValue.ToInt32() > 0)
+            if (nAddEditMode == (int)AddEditMode.Add && cboMainCourseId.SelectedValue.ToInt32() > 0)
             {
                 if (txtFDate.Text.ToDateTime().Year > 2000)
                 {
@@ -686,7 +686,7 @@ namespace Liabrary
             // so moving through records in view mode does not run the duplicate query.
             if (cboMainCourseId.Focused)
             {
-                if (nAddEditMode != 0)
+                if (nAddEditMode != (int)AddEditMode.View)
                 {
                     if (RecordExists())
                     {
@@ -704,7 +704,7 @@ namespace Liabrary
             }
             if (txtFDate.Focused)
             {
-                if (nAddEditMode != 0)
+                if (nAddEditMode != (int)AddEditMode.View)
                 {
                     if (RecordExists())
                     {
@@ -722,7 +722,7 @@ namespace Liabrary
             }
             if (txtTDate.Focused)
             {
-                if (nAddEditMode != 0)
+                if (nAddEditMode != (int)AddEditMode.View)
                 {
                     if (RecordExists())
                     {

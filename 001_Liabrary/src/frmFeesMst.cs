@@ -232,7 +232,7 @@ namespace Liabrary
 
             // The duplicate check runs only in mode 1, which is the mode that stamps CrtBy on
             // save. It matches on standard, student and the exact from and to dates.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 using (DataTable TblChk = new DataTable())
                 {
@@ -258,7 +258,7 @@ namespace Liabrary
 
             // A number is assigned only when adding and the serial box is empty or zero. A number
             // typed by hand is kept, and txtSerialNo_Validating checks it.
-            if (nAddEditMode == 1 && txtSerialNo.Text.ToInt32() == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && txtSerialNo.Text.ToInt32() == 0)
             {
                 string lcondstr = " Where isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C");
                 // The next number is taken within this Entry and Code only, so other entry kinds
@@ -288,7 +288,7 @@ namespace Liabrary
         {
             switch (nAddEditMode)
             {
-                case 1:
+                case (int)AddEditMode.Add:
                     break;
                 default:
                     break;
@@ -306,9 +306,9 @@ namespace Liabrary
         {
             // Mode 1 stamps the creating user and mode 2 the modifying user. Other modes stamp
             // neither.
-            if (PartyItemmst != null && nAddEditMode == 1)
+            if (PartyItemmst != null && nAddEditMode == (int)AddEditMode.Add)
                 PartyItemmst.CrtBy = GlobalVars.gnUserID;
-            else if (PartyItemmst != null && nAddEditMode == 2)
+            else if (PartyItemmst != null && nAddEditMode == (int)AddEditMode.Edit)
                 PartyItemmst.MdfBy = GlobalVars.gnUserID;
 
             // A PartyItemId of zero means the record has never been stored, so it is created
@@ -631,7 +631,7 @@ namespace Liabrary
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
             // The student list is loaded only when adding and the standard box has focus, so
             // loading or moving between records does not rebind it.
-            if (cboStandardId.Focused && nAddEditMode == 1 && cboStandardId.Text.Trim().ToUpper() != "")
+            if (cboStandardId.Focused && nAddEditMode == (int)AddEditMode.Add && cboStandardId.Text.Trim().ToUpper() != "")
             {
                 DataTable TblList = new DataTable();
                 string sql = " Select isnull(AccMst.AccName,'') AccName,isnull(AccMst.AccId,0) AccId, isnull(StudentMst.StudentId,0) StudentId" +

@@ -220,7 +220,7 @@ namespace Liabrary
             // Modes 1 and 2 are the only ones stamped here. Each save resets the schedule to the
             // PROFIT & LOSS A/C schedule and the type to FEES. When no schedule matches,
             // ExecScalar's result becomes the ScheduleId as converted by ToInt32.
-            if (nAddEditMode == 1 || nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
             {
                 string strQuery = "Select isnull(ScheduleMst.ScheduleId,0) ScheduleId from " + GlobalVars.gComDatabase + ".dbo.ScheduleMst where SubSchedule = 'PROFIT & LOSS A/C'";
                 int Schedule_ID = BaseClass.ExecScalar(strQuery).ToInt32();
@@ -231,11 +231,11 @@ namespace Liabrary
 
         private void frmFeesMstNEW_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Accmst != null && nAddEditMode == 1)
+            if (Accmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Accmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Accmst != null && nAddEditMode == 2)
+            else if (Accmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Accmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -396,7 +396,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string cboTypeText = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (cboTypeText != "")
@@ -418,7 +418,7 @@ namespace Liabrary
                                 cboFeesName.Text = ((Liabrary.Models.AccMst.AccMst)bindingSource.Current).AccName.Tostring().ToUpper();
                                 return;
                             }
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 // In insert mode only, a same-name account in the company database
                                 // can be linked into this firm instead of creating a copy.
@@ -438,7 +438,7 @@ namespace Liabrary
                                         // database and drops back to view mode (0), so no new row
                                         // is saved.
                                         BaseClass.UpdateInCurrent("AccMst", "AccId", nSearchId);
-                                        nAddEditMode = 0;
+                                        nAddEditMode = (int)AddEditMode.View;
                                         bindingNavigator.Focus();
                                         ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Select();
                                         FillViewTable();
@@ -495,7 +495,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode != 0 && cboFeesName.Text.Tostring().Trim() != "")
+            if (nAddEditMode != (int)AddEditMode.View && cboFeesName.Text.Tostring().Trim() != "")
             {
                 ((Liabrary.Models.AccMst.AccMst)bindingSource.Current).AccName = cboFeesName.Text.Tostring().Trim();
             }

@@ -140,11 +140,11 @@ namespace Liabrary
 
         private void frmUnitMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Gstmst != null && nAddEditMode == 1)
+            if (Gstmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Gstmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Gstmst != null && nAddEditMode == 2)
+            else if (Gstmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Gstmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -348,7 +348,7 @@ namespace Liabrary
             // (nAddEditMode 0).
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
 
             string strData = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
             if (strData != "")
@@ -376,7 +376,7 @@ namespace Liabrary
                         // to this firm through UpdateInCurrent instead of being created again.
                         // This leaves add mode (nAddEditMode = 0) without saving, so no second
                         // shared row is made.
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             qry = "Select isnull(GstId,0) GstId From " + GlobalVars.gComDatabase + ".dbo.GstMst Where isnull(GstName,'') = " + BaseClass.v2c(strData, "C");
 
@@ -390,7 +390,7 @@ namespace Liabrary
                                     if (bindingSource.Current != null)
                                         cboGstName.Text = Extension.Tostring(((Liabrary.Models.GstMst.GstMst)bindingSource.Current).GstName).Trim();
                                     BaseClass.UpdateInCurrent("GstMst", "GstId", nSearchId);
-                                    nAddEditMode = 0;
+                                    nAddEditMode = (int)AddEditMode.View;
 
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
@@ -443,7 +443,7 @@ namespace Liabrary
         {
             // The typed text is copied into the bound record only while adding or editing, so
             // browsing never dirties the current record.
-            if (bindingSource.Current != null && nAddEditMode != 0)
+            if (bindingSource.Current != null && nAddEditMode != (int)AddEditMode.View)
             {
                 ((Liabrary.Models.GstMst.GstMst)bindingSource.Current).GstName = Extension.Tostring(cboGstName.Text).Trim();
             }

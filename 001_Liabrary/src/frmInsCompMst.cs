@@ -168,11 +168,11 @@ namespace Liabrary
         /// </summary>
         private void frmSalesManMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (InsCompmst != null && nAddEditMode == 1)
+            if (InsCompmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 InsCompmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if(InsCompmst != null && nAddEditMode == 2)
+            else if(InsCompmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 InsCompmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -350,7 +350,7 @@ namespace Liabrary
                 return;
             }
             // Names are checked only in add (1) or edit (2) mode, not while browsing.
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string TempName = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (TempName != "")
@@ -372,7 +372,7 @@ namespace Liabrary
                             cboInsCompName.Text = ((InsCompMst)bindingSource.Current).InsCompName.Tostring().ToUpper();
                             return;
                         }
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             // Only when adding: a match in the common database means the record
                             // exists under another firm.
@@ -397,7 +397,7 @@ namespace Liabrary
 
                                     // Fill result in current database.
                                     BaseClass.UpdateInCurrent("InsCompMst", "InsCompId", nSearchId);
-                                    nAddEditMode = 0;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     bindingNavigator.Items["btnCancel"].Select();
                                     FillViewTable();
@@ -420,7 +420,7 @@ namespace Liabrary
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (bindingSource.Current != null && nAddEditMode != 0)
+                if (bindingSource.Current != null && nAddEditMode != (int)AddEditMode.View)
                 {
                     ((InsCompMst)bindingSource.Current).Amount = (txtAmount.Text).ToDouble();
                 }

@@ -87,7 +87,7 @@ namespace Liabrary
                 SendKeys.Send("{Tab}");
             }
 
-            if (nAddEditMode == 1) { cboItemGrpID.SelectedIndex = cboItemSubGrpID.SelectedIndex = -1; }
+            if (nAddEditMode == (int)AddEditMode.Add) { cboItemGrpID.SelectedIndex = cboItemSubGrpID.SelectedIndex = -1; }
             btnImport.Enabled = true;
             MySqlConnectionStringBuilder Builder = new MySqlConnectionStringBuilder();
             Builder.Server = FileManagement.WebServer;
@@ -157,11 +157,11 @@ namespace Liabrary
         }
         private void frmItemMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Itemmst != null && nAddEditMode == 1)
+            if (Itemmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Itemmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Itemmst != null && nAddEditMode == 2)
+            else if (Itemmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Itemmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -634,7 +634,7 @@ namespace Liabrary
         private void cboItemName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string cText = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (cText != "")
@@ -655,7 +655,7 @@ namespace Liabrary
                         using (DataTable TblExtoItm = new DataTable())
                         {
                             //---When Add Mode
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 cSql = "Select isnull(ItemId,0) ItemId From " + GlobalVars.gComDatabase + ".dbo.ItemMst " +
                                        "Where isnull(ItemName,'') = " + BaseClass.v2c(cboItemName.Text.Trim(), "C") + "";
@@ -701,7 +701,7 @@ namespace Liabrary
                                             BaseClass.UpdateInCurrent("CommodityMst", "CommodityId", lCommodityId);
                                         }
                                         BaseClass.UpdateInCurrent("ItemMst", "ItemId", nSearchId);
-                                        nAddEditMode = 0;
+                                        nAddEditMode = (int)AddEditMode.View;
                                         bindingNavigator.Focus();
                                         bindingNavigator.Items["btnCancel"].Select();
                                         FillViewTable();

@@ -90,11 +90,11 @@ namespace Liabrary
         // A new item is created, an edited one updated; the list is read again with the saved item shown.
         private void frmItemMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 Itemmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (nAddEditMode == 2)
+            else if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 Itemmst.MdfBy = GlobalVars.gnUserID;
             }

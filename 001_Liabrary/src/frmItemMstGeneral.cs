@@ -331,7 +331,7 @@ namespace Liabrary
             // take focus without this check blocking them.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Mode 0 means the record is only being browsed, and no name check is needed.
-            if (nAddEditMode != 0) // SAVE OF NEW RECORD
+            if (nAddEditMode != (int)AddEditMode.View) // SAVE OF NEW RECORD
             {
                 ZalverioMultiCombo cbo = (ZalverioMultiCombo)sender;
                 string xName = cbo.Text.Trim().ToUpper();
@@ -356,7 +356,7 @@ namespace Liabrary
                             }
                             // Only mode 1 goes on to search the common database for the same name.
                             // Other non-zero modes check the current firm only.
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 squery = "Select isnull(ItemId,0) ItemId From " + GlobalVars.gComDatabase + ".dbo.ItemMst Where isnull(ItemName,'') = " + BaseClass.v2c(cboItemName.Text.Trim(), "C");
                                 BaseClass.FillTable(dtCom, squery);
@@ -411,7 +411,7 @@ namespace Liabrary
 
                                         // Leaving add mode and refreshing the view means the
                                         // copied item is shown instead of the unsaved new record.
-                                        nAddEditMode = 0; bindingNavigator.Focus();
+                                        nAddEditMode = (int)AddEditMode.View; bindingNavigator.Focus();
                                         bindingNavigator.Items["btnCancel"].Select();
                                         FillViewTable();
                                     }

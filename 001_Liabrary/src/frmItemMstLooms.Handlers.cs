@@ -20,7 +20,7 @@ namespace Liabrary
 
         private void cboItemName_Validating(object sender, CancelEventArgs e)
         {
-            if (lSaveOrCancel() || nAddEditMode == 0) { return; }
+            if (lSaveOrCancel() || nAddEditMode == (int)AddEditMode.View) { return; }
             string cText = cboItemName.Text.Trim().ToUpper();
             if (cText == "")
             {
@@ -40,14 +40,14 @@ namespace Liabrary
             // In add mode the list holds the common master's items not yet in this firm (frmItemMst_InsertAfter_Click);
             // picking one copies it into the current database, as frmItemMstCold does.
             DataTable dtNames = cboItemName.DataSource as DataTable;
-            if (nAddEditMode == 1 && dtNames != null && dtNames.Columns["ItemId"] != null)
+            if (nAddEditMode == (int)AddEditMode.Add && dtNames != null && dtNames.Columns["ItemId"] != null)
             {
                 DataRow[] aFound = dtNames.Select("ItemName = '" + cText.Replace("'", "''") + "'");
                 if (aFound.Length > 0 && MessageBox.Show(this, "This Item found in other firm\n Want to Add this Item in current firm ?", "Alert Message!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     nSearchId = aFound[0]["ItemId"].ToInt32();
                     BaseClass.UpdateInCurrent("ItemMst", "ItemId", nSearchId);
-                    nAddEditMode = 0;
+                    nAddEditMode = (int)AddEditMode.View;
                     bindingNavigator.Focus();
                     bindingNavigator.Items["btnCancel"].Select();
                     FillViewTable();
@@ -63,7 +63,7 @@ namespace Liabrary
 
         private void cboItemGrpID_Validated(object sender, EventArgs e)
         {
-            if (lSaveOrCancel() || nAddEditMode == 0) { return; }
+            if (lSaveOrCancel() || nAddEditMode == (int)AddEditMode.View) { return; }
             ((ItemMst)bindingSource.Current).ItemGrpID = cboItemGrpID.SelectedValue.ToInt32();
         }
 
@@ -88,7 +88,7 @@ namespace Liabrary
         // A combo column writes its pick into the cell; the bound detail row takes it from there.
         private void grdItemDet_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            if (lSaveOrCancel() || nAddEditMode == 0 || grdItemDet.CurrentRow == null || bindingSourceDet.Current == null) { return; }
+            if (lSaveOrCancel() || nAddEditMode == (int)AddEditMode.View || grdItemDet.CurrentRow == null || bindingSourceDet.Current == null) { return; }
             if (grdItemDet.Columns[e.ColumnIndex].Name == ColItemId.Name && grdItemDet.CurrentRow.Cells[ColItemId.Name].Value.ToInt32() > 0)
             {
                 ((ItemDet)bindingSourceDet.Current).ConsItemId = grdItemDet.CurrentRow.Cells[ColItemId.Name].Value.ToInt32();
@@ -97,7 +97,7 @@ namespace Liabrary
 
         private void grdOthDet_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            if (lSaveOrCancel() || nAddEditMode == 0 || grdOthDet.CurrentRow == null || bindingSourceOthDet.Current == null) { return; }
+            if (lSaveOrCancel() || nAddEditMode == (int)AddEditMode.View || grdOthDet.CurrentRow == null || bindingSourceOthDet.Current == null) { return; }
             string cCol = grdOthDet.Columns[e.ColumnIndex].Name;
             if (cCol == ColDesignId.Name && grdOthDet.CurrentRow.Cells[ColDesignId.Name].Value.ToInt32() > 0)
             {

@@ -228,7 +228,7 @@ namespace Liabrary
                 SendKeys.Send("{Tab}");
             }
             // In add mode no group or subgroup starts out selected.
-            if (nAddEditMode == 1) { cboItemGrpID.SelectedIndex = cboItemSubGrpID.SelectedIndex = -1; }
+            if (nAddEditMode == (int)AddEditMode.Add) { cboItemGrpID.SelectedIndex = cboItemSubGrpID.SelectedIndex = -1; }
             btnImport.Enabled = true;
             // Places the import button level with cboWfItemId, 10 pixels to its right.
             btnImport.Top = cboWfItemId.Top;
@@ -455,9 +455,9 @@ namespace Liabrary
         {
             // Mode 1 is a new record and stamps the creator. Mode 2 is an edit and stamps the
             // modifier.
-            if (Itemmst != null && nAddEditMode == 1)
+            if (Itemmst != null && nAddEditMode == (int)AddEditMode.Add)
                 Itemmst.CrtBy = GlobalVars.gnUserID;
-            else if (Itemmst != null && nAddEditMode == 2)
+            else if (Itemmst != null && nAddEditMode == (int)AddEditMode.Edit)
                 Itemmst.MdfBy = GlobalVars.gnUserID;
 
             if (Itemmst.ItemId != 0)

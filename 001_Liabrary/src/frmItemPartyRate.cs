@@ -202,7 +202,7 @@ namespace Liabrary
         {
             // A serial number is assigned only in add mode and only when the user left it at 0; it
             // is the max within the same Entry and Code, so different codes number separately.
-            if (nAddEditMode == 1 && ((TextBox)txtSerialNo).Text.ToInt32() == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && ((TextBox)txtSerialNo).Text.ToInt32() == 0)
             {
                 string Cond = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 
@@ -267,7 +267,7 @@ namespace Liabrary
 
         private void UpdateValues()
         {
-            if ((nAddEditMode == 0))
+            if ((nAddEditMode == (int)AddEditMode.View))
             {
                 return;
             }
@@ -292,11 +292,11 @@ namespace Liabrary
         }
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (PartyItemmst != null && nAddEditMode == 1)
+            if (PartyItemmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 PartyItemmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (PartyItemmst != null && nAddEditMode == 2)
+            else if (PartyItemmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 PartyItemmst.MdfBy = GlobalVars.gnUserID;
             }

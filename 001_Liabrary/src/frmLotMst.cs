@@ -151,11 +151,11 @@ namespace Liabrary
         }
         private void frmUnitMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Lotmst != null && nAddEditMode == 1)
+            if (Lotmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Lotmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Lotmst != null && nAddEditMode == 2)
+            else if (Lotmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Lotmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -320,7 +320,7 @@ namespace Liabrary
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Mode 0 is browsing, so no duplicate or blank check runs.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -348,7 +348,7 @@ namespace Liabrary
                         }
                         // Only on add: if the number already exists in the company database, the
                         // user is offered the existing lot instead of a duplicate.
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             str = "Select isnull(LotId,0) LotId From " + GlobalVars.gComDatabase + ".dbo.LotMst" +
                                 " Where isnull(LotNo,'') = " + BaseClass.v2c(LotName, "C");
@@ -370,7 +370,7 @@ namespace Liabrary
                                     // its id, and no new row is created. Edit mode is then reset
                                     // to 0 so the usual save path does not also insert it.
                                     BaseClass.UpdateInCurrent("LotMst", "LotId", nSearchId);
-                                    nAddEditMode = 0;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     bindingNavigator.Items["btnCancel"].Select();
                                     FillViewTable();
@@ -400,7 +400,7 @@ namespace Liabrary
         private void cboLotNo_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            if (nAddEditMode != 0 && cboLotNo.Text.Tostring().Trim() != "")
+            if (nAddEditMode != (int)AddEditMode.View && cboLotNo.Text.Tostring().Trim() != "")
                 ((LotMst)bindingSource.Current).LotNo = cboLotNo.Text.Tostring().Trim();
         }
         private async void FrmLotMst_DeleteAfter_Click(object sender, CancelEventArgs e)

@@ -350,11 +350,11 @@ namespace Liabrary
         {
             // nAddEditMode 1 is an add and 2 is an edit. Only the matching audit user field is
             // stamped.
-            if (MainCoursemst != null && nAddEditMode == 1)
+            if (MainCoursemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 MainCoursemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (MainCoursemst != null && nAddEditMode == 2)
+            else if (MainCoursemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 MainCoursemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -391,7 +391,7 @@ namespace Liabrary
         private void FillGrid()
         {
             // This runs only while adding, and only when the combo has a selected id.
-            if (nAddEditMode == 1 && Extension.ToInt32(cboMainCourseName.SelectedValue) > 0)
+            if (nAddEditMode == (int)AddEditMode.Add && Extension.ToInt32(cboMainCourseName.SelectedValue) > 0)
             {
                 grdMainCourseSubDet.AllowUserToAddRows = false;
                 int nDetCount = grdMainCourseSubDet.Rows.Count;
@@ -630,7 +630,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -656,7 +656,7 @@ namespace Liabrary
                         }
 
                         // Wider search in other firm
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             cCond = "Select isnull(MainCourseId,0) MainCourseId From " + GlobalVars.gComDatabase + ".dbo.MainCourseMst Where isnull(MainCourseName,'') = " + BaseClass.v2c(cComboText, "C");
                             BaseClass.FillTable(TmpTable2, cCond);
@@ -667,7 +667,7 @@ namespace Liabrary
                                 {
                                     FillViewTable();
                                     nSearchId = Extension.ToInt32(TmpTable2.Rows[0]["MainCourseId"]);
-                                    nAddEditMode = 0;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                 }
@@ -809,7 +809,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

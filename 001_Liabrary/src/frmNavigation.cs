@@ -52,7 +52,7 @@ namespace Liabrary
             }
         }
 
-        public int nAddEditMode = 0;
+        public int nAddEditMode = (int)AddEditMode.View;
 
         public int NavigationFieldValue = 0;
 
@@ -118,7 +118,7 @@ namespace Liabrary
         private void frmNavigation_Load(object sender, EventArgs e)
         {
             bindingSource.RaiseListChangedEvents = true;
-            nAddEditMode = 0;
+            nAddEditMode = (int)AddEditMode.View;
             // cc keeps the form's controls for Enable_Disable_Buttons, which locks and unlocks
             // them.
             cc = this.Controls;
@@ -146,7 +146,7 @@ namespace Liabrary
             {
                 OnLoadNav(em);
             }
-            Enable_Disable_Buttons(nAddEditMode == 0);
+            Enable_Disable_Buttons(nAddEditMode == (int)AddEditMode.View);
             BaseClass BC = new BaseClass();
             // Controls are bound after the handlers have set up the source. Binding earlier would
             // attach them to an empty list.
@@ -704,7 +704,7 @@ namespace Liabrary
                 return;
             }
             btnSave.Text = "&Save";
-            nAddEditMode = 1;
+            nAddEditMode = (int)AddEditMode.Add;
 
             CancelEventArgs e1 = new CancelEventArgs();
             // The source is cleared for every screen except frmMillWvRcvdMst, so on that one
@@ -859,7 +859,7 @@ namespace Liabrary
             if (e1.Cancel)
                 return;
             btnSave.Text = "&Update";
-            nAddEditMode = 2;
+            nAddEditMode = (int)AddEditMode.Edit;
             Enable_Disable_Buttons(false);
             // Focus moves to the first control after the navigator so that editing can start.
             this.FindForm().SelectNextControl(this, true, true, true, true);
@@ -884,7 +884,7 @@ namespace Liabrary
             if (!ValidateModify())
                 return;
 
-            nAddEditMode = 3;
+            nAddEditMode = (int)AddEditMode.Delete;
             if (!GlobalVars.gUserRights.Contains("D") && !GlobalVars.IsAdminUser)
             {
                 btnDelete.Enabled = false;
@@ -911,7 +911,7 @@ namespace Liabrary
             // Validate(false) commits the pending edit of the focused control before the row is
             // removed. Its result is not used to stop the delete.
             bool fb = this.FindForm().Validate(false);
-            nAddEditMode = 3;
+            nAddEditMode = (int)AddEditMode.Delete;
             if (bindingSource.Current == null)
             {
                 return;
@@ -941,7 +941,7 @@ namespace Liabrary
 
             // Mode 3 is kept until the delete has finished, so the position handler skips its
             // refresh in the meantime.
-            nAddEditMode = 0;
+            nAddEditMode = (int)AddEditMode.View;
             // Then the emptied source gets a blank row (the screen's view swaps its data source,
             // which Mono's binding can't do from an empty list) and the last record is shown in
             // browse mode.
@@ -976,7 +976,7 @@ namespace Liabrary
             {
                 gridView.HorizontalScrollingOffset = 0;
             }
-            nAddEditMode = 0;
+            nAddEditMode = (int)AddEditMode.View;
             if (!GlobalVars.gUserRights.Contains("V") && !GlobalVars.IsAdminUser)
             {
                 btnView.Enabled = btnDetail.Enabled = false;
@@ -1312,7 +1312,7 @@ namespace Liabrary
         {
             // The update prompt appears only in edit mode and only while EnblDsblButtns is true.
             // Calling RaiseSave_Click(false) saves without any prompt or message.
-            if (nAddEditMode == 2 && msgUpdateAlert && EnblDsblButtns)
+            if (nAddEditMode == (int)AddEditMode.Edit && msgUpdateAlert && EnblDsblButtns)
             {
                 string USMsg = "Do you want to update this data ?";
                 if (msgcUpdateAlert.Trim() != "")
@@ -1383,19 +1383,19 @@ namespace Liabrary
             // With the insert message turned off, lPrevent sends focus back to Add instead of
             // starting a new record straight away.
             bool lPrevent = false;
-            if (nAddEditMode == 1 && msgInsertNotify && EnblDsblButtns)
+            if (nAddEditMode == (int)AddEditMode.Add && msgInsertNotify && EnblDsblButtns)
             {
                 string USMsg = "Inserted Successfully";
                 if (msgcInsertNotify.Trim() != "")
                     USMsg = msgcInsertNotify;
                 MessageBox.Show(this, USMsg, "Alert Message!");
             }
-            else if (nAddEditMode == 1 && msgInsertNotify == false && EnblDsblButtns)
+            else if (nAddEditMode == (int)AddEditMode.Add && msgInsertNotify == false && EnblDsblButtns)
             {
                 lPrevent = true;
             }
 
-            else if (nAddEditMode == 2 && msgUpdateNotify && EnblDsblButtns)
+            else if (nAddEditMode == (int)AddEditMode.Edit && msgUpdateNotify && EnblDsblButtns)
             {
                 string USMsg = "Updated Successfully";
                 if (msgcUpdateNotify.Trim() != "")
@@ -1413,7 +1413,7 @@ namespace Liabrary
             // the caller can keep working on the same record.
             if (EnblDsblButtns)
             {
-                nAddEditMode = 0;
+                nAddEditMode = (int)AddEditMode.View;
                 btnSave.Checked = false;
             }
 
@@ -1433,14 +1433,14 @@ namespace Liabrary
             }
             // After an insert, a new record can be started at once. The refresh below is then
             // skipped.
-            if (nAddEdit == 1 && msgInsertAfterSave)
+            if (nAddEdit == (int)AddEditMode.Add && msgInsertAfterSave)
             {
                 RaiseInsert_Click();
                 return;
             }
             // After an edit, or on a master screen, the saved record is reloaded with a plain
             // refresh.
-            if (nAddEdit == 2 || lIsMaster)
+            if (nAddEdit == (int)AddEditMode.Edit || lIsMaster)
             {
                 FromNavigation = -1;
                 btnView_Click(null, null);
@@ -1458,7 +1458,7 @@ namespace Liabrary
         {
             // Numbers are only filled in for new records (mode 1). In edit mode the existing
             // number stays as it is.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 foreach (Control control in IncrementControls)
                 {
@@ -1501,13 +1501,13 @@ namespace Liabrary
                 bindingSource.EndEdit();
                 return;
             }
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 bindingSource.CurrencyManager.CancelCurrentEdit();
                 bindingSource.ResetCurrentItem();
                 bindingSource.EndEdit();
             }
-            else if (nAddEditMode == 1)
+            else if (nAddEditMode == (int)AddEditMode.Add)
             {
                 bindingSource.CurrencyManager.CancelCurrentEdit();
                 bindingSource.ResetCurrentItem();
@@ -1527,7 +1527,7 @@ namespace Liabrary
             // record (code 3) instead of the one that was being edited.
             if (btnSave.Text == "&Save")
             {
-                nAddEditMode = 0;
+                nAddEditMode = (int)AddEditMode.View;
                 FromNavigation = 3;
             }
             btnbindingNavigatorPositionItem_Validated(null, null);
@@ -1535,7 +1535,7 @@ namespace Liabrary
             // The direction code is cleared after the refresh so that the next Validated event
             // does not repeat the jump.
             FromNavigation = -1; //From Cancel
-            nAddEditMode = 0;
+            nAddEditMode = (int)AddEditMode.View;
             if (CancelAfter_Click != null)
             {
                 CancelAfter_Click(sender, e1);
@@ -1618,7 +1618,7 @@ namespace Liabrary
 
             // Edit and Delete are shown only when there are rows and the form is browsing, or
             // after a cancel. Both are hidden while adding or editing.
-            if (bindingSource.Count > 0 && (nAddEditMode == 0 || btnCancel.Checked == true))
+            if (bindingSource.Count > 0 && (nAddEditMode == (int)AddEditMode.View || btnCancel.Checked == true))
                 this.btnEdit.Visible = this.btnDelete.Visible = true;
             else
                 this.btnEdit.Visible = this.btnDelete.Visible = false;
@@ -1676,7 +1676,7 @@ namespace Liabrary
         {
             // While a delete is in progress, the count and record loading are skipped, because the
             // removed row would give a wrong count.
-            if (nAddEditMode == 3)
+            if (nAddEditMode == (int)AddEditMode.Delete)
             {
                 return;
             }
@@ -1692,7 +1692,7 @@ namespace Liabrary
             // Only FromNavigation values 0 to 4 reach this point, and only while browsing. The
             // record is then loaded through btnView_Click, so all paging goes through the View
             // handler. In add, edit or delete mode the count is refreshed but no record is loaded.
-            if (FromNavigation > -1 && nAddEditMode == 0)
+            if (FromNavigation > -1 && nAddEditMode == (int)AddEditMode.View)
             {
                 btnView_Click(btnView, e);
                 // The code is used once: the Validated event of the position box losing focus
@@ -1730,7 +1730,7 @@ namespace Liabrary
             }
             // Lookup-mode forms and forms that open in add mode skip the first view. ParamCombo is
             // cleared here only when the form opens in add mode.
-            if (ParamCombo != null || nAddEditMode == 1)
+            if (ParamCombo != null || nAddEditMode == (int)AddEditMode.Add)
             {
                 ParamCombo = null;
                 return;
@@ -1816,7 +1816,7 @@ namespace Liabrary
 
             if (e.KeyCode == Keys.Escape)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     // While adding or editing, Escape is left to combos and grids to handle. It
                     // does not cancel the record.
@@ -1878,7 +1878,7 @@ namespace Liabrary
             // Only one property grid window can be open at a time, and only in add or edit mode.
             if (Application.OpenForms["PropertyGrid"] == null)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2) //New ,Modify
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit) //New ,Modify
                 {
                     Form frm = new frmPropertyGrid(this.ActiveControl, this, this.Name);
                     frm.Name = "PropertyGrid";

@@ -237,7 +237,7 @@ namespace Liabrary
             // For a new entry, an existing row of the same Entry and Code with the same account,
             // item, from date and to date blocks the save. An edit skips this check, so changing
             // an existing entry to match another one is not caught here.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 using (System.Data.DataTable TblGet = new System.Data.DataTable())
                 {
@@ -263,7 +263,7 @@ namespace Liabrary
             // The serial number is only generated for a new entry whose box was left at zero; a
             // typed non-zero number is kept as entered, and its uniqueness was already checked
             // when the serial number box was validated.
-            if (nAddEditMode == 1 && Extension.ToInt32(txtSerialNo.Text) == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && Extension.ToInt32(txtSerialNo.Text) == 0)
             {
                 string cCondition = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 // The next number is counted only among rows with the same Entry and Code, so each
@@ -302,11 +302,11 @@ namespace Liabrary
 
         private void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (PartyItemmst != null && nAddEditMode == 1)
+            if (PartyItemmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 PartyItemmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (PartyItemmst != null && nAddEditMode == 2)
+            else if (PartyItemmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 PartyItemmst.MdfBy = GlobalVars.gnUserID;
             }

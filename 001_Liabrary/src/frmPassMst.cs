@@ -304,7 +304,7 @@ namespace Liabrary
             }
             // On add the serial number is taken again at save time. This covers a number that was
             // used after the box was first filled. Edits keep their number.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 string CndtnStr = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 int nBillNo = BaseClass.GetMaxNumber("PassMst", "SerialNo", CndtnStr);
@@ -501,11 +501,11 @@ namespace Liabrary
         /// </summary>
         private void frmPassMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Passmst != null && nAddEditMode == 1)
+            if (Passmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Passmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Passmst != null && nAddEditMode == 2)
+            else if (Passmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Passmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -687,7 +687,7 @@ namespace Liabrary
         {
             // Applies only while adding. Cash and Card mark the pass "C", Credit marks it "P".
             // Edits keep their status.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 if (cboMode.Text.Trim().ToUpper() == "CASH" || cboMode.Text.Trim().ToUpper() == "CARD")
                 {

@@ -206,7 +206,7 @@ namespace Liabrary
             // A serial number is assigned only to a new record whose serial is still 0. Typed
             // serials and edited records keep their number. GetMaxNumber is scoped to the same
             // Entry and Code as the list.
-            if (nAddEditMode == 1 && txtSerialNo.Text.ToInt32() == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && txtSerialNo.Text.ToInt32() == 0)
             {
                 string QuerryStr = " Where isnull(Entry,'') = " + Entry.v2c("C") + " And isnull(Code,'') = " + Code.v2c("C");
 
@@ -241,7 +241,7 @@ namespace Liabrary
 
         private void UpdateValues()
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
 
             }
@@ -255,11 +255,11 @@ namespace Liabrary
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 is insert and mode 2 is edit. Only the matching audit field is stamped.
-            if (SalesChannelmst != null && nAddEditMode == 1)
+            if (SalesChannelmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 SalesChannelmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (SalesChannelmst != null && nAddEditMode == 2)
+            else if (SalesChannelmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 SalesChannelmst.MdfBy = GlobalVars.gnUserID;
             }

@@ -319,11 +319,11 @@ namespace Liabrary
         {
             // Mode 1 is add and mode 2 is edit. Only the matching audit field is stamped with the
             // current user.
-            if (Slabmst != null && nAddEditMode == 1)
+            if (Slabmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Slabmst.CrtBy =GlobalVars.gnUserID;
             }
-            else if (Slabmst != null && nAddEditMode == 2)
+            else if (Slabmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Slabmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -443,7 +443,7 @@ namespace Liabrary
             }
             // The name is copied only while adding or editing, and a blank entry never overwrites
             // the stored name.
-            if (nAddEditMode != 0 && cboSlabName.Text.Tostring().Trim() != "")
+            if (nAddEditMode != (int)AddEditMode.View && cboSlabName.Text.Tostring().Trim() != "")
             {
                 ((Models.SlabMst.SlabMst)bindingSource.Current).SlabName = cboSlabName.Text.Tostring().Trim();
             }

@@ -269,11 +269,11 @@ namespace Liabrary
         /// </summary>
         private void frmStudentMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Studentmst != null && nAddEditMode == 1)
+            if (Studentmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Studentmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Studentmst != null && nAddEditMode == 2)
+            else if (Studentmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Studentmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -471,7 +471,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -504,7 +504,7 @@ namespace Liabrary
                         return;
                     }
                    
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         cSql = "Select isnull(StudentId,0) StudentId From " + GlobalVars.gComDatabase
                                      + ".dbo.StudentMst Where isnull(StudentName,'') = " + BaseClass.v2c(cName, "C") + "";
@@ -525,7 +525,7 @@ namespace Liabrary
                                 // the same StudentId, then returns to view mode and refreshes the
                                 // browse table.
                                 BaseClass.UpdateInCurrent("StudentMst", "StudentId", nSearchId);
-                                nAddEditMode = 0;
+                                nAddEditMode = (int)AddEditMode.View;
                                 this.bindingNavigator.Focus();
                                 ((BindingNavigator)this.bindingNavigator).Items["btnCancel"].Select();
 
@@ -563,7 +563,7 @@ namespace Liabrary
                 return;
             }
 
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (this.cboStudentName.Text.Tostring().Trim() != "")
                 {
@@ -886,7 +886,7 @@ namespace Liabrary
             int acId = 0;
             // On edit, the student's existing account is reused; a new account is created only
             // when none is linked yet.
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 acId = ((Liabrary.Models.StudentMst.StudentMst)bindingSource.Current).AccId.ToInt32();
             }

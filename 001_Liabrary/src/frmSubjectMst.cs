@@ -319,11 +319,11 @@ namespace Liabrary
         private void frmItemMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Mode 1 is add and stamps the creator; mode 2 is edit and stamps the modifier.
-            if (Subjectmst != null && nAddEditMode == 1)
+            if (Subjectmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Subjectmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Subjectmst != null && nAddEditMode == 2)
+            else if (Subjectmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Subjectmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -556,7 +556,7 @@ namespace Liabrary
                 return;
             }
 
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string txt = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (txt != "")
@@ -581,7 +581,7 @@ namespace Liabrary
                             // Only a new subject is checked against the common database. If the
                             // name is already there, the user is offered to link that existing id
                             // into this firm instead of creating a second one.
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 stxtPOS = "Select isnull(SubjectId,0) SubjectId From " + GlobalVars.gComDatabase + ".dbo.SubjectMst Where isnull(SubjectName,'') = " + BaseClass.v2c(txt, "C");
                                 BaseClass.FillTable(TblinComp, stxtPOS);
@@ -596,7 +596,7 @@ namespace Liabrary
                                         BaseClass.UpdateInCurrent("SubjectMst", "SubjectId", nSearchId);
                                         // Linking already wrote the subject into this firm, so the
                                         // form leaves add mode and the user is moved to Cancel.
-                                        nAddEditMode = 0;
+                                        nAddEditMode = (int)AddEditMode.View;
                                         bindingNavigator.Focus();
                                         bindingNavigator.Items["btnCancel"].Select();
                                         FillViewTable();
@@ -682,7 +682,7 @@ namespace Liabrary
                 return;
             }
 
-            if (nAddEditMode == 0 || grdSubjectDet.CurrentRow == null)
+            if (nAddEditMode == (int)AddEditMode.View || grdSubjectDet.CurrentRow == null)
             {
                 return;
             }

@@ -153,9 +153,9 @@ namespace Liabrary
 
             // Add mode (1) stamps the creator and edit mode (2) stamps the modifier, both before
             // the entity is persisted.
-            if (Transportmst != null && nAddEditMode == 1)
+            if (Transportmst != null && nAddEditMode == (int)AddEditMode.Add)
             { Transportmst.CrtBy = GlobalVars.gnUserID; }
-            else if (Transportmst != null && nAddEditMode == 2)
+            else if (Transportmst != null && nAddEditMode == (int)AddEditMode.Edit)
             { Transportmst.MdfBy = GlobalVars.gnUserID; }
             // A zero id marks a new record. After Create, the id that was assigned becomes the
             // search id so the refreshed view stays on it.
@@ -367,7 +367,7 @@ namespace Liabrary
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             // In view mode (0) nothing is being entered, so no name check is needed.
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
 
             // Names are compared trimmed and upper-cased. A blank name cancels validation, so
             // focus stays on the field.
@@ -394,7 +394,7 @@ namespace Liabrary
                             cboTransportName.Text = Extension.Tostring(((Liabrary.Models.TransportMst.TransportMst)bindingSource.Current).TransportName).ToUpper();
                             return;
                         }
-                        else if (nAddEditMode == 1)
+                        else if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             // In add mode a name that only exists in the common database is
                             // offered for linking to this firm. It is not created again.
@@ -415,7 +415,7 @@ namespace Liabrary
                                     // database by id. nAddEditMode is then set to 0 so the pending
                                     // insert is not saved as a second record.
                                     BaseClass.UpdateInCurrent("TransportMst", "TransportId", nSearchId);
-                                    nAddEditMode = 0; bindingNavigator.Focus();
+                                    nAddEditMode = (int)AddEditMode.View; bindingNavigator.Focus();
                                     ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Select();
                                     FillViewTable();
                                 }
@@ -461,7 +461,7 @@ namespace Liabrary
         private void cboTransportName_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode != 0 && Extension.Tostring(cboTransportName.Text).Trim()!="")
+            if (nAddEditMode != (int)AddEditMode.View && Extension.Tostring(cboTransportName.Text).Trim()!="")
             { ((Liabrary.Models.TransportMst.TransportMst)bindingSource.Current).TransportName = Extension.Tostring(cboTransportName.Text).Trim(); }
         }
 
@@ -470,7 +470,7 @@ namespace Liabrary
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             // The check runs only while the GST field itself has focus during add or edit. A value
             // is accepted empty or at exactly 15 characters, which matches the field's MaxLength.
-            if (txtGstNo.Focused && bindingSource.Current != null && nAddEditMode != 0)
+            if (txtGstNo.Focused && bindingSource.Current != null && nAddEditMode != (int)AddEditMode.View)
             {
                 if (Extension.Tostring(txtGstNo.Text).Trim() != "")
                 {

@@ -179,11 +179,11 @@ namespace Liabrary
 
         private void frmUserMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Usermst != null && nAddEditMode == 1)
+            if (Usermst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Usermst.CrtBy = GlobalVars.gnUserID;   
             }
-            else if (Usermst != null && nAddEditMode == 2)
+            else if (Usermst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Usermst.MdfBy = GlobalVars.gnUserID;
             }

@@ -170,11 +170,11 @@ namespace Liabrary
 
         private void frmSalesManMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (this.Vehiclemst != null && this.nAddEditMode == 1)
+            if (this.Vehiclemst != null && this.nAddEditMode == (int)AddEditMode.Add)
             {
                 this.Vehiclemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (this.Vehiclemst != null && this.nAddEditMode == 2)
+            else if (this.Vehiclemst != null && this.nAddEditMode == (int)AddEditMode.Edit)
             {
                 this.Vehiclemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -358,7 +358,7 @@ namespace Liabrary
             {
                 return;
             }
-            if (this.nAddEditMode != 0)
+            if (this.nAddEditMode != (int)AddEditMode.View)
             {
                 String strText = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (strText != "")
@@ -381,7 +381,7 @@ namespace Liabrary
                             }
                             // Only in add mode is the common database searched, since an existing
                             // record already belongs to this firm.
-                            if (this.nAddEditMode == 1)
+                            if (this.nAddEditMode == (int)AddEditMode.Add)
                             {
                                 StrSql = "Select isnull(VehicleId,0) VehicleId From " + GlobalVars.gComDatabase + ".dbo.VehicleMst Where isnull(VehicleNumber,'') = " + BaseClass.v2c(strText, "C");
                                 BaseClass.FillTable(TblListfromComp, StrSql);
@@ -404,7 +404,7 @@ namespace Liabrary
                                         BaseClass.UpdateInCurrent("VehicleMst", "VehicleId", nSearchId);
                                         // Mode 0 makes both number handlers skip their checks on
                                         // the focus changes that follow.
-                                        this.nAddEditMode = 0;
+                                        this.nAddEditMode = (int)AddEditMode.View;
                                         this.bindingNavigator.Focus();
                                         this.bindingNavigator.Items["btnCancel"].Select();
                                         FillViewTable();
@@ -430,7 +430,7 @@ namespace Liabrary
             {
                 // Enter writes the chassis number straight into the record, because focus jumps to
                 // Save before the box would otherwise push its value.
-                if (this.bindingSource.Current != null && this.nAddEditMode != 0)
+                if (this.bindingSource.Current != null && this.nAddEditMode != (int)AddEditMode.View)
                 {
                     ((Models.VehicleMst.VehicleMst)this.bindingSource.Current).ChasisNo = this.txtChasisNo.Text.Tostring().Trim();
                 }
@@ -450,7 +450,7 @@ namespace Liabrary
                 return;
             }
             // Blank text is never written, so the record keeps its previous number.
-            if (this.nAddEditMode != 0 && this.cboVehicleNumber.Text.Tostring().Trim() != "")
+            if (this.nAddEditMode != (int)AddEditMode.View && this.cboVehicleNumber.Text.Tostring().Trim() != "")
             {
                 ((Models.VehicleMst.VehicleMst)this.bindingSource.Current).VehicleNumber = this.cboVehicleNumber.Text.Tostring().Trim();
             }          

@@ -33,11 +33,11 @@ namespace Transaction
         /// </summary>
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (AgPayRecmst != null && nAddEditMode == 1)
+            if (AgPayRecmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 AgPayRecmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (AgPayRecmst != null && nAddEditMode == 2)
+            else if (AgPayRecmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 AgPayRecmst.MdfBy = GlobalVars.gnUserID;
             }

@@ -311,7 +311,7 @@ namespace Transaction
                     // Only in add mode is the amount spread greedily. For example, 1000 over
                     // balances 600 and 700 gives 600 to the first and 400 to the second, and
                     // nothing is left for any later invoice.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         grdPurc[ColBalAmt.Name, I].Value = BalAmt;
                         double nBalAmt = BalAmt;

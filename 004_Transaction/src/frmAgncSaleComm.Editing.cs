@@ -101,7 +101,7 @@ namespace Transaction
             // details not yet linked to any sale line are offered. In edit mode the details
             // already on this sale are offered as well.
             string aChlId = "0,";
-            if (nAddEditMode == 2 && bindingSource.Current != null) {
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null) {
                 using (DataTable dt = new DataTable())
                 {
                     BaseClass.FillTable(dt, "Select isnull(SaleDet.AgPayRecDetId,0) AgPayRecDetId from " + GlobalVars.gCurDatabase + ".dbo.SaleDet where isnull(SaleDet.SaleId,0) = " + Extension.ToInt32(((SaleMst)bindingSource.Current).SaleId) + " group by isnull(SaleDet.AgPayRecDetId,0)");
@@ -349,7 +349,7 @@ namespace Transaction
                     // The new invoice adds to the balance only when adding, since an edited
                     // invoice is assumed to be in CurBal already. A DrLimit of zero or less means
                     // the party has no limit.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                         aCurBal = aCurBal + Extension.ToDouble(this.txtNetAmt.Text);
                     if (Extension.ToDouble(row["DrLimit"]) < aCurBal)
                     {

@@ -100,25 +100,25 @@ namespace Transaction
         }
         private void cboAccId_KeyUp(object sender, KeyEventArgs e)
         {
-            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == 0)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == (int)AddEditMode.View)
             {
             }
         }
         private void cboDAccId_KeyUp(object sender, KeyEventArgs e)
         {
-            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == 0)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == (int)AddEditMode.View)
             {
             }
         }
         private void grdPurc_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == 0)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == (int)AddEditMode.View)
             {
             }
         }
         private void grdPurc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == 0)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == (int)AddEditMode.View)
             {
             }
         }
@@ -224,7 +224,7 @@ namespace Transaction
         }
         private void cboVehicleId_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == 0)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -305,13 +305,13 @@ namespace Transaction
                 // The delivery party's transporter is copied only in add mode, and only when it is
                 // set and differs from the current one. Editing an existing sale keeps its
                 // transporter.
-                if (Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).TransportId) != Extension.ToInt32(dataRowView["TransportId"]) && Extension.ToInt32(dataRowView["TransportId"]) > 0 && nAddEditMode == 1)
+                if (Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).TransportId) != Extension.ToInt32(dataRowView["TransportId"]) && Extension.ToInt32(dataRowView["TransportId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     cboTransportId.SelectedValue = Extension.ToInt32(dataRowView["TransportId"]);
                     ((Models.SaleMst.SaleMst)bindingSource.Current).TransportId = Extension.ToInt32(dataRowView["TransportId"]);
                 }
                 // Station follows the same rule as transporter: add mode only, set and different.
-                if (Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).StationId) != Extension.ToInt32(dataRowView["StationId"]) && Extension.ToInt32(dataRowView["StationId"]) > 0 && nAddEditMode == 1)
+                if (Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).StationId) != Extension.ToInt32(dataRowView["StationId"]) && Extension.ToInt32(dataRowView["StationId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     cboStationId.SelectedValue = Extension.ToInt32(dataRowView["StationId"]);
                     ((Models.SaleMst.SaleMst)bindingSource.Current).StationId = Extension.ToInt32(dataRowView["StationId"]);

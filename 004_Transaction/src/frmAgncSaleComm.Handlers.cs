@@ -14,11 +14,11 @@ namespace Transaction
         /// </summary>
         private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -44,7 +44,7 @@ namespace Transaction
             {
                 if (lSMSAlert && MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    await OnlineFunc.SendSMS(cMsg, row["MobNo"].Tostring().Trim(), "", cboAccId.SelectedValue.ToInt32(), Entry, Code, (bindingSource.Current as SaleMst).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                    await OnlineFunc.SendSMS(cMsg, row["MobNo"].Tostring().Trim(), "", cboAccId.SelectedValue.ToInt32(), Entry, Code, (bindingSource.Current as SaleMst).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                 }
             }
             FillViewTable();

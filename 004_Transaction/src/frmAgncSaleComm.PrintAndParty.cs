@@ -180,7 +180,7 @@ namespace Transaction
             // Besides the Save and Cancel guard, nothing is filled when the form is not in add or
             // edit mode (mode 0).
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked
-                || nAddEditMode == 0) 
+                || nAddEditMode == (int)AddEditMode.View) 
             { 
                 return; 
             }
@@ -254,17 +254,17 @@ namespace Transaction
                 ((SaleMst)this.bindingSource.Current).TaxType = this.cboTaxType.Text.Trim();
                 // Agent, transport and station defaults from the party are copied only in add mode
                 // (1) and only when the party's value is above zero and differs.
-                if (Extension.ToInt32(((SaleMst)this.bindingSource.Current).AgentId) != Extension.ToInt32(dataRowView["AgentId"]) && Extension.ToInt32(dataRowView["AgentId"]) > 0 && nAddEditMode == 1)
+                if (Extension.ToInt32(((SaleMst)this.bindingSource.Current).AgentId) != Extension.ToInt32(dataRowView["AgentId"]) && Extension.ToInt32(dataRowView["AgentId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     this.cboAgentId.SelectedValue = Extension.ToInt32(dataRowView["AgentId"]);
                     ((SaleMst)this.bindingSource.Current).AgentId = Extension.ToInt32(dataRowView["AgentId"]);
                 }
-                if (Extension.ToInt32(((SaleMst)this.bindingSource.Current).TransportId) != Extension.ToInt32(dataRowView["TransportId"]) && Extension.ToInt32(dataRowView["TransportId"]) > 0 && nAddEditMode == 1)
+                if (Extension.ToInt32(((SaleMst)this.bindingSource.Current).TransportId) != Extension.ToInt32(dataRowView["TransportId"]) && Extension.ToInt32(dataRowView["TransportId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     this.cboTransportId.SelectedValue = Extension.ToInt32(dataRowView["TransportId"]);
                     ((SaleMst)this.bindingSource.Current).TransportId = Extension.ToInt32(dataRowView["TransportId"]);
                 }
-                if (Extension.ToInt32(((SaleMst)this.bindingSource.Current).StationId) != Extension.ToInt32(dataRowView["StationId"]) && Extension.ToInt32(dataRowView["StationId"]) > 0 && nAddEditMode == 1)
+                if (Extension.ToInt32(((SaleMst)this.bindingSource.Current).StationId) != Extension.ToInt32(dataRowView["StationId"]) && Extension.ToInt32(dataRowView["StationId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     this.cboStationId.SelectedValue = Extension.ToInt32(dataRowView["StationId"]);
                     ((SaleMst)this.bindingSource.Current).StationId = Extension.ToInt32(dataRowView["StationId"]);
@@ -562,13 +562,13 @@ namespace Transaction
             }
             // Only in add mode, cash sets status "C" and credit sets "P"; edits keep the status
             // they already have.
-            if (this.nAddEditMode == 1 && Extension.Tostring(this.cboCashCredit.Text).Trim().ToUpper() == "CASH")
+            if (this.nAddEditMode == (int)AddEditMode.Add && Extension.Tostring(this.cboCashCredit.Text).Trim().ToUpper() == "CASH")
             {
                 this.cboStatus.Text = "C";
                 ((SaleMst)this.bindingSource.Current).Status = Extension.Tostring(this.cboStatus.Text).Trim();
                 return;
             }
-            else if (this.nAddEditMode == 1 && Extension.Tostring(this.cboCashCredit.Text).Trim().ToUpper() == "CREDIT")
+            else if (this.nAddEditMode == (int)AddEditMode.Add && Extension.Tostring(this.cboCashCredit.Text).Trim().ToUpper() == "CREDIT")
             {
                 this.cboStatus.Text = "P";
                 ((SaleMst)this.bindingSource.Current).Status = Extension.Tostring(this.cboStatus.Text).Trim();

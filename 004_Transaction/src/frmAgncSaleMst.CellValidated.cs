@@ -91,7 +91,7 @@ namespace Transaction
                 return;
             }
             // Only recalculate in add or edit mode and when a detail record is bound.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

@@ -21,11 +21,11 @@ namespace Transaction
         /// </summary>
         private async void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -71,7 +71,7 @@ namespace Transaction
                 string cMobNo = row["MobNo"].Tostring().Trim();
                 if (lSMSAlert && MessageBox.Show(this, "Send SMS ?", "Contoso Billing", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    await OnlineFunc.SendSMS(Msg, cMobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, (bindingSource.Current as SaleMst).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                    await OnlineFunc.SendSMS(Msg, cMobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, (bindingSource.Current as SaleMst).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                 }
             }
             if (row != null && Msg.Trim() != "")

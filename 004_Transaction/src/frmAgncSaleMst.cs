@@ -427,7 +427,7 @@ namespace Transaction
 
             // Only in edit mode are this invoice's own order-line ids added, so lines it already
             // uses stay in the list and can be picked again.
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (DataTable dt = new DataTable())
                 {

@@ -18,7 +18,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

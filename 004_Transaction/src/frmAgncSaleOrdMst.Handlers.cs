@@ -21,8 +21,8 @@ namespace Transaction
         {
             // nAddEditMode 1 stamps the creating user and 2 stamps the modifying user; any other
             // mode leaves both fields as they are.
-            if (SaleOrdmst != null && nAddEditMode == 1) { SaleOrdmst.CrtBy = GlobalVars.gnUserID; }
-            else if (SaleOrdmst != null && nAddEditMode == 2) { SaleOrdmst.MdfBy = GlobalVars.gnUserID; }
+            if (SaleOrdmst != null && nAddEditMode == (int)AddEditMode.Add) { SaleOrdmst.CrtBy = GlobalVars.gnUserID; }
+            else if (SaleOrdmst != null && nAddEditMode == (int)AddEditMode.Edit) { SaleOrdmst.MdfBy = GlobalVars.gnUserID; }
             // A zero SaleOrdId marks a row that has never been stored, so it is created; any other
             // id is edited in place.
             if (SaleOrdmst.SaleOrdId != 0) { SaleOrdmstService.Edit(SaleOrdmst); }

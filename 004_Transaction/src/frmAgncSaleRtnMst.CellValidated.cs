@@ -95,7 +95,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
             // Recalculation needs a current detail record and the form in add or edit mode.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) { return; }
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) { return; }
 
             // A read-only item cell refreshes the item's tax rates before the amounts are worked
             // out, so the tax steps below use them.

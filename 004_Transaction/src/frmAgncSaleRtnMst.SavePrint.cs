@@ -21,11 +21,11 @@ namespace Transaction
         {
             // Mode 1 is add and mode 2 is edit. In any other mode neither the creator nor the
             // modifier is stamped.
-            if (SaleRtnmst != null && nAddEditMode == 1)
+            if (SaleRtnmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 SaleRtnmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (SaleRtnmst != null && nAddEditMode == 2)
+            else if (SaleRtnmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 SaleRtnmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -85,7 +85,7 @@ namespace Transaction
                 {
                     // Mode 1 is reported as "Add" with the add template. Every other mode is
                     // reported as "Edit" with the modify template.
-                    await OnlineFunc.SendSMS(cSMSBody, cMobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((SaleRtnMst)bindingSource.Current).SaleRtnId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                    await OnlineFunc.SendSMS(cSMSBody, cMobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((SaleRtnMst)bindingSource.Current).SaleRtnId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                 }
             }
             // Reloads the list so the saved return, and any new serial, appear in it.

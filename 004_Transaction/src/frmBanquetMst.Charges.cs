@@ -475,7 +475,7 @@ namespace Transaction
             }
 
             // Mode 0 blocks the sub-grid popup, so it opens only while adding or editing.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

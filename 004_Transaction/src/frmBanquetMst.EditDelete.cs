@@ -233,7 +233,7 @@ namespace Transaction
         {
             // F10 opens attachments only in browse mode with a current row, so documents are keyed
             // to a saved ReserveId.
-            if (nAddEditMode == (int)(BaseClass.EnumScreenMode.BROWSE) && e.KeyCode == Keys.F10 && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.View && e.KeyCode == Keys.F10 && bindingSource.Current != null)
             {
                 int iPrimary = ((ReserveMst)bindingSource.Current).ReserveId.ToInt32();
                 Liabrary.frmAttachDocs f = new Liabrary.frmAttachDocs(this.Entry, this.Code, iPrimary, 0, "", "");

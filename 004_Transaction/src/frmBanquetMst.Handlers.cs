@@ -166,12 +166,12 @@ namespace Transaction
         /// </summary>
         private void frmSaleOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Reservemst != null && nAddEditMode == 1)
+            if (Reservemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Reservemst.CrtBy = GlobalVars.gnUserID;
                 Reservemst.CrtDate = DateTime.Now;
             }
-            else if (Reservemst != null && nAddEditMode == 2)
+            else if (Reservemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Reservemst.MdfBy = GlobalVars.gnUserID;
                 Reservemst.MdfDate = DateTime.Now;

@@ -19,7 +19,7 @@ namespace Transaction
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) return;
             // Recalculate only while a detail row is current and the form is in add or edit mode;
             // a zero mode means browsing.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) return;
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) return;
             if (grdPurc.CurrentRow == null) return;
 
             int nItemId = 0;

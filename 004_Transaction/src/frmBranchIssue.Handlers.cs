@@ -15,12 +15,12 @@ namespace Transaction
     {
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Issuemst != null && nAddEditMode == 1)
+            if (Issuemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Issuemst.CrtBy = GlobalVars.gnUserID;
                 Issuemst.CrtDate = DateTime.Now;
             }
-            else if (Issuemst != null && nAddEditMode == 2)
+            else if (Issuemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Issuemst.MdfBy = GlobalVars.gnUserID;
                 Issuemst.MdfDate = DateTime.Now;
@@ -72,7 +72,7 @@ namespace Transaction
                         // The record id sent with the SMS is read from bindingSource.Current, and
                         // the Add or Edit label and template follow nAddEditMode, where 1 is add
                         // and anything else counts as edit.
-                        OnlineFunc.SendSMS(Messages, mobile, "", ((ComboBox)cboAccId).SelectedValue.ToInt32(), Entry, Code, ((IssueMst)bindingSource.Current).IssueId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                        OnlineFunc.SendSMS(Messages, mobile, "", ((ComboBox)cboAccId).SelectedValue.ToInt32(), Entry, Code, ((IssueMst)bindingSource.Current).IssueId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                     }
                 }
             }
@@ -229,7 +229,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
 
             if (((ZalverioDataGridView)grdPurc).CurrentRow != null && ((ZalverioDataGridView)grdPurc).CurrentCell.OwningColumn.Name == colAmt.Name && e.KeyChar == ' ')
             {
@@ -245,7 +245,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
 
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
 
             var rowView = (DataRowView)((ComboBox)cboAccId).SelectedItem;
             if (rowView != null)

@@ -505,7 +505,7 @@ namespace Transaction
 
             if (cboBookId.Focused == true)
             {
-                if (Extension.Tostring(txtSerialChr.Text).Trim() == "" || this.nAddEditMode == 1)
+                if (Extension.Tostring(txtSerialChr.Text).Trim() == "" || this.nAddEditMode == (int)AddEditMode.Add)
                 {
                     DataRowView drv = (DataRowView)cboBookId.SelectedItem;
 

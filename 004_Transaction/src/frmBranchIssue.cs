@@ -367,7 +367,7 @@ namespace Transaction
         {
             // A number is drawn only on add (mode 1) with no challan number typed in; on edit or
             // with a manual number the stored serial is kept.
-            if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && txtChlNo.Text.ToInt32() == 0)
             {
                 string query_Para = " where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") +
                     " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C");

@@ -19,7 +19,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
             // Outside add or edit mode, or with no detail row current, nothing is recalculated.
-            if (bindingSourceDet.Current == null || this.nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || this.nAddEditMode == (int)AddEditMode.View)
                 return;
             if (grdPurc.CurrentRow == null)
                 return;

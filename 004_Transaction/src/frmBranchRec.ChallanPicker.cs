@@ -35,7 +35,7 @@ namespace Transaction
                 return;
             // The series character is only replaced in add mode (nAddEditMode 1) or while it is
             // still empty, so an existing slip keeps its series.
-            if (this.txtSerialChr.Text.Tostring().Trim() != "" && this.nAddEditMode != 1)
+            if (this.txtSerialChr.Text.Tostring().Trim() != "" && this.nAddEditMode != (int)AddEditMode.Add)
                 return;
             DataRowView selectedItem = (DataRowView) this.cboBookId.SelectedItem;
             if (selectedItem == null)
@@ -299,7 +299,7 @@ namespace Transaction
             string sissdet = "0,";
             // In edit mode the lines of the current row's issue slip are added to the list, so the
             // lines this slip already received still show for reselection.
-            if (this.nAddEditMode == 2)
+            if (this.nAddEditMode == (int)AddEditMode.Edit)
             {
                 if (this.bindingSource.Current != null && this.bindingSourceDet.Current != null)
                 {

@@ -16,12 +16,12 @@ namespace Transaction
         {
             // Mode 1 is add and mode 2 is edit. In edit mode the modifier and the time of this save
             // are recorded.
-            if (Rcvdmst != null && nAddEditMode == 1)
+            if (Rcvdmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Rcvdmst.CrtBy = GlobalVars.gnUserID;
                 Rcvdmst.CrtDate = DateTime.Now;
             }
-            else if (Rcvdmst != null && nAddEditMode == 2)
+            else if (Rcvdmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Rcvdmst.MdfBy = GlobalVars.gnUserID;
                 Rcvdmst.MdfDate = DateTime.Now;
@@ -65,7 +65,7 @@ namespace Transaction
                         {
                             // The receipt id is read from the bound current record, not from
                             // Rcvdmst. The template used follows the add or edit mode.
-                            OnlineFunc.SendSMS(smsMsg, CellNumber, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((RcvdMst)bindingSource.Current).RcvdId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                            OnlineFunc.SendSMS(smsMsg, CellNumber, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((RcvdMst)bindingSource.Current).RcvdId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                         }
                     }
                 }
@@ -246,7 +246,7 @@ namespace Transaction
             }
 
             // Mode 0 means browsing, so no party checks are run.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

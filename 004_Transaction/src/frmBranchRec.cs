@@ -393,7 +393,7 @@ namespace Transaction
 
             // Numbering only happens in add mode when no challan number was typed; a typed number
             // keeps the serial already on the record.
-            if (nAddEditMode == 1 && Extension.ToInt32(txtChlNo.Text) == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && Extension.ToInt32(txtChlNo.Text) == 0)
             {
                 string strWhere = " where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
                     " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");

@@ -422,7 +422,7 @@ namespace Transaction
 
             // In add mode the serial box is refilled with the next free number every time it gets
             // focus.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 string cWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
                 " and isnull(Code,'') = " + BaseClass.v2c(Code, "C");
@@ -575,11 +575,11 @@ namespace Transaction
 
         private void frmSaleOrdMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Prodmst != null && nAddEditMode == 1)
+            if (Prodmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Prodmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Prodmst != null && nAddEditMode == 2)
+            else if (Prodmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Prodmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -669,7 +669,7 @@ namespace Transaction
         private void grdPurcChln_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)this.bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
 
             // Space in the SNo cell opens the list of FCHL challan details with stock left. The
             // balance is challan meters minus all meters already cut against that challan row.

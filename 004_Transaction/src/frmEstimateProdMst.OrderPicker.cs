@@ -25,7 +25,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -142,7 +142,7 @@ namespace Transaction
        
         private void cboItemId_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -173,7 +173,7 @@ namespace Transaction
 
         private void cboPackingId_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -322,7 +322,7 @@ namespace Transaction
             // The prompt is reached only in mode 2, and only if the first grid row already has a
             // serial number. Answering No, or never seeing the prompt, means every existing line
             // is deleted after a selection is made.
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {

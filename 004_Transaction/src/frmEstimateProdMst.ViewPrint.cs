@@ -86,7 +86,7 @@ namespace Transaction
             }
             // A new number is assigned when the field is empty or zero, or in add mode. Add mode
             // replaces even a number the user has already typed each time the field is entered.
-            if (Liabrary.Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == 1)
+            if (Liabrary.Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == (int)AddEditMode.Add)
             {
                 string cWhere = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C");
                 int nMax = Liabrary.BaseClass.GetMaxNumber("ProdMst", "SerialNo", cWhere);
@@ -232,12 +232,12 @@ namespace Transaction
         {
             var dt = ((DataGridView)grdPurcChln).Rows.Count;
             // Creation stamps are set only in add mode and modification stamps only in edit mode.
-            if (Prodmst != null && nAddEditMode == 1)
+            if (Prodmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Prodmst.CrtBy = GlobalVars.gnUserID;
                 Prodmst.CrtDate = DateTime.Now;
             }
-            else if (Prodmst != null && nAddEditMode == 2)
+            else if (Prodmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Prodmst.MdfBy = GlobalVars.gnUserID;
                 Prodmst.MdfDate = DateTime.Now;
@@ -341,7 +341,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -392,7 +392,7 @@ namespace Transaction
 
         private void txtWasteQty_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -405,7 +405,7 @@ namespace Transaction
 
         private void txtProdQty_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

@@ -283,7 +283,7 @@ namespace Transaction
             
             // A serial number is assigned at save time for new entries left at 0, as the next
             // number for this Entry and Code.
-            if (txtSerialNo.Text.ToInt32() == 0 && nAddEditMode == 1)
+            if (txtSerialNo.Text.ToInt32() == 0 && nAddEditMode == (int)AddEditMode.Add)
             {
                 string SqlSc = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 int n = BaseClass.GetMaxNumber("PurcMst","SerialNo", SqlSc);
@@ -375,11 +375,11 @@ namespace Transaction
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             var price = Purcmst;
-            if (price != null && nAddEditMode == 1)
+            if (price != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 price.CrtBy = ((int?)GlobalVars.gnUserID);
             }
-            if (price != null && nAddEditMode == 2)
+            if (price != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 price.MdfBy = ((int?)GlobalVars.gnUserID);
             }
@@ -591,7 +591,7 @@ namespace Transaction
             // when the user changes the supplier while adding or editing.
             if (!cboAccId.Focused) return;
 
-            if (nAddEditMode == 1 || nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
             {
                 if (MyRow != null)
                 {
@@ -1195,7 +1195,7 @@ namespace Transaction
 
             if (txtRndOff.Focused)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     UpdateValues();
                 }

@@ -541,8 +541,8 @@ namespace Transaction
         {
             // nAddEditMode 1 records the creating user and 2 records the modifying user. This is
             // done before Edit or Create, so the value is saved with the record.
-            if (Salemst != null && nAddEditMode == 1) Salemst.CrtBy = Base.GlobalVars.gnUserID;
-            else if (Salemst != null && nAddEditMode == 2) Salemst.MdfBy = Base.GlobalVars.gnUserID;
+            if (Salemst != null && nAddEditMode == (int)AddEditMode.Add) Salemst.CrtBy = Base.GlobalVars.gnUserID;
+            else if (Salemst != null && nAddEditMode == (int)AddEditMode.Edit) Salemst.MdfBy = Base.GlobalVars.gnUserID;
 
             // A SaleId of 0 means a new record. After Create, nSearchId takes the record's SaleId
             // so later lookups find it.
@@ -596,7 +596,7 @@ namespace Transaction
                 string SmMobNo = Base.Extension.Tostring(drv["MobNo"]).Trim();
                 // The message goes to the customer's mobile number. For cash sales it is still
                 // logged against the cash account, nBillAccId.
-                OnlineFunc.SendSMS(SmMsg, SmMobNo, "", nBillAccId, Entry, Code, Base.Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).SaleId), (nAddEditMode == 1 ? "Add" : "Edit"), (nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify), "");
+                OnlineFunc.SendSMS(SmMsg, SmMobNo, "", nBillAccId, Entry, Code, Base.Extension.ToInt32(((Models.SaleMst.SaleMst)bindingSource.Current).SaleId), (nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit"), (nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify), "");
             }
             // The list is refreshed so the view and navigation include the record just saved.
             FillViewTable();

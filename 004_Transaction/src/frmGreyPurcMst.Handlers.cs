@@ -95,7 +95,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null || nAddEditMode == 0 || !grdPurc.IsCurrentCellInEditMode)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View || !grdPurc.IsCurrentCellInEditMode)
             {
                 return;
             }

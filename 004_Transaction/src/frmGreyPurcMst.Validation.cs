@@ -133,7 +133,7 @@ namespace Transaction
             {
                 DataRowView drv = (DataRowView)((ComboBox)(this.cboAccId)).SelectedItem;
                 // Agent defaulting runs only in add or edit mode, never while browsing.
-                if (this.cboAccId.Focused && this.nAddEditMode != 0)
+                if (this.cboAccId.Focused && this.nAddEditMode != (int)AddEditMode.View)
                 {
                     // drv is dereferenced without a null check, so a party must be selected when
                     // this runs.
@@ -159,7 +159,7 @@ namespace Transaction
                     {
                         ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).AgentId = agentId;
                     }
-                    else if (this.nAddEditMode == 1 && agentId <= 0)
+                    else if (this.nAddEditMode == (int)AddEditMode.Add && agentId <= 0)
                     {
                         ((Transaction.Models.PurcMst.PurcMst)bindingSource.Current).AgentId = null;
                         this.cboAgentId.SelectedIndex = -1;

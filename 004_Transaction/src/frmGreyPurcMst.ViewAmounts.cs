@@ -284,7 +284,7 @@ namespace Transaction
 
             // The serial is refilled when it is blank or zero, and also always when nAddEditMode
             // is 1. In that mode a typed serial is overwritten on every entry into the box.
-            if(((Control)txtSerialNo).Text.ToInt32() == 0 || nAddEditMode == 1)
+            if(((Control)txtSerialNo).Text.ToInt32() == 0 || nAddEditMode == (int)AddEditMode.Add)
             {
                 string sWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");
 

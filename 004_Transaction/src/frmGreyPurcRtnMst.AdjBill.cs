@@ -325,7 +325,7 @@ namespace Transaction
 		private void DisplayUnBindFieldsAdj(int nIndex)
 		{
 			// References are loaded only when nAddEditMode is nonzero.
-			if (nAddEditMode != 0)
+			if (nAddEditMode != (int)AddEditMode.View)
 			{
 				PurcRtnmstService.Reference((PurcRtnAdjDet)bindingSourceSubDet.Current);
 			}

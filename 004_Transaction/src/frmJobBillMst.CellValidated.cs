@@ -23,7 +23,7 @@ namespace Transaction
             // Nothing is recalculated while Save or Cancel is in progress.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             // Recalculation needs a current detail item and add or edit mode; mode 0 skips it.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) { return; }
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) { return; }
             if (grdPurc.CurrentRow == null) { return; }
             // Read-only item id or code cells still refresh the item details from the item combo.
             if (grdPurc.CurrentCell.ReadOnly)

@@ -15,8 +15,8 @@ namespace Transaction
         private void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             UpdateValues();
-            if (Purcmst != null && nAddEditMode == 1) Purcmst.CrtBy = GlobalVars.gnUserID;
-            else if (Purcmst != null && nAddEditMode == 2) Purcmst.MdfBy = GlobalVars.gnUserID;
+            if (Purcmst != null && nAddEditMode == (int)AddEditMode.Add) Purcmst.CrtBy = GlobalVars.gnUserID;
+            else if (Purcmst != null && nAddEditMode == (int)AddEditMode.Edit) Purcmst.MdfBy = GlobalVars.gnUserID;
 
             // A zero id means the record is new. Create assigns the id, which is kept in nSearchId
             // so the same bill can be found again later.

@@ -20,7 +20,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Recalculation happens only in add or edit mode and only with a current detail
             // record.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) return;
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) return;
             if (grdPurc.CurrentRow == null) return;
             int nCol = grdPurc.CurrentCell.ColumnIndex;
             // A null event argument, or a read-only item id or code cell, reloads the item combo
@@ -248,12 +248,12 @@ namespace Transaction
         /// </summary>
         private void frmMillSentMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (JobIssmst != null && nAddEditMode == 1)
+            if (JobIssmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 JobIssmst.CrtBy = GlobalVars.gnUserID;
                 JobIssmst.CrtDate = DateTime.Now;
             }
-            else if (JobIssmst != null && nAddEditMode == 2)
+            else if (JobIssmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 JobIssmst.MdfBy = GlobalVars.gnUserID;
                 JobIssmst.MdfDate = DateTime.Now;

@@ -117,7 +117,7 @@ namespace Transaction
                 return;
             }
 
-            if (Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == 1)
+            if (Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == (int)Liabrary.AddEditMode.Add)
             {
                 string sCondn = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") +
                                 " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C") +

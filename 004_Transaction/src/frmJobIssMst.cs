@@ -357,7 +357,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
             // Lookups only run in add or edit mode. Mode 0 means browsing.
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
 
             string sWhere = "";
             // When the approval flag is Y or N, only productions approved on or before the voucher
@@ -424,7 +424,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
 
             // The space key in the challan column pulls lines from earlier challans instead of
             // typing a space.

@@ -29,7 +29,7 @@ namespace Transaction
             }
             // Nothing to recalculate when there is no current detail line or the form is not in
             // add or edit mode.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

@@ -230,7 +230,7 @@ namespace Transaction
         {
             // While adding or editing, linked reference data is loaded for rows tied to an issue
             // before the issue serial is read.
-            if ((Extension.ToInt32(((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).MillSentID) > 0) && nAddEditMode != 0)
+            if ((Extension.ToInt32(((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current).MillSentID) > 0) && nAddEditMode != (int)AddEditMode.View)
             {
                 MillRcvdmstService.ReferenceMillRcvdDet(((MillRcvdMst.MillRcvdDet)bindingSourceDet.Current));
             }

@@ -16,11 +16,11 @@ namespace Transaction
         private void frmMillRcvdMst_SaveAfter_Click(Object sender,CancelEventArgs e)
         {
 
-            if (MillRcvdmst != null && nAddEditMode == 1)
+            if (MillRcvdmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 MillRcvdmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (MillRcvdmst != null && nAddEditMode == 2)
+            else if (MillRcvdmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 MillRcvdmst.MdfBy = GlobalVars.gnUserID;
             }

@@ -154,7 +154,7 @@ namespace Transaction
 
             // The jobber's TDS rate is copied only in add mode (nAddEditMode 1), so editing an old
             // record keeps the rate it was saved with.
-            if (cboAccID.Focused && nAddEditMode == 1)
+            if (cboAccID.Focused && nAddEditMode == (int)AddEditMode.Add)
             {
                 DataRowView row = cboAccID.SelectedItem as DataRowView;
                 if (row != null)
@@ -341,7 +341,7 @@ namespace Transaction
 
             // TDS is turned back into a rate only while adding or editing, with a current record
             // and a positive amount; a zero amount leaves the existing rate alone.
-            if (nAddEditMode != 0 && bindingSource.Current != null && txtTDSAmt.Focused && txtTDSAmt.Text.ToDouble() > 0)
+            if (nAddEditMode != (int)AddEditMode.View && bindingSource.Current != null && txtTDSAmt.Focused && txtTDSAmt.Text.ToDouble() > 0)
             {
                 double NetAmt = txtNetAmt.Text.ToDouble();
 

@@ -73,7 +73,7 @@ namespace Transaction
             {
                 return;
             }
-            if (Liabrary.Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == 1)
+            if (Liabrary.Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == (int)AddEditMode.Add)
             {
                 string Where = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C") + "";
                 if (BookWise_InvNo == "Y")

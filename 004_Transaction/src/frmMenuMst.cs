@@ -452,9 +452,9 @@ namespace Transaction
         /// </summary>
         private void frmSaleOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (HotelMenumst != null && nAddEditMode == 1)
+            if (HotelMenumst != null && nAddEditMode == (int)AddEditMode.Add)
                 HotelMenumst.CrtBy = GlobalVars.gnUserID.ToInt32();
-            else if (HotelMenumst != null && nAddEditMode == 2)
+            else if (HotelMenumst != null && nAddEditMode == (int)AddEditMode.Edit)
                 HotelMenumst.MdfBy = GlobalVars.gnUserID.ToInt32();
 
             // A zero HotelMenuId means the menu has never been stored, so it is created. Create is

@@ -57,7 +57,7 @@ namespace Transaction
             }
             // Defaults are copied from the chosen mill only in mode 1. Other modes leave stored
             // values as they are.
-            if (cboAccID.Focused && nAddEditMode == 1)
+            if (cboAccID.Focused && nAddEditMode == (int)AddEditMode.Add)
             {
                 var row = cboAccID.SelectedItem as DataRowView;
                 if (row != null)
@@ -156,7 +156,7 @@ namespace Transaction
                 return;
             }
             // Mode 0 means not adding or editing, so the percentage is not recalculated.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
                 return;
             if (bindingSource.Current == null)
                 return;

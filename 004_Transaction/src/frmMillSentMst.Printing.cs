@@ -466,12 +466,12 @@ namespace Transaction
         private void frmMillSentMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             // Mode 1 stamps the creator, and mode 2 stamps the modifier.
-            if (MillSentmst != null && nAddEditMode == 1)
+            if (MillSentmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 MillSentmst.CrtBy = GlobalVars.gnUserID;
                 MillSentmst.CrtDate = DateTime.Now;
             }
-            else if (MillSentmst != null && nAddEditMode == 2)
+            else if (MillSentmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 MillSentmst.MdfBy = GlobalVars.gnUserID;
                 MillSentmst.MdfDate = DateTime.Now;

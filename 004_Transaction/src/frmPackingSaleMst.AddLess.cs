@@ -266,7 +266,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
             // Validation is skipped when there is no detail record or the form is not adding or
             // editing.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) return;
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) return;
             if (grdPurc.CurrentRow == null) return;
         }
     }

@@ -30,11 +30,11 @@ namespace Transaction
             // With no current detail item, or with the form in view mode (nAddEditMode 0), there
             // is nothing to edit. The casts of bindingSourceDet.Current further down rely on this
             // guard.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
-            if (grdPurc.CurrentRow == null || nAddEditMode == 0)
+            if (grdPurc.CurrentRow == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

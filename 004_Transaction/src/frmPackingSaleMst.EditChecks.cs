@@ -142,7 +142,7 @@ namespace Transaction
 
                 // The duplicate check runs only while adding or editing, and only when
                 // lLastGridData is set.
-                if (this.lLastGridData && this.nAddEditMode != 0)
+                if (this.lLastGridData && this.nAddEditMode != (int)AddEditMode.View)
                 {
                     // A year of 2000 or earlier means the date text did not parse to a real date,
                     // so the query is skipped.
@@ -281,12 +281,12 @@ namespace Transaction
             // The default status applies only in add mode (1), so editing never overwrites the
             // stored status. Cash sets "C" and credit sets "P". The comparison ignores case and
             // spaces.
-            if (this.nAddEditMode == 1 && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CASH")
+            if (this.nAddEditMode == (int)AddEditMode.Add && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CASH")
             {
                 this.cboStatus.Text = "C";
                 (this.bindingSource.Current as Transaction.Models.SaleMst.SaleMst).Status = this.cboStatus.Text.Tostring().Trim();
             }
-            else if (this.nAddEditMode == 1 && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CREDIT")
+            else if (this.nAddEditMode == (int)AddEditMode.Add && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CREDIT")
             {
                 this.cboStatus.Text = "P";
                 (this.bindingSource.Current as Transaction.Models.SaleMst.SaleMst).Status = this.cboStatus.Text.Tostring().Trim();
@@ -415,7 +415,7 @@ namespace Transaction
                 // row has no SrNo (0) and the previous row has one.
                 if (this.grdPurc.Columns[e.ColumnIndex].Name == this.ColSrNo.Name || this.grdPurc.Columns[e.ColumnIndex].Name == this.ColChlStr.Name)
                 {
-                    if (this.nAddEditMode == 1 || this.nAddEditMode == 2)
+                    if (this.nAddEditMode == (int)AddEditMode.Add || this.nAddEditMode == (int)AddEditMode.Edit)
                     {
                         // Each carried field is copied only when the previous row holds a value.
                         // Zero or blank values never overwrite the new row.

@@ -37,7 +37,7 @@ namespace Transaction
             string lChlnIds = "0,";
             // In edit mode the challan lines already used by this invoice are added to the list,
             // so they show up again and can stay selected.
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (DataTable dtChalns = new DataTable())
                 {
@@ -313,7 +313,7 @@ namespace Transaction
                         ((Models.SaleMst.SaleMst)bindingSource.Current).ChallanNo = lChlnNos;
                         // The add/less grid is filled from challans only for a new invoice. In
                         // edit mode the saved charges stay as they are.
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             foreach (DataGridViewRow dr in grdAdLs.Rows)
                             {

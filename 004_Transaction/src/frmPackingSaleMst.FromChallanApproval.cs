@@ -35,7 +35,7 @@ namespace Transaction
             // In edit mode the challan detail ids already on this invoice are added, so the
             // invoice's own challans stay listed as well as unbilled ones. Example: SaleDet rows
             // with 12 and 15 give "0,12,15".
-            if ((this.nAddEditMode == 2 && this.bindingSource.Current != null))
+            if ((this.nAddEditMode == (int)AddEditMode.Edit && this.bindingSource.Current != null))
             {
                 using (var dt = new DataTable())
                 {
@@ -333,7 +333,7 @@ namespace Transaction
                 // the amounts already in the grid. Each caption's Tag names a challan header
                 // column. Its first 8 characters plus "Perc" or "Amt" name the percent and amount
                 // columns.
-                if (this.nAddEditMode == 1)
+                if (this.nAddEditMode == (int)AddEditMode.Add)
                 {
                     foreach (DataGridViewRow dr in this.grdAdLs.Rows)
                     {

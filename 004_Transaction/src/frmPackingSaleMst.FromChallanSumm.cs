@@ -24,7 +24,7 @@ namespace Transaction
             bool ReturnValue;
             // Only when editing an existing invoice, collect the challans already on its lines so
             // they stay selectable alongside unlinked ones.
-            if ((nAddEditMode == 2) && (bindingSource.Current != null))
+            if ((nAddEditMode == (int)AddEditMode.Edit) && (bindingSource.Current != null))
             {
                 using (DataTable dt = new DataTable())
                 {
@@ -301,7 +301,7 @@ namespace Transaction
                     // Extra charges are filled only in add mode. Each non-empty caption row takes
                     // the average percent and summed amount from the picked challans whose
                     // matching caption column holds the same text.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         foreach (DataGridViewRow RwLs in grdAdLs.Rows)
                         {

@@ -34,7 +34,7 @@ namespace Transaction
             string lsEstimateSaleDetId = "0,";
             // Mode 2 is the only case that looks up existing lines. Their EstimateSaleDetId values
             // let sales already linked to this one appear in the list.
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (DataTable _dtSaledetEst = new DataTable())
                 {

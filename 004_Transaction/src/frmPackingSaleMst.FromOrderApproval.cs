@@ -26,9 +26,9 @@ namespace Transaction
             }
 
             bool flag = false;
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     // The user is only asked whether to keep existing lines while editing, and
                     // only when the first grid row already has a serial number. In every other

@@ -53,7 +53,7 @@ namespace Transaction
         {
             if (((ToolStripButton)(bindingNavigator.Items["btnSave"])).Checked || ((ToolStripButton)(bindingNavigator.Items["btnCancel"])).Checked) { return; }
             // In view mode (nAddEditMode 0) nothing is changed.
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
 
             DataRowView Rows;
             Rows = (DataRowView)cboVehicleId.SelectedItem; if (Rows != null)
@@ -286,13 +286,13 @@ namespace Transaction
                 // Transport and station are filled from the account only in add mode, and only
                 // when the account has a positive id that differs from the current one. In edit
                 // mode the values already saved stay as they are.
-                if (((Models.SaleMst.SaleMst)bindingSource.Current).TransportId.ToInt32() != CurRow["TransportId"].ToInt32() && CurRow["TransportId"].ToInt32() > 0 && nAddEditMode == 1)
+                if (((Models.SaleMst.SaleMst)bindingSource.Current).TransportId.ToInt32() != CurRow["TransportId"].ToInt32() && CurRow["TransportId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     this.cboTransportId.SelectedValue = CurRow["TransportId"].ToInt32();
                     ((Models.SaleMst.SaleMst)this.bindingSource.Current).TransportId = CurRow["TransportId"].ToInt32();
                 }
 
-                if (((Models.SaleMst.SaleMst)bindingSource.Current).StationId.ToInt32() != CurRow["StationId"].ToInt32() && CurRow["StationId"].ToInt32() > 0 && nAddEditMode == 1)
+                if (((Models.SaleMst.SaleMst)bindingSource.Current).StationId.ToInt32() != CurRow["StationId"].ToInt32() && CurRow["StationId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     this.cboStationId.SelectedValue = CurRow["StationId"].ToInt32();
                     ((Models.SaleMst.SaleMst)this.bindingSource.Current).StationId = CurRow["StationId"].ToInt32();
@@ -309,7 +309,7 @@ namespace Transaction
 
                 // In add mode, when lLastGridData is set, focus moves to the first row's Pcs cell
                 // so entry can go on straight away.
-                if (grdPurc.Rows.Count > 0 && nAddEditMode == 1 && lLastGridData)
+                if (grdPurc.Rows.Count > 0 && nAddEditMode == (int)AddEditMode.Add && lLastGridData)
                 {
                     grdPurc.CurrentCell = grdPurc[colPcs.Name, 0];
                 }

@@ -63,7 +63,7 @@ namespace Transaction
                     ewm.ShowDialog();
                     // Only in mode 1 is the record flagged as having a generated e-invoice. In
                     // every mode, Edit is disabled after the status dialog closes.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)Liabrary.AddEditMode.Add)
                     {
                         IsEInvGenrated = true;
                     }
@@ -225,7 +225,7 @@ namespace Transaction
                 return;
             }
             // Mode 0 is a blank record, with nothing to fill.
-            if (nAddEditMode == 0) // Blank Record
+            if (nAddEditMode == (int)Liabrary.AddEditMode.View) // Blank Record
             {
                 return;
             }
@@ -322,17 +322,17 @@ namespace Transaction
                     }
                     // Agent, transport and station are taken from the account only in mode 1, only
                     // when positive, and only when different from what is set.
-                    if ((Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).AgentId) != Liabrary.Extension.ToInt32(drv["AgentId"])) && (Liabrary.Extension.ToInt32(drv["AgentId"]) > 0) && (nAddEditMode == 1))
+                    if ((Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).AgentId) != Liabrary.Extension.ToInt32(drv["AgentId"])) && (Liabrary.Extension.ToInt32(drv["AgentId"]) > 0) && (nAddEditMode == (int)Liabrary.AddEditMode.Add))
                     {
                         cboAgentId.SelectedValue = Liabrary.Extension.ToInt32(drv["AgentId"]);
                         ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).AgentId = Liabrary.Extension.ToInt32(drv["AgentId"]);
                     }
-                    if ((Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).TransportId) != Liabrary.Extension.ToInt32(drv["TransportId"])) && (Liabrary.Extension.ToInt32(drv["TransportId"]) > 0) && (nAddEditMode == 1))
+                    if ((Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).TransportId) != Liabrary.Extension.ToInt32(drv["TransportId"])) && (Liabrary.Extension.ToInt32(drv["TransportId"]) > 0) && (nAddEditMode == (int)Liabrary.AddEditMode.Add))
                     {
                         cboTransportId.SelectedValue = Liabrary.Extension.ToInt32(drv["TransportId"]);
                         ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).TransportId = Liabrary.Extension.ToInt32(drv["TransportId"]);
                     }
-                    if ((Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).StationId) != Liabrary.Extension.ToInt32(drv["StationId"])) && (Liabrary.Extension.ToInt32(drv["StationId"]) > 0) && (nAddEditMode == 1))
+                    if ((Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).StationId) != Liabrary.Extension.ToInt32(drv["StationId"])) && (Liabrary.Extension.ToInt32(drv["StationId"]) > 0) && (nAddEditMode == (int)Liabrary.AddEditMode.Add))
                     {
                         cboStationId.SelectedValue = Liabrary.Extension.ToInt32(drv["StationId"]);
                         ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).StationId = Liabrary.Extension.ToInt32(drv["StationId"]);
@@ -351,7 +351,7 @@ namespace Transaction
                     }
                     string tSql = "";
                     DataTable dt;
-                    if (cboAccId.Focused && (nAddEditMode != 0))
+                    if (cboAccId.Focused && (nAddEditMode != (int)Liabrary.AddEditMode.View))
                     {
                         // Due days are defaulted from the account only when the invoice has none
                         // yet, so a value the user typed is never replaced.
@@ -436,7 +436,7 @@ namespace Transaction
                     string joinqry = "";
                     // In mode 1 with last-grid data on and a real invoice date, delivery parties
                     // already billed on that date are left out of the list.
-                    if (lLastGridData && nAddEditMode == 1 && lLastGridData)
+                    if (lLastGridData && nAddEditMode == (int)Liabrary.AddEditMode.Add && lLastGridData)
                     {
                         if (Liabrary.Extension.ToDateTime(txtInvDt.Text).Year > 2000)
                         {
@@ -491,7 +491,7 @@ namespace Transaction
                         // SaleId, and only in mode 1.
                         string cSql = "Select top 1 isnull(SaleMst.HasteId,0) HasteId From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(AccId,0) = " + Liabrary.Extension.ToInt32(cboAccId.SelectedValue).ToString() + " order by isnull(SaleMst.SaleId,0) Desc";
                         Liabrary.BaseClass.FillTable(dtnew, cSql);
-                        if ((dtnew.Rows.Count > 0) && (bindingSource.Current != null) && (Liabrary.Extension.ToInt32(dtnew.Rows[0]["HasteId"]) > 0) && (nAddEditMode == 1))
+                        if ((dtnew.Rows.Count > 0) && (bindingSource.Current != null) && (Liabrary.Extension.ToInt32(dtnew.Rows[0]["HasteId"]) > 0) && (nAddEditMode == (int)Liabrary.AddEditMode.Add))
                         {
                             this.cboHasteId.SelectedValue = Liabrary.Extension.ToInt32(dtnew.Rows[0]["HasteId"]);
                             ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).HasteId = Liabrary.Extension.ToInt32(dtnew.Rows[0]["HasteId"]);
@@ -509,7 +509,7 @@ namespace Transaction
                     cboAccId.Focus();
                 }
                 // Get data from Prev Invoice
-                if (cboAccId.Focused && nAddEditMode == 1 && lLastGridData)
+                if (cboAccId.Focused && nAddEditMode == (int)Liabrary.AddEditMode.Add && lLastGridData)
                 {
                     ListFromPrevSale();
                 }

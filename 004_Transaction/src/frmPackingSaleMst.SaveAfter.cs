@@ -16,12 +16,12 @@ namespace Transaction
             // Form values are moved onto the record before the audit fields are stamped and it is
             // saved.
             UpdateValues();
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
                 Salemst.CrtDate = DateTime.Now;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
                 Salemst.MdfDate = DateTime.Now;
@@ -664,7 +664,7 @@ namespace Transaction
 
                     // A new record takes the value on the bound object. An existing one is updated
                     // directly in the database.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         ((SaleMst)bindingSource.Current).BillOpBal = billop.ToDouble();
                     }
@@ -718,7 +718,7 @@ namespace Transaction
                     {
                         if (MessageBox.Show(this,"Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            await OnlineFunc.SendSMS(Msg, MobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                            await OnlineFunc.SendSMS(Msg, MobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify);
                         }
                     }
                 }
@@ -759,7 +759,7 @@ namespace Transaction
                     {
                         if (MessageBox.Show(this,"Send SMS To Agent ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            await OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                            await OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify);
                         }
                     }
                     // This return also ends the whole method when there is no WhatsApp licence.

@@ -322,7 +322,7 @@ namespace Transaction
 
             // Remembers the date only for mode 1 and the other header choices for every save,
             // presumably as defaults for the next entry.
-            if (this.nAddEditMode == 1)
+            if (this.nAddEditMode == (int)AddEditMode.Add)
             {
                 LastDate = txtInvDt.Text.ToDateTime();
             }

@@ -66,7 +66,7 @@ namespace Transaction
 
         private void cboItemId_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -87,7 +87,7 @@ namespace Transaction
 
         private void cboPackingId_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -109,7 +109,7 @@ namespace Transaction
 
         private void txtProdQty_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -192,7 +192,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

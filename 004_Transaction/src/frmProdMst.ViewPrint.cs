@@ -148,7 +148,7 @@ namespace Transaction
 
             // A new serial number is fetched for a blank serial or in add mode, counted per Entry
             // and Code so that each voucher series numbers itself.
-            if (((TextBox)txtSerialNo).Text.ToInt32() == 0 || nAddEditMode == 1)
+            if (((TextBox)txtSerialNo).Text.ToInt32() == 0 || nAddEditMode == (int)AddEditMode.Add)
             {
                 string cWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 int nMaxSerialNo = BaseClass.GetMaxNumber("ProdMst", "SerialNo", cWhere);
@@ -303,12 +303,12 @@ namespace Transaction
             {
                 // Creator fields are stamped in add mode and modifier fields in edit mode; other
                 // modes stamp neither.
-                if (nAddEditMode == 1)
+                if (nAddEditMode == (int)AddEditMode.Add)
                 {
                     Prodmst.CrtBy = GlobalVars.gnUserID;
                     Prodmst.CrtDate = DateTime.Now;
                 }
-                else if (nAddEditMode == 2)
+                else if (nAddEditMode == (int)AddEditMode.Edit)
                 {
                     Prodmst.MdfBy = GlobalVars.gnUserID;
                     Prodmst.MdfDate = DateTime.Now;
@@ -418,7 +418,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
                 return;
             if (((ComboBox)cboRecipeId).Focused)
             {
@@ -471,7 +471,7 @@ namespace Transaction
         /// </summary>
         private void txtWasteQty_Validated(object sender, EventArgs e)
         {
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
                 return;
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;

@@ -349,7 +349,7 @@ namespace Transaction
         {
             if (lAttachDocAlert)
             {
-                if (nAddEditMode == 0)
+                if (nAddEditMode == (int)AddEditMode.View)
                 {
                     if (e.KeyCode == Keys.F10)
                     {

@@ -119,11 +119,11 @@ namespace Transaction
         {
             // nAddEditMode 1 is add and 2 is edit. Only the matching audit pair is written, so a
             // create never sets the modifier and an edit never sets the creator.
-            if (PurcChlnmst != null && nAddEditMode == 1)
+            if (PurcChlnmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 PurcChlnmst.CrtBy = GlobalVars.gnUserID; PurcChlnmst.CrtDate = DateTime.Now;
             }
-            else if (PurcChlnmst != null && nAddEditMode == 2)
+            else if (PurcChlnmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 PurcChlnmst.MdfBy = GlobalVars.gnUserID; PurcChlnmst.MdfDate = DateTime.Now;
             }
@@ -186,11 +186,11 @@ namespace Transaction
                 }
             }
 
-            if (PurcChlnmst != null && nAddEditMode == 1)
+            if (PurcChlnmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 PurcChlnmst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (PurcChlnmst != null && nAddEditMode == 2)
+            else if (PurcChlnmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 PurcChlnmst.MdfBy = GlobalVars.gnUserID;
             }
@@ -258,7 +258,7 @@ namespace Transaction
             // While the Save or Cancel button is checked, the field events do nothing, so closing
             // the edit does not re-number or re-validate.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == 1)
+            if (ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == (int)AddEditMode.Add)
             {
                 string str = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = "
                          + BaseClass.v2c(Code, "C") + " And isnull(SerialChr,'') = " + BaseClass.v2c(Tostring(txtSerialChr.Text).Trim(), "C");
@@ -347,7 +347,7 @@ namespace Transaction
         private void cboAccId_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-            if (nAddEditMode == 0) { return; }
+            if (nAddEditMode == (int)AddEditMode.View) { return; }
             DataRowView drv = (DataRowView)cboAccId.SelectedItem;
             if (drv != null)
             {

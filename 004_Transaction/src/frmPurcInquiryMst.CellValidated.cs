@@ -18,7 +18,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
             // Recalculation happens only while adding or editing and a detail row is bound.
-            if (bindingSourceDet.Current==null||nAddEditMode==0)
+            if (bindingSourceDet.Current==null||nAddEditMode==(int)AddEditMode.View)
                 return;
             if (grdPurcChln.CurrentRow==null)
                 return;

@@ -246,7 +246,7 @@ namespace Transaction
         {
             // F10 opens the attached documents for the current record, but only in view mode
             // (nAddEditMode 0) and only when the alert setting is on.
-            if (lAttachDocAlert == true && nAddEditMode == 0 && e.KeyCode == System.Windows.Forms.Keys.F10 && bindingSource.Current != null)
+            if (lAttachDocAlert == true && nAddEditMode == (int)AddEditMode.View && e.KeyCode == System.Windows.Forms.Keys.F10 && bindingSource.Current != null)
             {
                 int nId = ((PurcInqMst)bindingSource.Current).PurcInqId.ToInt32();
                 int nOrdNo = ((PurcInqMst)bindingSource.Current).OrdNo.ToInt32();
@@ -263,7 +263,7 @@ namespace Transaction
 
             // Defaults are filled in only while adding or editing, so browsing records never
             // changes the stored agent or transporter.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
 
             DataRowView drv = (DataRowView)cboAccId.SelectedItem;
             if (drv != null)

@@ -37,12 +37,12 @@ namespace Transaction
         {
             // nAddEditMode 1 stamps the creator and 2 stamps the modifier; any other mode saves
             // without touching either stamp.
-            if (PurcInqmst != null && nAddEditMode == 1)
+            if (PurcInqmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 PurcInqmst.CrtBy = GlobalVars.gnUserID;
                 PurcInqmst.CrtDate = DateTime.Now;
             }
-            else if (PurcInqmst != null && nAddEditMode == 2)
+            else if (PurcInqmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 PurcInqmst.MdfBy = GlobalVars.gnUserID;
                 PurcInqmst.MdfDate = DateTime.Now;

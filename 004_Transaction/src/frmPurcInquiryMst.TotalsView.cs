@@ -215,7 +215,7 @@ namespace Transaction
 
         private void txtOrdNo_Enter(System.Object sender, EventArgs e)
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 var _cond = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code, "C");
                 var _ordno = Convert.ToInt32(Liabrary.BaseClass.GetMaxNumber("PurcInqMst", "OrdNo", _cond));

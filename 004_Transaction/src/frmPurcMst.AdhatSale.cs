@@ -253,7 +253,7 @@ namespace Transaction
             {
                 if (grdPurc.Columns[e.ColumnIndex].Name == ColSrNo.Name || grdPurc.Columns[e.ColumnIndex].Name == ColChl.Name)
                 {
-                    if (((nAddEditMode == 1) || (nAddEditMode == 2)))
+                    if (((nAddEditMode == (int)AddEditMode.Add) || (nAddEditMode == (int)AddEditMode.Edit)))
                     {
                         // Act only on an empty row, one whose SrNo is zero, that sits under a
                         // filled row.
@@ -294,7 +294,7 @@ namespace Transaction
         {
             // The attached documents form opens on F10, only in view mode (nAddEditMode 0) and
             // only when a record is current.
-            if (lAttachDocAlert && nAddEditMode == 0 && e.KeyCode == Keys.F10 && bindingSource.Current != null)
+            if (lAttachDocAlert && nAddEditMode == (int)AddEditMode.View && e.KeyCode == Keys.F10 && bindingSource.Current != null)
             {
                 int nPurcId = ((PurcMst)bindingSource.Current).PurcId.ToInt32();
                 int nSerialNo = ((PurcMst)bindingSource.Current).SerialNo.ToInt32();

@@ -22,7 +22,7 @@ namespace Transaction
 			// A save or cancel in progress skips recalculation, as do rows with no bound record
 			// and a form not in add or edit mode.
 			if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
-			if (((BindingSource)bindingSourceDet).Current == null || nAddEditMode == 0) { return; }
+			if (((BindingSource)bindingSourceDet).Current == null || nAddEditMode == (int)AddEditMode.View) { return; }
 			if (this.grdPurc.CurrentRow == null) { return; }
 			if (this.grdPurc.CurrentCell.ReadOnly || !this.ColItemCode.OpenList)
 			{

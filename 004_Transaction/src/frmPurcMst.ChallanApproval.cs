@@ -23,7 +23,7 @@ namespace Transaction
             // Unbilled challan lines have no PurcDet row, and the isnull in the query turns that
             // into 0, so they always match.
             string sPurcChlnDetIds = "0,";
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 if (bindingSource.Current != null)
                 {

@@ -19,7 +19,7 @@ namespace Transaction
             // no invoice line have a null PurcChlnDetId in PurcDet, which isnull turns into 0, so
             // IN (0) lists only challan lines that are not yet invoiced.
             string nChallanList = "0,";
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 // In edit mode the ids already used by this invoice are added, so its own challans
                 // still appear in the list instead of being hidden as already invoiced.
@@ -271,7 +271,7 @@ namespace Transaction
 
                 // Add/less charges are filled only when adding a new invoice. In edit mode the
                 // charges already entered are left as they are.
-                if (nAddEditMode == 1)
+                if (nAddEditMode == (int)AddEditMode.Add)
                 {
                     foreach (DataGridViewRow row in grdAdLs.Rows)
                     {

@@ -101,7 +101,7 @@ namespace Transaction
             // A year before 1900 means the invoice date has not been filled in. It then defaults
             // to the serial date, but only when nAddEditMode is 1 and the serial date is a real
             // one (after 2000).
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 if (Extension.ToDateTime(txtInvDt.Text).Year < 1900)
                 {

@@ -28,7 +28,7 @@ namespace Transaction
             // The keep-or-replace question is asked only in mode 2, and only when the grid's first
             // row already has a serial number. Otherwise Keep stays false and existing rows are
             // cleared.
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
                 if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {

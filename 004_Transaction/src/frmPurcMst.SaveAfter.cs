@@ -21,12 +21,12 @@ namespace Transaction
 
             // Mode 1 stamps the creator and mode 2 the modifier; any other mode leaves both sets
             // of fields unchanged.
-            if (Purcmst != null && nAddEditMode == 1)
+            if (Purcmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Purcmst.CrtBy = Liabrary.GlobalVars.gnUserID;
                 Purcmst.CrtDate = System.DateTime.Now;
             }
-            else if (Purcmst != null && nAddEditMode == 2)
+            else if (Purcmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Purcmst.MdfBy = Liabrary.GlobalVars.gnUserID;
                 Purcmst.MdfDate = System.DateTime.Now;

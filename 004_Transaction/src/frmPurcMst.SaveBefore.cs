@@ -45,7 +45,7 @@ namespace Transaction
 					double transLimAmt = Extension.ToDouble(drv["CurBal"]);
 					// In add mode the current balance does not yet include this invoice, so the
 					// net amount is added. In edit mode the balance is compared as it stands.
-					if(nAddEditMode == 1)
+					if(nAddEditMode == (int)AddEditMode.Add)
 					{
 						transLimAmt = transLimAmt + Extension.ToDouble(txtNetAmt.Text);
 					}
@@ -206,7 +206,7 @@ namespace Transaction
         private void DisplayUnBindFields(int nIndex)
         {
             // The linked challan detail is loaded only in add or edit mode.
-            if (Extension.ToInt32(((PurcDet)bindingSourceDet.Current).PurcChlnDetId) > 0 && nAddEditMode != 0)
+            if (Extension.ToInt32(((PurcDet)bindingSourceDet.Current).PurcChlnDetId) > 0 && nAddEditMode != (int)AddEditMode.View)
             {
                 PurcmstService.Reference(((PurcDet)bindingSourceDet.Current));
             }

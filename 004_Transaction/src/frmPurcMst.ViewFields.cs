@@ -62,7 +62,7 @@ namespace Transaction
 
             if (cboAccId.Focused == true)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (drv != null)
                     {
@@ -236,7 +236,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
 
             //Auto Generate SerialNo...
-            if (Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == 1)
+            if (Extension.ToInt32(txtSerialNo.Text) == 0 || nAddEditMode == (int)AddEditMode.Add)
             {
                 string filter1 = " Where isnull(Entry,'') = " + v2c(Entry, "C") + " And isnull(Code,'') = " + v2c(Code, "C");
 
@@ -279,7 +279,7 @@ namespace Transaction
                 }
             }
 
-            if (txtSerialChr.Focused == true && nAddEditMode == 1 && Extension.ToInt32(txtSerialNo.Text) > 0)
+            if (txtSerialChr.Focused == true && nAddEditMode == (int)AddEditMode.Add && Extension.ToInt32(txtSerialNo.Text) > 0)
             {
                 GetSaleDataForAdhat();
             }
@@ -322,7 +322,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true) return;
 
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
 
             DataRowView drv = (DataRowView)cboAccId.SelectedItem;
 

@@ -25,7 +25,7 @@ namespace Transaction
                 return;
 
             // Mode zero is treated as view-only, so nothing is recalculated.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
                 return;
 
             if (grdPurcChln.CurrentRow == null)

@@ -309,7 +309,7 @@ namespace Transaction
         {
             // Attached documents open on F10 only in browse mode (nAddEditMode 0) with a current
             // record, and only when attachment alerts are on.
-            if (lAttachDocAlert == true && nAddEditMode == 0 && e.KeyCode == Keys.F10 && bindingSource.Current != null)
+            if (lAttachDocAlert == true && nAddEditMode == (int)AddEditMode.View && e.KeyCode == Keys.F10 && bindingSource.Current != null)
             {
                 Int32 lPurcOrdId = ((PurcOrdMst)bindingSource.Current).PurcOrdId.ToInt32();
                 Int32 lOrdNo = ((PurcOrdMst)bindingSource.Current).OrdNo.ToInt32();
@@ -325,7 +325,7 @@ namespace Transaction
                 return;
 
             // Agent and transport defaults are applied only while adding or editing.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
 
             DataRowView dr = (DataRowView)cboAccId.SelectedItem;
             if (dr != null)

@@ -346,12 +346,12 @@ namespace Transaction
 
         private void frmPurcOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (PurcOrdmst != null && nAddEditMode == 1)
+            if (PurcOrdmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 PurcOrdmst.CrtBy = GlobalVars.gnUserID;
                 PurcOrdmst.CrtDate = DateTime.Now;
             }
-            else if (PurcOrdmst != null && nAddEditMode == 2)
+            else if (PurcOrdmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 PurcOrdmst.MdfBy = GlobalVars.gnUserID;
                 PurcOrdmst.MdfDate = DateTime.Now;

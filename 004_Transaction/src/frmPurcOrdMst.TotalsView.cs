@@ -264,7 +264,7 @@ namespace Transaction
             // A number is only proposed in add mode, so editing a saved order keeps its number.
             // The proposal is the highest number for this Entry and Code, as returned by
             // GetMaxNumber.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 var strSQL = " Where isnull(Entry,'') = " + Entry.v2c("C") + " and isnull(Code,'') = " + Code.v2c("C");
 

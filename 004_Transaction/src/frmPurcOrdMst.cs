@@ -26,7 +26,7 @@ namespace Transaction
 
             // Only in edit mode, gather the inquiry lines this order already uses, so they can be
             // picked again alongside unused ones.
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (System.Data.DataTable tbl_Sale = new System.Data.DataTable())
                 {
@@ -125,7 +125,7 @@ namespace Transaction
                 {
                     // New lines are built in add mode and in edit mode; in edit mode the existing
                     // lines have already been removed and are replaced by the selected ones.
-                    if (this.nAddEditMode == 1 || this.nAddEditMode == 2)
+                    if (this.nAddEditMode == (int)AddEditMode.Add || this.nAddEditMode == (int)AddEditMode.Edit)
                     {
                         this.bindingSourceDet.AddNew();
 

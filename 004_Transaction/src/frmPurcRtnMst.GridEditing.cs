@@ -22,7 +22,7 @@ namespace Transaction {
 
             // Mode 0 is browsing, so defaults are only pushed into the record while adding or
             // editing.
-            if (nAddEditMode == 0) {
+            if (nAddEditMode == (int)AddEditMode.View) {
                 return;
             }
 

@@ -60,7 +60,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked ||
                 ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
 
             // Only a line that already has an item (ItemId above zero) can ask for its purchase
             // history, and only while adding or editing.

@@ -36,7 +36,7 @@ namespace Transaction
                 {
                     // In browse mode (nAddEditMode 0) related data is not loaded through the
                     // service.
-                    if (nAddEditMode != 0)
+                    if (nAddEditMode != (int)AddEditMode.View)
                     {
                         PurcRtnmstService.Reference((PurcRtnMst.PurcRtnAdjDet) bindingSourceSubDet.Current);
                     }
@@ -65,7 +65,7 @@ namespace Transaction
         {
             // The referenced bill is loaded only when the row points at a real bill id (above 0)
             // and the form is adding or editing.
-            if (((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBillId.ToInt32() > 0 && nAddEditMode != 0)
+            if (((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current).AdjBillId.ToInt32() > 0 && nAddEditMode != (int)AddEditMode.View)
             {
                 PurcRtnmstService.Reference((PurcRtnMst.PurcRtnAdjDet)bindingSourceSubDet.Current);
             }

@@ -341,7 +341,7 @@ namespace Transaction
         private void frmPurcChlnMst_SaveBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // In edit mode (nAddEditMode 2) a document with an e-invoice is blocked from saving.
-            if (IsEInvGenrated && nAddEditMode == 2)
+            if (IsEInvGenrated && nAddEditMode == (int)AddEditMode.Edit)
             {
                 MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Alert Message!");
                 e.Cancel = true;
@@ -426,7 +426,7 @@ namespace Transaction
             }
             // When editing, if no row carries an adjustment, the stored list is kept rather than
             // blanked.
-            if (sAdjBillType == "" && nAddEditMode == 2)
+            if (sAdjBillType == "" && nAddEditMode == (int)AddEditMode.Edit)
             {
                 sAdjBillType = ((Transaction.Models.PurcRtnMst.PurcRtnMst)bindingSource.Current).AdjBills;
             }

@@ -171,7 +171,7 @@ namespace Transaction
                     EditForm.ShowDialog();
                     // After an e-invoice is generated, editing is switched off because the record
                     // has been reported. The flag is set only while editing an existing record.
-                    if (nAddEditMode == 1) { IsEInvGenrated = true; }
+                    if (nAddEditMode == (int)AddEditMode.Add) { IsEInvGenrated = true; }
                     ((System.Windows.Forms.ToolStripButton)bindingNavigator.Items["btnEdit"]).Enabled = false;
                 }
                 else if (dtThermal.Rows.Count > 0)

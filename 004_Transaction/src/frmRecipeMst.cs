@@ -606,9 +606,9 @@ namespace Transaction
         private  void frmSaleOrdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if(Recipemst!=null) { 
-                if((int)nAddEditMode==1)
+                if((int)nAddEditMode==(int)AddEditMode.Add)
                     Recipemst.CrtBy = GlobalVars.gnUserID;
-                else if((int)nAddEditMode == 2)
+                else if((int)nAddEditMode == (int)AddEditMode.Edit)
                     Recipemst.MdfBy = GlobalVars.gnUserID;
             }
             if (Recipemst.RecipeId != 0)

@@ -90,7 +90,7 @@ namespace Transaction
                 grdPurcChln.CurrentRow.Cells[ColGAmt.Name].Value = nGAmt;
                 // Tax is only recomputed while adding or editing, and only with a positive stay
                 // length, since the nightly rate divides by the day count.
-                if (nAddEditMode != 0 && nDays > 0 && grdPurcChln.CurrentRow != null)
+                if (nAddEditMode != (int)AddEditMode.View && nDays > 0 && grdPurcChln.CurrentRow != null)
                 {
                     // Uses the discount amount stored on the row, which may differ from nDiscAmt
                     // when the percentage was derived from an amount.

@@ -87,7 +87,7 @@ namespace Transaction
                 return;
             }
             if (grdPurcChln.CurrentRow == null || grdPurcChln.CurrentCell == null) return;
-            if (this.bindingSourceDet.Current == null || nAddEditMode == 0) return;
+            if (this.bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) return;
             if (grdPurcChln.CurrentRow == null) return;
             if (grdPurcChln.CurrentCell.ReadOnly && grdPurcChln.Columns[e.ColumnIndex].Name == this.ColRoomId.Name)
             {

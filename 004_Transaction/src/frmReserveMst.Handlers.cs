@@ -76,7 +76,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
                 return;
 
             // Space on the other-charge column opens the sub-detail grid for the row's room, but
@@ -401,7 +401,7 @@ namespace Transaction
         { 
             // Attaching documents with F10 is allowed only when not adding or editing, so
             // attachments always belong to a saved reservation.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 if (e.KeyCode == Keys.F10 && bindingSource.Current != null)
                 {

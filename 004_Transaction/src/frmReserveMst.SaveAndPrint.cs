@@ -154,12 +154,12 @@ namespace Transaction
         {
             // nAddEditMode 1 is a new record and 2 an edit; any other mode leaves the audit fields
             // alone.
-            if (Reservemst != null && nAddEditMode == 1)
+            if (Reservemst != null && nAddEditMode == (int)AddEditMode.Add)
                 {
                 Reservemst.CrtBy = GlobalVars.gnUserID;
                 Reservemst.CrtDate = DateTime.Now;
             }
-                else if (Reservemst != null && nAddEditMode == 2)
+                else if (Reservemst != null && nAddEditMode == (int)AddEditMode.Edit)
                 {
                     Reservemst.MdfBy = GlobalVars.gnUserID;
                     Reservemst.MdfDate = DateTime.Now;

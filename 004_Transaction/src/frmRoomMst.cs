@@ -171,11 +171,11 @@ namespace Transaction
 
         private void frmDenierMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Roommst != null && nAddEditMode == 1)
+            if (Roommst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Roommst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Roommst != null && nAddEditMode == 2)
+            else if (Roommst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Roommst.MdfBy = GlobalVars.gnUserID;
             }
@@ -583,7 +583,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode != 0 && cboRoomName.Text.Tostring().Trim() != "")
+            if (nAddEditMode != (int)AddEditMode.View && cboRoomName.Text.Tostring().Trim() != "")
             {
                 ((Models.RoomMst.RoomMst)bindingSource.Current).RoomName = cboRoomName.Text.Tostring().Trim();
             }
@@ -596,7 +596,7 @@ namespace Transaction
                 return;
             }
 
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string Name = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
 
@@ -619,7 +619,7 @@ namespace Transaction
                             cboRoomName.Text = ((Models.RoomMst.RoomMst)bindingSource.Current).RoomName.Tostring().ToUpper();
                             return;
                         }
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             cSql = " Select isnull(RoomId,0) RoomId From " + GlobalVars.gComDatabase + ".dbo.RoomMst Where isnull(RoomName,'') = " +
                                 BaseClass.v2c(Name, "C") + "" ;
@@ -638,7 +638,7 @@ namespace Transaction
                                     }
 
                                     BaseClass.UpdateInCurrent("RoomMst", "RoomId", nSearchId);
-                                    nAddEditMode = 0;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     bindingNavigator.Items["btnCancel"].Select();
 

@@ -154,11 +154,11 @@ namespace Transaction
 
         private void frmDenierMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (RoomTypemst != null && nAddEditMode == 1)
+            if (RoomTypemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 RoomTypemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (RoomTypemst != null && nAddEditMode == 2)
+            else if (RoomTypemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 RoomTypemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -302,7 +302,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string Vvscreenname = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
 
@@ -324,7 +324,7 @@ namespace Transaction
                     }
                     else
                     {
-                        if (nAddEditMode == 1)
+                        if (nAddEditMode == (int)AddEditMode.Add)
                         {
                             System.Data.DataTable TblScreenType = new System.Data.DataTable();
 
@@ -349,7 +349,7 @@ namespace Transaction
 
                                     UpdateInCurrent("RoomTypeMst", "RoomTypeId", nSearchId);
 
-                                    nAddEditMode = 0;
+                                    nAddEditMode = (int)AddEditMode.View;
                                     bindingNavigator.Focus();
                                     bindingNavigator.Items["btnCancel"].Select();
                                     FillViewTable();
@@ -389,7 +389,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (cboRoomTypeName.Text.Tostring().Trim() != "")
                 {
@@ -407,7 +407,7 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (txtCheckInTime.Focused)
                 {

@@ -159,11 +159,11 @@ namespace Transaction
 
         private void frmPurcBillOpening_SaveAfter_Click(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
             }

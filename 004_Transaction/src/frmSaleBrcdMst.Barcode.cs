@@ -22,7 +22,7 @@ namespace Transaction
             {
                 return;
             }
-            if ((nAddEditMode == 0 || bindingSource.Current == null))
+            if ((nAddEditMode == (int)AddEditMode.View || bindingSource.Current == null))
             {
                 return;
             }
@@ -350,7 +350,7 @@ namespace Transaction
             {
                 return;
             }
-            if (this.nAddEditMode == 0 || bindingSource.Current == null)
+            if (this.nAddEditMode == (int)AddEditMode.View || bindingSource.Current == null)
             {
                 return;
             }

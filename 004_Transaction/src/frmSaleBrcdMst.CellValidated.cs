@@ -21,7 +21,7 @@ namespace Transaction
             {
                 return;
             }
-            if (bindingSourceDet.Current == null || nAddEditMode == 0 || grdPurc.CurrentRow == null)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View || grdPurc.CurrentRow == null)
             {
                 return;
             }

@@ -19,7 +19,7 @@ namespace Transaction
             if (cboStatus.Focused == true)
             {
                 // Acts only in mode 1 or 2. The grid is not touched in mode 0.
-                if (nAddEditMode == 1 | nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add | nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (grdAdLs.Rows.Count > 0 && grdAdLs.Visible == true)
                     {
@@ -39,7 +39,7 @@ namespace Transaction
                 return;
             }
             // Mode 0 or no bound record means there is no row to update.
-            if (nAddEditMode == 0 || bindingSource.Current == null)
+            if (nAddEditMode == (int)AddEditMode.View || bindingSource.Current == null)
             {
                 return;
             }

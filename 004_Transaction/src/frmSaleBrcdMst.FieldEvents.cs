@@ -48,12 +48,12 @@ namespace Transaction
                     // Status is set only in add mode (1). Cash gives "C", any other mode gives
                     // "P". Each write happens only when the status differs, and the combo box and
                     // the entity are kept in step.
-                    if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() == "CASH" && ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status.Tostring().Trim().ToUpper() != "C")
+                    if (nAddEditMode == (int)AddEditMode.Add && cboMode.Text.Trim().ToUpper() == "CASH" && ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status.Tostring().Trim().ToUpper() != "C")
                     {
                         this.cboStatus.Text = "C";
                         ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status = "C";
                     }
-                    else if (nAddEditMode == 1 && cboMode.Text.Trim().ToUpper() != "CASH" && ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status.Tostring().Trim().ToUpper() != "P")
+                    else if (nAddEditMode == (int)AddEditMode.Add && cboMode.Text.Trim().ToUpper() != "CASH" && ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status.Tostring().Trim().ToUpper() != "P")
                     {
                         this.cboStatus.Text = "P";
                         ((Transaction.Models.SaleMst.SaleMst)this.bindingSource.Current).Status = "P";
@@ -201,7 +201,7 @@ namespace Transaction
             {
                 if (this.grdPurc.Columns[e.ColumnIndex].Name == this.ColSrNo.Name || this.grdPurc.Columns[e.ColumnIndex].Name == this.ColItemId.Name)
                 {
-                    if (nAddEditMode == 1 || nAddEditMode == 2)
+                    if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                     {
                         // Applies to a new row (SrNo 0) that follows a numbered row. It inherits
                         // the item from the row above.
@@ -241,7 +241,7 @@ namespace Transaction
                 {
                     // The prefix is taken from the book's BookChr when adding, or when the prefix
                     // is blank. An edited invoice with a prefix keeps it.
-                    if (this.txtInvChr.Text.Tostring().Trim() == "" || nAddEditMode == 1)
+                    if (this.txtInvChr.Text.Tostring().Trim() == "" || nAddEditMode == (int)AddEditMode.Add)
                     {
                         DataRowView rowSelected = (DataRowView)this.cboBookId.SelectedItem;
                         if (rowSelected != null)
@@ -310,7 +310,7 @@ namespace Transaction
             if (!((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked && !((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
             // Nothing happens in view mode (0) or when no record is current.
-            if (nAddEditMode == 0 || bindingSource.Current == null) return;
+            if (nAddEditMode == (int)AddEditMode.View || bindingSource.Current == null) return;
             if (txtMobNo.Focused && txtMobNo.Text.Tostring().Trim() != "")
             {
                 using (DataTable dtMobNo = new DataTable())
@@ -337,7 +337,7 @@ namespace Transaction
             if (!((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked && !((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
             // The barcode lookup works only while adding or editing a current record.
-            if (nAddEditMode == 0 || bindingSource.Current == null) return;
+            if (nAddEditMode == (int)AddEditMode.View || bindingSource.Current == null) return;
             if (TextPurcSubDetId.Focused && e.KeyCode == Keys.F2)
             {
                 string sBarcode = this.TextPurcSubDetId.Text.Tostring().Trim();

@@ -103,7 +103,7 @@ namespace Transaction
             // not open during those actions.
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             // Mode 0 is not add or edit, so the grid is read-only here.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

@@ -26,11 +26,11 @@ namespace Transaction
         {
             // nAddEditMode 1 marks a new record and 2 an edit, so only one of CrtBy or MdfBy is
             // stamped with the current user.
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Salemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Salemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -242,7 +242,7 @@ namespace Transaction
             {
                 // The SMS is sent only when a mobile number is present, the SMS alert is on and
                 // the user agrees; the add or modify template follows nAddEditMode.
-                await OnlineFunc.SendSMS(Msg, MobNo, "", PartyAccId, Entry, Code, ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                await OnlineFunc.SendSMS(Msg, MobNo, "", PartyAccId, Entry, Code, ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify);
             }
             // MobNo comes from a trimmed string, so the null check always passes and only the
             // message text decides whether this block runs.

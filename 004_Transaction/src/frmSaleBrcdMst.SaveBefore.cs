@@ -184,7 +184,7 @@ namespace Transaction
 
             // A new maximum number is taken using the same entry, code, tax and book scope as the
             // clash check, so both work over the same series.
-            if (nAddEditMode == 1 && (txtInvNo.Text).ToInt32() == 0)
+            if (nAddEditMode == (int)AddEditMode.Add && (txtInvNo.Text).ToInt32() == 0)
             {
                 string lcStr = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") +
                         " And isnull(Code,'') = " + BaseClass.v2c(Code, "C");

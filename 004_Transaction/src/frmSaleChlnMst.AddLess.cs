@@ -271,7 +271,7 @@ namespace Transaction
                 {
                     // Customer details are filled in only while adding or editing, so browsing
                     // saved notes never overwrites their values.
-                    if (nAddEditMode != 0)
+                    if (nAddEditMode != (int)AddEditMode.View)
                     {
                         TextAddress.Text = dr["BlockNo"].Tostring().Trim() + dr["Street"].Tostring().Trim()
                             + dr["LandMark"].Tostring().Trim() + dr["AreaName"].Tostring().Trim()

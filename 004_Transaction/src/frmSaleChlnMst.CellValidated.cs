@@ -30,7 +30,7 @@ namespace Transaction
 
             // Outside add or edit mode (nAddEditMode 0) the row is only being viewed, so nothing
             // is recomputed.
-            if (grdPurc.CurrentRow == null || nAddEditMode == 0) { return; }
+            if (grdPurc.CurrentRow == null || nAddEditMode == (int)AddEditMode.View) { return; }
             if (bindingSourceDet.Current == null) { return; }
             var g = grdPurc.CurrentCell.OwningColumn.Index;
 

@@ -308,9 +308,9 @@ namespace Transaction
             bool bAppend = false;
             // The keep/replace question is asked only in edit mode, and only when the first line
             // already has a serial number.
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (grdPurc.Rows.Count > 0)
                     {
@@ -444,7 +444,7 @@ namespace Transaction
                     {
                         // Lines are added only in add or edit mode. In any other mode the
                         // selection changes only the header.
-                        if (nAddEditMode == 1 || nAddEditMode == 2)
+                        if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                         {
                             bindingSourceDet.AddNew();
                             ((SaleChlnDet)bindingSourceDet.Current).SrNo = nSrNo += 1;

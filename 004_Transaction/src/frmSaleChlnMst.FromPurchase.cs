@@ -29,7 +29,7 @@ namespace Transaction
             }
             // A mode of zero means the screen is only browsing, so no line may be edited from the
             // keyboard.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -141,7 +141,7 @@ namespace Transaction
             {
                 // Ids are collected only in add mode (mode 1), so stock already picked on other
                 // lines of this note is left out of the list. In other modes nothing is excluded.
-                if (!dataGridViewRow.IsNewRow && nAddEditMode == 1)
+                if (!dataGridViewRow.IsNewRow && nAddEditMode == (int)AddEditMode.Add)
                 {
                     if (dataGridViewRow.Cells[ColPurcChlnDetId.Name].Value.ToInt32() > 0)
                     {

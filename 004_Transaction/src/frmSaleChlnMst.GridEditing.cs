@@ -241,7 +241,7 @@ namespace Transaction
 
             if (grdPurc.CurrentRow != null)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     // When a new row (serial 0) is entered straight below a filled one, and
                     // repeating is on, the previous row's discounts, fold, item and rate are
@@ -277,7 +277,7 @@ namespace Transaction
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked)
                 return;
 
-            if (nAddEditMode == 1 || nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
             {
                 // In add or edit mode, entering the grid on a read-only, non-tab-stop serial cell
                 // of the first row tabs on. The focus then lands on an editable cell.

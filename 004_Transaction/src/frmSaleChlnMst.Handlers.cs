@@ -96,13 +96,13 @@ namespace Transaction
         {
             // New notes (mode 1) get the creating user and time and edited notes (mode 2) get the
             // modifying user and time, both stamped just before the record is stored.
-            if (SaleChlnmst != null && nAddEditMode == 1)
+            if (SaleChlnmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 SaleChlnmst.CrtBy = GlobalVars.gnUserID;
                 SaleChlnmst.CrtDate = DateTime.Now;
             }
             else
-                if (SaleChlnmst != null && nAddEditMode == 2)
+                if (SaleChlnmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 SaleChlnmst.MdfBy = GlobalVars.gnUserID;
                 SaleChlnmst.MdfDate = DateTime.Now;
@@ -157,7 +157,7 @@ namespace Transaction
                     {
                         // The id sent with the SMS is read after the save, so a new note reports
                         // the id that Create assigned.
-                        await OnlineFunc.SendSMS(Msg, MobNo, "", Extension.ToInt32(cboAccId.SelectedValue), Entry, Code, Extension.ToInt32(((SaleChlnMst)bindingSource.Current).SaleChlnId), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                        await OnlineFunc.SendSMS(Msg, MobNo, "", Extension.ToInt32(cboAccId.SelectedValue), Entry, Code, Extension.ToInt32(((SaleChlnMst)bindingSource.Current).SaleChlnId), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify);
                     }
                 }
             }
@@ -177,7 +177,7 @@ namespace Transaction
                                          MessageBoxButtons.YesNo,
                                          MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", Extension.ToInt32(cboAgentId.SelectedValue), Entry, Code, Extension.ToInt32(((SaleChlnMst)bindingSource.Current).SaleChlnId), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify);
+                        await OnlineFunc.SendSMS(Msg, AgentMobNo, "", Extension.ToInt32(cboAgentId.SelectedValue), Entry, Code, Extension.ToInt32(((SaleChlnMst)bindingSource.Current).SaleChlnId), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify);
                     }
                 }
 
@@ -234,12 +234,12 @@ namespace Transaction
                 // Transport and station are copied from the delivery account only in add mode, and
                 // only when the account carries a positive id. An existing note keeps its own
                 // values.
-                if (Extension.ToInt32(((SaleChlnMst)bindingSource.Current).TransportId) != Extension.ToInt32(pDataRow["TransportId"]) && Extension.ToInt32(pDataRow["TransportId"]) > 0 && nAddEditMode == 1)
+                if (Extension.ToInt32(((SaleChlnMst)bindingSource.Current).TransportId) != Extension.ToInt32(pDataRow["TransportId"]) && Extension.ToInt32(pDataRow["TransportId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     cboTransportId.SelectedValue = Extension.ToInt32(pDataRow["TransportId"]);
                     ((SaleChlnMst)bindingSource.Current).TransportId = Extension.ToInt32(pDataRow["TransportId"]);
                 }
-                if (Extension.ToInt32(pDataRow["StationId"]) > 0 && nAddEditMode == 1)
+                if (Extension.ToInt32(pDataRow["StationId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                 {
                     cboStationId.SelectedValue = Extension.ToInt32(pDataRow["StationId"]);
                     ((SaleChlnMst)bindingSource.Current).StationId = Extension.ToInt32(pDataRow["StationId"]);
@@ -262,7 +262,7 @@ namespace Transaction
                 return;
             }
             // Nothing is filled while browsing (mode 0).
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

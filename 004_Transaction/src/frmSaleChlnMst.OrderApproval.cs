@@ -29,9 +29,9 @@ namespace Transaction
             // The user is asked whether to keep the rows only in mode 2, and only when the first
             // row already has a serial number. In every other case the existing rows are removed
             // before the selected lines are added.
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (grdPurc.Rows.Count > 0)
                     {
@@ -218,7 +218,7 @@ namespace Transaction
                     {
                         // Lines are added only in add or edit mode. In any other mode the
                         // selection changes only the header and removes the rows.
-                        if (nAddEditMode == 1 || nAddEditMode == 2)
+                        if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                         {
                             bindingSourceDet.AddNew();
                             ((SaleChlnDet)bindingSourceDet.Current).SrNo = srn + 1;
@@ -443,7 +443,7 @@ namespace Transaction
         {
             // The reference is attached only when the row links to an order detail and the form is
             // not in view mode.
-            if (((SaleChlnDet)bindingSourceDet.Current).SaleOrdDet.ToInt32() > 0 && nAddEditMode != 0)
+            if (((SaleChlnDet)bindingSourceDet.Current).SaleOrdDet.ToInt32() > 0 && nAddEditMode != (int)AddEditMode.View)
             {
                 SaleChlnmstService.Reference((SaleChlnDet)bindingSourceDet.Current);
             }

@@ -155,7 +155,7 @@ namespace Transaction
         {
             // Attachments can be opened with F10 only in browse mode (nAddEditMode 0), so
             // documents are tied to a saved inquiry's id and order number.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 if (e.KeyCode == Keys.F10)
                 {

@@ -203,12 +203,12 @@ namespace Transaction
         {
             // nAddEditMode 1 stamps the creator fields and 2 stamps the modifier fields. Any other
             // mode stamps neither.
-            if (this.SaleInqmst != null && nAddEditMode == 1)
+            if (this.SaleInqmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 this.SaleInqmst.CrtBy = GlobalVars.gnUserID;
                 this.SaleInqmst.CrtDate = DateTime.Now;
             }
-            else if (this.SaleInqmst != null && nAddEditMode == 2)
+            else if (this.SaleInqmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 this.SaleInqmst.MdfBy = GlobalVars.gnUserID;
                 this.SaleInqmst.MdfDate = DateTime.Now;

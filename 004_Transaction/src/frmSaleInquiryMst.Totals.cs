@@ -194,7 +194,7 @@ namespace Transaction
             // In add mode, entering the field proposes the next number. The number is scoped to
             // the current Entry and Code, so each series counts separately, and with book-wise
             // numbering to the selected book once one is chosen.
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 string strWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " and isnull(Code,'') = " + BaseClass.v2c(Code, "C");
                 if (BookWise_InvNo == "Y" && cboBookId.SelectedValue.ToInt32() > 0) strWhere += " and isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();

@@ -253,7 +253,7 @@ namespace Transaction
             { return; }
             // Nothing is checked when there is no current detail row or the form is not in
             // add/edit mode.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) { return; }
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) { return; }
             if (((DataGridView)grdPurc).CurrentRow == null) { return; }
 
             // The lot column is checked only while its cell is actually being edited.

@@ -33,11 +33,11 @@ namespace Transaction
             }
             // With no current detail object, or outside add/edit mode, there is nothing to write
             // back to. The casts of bindingSourceDet.Current further down depend on this guard.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
-            if (grdPurc.CurrentRow == null || nAddEditMode == 0) return;
+            if (grdPurc.CurrentRow == null || nAddEditMode == (int)AddEditMode.View) return;
             
             int columnindex = grdPurc.CurrentCell.ColumnIndex;
             if (ColPurcDetId.Visible && grdPurc.Columns[columnindex].Name == ColPurcDetId.Name && grdPurc.IsCurrentCellInEditMode)

@@ -21,7 +21,7 @@ namespace Transaction
             // "0", which matches only challans with no SaleDet row. In edit mode it also lists the
             // challans already on this invoice. For example, ids 5 and 7 give "0,5,7".
             string mChlList = "0,";
-            if ((this.nAddEditMode == 2 && this.bindingSource.Current != null))
+            if ((this.nAddEditMode == (int)AddEditMode.Edit && this.bindingSource.Current != null))
             {
                 using (System.Data.DataTable dtChln = new DataTable())
                 {
@@ -297,7 +297,7 @@ namespace Transaction
 
                 // Add/less charges are pulled from the challans only in add mode. In edit mode the
                 // grid keeps its current values.
-                if (this.nAddEditMode == 1)
+                if (this.nAddEditMode == (int)AddEditMode.Add)
                 {
                     foreach (DataGridViewRow rw in this.grdAdLs.Rows)
                     {

@@ -10,7 +10,7 @@ namespace Transaction
 	{
 		private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
 		{
-			if (IsEInvGenrated && nAddEditMode == 2)
+			if (IsEInvGenrated && nAddEditMode == (int)AddEditMode.Edit)
 			{
 				MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Alert Message!");
 				e.Cancel = true;
@@ -135,7 +135,7 @@ namespace Transaction
 						num4 = Extension.ToDouble(dataTable3.Rows[0]["DrLimit"]);
 					}
 				}
-				if (num4 > 0.0 && num4 > 0.0 && num > 0.0 && nAddEditMode != 0)
+				if (num4 > 0.0 && num4 > 0.0 && num > 0.0 && nAddEditMode != (int)AddEditMode.View)
 				{
 					using (DataTable dataTable4 = new DataTable())
 					{
@@ -160,7 +160,7 @@ namespace Transaction
 			if (dataRowView2 != null && Extension.ToDouble(dataRowView2["DrLimit"]) > 0.0)
 			{
 				double num6 = Extension.ToDouble(dataRowView2["CurBal"]);
-				if (this.nAddEditMode == 1)
+				if (this.nAddEditMode == (int)AddEditMode.Add)
 				{
 					num6 += Extension.ToDouble(this.txtNetAmt.Text);
 				}
@@ -226,7 +226,7 @@ namespace Transaction
 			}
 			((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Entry = this.Entry;
 			((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).Code = this.Code;
-			if (this.nAddEditMode == 1)
+			if (this.nAddEditMode == (int)AddEditMode.Add)
 			{
 				this.LastDate = this.txtInvDt.Text.ToDateTime();
 			}
@@ -275,7 +275,7 @@ namespace Transaction
 				this.bindingSourceDet.Position = i;
 				if (this.bindingSourceDet.Position > -1 && (Transaction.Models.SaleMst.SaleDet)this.bindingSourceDet.Current != null && !this.grdPurc.Rows[i].IsNewRow)
 				{
-					if (this.nAddEditMode == 2 && ((Transaction.Models.SaleMst.SaleDet)this.bindingSourceDet.Current).SrNo.ToInt32() == 0)
+					if (this.nAddEditMode == (int)AddEditMode.Edit && ((Transaction.Models.SaleMst.SaleDet)this.bindingSourceDet.Current).SrNo.ToInt32() == 0)
 					{
 						((Transaction.Models.SaleMst.SaleDet)this.bindingSourceDet.Current).SrNo = new int?(i + 1);
 					}

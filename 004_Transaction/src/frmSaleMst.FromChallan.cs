@@ -29,7 +29,7 @@ namespace Transaction
             frmSelectionList frmSelectionList;
             // In edit mode the challan line IDs already linked to this invoice are added, so its
             // own challans stay selectable and come up ticked.
-            if (this.nAddEditMode == 2 && this.bindingSource.Current != null)
+            if (this.nAddEditMode == (int)AddEditMode.Edit && this.bindingSource.Current != null)
             {
                 using (DataTable table = new DataTable())
                 {
@@ -215,7 +215,7 @@ namespace Transaction
                 ((SaleMst)this.bindingSource.Current).ChallanNo = str2;
                 // Add/less charges are filled from the challans only when adding a new invoice; in
                 // edit mode the existing charges are kept.
-                if (this.nAddEditMode == 1)
+                if (this.nAddEditMode == (int)AddEditMode.Add)
                 {
                     foreach (DataGridViewRow row1 in (IEnumerable)((DataGridView)this.grdAdLs).Rows)
                     {

@@ -31,9 +31,9 @@ namespace Transaction
             bool lAppend = false;
             // Keeping existing lines is offered only in mode 2, and only when the first grid row
             // has a serial number above 0.
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     if (grdPurc.Rows.Count > 0 && grdPurc.Rows[0].Cells[ColSrNo.Name].Value.ToInt32() > 0)
                     {

@@ -134,7 +134,7 @@ namespace Transaction
                 // The same-day duplicate check runs only in add or edit mode and when the
                 // last-grid-data flag is set. The current bill is excluded by its SaleId, so an
                 // edited bill does not match itself.
-                if (lLastGridData == true && nAddEditMode != 0) {
+                if (lLastGridData == true && nAddEditMode != (int)AddEditMode.View) {
                     // The duplicate check is skipped when the invoice date does not parse to a
                     // year after 2000.
                     if (txtInvDt.Text.ToDateTime().Year > 2000)
@@ -255,12 +255,12 @@ namespace Transaction
             // This applies only in add mode, so editing an existing bill never resets its status
             // from the cash/credit choice. CASH sets status C and CREDIT sets status P, and any
             // other text leaves it unchanged.
-            if (this.nAddEditMode == 1 && cboCashCredit.Text.Tostring().Trim().ToUpper() == "CASH")
+            if (this.nAddEditMode == (int)AddEditMode.Add && cboCashCredit.Text.Tostring().Trim().ToUpper() == "CASH")
             {
                 cboStatus.Text = "C";
                 ((SaleMst)this.bindingSource.Current).Status = cboStatus.Text.Tostring().Trim();
             }
-            else if (this.nAddEditMode == 1 && cboCashCredit.Text.Tostring().Trim().ToUpper() == "CREDIT")
+            else if (this.nAddEditMode == (int)AddEditMode.Add && cboCashCredit.Text.Tostring().Trim().ToUpper() == "CREDIT")
             {
                 cboStatus.Text = "P";
                 ((SaleMst)this.bindingSource.Current).Status = cboStatus.Text.Tostring().Trim();
@@ -387,7 +387,7 @@ namespace Transaction
             if(((DataGridView)sender).CurrentRow != null){
                 if (((DataGridView)sender).Columns[e.ColumnIndex].Name == this.ColSrNo.Name || ((DataGridView)sender).Columns[e.ColumnIndex].Name == this.ColChlStr.Name)
                 {
-                    if (nAddEditMode == 1 || nAddEditMode == 2)
+                    if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                     {
                         // This fills a row from the one above only when the row has no serial
                         // number yet and the row above has one. Rows the user has already started

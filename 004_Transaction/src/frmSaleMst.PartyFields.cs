@@ -84,7 +84,7 @@ namespace Transaction
 
                     // In add mode the form remembers that an e-invoice was generated for the new
                     // record; edit mode does not set this flag.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                         IsEInvGenrated = true;
 
                     ((System.Windows.Forms.ToolStripButton)(object)bindingNavigator.Items.Find("btnEdit", true)[0]).Enabled = false;
@@ -245,7 +245,7 @@ namespace Transaction
                 return;
 
             // In view mode nothing is filled in, so browsing records never changes them.
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
             DataRowView R = (DataRowView)((System.Windows.Forms.ComboBox)cboAccId).SelectedItem;
             if (R != null)
             {
@@ -342,19 +342,19 @@ namespace Transaction
                     // Agent, transport and station are taken from the customer only in add mode
                     // and only when the customer has a value above zero, so existing invoices keep
                     // their choices.
-                    if (Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).AgentId) != Liabrary.Extension.ToInt32(R["AgentId"]) && Liabrary.Extension.ToInt32(R["AgentId"]) > 0 && nAddEditMode == 1)
+                    if (Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).AgentId) != Liabrary.Extension.ToInt32(R["AgentId"]) && Liabrary.Extension.ToInt32(R["AgentId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                     {
                         ((System.Windows.Forms.ListControl)cboAgentId).SelectedValue = Liabrary.Extension.ToInt32(R["AgentId"]);
                         ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).AgentId = Liabrary.Extension.ToInt32(R["AgentId"]);
                     }
 
-                    if (Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TransportId) != Liabrary.Extension.ToInt32(R["TransportId"]) && Liabrary.Extension.ToInt32(R["TransportId"]) > 0 && nAddEditMode == 1)
+                    if (Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TransportId) != Liabrary.Extension.ToInt32(R["TransportId"]) && Liabrary.Extension.ToInt32(R["TransportId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                     {
                         ((System.Windows.Forms.ListControl)cboTransportId).SelectedValue = Liabrary.Extension.ToInt32(R["TransportId"]);
                         ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TransportId = Liabrary.Extension.ToInt32(R["TransportId"]);
                     }
 
-                    if (Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).StationId) != Liabrary.Extension.ToInt32(R["StationId"]) && Liabrary.Extension.ToInt32(R["StationId"]) > 0 && nAddEditMode == 1)
+                    if (Liabrary.Extension.ToInt32(((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).StationId) != Liabrary.Extension.ToInt32(R["StationId"]) && Liabrary.Extension.ToInt32(R["StationId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                     {
                         ((System.Windows.Forms.ListControl)cboStationId).SelectedValue = Liabrary.Extension.ToInt32(R["StationId"]);
                         ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).StationId = Liabrary.Extension.ToInt32(R["StationId"]);
@@ -375,7 +375,7 @@ namespace Transaction
                     }
 
                     string sSqlStr = "";
-                    if (((System.Windows.Forms.Control)cboAccId).Focused == true && nAddEditMode != 0)
+                    if (((System.Windows.Forms.Control)cboAccId).Focused == true && nAddEditMode != (int)AddEditMode.View)
                     {
                         // Customer due days are applied only when the invoice has none yet, so a
                         // value the user already typed is kept.
@@ -471,7 +471,7 @@ namespace Transaction
                     // When continuing from the previous sale in add mode, delivery accounts
                     // already billed on this invoice date are left out, so each is used once per
                     // day.
-                    if (lLastGridData == true && nAddEditMode == 1 && lLastGridData == true)
+                    if (lLastGridData == true && nAddEditMode == (int)AddEditMode.Add && lLastGridData == true)
                     {
                         // The date filter is skipped when the invoice date does not parse to a
                         // year after 2000, which covers an empty date box.
@@ -523,7 +523,7 @@ namespace Transaction
                         // offered as the default for a new invoice.
                         string sSql = "Select top 1 isnull(SaleMst.HasteId,0) HasteId From " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(AccId,0) = " + Liabrary.Extension.ToInt32(cboAccId.SelectedValue).ToString() + " order by isnull(SaleMst.SaleId,0) Desc";
                         Liabrary.BaseClass.FillTable(dt, sSql);
-                        if (dt.Rows.Count > 0 && ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current) != null && Liabrary.Extension.ToInt32(dt.Rows[0]["HasteId"]) > 0 && nAddEditMode == 1)
+                        if (dt.Rows.Count > 0 && ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current) != null && Liabrary.Extension.ToInt32(dt.Rows[0]["HasteId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                         {
                             ((System.Windows.Forms.ListControl)cboHasteId).SelectedValue = Liabrary.Extension.ToInt32(dt.Rows[0]["HasteId"]);
                             ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).HasteId = Liabrary.Extension.ToInt32(dt.Rows[0]["HasteId"]);
@@ -542,7 +542,7 @@ namespace Transaction
             }
             // In add mode with last-grid mode on, items from the customer's previous sale are
             // loaded.
-            if (((System.Windows.Forms.ComboBox)cboAccId).Focused == true && nAddEditMode == 1  && lLastGridData == true  )
+            if (((System.Windows.Forms.ComboBox)cboAccId).Focused == true && nAddEditMode == (int)AddEditMode.Add  && lLastGridData == true  )
             {
                 ListFromPrevSale();
             }

@@ -60,7 +60,7 @@ namespace Transaction
                 return;
             }
             // Mode 0 means the record is only being browsed, so the driver is left as stored.
-            if (this.nAddEditMode == 0)
+            if (this.nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -289,7 +289,7 @@ namespace Transaction
                     // the existing choice.
                     if (Extension.ToInt32((object)(( SaleMst) bindingSource.Current).TransportId) != Extension.ToInt32(bottomAccount["TransportId"]))
                     {
-                        if (Extension.ToInt32(bottomAccount["TransportId"]) > 0 && nAddEditMode == 1)
+                        if (Extension.ToInt32(bottomAccount["TransportId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                         {
                             ((ListControl)this.cboTransportId).SelectedValue = (object)Extension.ToInt32(bottomAccount["TransportId"]);
                             (( SaleMst) bindingSource.Current).TransportId = Extension.ToInt32(bottomAccount["TransportId"]);
@@ -298,7 +298,7 @@ namespace Transaction
 
                     if (Extension.ToInt32((object)(( SaleMst) bindingSource.Current).StationId) != Extension.ToInt32(bottomAccount["StationId"]))
                     {
-                        if (Extension.ToInt32(bottomAccount["StationId"]) > 0 && nAddEditMode == 1)
+                        if (Extension.ToInt32(bottomAccount["StationId"]) > 0 && nAddEditMode == (int)AddEditMode.Add)
                         {
                             ((ListControl)this.cboStationId).SelectedValue = (object)Extension.ToInt32(bottomAccount["StationId"]);
                             (( SaleMst) bindingSource.Current).StationId = Extension.ToInt32(bottomAccount["StationId"]);
@@ -313,7 +313,7 @@ namespace Transaction
 
                     // Once the account is set on a new entry, focus moves to the Pcs cell of the
                     // first purchase-grid row.
-                    if (((DataGridView)this.grdPurc).Rows.Count > 0 && nAddEditMode == 1 && lLastGridData)
+                    if (((DataGridView)this.grdPurc).Rows.Count > 0 && nAddEditMode == (int)AddEditMode.Add && lLastGridData)
                     {
                         ((DataGridView)this.grdPurc).CurrentCell = ((DataGridView)this.grdPurc)[((DataGridViewColumn)this.colPcs).Name, 0];
                     }

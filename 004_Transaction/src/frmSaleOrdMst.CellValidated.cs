@@ -21,7 +21,7 @@ namespace Transaction
             }
             // Nothing is recalculated when no detail row is bound or the form is not in add or
             // edit mode.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0) return;
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View) return;
             if (grdPurcChln.CurrentRow == null) return;
             int nCol = grdPurcChln.CurrentCell.ColumnIndex;
 

@@ -186,12 +186,12 @@ namespace Transaction
         {
             // Mode 1 stamps the creator, mode 2 stamps the modifier. Any other mode leaves both
             // stamps unchanged.
-            if(SaleOrdmst != null && nAddEditMode == 1)
+            if(SaleOrdmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 SaleOrdmst.CrtBy = GlobalVars.gnUserID;
                 SaleOrdmst.CrtDate = DateTime.Now;
             }
-            else if(SaleOrdmst != null && nAddEditMode == 2)
+            else if(SaleOrdmst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 SaleOrdmst.MdfBy = GlobalVars.gnUserID;
                 SaleOrdmst.MdfDate = DateTime.Now;

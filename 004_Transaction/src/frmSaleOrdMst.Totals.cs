@@ -192,7 +192,7 @@ namespace Transaction
 
         private void txtOrdNo_Enter(object sender, EventArgs e)
         {
-            if (nAddEditMode == 1)
+            if (nAddEditMode == (int)AddEditMode.Add)
             {
                 string lCondition = " Where isnull(Entry,'') = " + Entry.v2c("C") + " and isnull(Code,'') = "+Code.v2c("C");
                 if (BookWise_InvNo == "Y" && cboBookId.SelectedValue.ToInt32() > 0) lCondition += " and isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();

@@ -242,7 +242,7 @@ namespace Transaction
                 return;
             // Validation applies only in add or edit mode, with a current detail record and grid
             // row.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0 || grdPurc.CurrentRow == null)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View || grdPurc.CurrentRow == null)
                 return;
 			// A lot cell still being edited is left alone until its edit is committed.
 			if(grdPurc.Columns[e.ColumnIndex].Name == ColLotId.Name && grdPurc.IsCurrentCellInEditMode)

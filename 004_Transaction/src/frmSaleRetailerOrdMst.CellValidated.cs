@@ -21,12 +21,12 @@ namespace Transaction
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
                 return;
 
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
 
-            if (grdPurc.CurrentRow == null || nAddEditMode == 0)
+            if (grdPurc.CurrentRow == null || nAddEditMode == (int)AddEditMode.View)
                 return;
 
             nColmn = grdPurc.CurrentCell.ColumnIndex;

@@ -271,7 +271,7 @@ namespace Transaction
 
                         // In add mode, when lLastGridData is set, focus moves to the first grid
                         // row's pieces cell.
-                        if (grdPurc.Rows.Count > 0 && nAddEditMode == 1)
+                        if (grdPurc.Rows.Count > 0 && nAddEditMode == (int)AddEditMode.Add)
                         {
                             if (lLastGridData)
                             {

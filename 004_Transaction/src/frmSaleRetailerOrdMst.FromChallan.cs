@@ -28,7 +28,7 @@ namespace Transaction
             string KeyStr = "0,";
             // When editing, the challan lines already linked to this invoice are added so they
             // still appear in the list. For example, linked lines 12 and 15 give "0,12,15".
-            if (this.nAddEditMode == 2 && this.bindingSource.Current != null)
+            if (this.nAddEditMode == (int)AddEditMode.Edit && this.bindingSource.Current != null)
             {
                 using (DataTable dt = new DataTable())
                 {
@@ -203,7 +203,7 @@ namespace Transaction
                 ((SaleMst)this.bindingSource.Current).ChallanNo = str2;
                 // Add/less charges are copied only for a new invoice. An edited invoice keeps its
                 // charges.
-                if (this.nAddEditMode == 1)
+                if (this.nAddEditMode == (int)AddEditMode.Add)
                 {
                     foreach (DataGridViewRow dataGridViewRow in (IEnumerable)((DataGridView)this.grdAdLs).Rows)
                     {

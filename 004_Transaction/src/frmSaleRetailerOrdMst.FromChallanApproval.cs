@@ -44,7 +44,7 @@ namespace Transaction
             string SelectQry;
             // When editing, the note lines already on this bill are added as well, so the notes it
             // was built from can still be chosen again.
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (DataTable dt = new DataTable())
                 {
@@ -351,7 +351,7 @@ namespace Transaction
 
                     // Extra charges are copied from the notes only for a new bill. When editing,
                     // the charges already on the bill are left as they are.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         foreach (DataGridViewRow dgr in grdAdLs.Rows)
                         {

@@ -33,7 +33,7 @@ namespace Transaction
             bool result = default(bool);
             // Only in edit mode (2) are the challans already attached to this sale added to the
             // list, so that they can be picked again for the sale they already belong to.
-            if (nAddEditMode == 2 && bindingSource.Current != null)
+            if (nAddEditMode == (int)AddEditMode.Edit && bindingSource.Current != null)
             {
                 using (DataTable dataTable = new DataTable())
                 {
@@ -249,7 +249,7 @@ namespace Transaction
                 }
                 // The add/less charges are filled only in add mode (1). In edit mode the charge
                 // grid keeps its current values.
-                if (nAddEditMode == 1)
+                if (nAddEditMode == (int)AddEditMode.Add)
                 {
                     foreach (DataGridViewRow row2 in ((DataGridView)grdAdLs).Rows)
                     {

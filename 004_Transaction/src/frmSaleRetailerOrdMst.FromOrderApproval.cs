@@ -28,9 +28,9 @@ namespace Transaction
 
             // The user is offered to keep lines only in mode 2. In any other mode, existing lines
             // are removed once a selection is made.
-            if (nAddEditMode == 2)
+            if (nAddEditMode == (int)AddEditMode.Edit)
             {
-                if (nAddEditMode == 1 || nAddEditMode == 2)
+                if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                 {
                     // A first row whose serial number is zero counts as empty. The No button is
                     // the default, so pressing Enter replaces the lines.

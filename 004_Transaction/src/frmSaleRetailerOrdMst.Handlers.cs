@@ -153,7 +153,7 @@ namespace Transaction
                 // Duplicate-bill check. It runs only in add or edit mode and only when
                 // lLastGridData is set. Dates in or before the year 2000 are treated as unset and
                 // skipped.
-                if (lLastGridData && nAddEditMode != 0)
+                if (lLastGridData && nAddEditMode != (int)AddEditMode.View)
                 {
                     if (this.txtInvDt.Text.ToDateTime().Year > 2000)
                     {
@@ -285,13 +285,13 @@ namespace Transaction
 
             // Only in add mode, a cash sale gets Status C and a credit sale gets Status P. In edit
             // mode an existing status is never overwritten here.
-            if (nAddEditMode == 1 && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CASH")
+            if (nAddEditMode == (int)AddEditMode.Add && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CASH")
             {
                 this.cboStatus.Text = "C";
                 ((SaleMst)bindingSource.Current).Status = this.cboStatus.Text.Tostring().Trim();
                 return;
             }
-            else if (nAddEditMode == 1 && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CREDIT")
+            else if (nAddEditMode == (int)AddEditMode.Add && this.cboCashCredit.Text.Tostring().Trim().ToUpper() == "CREDIT")
             {
                 this.cboStatus.Text = "P";
                 ((SaleMst)bindingSource.Current).Status = this.cboStatus.Text.Tostring().Trim();
@@ -426,7 +426,7 @@ namespace Transaction
                 if (this.grdPurc.Columns[e.ColumnIndex].Name == this.ColSrNo.Name ||
                      this.grdPurc.Columns[e.ColumnIndex].Name == this.ColChlStr.Name)
                 {
-                    if (nAddEditMode == 1 || nAddEditMode == 2)
+                    if (nAddEditMode == (int)AddEditMode.Add || nAddEditMode == (int)AddEditMode.Edit)
                     {
                         // Applies when entering a blank row (SrNo 0) that sits directly under a
                         // filled row. Nonzero values from the row above are copied so the user

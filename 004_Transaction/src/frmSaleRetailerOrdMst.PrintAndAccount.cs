@@ -79,7 +79,7 @@ namespace Transaction
                     f.ShowDialog();
                     // In add mode the flag records that an e-invoice was generated for this new
                     // invoice.
-                    if (nAddEditMode == 1) IsEInvGenrated = true;
+                    if (nAddEditMode == (int)AddEditMode.Add) IsEInvGenrated = true;
                     (bindingNavigator.Items["btnEdit"] as ToolStripButton).Enabled = false;
                 }
                 else if (dt.Rows.Count > 0)
@@ -244,7 +244,7 @@ namespace Transaction
             }
 
             // In view mode, selecting a customer must not overwrite any saved values.
-            if (nAddEditMode == 0)
+            if (nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }
@@ -357,19 +357,19 @@ namespace Transaction
 
                     // In add mode the customer's own agent, transport and station replace the
                     // current ones when they differ and are positive.
-                    if (((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).AgentId.ToInt32() != oAccRow["AgentId"].ToInt32() && oAccRow["AgentId"].ToInt32() > 0 && nAddEditMode == 1)
+                    if (((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).AgentId.ToInt32() != oAccRow["AgentId"].ToInt32() && oAccRow["AgentId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                     {
                         cboAgentId.SelectedValue = oAccRow["AgentId"].ToInt32();
                         ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).AgentId = oAccRow["AgentId"].ToInt32();
                     }
-                    if (((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TransportId.ToInt32() != oAccRow["TransportId"].ToInt32() && oAccRow["TransportId"].ToInt32() > 0 && nAddEditMode == 1)
+                    if (((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TransportId.ToInt32() != oAccRow["TransportId"].ToInt32() && oAccRow["TransportId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                     {
                         cboTransportId.SelectedValue = oAccRow["TransportId"].ToInt32();
                         ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).TransportId = oAccRow["TransportId"].ToInt32();
 
                     }
 
-                    if (((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).StationId.ToInt32() != oAccRow["StationId"].ToInt32() && oAccRow["StationId"].ToInt32() > 0 && nAddEditMode == 1)
+                    if (((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).StationId.ToInt32() != oAccRow["StationId"].ToInt32() && oAccRow["StationId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                     {
                         cboStationId.SelectedValue = oAccRow["StationId"].ToInt32();
                         ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).StationId = oAccRow["StationId"].ToInt32();
@@ -391,7 +391,7 @@ namespace Transaction
 
                     string sqlCmd = "";
                     DataTable dtbl;
-                    if (cboAccId.Focused == true && nAddEditMode != 0)
+                    if (cboAccId.Focused == true && nAddEditMode != (int)AddEditMode.View)
                     {
                         // Default due days come from the customer only when the invoice has none
                         // yet.
@@ -486,7 +486,7 @@ namespace Transaction
                     string strwhere = " Where AM.AccType in ('SALES', 'CASH', 'COMMON')";
                     string strJoinTable = "";
 
-                    if (lLastGridData == true && nAddEditMode == 1)
+                    if (lLastGridData == true && nAddEditMode == (int)AddEditMode.Add)
                     {
                         // The year check skips the join when the invoice date is empty or not
                         // valid.
@@ -554,7 +554,7 @@ namespace Transaction
                         BaseClass.FillTable(dtbl, strSql);
                         // It is applied only in add mode and only when that sale had a positive
                         // handler.
-                        if (dtbl.Rows.Count > 0 && bindingSource.Current != null && dtbl.Rows[0]["HasteId"].ToInt32() > 0 && nAddEditMode == 1)
+                        if (dtbl.Rows.Count > 0 && bindingSource.Current != null && dtbl.Rows[0]["HasteId"].ToInt32() > 0 && nAddEditMode == (int)AddEditMode.Add)
                         {
                             cboHasteId.SelectedValue = dtbl.Rows[0]["HasteId"].ToInt32();
                             ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).HasteId = dtbl.Rows[0]["HasteId"].ToInt32();
@@ -572,7 +572,7 @@ namespace Transaction
 
             // In add mode with last-grid data on, the grid is loaded from the customer's previous
             // sale.
-            if (cboAccId.Focused == true && nAddEditMode == 1 && lLastGridData == true)
+            if (cboAccId.Focused == true && nAddEditMode == (int)AddEditMode.Add && lLastGridData == true)
             {
                 ListFromPrevSale();
             }

@@ -19,12 +19,12 @@ namespace Transaction
         private async void frmPurcMst_SaveAfter_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             UpdateValues();
-            if (Salemst != null && nAddEditMode == 1)
+            if (Salemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Salemst.CrtBy = Liabrary.GlobalVars.gnUserID; 
                 Salemst.CrtDate = DateTime.Now;
             }
-            else if (Salemst != null && nAddEditMode == 2)
+            else if (Salemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Salemst.MdfBy = Liabrary.GlobalVars.gnUserID; 
                 Salemst.MdfDate = DateTime.Now;
@@ -663,7 +663,7 @@ namespace Transaction
                     lblBillOpBal.Text = ActBal.ToString() + " Dr";
                     // Add mode writes the value to the bound entity. Edit mode writes it to the
                     // table directly.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).BillOpBal = Liabrary.Extension.ToDouble(ActBal);
                     }
@@ -727,7 +727,7 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await Liabrary.OnlineFunc.SendSMS(Msg, MobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify,"");
+                        await Liabrary.OnlineFunc.SendSMS(Msg, MobNo, "", cboAccId.SelectedValue.ToInt32(), Entry, Code, ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify,"");
                     }
                 }
                 
@@ -776,7 +776,7 @@ namespace Transaction
                 {
                     if (MessageBox.Show(this, "Send SMS To Agent ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        await Liabrary.OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == 1 ? "Add" : "Edit", nAddEditMode == 1 ? SmsTemplateAdd : SmsTemplateModify, "");
+                        await Liabrary.OnlineFunc.SendSMS(Msg, AgentMobNo, "", cboAgentId.SelectedValue.ToInt32(), Entry, Code, ((Transaction.Models.SaleMst.SaleMst)bindingSource.Current).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                     }
                 }
                 // Same early return as above. When it fires, the last entry date, the RateApp

@@ -19,7 +19,7 @@ namespace Transaction
         {
             // Mode 2 is treated as edit here. Once an e-invoice exists for this record, edits are
             // refused until the module is reopened.
-            if (IsEInvGenrated && nAddEditMode == 2)
+            if (IsEInvGenrated && nAddEditMode == (int)AddEditMode.Edit)
             {
                 MessageBox.Show("After EInvoice generated edit not possible. If you want to edit, please Close this module and Reopen it.", "Alert Message!");
                 e.Cancel = true;
@@ -171,7 +171,7 @@ namespace Transaction
 
                     // Mode 0 skips this check. Today's cash receipts for this party (CVR entries
                     // against a cash account) plus this invoice's cash must not go over the limit.
-                    if (DrLimit > 0 && DrLimit > 0 && TotalCashAmt > 0 && nAddEditMode != 0)
+                    if (DrLimit > 0 && DrLimit > 0 && TotalCashAmt > 0 && nAddEditMode != (int)AddEditMode.View)
                     {
                         using (DataTable Dt = new DataTable())
                         {

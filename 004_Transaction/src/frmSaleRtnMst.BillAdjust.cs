@@ -505,7 +505,7 @@ namespace Transaction
 				e.Handled = true;
 				return;
 			}
-			if ((this.nAddEditMode == 0))
+			if ((this.nAddEditMode == (int)AddEditMode.View))
 			{
 				return;
 			}

@@ -27,7 +27,7 @@ namespace Transaction
                 return;
             }
             // Nothing is computed without a current detail line or outside add or edit mode.
-            if (bindingSourceDet.Current == null || nAddEditMode == 0)
+            if (bindingSourceDet.Current == null || nAddEditMode == (int)AddEditMode.View)
             {
                 return;
             }

@@ -236,7 +236,7 @@ namespace Transaction
         {
             // Attached documents open on F10 only when the alert is enabled and the form is not
             // adding or editing.
-            if (lAttachDocAlert == true && nAddEditMode == 0)
+            if (lAttachDocAlert == true && nAddEditMode == (int)AddEditMode.View)
             {
                 if (e.KeyCode == System.Windows.Forms.Keys.F10)
                 {
@@ -306,7 +306,7 @@ namespace Transaction
         {
             if (((ToolStripButton)(bindingNavigator.Items["btnSave"])).Checked || ((ToolStripButton)(bindingNavigator.Items["btnCancel"])).Checked) return;
 
-            if (nAddEditMode == 0) return;
+            if (nAddEditMode == (int)AddEditMode.View) return;
 
             // Ctrl+R is caught here because the grid's editing control can consume it before
             // KeyDown; the flag makes grdPurc_KeyDown show the last five sales of this item to

@@ -419,7 +419,7 @@ namespace Transaction
 
                     // In add mode, the flag records that an e-invoice now exists for the new
                     // return.
-                    if (nAddEditMode == 1)
+                    if (nAddEditMode == (int)AddEditMode.Add)
                     {
                         IsEInvGenrated = true;
                     }

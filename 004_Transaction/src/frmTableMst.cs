@@ -159,11 +159,11 @@ namespace Transaction
 
         private void frmDenierMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            if (Tablemst != null && nAddEditMode == 1)
+            if (Tablemst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Tablemst.CrtBy = GlobalVars.gnUserID;
             }
-            else if (Tablemst != null && nAddEditMode == 2)
+            else if (Tablemst != null && nAddEditMode == (int)AddEditMode.Edit)
             {
                 Tablemst.MdfBy = GlobalVars.gnUserID;
             }
@@ -350,7 +350,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 string cTmp = ((ZalverioMultiCombo)sender).Text.Trim().ToUpper();
                 if (cTmp != "")
@@ -370,7 +370,7 @@ namespace Transaction
                                 this.cboTableNo.Text = ((Models.TableMst.TableMst)bindingSource.Current).TableNo.Tostring().ToUpper();
                                 return;
                             }
-                            if (nAddEditMode == 1)
+                            if (nAddEditMode == (int)AddEditMode.Add)
                             {
                                 sqlCmdText = @"Select isnull(TableId,0) TableId From " + GlobalVars.gComDatabase + @".dbo.TableMst Where 
                            isnull(TableNo,'') = " + BaseClass.v2c(cTmp, "C");
@@ -387,7 +387,7 @@ namespace Transaction
                                             this.cboTableNo.Text = ((Models.TableMst.TableMst)bindingSource.Current).TableNo.Tostring().Trim();
                                         }
                                         BaseClass.UpdateInCurrent("TableMst", "TableId", nSearchId);
-                                        nAddEditMode = 0;
+                                        nAddEditMode = (int)AddEditMode.View;
                                         this.bindingNavigator.Focus();
                                         bindingNavigator.Items["btnCancel"].Select();
                                         FillViewTable();
@@ -446,7 +446,7 @@ namespace Transaction
             {
                 return;
             }
-            if (nAddEditMode != 0)
+            if (nAddEditMode != (int)AddEditMode.View)
             {
                 if (this.cboTableNo.Text.Tostring()
                                  .Trim() != "")
