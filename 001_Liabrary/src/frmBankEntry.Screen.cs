@@ -69,7 +69,7 @@ namespace Liabrary
             {
                 return;
             }
-            await System.Threading.Tasks.Task.Run(() => BankmstService.Delete(Bankmst.BankId.ToInt32()));
+            await System.Threading.Tasks.Task.Run(() => BankmstService.Delete(Bankmst.BankId));
             FillViewTable();
         }
 

@@ -137,7 +137,7 @@ namespace Liabrary
         private async void FrmItemMstLooms_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (lSaveOrCancel()) { return; }
-            await Task.Run(() => { ItemmstService.Delete(Itemmst.ItemId.ToInt32()); });
+            await Task.Run(() => { ItemmstService.Delete(Itemmst.ItemId); });
             FillViewTable();
         }
 
