@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AcGrpMst", "AcGrpId", AcGrpmst.AcGrpId.ToInt32(), "Insert", db.Entry(AcGrpmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AcGrpMst", "AcGrpId", AcGrpmst.AcGrpId, "Insert", db.Entry(AcGrpmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(AcGrpmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AcGrpMst", "AcGrpId", AcGrpmst.AcGrpId.ToInt32(), "Update", db.Entry(AcGrpmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AcGrpMst", "AcGrpId", AcGrpmst.AcGrpId, "Update", db.Entry(AcGrpmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteAcGrpMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AccMst", "AccId", Accmst.AccId.ToInt32(), "Insert", db.Entry(Accmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AccMst", "AccId", Accmst.AccId, "Insert", db.Entry(Accmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Accmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AccMst", "AccId", Accmst.AccId.ToInt32(), "Update", db.Entry(Accmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AccMst", "AccId", Accmst.AccId, "Update", db.Entry(Accmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteAccMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AreaMst", "AreaId", Areamst.AreaId.ToInt32(), "Insert", db.Entry(Areamst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AreaMst", "AreaId", Areamst.AreaId, "Insert", db.Entry(Areamst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Areamst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AreaMst", "AreaId", Areamst.AreaId.ToInt32(), "Update", db.Entry(Areamst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AreaMst", "AreaId", Areamst.AreaId, "Update", db.Entry(Areamst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteAreaMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

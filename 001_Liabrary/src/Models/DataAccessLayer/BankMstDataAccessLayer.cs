@@ -71,7 +71,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteBankMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CaratMst", "CaratId", Caratmst.CaratId.ToInt32(), "Insert", db.Entry(Caratmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CaratMst", "CaratId", Caratmst.CaratId, "Insert", db.Entry(Caratmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Caratmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CaratMst", "CaratId", Caratmst.CaratId.ToInt32(), "Update", db.Entry(Caratmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CaratMst", "CaratId", Caratmst.CaratId, "Update", db.Entry(Caratmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteCaratMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

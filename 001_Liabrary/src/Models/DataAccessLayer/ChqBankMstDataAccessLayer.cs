@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ChqBankMst", "ChqBankId", ChqBankmst.ChqBankId.ToInt32(), "Insert", db.Entry(ChqBankmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ChqBankMst", "ChqBankId", ChqBankmst.ChqBankId, "Insert", db.Entry(ChqBankmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(ChqBankmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ChqBankMst", "ChqBankId", ChqBankmst.ChqBankId.ToInt32(), "Update", db.Entry(ChqBankmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ChqBankMst", "ChqBankId", ChqBankmst.ChqBankId, "Update", db.Entry(ChqBankmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteChqBankMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CityMst", "CityId", Citymst.CityId.ToInt32(), "Insert", db.Entry(Citymst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CityMst", "CityId", Citymst.CityId, "Insert", db.Entry(Citymst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Citymst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CityMst", "CityId", Citymst.CityId.ToInt32(), "Update", db.Entry(Citymst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CityMst", "CityId", Citymst.CityId, "Update", db.Entry(Citymst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteCityMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -68,7 +68,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteCompMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

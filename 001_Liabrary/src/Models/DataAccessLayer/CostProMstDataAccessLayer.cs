@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CostProMst", "CostProId", CostPromst.CostProId.ToInt32(), "Insert", db.Entry(CostPromst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CostProMst", "CostProId", CostPromst.CostProId, "Insert", db.Entry(CostPromst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(CostPromst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CostProMst", "CostProId", CostPromst.CostProId.ToInt32(), "Update", db.Entry(CostPromst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CostProMst", "CostProId", CostPromst.CostProId, "Update", db.Entry(CostPromst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteCostProMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

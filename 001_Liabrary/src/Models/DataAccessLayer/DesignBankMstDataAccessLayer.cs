@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignBankMst", "DesignBankId", DesignBankmst.DesignBankId.ToInt32(), "Insert", db.Entry(DesignBankmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignBankMst", "DesignBankId", DesignBankmst.DesignBankId, "Insert", db.Entry(DesignBankmst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(DesignBankmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignBankMst", "DesignBankId", DesignBankmst.DesignBankId.ToInt32(), "Update", db.Entry(DesignBankmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignBankMst", "DesignBankId", DesignBankmst.DesignBankId, "Update", db.Entry(DesignBankmst));
             }
             catch
             {
@@ -82,7 +82,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteDesignBankMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

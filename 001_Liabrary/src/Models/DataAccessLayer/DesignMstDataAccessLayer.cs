@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignMst", "DesignId", Designmst.DesignId.ToInt32(), "Insert", db.Entry(Designmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignMst", "DesignId", Designmst.DesignId, "Insert", db.Entry(Designmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Designmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignMst", "DesignId", Designmst.DesignId.ToInt32(), "Update", db.Entry(Designmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignMst", "DesignId", Designmst.DesignId, "Update", db.Entry(Designmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteDesignMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "EmpMst", "EmpId", Empmst.EmpId.ToInt32(), "Insert", db.Entry(Empmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "EmpMst", "EmpId", Empmst.EmpId, "Insert", db.Entry(Empmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Empmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "EmpMst", "EmpId", Empmst.EmpId.ToInt32(), "Update", db.Entry(Empmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "EmpMst", "EmpId", Empmst.EmpId, "Update", db.Entry(Empmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteEmpMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

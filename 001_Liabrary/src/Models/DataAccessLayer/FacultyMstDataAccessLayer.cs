@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "FacultyMst", "FacultyId", Facultymst.FacultyId.ToInt32(), "Insert", db.Entry(Facultymst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "FacultyMst", "FacultyId", Facultymst.FacultyId, "Insert", db.Entry(Facultymst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Facultymst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "FacultyMst", "FacultyId", Facultymst.FacultyId.ToInt32(), "Update", db.Entry(Facultymst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "FacultyMst", "FacultyId", Facultymst.FacultyId, "Update", db.Entry(Facultymst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteFacultyMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

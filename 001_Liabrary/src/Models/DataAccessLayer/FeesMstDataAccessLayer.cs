@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "FeesMst", "FeesId", Feesmst.FeesId.ToInt32(), "Insert", db.Entry(Feesmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "FeesMst", "FeesId", Feesmst.FeesId, "Insert", db.Entry(Feesmst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Feesmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "FeesMst", "FeesId", Feesmst.FeesId.ToInt32(), "Update", db.Entry(Feesmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "FeesMst", "FeesId", Feesmst.FeesId, "Update", db.Entry(Feesmst));
             }
             catch
             {
@@ -76,7 +76,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteFeesMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }
@@ -100,7 +100,7 @@ namespace Liabrary.Models.DataAccessLayer
         /// </summary>
         public void DeleteFeesDet(FeesMst.FeesDet Feesdet)
         {
-            if (Feesdet.FeesDetId.ToInt32() > 0)
+            if (Feesdet.FeesDetId > 0)
             {
                 db.Entry(Feesdet).State = EntityState.Deleted;
             }
@@ -108,7 +108,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    if (Feesdet.FeesDetId.ToInt32() == 0)
+                    if (Feesdet.FeesDetId == 0)
                     {
                         db.Entry(Feesdet).State = EntityState.Detached;
                     }
@@ -131,7 +131,7 @@ namespace Liabrary.Models.DataAccessLayer
         /// </summary>
         public void DeleteFeesSubDet(FeesMst.FeesSubDet FeesSubdet)
         {
-            if (FeesSubdet.FeesSubDetId.ToInt32() > 0)
+            if (FeesSubdet.FeesSubDetId > 0)
             {
                 db.Entry(FeesSubdet).State = EntityState.Deleted;
             }
@@ -139,7 +139,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    if (FeesSubdet.FeesSubDetId.ToInt32() == 0)
+                    if (FeesSubdet.FeesSubDetId == 0)
                     {
                         db.Entry(FeesSubdet).State = EntityState.Detached;
                     }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "GstMst", "GstId", Gstmst.GstId.ToInt32(), "Insert", db.Entry(Gstmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "GstMst", "GstId", Gstmst.GstId, "Insert", db.Entry(Gstmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Gstmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "GstMst", "GstId", Gstmst.GstId.ToInt32(), "Update", db.Entry(Gstmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "GstMst", "GstId", Gstmst.GstId, "Update", db.Entry(Gstmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteGstMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "InsCompMst", "InsCompId", InsCompmst.InsCompId.ToInt32(), "Insert", db.Entry(InsCompmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "InsCompMst", "InsCompId", InsCompmst.InsCompId, "Insert", db.Entry(InsCompmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(InsCompmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "InsCompMst", "InsCompId", InsCompmst.InsCompId.ToInt32(), "Update", db.Entry(InsCompmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "InsCompMst", "InsCompId", InsCompmst.InsCompId, "Update", db.Entry(InsCompmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteInsCompMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

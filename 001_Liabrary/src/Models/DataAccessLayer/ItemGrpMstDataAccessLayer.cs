@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemGrpMst", "ItemGrpId", ItemGrpmst.ItemGrpId.ToInt32(), "Insert", db.Entry(ItemGrpmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemGrpMst", "ItemGrpId", ItemGrpmst.ItemGrpId, "Insert", db.Entry(ItemGrpmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(ItemGrpmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemGrpMst", "ItemGrpId", ItemGrpmst.ItemGrpId.ToInt32(), "Update", db.Entry(ItemGrpmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemGrpMst", "ItemGrpId", ItemGrpmst.ItemGrpId, "Update", db.Entry(ItemGrpmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteItemGrpMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemMst", "ItemId", Itemmst.ItemId.ToInt32(), "Insert", db.Entry(Itemmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemMst", "ItemId", Itemmst.ItemId, "Insert", db.Entry(Itemmst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Itemmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemMst", "ItemId", Itemmst.ItemId.ToInt32(), "Update", db.Entry(Itemmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemMst", "ItemId", Itemmst.ItemId, "Update", db.Entry(Itemmst));
             }
             catch
             {
@@ -80,7 +80,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteItemMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "LotMst", "LotId", Lotmst.LotId.ToInt32(), "Insert", db.Entry(Lotmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "LotMst", "LotId", Lotmst.LotId, "Insert", db.Entry(Lotmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Lotmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "LotMst", "LotId", Lotmst.LotId.ToInt32(), "Update", db.Entry(Lotmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "LotMst", "LotId", Lotmst.LotId, "Update", db.Entry(Lotmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteLotMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "MainCourseMst", "MainCourseId", MainCoursemst.MainCourseId.ToInt32(), "Insert", db.Entry(MainCoursemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "MainCourseMst", "MainCourseId", MainCoursemst.MainCourseId, "Insert", db.Entry(MainCoursemst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(MainCoursemst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "MainCourseMst", "MainCourseId", MainCoursemst.MainCourseId.ToInt32(), "Update", db.Entry(MainCoursemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "MainCourseMst", "MainCourseId", MainCoursemst.MainCourseId, "Update", db.Entry(MainCoursemst));
             }
             catch
             {
@@ -76,7 +76,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteMainCourseMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }
@@ -100,7 +100,7 @@ namespace Liabrary.Models.DataAccessLayer
         /// </summary>
         public void DeleteMainCourseSubDet(MainCourseMst.MainCourseSubDet MainCourseSubdet)
         {
-            if (MainCourseSubdet.MainCourseSubDetId.ToInt32() > 0)
+            if (MainCourseSubdet.MainCourseSubDetId > 0)
             {
                 db.Entry(MainCourseSubdet).State = EntityState.Deleted;
             }
@@ -108,7 +108,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    if (MainCourseSubdet.MainCourseSubDetId.ToInt32() == 0)
+                    if (MainCourseSubdet.MainCourseSubDetId == 0)
                     {
                         db.Entry(MainCourseSubdet).State = EntityState.Detached;
                     }

@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", PartyItemmst.PartyItemId.ToInt32(), "Insert", db.Entry(PartyItemmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", PartyItemmst.PartyItemId, "Insert", db.Entry(PartyItemmst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(PartyItemmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", PartyItemmst.PartyItemId.ToInt32(), "Update", db.Entry(PartyItemmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", PartyItemmst.PartyItemId, "Update", db.Entry(PartyItemmst));
             }
             catch
             {
@@ -74,7 +74,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeletePartyItemMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }
@@ -98,7 +98,7 @@ namespace Liabrary.Models.DataAccessLayer
         /// </summary>
         public void DeletePartyItemDet(PartyItemMst.PartyItemDet PartyItemdet)
         {
-            if (PartyItemdet.PartyItemDetId.ToInt32() > 0)
+            if (PartyItemdet.PartyItemDetId > 0)
             {
                 db.Entry(PartyItemdet).State = EntityState.Deleted;
             }
@@ -106,7 +106,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 try
                 {
-                    if (PartyItemdet.PartyItemDetId.ToInt32() == 0)
+                    if (PartyItemdet.PartyItemDetId == 0)
                     {
                         db.Entry(PartyItemdet).State = EntityState.Detached;
                     }

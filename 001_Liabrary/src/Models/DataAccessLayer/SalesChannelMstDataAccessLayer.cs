@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SalesChannelMst", "SalesChannelId", SalesChannelmst.SalesChannelId.ToInt32(), "Insert", db.Entry(SalesChannelmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SalesChannelMst", "SalesChannelId", SalesChannelmst.SalesChannelId, "Insert", db.Entry(SalesChannelmst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(SalesChannelmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SalesChannelMst", "SalesChannelId", SalesChannelmst.SalesChannelId.ToInt32(), "Update", db.Entry(SalesChannelmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SalesChannelMst", "SalesChannelId", SalesChannelmst.SalesChannelId, "Update", db.Entry(SalesChannelmst));
             }
             catch
             {
@@ -65,7 +65,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteSalesChannelMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SlabMst", "SlabId", Slabmst.SlabId.ToInt32(), "Insert", db.Entry(Slabmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SlabMst", "SlabId", Slabmst.SlabId, "Insert", db.Entry(Slabmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Slabmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SlabMst", "SlabId", Slabmst.SlabId.ToInt32(), "Update", db.Entry(Slabmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SlabMst", "SlabId", Slabmst.SlabId, "Update", db.Entry(Slabmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteSlabMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "StudentMst", "StudentId", Studentmst.StudentId.ToInt32(), "Insert", db.Entry(Studentmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "StudentMst", "StudentId", Studentmst.StudentId, "Insert", db.Entry(Studentmst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Studentmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "StudentMst", "StudentId", Studentmst.StudentId.ToInt32(), "Update", db.Entry(Studentmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "StudentMst", "StudentId", Studentmst.StudentId, "Update", db.Entry(Studentmst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteStudentMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

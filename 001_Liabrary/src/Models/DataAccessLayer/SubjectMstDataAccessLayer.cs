@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SubjectMst", "SubjectId", Subjectmst.SubjectId.ToInt32(), "Insert", db.Entry(Subjectmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SubjectMst", "SubjectId", Subjectmst.SubjectId, "Insert", db.Entry(Subjectmst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Subjectmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SubjectMst", "SubjectId", Subjectmst.SubjectId.ToInt32(), "Update", db.Entry(Subjectmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SubjectMst", "SubjectId", Subjectmst.SubjectId, "Update", db.Entry(Subjectmst));
             }
             catch
             {
@@ -75,7 +75,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteSubjectMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

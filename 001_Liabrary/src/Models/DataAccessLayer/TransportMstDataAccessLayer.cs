@@ -22,7 +22,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "TransportMst", "TransportId", Transportmst.TransportId.ToInt32(), "Insert", db.Entry(Transportmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "TransportMst", "TransportId", Transportmst.TransportId, "Insert", db.Entry(Transportmst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Transportmst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "TransportMst", "TransportId", Transportmst.TransportId.ToInt32(), "Update", db.Entry(Transportmst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "TransportMst", "TransportId", Transportmst.TransportId, "Update", db.Entry(Transportmst));
             }
             catch
             {
@@ -65,7 +65,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteTransportMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -61,7 +61,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteUserMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Liabrary.Models.DataAccessLayer
                 db.SaveChanges();
 
                 // After SaveChanges, so the id the database generated is the one passed on.
-                BaseClass.UpdateInCurrentDatabaseCore(db, "VehicleMst", "VehicleId", Vehiclemst.VehicleId.ToInt32(), "Insert", db.Entry(Vehiclemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "VehicleMst", "VehicleId", Vehiclemst.VehicleId, "Insert", db.Entry(Vehiclemst));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace Liabrary.Models.DataAccessLayer
             {
                 db.Entry(Vehiclemst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "VehicleMst", "VehicleId", Vehiclemst.VehicleId.ToInt32(), "Update", db.Entry(Vehiclemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "VehicleMst", "VehicleId", Vehiclemst.VehicleId, "Update", db.Entry(Vehiclemst));
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
         public void DeleteVehicleMst(int id)
         {
             // An id of zero means nothing was saved, so there is nothing to delete.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }
