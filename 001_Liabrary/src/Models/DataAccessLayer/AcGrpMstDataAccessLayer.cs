@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                AcGrpMst.AcGrpMst book = db.AcGrpMst.Find(id);
-
-                return book;
+                return db.AcGrpMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                AccMst.AccMst book = db.AccMst.Find(id);
-
-                return book;
+                return db.AccMst.Find(id);
             }
             catch (Exception ex)
             {

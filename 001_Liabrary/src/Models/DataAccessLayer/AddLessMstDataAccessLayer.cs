@@ -46,9 +46,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                AddLessMst.AddLessMst book = db.AddLessMst.Find(id);
-
-                return book;
+                return db.AddLessMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                AreaMst.AreaMst book = db.AreaMst.Find(id);
-
-                return book;
+                return db.AreaMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CaratMst.CaratMst book = db.CaratMst.Find(id);
-
-                return book;
+                return db.CaratMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                ChqBankMst.ChqBankMst book = db.ChqBankMst.Find(id);
-
-                return book;
+                return db.ChqBankMst.Find(id);
             }
             catch (Exception ex)
             {

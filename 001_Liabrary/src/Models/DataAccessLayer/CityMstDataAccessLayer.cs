@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CityMst.CityMst book = db.CityMst.Find(id);
-
-                return book;
+                return db.CityMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -54,9 +54,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CompMst.CompMst book = db.CompMst.Find(id);
-
-                return book;
+                return db.CompMst.Find(id);
             }
             catch (Exception ex)
             {

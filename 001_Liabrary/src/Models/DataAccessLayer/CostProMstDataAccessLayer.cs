@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CostProMst.CostProMst book = db.CostProMst.Find(id);
-
-                return book;
+                return db.CostProMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                DesignMst.DesignMst book = db.DesignMst.Find(id);
-
-                return book;
+                return db.DesignMst.Find(id);
             }
             catch (Exception ex)
             {

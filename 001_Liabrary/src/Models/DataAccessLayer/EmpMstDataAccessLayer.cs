@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                EmpMst.EmpMst book = db.EmpMst.Find(id);
-
-                return book;
+                return db.EmpMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                FacultyMst.FacultyMst book = db.FacultyMst.Find(id);
-
-                return book;
+                return db.FacultyMst.Find(id);
             }
             catch (Exception ex)
             {

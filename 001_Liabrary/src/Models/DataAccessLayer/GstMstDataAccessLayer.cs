@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                GstMst.GstMst book = db.GstMst.Find(id);
-
-                return book;
+                return db.GstMst.Find(id);
             }
             catch (Exception ex)
             {

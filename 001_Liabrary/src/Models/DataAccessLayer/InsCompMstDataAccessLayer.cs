@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                InsCompMst.InsCompMst book = db.InsCompMst.Find(id);
-
-                return book;
+                return db.InsCompMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                ItemGrpMst.ItemGrpMst book = db.ItemGrpMst.Find(id);
-
-                return book;
+                return db.ItemGrpMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                LotMst.LotMst book = db.LotMst.Find(id);
-
-                return book;
+                return db.LotMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -46,9 +46,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                PassMst.PassMst book = db.PassMst.Find(id);
-
-                return book;
+                return db.PassMst.Find(id);
             }
             catch (Exception ex)
             {

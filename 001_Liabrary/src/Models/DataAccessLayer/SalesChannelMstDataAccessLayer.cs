@@ -51,9 +51,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                SalesChannelMst.SalesChannelMst book = db.SalesChannelMst.Find(id);
-
-                return book;
+                return db.SalesChannelMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                SlabMst.SlabMst book = db.SlabMst.Find(id);
-
-                return book;
+                return db.SlabMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                StudentMst.StudentMst book = db.StudentMst.Find(id);
-
-                return book;
+                return db.StudentMst.Find(id);
             }
             catch (Exception ex)
             {

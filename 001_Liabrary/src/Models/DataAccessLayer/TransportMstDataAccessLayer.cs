@@ -51,9 +51,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                TransportMst.TransportMst book = db.TransportMst.Find(id);
-
-                return book;
+                return db.TransportMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -47,9 +47,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                UserMst.UserMst book = db.UserMst.Find(id);
-
-                return book;
+                return db.UserMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,9 +50,7 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                VehicleMst.VehicleMst book = db.VehicleMst.Find(id);
-
-                return book;
+                return db.VehicleMst.Find(id);
             }
             catch (Exception ex)
             {
