@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                AcGrpMst.AcGrpMst book = db.AcGrpMst.Find(id);
-                db.AcGrpMst.Remove(book);
+                AcGrpMst.AcGrpMst AcGrpmst = db.AcGrpMst.Find(id);
+                db.AcGrpMst.Remove(AcGrpmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AcGrpMst", "AcGrpId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AcGrpMst", "AcGrpId", id, "Delete", db.Entry(AcGrpmst));
             }
             catch
             {

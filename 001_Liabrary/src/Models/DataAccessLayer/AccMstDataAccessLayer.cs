@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                AccMst.AccMst book = db.AccMst.Find(id);
-                db.AccMst.Remove(book);
+                AccMst.AccMst Accmst = db.AccMst.Find(id);
+                db.AccMst.Remove(Accmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AccMst", "AccId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AccMst", "AccId", id, "Delete", db.Entry(Accmst));
             }
             catch
             {

@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                AreaMst.AreaMst book = db.AreaMst.Find(id);
-                db.AreaMst.Remove(book);
+                AreaMst.AreaMst Areamst = db.AreaMst.Find(id);
+                db.AreaMst.Remove(Areamst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "AreaMst", "AreaId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "AreaMst", "AreaId", id, "Delete", db.Entry(Areamst));
             }
             catch
             {

@@ -47,11 +47,11 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                BankMst.BankMst book = db.BankMst.Find(id);
+                BankMst.BankMst Bankmst = db.BankMst.Find(id);
 
-                if (book != null)
+                if (Bankmst != null)
                 {
-                    db.Entry(book)
+                    db.Entry(Bankmst)
                        .Collection(p => p.BankDet)
                        .Query()
                        .Include(p => p.AdjBill)
@@ -59,7 +59,7 @@ namespace Liabrary.Models.DataAccessLayer
                        .Load();
                 }
 
-                return book;
+                return Bankmst;
             }
             catch (Exception ex)
             {
@@ -78,8 +78,8 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                BankMst.BankMst book = db.BankMst.Find(id);
-                db.BankMst.Remove(book);
+                BankMst.BankMst Bankmst = db.BankMst.Find(id);
+                db.BankMst.Remove(Bankmst);
                 db.SaveChanges();
             }
             catch

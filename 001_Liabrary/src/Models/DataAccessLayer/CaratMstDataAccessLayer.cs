@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CaratMst.CaratMst book = db.CaratMst.Find(id);
-                db.CaratMst.Remove(book);
+                CaratMst.CaratMst Caratmst = db.CaratMst.Find(id);
+                db.CaratMst.Remove(Caratmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CaratMst", "CaratId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CaratMst", "CaratId", id, "Delete", db.Entry(Caratmst));
             }
             catch
             {

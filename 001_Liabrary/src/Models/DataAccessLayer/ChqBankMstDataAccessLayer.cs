@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                ChqBankMst.ChqBankMst book = db.ChqBankMst.Find(id);
-                db.ChqBankMst.Remove(book);
+                ChqBankMst.ChqBankMst ChqBankmst = db.ChqBankMst.Find(id);
+                db.ChqBankMst.Remove(ChqBankmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ChqBankMst", "ChqBankId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ChqBankMst", "ChqBankId", id, "Delete", db.Entry(ChqBankmst));
             }
             catch
             {

@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CityMst.CityMst book = db.CityMst.Find(id);
-                db.CityMst.Remove(book);
+                CityMst.CityMst Citymst = db.CityMst.Find(id);
+                db.CityMst.Remove(Citymst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CityMst", "CityId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CityMst", "CityId", id, "Delete", db.Entry(Citymst));
             }
             catch
             {

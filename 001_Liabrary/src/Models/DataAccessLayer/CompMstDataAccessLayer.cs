@@ -73,8 +73,8 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CompMst.CompMst book = db.CompMst.Find(id);
-                db.CompMst.Remove(book);
+                CompMst.CompMst Compmst = db.CompMst.Find(id);
+                db.CompMst.Remove(Compmst);
                 db.SaveChanges();
             }
             catch

@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                CostProMst.CostProMst book = db.CostProMst.Find(id);
-                db.CostProMst.Remove(book);
+                CostProMst.CostProMst CostPromst = db.CostProMst.Find(id);
+                db.CostProMst.Remove(CostPromst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "CostProMst", "CostProId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "CostProMst", "CostProId", id, "Delete", db.Entry(CostPromst));
             }
             catch
             {

@@ -51,18 +51,18 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                DesignBankMst.DesignBankMst book = db.DesignBankMst.Find(id);
+                DesignBankMst.DesignBankMst DesignBankmst = db.DesignBankMst.Find(id);
 
-                if (book != null)
+                if (DesignBankmst != null)
                 {
-                    db.Entry(book)
+                    db.Entry(DesignBankmst)
                        .Collection(p => p.DesignBankWpDet)
                        .Query()
                        .AsTracking()
                        .OrderBy(c => c.SrNo)
                        .Load();
 
-                    db.Entry(book)
+                    db.Entry(DesignBankmst)
                        .Collection(p => p.DesignBankWfDet)
                        .Query()
                        .AsTracking()
@@ -70,7 +70,7 @@ namespace Liabrary.Models.DataAccessLayer
                        .Load();
                 }
 
-                return book;
+                return DesignBankmst;
             }
             catch (Exception ex)
             {
@@ -89,10 +89,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                DesignBankMst.DesignBankMst book = db.DesignBankMst.Find(id);
-                db.DesignBankMst.Remove(book);
+                DesignBankMst.DesignBankMst DesignBankmst = db.DesignBankMst.Find(id);
+                db.DesignBankMst.Remove(DesignBankmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignBankMst", "DesignBankId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignBankMst", "DesignBankId", id, "Delete", db.Entry(DesignBankmst));
             }
             catch
             {

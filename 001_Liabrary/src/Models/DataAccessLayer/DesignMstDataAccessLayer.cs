@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                DesignMst.DesignMst book = db.DesignMst.Find(id);
-                db.DesignMst.Remove(book);
+                DesignMst.DesignMst Designmst = db.DesignMst.Find(id);
+                db.DesignMst.Remove(Designmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignMst", "DesignId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "DesignMst", "DesignId", id, "Delete", db.Entry(Designmst));
             }
             catch
             {

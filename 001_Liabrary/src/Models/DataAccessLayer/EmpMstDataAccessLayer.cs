@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                EmpMst.EmpMst book = db.EmpMst.Find(id);
-                db.EmpMst.Remove(book);
+                EmpMst.EmpMst Empmst = db.EmpMst.Find(id);
+                db.EmpMst.Remove(Empmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "EmpMst", "EmpId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "EmpMst", "EmpId", id, "Delete", db.Entry(Empmst));
             }
             catch
             {

@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                FacultyMst.FacultyMst book = db.FacultyMst.Find(id);
-                db.FacultyMst.Remove(book);
+                FacultyMst.FacultyMst Facultymst = db.FacultyMst.Find(id);
+                db.FacultyMst.Remove(Facultymst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "FacultyMst", "FacultyId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "FacultyMst", "FacultyId", id, "Delete", db.Entry(Facultymst));
             }
             catch
             {

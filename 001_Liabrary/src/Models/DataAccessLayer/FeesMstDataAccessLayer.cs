@@ -51,11 +51,11 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                FeesMst.FeesMst book = db.FeesMst.Find(id);
+                FeesMst.FeesMst Feesmst = db.FeesMst.Find(id);
 
-                if (book != null)
+                if (Feesmst != null)
                 {
-                    db.Entry(book)
+                    db.Entry(Feesmst)
                        .Collection(p => p.FeesDet)
                        .Query()
                        .Include(p => p.FeesSubDet)
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
                        .Load();
                 }
 
-                return book;
+                return Feesmst;
             }
             catch (Exception ex)
             {
@@ -83,10 +83,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                FeesMst.FeesMst book = db.FeesMst.Find(id);
-                db.FeesMst.Remove(book);
+                FeesMst.FeesMst Feesmst = db.FeesMst.Find(id);
+                db.FeesMst.Remove(Feesmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "FeesMst", "FeesId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "FeesMst", "FeesId", id, "Delete", db.Entry(Feesmst));
             }
             catch
             {

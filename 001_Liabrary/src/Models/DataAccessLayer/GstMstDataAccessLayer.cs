@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                GstMst.GstMst book = db.GstMst.Find(id);
-                db.GstMst.Remove(book);
+                GstMst.GstMst Gstmst = db.GstMst.Find(id);
+                db.GstMst.Remove(Gstmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "GstMst", "GstId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "GstMst", "GstId", id, "Delete", db.Entry(Gstmst));
             }
             catch
             {

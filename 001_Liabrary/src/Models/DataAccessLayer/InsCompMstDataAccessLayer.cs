@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                InsCompMst.InsCompMst book = db.InsCompMst.Find(id);
-                db.InsCompMst.Remove(book);
+                InsCompMst.InsCompMst InsCompmst = db.InsCompMst.Find(id);
+                db.InsCompMst.Remove(InsCompmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "InsCompMst", "InsCompId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "InsCompMst", "InsCompId", id, "Delete", db.Entry(InsCompmst));
             }
             catch
             {

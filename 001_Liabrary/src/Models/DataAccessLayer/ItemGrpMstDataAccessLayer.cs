@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                ItemGrpMst.ItemGrpMst book = db.ItemGrpMst.Find(id);
-                db.ItemGrpMst.Remove(book);
+                ItemGrpMst.ItemGrpMst ItemGrpmst = db.ItemGrpMst.Find(id);
+                db.ItemGrpMst.Remove(ItemGrpmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemGrpMst", "ItemGrpId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemGrpMst", "ItemGrpId", id, "Delete", db.Entry(ItemGrpmst));
             }
             catch
             {

@@ -51,24 +51,24 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                ItemMst.ItemMst book = db.ItemMst.Find(id);
+                ItemMst.ItemMst Itemmst = db.ItemMst.Find(id);
 
-                if (book != null)
+                if (Itemmst != null)
                 {
-                    db.Entry(book)
+                    db.Entry(Itemmst)
                        .Collection(p => p.ItemDet)
                        .Query()
                        .AsTracking()
                        .Load();
 
-                    db.Entry(book)
+                    db.Entry(Itemmst)
                        .Collection(p => p.ItemOtherDet)
                        .Query()
                        .AsTracking()
                        .Load();
                 }
 
-                return book;
+                return Itemmst;
             }
             catch (Exception ex)
             {
@@ -87,10 +87,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                ItemMst.ItemMst book = db.ItemMst.Find(id);
-                db.ItemMst.Remove(book);
+                ItemMst.ItemMst Itemmst = db.ItemMst.Find(id);
+                db.ItemMst.Remove(Itemmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemMst", "ItemId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "ItemMst", "ItemId", id, "Delete", db.Entry(Itemmst));
             }
             catch
             {

@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                LotMst.LotMst book = db.LotMst.Find(id);
-                db.LotMst.Remove(book);
+                LotMst.LotMst Lotmst = db.LotMst.Find(id);
+                db.LotMst.Remove(Lotmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "LotMst", "LotId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "LotMst", "LotId", id, "Delete", db.Entry(Lotmst));
             }
             catch
             {

@@ -51,11 +51,11 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                MainCourseMst.MainCourseMst book = db.MainCourseMst.Find(id);
+                MainCourseMst.MainCourseMst MainCoursemst = db.MainCourseMst.Find(id);
 
-                if (book != null)
+                if (MainCoursemst != null)
                 {
-                    db.Entry(book)
+                    db.Entry(MainCoursemst)
                        .Collection(p => p.MainCourseDet)
                        .Query()
                        .Include(p => p.MainCourseSubDet)
@@ -64,7 +64,7 @@ namespace Liabrary.Models.DataAccessLayer
                        .Load();
                 }
 
-                return book;
+                return MainCoursemst;
             }
             catch (Exception ex)
             {
@@ -83,10 +83,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                MainCourseMst.MainCourseMst book = db.MainCourseMst.Find(id);
-                db.MainCourseMst.Remove(book);
+                MainCourseMst.MainCourseMst MainCoursemst = db.MainCourseMst.Find(id);
+                db.MainCourseMst.Remove(MainCoursemst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "MainCourseMst", "MainCourseId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "MainCourseMst", "MainCourseId", id, "Delete", db.Entry(MainCoursemst));
             }
             catch
             {

@@ -51,18 +51,18 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                PartyItemMst.PartyItemMst book = db.PartyItemMst.Find(id);
+                PartyItemMst.PartyItemMst PartyItemmst = db.PartyItemMst.Find(id);
 
-                if (book != null)
+                if (PartyItemmst != null)
                 {
-                    db.Entry(book)
+                    db.Entry(PartyItemmst)
                        .Collection(p => p.PartyItemDet)
                        .Query()
                        .AsTracking()
                        .Load();
                 }
 
-                return book;
+                return PartyItemmst;
             }
             catch (Exception ex)
             {
@@ -81,10 +81,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                PartyItemMst.PartyItemMst book = db.PartyItemMst.Find(id);
-                db.PartyItemMst.Remove(book);
+                PartyItemMst.PartyItemMst PartyItemmst = db.PartyItemMst.Find(id);
+                db.PartyItemMst.Remove(PartyItemmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "PartyItemMst", "PartyItemId", id, "Delete", db.Entry(PartyItemmst));
             }
             catch
             {

@@ -65,8 +65,8 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                PassMst.PassMst book = db.PassMst.Find(id);
-                db.PassMst.Remove(book);
+                PassMst.PassMst Passmst = db.PassMst.Find(id);
+                db.PassMst.Remove(Passmst);
                 db.SaveChanges();
             }
             catch

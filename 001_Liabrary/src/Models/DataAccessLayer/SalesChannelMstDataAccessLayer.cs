@@ -70,10 +70,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                SalesChannelMst.SalesChannelMst book = db.SalesChannelMst.Find(id);
-                db.SalesChannelMst.Remove(book);
+                SalesChannelMst.SalesChannelMst SalesChannelmst = db.SalesChannelMst.Find(id);
+                db.SalesChannelMst.Remove(SalesChannelmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SalesChannelMst", "SalesChannelId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SalesChannelMst", "SalesChannelId", id, "Delete", db.Entry(SalesChannelmst));
             }
             catch
             {

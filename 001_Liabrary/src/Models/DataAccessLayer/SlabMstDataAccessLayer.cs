@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                SlabMst.SlabMst book = db.SlabMst.Find(id);
-                db.SlabMst.Remove(book);
+                SlabMst.SlabMst Slabmst = db.SlabMst.Find(id);
+                db.SlabMst.Remove(Slabmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SlabMst", "SlabId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SlabMst", "SlabId", id, "Delete", db.Entry(Slabmst));
             }
             catch
             {

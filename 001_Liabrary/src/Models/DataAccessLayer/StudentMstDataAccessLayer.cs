@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                StudentMst.StudentMst book = db.StudentMst.Find(id);
-                db.StudentMst.Remove(book);
+                StudentMst.StudentMst Studentmst = db.StudentMst.Find(id);
+                db.StudentMst.Remove(Studentmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "StudentMst", "StudentId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "StudentMst", "StudentId", id, "Delete", db.Entry(Studentmst));
             }
             catch
             {

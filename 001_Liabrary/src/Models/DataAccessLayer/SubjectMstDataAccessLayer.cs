@@ -51,11 +51,11 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                SubjectMst.SubjectMst book = db.SubjectMst.Find(id);
+                SubjectMst.SubjectMst Subjectmst = db.SubjectMst.Find(id);
 
-                if (book != null)
+                if (Subjectmst != null)
                 {
-                    db.Entry(book)
+                    db.Entry(Subjectmst)
                        .Collection(p => p.SubjectDet)
                        .Query()
                        .AsTracking()
@@ -63,7 +63,7 @@ namespace Liabrary.Models.DataAccessLayer
                        .Load();
                 }
 
-                return book;
+                return Subjectmst;
             }
             catch (Exception ex)
             {
@@ -82,10 +82,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                SubjectMst.SubjectMst book = db.SubjectMst.Find(id);
-                db.SubjectMst.Remove(book);
+                SubjectMst.SubjectMst Subjectmst = db.SubjectMst.Find(id);
+                db.SubjectMst.Remove(Subjectmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "SubjectMst", "SubjectId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "SubjectMst", "SubjectId", id, "Delete", db.Entry(Subjectmst));
             }
             catch
             {

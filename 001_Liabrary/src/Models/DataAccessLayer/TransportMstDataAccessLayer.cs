@@ -70,10 +70,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                TransportMst.TransportMst book = db.TransportMst.Find(id);
-                db.TransportMst.Remove(book);
+                TransportMst.TransportMst Transportmst = db.TransportMst.Find(id);
+                db.TransportMst.Remove(Transportmst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "TransportMst", "TransportId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "TransportMst", "TransportId", id, "Delete", db.Entry(Transportmst));
             }
             catch
             {

@@ -66,8 +66,8 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                UserMst.UserMst book = db.UserMst.Find(id);
-                db.UserMst.Remove(book);
+                UserMst.UserMst Usermst = db.UserMst.Find(id);
+                db.UserMst.Remove(Usermst);
                 db.SaveChanges();
             }
             catch

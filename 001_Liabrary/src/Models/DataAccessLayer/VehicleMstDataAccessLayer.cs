@@ -69,10 +69,10 @@ namespace Liabrary.Models.DataAccessLayer
 
             try
             {
-                VehicleMst.VehicleMst book = db.VehicleMst.Find(id);
-                db.VehicleMst.Remove(book);
+                VehicleMst.VehicleMst Vehiclemst = db.VehicleMst.Find(id);
+                db.VehicleMst.Remove(Vehiclemst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "VehicleMst", "VehicleId", id, "Delete", db.Entry(book));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "VehicleMst", "VehicleId", id, "Delete", db.Entry(Vehiclemst));
             }
             catch
             {
