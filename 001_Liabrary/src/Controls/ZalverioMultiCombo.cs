@@ -51,7 +51,7 @@ namespace Liabrary
         public string FormName_WithDll { get; set; } = "";
 
         /// <summary>How many columns the drop-down shows (ColumnsToDisplay.All = 0: every column).</summary>
-        [DefaultValue(0)]
+        [DefaultValue(ColumnsToDisplay.All)]
         public int ColsToDisp { get; set; }
 
         [DefaultValue(false)]
