@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteAgPayRecDet(AgPayRecDet AgPayRecdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (AgPayRecdet.AgPayRecDetId.ToInt32() > 0)
+            if (AgPayRecdet.AgPayRecDetId > 0)
             {
                 db.Entry(AgPayRecdet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteAgPayRecMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

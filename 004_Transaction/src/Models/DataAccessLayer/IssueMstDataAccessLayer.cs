@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteIssueDet(IssueDet Issuedet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (Issuedet.IssueDetId.ToInt32() > 0)
+            if (Issuedet.IssueDetId > 0)
             {
                 db.Entry(Issuedet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteIssueMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

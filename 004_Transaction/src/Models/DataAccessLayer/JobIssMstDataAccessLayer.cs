@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteMillSentMst(MillSentMst.MillSentMst MillSentmst)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (MillSentmst.MillSentId.ToInt32() > 0)
+            if (MillSentmst.MillSentId > 0)
             {
                 db.Entry(MillSentmst).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteJobIssMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

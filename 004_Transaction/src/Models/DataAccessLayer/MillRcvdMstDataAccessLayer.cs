@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteMillRcvdDet(MillRcvdDet MillRcvddet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (MillRcvddet.MillRcvdDetId.ToInt32() > 0)
+            if (MillRcvddet.MillRcvdDetId > 0)
             {
                 db.Entry(MillRcvddet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteMillRcvdMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

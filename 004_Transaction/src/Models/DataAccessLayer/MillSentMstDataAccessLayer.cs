@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteMillSentDet(MillSentDet MillSentdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (MillSentdet.MillSentDetId.ToInt32() > 0)
+            if (MillSentdet.MillSentDetId > 0)
             {
                 db.Entry(MillSentdet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteMillSentMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

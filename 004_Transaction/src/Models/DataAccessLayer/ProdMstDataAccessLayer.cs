@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteProdDet(ProdDet Proddet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (Proddet.ProdDetId.ToInt32() > 0)
+            if (Proddet.ProdDetId > 0)
             {
                 db.Entry(Proddet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteProdMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcChlnDet(PurcChlnDet PurcChlndet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (PurcChlndet.PurcChlnDetId.ToInt32() > 0)
+            if (PurcChlndet.PurcChlnDetId > 0)
             {
                 db.Entry(PurcChlndet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcChlnMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcInqDet(PurcInqDet PurcInqdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (PurcInqdet.PurcInqDetId.ToInt32() > 0)
+            if (PurcInqdet.PurcInqDetId > 0)
             {
                 db.Entry(PurcInqdet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcInqMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcOrdDet(PurcOrdDet PurcOrddet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (PurcOrddet.PurcOrdDetId.ToInt32() > 0)
+            if (PurcOrddet.PurcOrdDetId > 0)
             {
                 db.Entry(PurcOrddet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcOrdMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

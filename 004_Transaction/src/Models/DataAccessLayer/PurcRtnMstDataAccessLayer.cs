@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcRtnDet(PurcRtnDet PurcRtndet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (PurcRtndet.PurcRtnDetId.ToInt32() > 0)
+            if (PurcRtndet.PurcRtnDetId > 0)
             {
                 db.Entry(PurcRtndet).State = EntityState.Deleted;
             }
@@ -38,7 +38,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcRtnAdjDet(PurcRtnAdjDet PurcRtnAdjdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (PurcRtnAdjdet.PurcRtnAdjDetId.ToInt32() > 0)
+            if (PurcRtnAdjdet.PurcRtnAdjDetId > 0)
             {
                 db.Entry(PurcRtnAdjdet).State = EntityState.Deleted;
             }
@@ -59,7 +59,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcRtnSubDet(PurcRtnSubDet PurcRtnSubdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (PurcRtnSubdet.PurcRtnSubDetId.ToInt32() > 0)
+            if (PurcRtnSubdet.PurcRtnSubDetId > 0)
             {
                 db.Entry(PurcRtnSubdet).State = EntityState.Deleted;
             }
@@ -130,7 +130,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeletePurcRtnMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteRcvdDet(RcvdDet Rcvddet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (Rcvddet.RcvdDetId.ToInt32() > 0)
+            if (Rcvddet.RcvdDetId > 0)
             {
                 db.Entry(Rcvddet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteRcvdMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         /// <summary>Lines deleted before they were ever saved (DeleteReserveDet leaves them Unchanged) are kept out of the save.</summary>
         void RemoveDeletedUnsavedLines(ReserveMst.ReserveMst Reservemst)
         {
-            foreach (ReserveDet Reservedet in Reservemst.ReserveDet.Where(p => p.ReserveDetId.ToInt32() == 0 && db.Entry(p).State == EntityState.Unchanged).ToList())
+            foreach (ReserveDet Reservedet in Reservemst.ReserveDet.Where(p => p.ReserveDetId == 0 && db.Entry(p).State == EntityState.Unchanged).ToList())
             {
                 Reservemst.ReserveDet.Remove(Reservedet);
                 db.Entry(Reservedet).State = EntityState.Detached;
@@ -27,7 +27,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteReserveDet(ReserveDet Reservedet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (Reservedet.ReserveDetId.ToInt32() > 0)
+            if (Reservedet.ReserveDetId > 0)
             {
                 db.Entry(Reservedet).State = EntityState.Deleted;
             }
@@ -100,7 +100,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteReserveMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -21,7 +21,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.RoomMst.Add(Roommst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomMst", "RoomId", Roommst.RoomId.ToInt32(), "Insert", db.Entry(Roommst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomMst", "RoomId", Roommst.RoomId, "Insert", db.Entry(Roommst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.Entry(Roommst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomMst", "RoomId", Roommst.RoomId.ToInt32(), "Update", db.Entry(Roommst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomMst", "RoomId", Roommst.RoomId, "Update", db.Entry(Roommst));
             }
             catch
             {
@@ -63,7 +63,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteRoomMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

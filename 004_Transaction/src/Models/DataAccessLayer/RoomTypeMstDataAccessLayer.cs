@@ -21,7 +21,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.RoomTypeMst.Add(RoomTypemst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomTypeMst", "RoomTypeId", RoomTypemst.RoomTypeId.ToInt32(), "Insert", db.Entry(RoomTypemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomTypeMst", "RoomTypeId", RoomTypemst.RoomTypeId, "Insert", db.Entry(RoomTypemst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.Entry(RoomTypemst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomTypeMst", "RoomTypeId", RoomTypemst.RoomTypeId.ToInt32(), "Update", db.Entry(RoomTypemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "RoomTypeMst", "RoomTypeId", RoomTypemst.RoomTypeId, "Update", db.Entry(RoomTypemst));
             }
             catch
             {
@@ -63,7 +63,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteRoomTypeMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteSaleInqDet(SaleInqDet SaleInqdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (SaleInqdet.SaleInqDetId.ToInt32() > 0)
+            if (SaleInqdet.SaleInqDetId > 0)
             {
                 db.Entry(SaleInqdet).State = EntityState.Deleted;
             }
@@ -87,7 +87,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteSaleInqMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteSaleRtnDet(SaleRtnDet SaleRtndet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (SaleRtndet.SaleRtnDetId.ToInt32() > 0)
+            if (SaleRtndet.SaleRtnDetId > 0)
             {
                 db.Entry(SaleRtndet).State = EntityState.Deleted;
             }
@@ -38,7 +38,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteSaleRtnAdjDet(SaleRtnAdjDet SaleRtnAdjdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (SaleRtnAdjdet.SaleRtnAdjDetId.ToInt32() > 0)
+            if (SaleRtnAdjdet.SaleRtnAdjDetId > 0)
             {
                 db.Entry(SaleRtnAdjdet).State = EntityState.Deleted;
             }
@@ -59,7 +59,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteSaleRtnSubDet(SaleRtnSubDet SaleRtnSubdet)
         {
             // A saved line is marked for deletion; an unsaved one is kept out of the next save.
-            if (SaleRtnSubdet.SaleRtnSubDetId.ToInt32() > 0)
+            if (SaleRtnSubdet.SaleRtnSubDetId > 0)
             {
                 db.Entry(SaleRtnSubdet).State = EntityState.Deleted;
             }
@@ -130,7 +130,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteSaleRtnMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

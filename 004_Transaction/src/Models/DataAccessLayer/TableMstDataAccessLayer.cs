@@ -21,7 +21,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.TableMst.Add(Tablemst);
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "TableMst", "TableId", Tablemst.TableId.ToInt32(), "Insert", db.Entry(Tablemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "TableMst", "TableId", Tablemst.TableId, "Insert", db.Entry(Tablemst));
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace Transaction.Models.DataAccessLayer
             {
                 db.Entry(Tablemst).State = EntityState.Modified;
                 db.SaveChanges();
-                BaseClass.UpdateInCurrentDatabaseCore(db, "TableMst", "TableId", Tablemst.TableId.ToInt32(), "Update", db.Entry(Tablemst));
+                BaseClass.UpdateInCurrentDatabaseCore(db, "TableMst", "TableId", Tablemst.TableId, "Update", db.Entry(Tablemst));
             }
             catch
             {
@@ -63,7 +63,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteTableMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }

@@ -61,7 +61,7 @@ namespace Transaction.Models.DataAccessLayer
         public void DeleteWvrOrdMst(int id)
         {
             // An id of zero means nothing was saved.
-            if (id.ToInt32() == 0)
+            if (id == 0)
             {
                 return;
             }
