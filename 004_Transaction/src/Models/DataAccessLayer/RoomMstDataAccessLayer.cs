@@ -50,8 +50,7 @@ namespace Transaction.Models.DataAccessLayer
             db = new RoomMstContext(GlobalVars.connectionString);
             try
             {
-                RoomMst.RoomMst Roommst = db.RoomMst.Find(id);
-                return Roommst;
+                return db.RoomMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,8 +50,7 @@ namespace Transaction.Models.DataAccessLayer
             db = new RoomTypeMstContext(GlobalVars.connectionString);
             try
             {
-                RoomTypeMst.RoomTypeMst RoomTypemst = db.RoomTypeMst.Find(id);
-                return RoomTypemst;
+                return db.RoomTypeMst.Find(id);
             }
             catch (Exception ex)
             {

@@ -50,8 +50,7 @@ namespace Transaction.Models.DataAccessLayer
             db = new TableMstContext(GlobalVars.connectionString);
             try
             {
-                TableMst.TableMst Tablemst = db.TableMst.Find(id);
-                return Tablemst;
+                return db.TableMst.Find(id);
             }
             catch (Exception ex)
             {

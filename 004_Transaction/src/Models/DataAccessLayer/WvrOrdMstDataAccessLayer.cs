@@ -48,8 +48,7 @@ namespace Transaction.Models.DataAccessLayer
             db = new WvrOrdMstContext(GlobalVars.connectionString);
             try
             {
-                WvrOrdMst.WvrOrdMst WvrOrdmst = db.WvrOrdMst.Find(id);
-                return WvrOrdmst;
+                return db.WvrOrdMst.Find(id);
             }
             catch (Exception ex)
             {
