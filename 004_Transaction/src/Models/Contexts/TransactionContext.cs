@@ -27,16 +27,16 @@ namespace Transaction.Models
         {
             // Keys make the navigations of each keyed entity reachable, which can add more
             // entities, so go round until every entity has its key.
-            bool lFlag = true;
-            while (lFlag)
+            bool lKeyAdded = true;
+            while (lKeyAdded)
             {
-                lFlag = false;
+                lKeyAdded = false;
                 foreach (var entity in modelBuilder.Model.GetEntityTypes().Where(p => p.FindPrimaryKey() == null).ToList())
                 {
                     string cName = entity.ClrType.Name;
                     cName = (cName.EndsWith("Mst") ? cName.Substring(0, cName.Length - 3) : cName) + "Id";
                     modelBuilder.Entity(entity.ClrType).HasKey(cName);
-                    lFlag = true;
+                    lKeyAdded = true;
                 }
             }
             // A record's lines go with it: the links GetTables declares Cascade (table.column).
