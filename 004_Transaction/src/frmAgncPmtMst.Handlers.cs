@@ -89,7 +89,7 @@ namespace Transaction
                     {
                         da.SelectCommand.Parameters.AddWithValue("@Entry", Entry);
                         da.SelectCommand.Parameters.AddWithValue("@Code", Code);
-                        da.SelectCommand.Parameters.AddWithValue("@BranchId", GlobalVars.gnBranchId.ToInt32());
+                        da.SelectCommand.Parameters.AddWithValue("@BranchId", GlobalVars.gnBranchId);
                         da.Fill(dt);
                         if (dt.Rows.Count > 0)
                         {

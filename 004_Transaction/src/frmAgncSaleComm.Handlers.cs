@@ -30,7 +30,7 @@ namespace Transaction
             else
             {
                 SalemstService.Create(Salemst);
-                nSearchId = Salemst.SaleId.ToInt32();
+                nSearchId = Salemst.SaleId;
             }
             BaseClass.DeleFromJournal((bindingSource.Current as SaleMst).SaleId, Entry);
             if (lPrintAlert && MessageBox.Show(this, "Print this transaction ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -44,7 +44,7 @@ namespace Transaction
             {
                 if (lSMSAlert && MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    await OnlineFunc.SendSMS(cMsg, row["MobNo"].Tostring().Trim(), "", cboAccId.SelectedValue.ToInt32(), Entry, Code, (bindingSource.Current as SaleMst).SaleId.ToInt32(), nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
+                    await OnlineFunc.SendSMS(cMsg, row["MobNo"].Tostring().Trim(), "", cboAccId.SelectedValue.ToInt32(), Entry, Code, (bindingSource.Current as SaleMst).SaleId, nAddEditMode == (int)AddEditMode.Add ? "Add" : "Edit", nAddEditMode == (int)AddEditMode.Add ? SmsTemplateAdd : SmsTemplateModify, "");
                 }
             }
             FillViewTable();

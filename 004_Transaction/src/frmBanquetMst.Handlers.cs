@@ -183,13 +183,13 @@ namespace Transaction
             else
             {
                 ReservemstService.Create(Reservemst);
-                nSearchId = Reservemst.ReserveId.ToInt32();
+                nSearchId = Reservemst.ReserveId;
             }
 
             ReserveMst oMst = (ReserveMst)bindingSource.Current;
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
             string cForm = "Transaction.frmBanquetMst";
-            int nReserveId = oMst.ReserveId.ToInt32();
+            int nReserveId = oMst.ReserveId;
             int nAccId = oMst.AccId.ToInt32();
             int nBookId = oMst.BookId.ToInt32();
             double nNetAmt = oMst.NetAmt.ToDouble();

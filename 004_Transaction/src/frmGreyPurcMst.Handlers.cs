@@ -55,7 +55,7 @@ namespace Transaction
             else
             {
                 PurcmstService.Create(Purcmst);
-                nSearchId = Purcmst.PurcId.ToInt32();
+                nSearchId = Purcmst.PurcId;
             }
             // The bill is posted as frmPurcMst posts a purchase: earlier lines go first, then the
             // book is debited and the weaver credited; opening entries (GOPN) post nothing.

@@ -114,7 +114,7 @@ namespace Transaction
             else
             {
                 PurcRtnmstService.Create(PurcRtnmst);
-                nSearchId = PurcRtnmst.PurcRtnId.ToInt32();
+                nSearchId = PurcRtnmst.PurcRtnId;
             }
             // Posted as the purchase-return import posts a return: the weaver debited and the book
             // credited; a return not spread over bills ("INVOICE") stands as a bill of its own.
@@ -143,7 +143,7 @@ namespace Transaction
             {
                 if (ParamCombo != null)
                 {
-                    nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+                    nSearchId = ParamCombo.Items[2].ToInt32();
                 }
                 else
                 {
@@ -157,7 +157,7 @@ namespace Transaction
                         string sBranch = "";
                         if (GlobalVars.gnBranchId > 0)
                         {
-                            sBranch = " And isnull(PurcRtnMst.BranchId,0) = " + GlobalVars.gnBranchId.ToInt32().ToString();
+                            sBranch = " And isnull(PurcRtnMst.BranchId,0) = " + GlobalVars.gnBranchId.ToString();
                         }
                         string sSql = "Select isnull(PurcRtnMst.PurcRtnId,0) PurcRtnId From " + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst Where 1 = 1 " +
                             " And isnull(PurcRtnMst.Code,'') = " + BaseClass.v2c(Code, "C") + sBranch + sWhere + " Order By isnull(PurcRtnMst.SerialNo,0)";

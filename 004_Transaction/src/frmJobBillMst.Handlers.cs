@@ -74,7 +74,7 @@ namespace Transaction
         private async void frmJobBillMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) return;
-            await Task.Run(() => PurcmstService.Delete(Purcmst.PurcId.ToInt32()));
+            await Task.Run(() => PurcmstService.Delete(Purcmst.PurcId));
             FillViewTable();
             BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.PurcDet Where isnull(PurcDet.PurcId,0) not in (Select isnull(PurcMst.PurcId,0) From " + GlobalVars.gCurDatabase + ".dbo.PurcMst)");
         }

@@ -54,7 +54,7 @@ namespace Transaction
             // Gate-pass numbers are unique per mill; the record's own id is left out.
             if (txtGpNo.Focused && GpNo != "" && cboAccID.SelectedValue.ToInt32() > 0)
             {
-                string Condi = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(GpNo,'') = " + BaseClass.v2c(GpNo, "C") + " And isnull(AccId,0) = " + cboAccID.SelectedValue.ToInt32() + " And isnull(MillRcvdId,0) <> " + ((MillRcvdMst)bindingSource.Current).MillRcvdId.ToInt32();
+                string Condi = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(GpNo,'') = " + BaseClass.v2c(GpNo, "C") + " And isnull(AccId,0) = " + cboAccID.SelectedValue.ToInt32() + " And isnull(MillRcvdId,0) <> " + ((MillRcvdMst)bindingSource.Current).MillRcvdId;
                 if (BaseClass.FindByPrimKey("MillRcvdMst", "GpNo", GpNo, GlobalVars.gCurDatabase, Condi) != null)
                 {
                     MessageBox.Show("Same GP No alreay exists...", "Alert box");
@@ -76,7 +76,7 @@ namespace Transaction
             }
             using (DataTable Dt = new DataTable())
             {
-                string SqlStr = "Select isnull(PurcMst.SerialNo,0) SerialNo From " + GlobalVars.gCurDatabase + ".dbo.PurcDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId left join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet on MillRcvdDet.MillRcvdDetId = PurcDet.MillRcvdDetId where isnull(MillRcvdDet.MillRcvdId,0) = " + ((MillRcvdMst)bindingSource.Current).MillRcvdId.ToInt32();
+                string SqlStr = "Select isnull(PurcMst.SerialNo,0) SerialNo From " + GlobalVars.gCurDatabase + ".dbo.PurcDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId left join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet on MillRcvdDet.MillRcvdDetId = PurcDet.MillRcvdDetId where isnull(MillRcvdDet.MillRcvdId,0) = " + ((MillRcvdMst)bindingSource.Current).MillRcvdId;
                 BaseClass.FillTable(Dt, SqlStr);
                 if (Dt.Rows.Count > 0)
                 {
@@ -97,7 +97,7 @@ namespace Transaction
             }
             using (DataTable Dt = new DataTable())
             {
-                string SqlStr = "Select isnull(PurcMst.SerialNo,0) SerialNo From " + GlobalVars.gCurDatabase + ".dbo.PurcDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId left join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet on MillRcvdDet.MillRcvdDetId = PurcDet.MillRcvdDetId where isnull(MillRcvdDet.MillRcvdId,0) = " + ((MillRcvdMst)bindingSource.Current).MillRcvdId.ToInt32();
+                string SqlStr = "Select isnull(PurcMst.SerialNo,0) SerialNo From " + GlobalVars.gCurDatabase + ".dbo.PurcDet left join " + GlobalVars.gCurDatabase + ".dbo.PurcMst on PurcMst.PurcId = PurcDet.PurcId left join " + GlobalVars.gCurDatabase + ".dbo.MillRcvdDet on MillRcvdDet.MillRcvdDetId = PurcDet.MillRcvdDetId where isnull(MillRcvdDet.MillRcvdId,0) = " + ((MillRcvdMst)bindingSource.Current).MillRcvdId;
                 BaseClass.FillTable(Dt, SqlStr);
                 if (Dt.Rows.Count > 0)
                 {
@@ -127,7 +127,7 @@ namespace Transaction
             else
             {
                 MillRcvdmstService.Create(MillRcvdmst);
-                nSearchId = MillRcvdmst.MillRcvdId.ToInt32();
+                nSearchId = MillRcvdmst.MillRcvdId;
             }
             // The bill is posted as the mill-received import posts it: the book debited and the mill
             // credited with the net, the TDS back from the mill, the GST out of the book, and the
@@ -174,7 +174,7 @@ namespace Transaction
             {
                 if (ParamCombo != null)
                 {
-                    nSearchId = ((ComboBox)ParamCombo).Items[2].ToInt32();
+                    nSearchId = ParamCombo.Items[2].ToInt32();
                 }
                 else
                 {
@@ -188,7 +188,7 @@ namespace Transaction
                         string cWhere = "";
                         if (GlobalVars.gnBranchId > 0)
                         {
-                            cWhere = " And isnull(MillRcvdMst.BranchId,0) = " + GlobalVars.gnBranchId.ToInt32();
+                            cWhere = " And isnull(MillRcvdMst.BranchId,0) = " + GlobalVars.gnBranchId;
                         }
                         string cSql = "Select isnull(MillRcvdMst.MillRcvdId,0) MillRcvdId From " + GlobalVars.gCurDatabase + ".dbo.MillRcvdMst Where 1 = 1 And isnull(MillRcvdMst.Code,'') = " + BaseClass.v2c(Code, "C") + cWhere + txt + " Order By isnull(MillRcvdMst.SerialNo,0)";
                         BaseClass.FillTable(tbl, cSql);
@@ -242,7 +242,7 @@ namespace Transaction
             // Entry, Code, serial letters and number are unique; the record's own id is left out.
             if (txtSerialChr.Focused && txtSerialNo.Text.ToInt32() > 0)
             {
-                string Condi = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialChr,'') = " + BaseClass.v2c(SerialChr, "C") + " And isnull(SerialNo,0) = " + txtSerialNo.Text.ToInt32() + " And isnull(MillRcvdId,0) <> " + ((MillRcvdMst)bindingSource.Current).MillRcvdId.ToInt32();
+                string Condi = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(SerialChr,'') = " + BaseClass.v2c(SerialChr, "C") + " And isnull(SerialNo,0) = " + txtSerialNo.Text.ToInt32() + " And isnull(MillRcvdId,0) <> " + ((MillRcvdMst)bindingSource.Current).MillRcvdId;
                 if (BookWise_InvNo == "Y")
                 {
                     Condi += " And isnull(BookId,0) = " + cboBookID.SelectedValue.ToInt32();

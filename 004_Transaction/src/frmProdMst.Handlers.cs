@@ -167,7 +167,7 @@ namespace Transaction
             }
             await Task.Run(() =>
             {
-                ProdmstService.Delete(Prodmst.ProdId.ToInt32());
+                ProdmstService.Delete(Prodmst.ProdId);
             });
             FillViewTable();
             // Detail lines whose ProdMst row is gone are swept one by one.

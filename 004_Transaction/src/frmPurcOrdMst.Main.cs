@@ -306,7 +306,7 @@ namespace Transaction
         {
            
             string sBranch = "";
-            if (GlobalVars.gnBranchId.ToInt32() > 0)
+            if (GlobalVars.gnBranchId > 0)
             {
                 sBranch = " And PurcOrdMst.BranchId = " + GlobalVars.gnBranchId.ToString() ;
             }
@@ -364,7 +364,7 @@ namespace Transaction
             else
             {
                 PurcOrdmstService.Create(PurcOrdmst);
-                nSearchId = Extension.ToInt32(PurcOrdmst.PurcOrdId);
+                nSearchId = PurcOrdmst.PurcOrdId;
             }
             if (lPrintAlert == true && MessageBox.Show(this, "Print this transaction ?",
                     "Contoso Software", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -373,20 +373,20 @@ namespace Transaction
             }
             if (lLastGridData == true)
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Qty,0) = 0 And isnull(PurcOrdId,0) = " + Extension.ToInt32(PurcOrdmst.PurcOrdId));
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Qty,0) = 0 And isnull(PurcOrdId,0) = " + PurcOrdmst.PurcOrdId);
             }
             else if (lRepeatGridRowValue == true)
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcOrdId,0) = " + Extension.ToInt32(PurcOrdmst.PurcOrdId));
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where isnull(Pcs,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcOrdId,0) = " + PurcOrdmst.PurcOrdId);
             }
             else
             {
-                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcOrdId,0) = " + Extension.ToInt32(PurcOrdmst.PurcOrdId));
+                BaseClass.ExecuteSQL(" Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet  where  isnull(Pcs,0) = 0 And isnull(Rate,0) = 0 And isnull(Qty,0) = 0 And isnull(Weight,0) = 0 And isnull(Amount,0) = 0 And isnull(PurcOrdId,0) = " + PurcOrdmst.PurcOrdId);
             }
             if (lAttachDocAlert == true && MessageBox.Show(this, "Any Document Attachment for this transaction ?",
                                 "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                int nId = Extension.ToInt32(((PurcOrdMst)bindingSource.Current).PurcOrdId);
+                int nId = ((PurcOrdMst)bindingSource.Current).PurcOrdId;
                 int InNo = Extension.ToInt32(((PurcOrdMst)bindingSource.Current).OrdNo);
                 string cChr = Extension.Tostring(((PurcOrdMst)bindingSource.Current).OrdChr);
                 frmAttachDocs frmAttachDocs_AttachDocs = new frmAttachDocs(Entry, Code, nId, InNo, cChr, "PurcOrdMst");
@@ -551,7 +551,7 @@ namespace Transaction
                             {
                                 MessageBox.Show("Mobile Number not found. "); return;
                             }
-                            if (Extension.ToInt32(MobileNo.Length) == 10)
+                            if (MobileNo.Length == 10)
                             {
                                 MobileNo = "91" + MobileNo;
                             }
@@ -569,7 +569,7 @@ namespace Transaction
         #region Validation Part
         private void cboAccId_Validating(object sender, CancelEventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -601,7 +601,7 @@ namespace Transaction
             if (bindingSource.Current != null)
             {
 
-                if (BaseClass.FindRelatedData(Extension.ToInt32(((PurcOrdMst)bindingSource.Current).PurcOrdId), "PurcOrdMst", Entry, Code) == true)
+                if (BaseClass.FindRelatedData(((PurcOrdMst)bindingSource.Current).PurcOrdId, "PurcOrdMst", Entry, Code) == true)
                 {
                     if (MessageBox.Show(this, "Entry Has Sale Transction. \nContinue AnyWay?",
                             "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
@@ -617,7 +617,7 @@ namespace Transaction
             if (bindingSource.Current != null)
             {
 
-                if (BaseClass.FindRelatedData(Extension.ToInt32(((PurcOrdMst)bindingSource.Current).PurcOrdId), "PurcOrdMst", Entry, Code))
+                if (BaseClass.FindRelatedData(((PurcOrdMst)bindingSource.Current).PurcOrdId, "PurcOrdMst", Entry, Code))
                 {
                     e.Cancel = true;
                 }
@@ -631,7 +631,7 @@ namespace Transaction
 
         private void cboBookId_Validated(object sender, EventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
@@ -651,14 +651,14 @@ namespace Transaction
 
         private async void frmPurcOrdMst_DeleteAfter_Click(object sender, CancelEventArgs e)
         {
-            if (((ToolStripButton)(object)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)(object)bindingNavigator.Items["btnCancel"]).Checked == true)
+            if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked == true || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked == true)
             {
                 return;
             }
 
             await Task.Run(() =>
             {
-                PurcOrdmstService.Delete(Extension.ToInt32(PurcOrdmst.PurcOrdId));
+                PurcOrdmstService.Delete(PurcOrdmst.PurcOrdId);
 
             });
 

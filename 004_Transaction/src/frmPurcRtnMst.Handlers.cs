@@ -61,7 +61,7 @@ namespace Transaction
         /// <summary>A return that bank/cash entries were adjusted against is not deleted (as frmPurcMst cancels, without a message).</summary>
         private void frmPurcMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
-            if (bindingSource.Current != null && BaseClass.FindRelatedData(((PurcRtnMst)bindingSource.Current).PurcRtnId.ToInt32(), "PURCRTNMST", Entry, Code))
+            if (bindingSource.Current != null && BaseClass.FindRelatedData(((PurcRtnMst)bindingSource.Current).PurcRtnId, "PURCRTNMST", Entry, Code))
             {
                 e.Cancel = true;
             }
@@ -91,14 +91,14 @@ namespace Transaction
             else
             {
                 PurcRtnmstService.Create(PurcRtnmst);
-                nSearchId = PurcRtnmst.PurcRtnId.ToInt32();
+                nSearchId = PurcRtnmst.PurcRtnId;
             }
 
             foreach (PurcRtnAdjDet detail in PurcRtnmst.PurcRtnAdjDet)
             {
                 if (detail.Purc != null)
                 {
-                    int nId = detail.Purc.PurcId.ToInt32();
+                    int nId = detail.Purc.PurcId;
                     BaseClass.ExecuteSQL(" Update " + GlobalVars.gCurDatabase + ".dbo.PurcMst set ReturnAmt = ( select isnull(sum(AdjAmt),0) from " + GlobalVars.gCurDatabase + ".dbo.PurcRtnAdjDet where isnull(PurcRtnAdjDet.PurcId,0) = " + nId + " )  where isnull(PurcMst.PurcId,0) = " + nId + "");
                 }
             }
@@ -144,7 +144,7 @@ namespace Transaction
                 {
                     int nRndAccId = BaseClass.AddNewAccount("ROUND OFF A/C", "EXPENSE", "P & L EXPENSE", "");
                     double nRndOff = Math.Round(oRtn.FinalAmt.ToDouble() - (oRtn.NetAmt.ToDouble() + oRtn.TCSAmt.ToDouble()), 2);
-                    BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst set RndOffAmt = " + nRndOff.ToString() + " where isnull(PurcRtnId,0) = " + oRtn.PurcRtnId.ToInt32());
+                    BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst set RndOffAmt = " + nRndOff.ToString() + " where isnull(PurcRtnId,0) = " + oRtn.PurcRtnId);
                     if (nRndOff > 0)
                     {
                         PostRtnJournal(oRtn, nBookId, nRndAccId, nRndOff, "", "", nCostProId);

@@ -94,7 +94,7 @@ namespace Transaction
         private void FillViewTable()
         {
             string s = "";
-            if (GlobalVars.gnBranchId.ToInt32() > 0)
+            if (GlobalVars.gnBranchId > 0)
             {
                 s = " And SaleMst.BranchId = " + GlobalVars.gnBranchId.ToString();
             }
@@ -135,7 +135,7 @@ namespace Transaction
                 Saledet.SaleSubDet.Add(SaleSubdet);
                 Salemst.SaleDet.Add(Saledet);
             }
-            if (GlobalVars.gnBranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId.ToInt32())
+            if (GlobalVars.gnBranchId > 0 && Salemst.BranchId.ToInt32() > 0 && Salemst.BranchId.ToInt32() != GlobalVars.gnBranchId)
             {
                 MessageBox.Show("Branch differ", "Alert Message!");
                 Salemst = oPrevSalemst;
@@ -158,7 +158,7 @@ namespace Transaction
                 bindingSourceSubDet.DataSource = bindingSourceDet;
                 bindingSourceSubDet.DataMember = "SaleSubDet";
                 grdSubDet.DataSource = bindingSourceSubDet;
-                if (bindingSourceSubDet.Count == 0 && Salemst.SaleId.ToInt32() == 0)
+                if (bindingSourceSubDet.Count == 0 && Salemst.SaleId == 0)
                 {
                     bindingSourceSubDet.AddNew();
                 }

@@ -32,7 +32,7 @@ namespace Transaction
             else
             {
                 SaleRtnmstService.Create(SaleRtnmst);
-                nSearchId = SaleRtnmst.SaleRtnId.ToInt32();
+                nSearchId = SaleRtnmst.SaleRtnId;
             }
 
             // ReturnAmt of each adjusted sale bill is the sum of all adjustments left against it.
@@ -40,7 +40,7 @@ namespace Transaction
             {
                 if (detail.Sale != null)
                 {
-                    int nSaleId = detail.Sale.SaleId.ToInt32();
+                    int nSaleId = detail.Sale.SaleId;
                     BaseClass.ExecuteSQL(" Update " + GlobalVars.gCurDatabase + ".dbo.SaleMst set ReturnAmt = " +
                         "( select isnull(sum(AdjAmt),0) from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnAdjDet where isnull(SaleRtnAdjDet.SaleId,0) = " + nSaleId + " ) " +
                         " where isnull(SaleMst.SaleId,0) = " + nSaleId + "");
@@ -79,7 +79,7 @@ namespace Transaction
                 {
                     int nRndAccId = BaseClass.AddNewAccount("ROUND OFF A/C", "EXPENSE", "P & L EXPENSE", "");
                     double nRndOff = Math.Round(oRtn.FinalAmt.ToDouble() - (oRtn.NetAmt.ToDouble() + oRtn.TCSAmt.ToDouble()), 2);
-                    BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst set RndOffAmt = " + nRndOff.ToString() + " where isnull(SaleRtnId,0) = " + oRtn.SaleRtnId.ToInt32());
+                    BaseClass.ExecuteSQL("Update " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst set RndOffAmt = " + nRndOff.ToString() + " where isnull(SaleRtnId,0) = " + oRtn.SaleRtnId);
                     if (nRndOff > 0)
                     {
                         PostRtnJournal(oRtn, nRndAccId, nBookId, nRndOff, "", "", nCostProId);
