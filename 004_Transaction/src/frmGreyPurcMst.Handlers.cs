@@ -8,7 +8,7 @@ using Transaction.Models.PurcMst;
 
 namespace Transaction
 {
-    // Handlers the designer wires and no piece of the first commit holds; written after
+    // Handlers the designer wires and no other piece holds; written after
     // frmMillSentMst, frmPurcMst and frmWvrOrdMst.
     public partial class frmGreyPurcMst : frmNavigation
     {

@@ -9,7 +9,7 @@ using Transaction.Models.PurcRtnMst;
 
 namespace Transaction
 {
-    // UpdateValues and the handlers the designer wires that no piece of the first commit holds;
+    // UpdateValues and the handlers the designer wires that no other piece holds;
     // written after frmGreyPurcMst, whose return this screen is.
     public partial class frmGreyPurcRtnMst : frmNavigation
     {

@@ -9,7 +9,7 @@ using Transaction.Models.MillRcvdMst;
 
 namespace Transaction
 {
-    // Handlers the designer wires and no piece of the first commit holds; written after
+    // Handlers the designer wires and no other piece holds; written after
     // frmJobRcvdMst, which works on the same MillRcvdMst tables.
     public partial class frmMillRcvdMst : frmNavigation
     {

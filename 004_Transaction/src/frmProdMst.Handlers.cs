@@ -10,7 +10,7 @@ using Transaction.Models.ProdMst;
 
 namespace Transaction
 {
-    // Handlers the designer wires and no piece of the first commit holds; written after
+    // Handlers the designer wires and no other piece holds; written after
     // frmEstimateProdMst, which works on the same ProdMst tables.
     public partial class frmProdMst : frmNavigation
     {

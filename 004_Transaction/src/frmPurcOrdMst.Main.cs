@@ -11,7 +11,7 @@ using Transaction.Models.PurcOrdMst;
 namespace Transaction
 {
     /// <summary>
-    /// The part of the purchase order the first commit lacks: its fields (the controls its InitializeComponent builds),
+    /// The part of the purchase order the other pieces lack: its fields (the controls its InitializeComponent builds),
     /// constructor, load, list and the handlers its designer wires. The order is the twin of the purchase inquiry
     /// (same layout, PurcOrdMst/PurcOrdDet in place of PurcInqMst/PurcInqDet), so these are frmPurcInquiryMst's own,
     /// with Entry PORD as the purchase-order reports read it.
