@@ -36,7 +36,7 @@ namespace Transaction
 
         private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            // Mode 1 stamps the creator and mode 2 the modifier.
+            // Add stamps the creator and Edit the modifier.
             if (Purcmst != null && nAddEditMode == (int)AddEditMode.Add)
             {
                 Purcmst.CrtBy = GlobalVars.gnUserID;
