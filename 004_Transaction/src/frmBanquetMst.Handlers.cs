@@ -13,12 +13,12 @@ namespace Transaction
         /// <summary>Picks halls in frmRoomStatus ("BNQT") and adds one line per hall at its rate; the hall's "Tax %" gives the line tax.</summary>
         private void btnRoomStatus_Click(object sender, EventArgs e)
         {
-            frmRoomStatus f2 = new frmRoomStatus("BNQT");
-            f2.ShowDialog();
-            TblRoomDetail = f2.Tag as DataTable;
-            if (f2.TblFill.Rows.Count > 0)
+            frmRoomStatus frmStatus = new frmRoomStatus("BNQT");
+            frmStatus.ShowDialog();
+            TblRoomDetail = frmStatus.Tag as DataTable;
+            if (frmStatus.TblFill.Rows.Count > 0)
             {
-                foreach (DataRow dr in f2.TblFill.Rows)
+                foreach (DataRow dr in frmStatus.TblFill.Rows)
                 {
                     bindingSourceDet.AddNew();
                     ReserveDet oDet = (ReserveDet)bindingSourceDet.Current;
@@ -35,7 +35,7 @@ namespace Transaction
                 }
                 // The hall's GST (its lower GST below its limit amount) gives the booking's S-GST and C-GST, as frmReserveMst.UpdateGst
                 // gives a room line its rates.
-                DataRow drHall = f2.TblFill.Rows[0];
+                DataRow drHall = frmStatus.TblFill.Rows[0];
                 string cGst = drHall["Amount"].ToDouble() < drHall["LimitAmount"].ToDouble() ? "L" : "";
                 ((ReserveMst)bindingSource.Current).SGstPer = drHall[cGst + "SGstPer"].ToDouble();
                 ((ReserveMst)bindingSource.Current).CGstPer = drHall[cGst + "CGstPer"].ToDouble();
@@ -45,7 +45,7 @@ namespace Transaction
                 UpdateValues();
                 CallFooterTotal();
             }
-            f2.Dispose();
+            frmStatus.Dispose();
             if (TextAccName.Enabled)
             {
                 TextAccName.Focus();

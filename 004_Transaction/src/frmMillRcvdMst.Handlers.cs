@@ -167,10 +167,10 @@ namespace Transaction
 
         private async void frmPurcMst_View_Click(object sender, CancelEventArgs e)
         {
-            string txt = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
+            string cCondition = ((ToolStripButton)bindingNavigator.Items["btnView"]).Tag.Tostring().Trim();
             // A null sender or a filter in the View button's Tag is a search from code; otherwise
             // the browse list is shown.
-            if (sender == null || txt != "")
+            if (sender == null || cCondition != "")
             {
                 if (ParamCombo != null)
                 {
@@ -178,10 +178,10 @@ namespace Transaction
                 }
                 else
                 {
-                    if (txt != "" && txt.Substring(txt.Trim().Length - 1) == ")")
+                    if (cCondition != "" && cCondition.Substring(cCondition.Trim().Length - 1) == ")")
                     {
-                        txt = txt.Remove(txt.Trim().Length - 1);
-                        txt = txt + " And isnull(MillRcvdMst.Code,'') = " + BaseClass.v2c(Code, "C") + ")";
+                        cCondition = cCondition.Remove(cCondition.Trim().Length - 1);
+                        cCondition = cCondition + " And isnull(MillRcvdMst.Code,'') = " + BaseClass.v2c(Code, "C") + ")";
                     }
                     using (DataTable tbl = new DataTable())
                     {
@@ -190,7 +190,7 @@ namespace Transaction
                         {
                             cWhere = " And isnull(MillRcvdMst.BranchId,0) = " + GlobalVars.gnBranchId;
                         }
-                        string cSql = "Select isnull(MillRcvdMst.MillRcvdId,0) MillRcvdId From " + GlobalVars.gCurDatabase + ".dbo.MillRcvdMst Where 1 = 1 And isnull(MillRcvdMst.Code,'') = " + BaseClass.v2c(Code, "C") + cWhere + txt + " Order By isnull(MillRcvdMst.SerialNo,0)";
+                        string cSql = "Select isnull(MillRcvdMst.MillRcvdId,0) MillRcvdId From " + GlobalVars.gCurDatabase + ".dbo.MillRcvdMst Where 1 = 1 And isnull(MillRcvdMst.Code,'') = " + BaseClass.v2c(Code, "C") + cWhere + cCondition + " Order By isnull(MillRcvdMst.SerialNo,0)";
                         BaseClass.FillTable(tbl, cSql);
                         if (tbl.Rows.Count > 0)
                         {

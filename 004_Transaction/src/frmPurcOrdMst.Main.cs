@@ -155,7 +155,7 @@ namespace Transaction
 
             grdPurcChln.AutoGenerateColumns = false;
 
-            string d1 = "select A.ItemName,A.ItemCode,A.PurcRate,A.SaleRate,A.WSaleRate,A.RatePerUnit,A.BalPcs,A.BalMtr,A.BalWt,"
+            string cItemSql = "select A.ItemName,A.ItemCode,A.PurcRate,A.SaleRate,A.WSaleRate,A.RatePerUnit,A.BalPcs,A.BalMtr,A.BalWt,"
                + "A.Cut,A.CashDisc, A.CreditDisc,A.PackPer,A.PcsPerBox,A.BoxPerCase,A.Disc,A.VatPer,A.CessPer,A.SGstPer,"
                + "A.CGstPer,A.IGstPer,A.MinStkWt MinStock, A.VatFDate,A.VatTDate,A.GstFDate,A.GstTDate,A.HsnCode,A.ItemGrpName,"
                + "A.ItemId from ( select isnull(ItemMst.ItemCode,'') ItemCode,isnull(ItemMst.ItemName,'') ItemName,"
@@ -182,7 +182,7 @@ namespace Transaction
                + "isnull(sum(PrtnMtr),0) PrtnMtr From CurrDb.View_ItemStock group by isnull(ItemId,0) )ItmStk on ItmStk.ItemId = ItemMst.ItemId ) as A order by isnull(A.ItemName,'')";
 
          
-            List <string>  querylist = new List<string>() {d1};
+            List <string>  querylist = new List<string>() {cItemSql};
 
             colItemId.SQLQuery = querylist;
             ColItemCode.SQLQuery = querylist;
@@ -492,16 +492,16 @@ namespace Transaction
             List<string> lExcelName = new List<string>(BaseClass.GetPrintFileName(sender, Name, MenuName));
             foreach (string str in lExcelName)
             {
-                System.Data.DataRow i = BaseClass.GetFormExcelRow(Name, MenuName, str);
+                System.Data.DataRow drExcel = BaseClass.GetFormExcelRow(Name, MenuName, str);
                 string cPrinterName = "";
                 int nCopys = 1;
 
-                if (i != null)
+                if (drExcel != null)
                 {
-                    if (Extension.ToInt32(i["DefCopy"]) > 0)
+                    if (Extension.ToInt32(drExcel["DefCopy"]) > 0)
                     {
-                        nCopys = Extension.ToInt32(i["DefCopy"]);
-                        cPrinterName = Extension.Tostring(i["DefPrinter"]).Trim();
+                        nCopys = Extension.ToInt32(drExcel["DefCopy"]);
+                        cPrinterName = Extension.Tostring(drExcel["DefPrinter"]).Trim();
                     }
 
                 }
@@ -519,13 +519,13 @@ namespace Transaction
                 DataTable Print_Table = GetPrintTable(frm.nFInvNo, frm.nTInvNo, frm.cInvChr, frm.cTaxType);
                 if (Extension.Tostring(frm.Tag).Trim() == "Mail")
                 {
-                    frmeMailStatus frm1 = new frmeMailStatus(Print_Table, str, "PurcOrdId");
-                    frm1.ShowDialog();
+                    frmeMailStatus frmMail = new frmeMailStatus(Print_Table, str, "PurcOrdId");
+                    frmMail.ShowDialog();
                 }
                 else if (Extension.Tostring(frm.Tag).Trim() == "eWayBill")
                 {
-                    frmeWayBillStatus frm2 = new frmeWayBillStatus(frm.nFInvNo, frm.nTInvNo, frm.cInvChr, frm.nBookId, str, "SaleId", Code);
-                    frm2.ShowDialog();
+                    frmeWayBillStatus frmEWayBill = new frmeWayBillStatus(frm.nFInvNo, frm.nTInvNo, frm.cInvChr, frm.nBookId, str, "SaleId", Code);
+                    frmEWayBill.ShowDialog();
                 }
                 else
                 {

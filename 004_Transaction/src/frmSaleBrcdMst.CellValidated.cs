@@ -55,9 +55,9 @@ namespace Transaction
             {
                 // Qty or Weight when the rate applies on them, otherwise Pcs (the barcode rows set RateApp to Pcs).
                 string cBasis = ColPcs.Name;
-                DataGridViewComboBoxCell cKey = oRow.Cells[ColRateApp.Name] as DataGridViewComboBoxCell;
+                DataGridViewComboBoxCell oRateAppCell = oRow.Cells[ColRateApp.Name] as DataGridViewComboBoxCell;
                 string cRateApp = oRow.Cells[ColRateApp.Name].Value.Tostring().Trim().ToUpper();
-                DataRowView drvRateApp = cKey == null ? null : cKey.Items.OfType<DataRowView>().FirstOrDefault(p => p.Row["RateApp"].Tostring().Trim().ToUpper() == cRateApp);
+                DataRowView drvRateApp = oRateAppCell == null ? null : oRateAppCell.Items.OfType<DataRowView>().FirstOrDefault(p => p.Row["RateApp"].Tostring().Trim().ToUpper() == cRateApp);
                 string cFldName = drvRateApp == null ? "" : drvRateApp["FldName"].Tostring().Trim().ToUpper();
                 if (cFldName == colQty.Name.ToUpper())
                 {

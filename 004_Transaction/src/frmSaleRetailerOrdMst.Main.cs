@@ -93,10 +93,10 @@ namespace Transaction
 
         private void FillViewTable()
         {
-            string s = "";
+            string sBranch = "";
             if (GlobalVars.gnBranchId > 0)
             {
-                s = " And SaleMst.BranchId = " + GlobalVars.gnBranchId.ToString();
+                sBranch = " And SaleMst.BranchId = " + GlobalVars.gnBranchId.ToString();
             }
             string sqry = " Select isnull(SaleMst.InvNo,0) InvNo,isnull(SaleMst.InvChr,'') InvChr, isnull(SaleMst.TaxType,'') TaxType,"
                 + "SaleMst.InvDt InvDt, isnull(AccMst.AccName,'') AccName,isnull(BookMst.AccName,'') BookName, "
@@ -107,7 +107,7 @@ namespace Transaction
                 + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = SaleMst.BookId "
                 + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = SaleMst.AgentId "
                 + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst on CityMst.CityId = AccMst.CityId "
-                + " where isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + s + " Order By SaleMst.InvDt, isnull(SaleMst.InvNo,0) ";
+                + " where isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + sBranch + " Order By SaleMst.InvDt, isnull(SaleMst.InvNo,0) ";
             BaseClass.FillTable(TblSaleMst, sqry);
             if (TblSaleMst.Rows.Count > 0)
             {
