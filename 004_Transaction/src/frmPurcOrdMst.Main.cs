@@ -333,8 +333,7 @@ namespace Transaction
         {
             if (e.KeyCode == Keys.Return)
             {
-                PurcOrdMst purcinqmst = (PurcOrdMst)bindingSource.Current;
-                purcinqmst.Remarks = Extension.Tostring(txtRemarks.Text).Trim();
+                ((PurcOrdMst)bindingSource.Current).Remarks = Extension.Tostring(txtRemarks.Text).Trim();
                 bindingNavigator.Focus();
                 bindingNavigator.Items["btnSave"].Select();
             }
