@@ -117,7 +117,7 @@ partial class Engine
                 long size = new FileInfo(path).Length;
                 SendRows(new List<string> { "LogicalName", "PhysicalName", "Type", "FileGroupName", "Size", "MaxSize", "FileId" },
                     new List<TT> { TT.String, TT.String, TT.String, TT.String, TT.Decimal, TT.Decimal, TT.BigInt },
-                    new List<object[]> { new object[] { src, SqlServerStub.Catalog.PathOf(src).Replace(".db", ".mdf"), "D", "PRIMARY", (long)size, 35184372080640L, 1L },
+                    new List<object[]> { new object[] { src, SqlServerStub.Catalog.PathOf(src).Replace(".db", ".mdf"), "D", "PRIMARY", size, 35184372080640L, 1L },
                                          new object[] { src + "_log", SqlServerStub.Catalog.PathOf(src).Replace(".db", "_log.ldf"), "L", null, 0L, 2199023255552L, 2L } });
                 Done(0xC1, 2, true);
             }
