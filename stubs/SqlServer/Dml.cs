@@ -83,8 +83,7 @@ partial class Engine
         else count = Run(sql);
         if (count > 0 && db != null && HasIdentity(db, table))
         {
-            var id = Scalar("SELECT last_insert_rowid()");
-            ScopeIdentity = LastIdentity = id;
+            ScopeIdentity = LastIdentity = Scalar("SELECT last_insert_rowid()");
         }
         if (capture)
         {

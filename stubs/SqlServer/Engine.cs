@@ -467,7 +467,6 @@ partial class Engine : IDisposable
         {
             if (SqlErrorLast.Value != null && sq.Message.Contains(SqlErrorLast.Value.Message)) { var l = SqlErrorLast.Value; SqlErrorLast.Value = null; return l; }
             string m = sq.Message;
-            int k = m.IndexOf("Error ", StringComparison.Ordinal);
             var mm = Regex.Match(m, @"SQLite Error \d+: '(.*)'", RegexOptions.Singleline);
             string msg = mm.Success ? mm.Groups[1].Value : m;
             Match x;

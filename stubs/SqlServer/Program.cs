@@ -113,7 +113,6 @@ class Connection
 
     bool Login(byte[] d)
     {
-        var r = new TdsReader(d);
         int packetSize = BitConverter.ToInt32(d, 8);
         string Str(int ibPos)
         {
