@@ -87,7 +87,7 @@ namespace Tests
             });
         }
 
-        /// <summary>Sale invoice from order (issues 25, 43): a sale order of two lines (10 x 50 and 4 x 25, GST5) typed on frmSaleOrdMst, which
+        /// <summary>Sale invoice from order: a sale order of two lines (10 x 50 and 4 x 25, GST5) typed on frmSaleOrdMst, which
         /// leaves its approval date blank; as the default user (IsApprove blank) frmSaleMst with "Order" lists it by its date, both lines
         /// ticked in the list (Multi, F4, Enter). The invoice takes both lines with their amounts and GST, and saves 630.</summary>
         [Fact]
