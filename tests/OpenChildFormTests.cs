@@ -76,7 +76,7 @@ namespace Tests
 
                 Assert.Equal(1, AreaCount(GlobalVars.gComDatabase, "SOUTH ZONE"));
                 Assert.Equal(1, AreaCount(GlobalVars.gCurDatabase, "SOUTH ZONE"));
-                Assert.Equal(0, frm.nAddEditMode);
+                Assert.Equal((int)AddEditMode.View, frm.nAddEditMode);
                 frm.Close();
             }
         }
