@@ -517,8 +517,7 @@ namespace Tests
                     SaveEntry(frmMdi, "Transaction.frmSaleOrdMst", "SORD", "mnuSaleOrder", "10/06/2024", nPartyId, nBookId, "ORDER DISCOUNT ITEM", "colQty", "10", "ColRateApp", "colQty", "ColDiscAmt", "5");
                 }
                 frmMdi.Close();
-                object oDiscPer = BaseClass.ExecScalar("Select DiscPer From " + cDb + "SaleOrdDet Inner Join " + cDb + "SaleOrdMst On SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId Where AccId = " + nPartyId);
-                Assert.Equal(0d, oDiscPer.ToDouble());
+                Assert.Equal(0d, BaseClass.ExecScalar("Select DiscPer From " + cDb + "SaleOrdDet Inner Join " + cDb + "SaleOrdMst On SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId Where AccId = " + nPartyId).ToDouble());
             });
         }
 
