@@ -15,7 +15,7 @@ namespace Liabrary
         /// <summary>The menu key the screen was opened from; it keys the screen's print files (FormExcel.MenuName).</summary>
         public string MenuName = "";
 
-        /// <summary>The table of the record shown, set when the screen is shown (moved from frmNavigation: the OnLine screens set it too).</summary>
+        /// <summary>The table of the record shown, set when the screen is shown (by frmNavigation and by the OnLine screens).</summary>
         public string EntityName = "";
 
         /// <summary>The width of the View selection list.</summary>
