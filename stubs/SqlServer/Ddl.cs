@@ -480,7 +480,6 @@ partial class Engine
             {
                 var ids = b.Index;
                 name = ids.ChildIdentifier.Value; table = ids.BaseIdentifier.Value; db = ids.DatabaseIdentifier?.Value ?? CurDb; on = null;
-                if (ids.SchemaIdentifier != null && ids.DatabaseIdentifier == null && ids.ServerIdentifier == null) { }
             }
             else continue;
             string alias = Schema(db, on);

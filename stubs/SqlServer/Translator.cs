@@ -226,7 +226,6 @@ partial class Tx
                                 cols?.Add(new Col(c.Name, c.Type));
                             }
                         }
-                        if (cols == null) cols = null;
                         break;
                     }
                 case SelectScalarExpression se:
@@ -637,7 +636,6 @@ partial class Tx
     {
         string tn = DataTypeText(dt);
         TT t = Fn.TypeOf(tn);
-        if (t == TT.Date && Fn.IsDate(x.T) && style == "NULL") return new X("tsql_date(" + x.S + ")", TT.Date);
         if (t == TT.Date && Fn.IsDate(x.T)) return new X("tsql_date(" + x.S + ")", TT.Date);
         if (t == TT.DateTime && Fn.IsDate(x.T)) return new X(x.S, TT.DateTime);
         if ((t == TT.Int || t == TT.BigInt) && (x.T == TT.Int || x.T == TT.BigInt || x.T == TT.Bit)) return new X(x.S, t);
