@@ -97,20 +97,20 @@ namespace Transaction.Models.DataAccessLayer
             try
             {
               
-                HotelMenuMst.HotelMenuMst book = db.HotelMenuMst.Find(id);
+                HotelMenuMst.HotelMenuMst HotelMenumst = db.HotelMenuMst.Find(id);
 
-                if (book != null)
+                if (HotelMenumst != null)
                 {
                     // Menu detail lines are loaded as tracked entities, so edits to them are saved
                     // along with the menu.
-                    db.Entry(book)
+                    db.Entry(HotelMenumst)
                        .Collection(p => p.HotelMenuDet)
                        .Query()
                        .AsTracking().Load();
 
                 }
 
-                return book;
+                return HotelMenumst;
 
 
             }
@@ -132,8 +132,8 @@ namespace Transaction.Models.DataAccessLayer
 
             try
             {
-                HotelMenuMst.HotelMenuMst book = db.HotelMenuMst.Find(id);
-                db.HotelMenuMst.Remove(book);
+                HotelMenuMst.HotelMenuMst HotelMenumst = db.HotelMenuMst.Find(id);
+                db.HotelMenuMst.Remove(HotelMenumst);
                 db.SaveChanges();
             }
             catch

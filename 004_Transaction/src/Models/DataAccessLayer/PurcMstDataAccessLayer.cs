@@ -120,13 +120,13 @@ namespace Transaction.Models.DataAccessLayer
            
             {
               
-                PurcMst.PurcMst book = db.PurcMst.Find(id);
+                PurcMst.PurcMst Purcmst = db.PurcMst.Find(id);
 
-                if (book != null)
+                if (Purcmst != null)
                 {
                     // Detail lines load ordered by SrNo together with their sub-details,
                     // delivery-note lines and delivery notes, all tracked so edits are saved.
-                    db.Entry(book)
+                    db.Entry(Purcmst)
                        .Collection(p => p.PurcDet)
                        .Query()
                        .Include(p=>p.PurcSubDet)
@@ -137,7 +137,7 @@ namespace Transaction.Models.DataAccessLayer
                        .Load();
 
                     // Taka lines are loaded on their own, also ordered by SrNo.
-                    db.Entry(book)
+                    db.Entry(Purcmst)
                        .Collection(p => p.TakaDet)
                        .Query()
                        .AsTracking()
@@ -147,7 +147,7 @@ namespace Transaction.Models.DataAccessLayer
 
                 }
 
-                return book;
+                return Purcmst;
 
             }
             catch(Exception ex)
@@ -167,8 +167,8 @@ namespace Transaction.Models.DataAccessLayer
 
             try
             {
-                PurcMst.PurcMst book = db.PurcMst.Find(id);
-                db.PurcMst.Remove(book);
+                PurcMst.PurcMst Purcmst = db.PurcMst.Find(id);
+                db.PurcMst.Remove(Purcmst);
                 db.SaveChanges();
             }
             catch

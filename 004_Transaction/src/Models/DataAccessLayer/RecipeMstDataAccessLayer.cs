@@ -84,13 +84,13 @@ namespace Transaction.Models.DataAccessLayer
             try
             {
               
-                RecipeMst.RecipeMst book = db.RecipeMst.Find(id);
+                RecipeMst.RecipeMst Recipemst = db.RecipeMst.Find(id);
 
-                if (book != null)
+                if (Recipemst != null)
                 {
                     // Detail lines load ordered by SrNo and tracked, so they show in entry order
                     // and edits are saved.
-                    db.Entry(book)
+                    db.Entry(Recipemst)
                        .Collection(p => p.RecipeDet)
                        .Query()
                        .AsTracking()
@@ -99,7 +99,7 @@ namespace Transaction.Models.DataAccessLayer
 
                 }
 
-                return book;
+                return Recipemst;
 
 
             }
@@ -120,8 +120,8 @@ namespace Transaction.Models.DataAccessLayer
 
             try
             {
-                RecipeMst.RecipeMst book = db.RecipeMst.Find(id);
-                db.RecipeMst.Remove(book);
+                RecipeMst.RecipeMst Recipemst = db.RecipeMst.Find(id);
+                db.RecipeMst.Remove(Recipemst);
                 db.SaveChanges();
             }
             catch
