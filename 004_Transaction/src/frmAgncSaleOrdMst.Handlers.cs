@@ -69,7 +69,7 @@ namespace Transaction
                 {
                     // The four address parts are joined with no separator, for example "Surat" and
                     // "12" give "Surat12".
-                    TextAddress.Text = row["CityName"].Tostring().ToString() + row["BlockNo"].Tostring().ToString() + row["Street"].Tostring().ToString() + row["LandMark"].Tostring().ToString();
+                    TextAddress.Text = row["CityName"].Tostring() + row["BlockNo"].Tostring() + row["Street"].Tostring() + row["LandMark"].Tostring();
                     // Each default is written both to the combo and to the current SaleOrdMst, so
                     // the bound record holds the buyer's agent, transport and station even if the
                     // combo binding has not pushed the value yet.
@@ -296,7 +296,7 @@ namespace Transaction
                 var row = (DataRowView)cboBookId.SelectedItem;
                 if (row != null)
                 {
-                    textAddress1.Text = row["BlockNo"].Tostring().ToString() + ", " + row["Street"].Tostring().ToString() + ", " + row["LandMark"].Tostring().ToString() + ", " + row["CityName"].Tostring().ToString();
+                    textAddress1.Text = row["BlockNo"].Tostring() + ", " + row["Street"].Tostring() + ", " + row["LandMark"].Tostring() + ", " + row["CityName"].Tostring();
                 }
             }
         }

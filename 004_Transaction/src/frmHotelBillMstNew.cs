@@ -371,7 +371,7 @@ namespace Transaction
                 string cCondStr = " Where isnull(Entry,'') = " + Liabrary.BaseClass.v2c(Entry) + " And isnull(Code,'') = " + Liabrary.BaseClass.v2c(Code) + " And isnull(BookId,0) = " + nBookId.ToString();
                 int nMaxNo = Liabrary.BaseClass.GetMaxNumber("SaleMst", "InvNo", cCondStr);
                 txtInvNo.Text = nMaxNo.ToString();
-                ((DataRowView)bindingSource.Current)["InvNo"] = txtInvNo.Text.ToInt32().ToInt32();
+                ((DataRowView)bindingSource.Current)["InvNo"] = txtInvNo.Text.ToInt32();
             }
             if (txtInvDt.Text.ToDateTime().Year < 1911)
             {

@@ -194,7 +194,7 @@ namespace Transaction
                                         if (BaseClass.FindRelatedData(((SaleMst)bindingSource.Current).SaleId.ToInt32(), "SALEMST", Entry, Code) == false)
                                         Liabrary.BaseClass.ExecuteSQL("Insert into " + GlobalVars.gCurDatabase + ".dbo.SaleMst_EInvDel( SaleId,InvChr,InvNo,InvDt,eInvoiceAckNo,eInvoiceAckDt,eInvoiceIrn)" +
                                                 "Values(" + ((SaleMst)this.bindingSource.Current).SaleId.ToInt32().ToString() + "," + BaseClass.v2c(txtInvChr.Text.Tostring(), "C") + "," + txtInvNo.Text.ToInt32().ToString() + "," +
-                                                BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + "," + BaseClass.v2c(((SaleMst)this.bindingSource.Current).eInvoiceAckNo.Tostring(), "C") + "," + BaseClass.v2c((((SaleMst)this.bindingSource.Current).eInvoiceAckDt.ToDateTime()).ToString().Tostring(), "D") + "," + BaseClass.v2c(((SaleMst)this.bindingSource.Current).eInvoiceIrn.Tostring(), "C") + ")");
+                                                BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + "," + BaseClass.v2c(((SaleMst)this.bindingSource.Current).eInvoiceAckNo.Tostring(), "C") + "," + BaseClass.v2c((((SaleMst)this.bindingSource.Current).eInvoiceAckDt.ToDateTime()).ToString(), "D") + "," + BaseClass.v2c(((SaleMst)this.bindingSource.Current).eInvoiceIrn.Tostring(), "C") + ")");
                                     }
                                     else{
                                         // Declining cancels the delete, and no log row is written.
