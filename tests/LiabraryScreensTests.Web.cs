@@ -44,6 +44,9 @@ namespace Tests
                 con.Open();
                 cmd.ExecuteNonQuery();
             }
+            // The web login the stand-in's setup script makes, in the settings the screen reads it from.
+            FileManagement.SetXMLValue("WEBUSER", "<db-user>");
+            FileManagement.SetXMLValue("WEBPASSWORD", "<db-password>");
             int nScheduleId = BaseClass.ExecScalar("Select Min(ScheduleId) From " + GlobalVars.gCurDatabase + ".dbo.ScheduleMst").ToInt32();
             Form frmMdi = NewMdi();
 

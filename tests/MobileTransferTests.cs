@@ -31,6 +31,8 @@ namespace Tests
                 Sta.Run(() =>
                 {
                     LiabraryScreensTests.PrepareCompany();
+                    FileManagement.SetXMLValue("MOBILEUSER", "DB_USER");
+                    FileManagement.SetXMLValue("MOBILEPASSWORD", "DB_PASSWORD");
                     BaseClass.ExecuteSQLParam("Update " + GlobalVars.gComDatabase + ".dbo.CompMst Set ExRCMCNo = @p0 Where CompId = @p1", "mobile@web.test", GlobalVars.gnCompId);
                     BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.AccMst (AccName, AccType, IsActive) Values (@p0, 'SALES', 'Y')", "MOBILE APP PARTY");
                     int nAccId = BaseClass.ExecScalarParam("Select Max(AccId) From " + GlobalVars.gCurDatabase + ".dbo.AccMst Where AccName = @p0", "MOBILE APP PARTY").ToInt32();
@@ -67,6 +69,8 @@ namespace Tests
                     LiabraryScreensTests.PrepareCompany();
                     DataTable dtStates = LiabraryScreensTests.Read("Select StateId, StateName From " + GlobalVars.gCurDatabase + ".dbo.StateMst Order By StateId");
                     Assert.NotEmpty(dtStates.Rows);
+                    FileManagement.SetXMLValue("DISTRIBUTORUSER", "root");
+                    FileManagement.SetXMLValue("DISTRIBUTORPASSWORD", "<db-password>");
 
                     Proceed("Liabrary.frmTransferDistributorAppData", "mnuDistDataTransOnMobile", "chkStateMst");
 

@@ -1,8 +1,8 @@
 -- MariaDB stand-in for the web MySQL server: the databases, users and tables that frmAccount's "Upload on web"
 -- (001_Liabrary/src/frmAccount.cs connection, frmAccount.UploadImport.cs btnUploadonWeb_Click) and the mobile-app and distributor
 -- transfers (below) read and write.
--- The names are the ones frmAccount's connection string gives. tests/mariadb-start runs it as the instance's root
--- on a fresh instance, so the tables start empty on every run.
+-- The names are the ones frmAccount's connection string and the tests' settings WEBUSER / WEBPASSWORD give.
+-- tests/mariadb-start runs it as the instance's root on a fresh instance, so the tables start empty on every run.
 CREATE DATABASE IF NOT EXISTS `<db-name>` CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS '<db-user>'@'%' IDENTIFIED BY '<db-password>';
 GRANT ALL PRIVILEGES ON `<db-name>`.* TO '<db-user>'@'%';
@@ -59,9 +59,10 @@ CREATE TABLE users (
     taxon INT
 );
 
--- frmTransferMobileAppData (Tools > Data Transfer on Mobile): it logs in as DB_USER / DB_PASSWORD on DB_NAME
--- (frmTransferMobileAppData.cs) and keeps that login when estrongapplogin has no row for the company. Columns are the
--- ones its statements name; EntryId is always sent as 0, so the server numbers it.
+-- frmTransferMobileAppData (Tools > Data Transfer on Mobile): it logs in on DB_NAME with the settings MOBILEUSER /
+-- MOBILEPASSWORD, DB_USER / DB_PASSWORD in the tests (frmTransferMobileAppData.cs), and keeps that login when
+-- estrongapplogin has no row for the company. Columns are the ones its statements name; EntryId is always sent as 0,
+-- so the server numbers it.
 CREATE DATABASE IF NOT EXISTS `DB_NAME` CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS 'DB_USER'@'%' IDENTIFIED BY 'DB_PASSWORD';
 GRANT ALL PRIVILEGES ON `DB_NAME`.* TO 'DB_USER'@'%';
@@ -154,9 +155,10 @@ CREATE TABLE coldstksummst (
     BalWeight DOUBLE, InwGridRemarks VARCHAR(200)
 );
 
--- frmTransferDistributorAppData (Tools > Distributor Transfer on Mobile App): it logs in as root with the password its
--- connection gives, on zenvovik_<common database>_Testing (frmTransferDistributorAppData.cs). tests/mariadb-start puts
--- the common database's name (its argument, STRONGMAIN when none) in place of STRONGMAIN below.
+-- frmTransferDistributorAppData (Tools > Distributor Transfer on Mobile App): it logs in with the settings
+-- DISTRIBUTORUSER / DISTRIBUTORPASSWORD, root and the password below in the tests, on zenvovik_<common database>_Testing
+-- (frmTransferDistributorAppData.cs). tests/mariadb-start puts the common database's name (its argument, STRONGMAIN
+-- when none) in place of STRONGMAIN below.
 CREATE DATABASE IF NOT EXISTS `zenvovik_STRONGMAIN_Testing` CHARACTER SET utf8mb4;
 USE `zenvovik_STRONGMAIN_Testing`;
 

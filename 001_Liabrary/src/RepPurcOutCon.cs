@@ -60,8 +60,8 @@ namespace Liabrary
 
             dbbuilder.Server = FileManagement.WebServer;
             dbbuilder.Port = 3306;
-            dbbuilder.UserID = "<db-user>";
-            dbbuilder.Password = "<db-password>";
+            dbbuilder.UserID = FileManagement.GetXMLValue("WEBUSER");
+            dbbuilder.Password = FileManagement.GetXMLValue("WEBPASSWORD");
             dbbuilder.Database = "<db-name>";
             dbbuilder.SslMode = MySqlSslMode.Required;
             dbbuilder.Pooling = false;

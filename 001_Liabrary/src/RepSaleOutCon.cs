@@ -206,8 +206,8 @@ namespace Liabrary
             MySqlConnectionStringBuilder m_MyDataSource = new MySqlConnectionStringBuilder();
             m_MyDataSource.Server = FileManagement.WebServer;
             m_MyDataSource.Port = Convert.ToUInt32(3306);
-            m_MyDataSource.UserID = "<DB_ACCOUNT>";
-            m_MyDataSource.Password = "<DB_PASSWORD>";
+            m_MyDataSource.UserID = FileManagement.GetXMLValue("SALEOUTUSER");
+            m_MyDataSource.Password = FileManagement.GetXMLValue("SALEOUTPASSWORD");
             m_MyDataSource.Database = "<DB_ACCOUNT>";
             m_MyDataSource.SslMode = MySqlSslMode.Required;
             m_MyDataSource.Pooling = false;

@@ -928,8 +928,8 @@ namespace Liabrary
             MySqlConnectionStringBuilder sqlStrBuilder = new MySqlConnectionStringBuilder();
             sqlStrBuilder.Server = FileManagement.WebServer;
             sqlStrBuilder.Port = 3306;
-            sqlStrBuilder.UserID = "<db-user>";
-            sqlStrBuilder.Password = "<db-password>";
+            sqlStrBuilder.UserID = FileManagement.GetXMLValue("WEBUSER");
+            sqlStrBuilder.Password = FileManagement.GetXMLValue("WEBPASSWORD");
             sqlStrBuilder.Database = "<db-name>";
             sqlStrBuilder.SslMode = MySql.Data.MySqlClient.MySqlSslMode.Required;
             sqlStrBuilder.Pooling = false;

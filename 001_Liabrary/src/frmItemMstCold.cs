@@ -92,8 +92,8 @@ namespace Liabrary
             MySqlConnectionStringBuilder Builder = new MySqlConnectionStringBuilder();
             Builder.Server = FileManagement.WebServer;
             Builder.Port = 3306;
-            Builder.UserID = "shop_web";
-            Builder.Password = "<db-password>";
+            Builder.UserID = FileManagement.GetXMLValue("SHOPUSER");
+            Builder.Password = FileManagement.GetXMLValue("SHOPPASSWORD");
             Builder.Database = "shop_web";
             Builder.SslMode = MySqlSslMode.Required;
             Builder.Pooling = false;

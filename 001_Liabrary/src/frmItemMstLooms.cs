@@ -239,8 +239,8 @@ namespace Liabrary
 
             myBuilder.Server = FileManagement.WebServer;
             myBuilder.Port = 3306;
-            myBuilder.UserID = "<db-user>";
-            myBuilder.Password = "<db-password>";
+            myBuilder.UserID = FileManagement.GetXMLValue("WEBUSER");
+            myBuilder.Password = FileManagement.GetXMLValue("WEBPASSWORD");
             myBuilder.Database = "<db-name>";
             // The connection fails unless it can use TLS.
             myBuilder.SslMode = MySqlSslMode.Required;

@@ -58,8 +58,8 @@ namespace Liabrary
 
             oCn.Server = FileManagement.WebServer;
             oCn.Port = (uint)3306;
-            oCn.UserID = "root";
-            oCn.Password = "<db-password>";
+            oCn.UserID = FileManagement.GetXMLValue("DISTRIBUTORUSER");
+            oCn.Password = FileManagement.GetXMLValue("DISTRIBUTORPASSWORD");
             oCn.Database = Extension.Tostring(strNewDbNm).Trim();
             oCn.SslMode = MySqlSslMode.Required;
             oCn.Pooling = false;

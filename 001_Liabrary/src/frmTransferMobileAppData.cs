@@ -83,8 +83,8 @@ namespace Liabrary
             {
                 Server = FileManagement.WebServer,
                 Port = 3306,
-                UserID = "DB_USER",
-                Password = "DB_PASSWORD",
+                UserID = FileManagement.GetXMLValue("MOBILEUSER"),
+                Password = FileManagement.GetXMLValue("MOBILEPASSWORD"),
                 Database = "DB_NAME",
                 SslMode = MySql.Data.MySqlClient.MySqlSslMode.Required,
                 Pooling = false,
@@ -122,7 +122,7 @@ namespace Liabrary
                                 // the same name is used as both the user ID and the database in
                                 // the connection string that follows.
                                 webcompmaindb = "DB_PREFIX_" + estrongapplogin.Rows[0]["compmaindb"].ToString();
-                                webclientuserdbpwd = "DB_CLIENT_PASSWORD";
+                                webclientuserdbpwd = FileManagement.GetXMLValue("MOBILECLIENTPASSWORD");
                                 builder = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder()
                                 {
                                     Server = FileManagement.WebServer,

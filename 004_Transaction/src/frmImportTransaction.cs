@@ -116,8 +116,8 @@ namespace Transaction
             {
                 Server = FileManagement.WebServer,
                 Port = 3306,
-                UserID = "DB_USER_PLACEHOLDER",
-                Password = "DB_PASSWORD_PLACEHOLDER",
+                UserID = FileManagement.GetXMLValue("IMPORTUSER"),
+                Password = FileManagement.GetXMLValue("IMPORTPASSWORD"),
                 Database = "DB_NAME_PLACEHOLDER",
                 SslMode = MySqlSslMode.None,
                 Pooling = false,
@@ -158,7 +158,7 @@ namespace Transaction
                             // the prefix joined to compmaindb. When no login row matches,
                             // connString keeps the first connection built above.
                             string str = string.Concat("DB_USER_PREFIX_", dataTable1.Rows[0]["compmaindb"].ToString());
-                            string str1 = "DB_PASSWORD_PLACEHOLDER";
+                            string str1 = FileManagement.GetXMLValue("IMPORTPASSWORD");
                             mySqlConnectionStringBuilder.Server = FileManagement.WebServer;
                             mySqlConnectionStringBuilder.Port = 3306;
                             mySqlConnectionStringBuilder.UserID = str;

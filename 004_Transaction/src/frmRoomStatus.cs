@@ -492,8 +492,8 @@ namespace Transaction
             }
             MySqlConnectionStringBuilder mysqlCSB = new MySqlConnectionStringBuilder();
             mysqlCSB.Server = FileManagement.WebServer;
-            mysqlCSB.UserID = "<DB_USER>";
-            mysqlCSB.Password = "<DB_PASSWORD>";
+            mysqlCSB.UserID = FileManagement.GetXMLValue("ROOMUSER");
+            mysqlCSB.Password = FileManagement.GetXMLValue("ROOMPASSWORD");
             mysqlCSB.Database = "<DB_NAME>";
             // The local wireless IPv4 address is read here, though the value is not used in this
             // method.
@@ -638,8 +638,8 @@ namespace Transaction
             string SQLQuery = "Select * from customer_booking";
             MySqlConnectionStringBuilder mysqlCSB = new MySqlConnectionStringBuilder();
             mysqlCSB.Server = FileManagement.WebServer;
-            mysqlCSB.UserID = "<DB_USER>";
-            mysqlCSB.Password = "<DB_PASSWORD>";
+            mysqlCSB.UserID = FileManagement.GetXMLValue("ROOMUSER");
+            mysqlCSB.Password = FileManagement.GetXMLValue("ROOMPASSWORD");
             mysqlCSB.Database = "<DB_NAME>";
             string ServerIpAddr = GetLocalIPv4(NetworkInterfaceType.Wireless80211);
             DataTable dt = new DataTable();

@@ -76,8 +76,8 @@ namespace Transaction
             MySqlConnectionStringBuilder oCn = new MySqlConnectionStringBuilder();
             oCn.Server = FileManagement.WebServer;
             oCn.Port = (uint)3306;
-            oCn.UserID = "root";
-            oCn.Password = "<db-password>";
+            oCn.UserID = FileManagement.GetXMLValue("DISTRIBUTORUSER");
+            oCn.Password = FileManagement.GetXMLValue("DISTRIBUTORPASSWORD");
             oCn.Database = "retailsync_MAIN";
             oCn.SslMode = MySqlSslMode.Required;
             oCn.Pooling = false;

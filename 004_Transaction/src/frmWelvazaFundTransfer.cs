@@ -27,8 +27,8 @@ namespace Transaction {
             MySqlConnectionStringBuilder builderConnection = new MySqlConnectionStringBuilder();
             builderConnection.Server = FileManagement.WebServer;
             builderConnection.Port = 3306;
-            builderConnection.UserID = "example_user";
-            builderConnection.Password = "<password>";
+            builderConnection.UserID = FileManagement.GetXMLValue("FUNDUSER");
+            builderConnection.Password = FileManagement.GetXMLValue("FUNDPASSWORD");
             builderConnection.Database = "example_db";
             builderConnection.SslMode = MySqlSslMode.Required;
             builderConnection.Pooling = false;
