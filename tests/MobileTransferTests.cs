@@ -43,11 +43,14 @@ namespace Tests
                     Proceed("Liabrary.frmTransferMobileAppData", "mnudataTransferToNextYear", "chkAccMaster");
 
                     DataTable dt = WebRead("Server=127.0.0.1;User Id=DB_USER;Password=DB_PASSWORD;Database=DB_NAME;SslMode=Required",
-                        "Select AccId, EntryEmail, Acctype, Accrights From users Where Accname = 'MOBILE APP PARTY'");
+                        "Select AccId, EntryEmail, Acctype, Accrights, Accpwd From users Where Accname = 'MOBILE APP PARTY'");
                     Assert.Single(dt.Rows);
                     Assert.Equal(nAccId, dt.Rows[0]["AccId"].ToInt32());
                     Assert.Equal("mobile@web.test", dt.Rows[0]["EntryEmail"].Tostring());
                     Assert.Equal("Client", dt.Rows[0]["Accrights"].Tostring());
+                    // The account has no web password of its own: it gets one that nobody can guess, not a fixed one.
+                    Assert.NotEqual("123", dt.Rows[0]["Accpwd"].Tostring());
+                    Assert.True(dt.Rows[0]["Accpwd"].Tostring().Length >= 16);
                 });
             }
             finally

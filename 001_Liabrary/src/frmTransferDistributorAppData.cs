@@ -447,7 +447,7 @@ namespace Liabrary
                         }
                         else
                         {
-                            accpwd = "<default-password>";
+                            accpwd = Guid.NewGuid().ToString("N");
                         }
 
                         aname = Extension.Tostring(dtSurvRow["AccName"]).Trim();

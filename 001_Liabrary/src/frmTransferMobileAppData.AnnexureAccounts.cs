@@ -475,7 +475,7 @@ namespace Liabrary
                                             }
                                             else
                                             {
-                                                dsPwd = "123";
+                                                dsPwd = Guid.NewGuid().ToString("N");
                                             }
                                             
                                             string dsAreaName = Extension.Tostring(dr1["AreaName"]);
