@@ -294,6 +294,31 @@ namespace Tests
             });
         }
 
+        /// <summary>A reverse-charge sale of 1000 on 21/02/2025 whose S-GST of 90 (9%) is a bill charge: the GST Summary shows its tax as
+        /// none and its net as 1000.</summary>
+        [Fact]
+        public void GstSummary_ReverseChargeSaleTaxedOnTheBill_KeepsItsNet()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("RCM TEST BUYER", "SALES", "SUNDRY DEBTORS", "");
+                int nSaleId = BaseClass.ExecScalarParam("Insert Into " + Db + "SaleMst (Entry, Code, InvNo, InvDt, AccId, IsRcm, TAmt, TGAmt, NetAmt, AdLsFld1Caption, AdLsFld1Perc, AdLsFld1Amt) " +
+                    "Values ('SALE', 'SALE', 9351, @p0, @p1, 'Y', 1000, 1000, 1000, 'SGST', 9, 90); Select Max(SaleId) From " + Db + "SaleMst", new DateTime(2025, 2, 21), nPartyId).ToInt32();
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    RepOptions rep = Show(frmMdi, "Liabrary.RepGstSummDet", "21/02/2025", "21/02/2025");
+                    DataRow row = ((DataView)rep.gridControl1.DataSource).Table.Select("Type = 'SALE'").Single();
+                    Assert.Equal(new[] { 0d, 1000d }, new[] { row["SGstAmt"].ToDouble(), row["NetAmt"].ToDouble() });
+                    rep.Close();
+                }
+                frmMdi.Close();
+                // The sale goes again, so the sale reports of the other tests stay their own.
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "SaleMst Where SaleId = @p0", nSaleId);
+            });
+        }
+
         /// <summary>Roj Mel's entry rows, in the grid's Consolas row font, are drawn: the receipt's party cell holds ink.</summary>
         [Fact]
         public void ReportRows_DrawTheirText()

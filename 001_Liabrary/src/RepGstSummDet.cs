@@ -529,11 +529,12 @@ namespace Liabrary
                 {
 
                     double GstPer = Math.Round(Extension.ToDouble(Row["SGstPer"]) + Extension.ToDouble(Row["CGstPer"]) + Extension.ToDouble(Row["IGstPer"]), 2);
-                    if (gTGstAmt != 0 && GstPer != 0) { gBasicAmt = Math.Round((((gTGstAmt * 100) / GstPer)), 2); } Row["BasicAmt"] = gBasicAmt; Row["NetAmt"] = Math.Round(gNetAmt + gTGstAmt, 2);
+                    if (gTGstAmt != 0 && GstPer != 0) { gBasicAmt = Math.Round((((gTGstAmt * 100) / GstPer)), 2); } Row["BasicAmt"] = gBasicAmt; gNetAmt = Math.Round(gNetAmt + gTGstAmt, 2); Row["NetAmt"] = gNetAmt;
                 }
 
                 // For reverse-charge sales the tax is shown as zero and taken out of the net and
-                // item amounts. For example, NetAmt 1180.00 with 180.00 tax becomes 1000.00.
+                // item amounts. For example, NetAmt 1180.00 with 180.00 tax becomes 1000.00; a
+                // footer row, whose net had the tax added above, ends at its original net.
                 if (IsRcm == "Y" && (SysType == "SALE"))
                 {
                     Row["SGstAmt"] = 0; Row["CGstAmt"] = 0; Row["IGstAmt"] = 0;
