@@ -195,6 +195,51 @@ namespace Tests
         }
 
         [Fact]
+        public void Agency_SaleBillDetail_CountsEachInvoiceOnce()
+        {
+            // The agency sale of 300 gets a second line of 2 pieces; the line goes again after.
+            int nAgSaleId = Id("Select SaleId From " + Cur("SaleMst") + " Where Code = 'AGSL'");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("SaleDet") + " (SaleId, ItemId, Pcs, Qty, Rate, Amt) Select SaleId, ItemId, 2, 2, 100, 200 From " + Cur("SaleDet") + " Where SaleId = " + nAgSaleId);
+            try
+            {
+                RepOptions rep = Open("RepAgSaleBillDet");
+                Assert.Equal(5, Total(rep, "Pcs"));
+                Assert.Equal(300, Total(rep, "NetAmt"));
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("Delete From " + Cur("SaleDet") + " Where SaleId = " + nAgSaleId + " And Pcs = 2");
+            }
+        }
+
+        [Fact]
+        public void Production_IssueSummary_TakesTheBatchSentOnce()
+        {
+            // A batch of two items, 60 and 40, with 70 of it sent to the mill: 30 is left and the batch is pending. All of it goes again after.
+            BaseClass.ExecuteSQL("Insert Into " + Cur("ItemMst") + " (ItemName) Values ('PROD ITEM')");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("ProdMst") + " (Entry, Code, SerialNo, SerialDt) Values ('PROD', 'PROD', 1, '25/05/2024')");
+            int nProdId = Id("Select Max(ProdId) From " + Cur("ProdMst"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur("ProdDet") + " (ProdId, ItemId, Qty) Select " + nProdId + ", ItemId, Case When ItemName = 'TEST ITEM' Then 60 Else 40 End From " + Cur("ItemMst") + " Where ItemName In ('TEST ITEM', 'PROD ITEM')");
+            BaseClass.ExecuteSQL("Insert Into " + Cur("MillSentMst") + " (Entry, Code, SerialNo, SerialDt, ProdId, sWt) Values ('MSNT', 'MSNT', 2, '26/05/2024', " + nProdId + ", 70)");
+            try
+            {
+                RepOptions rep = Open("RepProdIssueSum");
+                Assert.Equal(new[] { 100d, 70d, 30d }, new[] { "Qty", "IssueQty", "BalQty" }.Select(c => Total(rep, c)));
+                LiabraryScreensTests.Find<RadioButton>(rep, "rboPending").PerformClick();
+                rep.btnShow.PerformClick();
+                Application.DoEvents();
+                Assert.Equal(2, rep.gridControl1.DataRows.Count);
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("Delete From " + Cur("MillSentMst") + " Where ProdId = " + nProdId);
+                BaseClass.ExecuteSQL("Delete From " + Cur("ProdDet") + " Where ProdId = " + nProdId);
+                BaseClass.ExecuteSQL("Delete From " + Cur("ProdMst") + " Where ProdId = " + nProdId);
+                BaseClass.ExecuteSQL("Delete From " + Cur("ItemMst") + " Where ItemName = 'PROD ITEM'");
+            }
+        }
+
+        [Fact]
         public void Mill_SentRegister_TotalsTheMetresSent()
         {
             Assert.Equal(120, Total(Open("RepMillSent"), "sMtr"));

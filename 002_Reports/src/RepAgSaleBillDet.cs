@@ -136,8 +136,10 @@ namespace Reports
             if (rboClose.Checked) { Cnd = Cnd + " And isnull(SaleMst.Status,'') = 'C'"; }
             if (rboPending.Checked) { Cnd = Cnd + " And isnull(SaleMst.Status,'') <> 'C'"; }
             // SaleDet is left joined, so the SaleMst columns (Amount, NetAmt, BalAmt and the
-            // rate-wise tax columns) repeat on every detail line of the same invoice. Their sums
-            // add each invoice's value once per line.
+            // rate-wise tax columns) would repeat on every detail line of the same invoice. They
+            // are kept on the invoice's first line only and are 0 on the rest, so their sums add
+            // each invoice once.
+            string First = " case when row_number() over (partition by SaleMst.SaleId order by SaleDet.SaleDetId) = 1 then ";
             string strSql = ""
                   + "Select isnull(SaleMst.SerialNo,0) SerialNo, isnull(SaleMst.InvNo,0) InvNo, isnull(SaleMst.InvChr,'') InvChr, "
                 + " SaleMst.InvDt InvDate,isnull(SaleMst.OrderNo,'') CommInvNo, "
@@ -149,15 +151,15 @@ namespace Reports
                 + " isnull(SaleDet.SGstPer,0) SGstPer, isnull(SaleDet.SGstAmt,0) SGstAmt,isnull(SaleDet.CGstPer,0) CGstPer, isnull(SaleDet.CGstAmt,0) CGstAmt,"
                 + " isnull(SaleDet.IGstPer,0) IGstPer, isnull(SaleDet.IGstAmt,0) IGstAmt,isnull(SaleDet.GstGAmt,0) GstGAmt, "
                 + " isnull(SaleDet.GAmt,0) GAmt,isnull(SaleDet.Remarks,'') GridRemarks, isnull(SaleDet.Pcs,0) Pcs, isnull(SaleDet.Qty,0) Mtr,  isnull(SaleDet.Weight,0) Weight, "
-                + " isnull(SaleMst.TAmt,0) Amount, isnull(SaleMst.TGAmt,0) TGAmt,  isnull(SaleMst.LessAmt,0) TLessAmt, isnull(SaleMst.AddAmt,0) TAddAmt, "
-                + " isnull(SaleMst.SGst0Amt,0) SGst0Amt,isnull(SaleMst.SGst5Amt,0) SGst5Amt,isnull(SaleMst.SGst12Amt,0) SGst12Amt, "
-                + " isnull(SaleMst.SGst18Amt,0) SGst18Amt,isnull(SaleMst.SGst28Amt,0) SGst28Amt, "
-                + " isnull(SaleMst.CGst0Amt,0) CGst0Amt,isnull(SaleMst.CGst5Amt,0) CGst5Amt,isnull(SaleMst.CGst12Amt,0) CGst12Amt, "
-                + " isnull(SaleMst.CGst18Amt,0) CGst18Amt,isnull(SaleMst.CGst28Amt,0) CGst28Amt, "
-                + " isnull(SaleMst.IGst0Amt,0) IGst0Amt,isnull(SaleMst.IGst5Amt,0) IGst5Amt,isnull(SaleMst.IGst12Amt,0) IGst12Amt, "
-                + " isnull(SaleMst.IGst18Amt,0) IGst18Amt,isnull(SaleMst.IGst28Amt,0) IGst28Amt, "
-                + " isnull(SaleMst.NetAmt,0) NetAmt, isnull(SaleMst.RecAmt,0) RecAmt, isnull(SaleMst.DiffAmt,0) AddLessAmt, isnull(SaleMst.BalAmt,0) BalAmt, "
-                + " isnull(SaleMst.ReturnAmt,0) ReturnAmt, "
+                + First + "isnull(SaleMst.TAmt,0) else 0 end Amount, " + First + "isnull(SaleMst.TGAmt,0) else 0 end TGAmt,  " + First + "isnull(SaleMst.LessAmt,0) else 0 end TLessAmt, " + First + "isnull(SaleMst.AddAmt,0) else 0 end TAddAmt, "
+                + First + "isnull(SaleMst.SGst0Amt,0) else 0 end SGst0Amt," + First + "isnull(SaleMst.SGst5Amt,0) else 0 end SGst5Amt," + First + "isnull(SaleMst.SGst12Amt,0) else 0 end SGst12Amt, "
+                + First + "isnull(SaleMst.SGst18Amt,0) else 0 end SGst18Amt," + First + "isnull(SaleMst.SGst28Amt,0) else 0 end SGst28Amt, "
+                + First + "isnull(SaleMst.CGst0Amt,0) else 0 end CGst0Amt," + First + "isnull(SaleMst.CGst5Amt,0) else 0 end CGst5Amt," + First + "isnull(SaleMst.CGst12Amt,0) else 0 end CGst12Amt, "
+                + First + "isnull(SaleMst.CGst18Amt,0) else 0 end CGst18Amt," + First + "isnull(SaleMst.CGst28Amt,0) else 0 end CGst28Amt, "
+                + First + "isnull(SaleMst.IGst0Amt,0) else 0 end IGst0Amt," + First + "isnull(SaleMst.IGst5Amt,0) else 0 end IGst5Amt," + First + "isnull(SaleMst.IGst12Amt,0) else 0 end IGst12Amt, "
+                + First + "isnull(SaleMst.IGst18Amt,0) else 0 end IGst18Amt," + First + "isnull(SaleMst.IGst28Amt,0) else 0 end IGst28Amt, "
+                + First + "isnull(SaleMst.NetAmt,0) else 0 end NetAmt, " + First + "isnull(SaleMst.RecAmt,0) else 0 end RecAmt, " + First + "isnull(SaleMst.DiffAmt,0) else 0 end AddLessAmt, " + First + "isnull(SaleMst.BalAmt,0) else 0 end BalAmt, "
+                + First + "isnull(SaleMst.ReturnAmt,0) else 0 end ReturnAmt, "
                 + " isnull(SaleMst.Lrno,'') LrNo, isnull(SaleMst.CashCredit,'') CashCredit,"
                 + " isnull(TransportMst.TransportName,'') Transport, isnull(CityMst.CityName,'') Station,"
                 + " isnull(SaleMst.Status,'') Status, isnull(SaleMst.Remarks,'') Remark, "
