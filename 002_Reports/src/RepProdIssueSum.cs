@@ -110,40 +110,43 @@ namespace Reports
 		            cnd = cnd + " And convert(date,ProdMst.SerialDt,106) between " + BaseClass.v2c(FDate.Tostring(), "D") + " And " + BaseClass.v2c(TDate.Tostring(), "D"); 
 		    }
 		    
-			// Close and Pending split on the same balance, quantity less mill-sent weight; a batch
-			// with 10 produced and 10 sent has balance 0 and counts as closed, 10 produced and 4
-			// sent leaves 6 and counts as pending. All adds no balance condition.
+			// Close and Pending split on the same balance, the batch's quantity less its mill-sent
+			// weight; a batch with 10 produced and 10 sent has balance 0 and counts as closed, 10
+			// produced and 4 sent leaves 6 and counts as pending. All adds no balance condition.
 			if (rboClose.Checked)
 			{
 			    // When a batch has no ProdDet or MillSentMst row, isnull turns the missing side
 			    // into 0, so a batch with nothing produced and nothing sent falls under Close.
-			    cnd += " And ( isnull(ProdDet.Qty,0) - isnull(MillSentMst.sWt,0) <= 0)";
+			    cnd += " And ( isnull(ProdDet.BatchQty,0) - isnull(MillSentMst.sWt,0) <= 0)";
 			}
 
 		    if (rboPending.Checked)
 		    {
-		        cnd += " And ( isnull(ProdDet.Qty,0) - isnull(MillSentMst.sWt,0) > 0)";
+		        cnd += " And ( isnull(ProdDet.BatchQty,0) - isnull(MillSentMst.sWt,0) > 0)";
 		    }
 
 
 			// ProdDet is summed per batch and item, so a batch with several items yields one row
-			// per item, and the master columns (TotQty, Amount, NetAmt and so on) repeat on each
-			// of those rows. Their Sum totals therefore count a batch once per item row.
+			// per item. The batch's mill-sent weight and its master columns (TotQty, Amount, NetAmt
+			// and so on) are kept on its first item row only and are 0 on the rest, so their Sum
+			// totals count a batch once.
+			string First = " case when row_number() over (partition by ProdMst.ProdId order by isnull(ProdDet.ItemId,0)) = 1 then ";
 			string stp;
 			// SerialDt is returned as text in style 3 for display, while ordering uses the real
 			// date column from ProdMst, so sorting stays chronological.
 			stp = "Select isnull(ProdMst.SerialNo,0) SerialNo, convert(varchar(10),ProdMst.SerialDt,3) SerialDt, isnull(FinItemMst.ItemName,'') FinItemName,"+
 				" isnull(PackingMst.PackingName,'') PackingName, isnull(ProdMst.BatchNo,'') BatchNo,isnull(ProdMst.LotNo,'') LotNo,"+
 				" isnull(ItemMst.ItemName,'') ItemName, isnull(ItemMst.HsnCode,'') HsnCode,isnull(ItemMst.ItemCode,'') ItemCode,"+
-				" isnull(ItemGrpMst.ItemGrpName,'') ItemGrpName, isnull(ProdDet.Qty,0) Qty,isnull(MillSentMst.sWt,0) IssueQty,"+
-				" isnull(ProdDet.Qty,0) - isnull(MillSentMst.sWt,0) BalQty, round(isnull(ProdDet.AvgRate,0),2) AvgRate,"+
-				" isnull(ProdMst.Remarks,'') Remark,isnull(ProdMst.TotQty,0) TotQty,isnull(ProdMst.Amount,0) Amount,"+
-				" isnull(ProdMst.WastePerc,0) WastePerc,isnull(ProdMst.WasteQty,0) WasteQty,isnull(ProdMst.NetQty,0) NetQty,"+
-				" isnull(ProdMst.PackQty,0) PackQty,isnull(ProdMst.PackRate,0) PackRate,isnull(ProdMst.PackAmt,0) PackAmt,"+
-				" isnull(ProdMst.NetAmt,0) NetAmt"+
+				" isnull(ItemGrpMst.ItemGrpName,'') ItemGrpName, isnull(ProdDet.Qty,0) Qty," + First + "isnull(MillSentMst.sWt,0) else 0 end IssueQty,"+
+				" isnull(ProdDet.Qty,0) - " + First + "isnull(MillSentMst.sWt,0) else 0 end BalQty, round(isnull(ProdDet.AvgRate,0),2) AvgRate,"+
+				" isnull(ProdMst.Remarks,'') Remark," + First + "isnull(ProdMst.TotQty,0) else 0 end TotQty," + First + "isnull(ProdMst.Amount,0) else 0 end Amount,"+
+				" isnull(ProdMst.WastePerc,0) WastePerc," + First + "isnull(ProdMst.WasteQty,0) else 0 end WasteQty," + First + "isnull(ProdMst.NetQty,0) else 0 end NetQty,"+
+				First + "isnull(ProdMst.PackQty,0) else 0 end PackQty,isnull(ProdMst.PackRate,0) PackRate," + First + "isnull(ProdMst.PackAmt,0) else 0 end PackAmt,"+
+				First + "isnull(ProdMst.NetAmt,0) else 0 end NetAmt"+
 				" From " + Liabrary.GlobalVars.gCurDatabase + ".dbo.ProdMst"+
 				" left join ( select isnull(ProdDet.ProdId,0) ProdId,isnull(ProdDet.ItemId,0) ItemId,"+
-				"             isnull(sum(ProdDet.Qty),0) Qty,isnull(avg(ProdDet.Rate),0) AvgRate"+
+				"             isnull(sum(ProdDet.Qty),0) Qty,isnull(avg(ProdDet.Rate),0) AvgRate,"+
+				"             sum(isnull(sum(ProdDet.Qty),0)) over (partition by isnull(ProdDet.ProdId,0)) BatchQty"+
 				"             from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.ProdDet " +
 				"              group by isnull(ProdDet.ProdId,0),isnull(ProdDet.ItemId,0)"+
 				"           ) as ProdDet on ProdDet.ProdId = ProdMst.ProdId"+
