@@ -229,6 +229,8 @@ namespace Tests
                 rep.btnShow.PerformClick();
                 Application.DoEvents();
                 Assert.Equal(2, rep.gridControl1.DataRows.Count);
+                RepOptions det = Open("RepProdIssueDet");
+                Assert.Equal(new[] { 70d, 30d }, new[] { "IssueQty", "NetBalQty" }.Select(c => Total(det, c)));
             }
             finally
             {
