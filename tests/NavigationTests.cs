@@ -51,6 +51,36 @@ namespace Tests
             });
         }
 
+        /// <summary>Area Master paged to an area that another user then deletes: First reloads that id and shows a blank record
+        /// instead of throwing.</summary>
+        [Fact]
+        public void AreaMaster_AreaDeletedBehindIt_FirstShowsBlank()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                BaseClass.ExecuteSQL("Insert Into " + GlobalVars.gComDatabase + ".dbo.AreaMst (AreaName) Values ('0 NAV AREA')");
+                int nAreaId = BaseClass.ExecScalar("Select AreaId From " + GlobalVars.gComDatabase + ".dbo.AreaMst Where AreaName = '0 NAV AREA'").ToInt32();
+                BaseClass.UpdateInCurrent("AreaMst", "AreaId", nAreaId);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                using (new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAreaMst", null, null, "mnuArea");
+                    LiabraryScreensTests.Pump(1000);
+                    Control cboAreaName = LiabraryScreensTests.Find<Control>(frm, "cboAreaName");
+                    LiabraryScreensTests.Click(frm, "btnFirst");
+                    Assert.Equal("0 NAV AREA", cboAreaName.Text);
+
+                    BaseClass.ExecuteSQL("Delete From " + GlobalVars.gCurDatabase + ".dbo.AreaMst Where AreaId = " + nAreaId + "; Delete From " + GlobalVars.gComDatabase + ".dbo.AreaMst Where AreaId = " + nAreaId);
+                    LiabraryScreensTests.Click(frm, "btnFirst", 500);
+                    // The null record from Details used to throw before the blank record was bound, leaving the deleted name.
+                    Assert.Equal("", cboAreaName.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Room Booking with a booking on screen: View clicked twice through the toolbar lists the bookings the second time too
         /// (Mono clears the button's Selected before Click).</summary>
         [Fact]

@@ -168,7 +168,7 @@ namespace Liabrary
                     nRecordNo = TblAreaMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblAreaMst.DefaultView.RowFilter = null;
-                cboAreaName.Text = Areamst.AreaName.Tostring().Trim();
+                cboAreaName.Text = (Areamst?.AreaName).Tostring().Trim();
             }
             if (Areamst == null || nSearchId < 1)
             {
