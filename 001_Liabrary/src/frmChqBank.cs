@@ -125,7 +125,7 @@ namespace Liabrary
                 if (TblChqBankMst.DefaultView.Count > 0)
                     nRecordNo = Extension.ToInt32(TblChqBankMst.DefaultView[0]["RecordNo"]);
                 TblChqBankMst.DefaultView.RowFilter = null;
-                this.cboChqBankName.Text = Extension.Tostring(ChqBankmst.ChqBankName).Trim();
+                this.cboChqBankName.Text = Extension.Tostring(ChqBankmst?.ChqBankName).Trim();
             }
             // Details may return null for an id that no longer exists; a fresh entity keeps the
             // binding source from holding null.
