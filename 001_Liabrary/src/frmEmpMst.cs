@@ -169,7 +169,7 @@ namespace Liabrary
                 }
 
                 TblEmpMst.DefaultView.RowFilter = null;
-                cboFullName.Text = Empmst.FullName.Tostring().Trim();
+                cboFullName.Text = (Empmst?.FullName).Tostring().Trim();
             }
 
             // The service result can be null, and an insert passes a negative id. In both cases
