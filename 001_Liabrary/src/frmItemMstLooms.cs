@@ -305,8 +305,9 @@ namespace Liabrary
                 {
                     nRecordNo = TblItemMst.DefaultView[0]["RecordNo"].ToInt32();
                     // The current company's rates and opening stock replace the values loaded by
-                    // Details. This happens only once the binding source already holds a record.
-                    if (bindingSource.Current != null)
+                    // Details. This happens only once the binding source already holds a record and
+                    // Details found the item.
+                    if (bindingSource.Current != null && Itemmst != null)
                     {
                         Itemmst.Mrp = TblItemMst.DefaultView[0]["Mrp"].ToDouble();
                         Itemmst.SaleRate = TblItemMst.DefaultView[0]["SaleRate"].ToDouble();
@@ -329,7 +330,7 @@ namespace Liabrary
                 }
                 // Clears the filter so later reads of TblItemMst see every row again.
                 TblItemMst.DefaultView.RowFilter = null;
-                cboItemName.Text = Itemmst.ItemName.Tostring().Trim();
+                cboItemName.Text = (Itemmst?.ItemName).Tostring().Trim();
             }
             // A missing item or a non-positive id gives a fresh item with one blank row in each
             // child list, so both grids have a row to edit.
