@@ -135,7 +135,7 @@ namespace Liabrary
                     nRecordNo = TblLotMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblLotMst.DefaultView.RowFilter = null;
-                cboLotNo.Text = Lotmst.LotNo.Tostring().Trim();
+                cboLotNo.Text = (Lotmst?.LotNo).Tostring().Trim();
             }
             // Covers both a failed lookup and the insert path, which passes -1, so the binding
             // source never gets a null record.
