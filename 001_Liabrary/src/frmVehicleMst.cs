@@ -153,7 +153,7 @@ namespace Liabrary
                     nRecordNo = this.TblVehicleMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblVehicleMst.DefaultView.RowFilter = null;
-                this.cboVehicleNumber.Text = this.Vehiclemst.VehicleNumber.Tostring().Trim();
+                this.cboVehicleNumber.Text = (this.Vehiclemst?.VehicleNumber).Tostring().Trim();
             }
             if (this.Vehiclemst == null || this.nSearchId < 1)
             {
