@@ -144,7 +144,7 @@ namespace Liabrary
                     nRecordNo = TblAcGrpMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblAcGrpMst.DefaultView.RowFilter = null;
-                cboAcGrpName.Text = AcGrpmst.AcGrpName.Tostring().Trim();
+                cboAcGrpName.Text = (AcGrpmst?.AcGrpName).Tostring().Trim();
             }
 
             // Falls back to an empty record when the lookup returned null or the id is 0 or -1, so

@@ -161,7 +161,7 @@ namespace Liabrary
                     nRecordNo = TblAccMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblAccMst.DefaultView.RowFilter = null;
-                cboAccName.Text = Accmst.AccName.Tostring().Trim();
+                cboAccName.Text = (Accmst?.AccName).Tostring().Trim();
             }
             if (Accmst == null || nSearchId < 1) Accmst = new Liabrary.Models.AccMst.AccMst();
             // The position is reset before the data source is swapped, so the navigator does not

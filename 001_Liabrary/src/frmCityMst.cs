@@ -132,7 +132,7 @@ namespace Liabrary
                     nRecordNo = TblCityMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblCityMst.DefaultView.RowFilter = null;
-                cboCityName.Text = Citymst.CityName.Tostring().Trim();
+                cboCityName.Text = (Citymst?.CityName).Tostring().Trim();
             }
             if (Citymst == null || nSearchId < 1)
             { Citymst = new CityMst(); }

@@ -159,7 +159,7 @@ namespace Liabrary
                     nRecordNo = TblCostProMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblCostProMst.DefaultView.RowFilter = null;
-                cboCostProName.Text = CostPromst.CostProName.Tostring().Trim();
+                cboCostProName.Text = (CostPromst?.CostProName).Tostring().Trim();
             }
 
             if (CostPromst == null || nSearchId < 1)

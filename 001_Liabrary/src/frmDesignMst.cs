@@ -143,7 +143,7 @@ namespace Liabrary
                 TblDesignMst.DefaultView.RowFilter = "DesignId = " + nSearchId.ToString();
                 if (TblDesignMst.DefaultView.Count > 0) nRecordNo = Extension.ToInt32(TblDesignMst.DefaultView[0]["RecordNo"]);
                 TblDesignMst.DefaultView.RowFilter = null;
-                cboDesignName.Text = Extension.Tostring(Designmst.DesignName).Trim();
+                cboDesignName.Text = Extension.Tostring(Designmst?.DesignName).Trim();
             }
             if (Designmst == null || nSearchId < 1)
             {

@@ -134,7 +134,7 @@ namespace Liabrary
                 {
                     this.nRecordNo = this.TblFacultyMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
-                TblFacultyMst.DefaultView.RowFilter = null; this.cboFacultyName.Text = this.Facultymst.FacultyName.Tostring().Trim();
+                TblFacultyMst.DefaultView.RowFilter = null; this.cboFacultyName.Text = (this.Facultymst?.FacultyName).Tostring().Trim();
             }
             // Details may return null for an id that no longer exists. In that case a blank entity
             // is bound instead.

@@ -174,7 +174,7 @@ namespace Liabrary
                 if (TblAccMst.DefaultView.Count > 0)
                 { nRecordNo = TblAccMst.DefaultView[0]["RecordNo"].ToInt32(); }
                 TblAccMst.DefaultView.RowFilter = null;
-                cboFeesName.Text = Accmst.AccName.Tostring().Trim();
+                cboFeesName.Text = (Accmst?.AccName).Tostring().Trim();
             }
             // A failed lookup or a non-positive id both end in a new empty AccMst, so
             // bindingSource.Current is never null after this method.

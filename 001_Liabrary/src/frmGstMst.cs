@@ -122,7 +122,7 @@ namespace Liabrary
                 }
                 TblGstMst.DefaultView.RowFilter = "";
 
-                cboGstName.Text = Extension.Tostring(Gstmst.GstName).Trim();
+                cboGstName.Text = Extension.Tostring(Gstmst?.GstName).Trim();
             }
 
             // Details may return null for an id that no longer exists. Binding a new object keeps

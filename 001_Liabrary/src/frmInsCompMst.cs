@@ -125,7 +125,7 @@ namespace Liabrary
                     nRecordNo = TblInsCompMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblInsCompMst.DefaultView.RowFilter = null;
-                cboInsCompName.Text = (InsCompmst.InsCompName).Tostring().Trim();
+                cboInsCompName.Text = (InsCompmst?.InsCompName).Tostring().Trim();
             }
             // A blank entity stands in when no id is set or nothing is found, so the binding
             // source never binds to null.

@@ -130,7 +130,7 @@ namespace Liabrary
                     nRecordNo = TblItemGrpMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblItemGrpMst.DefaultView.RowFilter = null;
-                cboItemGrpName.Text = ItemGrpmst.ItemGrpName.Tostring().Trim();
+                cboItemGrpName.Text = (ItemGrpmst?.ItemGrpName).Tostring().Trim();
             }
             // This covers insert (id -1) and an empty list (id 0), so the form binds to a blank
             // group.

@@ -139,7 +139,7 @@ namespace Liabrary
                     if (bindingSource.Current != null) { cboItemName.Text = TblItemMst.DefaultView[0]["ItemName"].Tostring(); }
                 }
                 TblItemMst.DefaultView.RowFilter = null;
-                cboItemName.Text = Itemmst.ItemName.Tostring().Trim();
+                cboItemName.Text = (Itemmst?.ItemName).Tostring().Trim();
             }
 
             if (Itemmst == null || nSearchId < 1)

@@ -190,7 +190,7 @@ namespace Liabrary
                 }
                 TblSlabMst.DefaultView.RowFilter = null;
 
-                this.cboSlabName.Text = Slabmst.SlabName.Tostring().Trim();
+                this.cboSlabName.Text = (Slabmst?.SlabName).Tostring().Trim();
             }
 
             if (Slabmst == null | nSearchId < 1)

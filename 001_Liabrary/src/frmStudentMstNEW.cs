@@ -194,7 +194,7 @@ namespace Liabrary
                     nRecordNo = TblStudentMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblStudentMst.DefaultView.RowFilter = null;
-                this.cboStudentName.Text = Studentmst.StudentName.Tostring().Trim();
+                this.cboStudentName.Text = (Studentmst?.StudentName).Tostring().Trim();
 
                 if (bindingSource.Current != null)
                 {

@@ -134,7 +134,7 @@ namespace Liabrary
                     nRecordNo = Extension.ToInt32(TblTransportMst.DefaultView[0]["RecordNo"]);
                 }
                 TblTransportMst.DefaultView.RowFilter = null;
-                cboTransportName.Text = Extension.Tostring(Transportmst.TransportName).Trim();
+                cboTransportName.Text = Extension.Tostring(Transportmst?.TransportName).Trim();
             }
             // A negative id (set by InsertAfter) or a failed lookup leaves a fresh empty entity,
             // so the form binds to a blank record instead of null.

@@ -158,7 +158,7 @@ namespace Transaction
                     nRecordNo = TblRoomMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblRoomMst.DefaultView.RowFilter = null;
-                cboRoomName.Text = Roommst.RoomName.Tostring().Trim();
+                cboRoomName.Text = (Roommst?.RoomName).Tostring().Trim();
             }
             if (Roommst == null || nSearchId < 1)
             {

@@ -140,7 +140,7 @@ namespace Transaction
                 if (TblRoomTypeMst.DefaultView.Count > 0)
                     nRecordNo = TblRoomTypeMst.DefaultView[0]["RecordNo"].ToInt32();
                 TblRoomTypeMst.DefaultView.RowFilter = null;
-                cboRoomTypeName.Text = RoomTypemst.RoomTypeName.Tostring().Trim();
+                cboRoomTypeName.Text = (RoomTypemst?.RoomTypeName).Tostring().Trim();
             }
 
             if (RoomTypemst == null || nSearchId < 1)

@@ -146,7 +146,7 @@ namespace Transaction
                     nRecordNo = TblTableMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblTableMst.DefaultView.RowFilter = null;
-                this.cboTableNo.Text = Tablemst.TableNo.Tostring().Trim();
+                this.cboTableNo.Text = (Tablemst?.TableNo).Tostring().Trim();
             }
             if (Tablemst == null || nSearchId < 1)
             {
