@@ -210,6 +210,45 @@ namespace Tests
             });
         }
 
+        /// <summary>Account: a code typed outside its schedule's code range (1000 to 1999) and Save: the code is refused and the
+        /// account is not saved (the code was blanked and the account saved without it).</summary>
+        [Fact]
+        public void Account_CodeOutsideScheduleRange_IsNotSaved()
+        {
+            Sta.Run(() =>
+            {
+                PrepareCompany();
+                string cSchedules = GlobalVars.gCurDatabase + ".dbo.ScheduleMst";
+                int nScheduleId = BaseClass.ExecScalar("Select Min(ScheduleId) From " + cSchedules).ToInt32();
+                BaseClass.ExecuteSQLParam("Update " + cSchedules + " Set FAccCode = 1000, TAccCode = 1999 Where ScheduleId = @p0", nScheduleId);
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                    Pump(1000);
+                    frm.RaiseInsert_Click();
+                    Pump(300);
+                    Enter(Find<Control>(frm, "cboAccName"), "CODE RANGE PARTY");
+                    ComboBox cboAccType = Find<ComboBox>(frm, "cboAccType");
+                    cboAccType.SelectedItem = "SALES";
+                    Leave(cboAccType);
+                    ComboBox cboSchedule = Find<ComboBox>(frm, "cboScheduleId");
+                    cboSchedule.SelectedValue = nScheduleId;
+                    Leave(cboSchedule);
+                    Enter(Find<Control>(frm, "txtAccCode"), "2005");
+                    frm.RaiseSave_Click();
+                    Pump(500);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Update " + cSchedules + " Set FAccCode = Null, TAccCode = Null Where ScheduleId = @p0", nScheduleId);
+                DataTable dtSaved = Read("Select AccId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where AccName = N'CODE RANGE PARTY'");
+                foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + ".dbo.AccMst Where AccName = @p0", "CODE RANGE PARTY");
+                Assert.Empty(dtSaved.Rows);
+            });
+        }
+
         /// <summary>Account's GSTIN details (frmAccGstinDetails, given the account screen's controls as its lookup gives them): the area typed
         /// " SURAT" and Update: one AreaMst row SURAT, which the account takes (the lookup used the untrimmed text and inserted rows without end).</summary>
         [Fact]

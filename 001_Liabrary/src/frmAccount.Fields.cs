@@ -62,7 +62,8 @@ namespace Liabrary
                         {
                             // The comparison uses the code stored on the bound record, not the
                             // text box. For example, with FromCode 1000 and ToCode 1999, code 2005
-                            // is out of range and is cleared on both the control and the record.
+                            // is out of range, is cleared on both the control and the record, and
+                            // the save is cancelled.
                             int accCodeInt = ((AccMst)bindingSource.Current).AccCode.ToInt32();
                             if (accCodeInt < currentRowView["FromCode"].ToInt32() || accCodeInt > currentRowView["ToCode"].ToInt32())
                             {
@@ -70,6 +71,8 @@ namespace Liabrary
                                 txtAccCode.Text = "";
                                 ((AccMst)bindingSource.Current).AccCode = "" ;
                                 txtAccCode.Focus();
+                                e.Cancel = true;
+                                return;
                             }
                         }
 
