@@ -108,5 +108,118 @@ namespace Tests
                 }
             });
         }
+
+        /// <summary>Carat Master: a carat record with print file CARATPRINTTEST set, Print: the written workbook holds the record's
+        /// party and balance (the print read the party-item tables, so nothing was printed).</summary>
+        [Fact]
+        public void Carat_Print_FillsWorkbookFromCaratRecord()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("CARAT PRINT PARTY", "SALES", "SUNDRY DEBTORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gComDatabase + ".dbo.CaratMst (SerialNo, SerialDt, AccId, Opening, Send, Recive, BalAmt) " +
+                    "Values (9101, @p0, @p1, 50, 20, 15, 35)", new DateTime(2099, 12, 31), nPartyId);
+                CopyToYear("CaratMst", "CaratId, SerialNo, SerialDt, AccId, Opening, Send, Recive, BalAmt");
+                ExcelWorksheet sheet = PrintThroughFile("Liabrary.frmCaratMst", "CARATPRINTTEST", "#AccName#", "#BalAmt#");
+                foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
+                    BaseClass.ExecuteSQL("Delete From " + cDb + ".dbo.CaratMst Where SerialNo = 9101");
+                Assert.Equal(new[] { "CARAT PRINT PARTY", "35" }, new[] { sheet?.Cells["A1"].Text, sheet?.Cells["B1"].Value.ToDouble().ToString() });
+            });
+        }
+
+        /// <summary>Design Bank Master: a design bank of a grey item with print file DESIGNPRINTTEST set, Print: the written workbook
+        /// holds the design bank's item (the print's query named DesignBankMst without reading it and failed).</summary>
+        [Fact]
+        public void DesignBank_Print_FillsWorkbookFromItsItem()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + GlobalVars.gCurDatabase + ".dbo.ItemMst (ItemName, SaleRate) Values (@p0, 40); Select Max(ItemId) From " +
+                    GlobalVars.gCurDatabase + ".dbo.ItemMst", "DESIGN PRINT GREY").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gComDatabase + ".dbo.DesignBankMst (DesignBankName, ItemId) Values (@p0, @p1)", "ZZ DESIGN PRINT", nItemId);
+                CopyToYear("DesignBankMst", "DesignBankId, DesignBankName, ItemId");
+                ExcelWorksheet sheet = PrintThroughFile("Liabrary.frmDesignBankMst", "DESIGNPRINTTEST", "#ItemName#", "#SaleRate#");
+                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gComDatabase + ".dbo.DesignBankMst Where DesignBankName = @p0; Delete From " + GlobalVars.gCurDatabase +
+                    ".dbo.DesignBankMst Where DesignBankName = @p0; Delete From " + GlobalVars.gCurDatabase + ".dbo.ItemMst Where ItemName = @p1", "ZZ DESIGN PRINT", "DESIGN PRINT GREY");
+                Assert.Equal(new[] { "DESIGN PRINT GREY", "40" }, new[] { sheet?.Cells["A1"].Text, sheet?.Cells["B1"].Value.ToDouble().ToString() });
+            });
+        }
+
+        /// <summary>Subject Master: a subject with print file SUBJECTPRINTTEST set, Print: the written workbook holds its name and remarks
+        /// (the print's query read item columns and tables a subject does not have, and failed).</summary>
+        [Fact]
+        public void Subject_Print_FillsWorkbook()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gComDatabase + ".dbo.SubjectMst (SubjectName, Remarks) Values (@p0, @p1)", "ZZ SUBJECT PRINT", "PRINT REMARK");
+                CopyToYear("SubjectMst", "SubjectId, SubjectName, Remarks");
+                ExcelWorksheet sheet = PrintThroughFile("Liabrary.frmSubjectMst", "SUBJECTPRINTTEST", "#SubjectName#", "#Remarks#");
+                foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + ".dbo.SubjectMst Where SubjectName = @p0", "ZZ SUBJECT PRINT");
+                Assert.Equal(new[] { "ZZ SUBJECT PRINT", "PRINT REMARK" }, new[] { sheet?.Cells["A1"].Text, sheet?.Cells["B1"].Text });
+            });
+        }
+
+        /// <summary>The common database's rows of a master missing from the year's database copied there with their ids, as saving does.</summary>
+        static void CopyToYear(string cTable, string cColumns)
+        {
+            string cYear = GlobalVars.gCurDatabase + ".dbo." + cTable;
+            BaseClass.ExecuteSQL("Set Identity_Insert " + cYear + " On; Insert Into " + cYear + " (" + cColumns + ") Select " + cColumns + " From " + GlobalVars.gComDatabase +
+                ".dbo." + cTable + " Where " + cColumns.Split(',')[0] + " Not In (Select " + cColumns.Split(',')[0] + " From " + cYear + "); Set Identity_Insert " + cYear + " Off");
+        }
+
+        /// <summary>Opens a screen (it shows its last record), sets print file cFile (A1 cMarkA1, B1 cMarkB1) in Set Print Files and presses Print (Print in the options); the written workbook's sheet, null when none was written.</summary>
+        static ExcelWorksheet PrintThroughFile(string cScreen, string cFile, string cMarkA1, string cMarkB1)
+        {
+            Directory.CreateDirectory(PrintExcelFile.ExcelFilesPath);
+            using (ExcelPackage package = new ExcelPackage())
+            {
+                ExcelWorksheet template = package.Workbook.Worksheets.Add("Print");
+                template.Cells["A1"].Value = cMarkA1;
+                template.Cells["B1"].Value = cMarkB1;
+                package.SaveAs(new FileInfo(Path.Combine(PrintExcelFile.ExcelFilesPath, cFile + ".xlsx")));
+            }
+            Form frmMdi = L.NewMdi();
+            DateTime dStart = DateTime.Now.AddSeconds(-1);
+            Timer chooser = new Timer { Interval = 300 };
+            chooser.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (dlg is frmPrintOption)
+                        L.Find<Button>(dlg, "btnPrint").PerformClick();
+                    else
+                        dlg.Close();
+                }
+            };
+            chooser.Start();
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cScreen, null, null, "");
+            L.Pump(1000);
+            using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, "", frm.MenuName))
+            {
+                frmFiles.Show();
+                L.Pump(500);
+                DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
+                grdFiles.Focus();
+                grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
+                GridKeys.Enter(grdFiles, "cFileName", cFile + ".xlsx");
+                Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
+                btnSave.Focus();
+                btnSave.PerformClick();
+                L.Pump(300);
+            }
+            L.Click(frm, "btnPrint", 1000);
+            chooser.Dispose();
+            frm.Close();
+            frmMdi.Close();
+            BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gComDatabase + ".dbo.FormExcel Where cFileName = @p0", cFile + ".xlsx");
+            FileInfo written = new DirectoryInfo(Path.GetTempPath()).GetFiles(cFile + "_*.xlsx").Where(f => f.LastWriteTime >= dStart)
+                .OrderByDescending(f => f.LastWriteTime).FirstOrDefault();
+            return written == null ? null : new ExcelPackage(written).Workbook.Worksheets.First();
+        }
     }
 }

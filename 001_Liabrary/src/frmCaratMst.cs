@@ -486,14 +486,13 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// Builds one print row per detail line of PartyItemMst whose serial lies in the inclusive
-        /// range and whose Entry and Code match this form. Company fields are repeated on every row
-        /// as constants.
+        /// Builds one print row per CaratMst record whose serial lies in the inclusive range.
+        /// Company fields are repeated on every row as constants.
         /// </summary>
         private DataTable GetPrintTable(int nFSerialNo, int nTSerialNo, string cInvChr, string cTaxType = "")
         {
             DataTable TblP = new DataTable();
-            string cQry = "Select isnull(PartyItemMst.PartyItemId,0) PartyItemId, " +
+            string cQry = "Select isnull(CaratMst.CaratId,0) CaratId, " +
                             " '" + SqlText(GlobalVars.gcCompName) + "' as CompanyName,'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1,'" +
                             SqlText(GlobalVars.gCurrUserName) + "' UserName,'" + SqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2,'" + SqlText(GlobalVars.gcCompAdd3) + "' as CompAdd3," +
                             "'" + SqlText(GlobalVars.gcCompCity) + "' as CompCity,'" + SqlText(GlobalVars.gcCompState) + "' as CompState,'" +
@@ -505,8 +504,8 @@ namespace Liabrary
                             SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompGstDate).ToShortDateString() + "',3) as CompGstDt,'" +
                             SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompNewGstDate).ToShortDateString() + "',3) as NewCompGstDt, " +
                             "( select isnull(CIN,'') From " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompCIN, " +
-                            "isnull(PartyItemMst.SerialNo,0) SerialNo,convert(varchar(10),PartyItemMst.SerialDt,3) SerialDt, " +
-                            "isnull(PartyItemMst.Remarks,'') Remarks,isnull(AccMst.AccName,'') AccName,isnull(AccMst.BlockNo,'') Add1, " +
+                            "isnull(CaratMst.SerialNo,0) SerialNo,convert(varchar(10),CaratMst.SerialDt,3) SerialDt, " +
+                            "isnull(CaratMst.Remarks,'') Remarks,isnull(AccMst.AccName,'') AccName,isnull(AccMst.BlockNo,'') Add1, " +
                             "isnull(AccMst.Street,'') Add2, isnull(StateMst.StateName,'') StateName,"
                             + "isnull(CountryMst.CountryName,'') CountryName, "
                             + "isnull(AreaMst.AreaName,'') AreaName,isnull(CityMst.CityName,'') CityName,"
@@ -514,31 +513,20 @@ namespace Liabrary
                             + "isnull(AccMst.NewGstNo,'') NewGstNo,"
                             + "convert(varchar(10),AccMst.NewGstDate,3) NewGstDate, "
                             + "isnull(AccMst.PhoneNo,'') AccPhoneNo,isnull(AccMst.MobNo,'') AccMobNo, "
-                            + "isnull(PartyItemMst.SRate,0) SRate,"
-                            + "convert(varchar(10),PartyItemMst.SDate,3) SDate,"
-                            + "convert(varchar(10),PartyItemMst.EDate,3) EDate, "
-
-                            + "isnull(AgentMst.AccName,'') AgentName,"
-                            + "isnull(PartyItemDet.CommPerc,0) CommPerc, "
-                            + "isnull(StandardMst.StandardName,'') StandardName,"
-                            + "isnull(StudentMst.StudentName,'') StudentName "
-                            + "From " + GlobalVars.gCurDatabase + ".dbo.PartyItemMst "
-                            + "left join " + GlobalVars.gCurDatabase + ".dbo.PartyItemDet on PartyItemDet.PartyItemId = PartyItemMst.PartyItemId "
-                            + "left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ItemMst.ItemId = PartyItemMst.ItemId "
-                            + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = PartyItemMst.AccId "
-                            + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst  on AgentMst.AccId = PartyItemDet.AgentId "
-                            + "left join " + GlobalVars.gCurDatabase + ".dbo.StandardMst on StandardMst.StandardId = PartyItemMst.StandardId "
-                            + "left join " + GlobalVars.gCurDatabase + ".dbo.StudentMst on StudentMst.StudentId = PartyItemMst.StudentId "
+                            + "isnull(CaratMst.Opening,0) Opening,isnull(CaratMst.Send,0) Send,"
+                            + "isnull(CaratMst.Recive,0) Recive,isnull(CaratMst.BalAmt,0) BalAmt, "
+                            + "isnull(VehicleMst.VehicleNumber,'') VehicleNo "
+                            + "From " + GlobalVars.gComDatabase + ".dbo.CaratMst "
+                            + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = CaratMst.AccId "
+                            + "left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst on VehicleMst.VehicleId = CaratMst.VehicleId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst AreaMst on AreaMst.AreaId = AccMst.AreaId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CityMst on CityMst.CityId = AccMst.CityId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.StateMst StateMst on StateMst.StateId = AccMst.StateId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.CountryMst CountryMst on CountryMst.CountryId = AccMst.CountryId "
 
-                            + "where isnull(PartyItemMst.SerialNo,0) " +
+                            + "where isnull(CaratMst.SerialNo,0) " +
                            " between " + nFSerialNo.ToString() + "" +
-                           " And " + nTSerialNo.ToString() + "" +
-                           " And isnull(PartyItemMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + "" +
-                           " And isnull(PartyItemMst.Code,'') = " + BaseClass.v2c(Code, "C") + "";
+                           " And " + nTSerialNo.ToString() + "";
             
             BaseClass.FillTable(TblP, cQry);
             
@@ -587,12 +575,12 @@ namespace Liabrary
 
                 if ((Extension.Tostring(ObjFrm.Tag).Trim() == "Mail"))
                 {
-                    frmeMailStatus frmMailForm = new frmeMailStatus(TblP, cName, "PartyItemId");
+                    frmeMailStatus frmMailForm = new frmeMailStatus(TblP, cName, "CaratId");
                     frmMailForm.ShowDialog();
                 }
                 else
                 {
-                    PrintExcelFile.OpenExcelPrint(TblP, cName, "PartyItemId", print_Preview, nCopy1, false, "", PrinterName, true, false, false, false, false, "", "");
+                    PrintExcelFile.OpenExcelPrint(TblP, cName, "CaratId", print_Preview, nCopy1, false, "", PrinterName, true, false, false, false, false, "", "");
                 }
             }
         }
@@ -607,17 +595,15 @@ namespace Liabrary
             {
                 using (DataTable TblM = new DataTable())
                 {
-                    string str = "Select isnull(PartyItemMst.PartyItemId,0) PartyItemId from "
-                                + GlobalVars.gCurDatabase + ".dbo.PartyItemMst"
-                                + " where isnull(SerialNo,0) = " + Extension.ToInt32(this.txtSerialNo.Text).ToString() + ""
-                                + " And isnull(Entry,'') = " + v2c(Entry, "C") +
-                                " And isnull(Code,'') = " + v2c(Code, "C") + "";
+                    string str = "Select isnull(CaratMst.CaratId,0) CaratId from "
+                                + GlobalVars.gComDatabase + ".dbo.CaratMst"
+                                + " where isnull(SerialNo,0) = " + Extension.ToInt32(this.txtSerialNo.Text).ToString() + "";
 
                     BaseClass.FillTable(TblM, str);
 
                     // A match counts as a duplicate only when it belongs to a different row than
                     // the one being edited, so re-saving a record keeps its own number.
-                    if (TblM.Rows.Count > 0 && Extension.ToInt32(TblM.Rows[0]["PartyItemId"]) != Extension.ToInt32(((PartyItemMst)bindingSource.Current).PartyItemId))
+                    if (TblM.Rows.Count > 0 && Extension.ToInt32(TblM.Rows[0]["CaratId"]) != Extension.ToInt32(((CaratMst)bindingSource.Current).CaratId))
                     {
                         MessageBox.Show("This number already exists", "Velmora Works alert");
                         e.Cancel = true;
