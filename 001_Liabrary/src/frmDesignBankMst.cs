@@ -206,7 +206,7 @@ namespace Liabrary
                     nRecordNo = TblDesignBankMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblDesignBankMst.DefaultView.RowFilter = null;
-                cboDesignBankName.Text = DesignBankmst.DesignBankName.Tostring().Trim();
+                cboDesignBankName.Text = DesignBankmst?.DesignBankName.Tostring().Trim();
             }
             // A new record starts with one empty warp line and one empty weft line, so both grids
             // show an editable row.
@@ -331,13 +331,13 @@ namespace Liabrary
             return (value ?? "").Replace("'", "''");
         }
         /// <summary>
-        /// Builds the print row: company details as constant columns, plus item columns from
-        /// ItemMst for the id in nItemId.
+        /// Builds the print row: company details as constant columns, plus the columns of the
+        /// design bank's item from ItemMst, for the design bank id in nItemId.
         /// </summary>
         private DataTable GetPrintTable()
         {
             // nItemId holds the current DesignBankId, and the WHERE clause compares it with
-            // ItemMst.ItemId.
+            // DesignBankMst.DesignBankId.
             int nItemId = ((Models.DesignBankMst.DesignBankMst)bindingSource.Current).DesignBankId.ToInt32();
             DataTable dt = new DataTable();
             string zalverioSql = "Select isnull(DesignBankMst.DesignBankId,0) DesignBankId, ";
@@ -376,7 +376,8 @@ namespace Liabrary
             zalverioSql = zalverioSql + "isnull(ItemMst.Ends,0) Ends,isnull(ItemMst.WpDenier,0) WpDenier,isnull(ItemMst.WpFila,0) WpFila, ";
             zalverioSql = zalverioSql + "isnull(ItemMst.WFDenier,0) WFDenier,isnull(ItemMst.StdWt,0) StdWt,isnull(WpItemMst.ItemName,'') WpItemName,";
             zalverioSql = zalverioSql + "isnull(WfItemMst.ItemName,'') WfItemName  ";
-            zalverioSql = zalverioSql + "From " + GlobalVars.gCurDatabase + ".dbo.ItemMst left join " + GlobalVars.gCurDatabase + ".dbo.ItemGrpMst on ";
+            zalverioSql = zalverioSql + "From " + GlobalVars.gComDatabase + ".dbo.DesignBankMst left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst on ";
+            zalverioSql = zalverioSql + "ItemMst.ItemId = DesignBankMst.ItemId left join " + GlobalVars.gCurDatabase + ".dbo.ItemGrpMst on ";
             zalverioSql = zalverioSql + "ItemGrpMst.ItemGrpId = ItemMst.ItemGrpId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst WpItemMst on ";
             zalverioSql = zalverioSql + "WpItemMst.ItemId = ItemMst.WpItemId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst WfItemMst on ";
             zalverioSql = zalverioSql + "WfItemMst.ItemId = ItemMst.WfItemId  ";
@@ -384,7 +385,7 @@ namespace Liabrary
             zalverioSql = zalverioSql + "ItemSubGrpMst.ItemSubGrpId = ItemMst.ItemSubGrpId ";
             zalverioSql = zalverioSql + "left join " + GlobalVars.gCurDatabase + ".dbo.VatMst on ";
             zalverioSql = zalverioSql + "VatMst.VatId = ItemMst.VatId ";
-            zalverioSql = zalverioSql + "where isnull(ItemMst.ItemId,0) in (" + nItemId.ToString() + ") ";
+            zalverioSql = zalverioSql + "where isnull(DesignBankMst.DesignBankId,0) in (" + nItemId.ToString() + ") ";
             BaseClass.FillTable(dt, zalverioSql);
             return dt;
         }
