@@ -206,7 +206,7 @@ namespace Liabrary
                     nRecordNo = TblDesignBankMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblDesignBankMst.DefaultView.RowFilter = null;
-                cboDesignBankName.Text = DesignBankmst?.DesignBankName.Tostring().Trim();
+                cboDesignBankName.Text = (DesignBankmst?.DesignBankName).Tostring().Trim();
             }
             // A new record starts with one empty warp line and one empty weft line, so both grids
             // show an editable row.

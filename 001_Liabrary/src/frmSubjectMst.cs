@@ -199,7 +199,7 @@ namespace Liabrary
                     nRecordNo = TblSubjectMst.DefaultView[0]["RecordNo"].ToInt32();
                 }
                 TblSubjectMst.DefaultView.RowFilter = null;
-                cboSubjectName.Text = Subjectmst?.SubjectName.Tostring().Trim();
+                cboSubjectName.Text = (Subjectmst?.SubjectName).Tostring().Trim();
             }
             // A new subject always starts with one empty detail row so the grid has a line to type
             // into. Rows left with no standard and no faculty are deleted after save.
