@@ -351,6 +351,42 @@ namespace Tests
             });
         }
 
+        /// <summary>A sale, sale return, purchase and purchase return on 24/02/2025, each of two lines of 500 and a TCS of 10 on the bill:
+        /// the GST Summary takes each one's TCS once (10, final 1010).</summary>
+        [Fact]
+        public void GstSummary_TcsBillOfTwoLines_CountsItsTcsOnce()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nBookId = BaseClass.AddNewAccount("TCS TEST BOOK", "SALES BOOK", "", "");
+                string[][] aKinds = { new[] { "SALE", "Sale", "InvDt" }, new[] { "SRTN", "SaleRtn", "SerialDt" }, new[] { "PURCHASE", "Purc", "Gst3BDt" }, new[] { "PRTN", "PurcRtn", "Gst3BDt" } };
+                foreach (string[] aKind in aKinds)
+                {
+                    int nId = BaseClass.ExecScalarParam("Insert Into " + Db + aKind[1] + "Mst (Code, " + aKind[2] + ", BookId, TCSAmt) Values ('TCS', @p0, @p1, 10); " +
+                        "Select Max(" + aKind[1] + "Id) From " + Db + aKind[1] + "Mst", new DateTime(2025, 2, 24), nBookId).ToInt32();
+                    BaseClass.ExecuteSQLParam("Insert Into " + Db + aKind[1] + "Det (" + aKind[1] + "Id, Amt, GAmt) Values (@p0, 500, 500), (@p0, 500, 500)", nId);
+                }
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    RepOptions rep = Show(frmMdi, "Liabrary.RepGstSummDet", "24/02/2025", "24/02/2025");
+                    DataTable tbl = ((DataView)rep.gridControl1.DataSource).Table;
+                    foreach (string[] aKind in aKinds)
+                    {
+                        DataRow row = tbl.Select("BookName = 'TCS TEST BOOK' And Type = '" + aKind[0] + "'").Single();
+                        Assert.Equal(new[] { 10d, 1010d }, new[] { row["TCSAmt"].ToDouble(), row["FinalAmt"].ToDouble() });
+                    }
+                    rep.Close();
+                }
+                frmMdi.Close();
+                // The bills go again, so the reports of the other tests stay their own.
+                foreach (string[] aKind in aKinds)
+                    BaseClass.ExecuteSQLParam("Delete From " + Db + aKind[1] + "Det Where " + aKind[1] + "Id In (Select " + aKind[1] + "Id From " + Db + aKind[1] + "Mst Where BookId = @p0); " +
+                        "Delete From " + Db + aKind[1] + "Mst Where BookId = @p0", nBookId);
+            });
+        }
+
         /// <summary>A cash voucher's journal line (CVR: cash Dr, party Cr; CVP the other way) as frmBankEntry posts it.</summary>
         static void CashLine(int nRecordId, string cCode, DateTime dDate, int nPartyId, double nAmount)
         {
