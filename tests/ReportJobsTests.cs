@@ -387,6 +387,31 @@ namespace Tests
             });
         }
 
+        /// <summary>A sale return on 24/02/2025 of two lines with 5 added on each, a TCS of 10 and a currency amount of 50: the Sale Return
+        /// Detail counts its added amount, TCS and currency amount once (10, 10, 50).</summary>
+        [Fact]
+        public void SaleReturnDetail_ReturnOfTwoLines_CountsItsHeaderAmountsOnce()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nRtnId = BaseClass.ExecScalarParam("Insert Into " + Db + "SaleRtnMst (Entry, Code, SerialNo, SerialDt, TCSAmt, CurrencyAmt) Values ('SRTN', 'SRTN', 9361, @p0, 10, 50); " +
+                    "Select Max(SaleRtnId) From " + Db + "SaleRtnMst", new DateTime(2025, 2, 24)).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + Db + "SaleRtnDet (SaleRtnId, Qty, Amt, AddAmt) Values (@p0, 1, 500, 5), (@p0, 1, 500, 5)", nRtnId);
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    RepOptions rep = Show(frmMdi, "Reports.RepSaleRtnDet", "24/02/2025", "24/02/2025");
+                    DataRow[] aRows = ((DataView)rep.gridControl1.DataSource).Table.Select("SaleRtnId = " + nRtnId);
+                    Assert.Equal(new[] { 10d, 10d, 50d }, new[] { "TAddAmt", "TCSAmt", "CurrencyAmt" }.Select(c => aRows.Sum(r => r[c].ToDouble())));
+                    rep.Close();
+                }
+                frmMdi.Close();
+                // The return goes again, so the sale reports of the other tests stay their own.
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "SaleRtnDet Where SaleRtnId = @p0; Delete From " + Db + "SaleRtnMst Where SaleRtnId = @p0", nRtnId);
+            });
+        }
+
         /// <summary>A cash voucher's journal line (CVR: cash Dr, party Cr; CVP the other way) as frmBankEntry posts it.</summary>
         static void CashLine(int nRecordId, string cCode, DateTime dDate, int nPartyId, double nAmount)
         {

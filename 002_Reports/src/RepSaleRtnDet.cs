@@ -391,9 +391,8 @@ namespace Reports
                 + AditinalfldName
                 + " A.SGst0Amt,A.SGst1_5Amt,A.SGst3Amt, A.SGst5Amt,A.SGst12Amt, A.SGst18Amt,A.SGst28Amt, A.CGst0Amt,A.CGst1_5Amt,A.CGst3Amt, A.CGst5Amt,A.CGst12Amt, A.CGst18Amt,A.CGst28Amt, A.IGst0Amt,A.IGst1_5Amt,A.IGst3Amt, A.IGst5Amt,A.IGst12Amt, A.IGst18Amt,A.IGst28Amt, A.Remark,A.LrNo,A.LrDt, A.TransportName,A.SaleRtnId, A.Days, A.CompCode,A.MonthName From (";
             // Each selected company adds one SELECT to the UNION ALL, with its symbol written in
-            // as the literal CompCode. The joins in this branch are built from
-            // GlobalVars.gCurDatabase; DbName and FyeDate are read from the entry but not used in
-            // the text that follows.
+            // as the literal CompCode. The joins in this branch read that company's DbName;
+            // FyeDate is read from the entry but not used in the text that follows.
             foreach (string[] Arr in CompList)
             {
                 string DbName = Arr[0].Tostring().Trim();
@@ -419,14 +418,14 @@ namespace Reports
                 + CalcColname
                 + " isnull(SaleRtnMst.SGst0Amt,0) SGst0Amt,isnull(SaleRtnMst.SGst1_5Amt,0) SGst1_5Amt,isnull(SaleRtnMst.SGst3Amt,0) SGst3Amt, isnull(SaleRtnMst.SGst5Amt,0) SGst5Amt,isnull(SaleRtnMst.SGst12Amt,0) SGst12Amt, isnull(SaleRtnMst.SGst18Amt,0) SGst18Amt,isnull(SaleRtnMst.SGst28Amt,0) SGst28Amt, isnull(SaleRtnMst.CGst0Amt,0) CGst0Amt,isnull(SaleRtnMst.CGst1_5Amt,0) CGst1_5Amt,isnull(SaleRtnMst.CGst3Amt,0) CGst3Amt, isnull(SaleRtnMst.CGst5Amt,0) CGst5Amt,isnull(SaleRtnMst.CGst12Amt,0) CGst12Amt, isnull(SaleRtnMst.CGst18Amt,0) CGst18Amt,isnull(SaleRtnMst.CGst28Amt,0) CGst28Amt, isnull(SaleRtnMst.IGst0Amt,0) IGst0Amt,isnull(SaleRtnMst.IGst1_5Amt,0) IGst1_5Amt,isnull(SaleRtnMst.IGst3Amt,0) IGst3Amt, isnull(SaleRtnMst.IGst5Amt,0) IGst5Amt,isnull(SaleRtnMst.IGst12Amt,0) IGst12Amt, isnull(SaleRtnMst.IGst18Amt,0) IGst18Amt,isnull(SaleRtnMst.IGst28Amt,0) IGst28Amt,"
                 + " isnull(SaleRtnMst.Remarks,'') Remark,isnull(SaleRtnMst.LrNo,'') LrNo,isnull(SaleRtnMst.LrDt,'') LrDt, isnull(TransportMst.TransportName,'') TransportName,isnull(SaleRtnMst.SaleRtnId,0) SaleRtnId, datediff(d,SaleRtnMst.SerialDt,convert(date," + BaseClass.v2c(TDate.Tostring(), "D") + ") ) as Days, convert(nvarchar,case when Month(SaleRtnMst.SerialDt) > 3 then RIGHT(CONCAT('0',(Month(SaleRtnMst.SerialDt) - 3)),2) else  RIGHT(CONCAT('0',(Month(SaleRtnMst.SerialDt) + 9)),2) end ) + '-' + DateName(month,SaleRtnMst.SerialDt) as MonthName From "
-                + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet "
-                + " left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst on SaleRtnMst.SaleRtnId = SaleRtnDet.SaleRtnId"
-                + " left join " + GlobalVars.gCurDatabase + ".dbo.CurrencyMst on CurrencyMst.CurrencyId = SaleRtnMst.CurrencyId left join " + GlobalVars.gCurDatabase
-                + ".dbo.AccMst on AccMst.AccId = SaleRtnMst.AccId left join " + GlobalVars.gCurDatabase + ".dbo.CostProMst on CostProMst.CostProId = SaleRtnMst.CostProId left join " + GlobalVars.gCurDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId left join " + GlobalVars.gCurDatabase + ".dbo.CityMst on CityMst.CityId = AccMst.CityId left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst on AreaMst.AreaId = AccMst.AreaId left join " + GlobalVars.gCurDatabase + ".dbo.CategoryMst on CategoryMst.CategoryId = AccMst.CategoryId left join " + GlobalVars.gCurDatabase + ".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId"
-                + " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst AgentMst on AgentMst.AccId = SaleRtnMst.AgentId left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = SaleRtnMst.BookId left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst ItemMst on ItemMst.ItemId = SaleRtnDet.ItemId left join " + GlobalVars.gCurDatabase + ".dbo.CommodityMst on CommodityMst.CommodityId = ItemMst.CommodityId left join " + GlobalVars.gCurDatabase + ".dbo.UnitMst UnitMst on UnitMst.UnitId = ItemMst.UnitId left join " + GlobalVars.gCurDatabase + ".dbo.ScreenMst ScreenMst on ScreenMst.ScreenId = SaleRtnDet.ScreenId left join " + GlobalVars.gCurDatabase + ".dbo.LotMst LotMst on LotMst.LotId = SaleRtnDet.LotId left join " + GlobalVars.gCurDatabase + ".dbo.GradeMst GradeMst on GradeMst.GradeId = SaleRtnDet.GradeId left join " + GlobalVars.gCurDatabase + ".dbo.ItemGrpMst ItemGrpMst on ItemGrpMst.ItemGrpId = ItemMst.ItemGrpId left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleRtnMst.TransportId "
+                + DbName + ".dbo.SaleRtnDet "
+                + " left join " + DbName + ".dbo.SaleRtnMst on SaleRtnMst.SaleRtnId = SaleRtnDet.SaleRtnId"
+                + " left join " + DbName + ".dbo.CurrencyMst on CurrencyMst.CurrencyId = SaleRtnMst.CurrencyId left join " + DbName
+                + ".dbo.AccMst on AccMst.AccId = SaleRtnMst.AccId left join " + DbName + ".dbo.CostProMst on CostProMst.CostProId = SaleRtnMst.CostProId left join " + DbName + ".dbo.StateMst on StateMst.StateId = AccMst.StateId left join " + DbName + ".dbo.CityMst on CityMst.CityId = AccMst.CityId left join " + DbName + ".dbo.AreaMst on AreaMst.AreaId = AccMst.AreaId left join " + DbName + ".dbo.CategoryMst on CategoryMst.CategoryId = AccMst.CategoryId left join " + DbName + ".dbo.AcGrpMst on AcGrpMst.AcGrpId = AccMst.AcGrpId"
+                + " left join " + DbName + ".dbo.AccMst AgentMst on AgentMst.AccId = SaleRtnMst.AgentId left join " + DbName + ".dbo.AccMst BookMst on BookMst.AccId = SaleRtnMst.BookId left join " + DbName + ".dbo.ItemMst ItemMst on ItemMst.ItemId = SaleRtnDet.ItemId left join " + DbName + ".dbo.CommodityMst on CommodityMst.CommodityId = ItemMst.CommodityId left join " + DbName + ".dbo.UnitMst UnitMst on UnitMst.UnitId = ItemMst.UnitId left join " + DbName + ".dbo.ScreenMst ScreenMst on ScreenMst.ScreenId = SaleRtnDet.ScreenId left join " + DbName + ".dbo.LotMst LotMst on LotMst.LotId = SaleRtnDet.LotId left join " + DbName + ".dbo.GradeMst GradeMst on GradeMst.GradeId = SaleRtnDet.GradeId left join " + DbName + ".dbo.ItemGrpMst ItemGrpMst on ItemGrpMst.ItemGrpId = ItemMst.ItemGrpId left join " + DbName + ".dbo.TransportMst TransportMst on TransportMst.TransportId = SaleRtnMst.TransportId "
                 + " left join ( select sumDet.SaleRtnId,isnull(sum(SumDet.AddAmt),0) AddAmt "
-                + "             From " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet SumDet  "
-                + "              left join " + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst on SaleRtnMst.SaleRtnId = SumDet.SaleRtnId "
+                + "             From " + DbName + ".dbo.SaleRtnDet SumDet  "
+                + "              left join " + DbName + ".dbo.SaleRtnMst on SaleRtnMst.SaleRtnId = SumDet.SaleRtnId "
                 + "             where SumDet.SaleRtnId = SaleRtnMst.SaleRtnId group by SumDet.SaleRtnId) "
                 + "             SumDet on SumDet.SaleRtnId = SaleRtnMst.SaleRtnId"
                 + sWhere1;
@@ -475,6 +474,7 @@ namespace Reports
                         Dt1.Rows[i]["TDiscAmt"] = DBNull.Value;
                         Dt1.Rows[i]["TDisc1Amt"] = DBNull.Value;
                         Dt1.Rows[i]["TDisc2Amt"] = DBNull.Value;
+                        Dt1.Rows[i]["TAddAmt"] = DBNull.Value;
                         Dt1.Rows[i]["TVatAmt"] = DBNull.Value;
                         Dt1.Rows[i]["TCessAmt"] = DBNull.Value;
                         Dt1.Rows[i]["TGstAmt"] = DBNull.Value;
@@ -490,6 +490,8 @@ namespace Reports
                         Dt1.Rows[i]["NetAmt"] = DBNull.Value;
                         Dt1.Rows[i]["ROff"] = DBNull.Value;
                         Dt1.Rows[i]["FinalAmt"] = DBNull.Value;
+                        Dt1.Rows[i]["TCSAmt"] = DBNull.Value;
+                        Dt1.Rows[i]["CurrencyAmt"] = DBNull.Value;
                         // Remark is a text column, so it is blanked with an empty string instead
                         // of being set to DBNull.
                         Dt1.Rows[i]["Remark"] = "";
