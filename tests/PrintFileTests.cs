@@ -164,6 +164,26 @@ namespace Tests
             });
         }
 
+        /// <summary>Main Course Master: a course with a Stnd/Year line and print file COURSEPRINTTEST set, Print: the written workbook
+        /// holds its name and the line's standard (the print's query filtered the course id as a standard id, on columns a course lacks).</summary>
+        [Fact]
+        public void MainCourse_Print_FillsWorkbookWithItsLine()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cCom = GlobalVars.gComDatabase + ".dbo.";
+                int nCourseId = BaseClass.ExecScalarParam("Insert Into " + cCom + "MainCourseMst (MainCourseName) Values (@p0); Select Max(MainCourseId) From " + cCom + "MainCourseMst", "ZZ COURSE PRINT").ToInt32();
+                int nStdId = BaseClass.ExecScalarParam("Insert Into " + cCom + "StandardMst (StandardName) Values (@p0); Select Max(StandardId) From " + cCom + "StandardMst", "PRINT YEAR 1").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cCom + "MainCourseDet (MainCourseId, StandardId, Months, Terms) Values (@p0, @p1, 12, 2)", nCourseId, nStdId);
+                CopyToYear("MainCourseMst", "MainCourseId, MainCourseName");
+                ExcelWorksheet sheet = PrintThroughFile("Liabrary.frmMainCourseMst", "COURSEPRINTTEST", "#MainCourseName#", "#StandardName#", "btnLast");
+                BaseClass.ExecuteSQLParam("Delete From " + cCom + "MainCourseDet Where MainCourseId = @p0; Delete From " + cCom + "MainCourseMst Where MainCourseId = @p0; Delete From " +
+                    GlobalVars.gCurDatabase + ".dbo.MainCourseMst Where MainCourseId = @p0", nCourseId);
+                Assert.Equal(new[] { "ZZ COURSE PRINT", "PRINT YEAR 1" }, new[] { sheet?.Cells["A1"].Text, sheet?.Cells["B1"].Text });
+            });
+        }
+
         /// <summary>The common database's rows of a master missing from the year's database copied there with their ids, as saving does.</summary>
         static void CopyToYear(string cTable, string cColumns)
         {
@@ -172,8 +192,8 @@ namespace Tests
                 ".dbo." + cTable + " Where " + cColumns.Split(',')[0] + " Not In (Select " + cColumns.Split(',')[0] + " From " + cYear + "); Set Identity_Insert " + cYear + " Off");
         }
 
-        /// <summary>Opens a screen (it shows its last record), sets print file cFile (A1 cMarkA1, B1 cMarkB1) in Set Print Files and presses Print (Print in the options); the written workbook's sheet, null when none was written.</summary>
-        static ExcelWorksheet PrintThroughFile(string cScreen, string cFile, string cMarkA1, string cMarkB1)
+        /// <summary>Opens a screen (it shows its last record, or the one cShowButton goes to), sets print file cFile (A1 cMarkA1, B1 cMarkB1) in Set Print Files and presses Print (Print in the options); the written workbook's sheet, null when none was written.</summary>
+        static ExcelWorksheet PrintThroughFile(string cScreen, string cFile, string cMarkA1, string cMarkB1, string cShowButton = null)
         {
             Directory.CreateDirectory(PrintExcelFile.ExcelFilesPath);
             using (ExcelPackage package = new ExcelPackage())
@@ -199,6 +219,8 @@ namespace Tests
             chooser.Start();
             frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cScreen, null, null, "");
             L.Pump(1000);
+            if (cShowButton != null)
+                L.Click(frm, cShowButton, 1000);
             using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, "", frm.MenuName))
             {
                 frmFiles.Show();

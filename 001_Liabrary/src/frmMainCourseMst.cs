@@ -486,10 +486,10 @@ namespace Liabrary
         }
 
         /// <summary>
-        /// The two ids are matched exactly, so with 0 and 0 nothing is returned. cInvChr and
-        /// cTaxType are not used in the query.
+        /// The courses from nMainCourseId to nTMainCourseId, a row for each Stnd/Year line, so with 0 and 0 nothing is
+        /// returned. cInvChr and cTaxType are not used in the query.
         /// </summary>
-        private DataTable GetPrintTable(int nMainCourseId, int nStandardId, string cInvChr, string cTaxType = "")
+        private DataTable GetPrintTable(int nMainCourseId, int nTMainCourseId, string cInvChr, string cTaxType = "")
         {
             DataTable TblValTable = new DataTable();
             string cCond2 = "Select isnull(MainCourseMst.MainCourseId,0) MainCourseId, '" + SqlText(GlobalVars.gcCompName)
@@ -502,19 +502,11 @@ namespace Liabrary
                 + "' as CompCstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompCstDate).ToShortDateString() + "',3) as CompCstDt,'" + SqlText(GlobalVars.gcCompGstNo)
                 + "' as CompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompGstDate).ToShortDateString()
                 + "',3) as CompGstDt,'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, convert(varchar(10),'" + Extension.ToDateTime(GlobalVars.gcCompNewGstDate).ToShortDateString()
-                + "',3) as NewCompGstDt, ( select isnull(CIN,'') From " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompCIN, isnull(MainCourseMst.SerialNo,0) SerialNo,"
-                + "convert(varchar(10),MainCourseMst.SerialDt,3) SerialDt, isnull(MainCourseMst.Remarks,'') Remarks,isnull(AccMst.AccName,'') AccName,"
-                + "isnull(AccMst.BlockNo,'') Add1, isnull(AccMst.Street,'') Add2, isnull(StateMst.StateName,'') StateName,isnull(CountryMst.CountryName,'') CountryName, "
-                + "isnull(AreaMst.AreaName,'') AreaName,isnull(CityMst.CityName,'') CityName,isnull(AccMst.TinNo,'') TinNo,isnull(AccMst.GstNo,'') GstNo, "
-                + "isnull(AccMst.NewGstNo,'') NewGstNo,convert(varchar(10),AccMst.NewGstDate,3) NewGstDate, isnull(AccMst.PhoneNo,'') AccPhoneNo,isnull(AccMst.MobNo,'') AccMobNo, "
-                + "isnull(MainCourseMst.SRate,0) SRate,convert(varchar(10),MainCourseMst.FDate,3) FDate,convert(varchar(10),MainCourseMst.TDate,3) TDate, "
-                + "isnull(AgentMst.AccName,'') AgentName,isnull(MainCourseDet.CommPerc,0) CommPerc, "
-                + "isnull(StandardMst.StandardName,'') StandardName,isnull(StudentMst.StudentName,'') StudentName From " + GlobalVars.gComDatabase + ".dbo.MainCourseMst left join " + GlobalVars.gComDatabase + ".dbo.MainCourseDet on MainCourseDet.MainCourseId = MainCourseMst.MainCourseId left join " + GlobalVars.gComDatabase + ".dbo.ItemMst on ItemMst.ItemId = MainCourseMst.ItemId left join "
-                + GlobalVars.gComDatabase + ".dbo.AccMst on AccMst.AccId = MainCourseMst.AccId left join " + GlobalVars.gComDatabase + ".dbo.AccMst AgentMst  on AgentMst.AccId = MainCourseDet.AgentId left join " + GlobalVars.gComDatabase + ".dbo.StandardMst on StandardMst.StandardId = MainCourseMst.StandardId left join "
-                + GlobalVars.gComDatabase + ".dbo.StudentMst on StudentMst.StudentId = MainCourseMst.StudentId left join " + GlobalVars.gComDatabase + ".dbo.AreaMst AreaMst on AreaMst.AreaId = AccMst.AreaId left join "
-                + GlobalVars.gComDatabase + ".dbo.CityMst CityMst on CityMst.CityId = AccMst.CityId left join " + GlobalVars.gComDatabase + ".dbo.StateMst StateMst on StateMst.StateId = AccMst.StateId left join "
-                + GlobalVars.gComDatabase + ".dbo.CountryMst CountryMst on CountryMst.CountryId = AccMst.CountryId where isnull(MainCourseMst.MainCourseId,0) = "
-                + nMainCourseId.ToString() + " And isnull(MainCourseMst.StandardId,0) = " + nStandardId.ToString();
+                + "',3) as NewCompGstDt, ( select isnull(CIN,'') From " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompCIN, isnull(MainCourseMst.MainCourseName,'') MainCourseName,"
+                + "isnull(MainCourseMst.Remarks,'') Remarks,isnull(StandardMst.StandardName,'') StandardName,isnull(MainCourseDet.Months,0) Months,isnull(MainCourseDet.Terms,0) Terms From "
+                + GlobalVars.gComDatabase + ".dbo.MainCourseMst left join " + GlobalVars.gComDatabase + ".dbo.MainCourseDet on MainCourseDet.MainCourseId = MainCourseMst.MainCourseId left join "
+                + GlobalVars.gComDatabase + ".dbo.StandardMst on StandardMst.StandardId = MainCourseDet.StandardId where isnull(MainCourseMst.MainCourseId,0) between "
+                + nMainCourseId.ToString() + " And " + nTMainCourseId.ToString();
 
             BaseClass.FillTable(TblValTable, cCond2);
             return TblValTable;
@@ -559,8 +551,7 @@ namespace Liabrary
                 int nCopy = othis.nCopy;
                 int nFInvNo = othis.nFInvNo;
 
-                // The dialog's "from" and "to" numbers are passed as the course id and the
-                // standard id.
+                // The dialog's "from" and "to" numbers are the first and last course ids.
                 DataTable PrintTable = GetPrintTable(othis.nFInvNo, othis.nTInvNo, othis.cInvChr, othis.cTaxType);
                 if (Extension.Tostring(othis.Tag).Trim() == "Mail")
                 {
