@@ -304,5 +304,59 @@ namespace Tests
             }
             Assert.Empty(aFailed);
         }
+
+        /// <summary>Shows the report again under the Pending, then the Close option, and hands back the grand total of cField under each.</summary>
+        static double[] PendingAndClose(RepOptions rep, string cField)
+        {
+            return new[] { "rboPending", "rboClose" }.Select(cOption =>
+            {
+                LiabraryScreensTests.Find<RadioButton>(rep, cOption).PerformClick();
+                rep.btnShow.PerformClick();
+                Application.DoEvents();
+                return Total(rep, cField);
+            }).ToArray();
+        }
+
+        /// <summary>Enters two enquiries of TEST ITEM in cPrefix's tables, one of 10 not ordered and one of 4 ordered in full,
+        /// and hands back the ids of the two enquiries and the order.</summary>
+        static int[] EnterEnquiries(string cPrefix, string cBook)
+        {
+            int nAccId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'TEST PARTY'");
+            int nBookId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = " + BaseClass.v2c(cBook, "C"));
+            int nItemId = Id("Select ItemId From " + Cur("ItemMst") + " Where ItemName = 'TEST ITEM'");
+            int[] aIds = new int[3];
+            foreach (int nQty in new[] { 10, 4 })
+            {
+                BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "InqMst") + " (OrdNo, OrdDt, AccId, BookId) Values (" + nQty + ", '15/05/2024', " + nAccId + ", " + nBookId + ")");
+                aIds[nQty == 10 ? 0 : 1] = Id("Select Max(" + cPrefix + "InqId) From " + Cur(cPrefix + "InqMst"));
+                BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "InqDet") + " (" + cPrefix + "InqId, ItemId, Pcs, Qty) Values (" + aIds[nQty == 10 ? 0 : 1] + ", " + nItemId + ", 1, " + nQty + ")");
+            }
+            BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "OrdMst") + " (OrdNo, OrdDt, AccId, BookId) Values (4, '16/05/2024', " + nAccId + ", " + nBookId + ")");
+            aIds[2] = Id("Select Max(" + cPrefix + "OrdId) From " + Cur(cPrefix + "OrdMst"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "OrdDet") + " (" + cPrefix + "OrdId, " + cPrefix + "InqDetId, ItemId, Pcs, Qty) Select " + aIds[2] + ", " + cPrefix + "InqDetId, ItemId, Pcs, Qty From " + Cur(cPrefix + "InqDet") + " Where " + cPrefix + "InqId = " + aIds[1]);
+            return aIds;
+        }
+
+        static void DeleteEnquiries(string cPrefix, int[] aIds)
+        {
+            BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "OrdDet") + " Where " + cPrefix + "OrdId = " + aIds[2]);
+            BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "OrdMst") + " Where " + cPrefix + "OrdId = " + aIds[2]);
+            BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "InqDet") + " Where " + cPrefix + "InqId In (" + aIds[0] + ", " + aIds[1] + ")");
+            BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "InqMst") + " Where " + cPrefix + "InqId In (" + aIds[0] + ", " + aIds[1] + ")");
+        }
+
+        [Fact]
+        public void PurchaseEnquiry_PendingAndClose_WeighTheQuantityOrdered()
+        {
+            int[] aIds = EnterEnquiries("Purc", "PURC BOOK");
+            try
+            {
+                Assert.Equal(new[] { 10d, 4d }, PendingAndClose(Open("RepPurcInquiry"), "Qty"));
+            }
+            finally
+            {
+                DeleteEnquiries("Purc", aIds);
+            }
+        }
     }
 }

@@ -223,15 +223,15 @@ namespace Reports
             string Filter = "";
             if (rboClose.Checked)
             {
-                Filter = " having ( isnull(sum(PurcInqDet.Pcs),0) - ( isnull(sum(PChlnDet.ChlnPcs),0) + isnull(sum(PDet.BillPcs),0)) = 0 "
-                         + " and isnull(sum(PurcInqDet.Qty),0) - ( isnull(sum(PChlnDet.ChlnQty),0) + isnull(sum(PDet.BillQty),0)) = 0"
-                         + " and isnull(sum(PurcInqDet.Weight), 0) - (isnull(sum(PChlnDet.ChlnWeight), 0) + isnull(sum(PDet.BillWeight), 0)) = 0)";
+                Filter = " having ( isnull(sum(PurcInqDet.Pcs),0) - isnull(sum(POrdDet.OrdPcs),0) = 0 "
+                         + " and isnull(sum(PurcInqDet.Qty),0) - isnull(sum(POrdDet.OrdQty),0) = 0"
+                         + " and isnull(sum(PurcInqDet.Weight), 0) - isnull(sum(POrdDet.OrdWeight), 0) = 0)";
             }
             if (rboPending.Checked)
             {
-                Filter = " having ( isnull(sum(PurcInqDet.Pcs),0) - ( isnull(sum(PChlnDet.ChlnPcs),0) + isnull(sum(PDet.BillPcs),0)) > 0 "
-                         + " or isnull(sum(PurcInqDet.Qty),0) - ( isnull(sum(PChlnDet.ChlnQty),0) + isnull(sum(PDet.BillQty),0)) > 0"
-                         + " or isnull(sum(PurcInqDet.Weight), 0) - (isnull(sum(PChlnDet.ChlnWeight), 0) + isnull(sum(PDet.BillWeight), 0)) > 0)";
+                Filter = " having ( isnull(sum(PurcInqDet.Pcs),0) - isnull(sum(POrdDet.OrdPcs),0) > 0 "
+                         + " or isnull(sum(PurcInqDet.Qty),0) - isnull(sum(POrdDet.OrdQty),0) > 0"
+                         + " or isnull(sum(PurcInqDet.Weight), 0) - isnull(sum(POrdDet.OrdWeight), 0) > 0)";
             }
 
             #region Sql Query
@@ -283,6 +283,10 @@ namespace Reports
                   + " left join " + OrdDatabase + ".dbo.HasteMst on HasteMst.HasteId = PurcInqMst.HasteId"
                   + " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst TransportMst on TransportMst.TransportId = PurcInqMst.TransportId"
                   + " left join " + GlobalVars.gComDatabase + ".dbo.UserMst on UserMst.UserId = PurcInqMst.CrtBy"
+                  + " left join ( select isnull(PurcOrdDet.PurcInqDetId,0) PurcInqDetId,isnull(Sum(PurcOrdDet.Pcs),0) OrdPcs, "
+                  + " isnull(Sum(PurcOrdDet.Qty),0) OrdQty, isnull(Sum(PurcOrdDet.Weight),0) OrdWeight "
+                  + " from " + GlobalVars.gCurDatabase + ".dbo.PurcOrdDet group by isnull(PurcOrdDet.PurcInqDetId,0) ) "
+                  + " POrdDet on POrdDet.PurcInqDetId = PurcInqDet.PurcInqDetId"
                   + Str
                   + " group by isnull(PurcInqMst.OrdNo,0),isnull(PurcInqMst.OrdChr,''),isnull(PurcInqMst.PtyRefNo,''), PurcInqMst.OrdDt, "
                   + " PurcInqMst.PrintApprovalDt,PurcInqMst.MatInApprovalDt,PurcInqMst.ApprovalDt,"
