@@ -358,5 +358,19 @@ namespace Tests
                 DeleteEnquiries("Purc", aIds);
             }
         }
+
+        [Fact]
+        public void SaleEnquiry_PendingAndClose_WeighTheQuantityOrdered()
+        {
+            int[] aIds = EnterEnquiries("Sale", "SALE BOOK");
+            try
+            {
+                Assert.Equal(new[] { 10d, 4d }, PendingAndClose(Open("RepSaleInquiryDet"), "Qty"));
+            }
+            finally
+            {
+                DeleteEnquiries("Sale", aIds);
+            }
+        }
     }
 }
