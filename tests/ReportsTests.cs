@@ -366,6 +366,7 @@ namespace Tests
             try
             {
                 Assert.Equal(new[] { 10d, 4d }, PendingAndClose(Open("RepSaleInquiryDet"), "Qty"));
+                Assert.Equal(new[] { 10d, 4d }, PendingAndClose(Open("RepSaleInquiry"), "Qty"));
             }
             finally
             {
