@@ -373,5 +373,58 @@ namespace Tests
                 DeleteEnquiries("Sale", aIds);
             }
         }
+
+        /// <summary>Enters an order of 8 TEST ITEM at 2% discount in cPrefix's tables, ticks Transfer To Next Year on the report
+        /// (the next year being this database), answers Yes and hands back what the carried order's line holds.</summary>
+        string TransferOrder(string cPrefix, string cBook, string cReport)
+        {
+            int nAccId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'TEST PARTY'");
+            int nBookId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = " + BaseClass.v2c(cBook, "C"));
+            int nItemId = Id("Select ItemId From " + Cur("ItemMst") + " Where ItemName = 'TEST ITEM'");
+            BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "OrdMst") + " (OrdNo, OrdDt, AccId, BookId) Values (7, '20/05/2024', " + nAccId + ", " + nBookId + ")");
+            int nOrdId = Id("Select Max(" + cPrefix + "OrdId) From " + Cur(cPrefix + "OrdMst"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "OrdDet") + " (" + cPrefix + "OrdId, ItemId, Pcs, Qty, Rate, RateApp, Amount, DiscPer, DiscAmt, Remarks, DispDate) Values (" + nOrdId + ", " + nItemId + ", 1, 8, 50, 'QTY', 400, 2, 8, 'FIRST LINE', '30/05/2024')");
+            BaseClass.ExecuteSQL("Update " + GlobalVars.gComDatabase + ".dbo.CompMst Set NextYrDbName = " + BaseClass.v2c(GlobalVars.gCurDatabase, "C") + " Where CompId = " + GlobalVars.gnCompId);
+            string cCarried = " From " + Cur(cPrefix + "OrdDet") + " Where " + cPrefix + "OrdId In (Select " + cPrefix + "OrdId From " + Cur(cPrefix + "OrdMst") + " Where Prev" + cPrefix + "OrdId = " + nOrdId + ")";
+            Timer yes = new Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button btnYes = frm.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    if (btnYes != null)
+                        btnYes.PerformClick();
+                }
+            };
+            try
+            {
+                RepOptions rep = Open(cReport);
+                LiabraryScreensTests.Find<RadioButton>(rep, "rboPending").PerformClick();
+                LiabraryScreensTests.Find<CheckBox>(rep, "ChkTransfer").Checked = true;
+                yes.Start();
+                rep.btnShow.PerformClick();
+                Application.DoEvents();
+                using (System.Data.DataTable dt = new System.Data.DataTable())
+                {
+                    BaseClass.FillTable(dt, "Select ItemId, Qty, Rate, RateApp, DiscPer, Remarks" + cCarried);
+                    return string.Join("; ", dt.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray.Select(o => o.Tostring().Trim())))).Replace(nItemId + ",", "TEST ITEM,");
+                }
+            }
+            finally
+            {
+                yes.Dispose();
+                BaseClass.ExecuteSQL("Update " + GlobalVars.gComDatabase + ".dbo.CompMst Set NextYrDbName = Null Where CompId = " + GlobalVars.gnCompId);
+                BaseClass.ExecuteSQL("Delete" + cCarried);
+                BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "OrdMst") + " Where Prev" + cPrefix + "OrdId = " + nOrdId);
+                BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "OrdDet") + " Where " + cPrefix + "OrdId = " + nOrdId);
+                BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "OrdMst") + " Where " + cPrefix + "OrdId = " + nOrdId);
+            }
+        }
+
+        [Fact]
+        public void PurchaseOrder_Transfer_CarriesTheLineToTheNextYear()
+        {
+            Assert.Equal("TEST ITEM,8,50,QTY,2,FIRST LINE", TransferOrder("Purc", "PURC BOOK", "RepPurcOrder"));
+        }
     }
 }

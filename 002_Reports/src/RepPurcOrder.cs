@@ -217,7 +217,8 @@ namespace Reports
             // The challan and bill totals are pre-summed per order detail line in derived tables
             // before they are joined. Joining the detail tables directly would repeat each order
             // line once per challan or bill and inflate the ordered sums. Grouping includes
-            // DispDate, so one order can produce several report rows.
+            // DispDate and the line's item, lot, rate basis, percents and remark, which the
+            // transfer copies, so one order can produce several report rows.
             string QryPurcMst = "Select isnull(BookMst.AccName,'') BookName,isnull(PurcOrdMst.OrdNo,0) OrdNo, isnull(PurcOrdMst.OrdChr,'') OrdChr," 
                               + " isnull(PurcOrdMst.PtyRefNo,'') PtyRefNo, PurcOrdMst.OrdDt OrdDate, PurcOrdMst.PrintApprovalDt PrintApprovalDt,"
                               + " PurcOrdMst.MatInApprovalDt MatInApprovalDt,PurcOrdMst.ApprovalDt ApprovalDt,"
@@ -239,6 +240,9 @@ namespace Reports
                               + " isnull(TransportMst.TransportName,'') TransportName, isnull(UserMst.Username,'') Username, isnull(PurcOrdMst.BookId,0) BookId,"
                               + " isnull(PurcOrdMst.AccId,0) AccId, isnull(PurcOrdMst.AgentId,0) AgentId, isnull(PurcOrdMst.TransportId,0) TransportId, "
                               + " isnull(PurcOrdMst.HasteId,0) HasteId,"
+                              + " isnull(PurcOrdDet.ItemId,0) ItemId, isnull(PurcOrdDet.LotId,0) LotId, isnull(PurcOrdDet.RateApp,'') RateApp, isnull(PurcOrdDet.Remarks,'') GridRemarks,"
+                              + " isnull(PurcOrdDet.AddPer,0) AddPer, isnull(PurcOrdDet.DiscPer,0) DiscPer, isnull(PurcOrdDet.Disc1Per,0) Disc1Per, isnull(PurcOrdDet.Disc2Per,0) Disc2Per,"
+                              + " isnull(PurcOrdDet.VatPer,0) VatPer, isnull(PurcOrdDet.CessPer,0) CessPer, isnull(PurcOrdDet.SGstPer,0) SGstPer, isnull(PurcOrdDet.CGstPer,0) CGstPer, isnull(PurcOrdDet.IGstPer,0) IGstPer,"
                               + " isnull(sum(PurcOrdDet.AddAmt),0) AddAmt, isnull(sum(PurcOrdDet.DiscAmt),0) DiscAmt, "
                               + " isnull(sum(PurcOrdDet.Disc1Amt),0) Disc1Amt, isnull(sum(PurcOrdDet.Disc2Amt),0) Disc2Amt,"
                               + " isnull(sum(PurcOrdDet.VatAmt),0) VatAmt, isnull(sum(PurcOrdDet.CessAmt),0) CessAmt, "
@@ -283,6 +287,9 @@ namespace Reports
                               + " isnull(PurcOrdMst.AgentId,0), isnull(PurcOrdMst.TransportId,0), isnull(PurcOrdMst.HasteId,0), "
                               + " isnull(PurcOrdMst.Remark1,''),isnull(PurcOrdMst.Remark2,''),isnull(PurcOrdMst.Remark3,''),"
                               + " isnull(PurcOrdMst.Remark4,''),isnull(PurcOrdMst.Remark5,''), "
+                              + " isnull(PurcOrdDet.ItemId,0), isnull(PurcOrdDet.LotId,0), isnull(PurcOrdDet.RateApp,''), isnull(PurcOrdDet.Remarks,''),"
+                              + " isnull(PurcOrdDet.AddPer,0), isnull(PurcOrdDet.DiscPer,0), isnull(PurcOrdDet.Disc1Per,0), isnull(PurcOrdDet.Disc2Per,0),"
+                              + " isnull(PurcOrdDet.VatPer,0), isnull(PurcOrdDet.CessPer,0), isnull(PurcOrdDet.SGstPer,0), isnull(PurcOrdDet.CGstPer,0), isnull(PurcOrdDet.IGstPer,0),"
                               + " isnull(PurcOrdMst.PurcOrdId, 0),isnull(PurcOrdMst.StationId,0)" + Having
                               + " order by isnull(PurcOrdMst.OrdNo,0)";
 
