@@ -426,5 +426,11 @@ namespace Tests
         {
             Assert.Equal("TEST ITEM,8,50,QTY,2,FIRST LINE", TransferOrder("Purc", "PURC BOOK", "RepPurcOrder"));
         }
+
+        [Fact]
+        public void SaleOrder_Transfer_CarriesTheLineToTheNextYear()
+        {
+            Assert.Equal("TEST ITEM,8,50,QTY,2,FIRST LINE", TransferOrder("Sale", "SALE BOOK", "RepSaleOrder"));
+        }
     }
 }

@@ -272,11 +272,13 @@ namespace Reports
             }
 
 
-            // Each row is one order and dispatch date. DispDate is in the GROUP BY, so an order
-            // whose lines have two dispatch dates shows as two rows. Balance = ordered - (challan
-            // + billed). For example, 10 ordered, 4 on challan and 6 billed gives BalQty 0. The
-            // challan, bill and production subqueries are each grouped by SaleOrdDetId, so every
-            // order line joins at most one row from each before the sums are taken.
+            // Each row is one order, dispatch date and line kind. DispDate and the line's item,
+            // lot, rate basis, percents and remark (which the transfer copies) are in the GROUP
+            // BY, so an order whose lines have two dispatch dates or two items shows as two rows.
+            // Balance = ordered - (challan + billed). For example, 10 ordered, 4 on challan and 6
+            // billed gives BalQty 0. The challan, bill and production subqueries are each grouped
+            // by SaleOrdDetId, so every order line joins at most one row from each before the sums
+            // are taken.
             var strSql = @"Select isnull(BookMst.AccName,'') BookName,isnull(SaleOrdMst.OrdNo,0) OrdNo, 
                 isnull(SaleOrdMst.OrdChr,'') OrdChr,isnull(SaleOrdMst.PtyRefNo,'') PtyRefNo, 
                 SaleOrdMst.OrdDt OrdDate, SaleOrdMst.ApprovalDt ApprovalDt,SaleOrdMst.ProdApprovalDt ProdApprovalDt, 
@@ -305,6 +307,9 @@ namespace Reports
                 isnull(UserMst.Username,'') Username, isnull(SaleOrdMst.BookId,0) BookId,  
                 isnull(SaleOrdMst.AccId,0) AccId, isnull(SaleOrdMst.AgentId,0) AgentId, 
                 isnull(SaleOrdMst.TransportId,0) TransportId,  isnull(SaleOrdMst.HasteId,0) HasteId, 
+                isnull(SaleOrdDet.ItemId,0) ItemId, isnull(SaleOrdDet.LotId,0) LotId, isnull(SaleOrdDet.RateApp,'') RateApp, isnull(SaleOrdDet.Remarks,'') GridRemarks, 
+                isnull(SaleOrdDet.AddPer,0) AddPer, isnull(SaleOrdDet.DiscPer,0) DiscPer, isnull(SaleOrdDet.Disc1Per,0) Disc1Per, isnull(SaleOrdDet.Disc2Per,0) Disc2Per, 
+                isnull(SaleOrdDet.VatPer,0) VatPer, isnull(SaleOrdDet.CessPer,0) CessPer, isnull(SaleOrdDet.SGstPer,0) SGstPer, isnull(SaleOrdDet.CGstPer,0) CGstPer, isnull(SaleOrdDet.IGstPer,0) IGstPer, 
                 isnull(sum(SaleOrdDet.AddAmt),0) AddAmt, isnull(sum(SaleOrdDet.DiscAmt),0) DiscAmt,  
                 isnull(sum(SaleOrdDet.Disc1Amt),0) Disc1Amt, isnull(sum(SaleOrdDet.Disc2Amt),0) Disc2Amt, 
                 isnull(sum(SaleOrdDet.VatAmt),0) VatAmt, isnull(sum(SaleOrdDet.CessAmt),0) CessAmt, 
@@ -359,6 +364,9 @@ namespace Reports
                 isnull(HasteMst.HasteName,''), isnull(CostProMst.CostProName,''), 
                 isnull(UserMst.Username,''), isnull(SaleOrdMst.BookId,0),isnull(SaleOrdMst.AccId,0), isnull(SaleOrdMst.AgentId,0), 
                 isnull(SaleOrdMst.TransportId,0), isnull(SaleOrdMst.HasteId,0), SaleOrdDet.DispDate, isnull(SaleOrdMst.SaleOrdId, 0), 
+                isnull(SaleOrdDet.ItemId,0), isnull(SaleOrdDet.LotId,0), isnull(SaleOrdDet.RateApp,''), isnull(SaleOrdDet.Remarks,''), 
+                isnull(SaleOrdDet.AddPer,0), isnull(SaleOrdDet.DiscPer,0), isnull(SaleOrdDet.Disc1Per,0), isnull(SaleOrdDet.Disc2Per,0), 
+                isnull(SaleOrdDet.VatPer,0), isnull(SaleOrdDet.CessPer,0), isnull(SaleOrdDet.SGstPer,0), isnull(SaleOrdDet.CGstPer,0), isnull(SaleOrdDet.IGstPer,0), 
                 isnull(SaleOrdMst.StationId,0)
                 order by isnull(SaleOrdMst.OrdNo,0)";
 
