@@ -432,5 +432,30 @@ namespace Tests
         {
             Assert.Equal("TEST ITEM,8,50,QTY,2,FIRST LINE", TransferOrder("Sale", "SALE BOOK", "RepSaleOrder"));
         }
+
+        [Fact]
+        public void Orders_Register_ShowsTheRateAndMrpOfTwoLikeLines()
+        {
+            // One order of two like lines of TEST ITEM at rate 50, MRP 70; all of it goes again after.
+            int nAccId = Id("Select AccId From " + Cur("AccMst") + " Where AccName = 'TEST PARTY'");
+            int nItemId = Id("Select ItemId From " + Cur("ItemMst") + " Where ItemName = 'TEST ITEM'");
+            foreach (string cPrefix in new[] { "Purc", "Sale" })
+            {
+                BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "OrdMst") + " (OrdNo, OrdDt, AccId) Values (9, '21/05/2024', " + nAccId + ")");
+                int nOrdId = Id("Select Max(" + cPrefix + "OrdId) From " + Cur(cPrefix + "OrdMst"));
+                BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "OrdDet") + " (" + cPrefix + "OrdId, ItemId, Qty, Rate, Mrp) Values (" + nOrdId + ", " + nItemId + ", 2, 50, 70)");
+                BaseClass.ExecuteSQL("Insert Into " + Cur(cPrefix + "OrdDet") + " (" + cPrefix + "OrdId, ItemId, Qty, Rate, Mrp) Values (" + nOrdId + ", " + nItemId + ", 3, 50, 70)");
+                try
+                {
+                    Xceed.Grid.DataRow row = Open("Rep" + cPrefix + "Order").gridControl1.DataRows.Single(r => r.Cells["OrdNo"].Value.ToInt32() == 9);
+                    Assert.Equal(new[] { 5d, 50d, 70d }, new[] { "Qty", "Rate", "Mrp" }.Select(c => row.Cells[c].Value.ToDouble()));
+                }
+                finally
+                {
+                    BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "OrdDet") + " Where " + cPrefix + "OrdId = " + nOrdId);
+                    BaseClass.ExecuteSQL("Delete From " + Cur(cPrefix + "OrdMst") + " Where " + cPrefix + "OrdId = " + nOrdId);
+                }
+            }
+        }
     }
 }

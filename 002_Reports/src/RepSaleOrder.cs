@@ -315,7 +315,7 @@ namespace Reports
                 isnull(sum(SaleOrdDet.VatAmt),0) VatAmt, isnull(sum(SaleOrdDet.CessAmt),0) CessAmt, 
                 isnull(sum(SaleOrdDet.VatGAmt),0) VatGAmt, isnull(sum(SaleOrdDet.SGstAmt),0) SGstAmt,  
                 isnull(sum(SaleOrdDet.CGstAmt),0) CGstAmt,  isnull(sum(SaleOrdDet.IGstAmt),0) IGstAmt,  
-                isnull(sum(SaleOrdDet.Amount),0) Amount, isnull(sum(SaleOrdDet.Mrp),0) Mrp,
+                isnull(sum(SaleOrdDet.Amount),0) Amount, isnull(max(SaleOrdDet.Mrp),0) Mrp,
                 isnull(sum(SaleOrdDet.GAmt),0) GAmt, isnull(SaleOrdMst.SaleOrdId,0) SaleOrdId,  
                 isnull(SaleOrdMst.StationId,0) StationId  From " +
                  OrdDatabase + ".dbo.SaleOrdDet left join " +
