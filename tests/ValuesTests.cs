@@ -359,6 +359,93 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Challan, the company's remark CODE (lines printed grouped): a challan of 10 Qty at 100 saved, print file
+        /// VALUESCHLNPRINT (10 rows, 1 column) set and Print pressed: the written workbook holds the party and the net 1000 (the grouped
+        /// query's GROUP BY named column aliases and was refused, so nothing was printed).</summary>
+        [Fact]
+        public void SaleChallan_CompanyRemarkCode_PrintFillsWorkbook()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.", cComp = GlobalVars.gComDatabase + ".dbo.CompMst";
+                int nBookId = BaseClass.AddNewAccount("VALUES SALE CHALLAN BOOK", "SALES BOOK", "SALES A/C", "");
+                int nPartyId = BaseClass.AddNewAccount("VALUES SALE CHALLAN PRINT PARTY", "SALES", "SUNDRY DEBTORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "VALUES SALE CHALLAN PRINT ITEM");
+                string cRemarks = BaseClass.ExecScalarParam("Select Remarks From " + cComp + " Where CompId = @p0", GlobalVars.gnCompId).Tostring();
+                BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = 'CODE' Where CompId = @p0", GlobalVars.gnCompId);
+                System.IO.Directory.CreateDirectory(PrintExcelFile.ExcelFilesPath);
+                using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
+                {
+                    OfficeOpenXml.ExcelWorksheet template = package.Workbook.Worksheets.Add("Print");
+                    template.Cells["A1"].Value = "#AccName#";
+                    template.Cells["B1"].Value = "#NetAmt#";
+                    package.SaveAs(new System.IO.FileInfo(System.IO.Path.Combine(PrintExcelFile.ExcelFilesPath, "VALUESCHLNPRINT.xlsx")));
+                }
+                DateTime dStart = DateTime.Now.AddSeconds(-1);
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                // Print options: the Print button; any other box is closed.
+                Timer chooser = new Timer { Interval = 300 };
+                chooser.Tick += (o, e) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if (dlg is frmPrintOption)
+                            LiabraryScreensTests.Find<Button>(dlg, "btnPrint").PerformClick();
+                        else
+                            dlg.Close();
+                    }
+                };
+                chooser.Start();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                LiabraryScreensTests.Pump(1000);
+                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                frm.RaiseInsert_Click();
+                LiabraryScreensTests.Pump(300);
+                Pick(frm, "cboBookId", nBookId);
+                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtChlDt"), "15/06/2024");
+                Pick(frm, "cboAccId", nPartyId);
+                DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                GridKeys.Enter(grd, "colItemId", "VALUES SALE CHALLAN PRINT ITEM");
+                GridKeys.Enter(grd, "ColQty", "10");
+                GridKeys.Enter(grd, "ColRate", "100");
+                GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                GridKeys.TabTo(grd, "colItemId");
+                frm.RaiseSave_Click();
+                LiabraryScreensTests.Pump(1000);
+                using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, "", frm.MenuName))
+                {
+                    frmFiles.Show();
+                    LiabraryScreensTests.Pump(500);
+                    DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
+                    grdFiles.Focus();
+                    grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
+                    GridKeys.Enter(grdFiles, "cFileName", "VALUESCHLNPRINT.xlsx");
+                    GridKeys.Enter(grdFiles, "PrintRows", "10");
+                    GridKeys.Enter(grdFiles, "PrintCols", "1");
+                    Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
+                    btnSave.Focus();
+                    btnSave.PerformClick();
+                    LiabraryScreensTests.Pump(300);
+                }
+                LiabraryScreensTests.Click(frm, "btnLast", 500);
+                LiabraryScreensTests.Click(frm, "btnPrint", 1000);
+                chooser.Dispose();
+                frm.Close();
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gComDatabase + ".dbo.FormExcel Where cFileName = @p0", "VALUESCHLNPRINT.xlsx");
+                BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = @p1 Where CompId = @p0", GlobalVars.gnCompId, cRemarks);
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleChlnDet Where SaleChlnId In (Select SaleChlnId From " + cDb + "SaleChlnMst Where AccId = @p0); Delete From " +
+                    cDb + "SaleChlnMst Where AccId = @p0", nPartyId);
+                System.IO.FileInfo written = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("VALUESCHLNPRINT_*.xlsx").Where(f => f.LastWriteTime >= dStart)
+                    .OrderByDescending(f => f.LastWriteTime).FirstOrDefault();
+                Assert.NotNull(written);
+                OfficeOpenXml.ExcelWorksheet sheet = new OfficeOpenXml.ExcelPackage(written).Workbook.Worksheets.First();
+                Assert.Equal(new[] { "VALUES SALE CHALLAN PRINT PARTY", "1000" }, new[] { sheet.Cells["A1"].Text, sheet.Cells["B1"].Value.ToDouble().ToString() });
+            });
+        }
+
         static void Pick(Form frm, string cName, int nValue)
         {
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
