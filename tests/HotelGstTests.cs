@@ -268,5 +268,29 @@ namespace Tests
                 cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb +
                 "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
         }
+
+        /// <summary>Room Master, Add, "NEAR LIFT" typed key by key into Remarks: the box holds it all (it stopped at "NEA").</summary>
+        [Fact]
+        public void RoomMaster_RemarksTyped_KeepsAll()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                Form frmMdi = L.NewMdi();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmRoomMst", "ROOM", null, "mnuRoomMst");
+                L.Pump(1000);
+                using (new DialogCloser())
+                {
+                    L.Click(frm, "btnAdd");
+                    Control txtRemarks = L.Find<Control>(frm, "TextRemarks");
+                    txtRemarks.Focus();
+                    BankEntryPostingTests.Type(txtRemarks, "NEAR LIFT");
+                    Assert.Equal("NEAR LIFT", txtRemarks.Text);
+                    L.Click(frm, "btnCancel");
+                }
+                frm.Close();
+                frmMdi.Close();
+            });
+        }
     }
 }

@@ -603,7 +603,7 @@ namespace Transaction
                this.TextRemarks.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                this.TextRemarks.Location = new System.Drawing.Point(127, 280);
                this.TextRemarks.Margin = new System.Windows.Forms.Padding(4);
-               this.TextRemarks.MaxLength = 3;
+               this.TextRemarks.MaxLength = 50;
                this.TextRemarks.Name = "TextRemarks";
                this.TextRemarks.Size = new System.Drawing.Size(865, 27);
                this.TextRemarks.TabIndex = 11;
