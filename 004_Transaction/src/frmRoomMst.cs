@@ -303,7 +303,7 @@ namespace Transaction
                         "    ) "+
                         "    Values"+
                         "    ("+
-                        "    " + BaseClass.v2c("ROOM", "C") + "," +
+                        "    " + BaseClass.v2c(Entry, "C") + "," +
                              BaseClass.v2c(trnRoomName.Tostring().Trim(), "C") + "," +
                                     trnRoomTypeId.ToString() + "," +
                                     trnGstId.ToString() + "," +
