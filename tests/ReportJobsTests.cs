@@ -387,6 +387,36 @@ namespace Tests
             });
         }
 
+        /// <summary>A sale on 25/02/2025 of two lines of 500 with a freight of 50 added on the bill: the GST Summary shows the book's
+        /// net as 1050 and the VAT Summary its added amount as 50 (the freight's sign, which both read third, was not handed on and
+        /// they failed; the VAT Summary then took the freight once per line).</summary>
+        [Fact]
+        public void GstAndVatSummary_SaleWithFreight_AddTheFreightOnce()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                int nBookId = BaseClass.AddNewAccount("FREIGHT TEST BOOK", "SALES BOOK", "", "");
+                int nSaleId = BaseClass.ExecScalarParam("Insert Into " + Db + "SaleMst (Entry, Code, InvNo, InvDt, BookId, AdLsFld1Caption, AdLsFld1Sign, AdLsFld1Amt) " +
+                    "Values ('SALE', 'SALE', 9371, @p0, @p1, 'FREIGHT', '+', 50); Select Max(SaleId) From " + Db + "SaleMst", new DateTime(2025, 2, 25), nBookId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + Db + "SaleDet (SaleId, Amt, GAmt) Values (@p0, 500, 500), (@p0, 500, 500)", nSaleId);
+                Form frmMdi = L.NewMdi();
+                using (new DialogCloser())
+                {
+                    RepOptions rep = Show(frmMdi, "Liabrary.RepGstSummDet", "25/02/2025", "25/02/2025");
+                    DataTable tbl = ((DataView)rep.gridControl1.DataSource).Table;
+                    Assert.Equal(1050, tbl.Select("BookName = 'FREIGHT TEST BOOK' And Type = 'SALE'").Sum(r => r["NetAmt"].ToDouble()));
+                    rep.Close();
+                    rep = Show(frmMdi, "Reports.RepVatSummDet", "25/02/2025", "25/02/2025");
+                    tbl = ((DataView)rep.gridControl1.DataSource).Table;
+                    Assert.Equal(50, tbl.Select("BookName = 'FREIGHT TEST BOOK'").Sum(r => r["AddAmt"].ToDouble()));
+                    rep.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "SaleDet Where SaleId = @p0; Delete From " + Db + "SaleMst Where SaleId = @p0", nSaleId);
+            });
+        }
+
         /// <summary>A sale return on 24/02/2025 of two lines with 5 added on each, a TCS of 10 and a currency amount of 50: the Sale Return
         /// Detail counts its added amount, TCS and currency amount once (10, 10, 50).</summary>
         [Fact]

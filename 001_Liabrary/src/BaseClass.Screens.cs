@@ -819,11 +819,11 @@ namespace Liabrary
 
         /// <summary>
         /// The add/less fields in use in a bill table: for each AdLsFld slot that has a caption in the rows cWhere picks
-        /// (" where ..." or ""), its amount column and caption, { "AdLsFld1Amt", "FREIGHT" }.
+        /// (" where ..." or ""), its amount column, caption and sign, { "AdLsFld1Amt", "FREIGHT", "+" }.
         /// </summary>
         public static List<string[]> GetAdLsFlds(string cTableName, string cWhere)
         {
-            return GetCaptionedFields(cTableName, cWhere, "AdLsFld{0}Caption", "AdLsFld{0}Amt");
+            return GetCaptionedFields(cTableName, cWhere, "AdLsFld{0}Caption", "AdLsFld{0}Amt", "", "AdLsFld{0}Sign");
         }
 
         /// <summary>The add/less fields in use in bank entries (BankDet Fld1 to Fld5): { "Fld1Amount", "DISC" }.</summary>
@@ -832,7 +832,7 @@ namespace Liabrary
             return GetCaptionedFields("BankDet", cWhere, "Fld{0}Caption", "Fld{0}Amount", " left join " + GlobalVars.gCurDatabase + ".dbo.BankMst on BankMst.BankId = BankDet.BankId");
         }
 
-        static List<string[]> GetCaptionedFields(string cTableName, string cWhere, string cCaptionField, string cAmountField, string cJoin = "")
+        static List<string[]> GetCaptionedFields(string cTableName, string cWhere, string cCaptionField, string cAmountField, string cJoin = "", string cSignField = "")
         {
             List<string[]> lstFields = new List<string[]>();
             string cTable = GlobalVars.gCurDatabase + ".dbo." + cTableName;
@@ -848,11 +848,15 @@ namespace Liabrary
             for (int i = 1; lstColumns.Contains(string.Format(cCaptionField, i).ToUpper()); i++)
             {
                 string cCaption = string.Format(cCaptionField, i);
+                // The slot's sign (+ or -), where the table keeps one, comes third.
+                string cSign = lstColumns.Contains(string.Format(cSignField, i).ToUpper()) ? ", max(isnull(" + cTableName + "." + string.Format(cSignField, i) + ",'')) Sign" : "";
                 using (DataTable dt = new DataTable())
                 {
-                    FillTable(dt, "select top 1 isnull(" + cTableName + "." + cCaption + ",'') Caption from " + cTable + cJoin + " " + cWhere.Tostring() +
+                    FillTable(dt, "select top 1 isnull(" + cTableName + "." + cCaption + ",'') Caption" + cSign + " from " + cTable + cJoin + " " + cWhere.Tostring() +
                         (cWhere.Tostring().Trim() == "" ? " where " : " And ") + "isnull(" + cTableName + "." + cCaption + ",'') <> '' group by " + cTableName + "." + cCaption + " order by count(*) desc");
-                    if (dt.Rows.Count > 0)
+                    if (dt.Rows.Count > 0 && cSign != "")
+                        lstFields.Add(new string[] { string.Format(cAmountField, i), dt.Rows[0]["Caption"].Tostring().Trim(), dt.Rows[0]["Sign"].Tostring().Trim() });
+                    else if (dt.Rows.Count > 0)
                         lstFields.Add(new string[] { string.Format(cAmountField, i), dt.Rows[0]["Caption"].Tostring().Trim() });
                 }
             }

@@ -141,7 +141,8 @@ namespace Reports
             string strLessFld = " 0 as LessAmt,";
             string strAddFlds = "";
             string strLessFlds = "";
-            // The first column whose caption contains CST or C.S.T becomes CstAmt, and the loop
+            // Each bill's amounts are summed on its first detail line (DetNo) only. The first
+            // column whose caption contains CST or C.S.T becomes CstAmt, and the loop
             // stops there. Columns after it are never added to AddAmt or LessAmt. Columns with "+"
             // are summed into AddAmt, and columns with "-" are summed into LessAmt. A column
             // matching none of these is left out.
@@ -149,18 +150,18 @@ namespace Reports
             {
                 if (slst[1].Tostring().Trim().ToUpper().Contains("CST") || slst[1].Tostring().Trim().ToUpper().Contains("C.S.T"))
                 {
-                    strCstFld = " Round( isnull(sum(SaleMst." + slst[0] + "),0),0) as CstAmt,";
+                    strCstFld = " Round( isnull(sum(case when SaleDet.DetNo = 1 then SaleMst." + slst[0] + " end),0),0) as CstAmt,";
                     break;
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("+"))
                 {
                     if (strAddFlds != "") strAddFlds = strAddFlds + " + ";
-                    strAddFlds = strAddFlds + " isnull(sum(SaleMst." + slst[0] + "),0)";
+                    strAddFlds = strAddFlds + " isnull(sum(case when SaleDet.DetNo = 1 then SaleMst." + slst[0] + " end),0)";
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("-"))
                 {
                     if (strLessFlds != "") strLessFlds = strLessFlds + " + ";
-                    strLessFlds = strLessFlds + " isnull(sum(SaleMst." + slst[0] + "),0)";
+                    strLessFlds = strLessFlds + " isnull(sum(case when SaleDet.DetNo = 1 then SaleMst." + slst[0] + " end),0)";
                 }
             }
             // When no column was classified, the defaults ' 0 as AddAmt' and ' 0 as LessAmt' stay
@@ -185,18 +186,18 @@ namespace Reports
             {
                 if (slst[1].Tostring().Trim().ToUpper().Contains("CST") || slst[1].Tostring().Trim().ToUpper().Contains("C.S.T"))
                 {
-                    strCstFld1 = " Round( isnull(sum(SaleRtnMst." + slst[0] + "),0),0) as CstAmt,";
+                    strCstFld1 = " Round( isnull(sum(case when SaleRtnDet.DetNo = 1 then SaleRtnMst." + slst[0] + " end),0),0) as CstAmt,";
                     break;
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("+"))
                 {
                     if (strAddFlds != "") strAddFlds = strAddFlds + " + ";
-                    strAddFlds = strAddFlds + " isnull(sum(SaleRtnMst." + slst[0] + "),0)";
+                    strAddFlds = strAddFlds + " isnull(sum(case when SaleRtnDet.DetNo = 1 then SaleRtnMst." + slst[0] + " end),0)";
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("-"))
                 {
                     if (strLessFlds != "") strLessFlds = strLessFlds + " + ";
-                    strLessFlds = strLessFlds + " isnull(sum(SaleRtnMst." + slst[0] + "),0)";
+                    strLessFlds = strLessFlds + " isnull(sum(case when SaleRtnDet.DetNo = 1 then SaleRtnMst." + slst[0] + " end),0)";
                 }
             }
             if (strAddFlds != "")
@@ -219,17 +220,17 @@ namespace Reports
                 // strCstFld2 and scanning goes on.
                 if (slst[1].Tostring().Trim().ToUpper().Contains("CST") || slst[1].Tostring().Trim().ToUpper().Contains("C.S.T"))
                 {
-                    strCstFld2 = " Round( isnull(sum(PurcMst." + slst[0] + "),0),0) as CstAmt,";
+                    strCstFld2 = " Round( isnull(sum(case when PurcDet.DetNo = 1 then PurcMst." + slst[0] + " end),0),0) as CstAmt,";
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("+"))
                 {
                     if (strAddFlds != "") strAddFlds = strAddFlds + " + ";
-                    strAddFlds = strAddFlds + " isnull(sum(PurcMst." + slst[0] + "),0)";
+                    strAddFlds = strAddFlds + " isnull(sum(case when PurcDet.DetNo = 1 then PurcMst." + slst[0] + " end),0)";
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("-"))
                 {
                     if (strLessFlds != "") strLessFlds = strLessFlds + " + ";
-                    strLessFlds = strLessFlds + " isnull(sum(PurcMst." + slst[0] + "),0)";
+                    strLessFlds = strLessFlds + " isnull(sum(case when PurcDet.DetNo = 1 then PurcMst." + slst[0] + " end),0)";
                 }
             }
             if (strAddFlds != "")
@@ -250,18 +251,18 @@ namespace Reports
             {
                 if (slst[1].Tostring().Trim().ToUpper().Contains("CST") || slst[1].Tostring().Trim().ToUpper().Contains("C.S.T"))
                 {
-                    strCstFld3 = " Round( isnull(sum(PurcRtnMst." + slst[0] + "),0),0) as CstAmt,";
+                    strCstFld3 = " Round( isnull(sum(case when PurcRtnDet.DetNo = 1 then PurcRtnMst." + slst[0] + " end),0),0) as CstAmt,";
                     break;
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("+"))
                 {
                     if (strAddFlds != "") strAddFlds = strAddFlds + " + ";
-                    strAddFlds = strAddFlds + " isnull(sum(PurcRtnMst." + slst[0] + "),0)";
+                    strAddFlds = strAddFlds + " isnull(sum(case when PurcRtnDet.DetNo = 1 then PurcRtnMst." + slst[0] + " end),0)";
                 }
                 else if (slst[2].Tostring().Trim().ToUpper().Contains("-"))
                 {
                     if (strLessFlds != "") strLessFlds = strLessFlds + " + ";
-                    strLessFlds = strLessFlds + " isnull(sum(PurcRtnMst." + slst[0] + "),0)";
+                    strLessFlds = strLessFlds + " isnull(sum(case when PurcRtnDet.DetNo = 1 then PurcRtnMst." + slst[0] + " end),0)";
                 }
             }
             if (strAddFlds != "")
@@ -285,7 +286,7 @@ namespace Reports
                             + strCstFld + strAddFld + strLessFld + " '' as InvStr,'SALE' as Type, isnull(Sum(SaleDet.VatGAmt),0) BasicAmt,"
                             + " isnull(Sum(SaleDet.GAmt),0) ItemAmt,isnull(SaleMst.BookId,0) BookId From "
                             + GlobalVars.gCurDatabase + ".dbo.SaleMst left join "
-                            + GlobalVars.gCurDatabase + ".dbo.SaleDet on SaleDet.SaleId = SaleMst.SaleId "
+                            + "(select *, row_number() over (partition by SaleId order by SaleDetId) DetNo from " + GlobalVars.gCurDatabase + ".dbo.SaleDet) SaleDet on SaleDet.SaleId = SaleMst.SaleId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = SaleMst.BookId"
                             + strCondition1 + " And isnull(SaleMst.Entry,'') <> 'DRCT'"
                             + " group by isnull(BookMst.AccName,''),isnull(SaleMst.TaxType,''),isnull(SaleDet.VatPer,0),isnull(SaleDet.CessPer,0), isnull(SaleMst.BookId,0)"
@@ -294,7 +295,7 @@ namespace Reports
                             + strCstFld1 + strAddFld1 + strLessFld1 + " '' as InvStr,'SRTN' as Type, isnull(Sum(SaleRtnDet.VatGAmt),0) BasicAmt,"
                             + " isnull(Sum(SaleRtnDet.GAmt),0) ItemAmt,isnull(SaleRtnMst.BookId,0) BookId From "
                             + GlobalVars.gCurDatabase + ".dbo.SaleRtnMst left join "
-                            + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet on SaleRtnDet.SaleRtnId = SaleRtnMst.SaleRtnId "
+                            + "(select *, row_number() over (partition by SaleRtnId order by SaleRtnDetId) DetNo from " + GlobalVars.gCurDatabase + ".dbo.SaleRtnDet) SaleRtnDet on SaleRtnDet.SaleRtnId = SaleRtnMst.SaleRtnId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = SaleRtnMst.BookId" + strCondition2
                             + " And isnull(SaleRtnMst.Entry,'') <> 'DRCT'"
                             + " group by isnull(BookMst.AccName,''),isnull(SaleRtnMst.TaxType,''),isnull(SaleRtnDet.VatPer,0),isnull(SaleRtnDet.CessPer,0),isnull(SaleRtnMst.BookId,0)"
@@ -303,7 +304,7 @@ namespace Reports
                             + strCstFld2 + strAddFld2 + strLessFld2 + " '' as InvStr,'PURC' as Type, isnull(Sum(PurcDet.VatGAmt),0) BasicAmt,"
                             + " isnull(Sum(PurcDet.GAmt),0) ItemAmt,isnull(PurcMst.BookId,0) BookId From "
                             + GlobalVars.gCurDatabase + ".dbo.PurcMst left join "
-                            + GlobalVars.gCurDatabase + ".dbo.PurcDet on PurcDet.PurcId = PurcMst.PurcId "
+                            + "(select *, row_number() over (partition by PurcId order by PurcDetId) DetNo from " + GlobalVars.gCurDatabase + ".dbo.PurcDet) PurcDet on PurcDet.PurcId = PurcMst.PurcId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = PurcMst.BookId"
                             + strCondition3 + " And isnull(PurcMst.Entry,'') <> 'DRCT'"
                             + " group by isnull(BookMst.AccName,''),isnull(PurcMst.TaxType,''),isnull(PurcDet.VatPer,0),isnull(PurcDet.CessPer,0),isnull(PurcMst.BookId,0)"
@@ -312,7 +313,7 @@ namespace Reports
                             + strCstFld3 + strAddFld3 + strLessFld3 + " '' as InvStr,'PRTN' as Type, isnull(Sum(PurcRtnDet.VatGAmt),0) BasicAmt,"
                             + " isnull(Sum(PurcRtnDet.GAmt),0) ItemAmt,isnull(PurcRtnMst.BookId,0) BookId From "
                             + GlobalVars.gCurDatabase + ".dbo.PurcRtnMst left join "
-                            + GlobalVars.gCurDatabase + ".dbo.PurcRtnDet on PurcRtnDet.PurcRtnId = PurcRtnMst.PurcRtnId "
+                            + "(select *, row_number() over (partition by PurcRtnId order by PurcRtnDetId) DetNo from " + GlobalVars.gCurDatabase + ".dbo.PurcRtnDet) PurcRtnDet on PurcRtnDet.PurcRtnId = PurcRtnMst.PurcRtnId "
                             + "left join " + GlobalVars.gCurDatabase + ".dbo.AccMst BookMst on BookMst.AccId = PurcRtnMst.BookId" + strCondition4
                             + " And isnull(PurcRtnMst.Entry,'') <> 'DRCT'"
                             + " group by isnull(BookMst.AccName,''),isnull(PurcRtnMst.TaxType,''),isnull(PurcRtnDet.VatPer,0),isnull(PurcRtnDet.CessPer,0), isnull(PurcRtnMst.BookId,0)) as A"
