@@ -133,6 +133,30 @@ namespace Tests
         }
 
         /// <summary>Answers each list the screen opens (invoices, then their items) with Enter on its first row; message boxes are closed.</summary>
+        /// <summary>A return's adjustment of 400 against sale bill 502 (net 1000): the bill's sale and its open-bill row both carry the
+        /// return of 400 and the balance of 600 (the open-bill row was left at 1000).</summary>
+        [Fact]
+        public void SaleReturnAdjustment_BillTakesReturnAndBalance()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nPartyId = BaseClass.AddNewAccount("RTN ADJ BUYER", "SALES", "SUNDRY DEBTORS", "");
+                int nSaleId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleMst (Entry, Code, InvNo, InvDt, AccId, NetAmt, BalAmt) Values ('SALE', 'SALE', 502, @p0, @p1, 1000, 1000); Select Max(SaleId) From " + cDb + "SaleMst",
+                    new DateTime(2024, 6, 10), nPartyId).ToInt32();
+                BaseClass.AddToAdjBillMst(nSaleId, "SALE", "SALE", "RCPT", 502, "", new DateTime(2024, 6, 10), nPartyId, 0, 1000, "", "P", "", "", "frmSaleMst");
+                int nRtnId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleRtnMst (Entry, Code, SerialNo, SerialDt, AccId, NetAmt) Values ('SRTN', 'SRTN', 502, @p0, @p1, 400); Select Max(SaleRtnId) From " + cDb + "SaleRtnMst",
+                    new DateTime(2024, 6, 15), nPartyId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "SaleRtnAdjDet (SaleRtnId, SaleId, AdjAmt) Values (@p0, @p1, 400)", nRtnId, nSaleId);
+
+                Assert.Equal("400,600", Rows("Select ReturnAmt, BalAmt From " + cDb + "SaleMst Where SaleId = " + nSaleId));
+                Assert.Equal("400,600", Rows("Select ReturnAmt, BalAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId));
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleRtnAdjDet Where SaleRtnId = @p0; Delete From " + cDb + "SaleRtnMst Where SaleRtnId = @p0; Delete From " + cDb +
+                    "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " + cDb + "SaleMst Where SaleId = @p1", nRtnId, nSaleId);
+            });
+        }
+
         internal static Timer ChooseFirst()
         {
             Timer timer = new Timer { Interval = 200 };

@@ -38,6 +38,8 @@ partial class Engine : IDisposable
     readonly Stack<TrigCtx> trig = new Stack<TrigCtx>();
     public TrigCtx Trig => trig.Count > 0 ? trig.Peek() : null;
     public int TriggerLevel => trig.Count;
+    /// <summary>TRIGGER_NESTLEVEL(id): how many times the trigger of that object id is on the stack.</summary>
+    public int TriggerNestLevel(double? id) => trig.Count(t => SqlServerStub.Catalog.ObjectId(t.Db, t.Name) == id);
     readonly Dictionary<string, (string alias, int gen, long used)> attached = new Dictionary<string, (string, int, long)>(StringComparer.OrdinalIgnoreCase);
     readonly Dictionary<string, List<Col>> temps = new Dictionary<string, List<Col>>(StringComparer.OrdinalIgnoreCase);
     TokenWriter w;

@@ -565,6 +565,7 @@ static class Fn
         c.CreateFunction("tsql_objectproperty", (object id, object prop) => eng.ObjectProperty(AsDouble(N(id)), N(prop) as string), false);
         c.CreateFunction("tsql_db_id", (object name) => eng.DbId(N(name) as string), false);
         c.CreateFunction("tsql_db_name", (object id) => eng.DbName(AsDouble(N(id))), false);
+        c.CreateFunction("tsql_trigger_nestlevel", (object id) => eng.TriggerNestLevel(AsDouble(N(id))), false);
         c.CreateFunction("tsql_ident_current", (object name) => eng.IdentCurrent(N(name) as string), false);
     }
 

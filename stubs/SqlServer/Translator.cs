@@ -534,6 +534,7 @@ partial class Tx
             case "@@LANGUAGE": return new X(Lit("us_english"), TT.String);
             case "@@FETCH_STATUS": return new X("-1", TT.Int);
             case "@@NESTLEVEL": return new X("0", TT.Int);
+            case "@@PROCID": return new X(E.Trig == null ? "0" : SqlServerStub.Catalog.ObjectId(E.Trig.Db, E.Trig.Name).ToString(), TT.Int);
         }
         throw new SqlError(137, "Must declare the scalar variable \"" + name + "\".");
     }
@@ -732,7 +733,7 @@ partial class Tx
             case "db_id": return ps.Count == 0 ? new X("tsql_db_id(" + Lit(E.CurDb) + ")", TT.Int) : new X("tsql_db_id(" + A(0) + ")", TT.Int);
             case "ident_current": return new X("tsql_ident_current(" + A(0) + ")", TT.Decimal);
             case "scope_identity": return new X(E.ScopeIdentity?.ToString() ?? "NULL", TT.Decimal);
-            case "trigger_nestlevel": return new X(E.TriggerLevel.ToString(), TT.Int);
+            case "trigger_nestlevel": return ps.Count == 0 ? new X(E.TriggerLevel.ToString(), TT.Int) : new X("tsql_trigger_nestlevel(" + A(0) + ")", TT.Int);
             case "user_name": case "suser_name": case "suser_sname": case "current_user": return new X("'dbo'", TT.String);
             case "host_name": return new X(Lit(Environment.MachineName), TT.String);
             case "app_name": return new X("''", TT.String);
