@@ -131,6 +131,48 @@ namespace Tests
             });
         }
 
+        /// <summary>A sale return of one line, 4 x 100, imported with the round-off ticked: it lands as a SaleRtnMst of 400 with its line,
+        /// the party/book journal line keyed on it, and the round-off of its net 400.40.</summary>
+        [Fact]
+        public void SaleReturnImport_LandsAsReturnWithJournal()
+        {
+            string[] aCols = ("Code BookName AccName AgentName TaxType NewGstNo SerialNo SerialDt DocNo DocDt TransportName LrNo LrDt eBillNo eBillDt " +
+                "Remarks TAmt TDiscAmt TAddAmt TGAmt NetAmt ItemName ItemSubGroupName ScreenName LotNo ExpDt Pcs Qty Weight MstRate PackPer Rate " +
+                "RateApp Amt DiscPer DiscAmt Disc1Per Disc1Amt VatPer VatAmt CessPer CessAmt SGstPer SGstAmt CGstPer CGstAmt IGstPer IGstAmt " +
+                "RatePerUnit Mrp AddPer AddAmt GAmt GstGAmt VatGAmt GridRemarks").Split(' ');
+            string[] aValues = aCols.Select(c => "").ToArray();
+            Action<string, string> set = (c, v) => aValues[Array.IndexOf(aCols, c)] = v;
+            set("BookName", "IMPORT SRTN BOOK");
+            set("AccName", "IMPORT RETURN BUYER");
+            set("SerialNo", "7301");
+            set("SerialDt", "15/06/2024");
+            set("ItemName", "IMPORT ITEM");
+            set("Qty", "4");
+            set("Rate", "100");
+            set("Amt", "400");
+            set("NetAmt", "400.40");
+
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cFile = WriteCsv("sale-return.csv", aCols, aValues);
+                Import("btnSaleReturn", cFile, frm => LiabraryScreensTests.Find<CheckBox>(frm, "chkNetAmtRndOff").Checked = true);
+
+                int nAccId = AccId("IMPORT RETURN BUYER");
+                DataRow rowRtn = LiabraryScreensTests.Read("Select SaleRtnId, NetAmt, RndOffAmt From " + Db + "SaleRtnMst Where Entry = 'SRTN' And SerialNo = 7301 And AccId = " + nAccId)
+                    .Rows.Cast<DataRow>().Single();
+                int nRtnId = rowRtn["SaleRtnId"].ToInt32();
+                Assert.Equal(400d, rowRtn["NetAmt"].ToDouble());
+                Assert.Equal(0.4d, rowRtn["RndOffAmt"].ToDouble());
+                Assert.Equal(400d, BaseClass.ExecScalar("Select Amt From " + Db + "SaleRtnDet Where SaleRtnId = " + nRtnId).ToDouble());
+                Assert.Equal(1, BaseClass.ExecScalar("Select Count(*) From " + Db + "JournalMst Where Entry = 'SRTN' And RecordId = " + nRtnId + " And DrAcId = " +
+                    AccId("IMPORT SRTN BOOK") + " And CrAcId = " + nAccId).ToInt32());
+
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'SRTN' And RecordId = @p0; Delete From " + Db + "AdjBillMst Where Entry = 'SRTN' And RecordId = @p0; Delete From " +
+                    Db + "SaleRtnDet Where SaleRtnId = @p0; Delete From " + Db + "SaleRtnMst Where SaleRtnId = @p0", nRtnId);
+            });
+        }
+
         /// <summary>A bank payment of 2500 by cheque lands as a BankMst voucher (BANK/BVP) and its journal line, party Dr and bank Cr.</summary>
         [Fact]
         public void BankPaymentImport_LandsAsVoucherWithJournal()

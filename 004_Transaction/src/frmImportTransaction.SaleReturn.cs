@@ -422,6 +422,9 @@ namespace Transaction
                                 SaleRtnmst.IGst28Amt = i28;
                                 SaleRtnmst.NetAmt = System.Math.Round(NetAmt, 0);
 
+                                // Create must run first, because hId is read from the saved header
+                                // and keys every journal and bill posting below.
+                                SaleRtnmstService.Create(SaleRtnmst);
                                 int hId = (SaleRtnmst.SaleRtnId).ToInt32();
                                 // Runs before any AddToJournal call for this return, so it cannot
                                 // remove the postings made below.
@@ -448,6 +451,7 @@ namespace Transaction
                                         {
                                             lNewAmt = System.Math.Round(lNewAmt, 2);
                                             SaleRtnmst.RndOffAmt = lNewAmt;
+                                            SaleRtnmstService.Edit(SaleRtnmst);
                                         }
                                         // The sign decides which of the two accounts comes first
                                         // in the posting, and the amount passed is always
