@@ -116,6 +116,45 @@ namespace Tests
             });
         }
 
+        /// <summary>A job receipt of 4 m saved against an issue of 10 m, then edited and the issue picked again on its line: the line is
+        /// offered the 10 m the other receipts leave, not 6 (the saved 4 m were taken off twice).</summary>
+        [Fact]
+        public void JobReceive_EditedLinePickedAgain_OffersWholeBalance()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nJobberId = BaseClass.AddNewAccount("JOB REPICK TEST JOBBER", "JOBBER", "SUNDRY CREDITORS", "");
+                int nItemId = AddItem("JOB REPICK TEST ITEM", "GST12");
+                int nIssId = BaseClass.ExecScalarParam("Insert Into " + cDb + "JobIssMst (Entry, Code, SerialNo, SerialDt, AccId) Values ('JBIS', 'JBIS', 903, @p0, @p1); " +
+                    "Select Max(JobIssId) From " + cDb + "JobIssMst", new DateTime(2024, 6, 16), nJobberId).ToInt32();
+                int nSentId = BaseClass.ExecScalarParam("Insert Into " + cDb + "MillSentMst (JobIssId, Entry, Code, SerialNo, SerialDt, AccId, ItemId, SMtr, ItemRate) " +
+                    "Values (@p0, 'JBIS', 'JBIS', 903, @p1, @p2, @p3, 10, 50); Select Max(MillSentId) From " + cDb + "MillSentMst", nIssId, new DateTime(2024, 6, 16), nJobberId, nItemId).ToInt32();
+                Form frmMdi = L.NewMdi();
+                using (Timer answer = Answer("JOB REPICK TEST ITEM"))
+                {
+                    frmNavigation frm = Open(frmMdi, "Transaction.frmJobRcvdMst", "JRCV", "muJobRcvd", "cboBookID", 0, "cboAccID", nJobberId);
+                    DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                    PressSpace(grd, "ColSrNo");
+                    grd.CurrentCell = grd[grd.Columns["ColSrNo"].Index, 0];
+                    GridKeys.Enter(grd, "ColMtr", "4");
+                    frm.RaiseSave_Click();
+                    L.Pump(1000);
+                    Assert.Equal(4d, BaseClass.ExecScalar("Select Sum(Mtr) From " + cDb + "MillRcvdDet Where MillSentID = " + nSentId).ToDouble());
+                    L.Click(frm, "btnEdit", 500);
+                    PressSpace(grd, "ColSrNo");
+                    Assert.Equal(10d, grd[grd.Columns["ColMtr"].Index, 0].Value.ToDouble());
+                    frm.RaiseCancel_Click();
+                    L.Pump(300);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "MillRcvdDet Where MillSentID = @p0; Delete From " + cDb + "MillRcvdMst Where AccId = @p1; Delete From " + cDb +
+                    "MillSentMst Where MillSentId = @p0; Delete From " + cDb + "JobIssMst Where JobIssId = @p2", nSentId, nJobberId, nIssId);
+            });
+        }
+
         static int AddItem(string cName, string cGst)
         {
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
