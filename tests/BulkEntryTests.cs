@@ -234,6 +234,70 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Retailer Order: an order whose line is taken from direct-sale invoice 8801, edited and "Estimate" chosen: the
+        /// invoice list shows 8801 ticked.</summary>
+        [Fact]
+        public void RetailerOrder_EditFromEstimate_LinkedInvoiceTicked()
+        {
+            Sta.Run(() =>
+            {
+                int[] ids = Masters("ROES");
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nInvId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleMst (Entry, Code, InvNo, InvDt, AccId) Values ('SALE', 'DRSL', 8801, @p0, @p1); Select Max(SaleId) From " + cDb + "SaleMst",
+                    new DateTime(2024, 6, 10), ids[3]).ToInt32();
+                int nInvDetId = BaseClass.ExecScalarParam("Insert Into " + cDb + "SaleDet (SaleId, SrNo, ItemId, Qty) Values (@p0, 1, @p1, 5); Select Max(SaleDetId) From " + cDb + "SaleDet",
+                    nInvId, ids[4]).ToInt32();
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                string cChk = null;
+                Timer list = new Timer { Interval = 300 };
+                list.Tick += (s, e) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        DataGridView grdList = dlg is frmSelectionList ? LiabraryScreensTests.Find<DataGridView>(dlg, "grdSelection") : null;
+                        DataGridViewRow row = grdList == null ? null : grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["InvNo"].Value.ToInt32() == 8801);
+                        if (row != null)
+                        {
+                            cChk = row.Cells["ColChk"].Value.Tostring();
+                        }
+                        dlg.Close();
+                    }
+                };
+                list.Start();
+                try
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRetailerOrdMst", "DRSL", new object[] { "SALE" }, "mnuSaleRetailerOrd");
+                    LiabraryScreensTests.Pump(1000);
+                    frm.msgInsertAfterSave = false;
+                    LiabraryScreensTests.Click(frm, "btnAdd", 500);
+                    Pick(frm, "cboBookId", ids[1]);
+                    Pick(frm, "cboAccId", ids[2]);
+                    LiabraryScreensTests.Click(frm, "btnSave", 1000);
+                    int nOrdId = BaseClass.ExecScalar("Select Max(SaleId) From " + cDb + "SaleMst Where AccId = " + ids[2]).ToInt32();
+                    BaseClass.ExecuteSQLParam("Insert Into " + cDb + "SaleDet (SaleId, SrNo, ItemId, Qty, EstimateSaleDetId) Values (@p0, 1, @p1, 5, @p2)", nOrdId, ids[4], nInvDetId);
+                    LiabraryScreensTests.Click(frm, "btnEdit", 500);
+                    ComboBox cboFromOrdChl = LiabraryScreensTests.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedItem = "Estimate";
+                    Message msg = Message.Create(cboFromOrdChl.Handle, 0x100, (IntPtr)(int)Keys.Tab, IntPtr.Zero);
+                    cboFromOrdChl.PreProcessMessage(ref msg);
+                    LiabraryScreensTests.Pump(500);
+                    Assert.Equal("1", cChk);
+                    frm.RaiseCancel_Click();
+                    LiabraryScreensTests.Pump(300);
+                    frm.Close();
+                }
+                finally
+                {
+                    list.Stop();
+                    list.Dispose();
+                    frmMdi.Close();
+                }
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleDet Where SaleId In (Select SaleId From " + cDb + "SaleMst Where AccId In (@p0, @p1)); Delete From " + cDb +
+                    "SaleMst Where AccId In (@p0, @p1)", ids[2], ids[3]);
+            });
+        }
+
         static void Pick(Form frm, string cName, int nValue)
         {
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);
