@@ -384,10 +384,10 @@ namespace Transaction
         }
 
         /// <summary>
-        /// Replaces both grids from the user's picks. Existing adjustment rows are deleted through
-        /// the service first, then the supplier's purchase invoices are offered and the pieces of
-        /// the chosen ones are listed. Always returns true, so callers can't rely on the result to
-        /// detect a cancelled selection.
+        /// Replaces both grids from the user's picks. The supplier's purchase invoices are offered;
+        /// once some are chosen, existing adjustment rows are deleted through the service and the
+        /// pieces of the chosen invoices are listed. Always returns true, so callers can't rely on
+        /// the result to detect a cancelled selection.
         /// </summary>
         private bool ListFromChallan()
         {
@@ -522,7 +522,7 @@ namespace Transaction
                     this.grdPurc.AllowUserToAddRows = true;
                 }
                 // Totals are recalculated only when at least one invoice was chosen. If the first
-                // dialog is cancelled, the cleared adjustment grid keeps its old totals.
+                // dialog is cancelled, nothing was cleared and the old totals still hold.
                 UpdateValues();
             }
             return flag;
