@@ -308,6 +308,8 @@ namespace Tests
         /// <summary>Shows the report again under the Pending, then the Close option, and hands back the grand total of cField under each.</summary>
         static double[] PendingAndClose(RepOptions rep, string cField)
         {
+            // The enquiries' own day, so those other tests leave stay out.
+            LiabraryScreensTests.Find<Control>(rep, "txtFDate").Text = LiabraryScreensTests.Find<Control>(rep, "txtTDate").Text = "15/05/2024";
             return new[] { "rboPending", "rboClose" }.Select(cOption =>
             {
                 LiabraryScreensTests.Find<RadioButton>(rep, cOption).PerformClick();
