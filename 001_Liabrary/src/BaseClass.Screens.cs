@@ -848,16 +848,14 @@ namespace Liabrary
             for (int i = 1; lstColumns.Contains(string.Format(cCaptionField, i).ToUpper()); i++)
             {
                 string cCaption = string.Format(cCaptionField, i);
-                // The slot's sign (+ or -), where the table keeps one, comes third.
-                string cSign = lstColumns.Contains(string.Format(cSignField, i).ToUpper()) ? ", max(isnull(" + cTableName + "." + string.Format(cSignField, i) + ",'')) Sign" : "";
+                // The slot's sign (+ or -) comes third, blank where the table keeps none.
+                string cSign = lstColumns.Contains(string.Format(cSignField, i).ToUpper()) ? "max(isnull(" + cTableName + "." + string.Format(cSignField, i) + ",''))" : "''";
                 using (DataTable dt = new DataTable())
                 {
-                    FillTable(dt, "select top 1 isnull(" + cTableName + "." + cCaption + ",'') Caption" + cSign + " from " + cTable + cJoin + " " + cWhere.Tostring() +
+                    FillTable(dt, "select top 1 isnull(" + cTableName + "." + cCaption + ",'') Caption, " + cSign + " Sign from " + cTable + cJoin + " " + cWhere.Tostring() +
                         (cWhere.Tostring().Trim() == "" ? " where " : " And ") + "isnull(" + cTableName + "." + cCaption + ",'') <> '' group by " + cTableName + "." + cCaption + " order by count(*) desc");
-                    if (dt.Rows.Count > 0 && cSign != "")
+                    if (dt.Rows.Count > 0)
                         lstFields.Add(new string[] { string.Format(cAmountField, i), dt.Rows[0]["Caption"].Tostring().Trim(), dt.Rows[0]["Sign"].Tostring().Trim() });
-                    else if (dt.Rows.Count > 0)
-                        lstFields.Add(new string[] { string.Format(cAmountField, i), dt.Rows[0]["Caption"].Tostring().Trim() });
                 }
             }
             return lstFields;
