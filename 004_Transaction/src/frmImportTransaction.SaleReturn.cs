@@ -421,6 +421,7 @@ namespace Transaction
                                 SaleRtnmst.IGst18Amt = i18;
                                 SaleRtnmst.IGst28Amt = i28;
                                 SaleRtnmst.NetAmt = System.Math.Round(NetAmt, 0);
+                                if (chkNetAmtRndOff.Checked) { SaleRtnmst.RndOffAmt = System.Math.Round(NetAmt - TGAmt, 2); }
 
                                 // Create must run first, because hId is read from the saved header
                                 // and keys every journal and bill posting below.
@@ -451,7 +452,6 @@ namespace Transaction
                                         {
                                             lNewAmt = System.Math.Round(lNewAmt, 2);
                                             SaleRtnmst.RndOffAmt = lNewAmt;
-                                            SaleRtnmstService.Edit(SaleRtnmst);
                                         }
                                         // The sign decides which of the two accounts comes first
                                         // in the posting, and the amount passed is always
