@@ -387,9 +387,10 @@ namespace Tests
             });
         }
 
-        /// <summary>A sale on 25/02/2025 of two lines of 500 with a freight of 50 added on the bill: the GST Summary shows the book's
-        /// net as 1050 and the VAT Summary its added amount as 50 (the freight's sign, which both read third, was not handed on and
-        /// they failed; the VAT Summary then took the freight once per line).</summary>
+        /// <summary>A sale on 25/02/2025 of two lines of 500 with a freight of 50 added on the bill and a TCS of 10: the GST Summary
+        /// shows the book's net as 1050 and its final amount as 1060 (the charges row took the TCS again), and the VAT Summary its
+        /// added amount as 50 (the freight's sign, which both read third, was not handed on and they failed; the VAT Summary then
+        /// took the freight once per line).</summary>
         [Fact]
         public void GstAndVatSummary_SaleWithFreight_AddTheFreightOnce()
         {
@@ -397,15 +398,16 @@ namespace Tests
             {
                 L.PrepareCompany();
                 int nBookId = BaseClass.AddNewAccount("FREIGHT TEST BOOK", "SALES BOOK", "", "");
-                int nSaleId = BaseClass.ExecScalarParam("Insert Into " + Db + "SaleMst (Entry, Code, InvNo, InvDt, BookId, AdLsFld1Caption, AdLsFld1Sign, AdLsFld1Amt) " +
-                    "Values ('SALE', 'SALE', 9371, @p0, @p1, 'FREIGHT', '+', 50); Select Max(SaleId) From " + Db + "SaleMst", new DateTime(2025, 2, 25), nBookId).ToInt32();
+                int nSaleId = BaseClass.ExecScalarParam("Insert Into " + Db + "SaleMst (Entry, Code, InvNo, InvDt, BookId, AdLsFld1Caption, AdLsFld1Sign, AdLsFld1Amt, TCSAmt) " +
+                    "Values ('SALE', 'SALE', 9371, @p0, @p1, 'FREIGHT', '+', 50, 10); Select Max(SaleId) From " + Db + "SaleMst", new DateTime(2025, 2, 25), nBookId).ToInt32();
                 BaseClass.ExecuteSQLParam("Insert Into " + Db + "SaleDet (SaleId, Amt, GAmt) Values (@p0, 500, 500), (@p0, 500, 500)", nSaleId);
                 Form frmMdi = L.NewMdi();
                 using (new DialogCloser())
                 {
                     RepOptions rep = Show(frmMdi, "Liabrary.RepGstSummDet", "25/02/2025", "25/02/2025");
                     DataTable tbl = ((DataView)rep.gridControl1.DataSource).Table;
-                    Assert.Equal(1050, tbl.Select("BookName = 'FREIGHT TEST BOOK' And Type = 'SALE'").Sum(r => r["NetAmt"].ToDouble()));
+                    DataRow[] aRows = tbl.Select("BookName = 'FREIGHT TEST BOOK' And Type = 'SALE'");
+                    Assert.Equal(new[] { 1050d, 1060d }, new[] { aRows.Sum(r => r["NetAmt"].ToDouble()), aRows.Sum(r => r["FinalAmt"].ToDouble()) });
                     rep.Close();
                     rep = Show(frmMdi, "Reports.RepVatSummDet", "25/02/2025", "25/02/2025");
                     tbl = ((DataView)rep.gridControl1.DataSource).Table;
