@@ -188,10 +188,24 @@ namespace Tests
             Assert.Equal(7, Total(Open("RepPurcBillNormal"), "Qty"));
         }
 
+        /// <summary>The agency sale's pieces are totalled, and its seller's address ends with the city of the sale's book, not with the
+        /// sale's station (the book's city and the station are set here and cleared after).</summary>
         [Fact]
         public void Agency_SaleBill_TotalsTheAgencyPieces()
         {
-            Assert.Equal(3, Total(Open("RepAgSaleBill"), "Pcs"));
+            BaseClass.ExecuteSQL("Insert Into " + Cur("CityMst") + " (CityName) Values ('SELLER CITY'), ('STATION CITY')");
+            BaseClass.ExecuteSQL("Update " + Cur("AccMst") + " Set CityId = (Select CityId From " + Cur("CityMst") + " Where CityName = 'SELLER CITY') Where AccName = 'SALE BOOK'");
+            BaseClass.ExecuteSQL("Update " + Cur("SaleMst") + " Set StationId = (Select CityId From " + Cur("CityMst") + " Where CityName = 'STATION CITY') Where Code = 'AGSL'");
+            try
+            {
+                RepOptions rep = Open("RepAgSaleBill");
+                Assert.Equal(3, Total(rep, "Pcs"));
+                Assert.EndsWith("SELLER CITY", rep.gridControl1.DataRows.Single().Cells["SallerAddress"].Value.ToString().Trim());
+            }
+            finally
+            {
+                BaseClass.ExecuteSQL("Update " + Cur("AccMst") + " Set CityId = Null Where AccName = 'SALE BOOK'; Update " + Cur("SaleMst") + " Set StationId = Null Where Code = 'AGSL'");
+            }
         }
 
         [Fact]

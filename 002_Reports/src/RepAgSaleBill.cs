@@ -216,7 +216,7 @@ namespace Reports
             + " left join " + GlobalVars.gCurDatabase + ".dbo.AreaMst SallerAreaMst on SallerAreaMst.AreaId = BookMst.AreaId"
             + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst CityMst on CityMst.CityId = SaleMst.StationId"
             + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst BuyerCityMst on BuyerCityMst.CityId = SaleMst.StationId"
-            + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst SallerCityMst on SallerCityMst.CityId = SaleMst.StationId"
+            + " left join " + GlobalVars.gCurDatabase + ".dbo.CityMst SallerCityMst on SallerCityMst.CityId = BookMst.CityId"
             + cWhere
             + " group by isnull(SaleMst.SerialNo,0),SaleMst.InvDt, isnull(SaleMst.InvNo,0), isnull(SaleMst.InvChr,''), SaleMst.InvDt, "
             + " isnull(AccMst.BlockNo,''),isnull(AccMst.LandMark,''),isnull(AccMst.Street,''), "
