@@ -432,10 +432,11 @@ namespace Reports
                 Firstpass = false;
             }
 
-            // The outer ordering by SaleRtnId is what lets the grouping loop below find each
-            // return's lines as one contiguous run. If this ordering is changed, a return's header
-            // totals can be kept on more than one row.
-            Sql += " ) as A  order by isnull(A.SaleRtnId,0)";
+            // The outer ordering by SaleRtnId and then CompCode is what lets the grouping loop below
+            // find each return's lines as one contiguous run, also where two companies hold the same
+            // SaleRtnId. If this ordering is changed, a return's header totals can be kept on more
+            // than one row.
+            Sql += " ) as A  order by isnull(A.SaleRtnId,0), A.CompCode";
 
 
             DataTable Dt1 = new DataTable();
