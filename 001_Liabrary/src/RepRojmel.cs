@@ -67,8 +67,9 @@ namespace Liabrary
             }
 
             int Acid = 0;
+            int[] aCashIds = new int[0];
 
-            // Acid is always 0 here, so the account is always looked up: the first CASH account,
+            // Acid is always 0 here, so the account is always looked up: the CASH accounts,
             // narrowed to the chosen book when one is picked.
             if (Acid == 0)
             {
@@ -88,6 +89,7 @@ namespace Liabrary
                     {
                         Acid = AcDT1.Rows[0]["AccId"].ToInt32();
                     }
+                    aCashIds = AcDT1.Rows.Cast<System.Data.DataRow>().Select(r => r["AccId"].ToInt32()).ToArray();
                 }
             }
 
@@ -98,9 +100,9 @@ namespace Liabrary
                 return;
             }
 
-            // The opening balance is the balance as of the day before the From date. It is taken
-            // from a single account.
-            double Bal1 = BaseClass.GetBalance(FDate.AddDays(-1), Acid, "");
+            // The opening balance is the balance as of the day before the From date, summed over
+            // the chosen book or, with none chosen, over every CASH account.
+            double Bal1 = aCashIds.Sum(n => BaseClass.GetBalance(FDate.AddDays(-1), n, ""));
             // With "With Opening" cleared, the first day starts from zero and no OPENING line is
             // added. Later days still carry balances forward.
             if (chkOpening.Checked == false)
