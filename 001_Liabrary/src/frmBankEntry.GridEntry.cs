@@ -452,9 +452,9 @@ namespace Liabrary
             }
 
             // A formula reduced to blank, or one still holding a "0.00" after substitution, falls
-            // back to the net outstanding amount of the row. Because the test is a plain substring
-            // match, it also catches values such as 100.00.
-            if (cFormula.Trim() == "" || cFormula.Contains("0.00"))
+            // back to the net outstanding amount of the row. Only a whole 0.00 counts, so values
+            // such as 100.00 keep the formula.
+            if (cFormula.Trim() == "" || System.Text.RegularExpressions.Regex.IsMatch(cFormula, @"(?<![\d.])0\.00(?!\d)"))
             {
                 string cNetOsAmt = grdBankDet.CurrentRow.Cells[ColNetOsAmt.Name].Value.ToDouble().ToString("0.00");
                 cFormula = cNetOsAmt;
