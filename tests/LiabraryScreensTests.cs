@@ -289,6 +289,47 @@ namespace Tests
             });
         }
 
+        /// <summary>Account: a name another firm keeps (the account and its area only in the common database) typed as a new account and
+        /// "Add this account" answered Yes: the account's area comes into the current firm with it (the blank new account's ids were read).</summary>
+        [Fact]
+        public void Account_FromOtherFirm_BringsItsArea()
+        {
+            Sta.Run(() =>
+            {
+                PrepareCompany();
+                string cCom = GlobalVars.gComDatabase + ".dbo.";
+                int nAreaId = BaseClass.ExecScalarParam("Insert Into " + cCom + "AreaMst (AreaName) Values (@p0); Select Max(AreaId) From " + cCom + "AreaMst", "OTHER FIRM AREA").ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cCom + "AccMst (AccName, AccType, AreaId) Values (@p0, 'SALES', @p1)", "OTHER FIRM PARTY", nAreaId);
+                Form frmMdi = NewMdi();
+                System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 300 };
+                answerer.Tick += (s, e) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        Button btnYes = dlg.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                        if (btnYes != null)
+                            btnYes.PerformClick();
+                        else
+                            dlg.Close();
+                    }
+                };
+                answerer.Start();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
+                Pump(1000);
+                frm.RaiseInsert_Click();
+                Pump(300);
+                Enter(Find<Control>(frm, "cboAccName"), "OTHER FIRM PARTY");
+                Pump(300);
+                answerer.Dispose();
+                frm.Close();
+                frmMdi.Close();
+                string cArea = BaseClass.ExecScalar("Select AreaName From " + GlobalVars.gCurDatabase + ".dbo.AreaMst Where AreaId = " + nAreaId).Tostring();
+                foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + ".dbo.AccMst Where AccName = @p0; Delete From " + cDb + ".dbo.AreaMst Where AreaName = @p1", "OTHER FIRM PARTY", "OTHER FIRM AREA");
+                Assert.Equal("OTHER FIRM AREA", cArea);
+            });
+        }
+
         /// <summary>An item added, edited and deleted through frmItemMstGeneral's toolbar and bound controls reads back from ItemMst each time.</summary>
         [Fact]
         public void Item_AddEditDelete_ThroughFrmItemMstGeneral()

@@ -373,7 +373,7 @@ namespace Liabrary
                         // Only new records (mode 1) search across all firms.
                         if (nAddEditMode == (int)AddEditMode.Add)
                         {
-                            strSql = "Select isnull(AccId,0) AccId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where isnull(AccName,'') = " + ((ZalverioMultiCombo)sender).Text.Trim().ToUpper().v2c();
+                            strSql = "Select isnull(AccId,0) AccId,isnull(ScheduleId,0) ScheduleId,isnull(AcGrpId,0) AcGrpId,isnull(AreaId,0) AreaId,isnull(CityId,0) CityId,isnull(StateId,0) StateId,isnull(CountryId,0) CountryId From " + GlobalVars.gComDatabase + ".dbo.AccMst Where isnull(AccName,'') = " + ((ZalverioMultiCombo)sender).Text.Trim().ToUpper().v2c();
                             BaseClass.FillTable(resultAll, strSql);
 
                             if (resultAll.Rows.Count > 0)
@@ -387,41 +387,41 @@ namespace Liabrary
                                     // copy.
                                     nSearchId = resultAll.Rows[0]["AccId"].ToInt32();
                                     // Each linked master row (schedule, group, area, city, state,
-                                    // country) is copied into the current firm before the account
-                                    // itself. Ids of 0 or less are skipped.
-                                    if (((AccMst)bindingSource.Current).ScheduleId.ToInt32() > 0)
+                                    // country) of the found account is copied into the current firm
+                                    // before the account itself. Ids of 0 or less are skipped.
+                                    if (resultAll.Rows[0]["ScheduleId"].ToInt32() > 0)
                                     {
-                                        int nId = ((AccMst)bindingSource.Current).ScheduleId.ToInt32();
+                                        int nId = resultAll.Rows[0]["ScheduleId"].ToInt32();
                                         BaseClass.UpdateInCurrent("ScheduleMst", "ScheduleId", nId);
                                     }
 
-                                    if (((AccMst)bindingSource.Current).AcGrpId.ToInt32() > 0)
+                                    if (resultAll.Rows[0]["AcGrpId"].ToInt32() > 0)
                                     {
-                                        int nId = ((AccMst)bindingSource.Current).AcGrpId.ToInt32();
+                                        int nId = resultAll.Rows[0]["AcGrpId"].ToInt32();
                                         BaseClass.UpdateInCurrent("AcGrpMst", "AcGrpId", nId);
                                     }
 
-                                    if (((AccMst)bindingSource.Current).AreaId.ToInt32() > 0)
+                                    if (resultAll.Rows[0]["AreaId"].ToInt32() > 0)
                                     {
-                                        int nId = ((AccMst)bindingSource.Current).AreaId.ToInt32();
+                                        int nId = resultAll.Rows[0]["AreaId"].ToInt32();
                                         BaseClass.UpdateInCurrent("AreaMst", "AreaId", nId);
                                     }
 
-                                    if (((AccMst)bindingSource.Current).CityId.ToInt32() > 0)
+                                    if (resultAll.Rows[0]["CityId"].ToInt32() > 0)
                                     {
-                                        int nId = ((AccMst)bindingSource.Current).CityId.ToInt32();
+                                        int nId = resultAll.Rows[0]["CityId"].ToInt32();
                                         BaseClass.UpdateInCurrent("CityMst", "CityId", nId);
                                     }
 
-                                    if (((AccMst)bindingSource.Current).StateId.ToInt32() > 0)
+                                    if (resultAll.Rows[0]["StateId"].ToInt32() > 0)
                                     {
-                                        int nId = ((AccMst)bindingSource.Current).StateId.ToInt32();
+                                        int nId = resultAll.Rows[0]["StateId"].ToInt32();
                                         BaseClass.UpdateInCurrent("StateMst", "StateId", nId);
                                     }
 
-                                    if (((AccMst)bindingSource.Current).CountryId.ToInt32() > 0)
+                                    if (resultAll.Rows[0]["CountryId"].ToInt32() > 0)
                                     {
-                                        int nId = ((AccMst)bindingSource.Current).CountryId.ToInt32();
+                                        int nId = resultAll.Rows[0]["CountryId"].ToInt32();
                                         BaseClass.UpdateInCurrent("CountryMst", "CountryId", nId);
                                     }
 
