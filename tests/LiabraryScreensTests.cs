@@ -330,6 +330,42 @@ namespace Tests
             });
         }
 
+        /// <summary>Carat Master: the newest record has opening 0 and balance 14, so a new record opens with 14.00; one saved with opening 0,
+        /// sent 20 and received 6 hands its balance 14.00 on to the next new record (both opened without the balance).</summary>
+        [Fact]
+        public void Carat_OpeningZero_CarriesBalance()
+        {
+            Sta.Run(() =>
+            {
+                PrepareCompany();
+                int nPartyId = BaseClass.AddNewAccount("CARAT CARRY PARTY", "SALES", "SUNDRY DEBTORS", "");
+                BaseClass.ExecuteSQLParam("Insert Into " + GlobalVars.gComDatabase + ".dbo.CaratMst (SerialNo, SerialDt, AccId, Opening, Send, Recive, BalAmt) Values (9201, @p0, @p1, 0, 20, 6, 14)",
+                    new DateTime(2024, 6, 1), nPartyId);
+                List<string> lstOpening = new List<string>();
+                Form frmMdi = NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmCaratMst", null, null, "mnuCarat");
+                    Pump(1000);
+                    frm.msgUpdateAlert = false;
+                    frm.RaiseInsert_Click();
+                    Pump(500);
+                    Control txtOpening = Find<Control>(frm, "txtOpening");
+                    lstOpening.Add(txtOpening.Text);
+                    foreach (string[] box in new[] { new[] { "txtOpening", "0" }, new[] { "txtSend", "20" }, new[] { "txtRecive", "6" } })
+                        Enter(Find<Control>(frm, box[0]), box[1]);
+                    frm.RaiseSave_Click();
+                    Pump(1000);
+                    lstOpening.Add(txtOpening.Text);
+                    frm.Close();
+                }
+                frmMdi.Close();
+                foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + ".dbo.CaratMst Where AccId = @p0", nPartyId);
+                Assert.Equal(new[] { "14.00", "14.00" }, lstOpening);
+            });
+        }
+
         /// <summary>An item added, edited and deleted through frmItemMstGeneral's toolbar and bound controls reads back from ItemMst each time.</summary>
         [Fact]
         public void Item_AddEditDelete_ThroughFrmItemMstGeneral()

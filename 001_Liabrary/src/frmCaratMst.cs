@@ -112,10 +112,10 @@ namespace Liabrary
                     nLastAccId = Extension.ToInt32(TblM.Rows[0]["AccId"]);
                     nLastVehicleId = Extension.ToInt32(TblM.Rows[0]["VehicleId"]);
                     LastSerialDt = Extension.ToDateTime(TblM.Rows[0]["SerialDt"]);
-                    // When that record had a positive opening, its closing balance becomes the
-                    // next opening. Otherwise its opening, zero or negative, is carried instead.
-                    // Example: Opening 10, BalAmt 14 gives 14; Opening 0, BalAmt 14 gives 0.
-                    if (Extension.ToDouble(TblM.Rows[0]["Opening"]) > 0)
+                    // When that record had an opening of zero or more, its closing balance becomes
+                    // the next opening. Otherwise its negative opening is carried instead.
+                    // Example: Opening 10, BalAmt 14 gives 14; Opening 0, BalAmt 14 gives 14.
+                    if (Extension.ToDouble(TblM.Rows[0]["Opening"]) >= 0)
                     {
                         nLastOpening = Extension.ToDouble(TblM.Rows[0]["LastOpening"]);
                     }
@@ -337,12 +337,13 @@ namespace Liabrary
             }
 
 
-            // The values on screen become the carry-forward for the next insert. They are read
-            // before EndEdit, so they reflect the textboxes even if binding later rejects a value.
+            // The values on screen, the balance as the next opening, become the carry-forward for
+            // the next insert. They are read before EndEdit, so they reflect the textboxes even if
+            // binding later rejects a value.
             nLastAccId = Extension.ToInt32(this.cboAccId.SelectedValue);
             nLastVehicleId = Extension.ToInt32(this.cboVehicleId.SelectedValue);
             LastSerialDt = Extension.ToDateTime(this.txtSerialDt.Text);
-            nLastOpening = Extension.ToDouble(this.txtOpening.Text);
+            nLastOpening = Extension.ToDouble(this.txtBalAmt.Text);
 
             // Pushes control values into Caratmst. This must run before SaveAfter sends the entity
             // to the service.
