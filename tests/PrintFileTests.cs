@@ -243,5 +243,30 @@ namespace Tests
                 .OrderByDescending(f => f.LastWriteTime).FirstOrDefault();
             return written == null ? null : new ExcelPackage(written).Workbook.Worksheets.First();
         }
+
+        /// <summary>Batchwise Fees: a batch of a course with a Stnd/Year line and print file FEESBATCHPRINTTEST set, Print: the written
+        /// workbook holds the batch's name and the line's standard (the print's query filtered the course id as a standard id, on columns
+        /// a batch does not have).</summary>
+        [Fact]
+        public void FeesBatch_Print_FillsWorkbookWithItsLine()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                string cCom = GlobalVars.gComDatabase + ".dbo.";
+                int nCourseId = BaseClass.ExecScalarParam("Insert Into " + cCom + "MainCourseMst (MainCourseName) Values (@p0); Select Max(MainCourseId) From " + cCom + "MainCourseMst", "ZZ BATCH PRINT COURSE").ToInt32();
+                int nStdId = BaseClass.ExecScalarParam("Insert Into " + cCom + "StandardMst (StandardName) Values (@p0); Select Max(StandardId) From " + cCom + "StandardMst", "BATCH PRINT YEAR 1").ToInt32();
+                int nFeesId = BaseClass.ExecScalarParam("Insert Into " + cCom + "FeesMst (FeesName, MainCourseId, Entry) Values (@p0, @p1, 'FEES'); Select Max(FeesId) From " + cCom + "FeesMst",
+                    "ZZ BATCH PRINT", nCourseId).ToInt32();
+                BaseClass.ExecuteSQLParam("Insert Into " + cCom + "FeesDet (FeesId, StandardId, Months, Terms) Values (@p0, @p1, 12, 2)", nFeesId, nStdId);
+                string cYear = GlobalVars.gCurDatabase + ".dbo.FeesMst";
+                BaseClass.ExecuteSQL("Set Identity_Insert " + cYear + " On; Insert Into " + cYear + " (FeesId, FeesName, MainCourseId, Entry) Select FeesId, FeesName, MainCourseId, Entry From " +
+                    cCom + "FeesMst Where FeesId = " + nFeesId + "; Set Identity_Insert " + cYear + " Off");
+                ExcelWorksheet sheet = PrintThroughFile("Liabrary.frmFeesBatchMst", "FEESBATCHPRINTTEST", "#FeesName#", "#StandardName#");
+                BaseClass.ExecuteSQLParam("Delete From " + cCom + "FeesDet Where FeesId = @p0; Delete From " + cCom + "FeesMst Where FeesId = @p0; Delete From " + cYear + " Where FeesId = @p0; " +
+                    "Delete From " + cCom + "MainCourseMst Where MainCourseId = @p1", nFeesId, nCourseId);
+                Assert.Equal(new[] { "ZZ BATCH PRINT", "BATCH PRINT YEAR 1" }, new[] { sheet?.Cells["A1"].Text, sheet?.Cells["B1"].Text });
+            });
+        }
     }
 }

@@ -539,10 +539,11 @@ namespace Liabrary
             return Convert.ToString(value).Replace("'", "''");
         }
         /// <summary>
-        /// Returns one row per joined detail line for the given course and standard ids; the
-        /// company and user values are repeated on every row for the report layout.
+        /// Returns one row per Stnd/Year line of the batches of the courses from nMainCourseId to
+        /// nTMainCourseId; the company and user values are repeated on every row for the report
+        /// layout.
         /// </summary>
-        private DataTable GetPrintTable(int nMainCourseId, int nStandardId, string cInvChr, string cTaxType = "")
+        private DataTable GetPrintTable(int nMainCourseId, int nTMainCourseId, string cInvChr, string cTaxType = "")
         {
             DataTable Tbl = new DataTable();
             string cStrCommand = "Select isnull(FeesMst.FeesId,0) FeesId, '" + SqlText(GlobalVars.gcCompName) + "' as CompanyName,'" + SqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1,'" + SqlText(GlobalVars.gCurrUserName) + "' UserName, "
@@ -552,17 +553,11 @@ namespace Liabrary
                     + "'" + SqlText(GlobalVars.gcCompGstNo) + "' as CompGstNo, convert(varchar(10),'" + GlobalVars.gcCompGstDate.ToDateTime().ToShortDateString() + "',3) as CompGstDt,"
                     + "'" + SqlText(GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, convert(varchar(10),'" + GlobalVars.gcCompNewGstDate.ToDateTime().ToShortDateString() + "',3) as NewCompGstDt, "
                     + "( select isnull(CIN,'') From " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompCIN, "
-                + "isnull(FeesMst.SerialNo,0) SerialNo,convert(varchar(10),FeesMst.SerialDt,3) SerialDt, isnull(FeesMst.Remarks,'') Remarks,"
-                + "isnull(AccMst.AccName,'') AccName,isnull(AccMst.BlockNo,'') Add1, isnull(AccMst.Street,'') Add2, isnull(StateMst.StateName,'') StateName,isnull(CountryMst.CountryName,'') CountryName, "
-                + "isnull(AreaMst.AreaName,'') AreaName,isnull(CityMst.CityName,'') CityName,isnull(AccMst.TinNo,'') TinNo,isnull(AccMst.GstNo,'') GstNo, isnull(AccMst.NewGstNo,'') NewGstNo,convert(varchar(10),AccMst.NewGstDate,3) NewGstDate, "
-                + "isnull(AccMst.PhoneNo,'') AccPhoneNo,isnull(AccMst.MobNo,'') AccMobNo, isnull(FeesMst.SRate,0) SRate,convert(varchar(10),FeesMst.FDate,3) FDate,convert(varchar(10),FeesMst.TDate,3) TDate, "
-                + "isnull(AgentMst.AccName,'') AgentName,isnull(FeesDet.CommPerc,0) CommPerc, isnull(StandardMst.StandardName,'') StandardName,isnull(StudentMst.StudentName,'') StudentName " 
-                + "From " + GlobalVars.gComDatabase + ".dbo.FeesMst left join " + GlobalVars.gComDatabase + ".dbo.FeesDet on FeesDet.FeesId = FeesMst.FeesId "
-                + "left join " + GlobalVars.gComDatabase + ".dbo.ItemMst on ItemMst.ItemId = FeesMst.ItemId left join " + GlobalVars.gComDatabase + ".dbo.AccMst on AccMst.AccId = FeesMst.AccId "
-                + "left join " + GlobalVars.gComDatabase + ".dbo.AccMst AgentMst  on AgentMst.AccId = FeesDet.AgentId left join " + GlobalVars.gComDatabase + ".dbo.StandardMst on StandardMst.StandardId = FeesMst.StandardId "
-                + "left join " + GlobalVars.gComDatabase + ".dbo.StudentMst on StudentMst.StudentId = FeesMst.StudentId left join " + GlobalVars.gComDatabase + ".dbo.AreaMst AreaMst on AreaMst.AreaId = AccMst.AreaId "
-                + "left join " + GlobalVars.gComDatabase + ".dbo.CityMst CityMst on CityMst.CityId = AccMst.CityId left join " + GlobalVars.gComDatabase + ".dbo.StateMst StateMst on StateMst.StateId = AccMst.StateId left join " + GlobalVars.gComDatabase + ".dbo.CountryMst CountryMst on CountryMst.CountryId = AccMst.CountryId "
-                + "where isnull(FeesMst.MainCourseId,0) = " + nMainCourseId.ToString() + " And isnull(FeesMst.StandardId,0) = " + nStandardId.ToString();
+                + "isnull(FeesMst.FeesName,'') FeesName,isnull(MainCourseMst.MainCourseName,'') MainCourseName,convert(varchar(10),FeesMst.FDate,3) FDate,convert(varchar(10),FeesMst.TDate,3) TDate,isnull(FeesMst.Remarks,'') Remarks,"
+                + "isnull(StandardMst.StandardName,'') StandardName,isnull(FeesDet.Months,0) Months,isnull(FeesDet.Terms,0) Terms "
+                + "From " + GlobalVars.gComDatabase + ".dbo.FeesMst left join " + GlobalVars.gComDatabase + ".dbo.MainCourseMst on MainCourseMst.MainCourseId = FeesMst.MainCourseId "
+                + "left join " + GlobalVars.gComDatabase + ".dbo.FeesDet on FeesDet.FeesId = FeesMst.FeesId left join " + GlobalVars.gComDatabase + ".dbo.StandardMst on StandardMst.StandardId = FeesDet.StandardId "
+                + "where isnull(FeesMst.MainCourseId,0) between " + nMainCourseId.ToString() + " And " + nTMainCourseId.ToString();
 
             BaseClass.FillTable(Tbl, cStrCommand);
             return Tbl;
@@ -601,8 +596,7 @@ namespace Liabrary
                 }
                 int nCopy = FrmPrintOption.nCopy;
                 int nFInvNo = FrmPrintOption.nFInvNo;
-                // The from and to numbers chosen in the dialog are passed as course id and
-                // standard id to the print query.
+                // The from and to numbers chosen in the dialog are the first and last course ids.
                 DataTable Tbl = GetPrintTable(FrmPrintOption.nFInvNo, FrmPrintOption.nTInvNo, FrmPrintOption.cInvChr, FrmPrintOption.cTaxType);
                 // The "Mail" result sends the same table through the mail status form instead of
                 // the Excel print.
