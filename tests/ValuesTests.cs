@@ -79,6 +79,52 @@ namespace Tests
             });
         }
 
+        /// <summary>A PVT LTD company (sales' history kept) with two sale bills of net 700 whose final amount is not set yet: opening
+        /// Sale Invoice sets both final amounts in one statement, and each bill gets its history row (the history trigger took one
+        /// SaleId from all the updated rows, so only one bill was kept).</summary>
+        [Fact]
+        public void PvtLtd_SaleInvoiceOpened_HistoryKeptForEveryBillItUpdates()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gComDatabase + ".dbo.", cCur = GlobalVars.gCurDatabase + ".dbo.";
+                int nCompId = BaseClass.ExecScalarParam("Insert Into " + cDb + "CompMst (CompName, DbName, FromDate, ToDate, FirmType) Values (@p0, @p1, '01/04/2024', '31/03/2025', 'PVT LTD'); Select Max(CompId) From " +
+                    cDb + "CompMst", "HISTORY TEST CO", GlobalVars.gCurDatabase).ToInt32();
+                BaseClass.SetCompany(nCompId);
+                int nLastHistoryId = BaseClass.ExecScalar("Select isnull(Max(SaleHistoryId),0) From " + cCur + "SaleMst_History").ToInt32();
+                try
+                {
+                    // Update Tables installs the history triggers of a PVT LTD company.
+                    BaseClass.UpdateTables();
+                    BaseClass.ExecuteSQL("Insert Into " + cCur + "SaleMst (Entry, Code, InvNo, InvDt, NetAmt) Values ('SALE', 'SALE', 9911, '15/06/2024', 700); Insert Into " + cCur +
+                        "SaleMst (Entry, Code, InvNo, InvDt, NetAmt) Values ('SALE', 'SALE', 9912, '15/06/2024', 700)");
+                    Form frmMdi = LiabraryScreensTests.NewMdi();
+                    using (DialogCloser closer = new DialogCloser())
+                    {
+                        Form frm = BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
+                        LiabraryScreensTests.Pump(1000);
+                        frm.Close();
+                    }
+                    frmMdi.Close();
+                    Assert.Equal("9911,700; 9912,700", string.Join("; ", LiabraryScreensTests.Read("Select InvNo, FinalAmt From " + cCur + "SaleMst_History Where IsDeleted = 1 And InvNo In (9911, 9912) Order By InvNo")
+                        .Rows.Cast<DataRow>().Select(r => r["InvNo"].ToInt32() + "," + r["FinalAmt"].ToDouble())));
+                }
+                finally
+                {
+                    // The other tests' company again, without the history triggers, the bills or any history written here (other
+                    // tests' bills of no final amount are set too).
+                    foreach (string cTrigger in new[] { "Sale", "SaleRtn", "Purc", "PurcRtn", "Bank" }.SelectMany(t => new[] { "TrgUpdate_" + t + "Mst_History", "TrgDelete_" + t + "Mst_History" }))
+                    {
+                        BaseClass.ExecuteSQL("USE [" + GlobalVars.gCurDatabase + "]\n IF EXISTS (SELECT * FROM sys.sysobjects WHERE id = object_id(N'[" + cTrigger + "]') AND OBJECTPROPERTY(id, N'IsTrigger') = 1) BEGIN DROP TRIGGER [" + cTrigger + "] END");
+                    }
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "CompMst Where CompId = @p0; Delete From " + cCur + "SaleMst_History Where SaleHistoryId > @p1; Delete From " + cCur +
+                        "SaleMst Where InvNo In (9911, 9912)", nCompId, nLastHistoryId);
+                    LiabraryScreensTests.PrepareCompany();
+                }
+            });
+        }
+
         /// <summary>Lot Master: the Remarks typed with a new lot are stored in LotMst and shown again when the lot is viewed.</summary>
         [Fact]
         public void LotMaster_Remarks_SavedAndShown()
