@@ -492,6 +492,156 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Challan, the company's remark CODE (lines printed grouped), print file VALUESCHLNCOLS of 1 row and 2 columns:
+        /// a challan of two items, 10 and 4 Qty, saved and printed puts the second line in the side column beside the first (the
+        /// grouped query had no SrNo or side columns, so the print failed).</summary>
+        [Fact]
+        public void SaleChallan_CompanyRemarkCode_TwoColumnPrintFillsSideColumn()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cComp = GlobalVars.gComDatabase + ".dbo.CompMst";
+                string cRemarks = BaseClass.ExecScalarParam("Select Remarks From " + cComp + " Where CompId = @p0", GlobalVars.gnCompId).Tostring();
+                BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = 'CODE' Where CompId = @p0", GlobalVars.gnCompId);
+                try
+                {
+                    Assert.Equal(new[] { "10:4" }, PrintChallans("VALUESCHLNCOLS", 1, 2, "#Qty#", "#Qty1#", new[] { "10", "4" }));
+                }
+                finally
+                {
+                    BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = @p1 Where CompId = @p0", GlobalVars.gnCompId, cRemarks);
+                }
+            });
+        }
+
+        /// <summary>Sale Challan, two notes of 1 and 2 Qty and of 3 and 4 Qty printed together with the sort field Qty (control centre
+        /// CHLNSORTBYFIELD), without a direction and with ASC: each note's lines are numbered 1, 2 on its own sheet (the numbering ran
+        /// across both notes, and without a direction the lines of the two notes were taken in turn).</summary>
+        [Fact]
+        public void SaleChallan_TwoNotesSortedByQty_EachNoteNumberedFromOne()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cCenter = "frmSaleChlnMst_SCHL_Center";
+                string cCenterTable = GlobalVars.gComDatabase + ".dbo.UserRepXml";
+                string[] aPrinted = new[] { "#Qty;", "#Qty ASC;" }.Select(cSort =>
+                {
+                    BaseClass.ExecuteSQLParam("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
+                        cCenter, GlobalVars.gnCompId, "<" + cCenter + "><column name=\"CHLNSORTBYFIELD\" Value=\"" + cSort + "\" /></" + cCenter + ">");
+                    try
+                    {
+                        return string.Join(" | ", PrintChallans("VALUESCHLNSORT", 10, 1, "#SrNo#", "#Qty#", new[] { "1", "2" }, new[] { "3", "4" }));
+                    }
+                    finally
+                    {
+                        BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
+                    }
+                }).ToArray();
+                Assert.Equal(new[] { "1:1,2:2 | 1:3,2:4", "1:1,2:2 | 1:3,2:4" }, aPrinted);
+            });
+        }
+
+        /// <summary>Sale Challan: print file cFile (nRows rows, nCols columns, cells A1 and B1 as given) set, one note saved per list of
+        /// Qty (a line of its own item and code, at 100, for each), all of them printed at once; the notes go again. Each written sheet's rows
+        /// as "A:B", joined by commas.</summary>
+        static string[] PrintChallans(string cFile, int nRows, int nCols, string cA1, string cB1, params string[][] aNotes)
+        {
+            string cDb = GlobalVars.gCurDatabase + ".dbo.";
+            int nBookId = BaseClass.AddNewAccount("VALUES BOOK " + cFile, "SALES BOOK", "SALES A/C", "");
+            int nPartyId = BaseClass.AddNewAccount("VALUES PARTY " + cFile, "SALES", "SUNDRY DEBTORS", "");
+            foreach (string cQty in aNotes.SelectMany(a => a).Where(q => BaseClass.ExecScalarParam("Select Count(*) From " + cDb + "ItemMst Where ItemName = @p0", "VALUES CHALLAN ITEM " + q).ToInt32() == 0))
+            {
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, ItemCode) Values (@p0, @p1)", "VALUES CHALLAN ITEM " + cQty, "VC" + cQty);
+            }
+            System.IO.Directory.CreateDirectory(PrintExcelFile.ExcelFilesPath);
+            using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
+            {
+                OfficeOpenXml.ExcelWorksheet template = package.Workbook.Worksheets.Add("Print");
+                template.Cells["A1"].Value = cA1;
+                template.Cells["B1"].Value = cB1;
+                package.SaveAs(new System.IO.FileInfo(System.IO.Path.Combine(PrintExcelFile.ExcelFilesPath, cFile + ".xlsx")));
+            }
+            DateTime dStart = DateTime.Now.AddSeconds(-1);
+            Form frmMdi = LiabraryScreensTests.NewMdi();
+            string cFirstNo = "";
+            // Print options: from the first note, then the Print button; any other box is closed.
+            Timer chooser = new Timer { Interval = 300 };
+            chooser.Tick += (o, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (dlg is frmPrintOption)
+                    {
+                        LiabraryScreensTests.Find<TextBox>(dlg, "txtFInvNo").Text = cFirstNo;
+                        LiabraryScreensTests.Find<Button>(dlg, "btnPrint").PerformClick();
+                    }
+                    else
+                        dlg.Close();
+                }
+            };
+            chooser.Start();
+            try
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
+                LiabraryScreensTests.Pump(1000);
+                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                foreach (string[] aQty in aNotes)
+                {
+                    frm.RaiseInsert_Click();
+                    LiabraryScreensTests.Pump(300);
+                    Pick(frm, "cboBookId", nBookId);
+                    LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtChlDt"), "15/06/2024");
+                    Pick(frm, "cboAccId", nPartyId);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    foreach (string cQty in aQty)
+                    {
+                        GridKeys.Enter(grd, "colItemId", "VALUES CHALLAN ITEM " + cQty);
+                        GridKeys.Enter(grd, "ColQty", cQty);
+                        GridKeys.Enter(grd, "ColRate", "100");
+                        GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                    }
+                    GridKeys.TabTo(grd, "colItemId");
+                    frm.RaiseSave_Click();
+                    LiabraryScreensTests.Pump(1000);
+                }
+                cFirstNo = BaseClass.ExecScalarParam("Select Min(ChlNo) From " + cDb + "SaleChlnMst Where AccId = @p0", nPartyId).Tostring();
+                using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, "", frm.MenuName))
+                {
+                    frmFiles.Show();
+                    LiabraryScreensTests.Pump(500);
+                    DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
+                    grdFiles.Focus();
+                    grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
+                    GridKeys.Enter(grdFiles, "cFileName", cFile + ".xlsx");
+                    GridKeys.Enter(grdFiles, "PrintRows", nRows.ToString());
+                    GridKeys.Enter(grdFiles, "PrintCols", nCols.ToString());
+                    Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
+                    btnSave.Focus();
+                    btnSave.PerformClick();
+                    LiabraryScreensTests.Pump(300);
+                }
+                LiabraryScreensTests.Click(frm, "btnLast", 500);
+                LiabraryScreensTests.Click(frm, "btnPrint", 1000);
+                frm.Close();
+            }
+            finally
+            {
+                chooser.Dispose();
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gComDatabase + ".dbo.FormExcel Where cFileName = @p0", cFile + ".xlsx");
+                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleChlnDet Where SaleChlnId In (Select SaleChlnId From " + cDb + "SaleChlnMst Where AccId = @p0); Delete From " +
+                    cDb + "SaleChlnMst Where AccId = @p0", nPartyId);
+            }
+            System.IO.FileInfo written = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles(cFile + "_*.xlsx").Where(f => f.LastWriteTime >= dStart)
+                .OrderByDescending(f => f.LastWriteTime).FirstOrDefault();
+            Assert.NotNull(written);
+            return new OfficeOpenXml.ExcelPackage(written).Workbook.Worksheets.Select(s => string.Join(",", Enumerable.Range(1, s.Dimension.End.Row)
+                .Select(r => s.Cells[r, 1].Text + ":" + s.Cells[r, 2].Text))).ToArray();
+        }
+
         static void Pick(Form frm, string cName, int nValue)
         {
             ComboBox combo = LiabraryScreensTests.Find<ComboBox>(frm, cName);

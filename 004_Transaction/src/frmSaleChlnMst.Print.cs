@@ -177,10 +177,10 @@ namespace Transaction
 
             DataTable Table1 = new DataTable(); string Squ1 = "";
 
-            // The grouped query has no SrNo column and no suffixed line columns (Blank is left
-            // out); its per-rate columns (SelectPart, SGstPart) are summed over the grouped lines,
-            // for the totals at the end. The steps below that use SrNo or the suffixed columns
-            // rely on the per-line query.
+            // The grouped query sums its per-rate columns (SelectPart, SGstPart) over the grouped
+            // lines, for the totals at the end. It has the suffixed line columns (Blank) too, and
+            // SrNo (the first merged line's) with blank Marka, Fold, Bale and remarks, for the
+            // sort and the side columns below.
             if (bIsNumberFromCode)
             {
                 Squ1 = "Select isnull(SaleChlnMst.SaleChlnId,0) SaleChlnId, '" + QuoteSqlText(GlobalVars.gcCompName) + "' as CompanyName,'" + QuoteSqlText(GlobalVars.gcCompAdd1) + "' as CompAdd1,'" + QuoteSqlText(GlobalVars.gCurrUserName) + "' UserName,'" + QuoteSqlText(GlobalVars.gcCompAdd2) + "' as CompAdd2,'" + QuoteSqlText(GlobalVars.gcCompAdd3) +
@@ -208,7 +208,8 @@ namespace Transaction
                         + "isnull(Avg(SaleChlnDet.DiscPer),0) DiscPer,isnull(sum(SaleChlnDet.DiscAmt),0) DiscAmt, isnull(Avg(SaleChlnDet.Disc1Per),0) Disc1Per,isnull(sum(SaleChlnDet.Disc1Amt),0) Disc1Amt, isnull(Avg(SaleChlnDet.Disc2Per),0) Disc2Per,isnull(sum(SaleChlnDet.Disc2Amt),0) Disc2Amt,isnull(Avg(SaleChlnDet.CessPer),0) CessPer,isnull(sum(SaleChlnDet.CessAmt),0) CessAmt,isnull(Avg(SaleChlnDet.VatPer),0) VatPer,isnull(sum(SaleChlnDet.VatAmt),0) VatAmt,isnull(sum(SaleChlnDet.GAmt),0) GAmt," 
                         + "isnull(Avg(SaleChlnDet.SGstPer),0) SGstPer,isnull(Sum(SaleChlnDet.SGstAmt),0) SGstAmt, isnull(Avg(SaleChlnDet.CGstPer),0) CGstPer,isnull(Sum(SaleChlnDet.CGstAmt),0) CGstAmt, isnull(Avg(SaleChlnDet.IGstPer),0) IGstPer,isnull(Sum(SaleChlnDet.IGstAmt),0) IGstAmt," 
                         + "isnull(Sum(SaleChlnDet.GstGAmt),0) GstGAmt,  isnull(Avg(SaleChlnDet.SGstPer),0) + isnull(Avg(SaleChlnDet.CGstPer),0) TotItmGstPerc, isnull(Sum(SaleChlnDet.SGstAmt),0) + isnull(Sum(SaleChlnDet.CGstAmt),0) TotItmGstAmt," + SelectPart.Replace("case when", "sum(case when").Replace(" end as [", " end) as [") + Update + SGstPart.Replace("case when", "sum(case when").Replace(" end as [", " end) as [") + ItemGstUpdate + "  " 
-                        + "isnull(SumDet.TotPcs,0) TotPcs, isnull(SumDet.TotCut,0) TotCut, " + cAdjustAccPartUpdate + " isnull(SumDet.TotQty,0) TotQty, isnull(SumDet.TotAmt,0) TotAmt,'' PcsSubString,'' QtySubString,'' WtSubString " 
+                        + Blank + "isnull(SumDet.TotPcs,0) TotPcs, isnull(SumDet.TotCut,0) TotCut, " + cAdjustAccPartUpdate + " isnull(SumDet.TotQty,0) TotQty, isnull(SumDet.TotAmt,0) TotAmt,'' PcsSubString,'' QtySubString,'' WtSubString, "
+                        + "isnull(min(SaleChlnDet.SrNo),0) SrNo,'' Marka,0 Fold,0 Bale,'' GridRemarks " 
                         + " From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst left join " + GlobalVars.gCurDatabase + ".dbo.SaleChlnDet on SaleChlnDet.SaleChlnId = SaleChlnMst.SaleChlnId " 
                         + " left join " + GlobalVars.gCurDatabase + ".dbo.SaleOrdDet on SaleOrdDet.SaleOrdDetId = SaleChlnDet.SaleOrdDetId left join " + GlobalVars.gCurDatabase + ".dbo.SaleOrdMst on SaleOrdMst.SaleOrdId = SaleOrdDet.SaleOrdId" 
                         + " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst VehicleMst on VehicleMst.VehicleId = SaleChlnMst.VehicleId left join " + GlobalVars.gCurDatabase + ".dbo.DriverMst DriverMst on DriverMst.DriverId = SaleChlnMst.DriverId " 
@@ -314,18 +315,20 @@ namespace Transaction
 
                 int startNumber = 0;
                 // With an explicit ASC or DESC, lines are renumbered 1, 2, 3 ... in the sorted
-                // order. This numbering runs across all notes and does not restart per note.
+                // order, from 1 again for each note.
                 if (ChlnSortByField.ToUpper().Contains("DESC") || ChlnSortByField.ToUpper().Contains("ASC"))
                 {
+                    int nPrevId = 0;
                     foreach (DataRowView row in Table1.DefaultView)
                     {
+                        if (row["SaleChlnId"].ToInt32() != nPrevId) { startNumber = 0; nPrevId = row["SaleChlnId"].ToInt32(); }
                         row["SrNo"] = ++startNumber;
                     }
                 }
                 else
                 {
-                    // Without a direction, lines are numbered by taking them from both ends of the
-                    // sorted view in turn.
+                    // Without a direction, each note's lines are numbered by taking them from both
+                    // ends of its sorted lines in turn.
                     foreach (DataRowView row in Table1.DefaultView)
                     {
                         row["SrNo"] = 0;
@@ -335,20 +338,26 @@ namespace Transaction
                     // 3→4, 2→5. Sorting by SrNo then gives the order first, last, second, fourth,
                     // middle.
                     int nCount = Table1.DefaultView.Count;
-                    int j = nCount - 1;
-                    startNumber = 0;
-                    for (int i = 0; i < nCount; ++i)
+                    for (int nFirst = 0, nLast = 0; nFirst < nCount; nFirst = nLast + 1)
                     {
-                        // Stops once no line is left at zero or the two ends have crossed. The
-                        // check makes the middle line get only one number when the count is odd.
-                        if (Table1.Compute("count(SrNo)", "SrNo = 0").ToInt32() == 0 || j < i) { break; }
-                        if (Table1.DefaultView[i]["SrNo"].ToInt32() == 0) { Table1.DefaultView[i]["SrNo"] = ++startNumber; }
-                        if (Table1.DefaultView[j]["SrNo"].ToInt32() == 0) { Table1.DefaultView[j]["SrNo"] = ++startNumber; }
-                        j--;
+                        // nFirst to nLast are the lines of one note.
+                        nLast = nFirst;
+                        while (nLast + 1 < nCount && Table1.DefaultView[nLast + 1]["SaleChlnId"].ToInt32() == Table1.DefaultView[nFirst]["SaleChlnId"].ToInt32()) { nLast++; }
+                        int j = nLast;
+                        startNumber = 0;
+                        for (int i = nFirst; i < nCount; ++i)
+                        {
+                            // Stops once no line is left at zero or the two ends have crossed. The
+                            // check makes the middle line get only one number when the count is odd.
+                            if (Table1.Compute("count(SrNo)", "SrNo = 0").ToInt32() == 0 || j < i) { break; }
+                            if (Table1.DefaultView[i]["SrNo"].ToInt32() == 0) { Table1.DefaultView[i]["SrNo"] = ++startNumber; }
+                            if (Table1.DefaultView[j]["SrNo"].ToInt32() == 0) { Table1.DefaultView[j]["SrNo"] = ++startNumber; }
+                            j--;
+                        }
                     }
-                    // This sort uses SrNo alone, not SaleChlnId. The grouping loop below treats
-                    // each change of SaleChlnId as a new note.
-                    Table1.DefaultView.Sort = "SrNo";
+                    // SaleChlnId first, so that each note's lines stay together for the grouping
+                    // loop below, which treats each change of SaleChlnId as a new note.
+                    Table1.DefaultView.Sort = "SaleChlnId,SrNo";
                 }
             }
 
