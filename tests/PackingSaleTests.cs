@@ -78,6 +78,19 @@ namespace Tests
             });
         }
 
+        /// <summary>A packing sale printed summarised (control centre CHALLAN_SUMMARISED): a bill of 3 x 40 of a GST12 item shows its
+        /// taxable 120 at #SumGstGAmt_6#, named by the SGST rate as the line print names it (the summarised print named the 12% and
+        /// 28% taxable by the full rate, so the field stayed unfilled).</summary>
+        [Fact]
+        public void PackingSale_SummarisedPrint_FillsGst12TaxableBySGstRate()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                Assert.Equal("120", PrintFileTests.SaveAndPrintGst12Bill("Transaction.frmPackingSaleMst", "PKLS", "mnuPackgSale", "frmPackingSaleMst_PKLS_Center", true, "#SumGstGAmt_6#"));
+            });
+        }
+
         /// <summary>A packing sale with net amount rounding on (control centre NetAmtRndOff) whose net is a whole amount (1 x 100): date,
         /// party, book and the line typed, Save. No round-off journal line is posted for it.</summary>
         [Fact]

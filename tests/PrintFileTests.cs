@@ -109,6 +109,19 @@ namespace Tests
             });
         }
 
+        /// <summary>Sale Invoice printed summarised (control centre CHALLAN_SUMMARISED): a bill of 3 x 40 of a GST12 item shows its
+        /// taxable 120 at #SumGstGAmt_6#, named by the SGST rate as the line print names it (the summarised print named the 12% and
+        /// 28% taxable by the full rate, so the field stayed unfilled).</summary>
+        [Fact]
+        public void SaleInvoice_SummarisedPrint_FillsGst12TaxableBySGstRate()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                Assert.Equal("120", SaveAndPrintGst12Bill("Transaction.frmSaleMst", "SALE", "mnuSaleInvoice", "frmSaleMst_SALE_Center", false, "#SumGstGAmt_6#"));
+            });
+        }
+
         /// <summary>Carat Master: a carat record with print file CARATPRINTTEST set, Print: the written workbook holds the record's
         /// party and balance (the print read the party-item tables, so nothing was printed).</summary>
         [Fact]
@@ -190,6 +203,102 @@ namespace Tests
             string cYear = GlobalVars.gCurDatabase + ".dbo." + cTable;
             BaseClass.ExecuteSQL("Set Identity_Insert " + cYear + " On; Insert Into " + cYear + " (" + cColumns + ") Select " + cColumns + " From " + GlobalVars.gComDatabase +
                 ".dbo." + cTable + " Where " + cColumns.Split(',')[0] + " Not In (Select " + cColumns.Split(',')[0] + " From " + cYear + "); Set Identity_Insert " + cYear + " Off");
+        }
+
+        /// <summary>With the screen's control centre CHALLAN_SUMMARISED (its lines printed summarised), a bill of 3 x 40 of a GST12 item
+        /// typed on cScreen (opened with cParam and entry SALE; lDirect: its lines come Direct) and saved, print file GST12PRINTTEST
+        /// (A1 cMarkA1) set and Print pressed (Print in the options): the text A1 shows on the written sheet, null when none was
+        /// written. The bill goes again.</summary>
+        internal static string SaveAndPrintGst12Bill(string cScreen, string cParam, string cMenu, string cCenter, bool lDirect, string cMarkA1)
+        {
+            string cDb = GlobalVars.gCurDatabase + ".dbo.", cCenterTable = GlobalVars.gComDatabase + ".dbo.UserRepXml", cFile = "GST12PRINTTEST";
+            int nPartyId = BaseClass.AddNewAccount("GST12 PRINT PARTY", "SALES", "SUNDRY DEBTORS", "");
+            int nBookId = BaseClass.AddNewAccount("GST12 PRINT BOOK", "SALES BOOK", "SALES A/C", "");
+            if (BaseClass.ExecScalarParam("Select Count(*) From " + cDb + "ItemMst Where ItemName = @p0", "GST12 PRINT ITEM").ToInt32() == 0)
+                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName, SaleRate, GstId) Select @p0, 40, GstId From " + cDb + "GstMst Where GstName = 'GST12'", "GST12 PRINT ITEM");
+            BaseClass.ExecuteSQLParam("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
+                cCenter, GlobalVars.gnCompId, "<" + cCenter + "><column name=\"CHALLAN_SUMMARISED\" Value=\"Y\" /></" + cCenter + ">");
+            Directory.CreateDirectory(PrintExcelFile.ExcelFilesPath);
+            using (ExcelPackage package = new ExcelPackage())
+            {
+                package.Workbook.Worksheets.Add("Gst12Bill").Cells["A1"].Value = cMarkA1;
+                package.SaveAs(new FileInfo(Path.Combine(PrintExcelFile.ExcelFilesPath, cFile + ".xlsx")));
+            }
+            Form frmMdi = L.NewMdi();
+            DateTime dStart = DateTime.Now.AddSeconds(-1);
+            Timer chooser = new Timer { Interval = 300 };
+            chooser.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (dlg is frmPrintOption)
+                        L.Find<Button>(dlg, "btnPrint").PerformClick();
+                    else
+                        dlg.Close();
+                }
+            };
+            chooser.Start();
+            try
+            {
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cScreen, cParam, new object[] { "SALE" }, cMenu);
+                L.Pump(1000);
+                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+                frm.RaiseInsert_Click();
+                L.Pump(300);
+                L.Enter(L.Find<Control>(frm, "txtInvDt"), "16/06/2024");
+                foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
+                {
+                    ComboBox cbo = L.Find<ComboBox>(frm, (string)pick[0]);
+                    cbo.SelectedValue = pick[1];
+                    L.Leave(cbo);
+                }
+                if (lDirect)
+                {
+                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedItem = "Direct";
+                    L.Leave(cboFromOrdChl);
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cboFromOrdChl, new object[] { EventArgs.Empty });
+                }
+                DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+                grd.Focus();
+                GridKeys.Enter(grd, "colItemId", "GST12 PRINT ITEM");
+                GridKeys.Enter(grd, "ColQty", "3");
+                GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+                GridKeys.TabTo(grd, "colItemId");
+                frm.RaiseSave_Click();
+                L.Pump(1000);
+                using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, cParam, frm.MenuName))
+                {
+                    frmFiles.Show();
+                    L.Pump(500);
+                    DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
+                    grdFiles.Focus();
+                    grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
+                    GridKeys.Enter(grdFiles, "cFileName", cFile + ".xlsx");
+                    Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
+                    btnSave.Focus();
+                    btnSave.PerformClick();
+                    L.Pump(300);
+                }
+                L.Click(frm, "btnLast", 500);
+                L.Click(frm, "btnPrint", 1000);
+                frm.Close();
+            }
+            finally
+            {
+                chooser.Dispose();
+                frmMdi.Close();
+                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gComDatabase + ".dbo.FormExcel Where cFileName = @p0; Delete From " + cCenterTable + " Where RepName = @p1", cFile + ".xlsx", cCenter);
+                string cSales = "(Select SaleId From " + cDb + "SaleMst Where AccId = @p0)";
+                foreach (string cTable in new[] { "SaleDet Where SaleId In " + cSales, "JournalMst Where Entry = 'SALE' And RecordId In " + cSales,
+                    "AdjBillMst Where Entry = 'SALE' And RecordId In " + cSales, "SaleMst Where AccId = @p0" })
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + cTable, nPartyId);
+            }
+            // The written file is named by the bill number; its sheet is the template's.
+            ExcelWorksheet sheet = new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx").Where(f => f.LastWriteTime >= dStart).OrderByDescending(f => f.LastWriteTime)
+                .Select(f => new ExcelPackage(f).Workbook.Worksheets.FirstOrDefault(w => w.Name.StartsWith("Gst12Bill"))).FirstOrDefault(w => w != null);
+            return sheet?.Cells["A1"].Text;
         }
 
         /// <summary>Opens a screen (it shows its last record, or the one cShowButton goes to), sets print file cFile (A1 cMarkA1, B1 cMarkB1) in Set Print Files and presses Print (Print in the options); the written workbook's sheet, null when none was written.</summary>

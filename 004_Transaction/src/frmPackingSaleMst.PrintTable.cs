@@ -222,7 +222,7 @@ namespace Transaction
                             "isnull(SaleMst.TVatAmt,0) TVatAmt,isnull(SaleMst.TCessAmt,0) TCessAmt,isnull(SaleMst.TGAmt,0) TGAmt, " +
                             "isnull(SaleMst.gAmt0,0) gAmt0,isnull(SaleMst.gAmt4,0) gAmt4, isnull(SaleMst.gAmt12,0) gAmt12,isnull(SaleMst.Vat0Amt,0) Vat0Amt,isnull(SaleMst.Vat4Amt,0) Vat4Amt,isnull(SaleMst.Vat12Amt,0) Vat12Amt, " +
                             " isnull(SaleMst.Cess0Amt,0) Cess0Amt,isnull(SaleMst.Cess4Amt,0) Cess4Amt,isnull(SaleMst.Cess12Amt,0) Cess12Amt, " +
-                            " isnull(SaleMst.gAmt5,0) [SumGstGAmt_2.5],isnull(SaleMst.gAmt12,0)     [SumGstGAmt_12],isnull(SaleMst.gAmt18,0) [SumGstGAmt_9],isnull(SaleMst.gAmt28,0) [SumGstGAmt_28], " +
+                            " isnull(SaleMst.gAmt5,0) [SumGstGAmt_2.5],isnull(SaleMst.gAmt12,0)     [SumGstGAmt_6],isnull(SaleMst.gAmt18,0) [SumGstGAmt_9],isnull(SaleMst.gAmt28,0) [SumGstGAmt_14], " +
                             " isnull(SaleMst.SGst0Amt,0) [SumSGstAmt_0], isnull(SaleMst.SGst5Amt,0) [SumSGstAmt_2.5],isnull(SaleMst.SGst12Amt,0) [SumSGstAmt_6],isnull(SaleMst.SGst18Amt,0) [SumSGstAmt_9],isnull(SaleMst.SGst28Amt,0) [SumSGstAmt_14], " +
                             " isnull(SaleMst.CGst0Amt,0) [SumCGstAmt_0], isnull(SaleMst.CGst5Amt,0) [SumCGstAmt_2.5],isnull(SaleMst.CGst12Amt,0) [SumCGstAmt_6],isnull(SaleMst.CGst18Amt,0) [SumCGstAmt_9],isnull(SaleMst.CGst28Amt,0) [SumCGstAmt_14], " +
                             " isnull(SaleMst.IGst0Amt,0) [SumIGstAmt_0], isnull(SaleMst.IGst5Amt,0) [SumIGstAmt_5],isnull(SaleMst.IGst12Amt,0) [SumIGstAmt_12],isnull(SaleMst.IGst18Amt,0) [SumIGstAmt_18],isnull(SaleMst.IGst28Amt,0) [SumIGstAmt_28], " +
