@@ -264,7 +264,7 @@ namespace Tests
         {
             string cDb = GlobalVars.gCurDatabase + ".dbo.";
             int nSaleId = BaseClass.ExecScalarParam("Select isnull(Max(SaleId),0) From " + cDb + "SaleMst Where ReserveId = @p0", nReserveId).ToInt32();
-            BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where RecordId In (@p0, @p1) And Entry In ('RSRV', 'BNQT'); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
+            BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where (RecordId = @p0 And Entry In ('RSRV', 'BNQT')) Or (RecordId = @p1 And Entry = 'SALE'); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
                 cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb +
                 "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
         }

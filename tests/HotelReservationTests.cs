@@ -73,7 +73,7 @@ namespace Tests
                     Assert.Equal(nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + ",3000,1000", Rows(cSaleSql));
                     Assert.Equal(nGuestId + "," + nBookId + ",3000,1000,3000", Rows("Select DrAcId, CrAcId, Amount, PrevRecAmt, BalAmt From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = " + nSaleId));
                     // The bill (Dr guest, Cr sales book) and the advance: charged on the booking date, then received into the cash book.
-                    string cLinesSql = "Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (" + nSaleId + "," + nReserveId + ") Order By JournalId";
+                    string cLinesSql = "Select RecordId, Date, DrAcId, CrAcId, Amount From " + cDb + "JournalMst Where (Entry = 'SALE' And RecordId = " + nSaleId + ") Or (Entry = 'RSRV' And RecordId = " + nReserveId + ") Order By JournalId";
                     Func<int, int, string> Lines = (nBill, nAdvance) => nSaleId + ",12/06/2024 00:00," + nGuestId + "," + nBookId + "," + nBill + "; " + nReserveId + ",10/06/2024 00:00," +
                         nGuestId + "," + nBookId + "," + nAdvance + "; " + nReserveId + ",10/06/2024 00:00," + nCashId + "," + nGuestId + "," + nAdvance;
                     Assert.Equal(Lines(3000, 1000), Rows(cLinesSql));
@@ -89,7 +89,7 @@ namespace Tests
                     frm.Close();
                     frmMdi.Close();
                     // The room and what was posted on it go again: the reports test counts the rooms.
-                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p1); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where (Entry = 'RSRV' And RecordId = @p0) Or (Entry = 'SALE' And RecordId = @p1); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p1; Delete From " +
                         cDb + "SaleMst Where SaleId = @p1; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb + "RoomMst Where RoomId = @p2", nReserveId, nSaleId, nRoomId);
                 }
                 // Undisposed forms are finalized here, not beside the UI thread.
@@ -116,6 +116,40 @@ namespace Tests
         public void CheckIn_LessAmountTyped_SavedInGross()
         {
             Sta.Run(() => Assert.Equal("5,200,3800", CheckIn("703", frm => Type(frm, "txtLessAmt", "200"), "LessPerc, LessAmt, TotGrossAmt")));
+        }
+
+        /// <summary>A billed check-in of room 705 saved; another booking's advance line, journalled under an id equal to this booking's
+        /// bill id; the check-in edited and saved again: that line stays (clearing the bill's lines by its id took it too).</summary>
+        [Fact]
+        public void BilledCheckIn_SavedAgain_KeepsOtherBookingsLine()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nGuestId = BaseClass.AddNewAccount("HOTEL OTHER BOOKING GUEST", "SALES", "SUNDRY DEBTORS", "");
+                int nCashId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
+                string cOther = "Select Count(*) From " + cDb + "JournalMst Where Entry = 'RSRV' And DrAcId = " + nGuestId;
+                // Bill ids run ahead of booking ids, as where bills outnumber bookings, so the bill's id is another booking's.
+                int nSeed = BaseClass.ExecScalar("Select (Select isnull(Max(SaleId),0) From " + cDb + "SaleMst) + (Select isnull(Max(ReserveId),0) From " + cDb + "ReserveMst) + 100").ToInt32();
+                BaseClass.ExecuteSQLParam("Set IDENTITY_INSERT " + cDb + "SaleMst On; Insert Into " + cDb + "SaleMst (SaleId, Entry, Code) Values (@p0, 'SALE', 'RSRV'); Set IDENTITY_INSERT " + cDb +
+                    "SaleMst Off; Delete From " + cDb + "SaleMst Where SaleId = @p0", nSeed);
+                Assert.Equal("Y", CheckIn("705", frm =>
+                {
+                    frm.msgUpdateAlert = false;
+                    using (DialogCloser closer = new DialogCloser())
+                    {
+                        frm.RaiseSave_Click();
+                        LiabraryScreensTests.Pump(800);
+                        int nSaleId = Rows("Select SaleId From " + cDb + "SaleMst Where ReserveId = (Select Max(ReserveId) From " + cDb + "ReserveMst Where RoomString = '705')").ToInt32();
+                        BaseClass.AddToJournal(nSaleId, 0, "RSRV", "RSRV", 1, "", new DateTime(2024, 6, 10), nGuestId, nCashId, 700, "", "", "Transaction.frmReserveMst");
+                        Click(frm, "btnCancel");
+                        Click(frm, "btnEdit");
+                    }
+                }, "IsBilled"));
+                Assert.Equal(1, BaseClass.ExecScalar(cOther).ToInt32());
+                BaseClass.ExecuteSQL("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And DrAcId = " + nGuestId);
+            });
         }
 
         /// <summary>A billed credit check-in of room cRoom (2000 a night) from 10/06/2024 noon to 12/06/2024 11 am, entered as the menu
@@ -163,7 +197,7 @@ namespace Tests
             int nReserveId = Rows("Select Max(ReserveId) From " + cDb + "ReserveDet Where RoomId = " + nRoomId).ToInt32();
             string cRsrv = Rows("Select " + cColumns + " From " + cDb + "ReserveMst Where ReserveId = " + nReserveId);
             int nSaleId = Rows("Select isnull(Max(SaleId),0) From " + cDb + "SaleMst Where ReserveId = " + nReserveId).ToInt32();
-            BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where Entry = 'RSRV' And RecordId In (@p0, @p3); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p3; Delete From " +
+            BaseClass.ExecuteSQLParam("Delete From " + cDb + "JournalMst Where (Entry = 'RSRV' And RecordId = @p0) Or (Entry = 'SALE' And RecordId = @p3); Delete From " + cDb + "AdjBillMst Where Entry = 'SALE' And RecordId = @p3; Delete From " +
                 cDb + "SaleMst Where SaleId = @p3; Delete From " + cDb + "ReserveDet Where ReserveId = @p0; Delete From " + cDb + "ReserveMst Where ReserveId = @p0; Delete From " + cDb +
                 "RoomMst Where RoomId = @p1; Delete From " + cDb + "AccMst Where AccId = @p2", nReserveId, nRoomId, nBookId, nSaleId);
             GC.Collect();

@@ -87,7 +87,7 @@ namespace Transaction
                     // Only adjustment rows tagged with the SALE entry type are removed for this
                     // record id. Other entry types that share the same id are kept.
                     Liabrary.BaseClass.ExecuteSQL("Delete from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AdjBillMst Where isnull(RecordId,0) = " + gTranID.ToString() + " And isnull(Entry,'') = " + Liabrary.BaseClass.v2c("SALE", "C"));
-                    Liabrary.BaseClass.DeleFromJournal(gTranID, this.Entry);
+                    Liabrary.BaseClass.DeleFromJournal(gTranID, "SALE");
                 }
             }
         }

@@ -206,7 +206,7 @@ namespace Transaction
                 {
                     nSaleId = dt.Rows[0]["SaleId"].ToInt32();
                     nInvNo = dt.Rows[0]["InvNo"].ToInt32();
-                    BaseClass.DeleFromJournal(nSaleId, Entry);
+                    BaseClass.DeleFromJournal(nSaleId, "SALE");
                     if (oMst.IsBilled.Tostring().Trim() != "Y")
                     {
                         BaseClass.ExecuteSQLParam("Delete from " + cDb + "SaleMst Where isnull(SaleId,0) = @p0", nSaleId);
@@ -241,7 +241,7 @@ namespace Transaction
                         cNarration = cNarration + " " + TextAccName.Text.Tostring().Trim();
                         nDrAcId = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
                     }
-                    BaseClass.AddToJournal(nSaleId, 0, Entry, Code, nInvNo, "", dInvDt, nDrAcId, nBookId, nNetAmt, txtRemarks.Text.Trim(), "", cForm, cNarration);
+                    BaseClass.AddToJournal(nSaleId, 0, "SALE", Code, nInvNo, "", dInvDt, nDrAcId, nBookId, nNetAmt, txtRemarks.Text.Trim(), "", cForm, cNarration);
                     BaseClass.AddToAdjBillMst(nSaleId, "SALE", Code, "RCPT", nInvNo, "", dInvDt, nDrAcId, nBookId, nNetAmt, txtRemarks.Text.Trim(), "P", "", "", cForm);
                     // The advance counts as already received against the bill.
                     BaseClass.ExecuteSQLParam("Update " + cDb + "SaleMst set PrevRecAmt = @p0 where SaleId = @p1", nAdvance, nSaleId);

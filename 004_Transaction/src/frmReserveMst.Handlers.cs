@@ -281,7 +281,7 @@ namespace Transaction
                 {
                     Liabrary.BaseClass.ExecuteSQL("Delete from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(SaleId,0) = " + nSaleId.ToString());
                     Liabrary.BaseClass.ExecuteSQL("Delete from " + Liabrary.GlobalVars.gCurDatabase + ".dbo.AdjBillMst Where isnull(RecordId,0) = " + nSaleId.ToString() + " And isnull(Entry,'') = " + Liabrary.BaseClass.v2c("SALE", "C"));
-                    Liabrary.BaseClass.DeleFromJournal(nSaleId, this.Entry);
+                    Liabrary.BaseClass.DeleFromJournal(nSaleId, "SALE");
 
                 }
             }

@@ -202,14 +202,15 @@ namespace Transaction
                     string SqlStr = "Select isnull(SaleId,0) SaleId,isnull(InvNo,0) InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(ReserveId,0) = " + serialNo;
                     BaseClass.FillTable(dt, SqlStr);
                     // At most one sale bill is expected per reservation; only the first row found
-                    // is used. Its journal lines are always cleared. The bill and its adjustment
-                    // row are dropped only if the booking is no longer billed; a billed booking
-                    // keeps its SaleId and InvNo and is updated below.
+                    // is used. Its journal lines, kept under SALE like its adjustment row so that
+                    // a sale id never meets a reservation's own id, are always cleared. The bill
+                    // and its adjustment row are dropped only if the booking is no longer billed;
+                    // a billed booking keeps its SaleId and InvNo and is updated below.
                     if (dt.Rows.Count > 0)
                     {
                         nSaleId = dt.Rows[0]["SaleId"].ToInt32();
                         nInvNo = dt.Rows[0]["InvNo"].ToInt32();
-                        BaseClass.DeleFromJournal(nSaleId, Entry);
+                        BaseClass.DeleFromJournal(nSaleId, "SALE");
                         if (((ReserveMst)bindingSource.Current).IsBilled.Tostring().Trim() != "Y")
                         {
                             BaseClass.ExecuteSQL("Delete from " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where isnull(SaleId,0) = " + nSaleId.ToString());
@@ -248,7 +249,7 @@ namespace Transaction
                         }
                     }
 
-                    BaseClass.DeleFromJournal(nSaleId, Entry);
+                    BaseClass.DeleFromJournal(nSaleId, "SALE");
 
                     // Bill, adjustment and GST postings happen only when the gross total is
                     // positive; a zero-value billed booking keeps a sale row but gets no journal
@@ -278,7 +279,7 @@ namespace Transaction
                         accID = BaseClass.AddNewAccount("CASH A/C", "CASH", "CASH BALANCE IN HAND", "");
                     }
 
-                    BaseClass.AddToJournal(nSaleId, 0, Entry, Code, nInvNo, "", dtIDt, accID, nBookID, dNetAmt, txtRemarks.Text.Trim(), "", "Transaction.frmReserveMst", strRemarks);
+                    BaseClass.AddToJournal(nSaleId, 0, "SALE", Code, nInvNo, "", dtIDt, accID, nBookID, dNetAmt, txtRemarks.Text.Trim(), "", "Transaction.frmReserveMst", strRemarks);
 
                     BaseClass.AddToAdjBillMst(nSaleId, "SALE", Code, "RCPT", nInvNo, "", dtIDt, accID, nBookID, dNetAmt, txtRemarks.Text.Trim(), "P", "", "", "Transaction.frmReserveMst");
                         // The advance is stored on the bill and its adjustment row as PrevRecAmt,
