@@ -173,6 +173,46 @@ namespace Tests
             });
         }
 
+        /// <summary>A sale return and a purchase return, each of one line (4 x 100), imported from a file of exactly the columns their
+        /// prompts list: both land (the imports read the unlisted eBillNo, ExpDt, MstRate and RatePerUnit and stopped).</summary>
+        [Fact]
+        public void ReturnImports_ListedColumnsOnly_Land()
+        {
+            string[] aCols = ("Code BookName AccName DAccName AgentName AreaName NewGstNo Pcs Cut Qty Weight TaxType CashCredit SerialNo SerialDt DocNo DocDt " +
+                "eDate eBillDt TransportName LrNo LrDt Remarks ItemName ItemSubGroupName ScreenName LotNo PackPer Rate RateApp Amt DiscPer DiscAmt Disc1Per " +
+                "Disc1Amt VatPer VatAmt CessPer CessAmt Mrp AddPer AddAmt SGstPer SGstAmt CGstPer CGstAmt IGstPer IGstAmt GAmt GstGAmt VatGAmt GridRemarks " +
+                "TAmt TDiscAmt TAddAmt TGAmt NetAmt Status").Split(' ');
+            string[] aValues = aCols.Select(c => "").ToArray();
+            Action<string, string> set = (c, v) => aValues[Array.IndexOf(aCols, c)] = v;
+            set("BookName", "IMPORT LISTED BOOK");
+            set("AccName", "IMPORT LISTED PARTY");
+            set("SerialNo", "7302");
+            set("SerialDt", "15/06/2024");
+            set("ItemName", "IMPORT ITEM");
+            set("Qty", "4");
+            set("Rate", "100");
+            set("Amt", "400");
+            set("NetAmt", "400");
+
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cFile = WriteCsv("returns-listed.csv", aCols, aValues);
+                Import("btnSaleReturn", cFile);
+                Import("btnPurcReturn", cFile);
+
+                int nAccId = AccId("IMPORT LISTED PARTY");
+                DataRow rowSale = LiabraryScreensTests.Read("Select SaleRtnId, NetAmt From " + Db + "SaleRtnMst Where Entry = 'SRTN' And SerialNo = 7302 And AccId = " + nAccId).Rows.Cast<DataRow>().SingleOrDefault();
+                DataRow rowPurc = LiabraryScreensTests.Read("Select PurcRtnId, NetAmt From " + Db + "PurcRtnMst Where Entry = 'PRTN' And SerialNo = 7302 And AccId = " + nAccId).Rows.Cast<DataRow>().SingleOrDefault();
+                Assert.Equal(new[] { 400d, 400d }, new[] { rowSale == null ? 0 : rowSale["NetAmt"].ToDouble(), rowPurc == null ? 0 : rowPurc["NetAmt"].ToDouble() });
+
+                BaseClass.ExecuteSQLParam("Delete From " + Db + "JournalMst Where Entry = 'SRTN' And RecordId = @p0; Delete From " + Db + "AdjBillMst Where Entry = 'SRTN' And RecordId = @p0; Delete From " +
+                    Db + "SaleRtnDet Where SaleRtnId = @p0; Delete From " + Db + "SaleRtnMst Where SaleRtnId = @p0; Delete From " + Db + "JournalMst Where Entry = 'PRTN' And RecordId = @p1; Delete From " + Db +
+                    "AdjBillMst Where Entry = 'PRTN' And RecordId = @p1; Delete From " + Db + "PurcRtnDet Where PurcRtnId = @p1; Delete From " + Db + "PurcRtnMst Where PurcRtnId = @p1",
+                    rowSale["SaleRtnId"].ToInt32(), rowPurc["PurcRtnId"].ToInt32());
+            });
+        }
+
         /// <summary>A bank payment of 2500 by cheque lands as a BankMst voucher (BANK/BVP) and its journal line, party Dr and bank Cr.</summary>
         [Fact]
         public void BankPaymentImport_LandsAsVoucherWithJournal()

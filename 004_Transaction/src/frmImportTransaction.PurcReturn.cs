@@ -65,7 +65,8 @@ namespace Transaction
                     string vGstNo = bSrcTable.DefaultView[i]["NewGstNo"].Tostring().Trim().ToUpper();
 
                     string vStatus = "P";
-                    // The Status column is optional. A missing or empty value becomes "P".
+                    // The Status column is optional, as are the unlisted columns read through
+                    // ReadCol. A missing or empty Status becomes "P".
                     if (bSrcTable.Columns["Status"] != null)
                     {
                         vStatus = bSrcTable.DefaultView[i]["Status"].Tostring().Trim().ToUpper();
@@ -81,7 +82,7 @@ namespace Transaction
                     string vTransportName = bSrcTable.DefaultView[i]["TransportName"].Tostring().Trim().ToUpper();
                     string vLrNo = bSrcTable.DefaultView[i]["LrNo"].Tostring().Trim().ToUpper();
                     DateTime vLrDt = bSrcTable.DefaultView[i]["LrDt"].ToDateTime();
-                    string veBillNo = bSrcTable.DefaultView[i]["eBillNo"].Tostring().Trim().ToUpper();
+                    string veBillNo = ReadCol(bSrcTable.DefaultView[i], "eBillNo").Tostring().Trim().ToUpper();
                     DateTime veBillDt = bSrcTable.DefaultView[i]["eBillDt"].ToDateTime();
 
                     string vRemarks = bSrcTable.DefaultView[i]["Remarks"].Tostring().Trim().ToUpper();
@@ -196,7 +197,7 @@ namespace Transaction
                         vItemId = GetAccId(vItemName, "ItemName", "ItemMst", "ItemId");
 
 
-                        string vExpDt = bSrcTable.DefaultView[i]["ExpDt"].Tostring().Trim();
+                        string vExpDt = ReadCol(bSrcTable.DefaultView[i], "ExpDt").Tostring().Trim();
                         double vPcs = bSrcTable.DefaultView[i]["Pcs"].ToDouble();
                         vTotPcs = vTotPcs + vPcs;
                         double vQty = bSrcTable.DefaultView[i]["Qty"].ToDouble();
@@ -204,7 +205,7 @@ namespace Transaction
                         double vWeight = bSrcTable.DefaultView[i]["Weight"].ToDouble();
                         vTotWt = vTotWt + vWeight;
 
-                        double vMstRate = bSrcTable.DefaultView[i]["MstRate"].ToDouble();
+                        double vMstRate = ReadCol(bSrcTable.DefaultView[i], "MstRate").ToDouble();
                         double vWtPer = bSrcTable.DefaultView[i]["PackPer"].ToDouble();
 
 
@@ -244,7 +245,7 @@ namespace Transaction
                         double vIGstAmt = bSrcTable.DefaultView[i]["IGstAmt"].ToDouble();
                         vIgstAmt = vIgstAmt + vIGstAmt;
 
-                        double vRatePerUnit = bSrcTable.DefaultView[i]["RatePerUnit"].ToDouble();
+                        double vRatePerUnit = ReadCol(bSrcTable.DefaultView[i], "RatePerUnit").ToDouble();
                         double vMrp = bSrcTable.DefaultView[i]["Mrp"].ToDouble();
                         double vAddPer = bSrcTable.DefaultView[i]["AddPer"].ToDouble();
                         double vAdd1Amt = bSrcTable.DefaultView[i]["AddAmt"].ToDouble();

@@ -14,7 +14,8 @@ namespace Transaction
         private void btnSaleReturn_Click(object sender, EventArgs e)
         {
             // This text is only shown to the user. The columns actually required are the ones read
-            // below, and every one except Status must exist in the file or the row indexer throws.
+            // below, and every one except Status and those read through ReadCol must exist in the
+            // file or the row indexer throws.
             string importing_cols = "Code BookName AccName DAccName AgentName AreaName NewGstNo Pcs Cut Qty Weight TaxType CashCredit\n" +
                 "SerialNo SerialDt DocNo DocDt\n" +
                 "eDate eBillDt TransportName LrNo LrDt Remarks\n" +
@@ -73,8 +74,8 @@ namespace Transaction
                         string taxType = (dt.DefaultView[i]["TaxType"]).Tostring().Trim().ToUpper();
                         string newGstNo = (dt.DefaultView[i]["NewGstNo"]).Tostring().Trim().ToUpper();
                         string status = "P";
-                        // Status is the only optional column. It defaults to "P" when the column
-                        // is missing or blank.
+                        // Status is optional, as are the unlisted columns read through ReadCol. It
+                        // defaults to "P" when the column is missing or blank.
                         if (dt.Columns["Status"] != null)
                         {
                             status = (dt.DefaultView[i]["Status"]).Tostring().Trim().ToUpper();
@@ -92,7 +93,7 @@ namespace Transaction
                         string transportName = (dt.DefaultView[i]["TransportName"]).Tostring().Trim().ToUpper();
                         string lrNo = (dt.DefaultView[i]["LrNo"]).Tostring().Trim().ToUpper();
                         DateTime lrDt = (dt.DefaultView[i]["LrDt"]).ToDateTime();
-                        string eBillNo = (dt.DefaultView[i]["eBillNo"]).Tostring().Trim().ToUpper();
+                        string eBillNo = (ReadCol(dt.DefaultView[i], "eBillNo")).Tostring().Trim().ToUpper();
                         DateTime eBillDt = (dt.DefaultView[i]["eBillDt"]).ToDateTime();
                         string remarks = (dt.DefaultView[i]["Remarks"]).Tostring().Trim().ToUpper();
 
@@ -195,14 +196,14 @@ namespace Transaction
                                     int lItemSubGroupId = GetAccId(_pickListItemSubGroup, "ItemSubGrpName", "ItemSubGrpMst", "ItemSubGrpId");
                                     lItemId = GetAccId(_pickListItem, "ItemName", "ItemMst", "ItemId");
 
-                                    string expDt = (dt.DefaultView[i]["ExpDt"]).Tostring().Trim();
+                                    string expDt = (ReadCol(dt.DefaultView[i], "ExpDt")).Tostring().Trim();
                                     double pcs = (dt.DefaultView[i]["Pcs"]).ToDouble();
                                     itemTPcs += pcs;
                                     double qty = (dt.DefaultView[i]["Qty"]).ToDouble();
                                     itemTQty += qty;
                                     double wgt = (dt.DefaultView[i]["Weight"]).ToDouble();
                                     itemTWgt += wgt;
-                                    double mstRate = (dt.DefaultView[i]["MstRate"]).ToDouble();
+                                    double mstRate = (ReadCol(dt.DefaultView[i], "MstRate")).ToDouble();
                                     double packPer = (dt.DefaultView[i]["PackPer"]).ToDouble();
                                     double rate = (dt.DefaultView[i]["Rate"]).ToDouble();
                                     string rateApp = (dt.DefaultView[i]["RateApp"]).Tostring().Trim().ToUpper();
@@ -232,7 +233,7 @@ namespace Transaction
                                     double gstPer = (dt.DefaultView[i]["IGstPer"]).ToDouble();
                                     double iGstAmt = (dt.DefaultView[i]["IGstAmt"]).ToDouble();
                                     itemIGstAmt += iGstAmt;
-                                    double ratePerUnit = (dt.DefaultView[i]["RatePerUnit"]).ToDouble();
+                                    double ratePerUnit = (ReadCol(dt.DefaultView[i], "RatePerUnit")).ToDouble();
                                     double mrp = (dt.DefaultView[i]["Mrp"]).ToDouble();
                                     double addPer = (dt.DefaultView[i]["AddPer"]).ToDouble();
                                     double addAmt = (dt.DefaultView[i]["AddAmt"]).ToDouble();
