@@ -416,6 +416,66 @@ namespace Tests
             });
         }
 
+        /// <summary>Purchase Invoice with orders approved (IsApprove N), From ORDER and an approved order line picked from the list: 10 Qty
+        /// at 100 with discounts of 20, 10 and 5 comes in as 965 (the second and third discounts were added back: 995).</summary>
+        [Fact]
+        public void PurchaseInvoice_ApprovedOrderLine_SubtractsEveryDiscount()
+        {
+            Sta.Run(() =>
+            {
+                LiabraryScreensTests.PrepareCompany();
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                int nBookId = BaseClass.ExecScalar("Select AccId From " + cDb + "AccMst Where AccName = 'PURCHASE INVOICE'").ToInt32();
+                int nPartyId = BaseClass.AddNewAccount("PURC APPROVED ORDER PARTY", "PURCHASE", "SUNDRY CREDITORS", "");
+                int nItemId = BaseClass.ExecScalarParam("Insert Into " + cDb + "ItemMst (ItemName, PurchRate) Values (@p0, 100); Select Max(ItemId) From " + cDb + "ItemMst", "PURC APPROVED ORDER ITEM").ToInt32();
+                int nOrdId = BaseClass.ExecScalarParam("Insert Into " + cDb + "PurcOrdMst (Entry, Code, OrdNo, OrdDt, ApprovalDt, AccId) Values ('PORD', 'PORD', 951, @p0, @p0, @p1); Select Max(PurcOrdId) From " +
+                    cDb + "PurcOrdMst", new DateTime(2024, 6, 10), nPartyId).ToInt32();
+                int nOrdDetId = BaseClass.ExecScalarParam("Insert Into " + cDb + "PurcOrdDet (PurcOrdId, SrNo, ItemId, Qty, Rate, RateApp, DiscAmt, Disc1Amt, Disc2Amt) Values (@p0, 1, @p1, 10, 100, 'Qty', 20, 10, 5); " +
+                    "Select Max(PurcOrdDetId) From " + cDb + "PurcOrdDet", nOrdId, nItemId).ToInt32();
+                string cApprove = GlobalVars.IsApprove;
+                GlobalVars.IsApprove = "N";
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                // The order lines' list gets this order's line chosen with Enter; other dialogs are closed.
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += (o, ev) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        DataGridView grdList = dlg is frmSelectionList ? LiabraryScreensTests.Find<DataGridView>(dlg, "grdSelection") : null;
+                        DataGridViewRow row = grdList == null ? null : grdList.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["PurcOrdDetId"].Value.ToInt32() == nOrdDetId);
+                        if (row == null)
+                        {
+                            dlg.Close();
+                            continue;
+                        }
+                        grdList.CurrentCell = row.Cells["OrdNo"];
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grdList, new object[] { new KeyEventArgs(Keys.Enter) });
+                    }
+                };
+                closer.Start();
+                try
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmPurcMst", "PURC", new object[] { "PURC" }, "mnuPurchaseInvoice");
+                    LiabraryScreensTests.Pump(1000);
+                    DataGridView grd = NewBill(frm, nBookId, nPartyId, "PB-OA1");
+                    ComboBox cboFromOrdChl = LiabraryScreensTests.Find<ComboBox>(frm, "cboFromOrdChl");
+                    cboFromOrdChl.Focus();
+                    cboFromOrdChl.SelectedItem = "Order";
+                    HotelReservationTests.Key(cboFromOrdChl, Keys.Tab);
+                    LiabraryScreensTests.Pump(1000);
+                    Assert.Equal(new[] { 965d }, grd.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["colAmt"].Value.ToDouble()).ToArray());
+                    frm.Close();
+                }
+                finally
+                {
+                    closer.Stop();
+                    frmMdi.Close();
+                    GlobalVars.IsApprove = cApprove;
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "PurcOrdDet Where PurcOrdId = @p0; Delete From " + cDb + "PurcOrdMst Where PurcOrdId = @p0", nOrdId);
+                }
+            });
+        }
+
         /// <summary>A click on line 1's Qty cell as the message loop delivers it.</summary>
         static void ClickQty(DataGridView grd)
         {
