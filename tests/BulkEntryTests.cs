@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Liabrary;
 using Xunit;
@@ -295,6 +296,71 @@ namespace Tests
                 }
                 BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleDet Where SaleId In (Select SaleId From " + cDb + "SaleMst Where AccId In (@p0, @p1)); Delete From " + cDb +
                     "SaleMst Where AccId In (@p0, @p1)", ids[2], ids[3]);
+            });
+        }
+
+        /// <summary>Sale Retailer Order with the control centre's LASTGRIDDATA on, an item of mend rate 5, a line of Cut 10 and Weight
+        /// 90 and a Fold of 6 typed (above 5 % of 100): the alert, answered No, names 5 as the most (it named 100 / 5 = 20, and No set
+        /// the Fold to that).</summary>
+        [Fact]
+        public void RetailerOrder_FoldAboveMendRate_AlertNamesMendRatePercent()
+        {
+            Sta.Run(() =>
+            {
+                int[] ids = Masters("ROFD");
+                string cDb = GlobalVars.gCurDatabase + ".dbo.";
+                BaseClass.ExecuteSQLParam("Update " + cDb + "ItemMst Set MendRate = 5 Where ItemId = @p0", ids[4]);
+                string cCenter = "frmSaleRetailerOrdMst_DRSL_Center";
+                string cCenterTable = GlobalVars.gComDatabase + ".dbo.UserRepXml";
+                BaseClass.ExecuteSQLParam("Insert Into " + cCenterTable + " (RepName, RepStyle, CompId, XmlText) Values (@p0, @p0, @p1, @p2)",
+                    cCenter, GlobalVars.gnCompId, "<" + cCenter + "><column name=\"LASTGRIDDATA\" Value=\"Y\" /></" + cCenter + ">");
+                Form frmMdi = LiabraryScreensTests.NewMdi();
+                // The mend-rate alert is read and answered No; other dialogs are closed.
+                string cAlert = null;
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        Button btnNo = dlg.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                        if (btnNo != null)
+                        {
+                            cAlert = dlg.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg).Tostring();
+                            btnNo.PerformClick();
+                        }
+                        else
+                        {
+                            dlg.Close();
+                        }
+                    }
+                };
+                answer.Start();
+                try
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleRetailerOrdMst", "DRSL", new object[] { "SALE" }, "mnuSaleRetailerOrd");
+                    LiabraryScreensTests.Pump(1000);
+                    LiabraryScreensTests.Click(frm, "btnAdd", 500);
+                    Pick(frm, "cboBookId", ids[1]);
+                    Pick(frm, "cboAccId", ids[2]);
+                    DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
+                    grd.Focus();
+                    GridKeys.Enter(grd, "colItemId", "ROFD RAYON");
+                    GridKeys.Enter(grd, "ColCut", "10");
+                    GridKeys.Enter(grd, "ColWeight", "90");
+                    GridKeys.Enter(grd, "ColFold", "6");
+                    LiabraryScreensTests.Pump(500);
+                    Assert.StartsWith("Maximum Return Qty : 5\n", cAlert);
+                    frm.RaiseCancel_Click();
+                    LiabraryScreensTests.Pump(300);
+                    frm.Close();
+                }
+                finally
+                {
+                    answer.Stop();
+                    answer.Dispose();
+                    frmMdi.Close();
+                    BaseClass.ExecuteSQLParam("Delete From " + cCenterTable + " Where RepName = @p0", cCenter);
+                }
             });
         }
 

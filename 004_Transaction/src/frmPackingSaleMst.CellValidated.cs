@@ -191,9 +191,9 @@ namespace Transaction
                         {
                             double nMendRate;
                             nMendRate = Extension.ToDouble(tbl.Rows[0]["MendRate"]);
-                            // Suggested maximum = (cut + weight) / MendRate, rounded to a whole
-                            // number. For example, cut 10, weight 90 and MendRate 5 give 20.
-                            var MaxRetQty = Math.Round((Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCut.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColWeight.Name].Value)) / Extension.ToDouble(tbl.Rows[0]["MendRate"]), 0);
+                            // Suggested maximum = MendRate percent of cut + weight, rounded to a
+                            // whole number. For example, cut 10, weight 90 and MendRate 5 give 5.
+                            var MaxRetQty = Math.Round((Extension.ToDouble(grdPurc.CurrentRow.Cells[ColCut.Name].Value) + Extension.ToDouble(grdPurc.CurrentRow.Cells[ColWeight.Name].Value)) * Extension.ToDouble(tbl.Rows[0]["MendRate"]) / 100, 0);
                             // Fold is compared with MendRate as a percentage of cut + weight. If
                             // cut + weight is 0 the division gives Infinity or NaN. Answering No
                             // replaces fold with the suggested maximum.

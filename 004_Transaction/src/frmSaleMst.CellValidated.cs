@@ -190,10 +190,10 @@ namespace Transaction
                         if (dtItemMst.Rows.Count > 0 && dtItemMst.Rows[0]["MendRate"].ToDouble() > 0)
                         {
                             var dMendRate = dtItemMst.Rows[0]["MendRate"].ToDouble();
-                            // dPcs is the suggested maximum return: (Cut + Weight) / MendRate,
-                            // rounded to a whole number. For example (40 + 60) / 8 = 12.5, which
-                            // Math.Round with banker's rounding makes 12.
-                            var dPcs = Math.Round((grdPurc.CurrentRow.Cells[ColCut.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToDouble()) / dtItemMst.Rows[0]["MendRate"].ToDouble(), 0);
+                            // dPcs is the suggested maximum return: MendRate percent of Cut +
+                            // Weight, rounded to a whole number. For example (40 + 60) * 12.5 / 100
+                            // = 12.5, which Math.Round with banker's rounding makes 12.
+                            var dPcs = Math.Round((grdPurc.CurrentRow.Cells[ColCut.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToDouble()) * dtItemMst.Rows[0]["MendRate"].ToDouble() / 100, 0);
                             // Fold as a percentage of Cut + Weight. For example 15 * 100 / 100 =
                             // 15%. If Cut + Weight is 0, this is a double division and gives
                             // Infinity or NaN, not an exception.

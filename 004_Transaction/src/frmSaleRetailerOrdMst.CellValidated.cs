@@ -174,12 +174,12 @@ namespace Transaction
                             if (dtItem.Rows[0]["MendRate"].ToDouble() > 0)
                             {
                                 double nMendRate = dtItem.Rows[0]["MendRate"].ToDouble();
-                                // The return limit is (Cut + Weight) / MendRate, rounded to a
-                                // whole number. For example, Cut 10 plus Weight 90 with a MendRate
-                                // of 5 gives 20. The prompt appears when Fold as a percentage of
+                                // The return limit is MendRate percent of Cut + Weight, rounded to
+                                // a whole number. For example, Cut 10 plus Weight 90 with a MendRate
+                                // of 5 gives 5. The prompt appears when Fold as a percentage of
                                 // Cut + Weight exceeds MendRate. Answering No caps Fold at that
                                 // limit, and the default button is No.
-                                double nMaxQty = Math.Round((grdPurc.CurrentRow.Cells[ColCut.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToDouble()) / dtItem.Rows[0]["MendRate"].ToDouble(), 0);
+                                double nMaxQty = Math.Round((grdPurc.CurrentRow.Cells[ColCut.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToDouble()) * dtItem.Rows[0]["MendRate"].ToDouble() / 100, 0);
                                 if (grdPurc.CurrentRow.Cells[ColFold.Name].Value.ToDouble() * 100 / (grdPurc.CurrentRow.Cells[ColCut.Name].Value.ToDouble() + grdPurc.CurrentRow.Cells[ColWeight.Name].Value.ToDouble()) > nMendRate)
                                 {
                                     if (MessageBox.Show(this, "Maximum Return Qty : " + nMaxQty.ToString() + "\nDo you want to continue ?", "Alert Message!",
