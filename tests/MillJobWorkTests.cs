@@ -171,6 +171,36 @@ namespace Tests
             });
         }
 
+        /// <summary>Grey Purchase (GPUR), 100 m at 20 on metres with an add amount of 33.33 typed, then a less percent of 10 changed to
+        /// 5: the less amount follows the percent (100.00) and the add amount stays 33.33 (the less percent cleared the add amount, which
+        /// came back from its rounded percent as 33.40, and left the old less amount to put the percent back to 10).</summary>
+        [Fact]
+        public void GreyPurchase_LessPercentChanged_KeepsAddAmount()
+        {
+            Sta.Run(() =>
+            {
+                L.PrepareCompany();
+                Form frmMdi = L.NewMdi();
+                using (DialogCloser closer = new DialogCloser())
+                {
+                    frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmGreyPurcMst", "GPUR", null, "MnuGreyPurchase");
+                    L.Pump(1000);
+                    frm.RaiseInsert_Click();
+                    L.Pump(300);
+                    foreach (string[] aBox in new[] { new[] { "cboRateApp", "M" }, new[] { "txtTMtr", "100" }, new[] { "txtRate", "20" }, new[] { "txtAddAmt", "33.33" },
+                        new[] { "txtLessPer", "10" }, new[] { "txtLessPer", "5" } })
+                    {
+                        Control box = L.Find<Control>(frm, aBox[0]);
+                        box.Focus();
+                        L.Enter(box, aBox[1]);
+                    }
+                    Assert.Equal(new[] { 100d, 33.33d }, new[] { L.Find<Control>(frm, "txtLessAmt").Text.ToDouble(), L.Find<Control>(frm, "txtAddAmt").Text.ToDouble() });
+                    frm.Close();
+                }
+                frmMdi.Close();
+            });
+        }
+
         /// <summary>Opens a screen as its menu entry does, adds an entry and fills its book, mill and date as a user tabbing on.</summary>
         static frmNavigation Open(Form frmMdi, string cForm, string cMode, string cMenuKey, int nBookId, int nMillId, string cDate)
         {

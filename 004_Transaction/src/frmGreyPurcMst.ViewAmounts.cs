@@ -232,12 +232,12 @@ namespace Transaction
             };
 
             // This acts only while this box still reports focus, and only for a positive
-            // percentage. The fixed add amount is zeroed in both the box and the bound object, so
+            // percentage. The discount amount is zeroed in both the box and the bound object, so
             // the percentage alone drives the total.
             if(((Control)txtVatavPer).Focused && ((Control)txtVatavPer).Text.ToDouble() > 0)
             {
-                ((Control)txtAddAmt).Text = "0.00";
-                ((PurcMst)bindingSource.Current).AddAmt =  0;
+                ((Control)txtVatavAmt).Text = "0.00";
+                ((PurcMst)bindingSource.Current).VatavAmt =  0;
                 UpdateValues();
             };
         }
@@ -251,8 +251,8 @@ namespace Transaction
 
             if (((Control)txtLessPer).Focused && ((Control)txtLessPer).Text.ToDouble() > 0)
             {
-                ((Control)txtAddAmt).Text = "0.00";
-                ((PurcMst)bindingSource.Current).AddAmt = 0;
+                ((Control)txtLessAmt).Text = "0.00";
+                ((PurcMst)bindingSource.Current).LessAmt = 0;
                 UpdateValues();
             };
 
