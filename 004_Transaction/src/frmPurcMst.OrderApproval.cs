@@ -181,7 +181,7 @@ isnull(PurcOrdDet.Disc1Per,0) Disc1Per,isnull(PurcOrdDet.Disc1Amt,0) Disc1Amt,is
                                     // Amount is balance times rate, plus the three tax amounts,
                                     // minus (DiscAmt + Disc1Amt + Disc2Amt), rounded to whole
                                     // units with halves away from zero. For example, 10 x 50 +
-                                    // 12.5 + 12.5 + 0 - (20 - 0 - 0) = 505.
+                                    // 12.5 + 12.5 + 0 - (20 + 0 + 0) = 505.
                                     dAmt = Math.Round(((DataRowView)drowv)["BalPcs"].ToDouble() * ((DataRowView)drowv)["Rate"].ToDouble() + ((DataRowView)drowv)["SGstAmt"].ToDouble() + ((DataRowView)drowv)["CGstAmt"].ToDouble() + ((DataRowView)drowv)["IGstAmt"].ToDouble() - (((DataRowView)drowv)["DiscAmt"].ToDouble() + ((DataRowView)drowv)["Disc1Amt"].ToDouble() + ((DataRowView)drowv)["Disc2Amt"].ToDouble()), 0, MidpointRounding.AwayFromZero);
                                 }
                                 else if (((DataRowView)drowv)["RateApp"].Tostring().Trim().ToUpper() == this.ColQty.HeaderText.Trim().ToUpper())
