@@ -226,18 +226,7 @@ namespace Tests
             }
             Form frmMdi = L.NewMdi();
             DateTime dStart = DateTime.Now.AddSeconds(-1);
-            Timer chooser = new Timer { Interval = 300 };
-            chooser.Tick += (s, e) =>
-            {
-                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (dlg is frmPrintOption)
-                        L.Find<Button>(dlg, "btnPrint").PerformClick();
-                    else
-                        dlg.Close();
-                }
-            };
-            chooser.Start();
+            Timer chooser = StartPrintChooser();
             try
             {
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cScreen, cParam, new object[] { "SALE" }, cMenu);
@@ -268,19 +257,7 @@ namespace Tests
                 GridKeys.TabTo(grd, "colItemId");
                 frm.RaiseSave_Click();
                 L.Pump(1000);
-                using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, cParam, frm.MenuName))
-                {
-                    frmFiles.Show();
-                    L.Pump(500);
-                    DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
-                    grdFiles.Focus();
-                    grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
-                    GridKeys.Enter(grdFiles, "cFileName", cFile + ".xlsx");
-                    Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
-                    btnSave.Focus();
-                    btnSave.PerformClick();
-                    L.Pump(300);
-                }
+                SetPrintFile(frm, cParam, cFile);
                 L.Click(frm, "btnLast", 500);
                 L.Click(frm, "btnPrint", 1000);
                 frm.Close();
@@ -301,6 +278,42 @@ namespace Tests
             return sheet?.Cells["A1"].Text;
         }
 
+        /// <summary>A timer that presses Print in the print options and closes any other modal dialog; the caller disposes it.</summary>
+        static Timer StartPrintChooser()
+        {
+            Timer chooser = new Timer { Interval = 300 };
+            chooser.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (dlg is frmPrintOption)
+                        L.Find<Button>(dlg, "btnPrint").PerformClick();
+                    else
+                        dlg.Close();
+                }
+            };
+            chooser.Start();
+            return chooser;
+        }
+
+        /// <summary>Sets print file cFile for the screen (opened with cParam) in Set Print Files, through its grid and Save.</summary>
+        static void SetPrintFile(frmNavigation frm, string cParam, string cFile)
+        {
+            using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, cParam, frm.MenuName))
+            {
+                frmFiles.Show();
+                L.Pump(500);
+                DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
+                grdFiles.Focus();
+                grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
+                GridKeys.Enter(grdFiles, "cFileName", cFile + ".xlsx");
+                Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
+                btnSave.Focus();
+                btnSave.PerformClick();
+                L.Pump(300);
+            }
+        }
+
         /// <summary>Opens a screen (it shows its last record, or the one cShowButton goes to), sets print file cFile (A1 cMarkA1, B1 cMarkB1) in Set Print Files and presses Print (Print in the options); the written workbook's sheet, null when none was written.</summary>
         static ExcelWorksheet PrintThroughFile(string cScreen, string cFile, string cMarkA1, string cMarkB1, string cShowButton = null)
         {
@@ -314,35 +327,12 @@ namespace Tests
             }
             Form frmMdi = L.NewMdi();
             DateTime dStart = DateTime.Now.AddSeconds(-1);
-            Timer chooser = new Timer { Interval = 300 };
-            chooser.Tick += (s, e) =>
-            {
-                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (dlg is frmPrintOption)
-                        L.Find<Button>(dlg, "btnPrint").PerformClick();
-                    else
-                        dlg.Close();
-                }
-            };
-            chooser.Start();
+            Timer chooser = StartPrintChooser();
             frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cScreen, null, null, "");
             L.Pump(1000);
             if (cShowButton != null)
                 L.Click(frm, cShowButton, 1000);
-            using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, "", frm.MenuName))
-            {
-                frmFiles.Show();
-                L.Pump(500);
-                DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
-                grdFiles.Focus();
-                grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
-                GridKeys.Enter(grdFiles, "cFileName", cFile + ".xlsx");
-                Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
-                btnSave.Focus();
-                btnSave.PerformClick();
-                L.Pump(300);
-            }
+            SetPrintFile(frm, "", cFile);
             L.Click(frm, "btnPrint", 1000);
             chooser.Dispose();
             frm.Close();
