@@ -387,8 +387,9 @@ namespace Tests
             });
         }
 
-        /// <summary>A sale on 25/02/2025 of two lines of 500 with a freight of 50 added on the bill and a TCS of 10: the GST Summary
-        /// shows the book's net as 1050 and its final amount as 1060 (the charges row took the TCS again), and the VAT Summary its
+        /// <summary>A sale on 25/02/2025 of two lines of 500, one less a second discount of 20, with a freight of 50 added on the bill and
+        /// a TCS of 10: the GST Summary shows the book's net as 1050, its final amount as 1060 (the charges row took the TCS again) and
+        /// its gross as 980 (the second and third discounts were added), and the VAT Summary its
         /// added amount as 50 (the freight's sign, which both read third, was not handed on and they failed; the VAT Summary then
         /// took the freight once per line).</summary>
         [Fact]
@@ -400,14 +401,14 @@ namespace Tests
                 int nBookId = BaseClass.AddNewAccount("FREIGHT TEST BOOK", "SALES BOOK", "", "");
                 int nSaleId = BaseClass.ExecScalarParam("Insert Into " + Db + "SaleMst (Entry, Code, InvNo, InvDt, BookId, AdLsFld1Caption, AdLsFld1Sign, AdLsFld1Amt, TCSAmt) " +
                     "Values ('SALE', 'SALE', 9371, @p0, @p1, 'FREIGHT', '+', 50, 10); Select Max(SaleId) From " + Db + "SaleMst", new DateTime(2025, 2, 25), nBookId).ToInt32();
-                BaseClass.ExecuteSQLParam("Insert Into " + Db + "SaleDet (SaleId, Amt, GAmt) Values (@p0, 500, 500), (@p0, 500, 500)", nSaleId);
+                BaseClass.ExecuteSQLParam("Insert Into " + Db + "SaleDet (SaleId, Amt, GAmt, Disc1Amt) Values (@p0, 500, 500, 20), (@p0, 500, 500, 0)", nSaleId);
                 Form frmMdi = L.NewMdi();
                 using (new DialogCloser())
                 {
                     RepOptions rep = Show(frmMdi, "Liabrary.RepGstSummDet", "25/02/2025", "25/02/2025");
                     DataTable tbl = ((DataView)rep.gridControl1.DataSource).Table;
                     DataRow[] aRows = tbl.Select("BookName = 'FREIGHT TEST BOOK' And Type = 'SALE'");
-                    Assert.Equal(new[] { 1050d, 1060d }, new[] { aRows.Sum(r => r["NetAmt"].ToDouble()), aRows.Sum(r => r["FinalAmt"].ToDouble()) });
+                    Assert.Equal(new[] { 1050d, 1060d, 980d }, new[] { "NetAmt", "FinalAmt", "GstGrossAmt" }.Select(c => aRows.Sum(r => r[c].ToDouble())));
                     rep.Close();
                     rep = Show(frmMdi, "Reports.RepVatSummDet", "25/02/2025", "25/02/2025");
                     tbl = ((DataView)rep.gridControl1.DataSource).Table;
