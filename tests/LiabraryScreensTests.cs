@@ -83,6 +83,25 @@ namespace Tests
             focused.PreProcessMessage(ref msg);
         }
 
+        /// <summary>Answers each question box Yes and closes any other box, until disposed.</summary>
+        static System.Windows.Forms.Timer AnswerYes()
+        {
+            System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 300 };
+            answerer.Tick += (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button btnYes = dlg.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    if (btnYes != null)
+                        btnYes.PerformClick();
+                    else
+                        dlg.Close();
+                }
+            };
+            answerer.Start();
+            return answerer;
+        }
+
         internal static Form NewMdi()
         {
             Form frmMdi = new Form();
@@ -301,19 +320,7 @@ namespace Tests
                 int nAreaId = BaseClass.ExecScalarParam("Insert Into " + cCom + "AreaMst (AreaName) Values (@p0); Select Max(AreaId) From " + cCom + "AreaMst", "OTHER FIRM AREA").ToInt32();
                 BaseClass.ExecuteSQLParam("Insert Into " + cCom + "AccMst (AccName, AccType, AreaId) Values (@p0, 'SALES', @p1)", "OTHER FIRM PARTY", nAreaId);
                 Form frmMdi = NewMdi();
-                System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 300 };
-                answerer.Tick += (s, e) =>
-                {
-                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        Button btnYes = dlg.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
-                        if (btnYes != null)
-                            btnYes.PerformClick();
-                        else
-                            dlg.Close();
-                    }
-                };
-                answerer.Start();
+                System.Windows.Forms.Timer answerer = AnswerYes();
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
                 Pump(1000);
                 frm.RaiseInsert_Click();
@@ -327,6 +334,37 @@ namespace Tests
                 foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
                     BaseClass.ExecuteSQLParam("Delete From " + cDb + ".dbo.AccMst Where AccName = @p0; Delete From " + cDb + ".dbo.AreaMst Where AreaName = @p1", "OTHER FIRM PARTY", "OTHER FIRM AREA");
                 Assert.Equal("OTHER FIRM AREA", cArea);
+            });
+        }
+
+        /// <summary>Cheque Bank: a name another firm keeps typed as a new bank and "Add this ChqBank" answered Yes: the bank comes into the
+        /// current firm, and Save, pressed if still offered, stores no bank (it stored the blank new entry under an empty name).</summary>
+        [Fact]
+        public void ChqBank_FromOtherFirm_LinksAndSavesNoBlankBank()
+        {
+            Sta.Run(() =>
+            {
+                PrepareCompany();
+                string cCom = GlobalVars.gComDatabase + ".dbo.", cCur = GlobalVars.gCurDatabase + ".dbo.";
+                int nBankId = BaseClass.ExecScalarParam("Insert Into " + cCom + "ChqBankMst (ChqBankName) Values (@p0); Select Max(ChqBankId) From " + cCom + "ChqBankMst", "OTHER FIRM BANK").ToInt32();
+                Form frmMdi = NewMdi();
+                System.Windows.Forms.Timer answerer = AnswerYes();
+                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmChqBank", null, null, "mnuChqBank");
+                Pump(1000);
+                frm.RaiseInsert_Click();
+                Pump(300);
+                Enter(Find<Control>(frm, "cboChqBankName"), "OTHER FIRM BANK");
+                Pump(300);
+                if (((ToolStripButton)typeof(frmNavigation).GetField("btnSave", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Available)
+                    Click(frm, "btnSave", 1000);
+                answerer.Dispose();
+                frm.Close();
+                frmMdi.Close();
+                int[] aCounts = { BaseClass.ExecScalar("Select Count(*) From " + cCur + "ChqBankMst Where ChqBankId = " + nBankId).ToInt32(),
+                    BaseClass.ExecScalar("Select Count(*) From " + cCom + "ChqBankMst Where isnull(ChqBankName,'') = ''").ToInt32() };
+                foreach (string cDb in new[] { cCom, cCur })
+                    BaseClass.ExecuteSQLParam("Delete From " + cDb + "ChqBankMst Where isnull(ChqBankName,'') In (@p0, '')", "OTHER FIRM BANK");
+                Assert.Equal(new[] { 1, 0 }, aCounts);
             });
         }
 

@@ -347,8 +347,10 @@ namespace Liabrary
                                     {
                                         this.nSearchId = Extension.ToInt32(TmpData1.Rows[0]["ChqBankId"]);
                                         if (this.bindingSource.Current != null) this.cboChqBankName.Text = Extension.Tostring(((ChqBankMst)this.bindingSource.Current).ChqBankName).Trim();
-                                        // Linking switches the form to view mode, so Save and
-                                        // Validated no longer treat it as a new entry.
+                                        // Linking switches the form to view mode, so Validated no
+                                        // longer treats it as a new entry, and hides Save as the other
+                                        // masters do: the blank new entry is left for Cancel to drop.
+                                        ((ToolStripButton)this.bindingNavigator.Items["btnSave"]).Visible = false;
                                         BaseClass.UpdateInCurrent("ChqBankMst", "ChqBankId", this.nSearchId);
                                         this.nAddEditMode = (int)AddEditMode.View;
                                         this.bindingNavigator.Focus();
