@@ -339,8 +339,8 @@ namespace Liabrary
                 dttr.Rows.Add(drr);
             }
 
-            // The grid footer sums every DrAmt and CrAmt row, including the opening and balance
-            // lines, not just the entries.
+            // No grand total row is drawn: as the other two-sided statements, the Rojmel does not
+            // call SetGrandTotalRow, and each day's Total and BALANCE rows carry its totals.
             this.SumRowGroupColorName = "LightBlue";
             SumRowFieldNames.Add(new string[] { "DrAmt", "Sum", "0.00" });
             SumRowFieldNames.Add(new string[] { "CrAmt", "Sum", "0.00" });
