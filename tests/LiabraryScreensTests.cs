@@ -83,8 +83,9 @@ namespace Tests
             focused.PreProcessMessage(ref msg);
         }
 
-        /// <summary>Answers each question box Yes and closes any other box, until disposed.</summary>
-        static System.Windows.Forms.Timer AnswerYes()
+        /// <summary>Opens a master, starts a new entry and types into its name box a name that another firm keeps, answering each
+        /// question box Yes (Add it in the current firm) and closing any other; then runs andThen on the screen and closes it.</summary>
+        static void TypeOtherFirmName(string cForm, string cMenu, string cBox, string cName, Action<frmNavigation> andThen)
         {
             System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 300 };
             answerer.Tick += (s, e) =>
@@ -98,8 +99,18 @@ namespace Tests
                         dlg.Close();
                 }
             };
+            Form frmMdi = NewMdi();
             answerer.Start();
-            return answerer;
+            frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cForm, null, null, cMenu);
+            Pump(1000);
+            frm.RaiseInsert_Click();
+            Pump(300);
+            Enter(Find<Control>(frm, cBox), cName);
+            Pump(300);
+            andThen?.Invoke(frm);
+            answerer.Dispose();
+            frm.Close();
+            frmMdi.Close();
         }
 
         internal static Form NewMdi()
@@ -319,17 +330,7 @@ namespace Tests
                 string cCom = GlobalVars.gComDatabase + ".dbo.";
                 int nAreaId = BaseClass.ExecScalarParam("Insert Into " + cCom + "AreaMst (AreaName) Values (@p0); Select Max(AreaId) From " + cCom + "AreaMst", "OTHER FIRM AREA").ToInt32();
                 BaseClass.ExecuteSQLParam("Insert Into " + cCom + "AccMst (AccName, AccType, AreaId) Values (@p0, 'SALES', @p1)", "OTHER FIRM PARTY", nAreaId);
-                Form frmMdi = NewMdi();
-                System.Windows.Forms.Timer answerer = AnswerYes();
-                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmAccount", null, null, "accountToolStripMenuItem");
-                Pump(1000);
-                frm.RaiseInsert_Click();
-                Pump(300);
-                Enter(Find<Control>(frm, "cboAccName"), "OTHER FIRM PARTY");
-                Pump(300);
-                answerer.Dispose();
-                frm.Close();
-                frmMdi.Close();
+                TypeOtherFirmName("Liabrary.frmAccount", "accountToolStripMenuItem", "cboAccName", "OTHER FIRM PARTY", null);
                 string cArea = BaseClass.ExecScalar("Select AreaName From " + GlobalVars.gCurDatabase + ".dbo.AreaMst Where AreaId = " + nAreaId).Tostring();
                 foreach (string cDb in new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase })
                     BaseClass.ExecuteSQLParam("Delete From " + cDb + ".dbo.AccMst Where AccName = @p0; Delete From " + cDb + ".dbo.AreaMst Where AreaName = @p1", "OTHER FIRM PARTY", "OTHER FIRM AREA");
@@ -347,19 +348,11 @@ namespace Tests
                 PrepareCompany();
                 string cCom = GlobalVars.gComDatabase + ".dbo.", cCur = GlobalVars.gCurDatabase + ".dbo.";
                 int nBankId = BaseClass.ExecScalarParam("Insert Into " + cCom + "ChqBankMst (ChqBankName) Values (@p0); Select Max(ChqBankId) From " + cCom + "ChqBankMst", "OTHER FIRM BANK").ToInt32();
-                Form frmMdi = NewMdi();
-                System.Windows.Forms.Timer answerer = AnswerYes();
-                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Liabrary.frmChqBank", null, null, "mnuChqBank");
-                Pump(1000);
-                frm.RaiseInsert_Click();
-                Pump(300);
-                Enter(Find<Control>(frm, "cboChqBankName"), "OTHER FIRM BANK");
-                Pump(300);
-                if (((ToolStripButton)typeof(frmNavigation).GetField("btnSave", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Available)
-                    Click(frm, "btnSave", 1000);
-                answerer.Dispose();
-                frm.Close();
-                frmMdi.Close();
+                TypeOtherFirmName("Liabrary.frmChqBank", "mnuChqBank", "cboChqBankName", "OTHER FIRM BANK", frm =>
+                {
+                    if (((ToolStripButton)typeof(frmNavigation).GetField("btnSave", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Available)
+                        Click(frm, "btnSave", 1000);
+                });
                 int[] aCounts = { BaseClass.ExecScalar("Select Count(*) From " + cCur + "ChqBankMst Where ChqBankId = " + nBankId).ToInt32(),
                     BaseClass.ExecScalar("Select Count(*) From " + cCom + "ChqBankMst Where isnull(ChqBankName,'') = ''").ToInt32() };
                 foreach (string cDb in new[] { cCom, cCur })
