@@ -39,53 +39,10 @@ namespace Tests
                 }
                 Form frmMdi = L.NewMdi();
                 DateTime dStart = DateTime.Now.AddSeconds(-1);
-                // Print options: the Print button; any other box (printer, messages) is closed.
-                Timer chooser = new Timer { Interval = 300 };
-                chooser.Tick += (s, e) =>
-                {
-                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        if (dlg is frmPrintOption)
-                            L.Find<Button>(dlg, "btnPrint").PerformClick();
-                        else
-                            dlg.Close();
-                    }
-                };
-                chooser.Start();
+                Timer chooser = StartPrintChooser();
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleMst", "SALE", new object[] { "SALE" }, "mnuSaleInvoice");
-                L.Pump(1000);
-                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
-                frm.RaiseInsert_Click();
-                L.Pump(300);
-                L.Enter(L.Find<Control>(frm, "txtInvDt"), "16/06/2024");
-                foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
-                {
-                    ComboBox cbo = L.Find<ComboBox>(frm, (string)pick[0]);
-                    cbo.SelectedValue = pick[1];
-                    L.Leave(cbo);
-                }
-                DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
-                grd.Focus();
-                GridKeys.Enter(grd, "colItemId", "PRINT FILE ITEM");
-                GridKeys.Enter(grd, "ColQty", "3");
-                GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
-                GridKeys.TabTo(grd, "colItemId");
-                frm.RaiseSave_Click();
-                L.Pump(1000);
-
-                using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, "SALE", frm.MenuName))
-                {
-                    frmFiles.Show();
-                    L.Pump(500);
-                    DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
-                    grdFiles.Focus();
-                    grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
-                    GridKeys.Enter(grdFiles, "cFileName", "PRINTFILETEST.xlsx");
-                    Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
-                    btnSave.Focus();
-                    btnSave.PerformClick();
-                    L.Pump(300);
-                }
+                SaveBill(frm, nPartyId, nBookId, "PRINT FILE ITEM", false);
+                SetPrintFile(frm, "SALE", "PRINTFILETEST");
                 // The saved bill shown with its number (the number was given at Save, the box skipped).
                 L.Click(frm, "btnLast", 500);
                 L.Click(frm, "btnPrint", 1000);
@@ -230,33 +187,7 @@ namespace Tests
             try
             {
                 frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, cScreen, cParam, new object[] { "SALE" }, cMenu);
-                L.Pump(1000);
-                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
-                frm.RaiseInsert_Click();
-                L.Pump(300);
-                L.Enter(L.Find<Control>(frm, "txtInvDt"), "16/06/2024");
-                foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
-                {
-                    ComboBox cbo = L.Find<ComboBox>(frm, (string)pick[0]);
-                    cbo.SelectedValue = pick[1];
-                    L.Leave(cbo);
-                }
-                if (lDirect)
-                {
-                    ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
-                    cboFromOrdChl.Focus();
-                    cboFromOrdChl.SelectedItem = "Direct";
-                    L.Leave(cboFromOrdChl);
-                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cboFromOrdChl, new object[] { EventArgs.Empty });
-                }
-                DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
-                grd.Focus();
-                GridKeys.Enter(grd, "colItemId", "GST12 PRINT ITEM");
-                GridKeys.Enter(grd, "ColQty", "3");
-                GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
-                GridKeys.TabTo(grd, "colItemId");
-                frm.RaiseSave_Click();
-                L.Pump(1000);
+                SaveBill(frm, nPartyId, nBookId, "GST12 PRINT ITEM", lDirect);
                 SetPrintFile(frm, cParam, cFile);
                 L.Click(frm, "btnLast", 500);
                 L.Click(frm, "btnPrint", 1000);
@@ -276,6 +207,39 @@ namespace Tests
             ExcelWorksheet sheet = new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx").Where(f => f.LastWriteTime >= dStart).OrderByDescending(f => f.LastWriteTime)
                 .Select(f => new ExcelPackage(f).Workbook.Worksheets.FirstOrDefault(w => w.Name.StartsWith("Gst12Bill"))).FirstOrDefault(w => w != null);
             return sheet?.Cells["A1"].Text;
+        }
+
+        /// <summary>On a sale bill screen just opened: a new bill dated 16/06/2024 for the party and book (its lines Direct when lDirect),
+        /// a line of 3 of cItem typed in the grid, Save.</summary>
+        static void SaveBill(frmNavigation frm, int nPartyId, int nBookId, string cItem, bool lDirect)
+        {
+            L.Pump(1000);
+            frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
+            frm.RaiseInsert_Click();
+            L.Pump(300);
+            L.Enter(L.Find<Control>(frm, "txtInvDt"), "16/06/2024");
+            foreach (object[] pick in new[] { new object[] { "cboAccId", nPartyId }, new object[] { "cboBookId", nBookId } })
+            {
+                ComboBox cbo = L.Find<ComboBox>(frm, (string)pick[0]);
+                cbo.SelectedValue = pick[1];
+                L.Leave(cbo);
+            }
+            if (lDirect)
+            {
+                ComboBox cboFromOrdChl = L.Find<ComboBox>(frm, "cboFromOrdChl");
+                cboFromOrdChl.Focus();
+                cboFromOrdChl.SelectedItem = "Direct";
+                L.Leave(cboFromOrdChl);
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cboFromOrdChl, new object[] { EventArgs.Empty });
+            }
+            DataGridView grd = L.Find<DataGridView>(frm, "grdPurc");
+            grd.Focus();
+            GridKeys.Enter(grd, "colItemId", cItem);
+            GridKeys.Enter(grd, "ColQty", "3");
+            GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
+            GridKeys.TabTo(grd, "colItemId");
+            frm.RaiseSave_Click();
+            L.Pump(1000);
         }
 
         /// <summary>A timer that presses Print in the print options and closes any other modal dialog; the caller disposes it.</summary>

@@ -414,81 +414,7 @@ namespace Tests
             Sta.Run(() =>
             {
                 LiabraryScreensTests.PrepareCompany();
-                string cDb = GlobalVars.gCurDatabase + ".dbo.", cComp = GlobalVars.gComDatabase + ".dbo.CompMst";
-                int nBookId = BaseClass.AddNewAccount("VALUES SALE CHALLAN BOOK", "SALES BOOK", "SALES A/C", "");
-                int nPartyId = BaseClass.AddNewAccount("VALUES SALE CHALLAN PRINT PARTY", "SALES", "SUNDRY DEBTORS", "");
-                BaseClass.ExecuteSQLParam("Insert Into " + cDb + "ItemMst (ItemName) Values (@p0)", "VALUES SALE CHALLAN PRINT ITEM");
-                string cRemarks = BaseClass.ExecScalarParam("Select Remarks From " + cComp + " Where CompId = @p0", GlobalVars.gnCompId).Tostring();
-                BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = 'CODE' Where CompId = @p0", GlobalVars.gnCompId);
-                System.IO.Directory.CreateDirectory(PrintExcelFile.ExcelFilesPath);
-                using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
-                {
-                    OfficeOpenXml.ExcelWorksheet template = package.Workbook.Worksheets.Add("Print");
-                    template.Cells["A1"].Value = "#AccName#";
-                    template.Cells["B1"].Value = "#NetAmt#";
-                    package.SaveAs(new System.IO.FileInfo(System.IO.Path.Combine(PrintExcelFile.ExcelFilesPath, "VALUESCHLNPRINT.xlsx")));
-                }
-                DateTime dStart = DateTime.Now.AddSeconds(-1);
-                Form frmMdi = LiabraryScreensTests.NewMdi();
-                // Print options: the Print button; any other box is closed.
-                Timer chooser = new Timer { Interval = 300 };
-                chooser.Tick += (o, e) =>
-                {
-                    foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        if (dlg is frmPrintOption)
-                            LiabraryScreensTests.Find<Button>(dlg, "btnPrint").PerformClick();
-                        else
-                            dlg.Close();
-                    }
-                };
-                chooser.Start();
-                frmNavigation frm = (frmNavigation)BaseClass.OpenChildForm(frmMdi, "Transaction.frmSaleChlnMst", "SCHL", null, "mnuSaleChallan");
-                LiabraryScreensTests.Pump(1000);
-                frm.msgUpdateAlert = frm.msgInsertAfterSave = false;
-                frm.RaiseInsert_Click();
-                LiabraryScreensTests.Pump(300);
-                Pick(frm, "cboBookId", nBookId);
-                LiabraryScreensTests.Enter(LiabraryScreensTests.Find<Control>(frm, "txtChlDt"), "15/06/2024");
-                Pick(frm, "cboAccId", nPartyId);
-                DataGridView grd = LiabraryScreensTests.Find<DataGridView>(frm, "grdPurc");
-                grd.Focus();
-                GridKeys.Enter(grd, "colItemId", "VALUES SALE CHALLAN PRINT ITEM");
-                GridKeys.Enter(grd, "ColQty", "10");
-                GridKeys.Enter(grd, "ColRate", "100");
-                GridKeys.Enter(grd, "ColRateApp", grd.Columns["ColQty"].HeaderText);
-                GridKeys.TabTo(grd, "colItemId");
-                frm.RaiseSave_Click();
-                LiabraryScreensTests.Pump(1000);
-                using (frmFormExcel frmFiles = new frmFormExcel(frm.Name, "", frm.MenuName))
-                {
-                    frmFiles.Show();
-                    LiabraryScreensTests.Pump(500);
-                    DataGridView grdFiles = frmFiles.Controls.OfType<DataGridView>().Single();
-                    grdFiles.Focus();
-                    grdFiles.CurrentCell = grdFiles.Rows[0].Cells["cFileName"];
-                    GridKeys.Enter(grdFiles, "cFileName", "VALUESCHLNPRINT.xlsx");
-                    GridKeys.Enter(grdFiles, "PrintRows", "10");
-                    GridKeys.Enter(grdFiles, "PrintCols", "1");
-                    Button btnSave = frmFiles.Controls.OfType<Button>().Single(b => b.Text == "&Save");
-                    btnSave.Focus();
-                    btnSave.PerformClick();
-                    LiabraryScreensTests.Pump(300);
-                }
-                LiabraryScreensTests.Click(frm, "btnLast", 500);
-                LiabraryScreensTests.Click(frm, "btnPrint", 1000);
-                chooser.Dispose();
-                frm.Close();
-                frmMdi.Close();
-                BaseClass.ExecuteSQLParam("Delete From " + GlobalVars.gComDatabase + ".dbo.FormExcel Where cFileName = @p0", "VALUESCHLNPRINT.xlsx");
-                BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = @p1 Where CompId = @p0", GlobalVars.gnCompId, cRemarks);
-                BaseClass.ExecuteSQLParam("Delete From " + cDb + "SaleChlnDet Where SaleChlnId In (Select SaleChlnId From " + cDb + "SaleChlnMst Where AccId = @p0); Delete From " +
-                    cDb + "SaleChlnMst Where AccId = @p0", nPartyId);
-                System.IO.FileInfo written = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("VALUESCHLNPRINT_*.xlsx").Where(f => f.LastWriteTime >= dStart)
-                    .OrderByDescending(f => f.LastWriteTime).FirstOrDefault();
-                Assert.NotNull(written);
-                OfficeOpenXml.ExcelWorksheet sheet = new OfficeOpenXml.ExcelPackage(written).Workbook.Worksheets.First();
-                Assert.Equal(new[] { "VALUES SALE CHALLAN PRINT PARTY", "1000" }, new[] { sheet.Cells["A1"].Text, sheet.Cells["B1"].Value.ToDouble().ToString() });
+                Assert.Equal(new[] { "VALUES PARTY VALUESCHLNPRINT:1000" }, PrintChallansUnderRemarkCode("VALUESCHLNPRINT", 10, 1, "#AccName#", "#NetAmt#", new[] { "10" }));
             });
         }
 
@@ -501,17 +427,7 @@ namespace Tests
             Sta.Run(() =>
             {
                 LiabraryScreensTests.PrepareCompany();
-                string cComp = GlobalVars.gComDatabase + ".dbo.CompMst";
-                string cRemarks = BaseClass.ExecScalarParam("Select Remarks From " + cComp + " Where CompId = @p0", GlobalVars.gnCompId).Tostring();
-                BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = 'CODE' Where CompId = @p0", GlobalVars.gnCompId);
-                try
-                {
-                    Assert.Equal(new[] { "10:4" }, PrintChallans("VALUESCHLNCOLS", 1, 2, "#Qty#", "#Qty1#", new[] { "10", "4" }));
-                }
-                finally
-                {
-                    BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = @p1 Where CompId = @p0", GlobalVars.gnCompId, cRemarks);
-                }
+                Assert.Equal(new[] { "10:4" }, PrintChallansUnderRemarkCode("VALUESCHLNCOLS", 1, 2, "#Qty#", "#Qty1#", new[] { "10", "4" }));
             });
         }
 
@@ -640,6 +556,22 @@ namespace Tests
             Assert.NotNull(written);
             return new OfficeOpenXml.ExcelPackage(written).Workbook.Worksheets.Select(s => string.Join(",", Enumerable.Range(1, s.Dimension.End.Row)
                 .Select(r => s.Cells[r, 1].Text + ":" + s.Cells[r, 2].Text))).ToArray();
+        }
+
+        /// <summary>PrintChallans with the company's remark set to CODE (lines printed grouped), the remark put back after.</summary>
+        static string[] PrintChallansUnderRemarkCode(string cFile, int nRows, int nCols, string cA1, string cB1, params string[][] aNotes)
+        {
+            string cComp = GlobalVars.gComDatabase + ".dbo.CompMst";
+            string cRemarks = BaseClass.ExecScalarParam("Select Remarks From " + cComp + " Where CompId = @p0", GlobalVars.gnCompId).Tostring();
+            BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = 'CODE' Where CompId = @p0", GlobalVars.gnCompId);
+            try
+            {
+                return PrintChallans(cFile, nRows, nCols, cA1, cB1, aNotes);
+            }
+            finally
+            {
+                BaseClass.ExecuteSQLParam("Update " + cComp + " Set Remarks = @p1 Where CompId = @p0", GlobalVars.gnCompId, cRemarks);
+            }
         }
 
         static void Pick(Form frm, string cName, int nValue)
